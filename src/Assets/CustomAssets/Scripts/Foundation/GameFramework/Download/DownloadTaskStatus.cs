@@ -1,0 +1,10 @@
+namespace Assets.CustomAssets.Scripts.Foundation.GameFramework.Download
+{
+    public enum DownloadTaskStatus
+    {
+        Todo = 0,
+        Doing,
+        Done,
+        Error
+    }
+}

@@ -1,0 +1,31 @@
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using COD.AssetBundles;
+using UnityEngine;
+
+namespace Assets.CustomAssets.Scripts.Foundation.ModelView
+{
+    public abstract class ResourcesShowableViewBase<T>: ShowableViewSingletonBase<T> where T:ModelViewBase
+    {
+        [SerializeField] protected string ResPath;
+        [SerializeField] protected RectTransform RootRectTransform;
+        private RectTransform _childRectTransform;
+        
+        /// <summary>
+        /// Each show instantiates a new copy of the ResPath asset under RootRectTransform.
+        /// </summary>
+        protected override void ShowView()
+        {
+            RectTransform itemRt = Utility.AddChildAsLastSibling(Instantiate(CODAssetManager.Load<RectTransform>(ResPath)), RootRectTransform, null);
+            _childRectTransform = itemRt;
+            base.ShowView();
+        }
+
+        protected override void HideView()
+        {
+            // Needs a prior ShowView; otherwise the child reference is null.
+            Destroy(_childRectTransform.gameObject);
+            _childRectTransform = null;
+            base.HideView();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Assets.CustomAssets.Scripts.Model;
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui.Campaign
+{
+	/// <summary>
+	/// Window holder with no state of its own.
+	/// </summary>
+	public class ArmyRestraintModelView : WindowModelViewBase
+	{
+
+	}
+}

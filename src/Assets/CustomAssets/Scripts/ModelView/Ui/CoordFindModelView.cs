@@ -1,0 +1,15 @@
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+using Assets.CustomAssets.Scripts.ModelView.Ui.Api;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui
+{
+    /// <summary>
+    /// Window view model for coordinate search, with no data of its own.
+    /// </summary>
+    public class CoordFindModelView : WindowModelViewBase
+    {
+        public CoordFindModelView()
+        {
+        }
+    }
+}

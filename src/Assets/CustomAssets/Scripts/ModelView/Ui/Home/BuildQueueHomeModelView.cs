@@ -1,0 +1,11 @@
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui.Home
+{
+    /// <summary>
+    /// Window model view that adds no data of its own to the base class.
+    /// </summary>
+    public class BuildQueueHomeModelView : WindowModelViewBase
+    {
+    }
+}

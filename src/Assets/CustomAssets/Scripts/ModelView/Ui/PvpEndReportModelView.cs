@@ -1,0 +1,18 @@
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+using Com.Albetro.Cod.Protocol;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui
+{
+    public class PvpEndReportModelView : WindowModelViewBase
+    {
+
+        public ProtoMailInfo CurrentMailInfo;
+        public override void SetData(object param)
+        {
+            CurrentMailInfo = (ProtoMailInfo)param;
+            SafePostDataChangeEvent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui
+{
+    /// <summary>
+    /// Window model view with no data of its own.
+    /// </summary>
+    public class ResultScoreModelView : WindowModelViewBase
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Player;
+using UFramework;
+
+namespace Assets.CustomAssets.Scripts.ModelView.Ui.Soldier
+{
+    public class ArmyPvpSkillTipModelView : WindowModelViewBase
+    {
+        public PVPSkill CurrentSkill;
+
+        public override void SetData(object param)
+        {
+            base.SetData(param);
+            // Stored without posting a change event.
+            CurrentSkill = (PVPSkill) param;
+        }
+    }
+}

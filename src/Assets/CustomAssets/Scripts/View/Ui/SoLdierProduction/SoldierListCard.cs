@@ -1,0 +1,63 @@
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Model;
+using Com.Albetro.Cod.Protocol;
+using org.msgpack.csharp.unity3d.objects;
+using UFramework;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
+{
+    public class SoldierListCard : MonoBehaviour
+    {
+        [SerializeField] protected SoldierTrainCard Card;
+        [SerializeField] protected GameObject Lock;
+        [SerializeField] protected Transform CardBox;
+        private SoldierTrainCard _currentcard;
+        
+        private bool _isOpen;
+
+        private void Start()
+        {
+
+        }
+
+        /// <summary>
+        /// A locked slot shows the lock overlay and ignores every queue update until it is opened.
+        /// </summary>
+        public void SetOpen(bool value)
+        {
+            _isOpen = value;
+            Lock.SetActive(!_isOpen);
+        }
+
+        public void SetArmsQueue(ArmyQueueInfo paq)
+        {
+            if (!_isOpen)
+            {
+                return;
+            }
+
+            // A null queue clears the slot. _currentcard is not reset here, but Unity's overloaded
+            // null check treats a destroyed card as null, so the next queue creates a new one.
+            if (paq == null)
+            {
+                if (_currentcard != null)
+                {
+                    Destroy(_currentcard.gameObject);
+                }
+            }
+            else
+            {
+                if (_currentcard == null)
+                {
+                    // The slot keeps one card, created on first use and then reused for every
+                    // later queue update.
+                    _currentcard = Card.AddChildAsLastSibling<SoldierTrainCard>(CardBox);
+                }
+                _currentcard.SetQueue(paq);
+            }
+
+        }
+    }
+}
