@@ -22,14 +22,14 @@ namespace UFramework {
     static OutbuildingsFunctionReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "CiB4bHN4X3Byb3RvL091dGJ1aWxkaW5nc0Z1bmN0aW9uLnByb3RvEgp1RnJh",
-            "bWV3b3JrIs8BChVPdXRidWlsZGluZ3NGdW5jdGlvbhIKCgJJZBgBIAEoBRIS",
-            "CgpJbnRyb2R1Y2UYAiABKAkSEQoJSW50cm8xVHlwZRgDIAEoBRISCgpJbnRy",
-            "bzFWYWx1ZRgEIAEoCRIRCglJbnRybzJUeXBlGAUgASgFEhIKCkludHJvMlZh",
+            "CiV4bHN4X3Byb3RvL091dGJ1aWxkaW5nc0Z1bmN0aW9uLnByb3RvEgp1RnJh",
+            "bWV3b3JrIukBChRPdXRidWlsZGluZ3NGdW5jdGlvbhIKCgJJZBgBIAEoBRIR",
+            "CglJbnRyb2R1Y2UYAiABKAkSEgoKSW50cm8xVHlwZRgDIAEoBRITCgtJbnRy",
+            "bzFWYWx1ZRgEIAEoCRISCgpJbnRybzJUeXBlGAUgASgFEhMKC0ludHJvMlZh",
             "bHVlGAYgASgJEhAKCEZ1bmN0aW9uGAcgASgFEg4KBlZhbHVlMRgIIAEoBRIO",
             "CgZWYWx1ZTIYCSABKAUSDgoGVmFsdWUzGAogASgFEg4KBlZhbHVlNBgLIAEo",
-            "BRIOCgZWYWx1ZTUYDCABKAUiSAoaT3V0YnVpbGRpbmdzRnVuY3Rpb25fQVJS",
-            "QVkSKgoFaXRlbXMYASADKAsyGy51RnJhbWV3b3JrLk91dGJ1aWxkaW5nc0Z1",
+            "BRIOCgZWYWx1ZTUYDCABKAUiTQoaT3V0YnVpbGRpbmdzRnVuY3Rpb25fQVJS",
+            "QVkSLwoFaXRlbXMYASADKAsyIC51RnJhbWV3b3JrLk91dGJ1aWxkaW5nc0Z1",
             "bmN0aW9uYgZwcm90bzM="));
       // Order matters: MessageTypes[0] must be OutbuildingsFunction and MessageTypes[1] the array
       // wrapper, matching the indices used by each class's Descriptor property, and the property

@@ -11,29 +11,20 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Assets.CustomAssets.Scripts.Foundation;
 using Assets.CustomAssets.Scripts.Foundation.AssetBundles.AssetBundleUtil;
-using Assets.CustomAssets.Scripts.Foundation.ScreenController;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.BlackMarket;
 using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.ImpDataClasses;
 using Assets.CustomAssets.Scripts.Model.March;
 using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Permission;
-using Assets.CustomAssets.Scripts.Model.Pvp.Utils;
-using Assets.CustomAssets.Scripts.Model.Sdkbox;
 using Assets.CustomAssets.Scripts.Model.World;
-using CommonProtoBuf.Utils;
 using CustomAssets.Scripts.Foundation.CODAssetBundles;
 using Facebook.Unity;
 using UnityEngine;
 using COD.AssetBundles;
 using Debug = UnityEngine.Debug;
-using Analytics;
-using CustomAssets.Scripts.Foundation.UIControls.Event;
-using FancyScrollView.Utils;
 
 namespace Assets.CustomAssets.Scripts.Model
 {

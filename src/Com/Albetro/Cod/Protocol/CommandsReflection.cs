@@ -10,11 +10,6 @@ namespace Com.Albetro.Cod.Protocol {
   /// <summary>Holder for reflection information generated from commands.proto</summary>
   public static partial class CommandsReflection {
     #region Descriptor
-    /// <summary>
-    /// Holds the parsed file descriptor for commands.proto; it is static, so one instance is shared
-    /// by every lookup for the whole process.
-    /// </summary>
-    private static pbr::FileDescriptor descriptor;
   }
 
   #endregion

@@ -12,11 +12,6 @@ namespace Com.Albetro.Cod.Protocol {
   public static partial class ModelsReflection {
 
     #region Descriptor
-    /// <summary>
-    /// Static field with no initializer in this file, so it stays null until assigned; readers of
-    /// the descriptor must not run before that assignment.
-    /// </summary>
-    static pbr::FileDescriptor descriptor;
     #endregion
 
   }

@@ -223,7 +223,7 @@ namespace Com.Albetro.Cod.Protocol {
   /// 联盟礼物中的普通礼物
   /// </summary>
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
-  public sealed class PBAllianceGiftCommon : pb::IMessage<PBAllianceGiftCommon>, scg::IComparable<PBAllianceGiftCommon> {
+  public sealed class PBAllianceGiftCommon : pb::IMessage<PBAllianceGiftCommon>, global::System.IComparable<PBAllianceGiftCommon> {
     /// <summary>
     /// Ordinary alliance gift. Also comparable, so a list of gifts can be sorted by state and time
     /// received.

@@ -1,5 +1,5 @@
 using System.Diagnostics;
-using Assets.CustomAssets.Scripts.Foundation.Setting;
+using static Assets.CustomAssets.Scripts.Foundation.Common.Setting;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Google.Protobuf;
 using UnityEngine;

@@ -6,7 +6,6 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
     using System.Text;
     using System.Text.RegularExpressions;
     using Assets.CustomAssets.Scripts.Foundation.Common;
-    using Assets.CustomAssets.Scripts.Foundation.Managed;
     using Assets.CustomAssets.Scripts.Foundation.Utils;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;

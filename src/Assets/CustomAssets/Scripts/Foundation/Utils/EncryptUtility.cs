@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-using ConDefine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 
 namespace Assets.CustomAssets.Scripts.Foundation.Utils

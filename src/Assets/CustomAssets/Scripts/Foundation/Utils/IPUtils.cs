@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using ConDefine.Net;
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.GdsData.AssetHelper;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 

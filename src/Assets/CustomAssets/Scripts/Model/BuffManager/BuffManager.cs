@@ -1,7 +1,6 @@
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using UFramework;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 
 
 namespace Assets.CustomAssets.Scripts.Model.BuffManager

@@ -1,17 +1,12 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using System;
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.UI.Panels;
 using Com.Albetro.Cod.Protocol;
 using System.Linq;
 using System.Security.Policy;
-using Assets.CustomAssets.Scripts.Global;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Building;
-using Assets.CustomAssets.Scripts.Model.Map;
 using Assets.CustomAssets.Scripts.Model.Player;
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Model.ClientSync.City;
-using Assets.CustomAssets.Scripts.Datas.BuildingModel;
 using Object = System.Object;
 
 namespace Assets.CustomAssets.Scripts.Model.Building

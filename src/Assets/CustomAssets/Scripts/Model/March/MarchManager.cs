@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation;
-using Assets.CustomAssets.Scripts.Foundation.Net;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Platform;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 

@@ -8,15 +8,10 @@ using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
 using Google.Protobuf.Collections;
-using Assets.CustomAssets.Scripts.Model.Item;
-using Assets.CustomAssets.Scripts.Model.Store;
 using System;
 using Google.Protobuf;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.Task;
 using Assets.CustomAssets.Scripts.Model.Vip;
-using Assets.CustomAssets.Scripts.Foundation.Extensions;
-using Assets.CustomAssets.Scripts.UI.Panel.Forge;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -8,7 +8,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Player.Data;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using UFramework;

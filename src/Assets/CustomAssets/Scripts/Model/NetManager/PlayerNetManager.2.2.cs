@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Foundation.Common.Trace;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.ClientSync;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Com.Albetro.Cod.Protocol;
+using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

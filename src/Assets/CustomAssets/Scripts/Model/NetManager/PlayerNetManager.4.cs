@@ -2,22 +2,8 @@ using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
-using Assets.CustomAssets.Scripts.Model.Configs;
-using Assets.CustomAssets.Scripts.Model.Events;
-using Assets.CustomAssets.Scripts.Model.LogicSync;
-using Assets.CustomAssets.Scripts.Model.Network.Http;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Building;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Building.Functional;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Map;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Map.Functional;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Village;
-using Assets.CustomAssets.Scripts.Model.Role;
-using Assets.CustomScripts.Assets.CustomAssets.Scripts.Model.Player.PlayerCity.NormalLayer.Behaviours.Common;
-using ExitGames.Client.Photon;
-using FairyGUI;
 using LitJson;
 using System;
 using System.Linq;
@@ -27,8 +13,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Google.Protobuf.Collections;
 using Google.Protobuf.Protocol;
-using Assets.CustomAssets.Scripts.UI;
-using Assets.CustomAssets.Scripts.Manager;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -1,14 +1,12 @@
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Foundation.Common.Trace;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Assets.CustomAssets.Scripts.Model.Player;
-using static Com.Albetro.Cod.Protocol.ArmyActionType.Types;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager

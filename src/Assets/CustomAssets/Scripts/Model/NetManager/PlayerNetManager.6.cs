@@ -8,28 +8,14 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.ServerSync.Model;
-using Assets.CustomAssets.Scripts.Model.ServerSync.ModelHelper;
-using Assets.CustomAssets.Scripts.UIWidgets.Utility;
-using Assets.CustomAssets.Scripts.UIWidgets.Utility.InfoTracker;
-using Assets.CustomAssets.Scripts.Utility.ThreadHelper;
-using Assets.Scripts.UI.ViewData;
-using FB;
 using Google.Protobuf.Collections;
-using JallaLin.Funny;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using UFramework;
-using UFramework.Language;
-using UFramework.Outbuilding;
-using UFramework.Skill;
-using UFramework.Task;
 using UnityEngine;
 using Random = System.Random;
 using Data = Assets.CustomAssets.Scripts.UIWidgets.Utility.Data;
 using Boomlagoon.JSON;
-using Assets.CustomAssets.Scripts.Model.ClientSync.ServerSyncReflect;
-using Assets.Scripts.Model.ClientSync;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -7,19 +7,16 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.Foundation.Net;
 using Google.Protobuf.Collections;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
-using Assets.CustomAssets.Scripts.Model.Chat;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using UFramework;
-using PlayerData = Assets.CustomAssets.Scripts.Model.Player.PlayerModel.PlayerData;
+using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -1,13 +1,10 @@
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {
     using Assets.CustomAssets.Scripts.Foundation.Common;
-    using Assets.CustomAssets.Scripts.Foundation.CSV;
     using Assets.CustomAssets.Scripts.Foundation.Utils;
     using Assets.CustomAssets.Scripts.Model.ClientSync;
-    using Assets.CustomAssets.Scripts.Model.Data;
     using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
     using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-    using Assets.CustomAssets.Scripts.Model.Config;
     using Assets.CustomAssets.Scripts.Model.Gds;
     using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
     using Com.Albetro.Cod.Protocol;
@@ -16,23 +13,9 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
     using System.Collections.Generic;
     using UFramework;
     using UnityEngine;
-    using Assets.CustomAssets.Scripts.Model.General;
-    using Assets.CustomAssets.Scripts.Model.Skill;
     using Assets.CustomAssets.Scripts.Model.Player;
-    using ARPG.Character;
-    using Assets.CustomAssets.Scripts.Model.NetController;
-    using ARPG.Common;
-    using Assets.CustomAssets.Scripts.Model.MiniGame;
-    using Assets.CustomAssets.Scripts.Model.Equipment;
-    using Assets.CustomAssets.Scripts.Model.Hero;
-    using Assets.CustomAssets.Scripts.Config;
     using Assets.CustomAssets.Scripts.Model.Network.Socket;
-    using Assets.CustomAssets.Scripts.Model.Network.Http;
-    using SLua;
 
-    using Assets.CustomAssets.Scripts.UI.UIBase;
-    using Assets.Scripts.Model.ClientSync.EventDatas;
-    using com.ootii.Geometry;
     using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 
     public partial class PlayerNetManager : NoObjSingleton<PlayerNetManager>

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.MainUi;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Interface;
-using Assets.CustomAssets.Scripts.Model.ClientSync.NewMail;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;

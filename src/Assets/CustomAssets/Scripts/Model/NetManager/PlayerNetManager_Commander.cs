@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Boomlagoon.JSON;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
-using UFramework.Skill;
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {
     #region 指挥官系统的网络处理

@@ -4,10 +4,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.ServerSync.Model;
-using Assets.CustomAssets.Scripts.UIWidgets.Utility;
 using Com.Albetro.Cod.Protocol;
-using JallaLin.Funny;
 using UFramework;
 using UnityEngine;
 namespace Assets.CustomAssets.Scripts.Model.NetManager

@@ -1,17 +1,11 @@
 using System;
 using Com.Albetro.Cod.Protocol;
-using UFramework.WorldMarchAction;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Common.Xml;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Config;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.ModuleFramework;
-using Assets.CustomAssets.Scripts.Model.Resource;
-using Assets.CustomAssets.Scripts.View.UguiComponent;
 using UFramework;
 namespace Assets.CustomAssets.Scripts.Model.Tip
 {

@@ -4,10 +4,7 @@ using DG.Tweening;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine.UI;
 using UnityEngine;
-using Assets.CustomAssets.Scripts.Foundation.Extension;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Model.Resource;
-using Assets.CustomAssets.Scripts.View.UguiComponent;
 
 namespace Assets.CustomAssets.Scripts.Model.WeaponHelpManger
 {

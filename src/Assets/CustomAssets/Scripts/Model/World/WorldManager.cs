@@ -4,13 +4,11 @@ using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.InternalData;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.WorldMap;
 using Assets.CustomAssets.Scripts.Foundation.StateMachine;
 using Assets.CustomAssets.Scripts.Model.World;
 

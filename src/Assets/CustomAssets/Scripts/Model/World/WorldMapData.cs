@@ -3,8 +3,6 @@ using Com.Albetro.Cod.Protocol;
 using System;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using System.Collections.Generic;
-using StateMachine;
-using Main.ScriptCalls;
 using Assets.CustomAssets.Scripts.Foundation.StateMachine;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Foundation.Common;

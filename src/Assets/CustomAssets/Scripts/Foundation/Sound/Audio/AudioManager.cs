@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Common;
 using System.Collections.Generic;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -14,12 +13,12 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
     {
         public static AudioManager Instance;
 
-        public List<global::Audio> AudioTemplateList;
+        public List<Audio> AudioTemplateList;
         public List<AudioLayerInfo> AudioLayerInfoList;
         [Range(0f, 1f)]
         public float AllVolume = 1f;
 
-        private readonly List<global::Audio> _audioList = new List<global::Audio>();
+        private readonly List<Audio> _audioList = new List<Audio>();
 
         private void Awake()
         {
@@ -225,7 +224,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
         /// Removes destroyed entries while walking; i-- keeps the index on the element that slid
         /// into the removed slot.
         /// </summary>
-        private void ForeachAudioAction(System.Action<global::Audio> audioAction)
+        private void ForeachAudioAction(System.Action<Audio> audioAction)
         {
             for (var i = 0; i < _audioList.Count; i++)
             {
@@ -247,7 +246,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
             ForeachAudioAction(audio => { audio.RefreshAudioVolume(); });
         }
 
-        private global::Audio CreateOrGetAudio(AudioTemplateType audioTemplateType, AudioPosType audioPosType)
+        private Audio CreateOrGetAudio(AudioTemplateType audioTemplateType, AudioPosType audioPosType)
         {
             //获取音频模板
             var audioTemplate = GetAudioTemplate(audioTemplateType, audioPosType);
@@ -285,7 +284,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
             return audio;
         }
 
-        private global::Audio GetAudioTemplate(AudioTemplateType audioTemplateType, AudioPosType audioPosType)
+        private Audio GetAudioTemplate(AudioTemplateType audioTemplateType, AudioPosType audioPosType)
         {
             foreach (var audioTemplate in AudioTemplateList)
             {
@@ -333,7 +332,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
             return null;
         }
 
-        private global::Audio CreateOrGetFromCacheAudio(AudioTemplateType audioTemplateType,
+        private Audio CreateOrGetFromCacheAudio(AudioTemplateType audioTemplateType,
             GameObject audioTemplatePrefab)
         {
             // Reuses the first idle object from the same template; only if none is idle is a new
@@ -354,12 +353,12 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
                 }
             }
 
-            var newAudio = Object.Instantiate(audioTemplatePrefab).GetComponent<global::Audio>();
+            var newAudio = Object.Instantiate(audioTemplatePrefab).GetComponent<Audio>();
             _audioList.Add(newAudio);
             return newAudio;
         }
 
-        private void CheckAudioRootAndSetToChildren(global::Audio audio)
+        private void CheckAudioRootAndSetToChildren(Audio audio)
         {
             // Finds or creates a child named after the layer, so all sounds of a layer share one
             // parent.

@@ -11,7 +11,6 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 	using Google.Protobuf;
 	using UFramework;
 	using UnityEngine;
-	using Commands;
 	
 	/// <summary>
 	/// SyncEventData of BuildingBuild.

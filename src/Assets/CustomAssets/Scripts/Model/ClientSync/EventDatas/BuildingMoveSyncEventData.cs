@@ -12,7 +12,6 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 	using Google.Protobuf;
 	using UFramework;
 	using UnityEngine;
-	using Commands;
 	
 	/// <summary>
 	/// SyncEventData of BuildingMove.

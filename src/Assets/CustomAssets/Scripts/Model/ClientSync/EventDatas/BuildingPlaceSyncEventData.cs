@@ -2,7 +2,6 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 {
     using Com.Albetro.Cod.Protocol;
 
-    using Manager;
 
     /// <summary>
     /// 建筑放置

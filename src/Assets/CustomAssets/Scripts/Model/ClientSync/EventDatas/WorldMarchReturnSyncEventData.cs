@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Model.ClientSync.Facade;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;

@@ -3,7 +3,6 @@ using System.Linq;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Logics.Area;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;

@@ -1,15 +1,12 @@
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
-using Assets.CustomAssets.Scripts.Script;
 using Google.Protobuf;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Model.ClientSync.City;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.ClientSync.DataItem;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Proxy;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

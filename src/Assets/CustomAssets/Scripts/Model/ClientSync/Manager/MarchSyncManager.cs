@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Com.Albetro.Cod.Protocol;
-using Sample.Logic;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager

@@ -5,7 +5,6 @@ using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using UFramework;
-using Assets.CustomAssets.Scripts.Model.PivotSphere;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 {

@@ -6,14 +6,11 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Sdk.UFramework;
 using DG.Tweening;
 using Google.Protobuf.Collections;
-using Ralmelia.UI;
 using UFramework;
 using Org.BouncyCastle.Math;
 using UnityEngine;
-using UShare;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 {

@@ -1,23 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Dungeon;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Entity;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Entity.Slot;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
-using Assets.CustomAssets.Scripts.Model.ClientSync.QueueExt;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.UI.Alliance;
-using Assets.CustomAssets.Scripts.UI.Debug;
-using Assets.CustomAssets.Scripts.UI.Dungeon;
-using Assets.CustomAssets.Scripts.UI.Helper;
 using Com.Albetro.Cod.Protocol;
-using EpPathFinding.cs;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using UFramework;
-using UFramework.Activity;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 {

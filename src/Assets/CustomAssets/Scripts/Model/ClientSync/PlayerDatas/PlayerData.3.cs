@@ -5,7 +5,6 @@ using UFramework;
 using Google.Protobuf.Collections;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.City.CityMap;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 

@@ -4,15 +4,11 @@ using System.Linq;
 using Google.Protobuf.Collections;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
-using Core;
 
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Utils.MultInfoUtil;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Object.CoreObject.CityModule.CityIndicate;
-using Assets.CustomAssets.Scripts.Object.CoreObject.CityModule.CityIndicate.Element;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 {

@@ -2,22 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UFramework;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Battle;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Misc;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Misc.GameScope;
-using Assets.CustomAssets.Scripts.Model.ClientSync.NetWork;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.Const;
-using Assets.CustomAssets.Scripts.Model.Drawing.Scene.Display.Cars.Drones;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.Scripts.Model.ClientSync.PlayerDatas.Gen;
-using Cod.Protocol;
-using Cod.ReqRespPair;
 using Google.Protobuf.Collections;
-using Cod;
-using Cod.Config;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas

@@ -1,15 +1,8 @@
-using Assets.CustomAssets.Scripts.Model.ClientSync.Campaign;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Hero;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Market.Cart;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.Events.Gds;
-using Assets.CustomAssets.Scripts.Model.Events.Item;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using System;
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Drill;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Market;
 using UFramework;
 using UnityEngine;
 using Google.Protobuf.Collections;

@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using Newtonsoft.Json;
-using Qualevia.Protocol;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas

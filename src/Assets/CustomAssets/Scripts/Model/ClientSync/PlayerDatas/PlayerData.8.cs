@@ -4,8 +4,6 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.Common;
-using Assets.CustomAssets.Scripts.Model.UModels;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using Google.Protobuf.Collections;

@@ -233,13 +233,14 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
         {
             if (_timeoutThread != null)
             {
-                // Thread.Abort is used to cancel a previous wait that may still be pending.
-                _timeoutThread.Abort();
+                // Interrupt cancels a previous wait that may still be pending (Thread.Abort is not
+                // supported on this runtime).
+                _timeoutThread.Interrupt();
                 _timeoutThread = null;
             }
             _timeoutThread = new Thread(() =>
            {
-               if (!_timeoutEvent.WaitOne(_timeoutMSec, true))
+               if (!WaitForConnectOrCancel())
                {
                    // Runs only if nothing has connected within the timeout and the state is still
                    // Connecting.
@@ -289,6 +290,21 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
 
            });
             _timeoutThread.Start();
+        }
+
+        /// <summary>
+        /// True when a socket connected, or when the wait was cancelled by Interrupt.
+        /// </summary>
+        private bool WaitForConnectOrCancel()
+        {
+            try
+            {
+                return _timeoutEvent.WaitOne(_timeoutMSec, true);
+            }
+            catch (ThreadInterruptedException)
+            {
+                return true;
+            }
         }
 
         void NetWorkChanged(NetWorkState state)
@@ -474,7 +490,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
             }
             if (_timeoutThread != null)
             {
-                _timeoutThread.Abort();
+                _timeoutThread.Interrupt();
                 _timeoutThread = null;
             }
         }

@@ -11,7 +11,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
     using Assets.CustomAssets.Scripts.Model.Gds;
     using Assets.CustomAssets.Scripts.Model.Network.Socket;
     using Assets.CustomAssets.Scripts.Model.Player;
-    using Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView.BoxItemDetailModelView;
+    using static Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView.BoxItemDetailModelView;
     using Assets.CustomAssets.Scripts.View.UiManager;
     using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
     using Assets.XUilt.Scripts.UicWidget.Base;

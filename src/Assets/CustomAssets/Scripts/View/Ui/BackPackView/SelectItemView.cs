@@ -31,7 +31,6 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Mail;
-using Com.Albetro.Cod.Protocol.Entity;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 {

@@ -12,7 +12,7 @@ using Assets.CustomAssets.Scripts.Foundation.Utils.Extension;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Campaign;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
 using Assets.CustomAssets.Scripts.View.Formation;

@@ -8,7 +8,7 @@ using Assets.CustomAssets.Scripts.Model.BaseNetwork;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Network;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Battle;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Campaign;

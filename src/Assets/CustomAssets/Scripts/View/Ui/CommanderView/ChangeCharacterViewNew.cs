@@ -18,7 +18,7 @@ using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Com.Albetro.Cod.Protocol.CmdWrapper.Types;
+using static Com.Albetro.Cod.Protocol.CmdWrapper.Types;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
 {

@@ -14,7 +14,7 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.CommanderModelView;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Protocol.CmdWrapper.Types;
+using static Com.Albetro.Cod.Protocol.CmdWrapper.Types;
 using Google.Protobuf.Collections;
 using System.Collections.Generic;
 using UFramework;

@@ -14,8 +14,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using Hero = Com.Albetro.Cod.Protocol.Hero;
 using MarchInfo = Com.Albetro.Cod.Protocol.MarchInfo;
-using HeroAttrInfo = Com.Albetro.Cod.Protocol.HeroAttrInfo;
-using HeroAttr = Com.Albetro.Cod.Protocol.HeroAttr;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.GiveHeroView

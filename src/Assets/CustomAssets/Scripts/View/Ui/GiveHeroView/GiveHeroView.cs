@@ -19,8 +19,6 @@ using UnityEngine.UI;
 
 using MarchInfo = Com.Albetro.Cod.Protocol.MarchInfo;
 using Hero = Com.Albetro.Cod.Protocol.Hero;
-using HeroAttrInfo = Com.Albetro.Cod.Protocol.HeroAttrInfo;
-using HeroAttr = Com.Albetro.Cod.Protocol.HeroAttr;
 using HeroDrawInfoParam = Assets.CustomAssets.Scripts.ModelView.Ui.Hero.HeroDrawInfoParam;
 using GiveHeroModelView = Assets.CustomAssets.Scripts.ModelView.Ui.GiveHeroView.GiveHeroModelView;
 

@@ -18,7 +18,6 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using COD.Common;
-using Com.Albetro.Cod.Protocol.Cvars;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 {

@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomScripts.Foundation.Utility;
 using COD.AssetBundles;
-using Com.Albetro.Cod.Protocol.Cvars;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.View.Ui.RadarView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using Attribute = Com.Albetro.Cod.Protocol.Attribute;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Mail;
 using Assets.CustomAssets.Scripts.View.Ui.HeroSelect;
 using UnityEngine.UI;

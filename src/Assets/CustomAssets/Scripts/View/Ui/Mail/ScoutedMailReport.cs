@@ -17,7 +17,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.ConfStaticData;
 using COD.Common;
-using Com.Albetro.Cod.Protocol.Cvars;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 {

@@ -11,7 +11,7 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Satellite;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
-using Assets.CustomAssets.Scripts.ModelView.Ui.SatelliteModelView.SatelliteInfoModelView;
+using Assets.CustomAssets.Scripts.ModelView.Ui.SatelliteModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

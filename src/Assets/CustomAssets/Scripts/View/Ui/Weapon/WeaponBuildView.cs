@@ -17,6 +17,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.Weapon;
 using Assets.CustomAssets.Scripts.View;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.UiManager;
+using Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView;
 using Com.Albetro.Cod.Protocol;
 using System.Collections.Generic;
 using UFramework;

@@ -20,7 +20,6 @@ using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.View.Ui.ChatView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Protocol.Api;
 using Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
 using com.adjust.sdk;
 using Assets.CustomAssets.Scripts.Model.Chat;

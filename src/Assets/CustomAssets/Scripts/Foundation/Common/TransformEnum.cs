@@ -1,0 +1,9 @@
+namespace Assets.CustomAssets.Scripts.Foundation.Common
+{
+    public enum TransformEnum
+    {
+        Position,
+        Rotation,
+        Scale
+    }
+}

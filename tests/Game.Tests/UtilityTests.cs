@@ -1,0 +1,36 @@
+using System;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class UtilityTests
+    {
+        /// <summary>
+        /// The login response carries the server's clock (ms since 1970); the client keeps it with
+        /// Utility.SetSeverTime, as NetHelper does on ResLogin, and every countdown is then the
+        /// end time minus GetServerTime, shown with FormatTimeFromSeconds.
+        /// </summary>
+        [Fact]
+        public void ServerTimeFromLoginResponseDrivesCountdownText()
+        {
+            var serverNow = new DateTimeOffset(2021, 3, 4, 5, 6, 7, TimeSpan.Zero).ToUnixTimeMilliseconds();
+            var bytes = new ResLogin { Time = serverNow }.ToByteArray();
+
+            var resLogin = ResLogin.Parser.ParseFrom(bytes);
+            Utility.SetSeverTime(resLogin.Time);
+
+            Assert.True(Utility.ServerTimeReady);
+            var serverTime = Utility.GetServerTime();
+            Assert.InRange(serverTime - serverNow, 0, 400);
+
+            // A queue ending 1 h 1 min 1 s (plus half a second) after the login.
+            var endTime = serverNow + 3661500;
+            var text = Utility.FormatTimeFromSeconds((endTime - Utility.GetServerTime()) / 1000);
+
+            Assert.Equal("01:01:01", text);
+        }
+    }
+}
