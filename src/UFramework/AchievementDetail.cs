@@ -25,7 +25,7 @@ namespace UFramework {
             "ZXZlbWVudFBvaW50GAIgASgFEhAKCEFpbUNvdW50GAMgASgFEhAKCEJlaGF2",
             "aW9yGAQgASgFEhEKCUNoYWxsZW5nZRgFIAEoBRITCgtEc2VjcmlwdGlvbhgG",
             "IAEoCRIZChFHb29nbGVBY2hpZXZlbWVudBgHIAEoCRIMCgROYW1lGAggASgJ",
-            "Eg4KBlJld2FyZBgJIAEoBRIRCglTbWFsbFNvcnQYCiABKAUSFwoPU29ydEFj",
+            "Eg4KBlJld2FyZBgJIAEoCRIRCglTbWFsbFNvcnQYCiABKAUSFwoPU29ydEFj",
             "aGlldmVtZW50GAsgASgFIkcKF0FjaGlldmVtZW50RGV0YWlsX0FSUkFZEiwK",
             "BWl0ZW1zGAEgAygLMh0udUZyYW1ld29yay5BY2hpZXZlbWVudERldGFpbGIG",
             "cHJvdG8z"));
@@ -172,12 +172,12 @@ namespace UFramework {
 
     /// <summary>Field number for the "Reward" field.</summary>
     public const int RewardFieldNumber = 9;
-    private int reward_;
+    private string reward_ = "";
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public int Reward {
+    public string Reward {
       get { return reward_; }
       set {
-        reward_ = value;
+        reward_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
       }
     }
 
@@ -241,7 +241,7 @@ namespace UFramework {
       if (Dsecription.Length != 0) hash ^= Dsecription.GetHashCode();
       if (GoogleAchievement.Length != 0) hash ^= GoogleAchievement.GetHashCode();
       if (Name.Length != 0) hash ^= Name.GetHashCode();
-      if (Reward != 0) hash ^= Reward.GetHashCode();
+      if (Reward.Length != 0) hash ^= Reward.GetHashCode();
       if (SmallSort != 0) hash ^= SmallSort.GetHashCode();
       if (SortAchievement != 0) hash ^= SortAchievement.GetHashCode();
       return hash;
@@ -286,9 +286,9 @@ namespace UFramework {
         output.WriteRawTag(66);
         output.WriteString(Name);
       }
-      if (Reward != 0) {
-        output.WriteRawTag(72);
-        output.WriteInt32(Reward);
+      if (Reward.Length != 0) {
+        output.WriteRawTag(74);
+        output.WriteString(Reward);
       }
       if (SmallSort != 0) {
         output.WriteRawTag(80);
@@ -327,8 +327,8 @@ namespace UFramework {
       if (Name.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(Name);
       }
-      if (Reward != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Reward);
+      if (Reward.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(Reward);
       }
       if (SmallSort != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(SmallSort);
@@ -368,7 +368,7 @@ namespace UFramework {
       if (other.Name.Length != 0) {
         Name = other.Name;
       }
-      if (other.Reward != 0) {
+      if (other.Reward.Length != 0) {
         Reward = other.Reward;
       }
       if (other.SmallSort != 0) {
@@ -419,8 +419,8 @@ namespace UFramework {
             Name = input.ReadString();
             break;
           }
-          case 72: {
-            Reward = input.ReadInt32();
+          case 74: {
+            Reward = input.ReadString();
             break;
           }
           case 80: {

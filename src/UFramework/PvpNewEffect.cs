@@ -22,7 +22,7 @@ namespace UFramework {
           string.Concat(
             "Ch14bHN4X3Byb3RvL1B2cE5ld0VmZmVjdC5wcm90bxIKdUZyYW1ld29yayJC",
             "CgxQdnBOZXdFZmZlY3QSCgoCSWQYASABKAUSEgoKRWZmZWN0VHlwZRgCIAEo",
-            "BRISCgpQYXJhbWV0ZXIxGAMgASgCIj0KElB2cE5ld0VmZmVjdF9BUlJBWRIn",
+            "BRISCgpQYXJhbWV0ZXIxGAMgASgFIj0KElB2cE5ld0VmZmVjdF9BUlJBWRIn",
             "CgVpdGVtcxgBIAMoCzIYLnVGcmFtZXdvcmsuUHZwTmV3RWZmZWN0YgZwcm90",
             "bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
@@ -94,9 +94,9 @@ namespace UFramework {
 
     /// <summary>Field number for the "Parameter1" field.</summary>
     public const int Parameter1FieldNumber = 3;
-    private float parameter1_;
+    private int parameter1_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public float Parameter1 {
+    public int Parameter1 {
       get { return parameter1_; }
       set {
         parameter1_ = value;
@@ -118,7 +118,7 @@ namespace UFramework {
       }
       if (Id != other.Id) return false;
       if (EffectType != other.EffectType) return false;
-      if (!pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(Parameter1, other.Parameter1)) return false;
+      if (Parameter1 != other.Parameter1) return false;
       return true;
     }
 
@@ -127,7 +127,7 @@ namespace UFramework {
       int hash = 1;
       if (Id != 0) hash ^= Id.GetHashCode();
       if (EffectType != 0) hash ^= EffectType.GetHashCode();
-      if (Parameter1 != 0F) hash ^= pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Parameter1);
+      if (Parameter1 != 0) hash ^= Parameter1.GetHashCode();
       return hash;
     }
 
@@ -146,9 +146,9 @@ namespace UFramework {
         output.WriteRawTag(16);
         output.WriteInt32(EffectType);
       }
-      if (Parameter1 != 0F) {
-        output.WriteRawTag(29);
-        output.WriteFloat(Parameter1);
+      if (Parameter1 != 0) {
+        output.WriteRawTag(24);
+        output.WriteInt32(Parameter1);
       }
     }
 
@@ -161,8 +161,8 @@ namespace UFramework {
       if (EffectType != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(EffectType);
       }
-      if (Parameter1 != 0F) {
-        size += 1 + 4;
+      if (Parameter1 != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Parameter1);
       }
       return size;
     }
@@ -178,7 +178,7 @@ namespace UFramework {
       if (other.EffectType != 0) {
         EffectType = other.EffectType;
       }
-      if (other.Parameter1 != 0F) {
+      if (other.Parameter1 != 0) {
         Parameter1 = other.Parameter1;
       }
     }
@@ -199,8 +199,8 @@ namespace UFramework {
             EffectType = input.ReadInt32();
             break;
           }
-          case 29: {
-            Parameter1 = input.ReadFloat();
+          case 24: {
+            Parameter1 = input.ReadInt32();
             break;
           }
         }

@@ -21,7 +21,7 @@ namespace UFramework {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "Ch54bHN4X3Byb3RvL1Jlc291cmNlRmllbGQucHJvdG8SCnVGcmFtZXdvcmsi",
-            "bgoNUmVzb3VyY2VGaWVsZBIKCgJJZBgBIAEoBRIPCgdIYXJ2ZXN0GAIgASgC",
+            "bgoNUmVzb3VyY2VGaWVsZBIKCgJJZBgBIAEoBRIPCgdIYXJ2ZXN0GAIgASgF",
             "Eg0KBUxldmVsGAMgASgFEg0KBU1vZGVsGAQgASgJEgwKBE5hbWUYBSABKAkS",
             "FAoMUmVzb3VyY2VUeXBlGAYgASgFIj8KE1Jlc291cmNlRmllbGRfQVJSQVkS",
             "KAoFaXRlbXMYASADKAsyGS51RnJhbWV3b3JrLlJlc291cmNlRmllbGRiBnBy",
@@ -87,9 +87,9 @@ namespace UFramework {
 
     /// <summary>Field number for the "Harvest" field.</summary>
     public const int HarvestFieldNumber = 2;
-    private float harvest_;
+    private int harvest_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public float Harvest {
+    public int Harvest {
       get { return harvest_; }
       set {
         harvest_ = value;
@@ -154,7 +154,7 @@ namespace UFramework {
         return true;
       }
       if (Id != other.Id) return false;
-      if (!pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(Harvest, other.Harvest)) return false;
+      if (Harvest != other.Harvest) return false;
       if (Level != other.Level) return false;
       if (Model != other.Model) return false;
       if (Name != other.Name) return false;
@@ -166,7 +166,7 @@ namespace UFramework {
     public override int GetHashCode() {
       int hash = 1;
       if (Id != 0) hash ^= Id.GetHashCode();
-      if (Harvest != 0F) hash ^= pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(Harvest);
+      if (Harvest != 0) hash ^= Harvest.GetHashCode();
       if (Level != 0) hash ^= Level.GetHashCode();
       if (Model.Length != 0) hash ^= Model.GetHashCode();
       if (Name.Length != 0) hash ^= Name.GetHashCode();
@@ -185,9 +185,9 @@ namespace UFramework {
         output.WriteRawTag(8);
         output.WriteInt32(Id);
       }
-      if (Harvest != 0F) {
-        output.WriteRawTag(21);
-        output.WriteFloat(Harvest);
+      if (Harvest != 0) {
+        output.WriteRawTag(16);
+        output.WriteInt32(Harvest);
       }
       if (Level != 0) {
         output.WriteRawTag(24);
@@ -213,8 +213,8 @@ namespace UFramework {
       if (Id != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
       }
-      if (Harvest != 0F) {
-        size += 1 + 4;
+      if (Harvest != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Harvest);
       }
       if (Level != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Level);
@@ -239,7 +239,7 @@ namespace UFramework {
       if (other.Id != 0) {
         Id = other.Id;
       }
-      if (other.Harvest != 0F) {
+      if (other.Harvest != 0) {
         Harvest = other.Harvest;
       }
       if (other.Level != 0) {
@@ -268,8 +268,8 @@ namespace UFramework {
             Id = input.ReadInt32();
             break;
           }
-          case 21: {
-            Harvest = input.ReadFloat();
+          case 16: {
+            Harvest = input.ReadInt32();
             break;
           }
           case 24: {

@@ -160,7 +160,14 @@ namespace UnityEngine
             hasChanged = true;
             bool nowActive = go.activeInHierarchy;
             if (wasActive != nowActive) EngineLoop.OnActiveChanged(go, nowActive);
-            EngineLoop.OnParentChanged(this);
+        }
+
+        /// <summary>Attaches to a parent keeping local values, without lifecycle calls (for clones not yet in the scene).</summary>
+        internal void SetParentRaw(Transform parent)
+        {
+            if (!ReferenceEquals(m_Parent, null)) m_Parent.m_Children.Remove(this);
+            m_Parent = parent;
+            if (!ReferenceEquals(parent, null)) parent.m_Children.Add(this);
         }
 
         public Transform root

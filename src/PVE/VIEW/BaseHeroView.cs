@@ -8,8 +8,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UFramework;
-using UmpLogic;
-using UmpLogic.Conf;
 using UnityEngine;
 
 namespace PVE.VIEW

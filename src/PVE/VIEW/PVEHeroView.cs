@@ -10,7 +10,6 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using PVE.MODEL;
 using System;
 using UFramework;
-using UmpLogic.Conf;
 using UnityEngine;
 
 namespace PVE.VIEW

@@ -2,13 +2,10 @@ using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.View.BattleView.Tools;
-using HedgehogTeam.EasyTouch;
-using MonsterLove.StateMachine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UFramework;
-using UmpLogic.Conf;
 using UnityEngine;
 
 namespace PVE.VIEW

@@ -1,7 +1,6 @@
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
 using System;
-using Assets.CustomAssets.Scripts.Foundation.Battle;
 using UnityEngine;
 using UnityEngine.AI;
 

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Foundation.Entities;
 
 namespace Assets.CustomAssets.Scripts.Test
 {

@@ -7,7 +7,6 @@ namespace Assets.CustomAssets.Scripts.Test
 
     using Assets.CustomAssets.Scripts.Foundation.Common;
     using Assets.CustomAssets.Scripts.View.Building;
-    using Assets.CustomAssets.Scripts.View.Test;
     using Assets.CustomAssets.Scripts.View.Ui.InnerCity;
 
     using UnityEngine;

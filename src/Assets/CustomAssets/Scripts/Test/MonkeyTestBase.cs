@@ -4,7 +4,6 @@ namespace Assets.CustomAssets.Scripts.Test
     using System.Collections.Generic;
 
     using Assets.CustomAssets.Scripts.Foundation.Common;
-    using Assets.CustomAssets.Scripts.View.Test;
 
     using UnityEngine;
     using UnityEngine.EventSystems;

@@ -1,11 +1,9 @@
 using System.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.DataCollectAgent;
 using Assets.CustomAssets.Scripts.Foundation.LoadingProgress;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Account;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.View.Elements;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using System;
 using System.Net;

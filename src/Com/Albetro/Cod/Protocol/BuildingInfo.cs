@@ -128,7 +128,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "direction" field.</summary>
     public const int DirectionFieldNumber = 6;
-    private global::Com.Albetro.Cod.Protocol.BuildingDirection direction_ = global::Com.Albetro.Cod.Protocol.BuildingDirection.Enw;
+    private global::Com.Albetro.Cod.Protocol.BuildingDirection direction_ = global::Com.Albetro.Cod.Protocol.BuildingDirection.Down;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.BuildingDirection Direction {
       get { return direction_; }
@@ -356,7 +356,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (Level != 0) hash ^= Level.GetHashCode();
       if (position_ != null) hash ^= Position.GetHashCode();
       hash ^= OutBuildings.GetHashCode();
-      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Enw) hash ^= Direction.GetHashCode();
+      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Down) hash ^= Direction.GetHashCode();
       if (IsUpgrade != false) hash ^= IsUpgrade.GetHashCode();
       if (IsWork != false) hash ^= IsWork.GetHashCode();
       if (TotalTime != 0L) hash ^= TotalTime.GetHashCode();
@@ -398,7 +398,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteMessage(Position);
       }
       outBuildings_.WriteTo(output, _map_outBuildings_codec);
-      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Enw) {
+      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Down) {
         output.WriteRawTag(48);
         output.WriteEnum((int) Direction);
       }
@@ -473,7 +473,7 @@ namespace Com.Albetro.Cod.Protocol {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(Position);
       }
       size += outBuildings_.CalculateSize(_map_outBuildings_codec);
-      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Enw) {
+      if (Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Down) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Direction);
       }
       if (IsUpgrade != false) {
@@ -540,7 +540,7 @@ namespace Com.Albetro.Cod.Protocol {
         Position.MergeFrom(other.Position);
       }
       outBuildings_.Add(other.outBuildings_);
-      if (other.Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Enw) {
+      if (other.Direction != global::Com.Albetro.Cod.Protocol.BuildingDirection.Down) {
         Direction = other.Direction;
       }
       if (other.IsUpgrade != false) {

@@ -110,7 +110,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "marchAction" field.</summary>
     public const int MarchActionFieldNumber = 6;
-    private global::Com.Albetro.Cod.Protocol.MarchAction marchAction_ = global::Com.Albetro.Cod.Protocol.MarchAction.MaMarch;
+    private global::Com.Albetro.Cod.Protocol.MarchAction marchAction_ = global::Com.Albetro.Cod.Protocol.MarchAction.Nouse;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.MarchAction MarchAction {
       get { return marchAction_; }
@@ -177,7 +177,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (atkTroopInfo_ != null) hash ^= AtkTroopInfo.GetHashCode();
       if (defTroopInfo_ != null) hash ^= DefTroopInfo.GetHashCode();
       if (TrapLossRate != 0F) hash ^= TrapLossRate.GetHashCode();
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MaMarch) hash ^= MarchAction.GetHashCode();
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) hash ^= MarchAction.GetHashCode();
       if (atkEntityInfo_ != null) hash ^= AtkEntityInfo.GetHashCode();
       if (defEntityInfo_ != null) hash ^= DefEntityInfo.GetHashCode();
       return hash;
@@ -216,9 +216,9 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(45);
         output.WriteFloat(TrapLossRate);
       }
-      // MaMarch is the field's default, so a request for that march type carries no field 6 at all
-      // and decodes back to MaMarch.
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MaMarch) {
+      // Nouse is the field's default, so a request for that march type carries no field 6 at all
+      // and decodes back to Nouse.
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         output.WriteRawTag(48);
         output.WriteEnum((int) MarchAction);
       }
@@ -252,7 +252,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (TrapLossRate != 0F) {
         size += 1 + 4;
       }
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MaMarch) {
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MarchAction);
       }
       if (atkEntityInfo_ != null) {
@@ -267,7 +267,7 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(ReqPvpBattle other) {
       // Merging null is a no-op. Scalars equal to their default are not copied, so a merge can
-      // never reset a field to 0, false or MaMarch.
+      // never reset a field to 0, false or Nouse.
       if (other == null) {
         return;
       }
@@ -294,7 +294,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.TrapLossRate != 0F) {
         TrapLossRate = other.TrapLossRate;
       }
-      if (other.MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MaMarch) {
+      if (other.MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         MarchAction = other.MarchAction;
       }
       if (other.atkEntityInfo_ != null) {

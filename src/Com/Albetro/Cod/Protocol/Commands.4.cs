@@ -119,7 +119,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "battleType" field.</summary>
     public const int BattleTypeFieldNumber = 7;
-    private global::Com.Albetro.Cod.Protocol.PveBattleType battleType_ = global::Com.Albetro.Cod.Protocol.PveBattleType.NONE;
+    private global::Com.Albetro.Cod.Protocol.PveBattleType battleType_ = global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.PveBattleType BattleType {
       get { return battleType_; }
@@ -166,7 +166,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (RandomSeed != 0) hash ^= RandomSeed.GetHashCode();
       if (HurtPer != 0F) hash ^= HurtPer.GetHashCode();
       if (Multiple != 0) hash ^= Multiple.GetHashCode();
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) hash ^= BattleType.GetHashCode();
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) hash ^= BattleType.GetHashCode();
       return hash;
     }
 
@@ -201,7 +201,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(48);
         output.WriteInt32(Multiple);
       }
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         output.WriteRawTag(56);
         output.WriteEnum((int) BattleType);
       }
@@ -229,7 +229,7 @@ namespace Com.Albetro.Cod.Protocol {
         // are sign-extended to 64 bits.
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Multiple);
       }
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) BattleType);
       }
       return size;
@@ -259,7 +259,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.Multiple != 0) {
         Multiple = other.Multiple;
       }
-      if (other.BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (other.BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         BattleType = other.BattleType;
       }
     }
@@ -398,7 +398,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "battleType" field.</summary>
     public const int BattleTypeFieldNumber = 5;
-    private global::Com.Albetro.Cod.Protocol.PveBattleType battleType_ = global::Com.Albetro.Cod.Protocol.PveBattleType.NONE;
+    private global::Com.Albetro.Cod.Protocol.PveBattleType battleType_ = global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.PveBattleType BattleType {
       get { return battleType_; }
@@ -435,7 +435,7 @@ namespace Com.Albetro.Cod.Protocol {
       hash ^= winerInfo_.GetHashCode();
       hash ^= loserInfo_.GetHashCode();
       if (BattleTime != 0L) hash ^= BattleTime.GetHashCode();
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) hash ^= BattleType.GetHashCode();
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) hash ^= BattleType.GetHashCode();
       return hash;
     }
 
@@ -459,7 +459,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(32);
         output.WriteInt64(BattleTime);
       }
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         // Tag 40 means field 5 as a varint. The request uses field 7 (tag 56) for the same enum,
         // so the two numbers must not be swapped.
         output.WriteRawTag(40);
@@ -478,7 +478,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (BattleTime != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(BattleTime);
       }
-      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) BattleType);
       }
       return size;
@@ -498,7 +498,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.BattleTime != 0L) {
         BattleTime = other.BattleTime;
       }
-      if (other.BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.NONE) {
+      if (other.BattleType != global::Com.Albetro.Cod.Protocol.PveBattleType.Campaign) {
         BattleType = other.BattleType;
       }
     }

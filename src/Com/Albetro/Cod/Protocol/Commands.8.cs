@@ -60,7 +60,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 3;
-    private global::Com.Albetro.Cod.Protocol.DonationType type_ = global::Com.Albetro.Cod.Protocol.DonationType.Resource;
+    private global::Com.Albetro.Cod.Protocol.DonationType type_ = global::Com.Albetro.Cod.Protocol.DonationType.ResoureDonation;
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public long AllianceId {
@@ -113,7 +113,7 @@ namespace Com.Albetro.Cod.Protocol {
       // messages therefore hash the same, and a message with all defaults hashes to 1.
       if (AllianceId != 0L) hash ^= AllianceId.GetHashCode();
       if (TechId != 0L) hash ^= TechId.GetHashCode();
-      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.Resource) hash ^= Type.GetHashCode();
+      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.ResoureDonation) hash ^= Type.GetHashCode();
       return hash;
     }
 
@@ -137,7 +137,7 @@ namespace Com.Albetro.Cod.Protocol {
       }
       // Resource is the enum's default and is left off the wire. A reader gets Resource back when
       // field 3 is absent.
-      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.Resource) {
+      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.ResoureDonation) {
         output.WriteRawTag(24);
         output.WriteEnum((int) Type);
       }
@@ -155,7 +155,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (TechId != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(TechId);
       }
-      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.Resource) {
+      if (Type != global::Com.Albetro.Cod.Protocol.DonationType.ResoureDonation) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
       return size;
@@ -175,7 +175,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.TechId != 0L) {
         TechId = other.TechId;
       }
-      if (other.Type != global::Com.Albetro.Cod.Protocol.DonationType.Resource) {
+      if (other.Type != global::Com.Albetro.Cod.Protocol.DonationType.ResoureDonation) {
         Type = other.Type;
       }
     }

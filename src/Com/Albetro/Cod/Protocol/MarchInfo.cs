@@ -19,8 +19,8 @@ namespace Com.Albetro.Cod.Protocol {
     private string activeName_ = "";
     private string activeIcon_ = "";
     private long passiveId_;
-    private global::Com.Albetro.Cod.Protocol.MarchState marchState_ = global::Com.Albetro.Cod.Protocol.MarchState.None;
-    private global::Com.Albetro.Cod.Protocol.MarchAction marchAction_ = global::Com.Albetro.Cod.Protocol.MarchAction.MarchActionScouting;
+    private global::Com.Albetro.Cod.Protocol.MarchState marchState_ = global::Com.Albetro.Cod.Protocol.MarchState.Unuse;
+    private global::Com.Albetro.Cod.Protocol.MarchAction marchAction_ = global::Com.Albetro.Cod.Protocol.MarchAction.Nouse;
     private long totalTime_;
     private long passTime_;
     /// <summary>
@@ -30,7 +30,7 @@ namespace Com.Albetro.Cod.Protocol {
     private long _startTime;
     private long _endTime;
     private global::Com.Albetro.Cod.Protocol.MarchCollect marchCollect_;
-    private global::Com.Albetro.Cod.Protocol.WorldPointType worldPointType_ = global::Com.Albetro.Cod.Protocol.WorldPointType.City;
+    private global::Com.Albetro.Cod.Protocol.WorldPointType worldPointType_ = global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone;
     private long alliance_;
     private long passiveIdAlliance_;
     /// <summary>
@@ -402,12 +402,12 @@ namespace Com.Albetro.Cod.Protocol {
       if (ActiveName.Length != 0) hash ^= ActiveName.GetHashCode();
       if (ActiveIcon.Length != 0) hash ^= ActiveIcon.GetHashCode();
       if (PassiveId != 0L) hash ^= PassiveId.GetHashCode();
-      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.None) hash ^= MarchState.GetHashCode();
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MarchActionScouting) hash ^= MarchAction.GetHashCode();
+      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.Unuse) hash ^= MarchState.GetHashCode();
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) hash ^= MarchAction.GetHashCode();
       if (TotalTime != 0L) hash ^= TotalTime.GetHashCode();
       if (PassTime != 0L) hash ^= PassTime.GetHashCode();
       if (marchCollect_ != null) hash ^= MarchCollect.GetHashCode();
-      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.City) hash ^= WorldPointType.GetHashCode();
+      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) hash ^= WorldPointType.GetHashCode();
       if (Alliance != 0L) hash ^= Alliance.GetHashCode();
       if (PassiveIdAlliance != 0L) hash ^= PassiveIdAlliance.GetHashCode();
       hash ^= massJoinMarchInfo_.GetHashCode();
@@ -430,7 +430,7 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       // A scalar field is written only when it differs from its proto default: zero, an empty
-      // string, or the enum's zero member such as MarchState.None or WorldPointType.City. A reader
+      // string, or the enum's zero member such as MarchState.Unuse or WorldPointType.PointtypeNone. A reader
       // therefore cannot tell "set to default" from "absent".
       if (MarchId != 0L) {
         output.WriteRawTag(8);
@@ -460,11 +460,11 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(56);
         output.WriteInt64(PassiveId);
       }
-      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.None) {
+      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.Unuse) {
         output.WriteRawTag(64);
         output.WriteEnum((int) MarchState);
       }
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MarchActionScouting) {
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         output.WriteRawTag(72);
         output.WriteEnum((int) MarchAction);
       }
@@ -480,7 +480,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(122);
         output.WriteMessage(MarchCollect);
       }
-      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.City) {
+      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         // Field numbers from 16 upward need a two-byte varint tag. Here 16 << 3 | 0 = 128 is
         // encoded as the bytes 128, 1, which is why CalculateSize adds 2 for these fields instead
         // of 1.
@@ -552,10 +552,10 @@ namespace Com.Albetro.Cod.Protocol {
       if (PassiveId != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(PassiveId);
       }
-      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.None) {
+      if (MarchState != global::Com.Albetro.Cod.Protocol.MarchState.Unuse) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MarchState);
       }
-      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MarchActionScouting) {
+      if (MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MarchAction);
       }
       if (TotalTime != 0L) {
@@ -567,7 +567,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (marchCollect_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(MarchCollect);
       }
-      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.City) {
+      if (WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) WorldPointType);
       }
       if (Alliance != 0L) {
@@ -634,10 +634,10 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.PassiveId != 0L) {
         PassiveId = other.PassiveId;
       }
-      if (other.MarchState != global::Com.Albetro.Cod.Protocol.MarchState.None) {
+      if (other.MarchState != global::Com.Albetro.Cod.Protocol.MarchState.Unuse) {
         MarchState = other.MarchState;
       }
-      if (other.MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.MarchActionScouting) {
+      if (other.MarchAction != global::Com.Albetro.Cod.Protocol.MarchAction.Nouse) {
         MarchAction = other.MarchAction;
       }
       if (other.TotalTime != 0L) {
@@ -652,7 +652,7 @@ namespace Com.Albetro.Cod.Protocol {
         }
         MarchCollect.MergeFrom(other.MarchCollect);
       }
-      if (other.WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.City) {
+      if (other.WorldPointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         WorldPointType = other.WorldPointType;
       }
       if (other.Alliance != 0L) {

@@ -303,7 +303,7 @@ namespace Com.Albetro.Cod.Protocol {
     /// Closed is the enum's zero value, so a Closed gift omits field 4 on the wire and reads back
     /// as Closed when it is absent.
     /// </summary>
-    private global::Com.Albetro.Cod.Protocol.PBAllianceGiftState giftState_ = global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.Closed;
+    private global::Com.Albetro.Cod.Protocol.PBAllianceGiftState giftState_ = global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.NotOpen;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.PBAllianceGiftState GiftState {
       get { return giftState_; }
@@ -370,7 +370,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (GiftId != 0L) hash ^= GiftId.GetHashCode();
       if (ConfigId != 0) hash ^= ConfigId.GetHashCode();
       if (GainTime != 0L) hash ^= GainTime.GetHashCode();
-      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.Closed) hash ^= GiftState.GetHashCode();
+      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.NotOpen) hash ^= GiftState.GetHashCode();
       if (PassTime != 0L) hash ^= PassTime.GetHashCode();
       // Always mixed in, even when empty, since an empty list hashes to a fixed value.
       hash ^= rewards_.GetHashCode();
@@ -396,7 +396,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(24);
         output.WriteInt64(GainTime);
       }
-      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.Closed) {
+      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.NotOpen) {
         output.WriteRawTag(32);
         output.WriteEnum((int) GiftState);
       }
@@ -420,7 +420,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (GainTime != 0L) {
         size += 1 + pb::CodedOutputStream.ComputeInt64Size(GainTime);
       }
-      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.Closed) {
+      if (GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.NotOpen) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) GiftState);
       }
       if (PassTime != 0L) {
@@ -444,7 +444,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.GainTime != 0L) {
         GainTime = other.GainTime;
       }
-      if (other.GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.Closed) {
+      if (other.GiftState != global::Com.Albetro.Cod.Protocol.PBAllianceGiftState.NotOpen) {
         GiftState = other.GiftState;
       }
       if (other.PassTime != 0L) {
@@ -530,12 +530,12 @@ namespace Com.Albetro.Cod.Protocol {
             else
             {
                 //this是没有打开的奖励
-                if (this.GiftState == PBAllianceGiftState.Closed)
+                if (this.GiftState == PBAllianceGiftState.NotOpen)
                 {
                     //other是打开的或者过期的
                     if (other.GiftState == PBAllianceGiftState.Expire || other.GiftState == PBAllianceGiftState.Open)
                     {
-                        // A Closed gift always sorts before an open or expired one.
+                        // A NotOpen gift always sorts before an open or expired one.
                         return -1;
                     }
                     else

@@ -478,7 +478,7 @@ namespace Com.Albetro.Cod.Protocol {
             if (ScoutContent.Scouted) {
               title = "UI_Mail_List_Title_Scouted_V";
             } else {
-              if (ScoutContent.FailType == Protocol.ScoutFailType.Succeed) {
+              if (ScoutContent.FailType == ScoutReport.Types.ScoutFailType.Default) {
                 title = "UI_Mail_List_Title_Scout_V";
               }
               else {

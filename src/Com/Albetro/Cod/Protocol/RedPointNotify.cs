@@ -49,10 +49,10 @@ namespace Com.Albetro.Cod.Protocol {
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 1;
     /// <summary>
-    /// The enum's Rp_Unknown member is the proto3 default; it is treated as unset and never
+    /// The enum's AllianceBoxCanGainNumber member is the proto3 default; it is treated as unset and never
     /// serialized.
     /// </summary>
-    private global::Com.Albetro.Cod.Protocol.RedPointType type_ = global::Com.Albetro.Cod.Protocol.RedPointType.Rp_Unknown;
+    private global::Com.Albetro.Cod.Protocol.RedPointType type_ = global::Com.Albetro.Cod.Protocol.RedPointType.AllianceBoxCanGainNumber;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.RedPointType Type {
       get { return type_; }
@@ -64,9 +64,9 @@ namespace Com.Albetro.Cod.Protocol {
     /// <summary>Field number for the "showType" field.</summary>
     public const int ShowTypeFieldNumber = 2;
     /// <summary>
-    /// Cot_Unknown plays the same default role for ShowType.
+    /// OnlyShowPoint plays the same default role for ShowType.
     /// </summary>
-    private global::Com.Albetro.Cod.Protocol.RedPointShowType showType_ = global::Com.Albetro.Cod.Protocol.RedPointShowType.Cot_Unknown;
+    private global::Com.Albetro.Cod.Protocol.RedPointShowType showType_ = global::Com.Albetro.Cod.Protocol.RedPointShowType.OnlyShowPoint;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.RedPointShowType ShowType {
       get { return showType_; }
@@ -108,8 +108,8 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.Rp_Unknown) hash ^= Type.GetHashCode();
-      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.Cot_Unknown) hash ^= ShowType.GetHashCode();
+      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.AllianceBoxCanGainNumber) hash ^= Type.GetHashCode();
+      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.OnlyShowPoint) hash ^= ShowType.GetHashCode();
       if (Number != 0) hash ^= Number.GetHashCode();
       return hash;
     }
@@ -121,13 +121,13 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.Rp_Unknown) {
+      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.AllianceBoxCanGainNumber) {
         output.WriteRawTag(8);
         // Enums go out as their integer value, so values the client does not name still
         // round-trip.
         output.WriteEnum((int) Type);
       }
-      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.Cot_Unknown) {
+      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.OnlyShowPoint) {
         output.WriteRawTag(16);
         output.WriteEnum((int) ShowType);
       }
@@ -140,11 +140,11 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.Rp_Unknown) {
+      if (Type != global::Com.Albetro.Cod.Protocol.RedPointType.AllianceBoxCanGainNumber) {
         // Enum size is the varint size of its integer; a negative value takes ten bytes.
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
-      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.Cot_Unknown) {
+      if (ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.OnlyShowPoint) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ShowType);
       }
       if (Number != 0) {
@@ -158,11 +158,11 @@ namespace Com.Albetro.Cod.Protocol {
       if (other == null) {
         return;
       }
-      // Merging cannot move Type back to Rp_Unknown, because that value counts as absent.
-      if (other.Type != global::Com.Albetro.Cod.Protocol.RedPointType.Rp_Unknown) {
+      // Merging cannot move Type back to AllianceBoxCanGainNumber, because that value counts as absent.
+      if (other.Type != global::Com.Albetro.Cod.Protocol.RedPointType.AllianceBoxCanGainNumber) {
         Type = other.Type;
       }
-      if (other.ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.Cot_Unknown) {
+      if (other.ShowType != global::Com.Albetro.Cod.Protocol.RedPointShowType.OnlyShowPoint) {
         ShowType = other.ShowType;
       }
       if (other.Number != 0) {

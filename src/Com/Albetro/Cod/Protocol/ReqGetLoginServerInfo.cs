@@ -146,7 +146,7 @@ namespace Com.Albetro.Cod.Protocol {
     /// The PlatformType enum is declared under ReqLogin, and None is its default, which is omitted
     /// from the wire.
     /// </summary>
-    private global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType platform_ = global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.None;
+    private global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType platform_ = global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.Unused;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType Platform {
       get { return platform_; }
@@ -207,7 +207,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (OsLang.Length != 0) hash ^= OsLang.GetHashCode();
       if (App.Length != 0) hash ^= App.GetHashCode();
       if (AppVersion.Length != 0) hash ^= AppVersion.GetHashCode();
-      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.None) hash ^= Platform.GetHashCode();
+      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.Unused) hash ^= Platform.GetHashCode();
       if (PlatformUserId.Length != 0) hash ^= PlatformUserId.GetHashCode();
       return hash;
     }
@@ -221,7 +221,7 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      // Proto3 defaults are never written. An empty string or PlatformType.None is omitted, and
+      // Proto3 defaults are never written. An empty string or PlatformType.Unused is omitted, and
       // the reader sees it as unset.
       if (DeviceId.Length != 0) {
         // Tag 42 is (field 5 << 3) | 2, that is field DeviceId with the length-delimited wire
@@ -261,7 +261,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(138, 1);
         output.WriteString(OsLang);
       }
-      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.None) {
+      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.Unused) {
         // Platform is field 19 with varint wire type 0, so the tag is 19 << 3 = 152, written as
         // 152, 1.
         output.WriteRawTag(152, 1);
@@ -303,7 +303,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (AppVersion.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(AppVersion);
       }
-      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.None) {
+      if (Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.Unused) {
         // ComputeEnumSize sizes the value as an int32 varint, so a negative enum value costs ten
         // bytes.
         size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) Platform);
@@ -346,7 +346,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.AppVersion.Length != 0) {
         AppVersion = other.AppVersion;
       }
-      if (other.Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.None) {
+      if (other.Platform != global::Com.Albetro.Cod.Protocol.ReqLogin.Types.PlatformType.Unused) {
         Platform = other.Platform;
       }
       if (other.PlatformUserId.Length != 0) {

@@ -43,10 +43,10 @@ public sealed class ReqReceiveTaskActivityReward : pb::IMessage<ReqReceiveTaskAc
   /// <summary>Field number for the "receiveType" field.</summary>
   public const int ReceiveTypeFieldNumber = 1;
   /// <summary>
-  /// NoneTask is the default; it is never written, read back, or hashed, so it behaves like an
+  /// NoUse is the default; it is never written, read back, or hashed, so it behaves like an
   /// unset field.
   /// </summary>
-  private TaskActivityType receiveType_ = TaskActivityType.NoneTask;
+  private TaskActivityType receiveType_ = TaskActivityType.NoUse;
   /// <summary>
   ///任务活动类型
   /// </summary>
@@ -85,9 +85,9 @@ public sealed class ReqReceiveTaskActivityReward : pb::IMessage<ReqReceiveTaskAc
 
   public override int GetHashCode() {
     int hash = 1;
-    // The enum is checked against NoneTask, not 0, mirroring the WriteTo and MergeFrom checks so
+    // The enum is checked against NoUse, not 0, mirroring the WriteTo and MergeFrom checks so
     // equal messages hash alike.
-    if (ReceiveType != TaskActivityType.NoneTask) hash ^= ReceiveType.GetHashCode();
+    if (ReceiveType != TaskActivityType.NoUse) hash ^= ReceiveType.GetHashCode();
     if (ActivityConfigId != 0) hash ^= ActivityConfigId.GetHashCode();
     return hash;
   }
@@ -97,7 +97,7 @@ public sealed class ReqReceiveTaskActivityReward : pb::IMessage<ReqReceiveTaskAc
   }
 
   public void WriteTo(pb::CodedOutputStream output) {
-    if (ReceiveType != TaskActivityType.NoneTask) {
+    if (ReceiveType != TaskActivityType.NoUse) {
       output.WriteRawTag(8);
       // Enums go on the wire as int varints; a negative value would take ten bytes.
       output.WriteEnum((int) ReceiveType);
@@ -110,7 +110,7 @@ public sealed class ReqReceiveTaskActivityReward : pb::IMessage<ReqReceiveTaskAc
 
   public int CalculateSize() {
     int size = 0;
-    if (ReceiveType != TaskActivityType.NoneTask) {
+    if (ReceiveType != TaskActivityType.NoUse) {
       size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ReceiveType);
     }
     if (ActivityConfigId != 0) {
@@ -123,8 +123,8 @@ public sealed class ReqReceiveTaskActivityReward : pb::IMessage<ReqReceiveTaskAc
     if (other == null) {
       return;
     }
-    // A NoneTask source value leaves the current type in place, so merging cannot reset the type.
-    if (other.ReceiveType != TaskActivityType.NoneTask) {
+    // A NoUse source value leaves the current type in place, so merging cannot reset the type.
+    if (other.ReceiveType != TaskActivityType.NoUse) {
       ReceiveType = other.ReceiveType;
     }
     if (other.ActivityConfigId != 0) {

@@ -315,7 +315,7 @@ namespace Com.Albetro.Cod.Protocol {
     /// A zero value is the default. It is never written, so a reader cannot tell a value that was
     /// set to zero from one that was never set.
     /// </summary>
-    private global::Com.Albetro.Cod.Protocol.WorldPointType pointType_ = global::Com.Albetro.Cod.Protocol.WorldPointType.Default;
+    private global::Com.Albetro.Cod.Protocol.WorldPointType pointType_ = global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone;
     /// <summary>
     /// 侦查目标的地块类型
     /// </summary>
@@ -433,7 +433,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (PlayerIcon.Length != 0) hash ^= PlayerIcon.GetHashCode();
       if (PlayerLevel != 0) hash ^= PlayerLevel.GetHashCode();
       if (Scouted != false) hash ^= Scouted.GetHashCode();
-      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.Default) hash ^= PointType.GetHashCode();
+      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) hash ^= PointType.GetHashCode();
       if (FailType != global::Com.Albetro.Cod.Protocol.ScoutReport.Types.ScoutFailType.Default) hash ^= FailType.GetHashCode();
       if (RadarLevel != 0) hash ^= RadarLevel.GetHashCode();
       if (AllianceName.Length != 0) hash ^= AllianceName.GetHashCode();
@@ -501,7 +501,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(128, 1);
         output.WriteBool(Scouted);
       }
-      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.Default) {
+      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         output.WriteRawTag(136, 1);
         output.WriteEnum((int) PointType);
       }
@@ -561,7 +561,7 @@ namespace Com.Albetro.Cod.Protocol {
         // This is a 2-byte tag plus 1 byte for the bool, which always fits in one varint byte.
         size += 2 + 1;
       }
-      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.Default) {
+      if (PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         // The enum is sized as its integer value, so a value outside the declared members is still
         // counted and written.
         size += 2 + pb::CodedOutputStream.ComputeEnumSize((int) PointType);
@@ -631,7 +631,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.Scouted != false) {
         Scouted = other.Scouted;
       }
-      if (other.PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.Default) {
+      if (other.PointType != global::Com.Albetro.Cod.Protocol.WorldPointType.PointtypeNone) {
         PointType = other.PointType;
       }
       if (other.FailType != global::Com.Albetro.Cod.Protocol.ScoutReport.Types.ScoutFailType.Default) {

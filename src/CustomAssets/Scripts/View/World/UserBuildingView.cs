@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.ModelView.World;
 using Assets.CustomAssets.Scripts.View;
 using Assets.CustomAssets.Scripts.View.World;
 using COD.AssetBundles;
-using Com.Albetro.Cod.Communication.Proto;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UFramework;

@@ -2,7 +2,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using System.Collections.Generic;
 using System.Diagnostics;
 using UFramework;
-using UFramework.Network.Protobuf;
 using Debug = UnityEngine.Debug;
 
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Diagnostics;
 using UFramework;
-using UFramework.Network.Protobuf;
 using Debug = UnityEngine.Debug;
 
 namespace Assets.CustomAssets.Scripts.Model.Gds

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Assets.CustomAssets.Scripts.Foundation.AssetBundles;
+using AssetBundleUtil = Assets.CustomAssets.Scripts.Foundation.AssetBundles.AssetBundleUtil;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UFramework;

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Google.Protobuf.Collections;
-using Google.Protobuf.Protocol;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -15,7 +15,6 @@ using UFramework;
 using UnityEngine;
 using Random = System.Random;
 using Data = Assets.CustomAssets.Scripts.UIWidgets.Utility.Data;
-using Boomlagoon.JSON;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Boomlagoon.JSON;
 using Com.Albetro.Cod.Protocol;
 using System;
 using UFramework;

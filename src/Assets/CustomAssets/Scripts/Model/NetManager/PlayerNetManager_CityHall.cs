@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Boomlagoon.JSON;
 using Com.Albetro.Cod.Protocol;
 using System.Collections.Generic;
 using UFramework;

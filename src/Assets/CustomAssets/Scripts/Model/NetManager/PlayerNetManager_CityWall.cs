@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Boomlagoon.JSON;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 namespace Assets.CustomAssets.Scripts.Model.NetManager

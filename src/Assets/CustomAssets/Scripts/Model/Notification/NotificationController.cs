@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.SettingView;
 using Com.Albetro.Cod.Protocol;
-using Firebase.Extensions;
 using Firebase.Messaging;
 using UFramework;
 using UnityEngine;

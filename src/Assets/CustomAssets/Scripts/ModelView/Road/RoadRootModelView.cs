@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.City;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
-using Assets.CustomAssets.Scripts.Scene;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Model.Login;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 

@@ -1,9 +1,7 @@
 namespace Assets.CustomAssets.Scripts.ModelView.Ui
 {
-    using Assets.CustomAssets.Scripts.Foundation.Configs;
     using Assets.CustomAssets.Scripts.Foundation.ModelView;
     using Assets.CustomAssets.Scripts.Model.ClientSync;
-    using Assets.CustomAssets.Scripts.Model.Configs;
     using Assets.CustomAssets.Scripts.Model.Player;
 
     public class BattleSettingModelView : WindowModelViewBase

@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.ModelView.Ui.Api;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui
 {

@@ -2,10 +2,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
 {
     using System.Collections.Generic;
     using Assets.CustomAssets.Scripts.Foundation.ModelView;
-    using Assets.CustomAssets.Scripts.Model.Configs;
     using Assets.CustomAssets.Scripts.Model.Player;
     using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
-    using Assets.CustomAssets.Scripts.Utility;
     using Com.Albetro.Cod.Protocol;
     using Assets.CustomAssets.Scripts.Model.ClientSync;
     using DG.Tweening;

@@ -1,16 +1,12 @@
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.UI.PopTips;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.BattleModel;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.EntityModel;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Map;
 using Assets.CustomAssets.Scripts.Model.World;
-using Assets.CustomAssets.Scripts.View.BattleView.Md;
 using Assets.CustomAssets.Scripts.View.BattleView.Tools;
 using Com.Albetro.Cod.Protocol;
 using DG.Tweening;

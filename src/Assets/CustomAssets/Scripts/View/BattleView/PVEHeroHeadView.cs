@@ -3,7 +3,6 @@ namespace Assets.CustomAssets.Scripts.View.BattleView
     using Model.ClientSync.Gds;
     using Model.Gds;
     using PVE.MODEL;
-    using Ui.PVEHudView;
     using UFramework;
     using UnityEngine;
     using UnityEngine.UI;

@@ -1,12 +1,10 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Event;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.Building;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Building;
 using Assets.CustomAssets.Scripts.View.Audio;
-using Assets.CustomAssets.Scripts.View.Event;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using BitBenderGames;
 using Com.Albetro.Cod.Protocol;

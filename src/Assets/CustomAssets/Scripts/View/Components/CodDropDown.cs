@@ -1,8 +1,6 @@
 using System;
-using Assets.CustomAssets.Scripts.Foundation.Base;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model;
-using HedgehogTeam.EasyTouch;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

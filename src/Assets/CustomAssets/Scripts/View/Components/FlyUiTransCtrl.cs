@@ -7,10 +7,8 @@ using DG.Tweening;
 
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.View.Ui.Resources;
 using Assets.CustomAssets.Scripts.View.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.ModelView.Building;
-using Assets.CustomAssets.Scripts.ModelView.Modality;
 
 using UnityEngine;
 using UnityEngine.UI;

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
-using Assets.CustomAssets.Scripts.View.Ui.MainView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
-using Game.Effect;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,16 +1,11 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Foundation.FsmSystem;
-using Assets.CustomAssets.Scripts.Foundation.FsmSystem.Editor;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Event;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Proxy.UI;
-using Assets.CustomAssets.Scripts.View.Ui.HeadListView;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using UFramework;
 using Google.Protobuf.Collections;

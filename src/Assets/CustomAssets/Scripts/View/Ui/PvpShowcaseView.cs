@@ -1,7 +1,6 @@
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
-using Assets.CustomAssets.Scripts.View.Ui.PveCopyView;
 
 namespace Assets.CustomAssets.Scripts.View.Ui
 {

@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Foundation.Debug;
 using UnityEngine;
 
 namespace Assets.CustomAssets.Scripts.View.Ui

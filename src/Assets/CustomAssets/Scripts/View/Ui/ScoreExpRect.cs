@@ -3,12 +3,10 @@ using UnityEngine;
 using UFramework;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Foundation.UI;
-using Assets.CustomAssets.Scripts.Foundation.Extensions;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.ModelView.Ui.ScoreChallenge;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 
 

@@ -3,16 +3,11 @@ using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Model.Sync;
-using Assets.CustomAssets.Scripts.Model.GuildMap.Controller;
-using Assets.CustomAssets.Scripts.View.City;
-using Assets.CustomAssets.Scripts.Model.Sync.Data;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using
 	Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
-using Assets.CustomAssets.Scripts.Model.City;
 using Assets.CustomAssets.Scripts.Model.Building;
 
 namespace Assets.CustomAssets.Scripts.View.UiManager

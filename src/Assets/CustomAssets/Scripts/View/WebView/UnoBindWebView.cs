@@ -2,7 +2,6 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Data;
 
 namespace Assets.CustomAssets.Scripts.View.WebView
 {

@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.View.Language;
 using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using COD.AssetBundles;

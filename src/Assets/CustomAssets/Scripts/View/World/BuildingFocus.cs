@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Foundation._3rdExt.mobile_touch_camera;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.World;
-using Assets.CustomAssets.Scripts.View.Ui.DuelDescription;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using BitBenderGames;
 using COD.AssetBundles;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Foundation.Common.Consts;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.ModelView.World;
 using UnityEngine;

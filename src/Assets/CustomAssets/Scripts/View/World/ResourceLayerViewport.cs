@@ -8,10 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using COD.AssetBundles;
-using COD.Misc;
-using COD.Plugins.Timeline.Assets;
-using COD.View;
-using frame8.ScrollRectItemsAdapter.Examples._07_Chat.Scripts;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.World

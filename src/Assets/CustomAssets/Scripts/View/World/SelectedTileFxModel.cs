@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.World;
-using Com.Albetro.Cod.Communication.Proto;
 using Com.Albetro.Cod.Protocol;
 using DG.Tweening;
 using UnityEngine;

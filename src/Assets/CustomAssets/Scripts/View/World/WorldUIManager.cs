@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Com.Albetro.Cod.Protocol;
-using DG.Tweening.Plugins.Core.PathCore;
 using Google.Protobuf.Collections;
 using UFramework;
 using UnityEngine;

@@ -5,7 +5,6 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.Alliance
     using Assets.CustomAssets.Scripts.Model.NetManager;
     using Assets.CustomAssets.Scripts.Model.Player;
     using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
-    using Assets.CustomAssets.Scripts.Utility;
     using Com.Albetro.Cod.Protocol;
     using System;
     using System.Collections.Generic;

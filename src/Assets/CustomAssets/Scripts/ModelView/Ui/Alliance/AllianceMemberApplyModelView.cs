@@ -7,7 +7,6 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.Alliance
     using Assets.CustomAssets.Scripts.Model.NetManager;
     using Assets.CustomAssets.Scripts.Model.Player;
     using Com.Albetro.Cod.Protocol;
-    using DG.Tweening.Plugins.Core.PathCore;
     using Google.Protobuf.Collections;
 
     /// <summary>

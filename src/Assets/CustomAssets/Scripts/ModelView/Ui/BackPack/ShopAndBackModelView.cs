@@ -3,7 +3,6 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.BackPack
     using Assets.CustomAssets.Scripts.Foundation.ModelView;
     using System;
     using UnityEngine;
-    using Assets.CustomAssets.Scripts.Model.Configs;
     using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
     using Assets.CustomAssets.Scripts.Model.Player;
 

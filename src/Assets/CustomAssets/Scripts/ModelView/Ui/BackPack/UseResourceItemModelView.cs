@@ -1,7 +1,6 @@
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.BackPack
 {
     using Assets.CustomAssets.Scripts.Foundation.ModelView;
-    using Assets.CustomAssets.Scripts.Model.Configs;
     using Assets.CustomAssets.Scripts.Model.Player;
     using Com.Albetro.Cod.Protocol;
 

@@ -1,6 +1,5 @@
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.View.Component.Formation;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.Campaign

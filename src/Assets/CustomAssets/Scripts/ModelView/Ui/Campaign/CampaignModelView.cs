@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.Campaign;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.Campaign
 {

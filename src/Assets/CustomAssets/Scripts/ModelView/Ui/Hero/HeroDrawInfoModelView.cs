@@ -2,7 +2,6 @@ using System;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Configs.Script;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.Hero

@@ -1,6 +1,5 @@
 using Com.Albetro.Cod.Protocol;
 using System.Security.Policy;
-using Assets.CustomAssets.Scripts.Common.Game.Manager;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using UFramework;
 using UserTrackConst = Assets.CustomAssets.Scripts.Common.Constant.UserTrackConst;

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.ModelView.BuildView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.MarchSpeedupModelView

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using MyBox;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.ScienceModelView

@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Model.Weapon;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.Weapon

@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Foundation.Battle;
 using Assets.CustomAssets.Scripts.Model.BattleModel.Tools.Fsm;
 using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.AiView;
 

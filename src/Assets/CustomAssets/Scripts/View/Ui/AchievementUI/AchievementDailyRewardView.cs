@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Util;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

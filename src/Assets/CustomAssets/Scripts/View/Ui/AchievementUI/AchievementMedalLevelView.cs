@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Achievement;
-using Assets.CustomAssets.Scripts.View.Ui.OptionsView.GMViews;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

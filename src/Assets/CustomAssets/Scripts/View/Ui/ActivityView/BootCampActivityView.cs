@@ -7,10 +7,8 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.ModelView.Ui.DailyPreferentialModelView;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Memory;
 using DG.Tweening;
 using System;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -24,7 +22,6 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.Model.Activity;
 using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
 {

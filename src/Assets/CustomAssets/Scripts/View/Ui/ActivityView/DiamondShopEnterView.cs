@@ -1,14 +1,11 @@
 using System.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Common.Starter;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.Events;
 using Assets.CustomAssets.Scripts.Model.Payment;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.RedPoint;
-using Assets.CustomAssets.Scripts.Presenter;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Common;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.ObjectPool;
@@ -11,7 +10,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView;
-using Assets.CustomAssets.Scripts.View.Ui.CommonView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using DG.Tweening;

@@ -1,5 +1,4 @@
 using System;
-using Assets.CustomAssets.Scripts.Common.GameSpecial;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Components;
 using Assets.CustomAssets.Scripts.Foundation.UI;

@@ -22,8 +22,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
         [SerializeField] protected Text DesText;
         [SerializeField] protected Button CloseButton;
 
-        [SerializeField] protected Components.CodToggle Toggle1;
-        [SerializeField] protected Components.CodToggle Toggle2;
+        [SerializeField] protected View.Components.CodToggle Toggle1;
+        [SerializeField] protected View.Components.CodToggle Toggle2;
 
         [SerializeField] protected TableView Tab1TableView;
         [SerializeField] protected Transform RewardContent;

@@ -51,9 +51,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
         [SerializeField] protected Slider[] StageProgressArr;
 
         
-        [SerializeField] protected Components.CodToggle Toggle1;
-        [SerializeField] protected Components.CodToggle Toggle2;
-        [SerializeField] protected Components.CodToggle Toggle3;
+        [SerializeField] protected View.Components.CodToggle Toggle1;
+        [SerializeField] protected View.Components.CodToggle Toggle2;
+        [SerializeField] protected View.Components.CodToggle Toggle3;
 
         [SerializeField] protected GameObject Tab1Content;
         [SerializeField] protected Transform TargetContent;

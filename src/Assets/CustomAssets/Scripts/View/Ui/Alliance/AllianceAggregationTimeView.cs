@@ -1,3 +1,4 @@
+using PvpFinalSselectModelView = Assets.CustomAssets.Scripts.ModelView.Ui.PvpFinalSselectModelView;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Components;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;

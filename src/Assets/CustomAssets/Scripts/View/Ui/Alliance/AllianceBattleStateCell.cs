@@ -1,7 +1,5 @@
-using Assets.CustomAssets.Scripts.Foundation.Assist.Debug;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Components;
-using Assets.CustomAssets.Scripts.Foundation.UI.Popup;
 using Assets.CustomAssets.Scripts.Foundation.UI.TableView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;

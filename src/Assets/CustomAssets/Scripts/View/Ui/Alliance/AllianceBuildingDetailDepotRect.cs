@@ -2,7 +2,6 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Gds.Container;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
@@ -247,7 +246,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             _totalMax = value;
 
             int max = 0;
-            Setting gobal = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+            UFramework.Setting gobal = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
             if (gobal != null)
             {
                 // Example: daily save 5000, boost 1000, building level 3 gives 8000. If setting 1

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Gds.Container;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
@@ -279,7 +278,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
                     DepotObj.gameObject.SetActive(true);
                     int sum = 0;
-                    Setting gobal = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+                    UFramework.Setting gobal = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
                     if (gobal != null)
                     {
                         // Capacity is the base plus a per-level boost for building type 101, or 0

@@ -12,23 +12,16 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
-using Assets.CustomAssets.Scripts.Net.Objects;
-using Assets.CustomAssets.Scripts.Net.Packets.Send.Alliance;
-using Assets.CustomAssets.Scripts.Net.Packets.Send.Encampment;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.View.World;
-using Cod.Guide.Button;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using Assets.CustomAssets.Scripts.Foundation.Net;
 using Assets.CustomAssets.Scripts.Foundation.UI;
-using Assets.CustomAssets.Scripts.Foundation.Debug;
-using Assets.CustomAssets.Scripts.Foundation.Net.Interface;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 {

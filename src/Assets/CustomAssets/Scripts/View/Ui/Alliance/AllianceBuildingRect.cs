@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.Components;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Cod.Guide.Button;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

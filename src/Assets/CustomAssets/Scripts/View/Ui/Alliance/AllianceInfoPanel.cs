@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.ActionLogic.Alliance;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Components;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
@@ -14,8 +13,6 @@ using Assets.CustomAssets.Scripts.Model.RedPoint;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using CrsCCLib.CWProtocol;
-using Cod.CodNet;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

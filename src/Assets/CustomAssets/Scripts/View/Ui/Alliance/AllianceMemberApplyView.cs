@@ -79,7 +79,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 bottomTran.SetActive(true);
                 ApplyTip.gameObject.SetActive(false);
                 //看见的都是邀请
-                Setting setting =
+                UFramework.Setting setting =
                     GdsManager.Instance.GetGds<Model.Gds.GdsSetting>().GetItemById(1); //获取配置表里的邀请 限制数量
                 // Falls back to the configured limit when the player has no member info, so the
                 // tip then reads as limit/limit, e.g. 10/10.

@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.UiManager.UiControl;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

@@ -4,7 +4,6 @@ using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Foundation.Storage;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;

@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI.TableView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.View.LocalExtend;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;

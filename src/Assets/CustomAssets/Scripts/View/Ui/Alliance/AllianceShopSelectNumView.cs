@@ -11,7 +11,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.EventSystems;

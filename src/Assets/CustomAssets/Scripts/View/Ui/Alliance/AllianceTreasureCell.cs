@@ -68,7 +68,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
     /// </summary>
     private void Awake()
     {
-      Setting settingXmlData = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+      UFramework.Setting settingXmlData = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
       this._baseRefreshCost = settingXmlData.AllianceTreasureRefreshCost;
       this._openMaxCount = settingXmlData.AllianceTreasureOpenTimes;
       this._totalFreeRefreshTimes = settingXmlData.AllianceTreasureFreeRefresh;

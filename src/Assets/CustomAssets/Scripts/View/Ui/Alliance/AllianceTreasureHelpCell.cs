@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.ModelView.ItemNeedView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Com.Albetro.Cod.Protocol;
@@ -52,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         private void Awake()
         {
             // Setting row 1 holds the global tuning values read here.
-            Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+            UFramework.Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
 
             _helpMaxCount = setting.AllianceTreasureHelpTimes;
         }

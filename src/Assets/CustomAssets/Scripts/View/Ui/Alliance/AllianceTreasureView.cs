@@ -11,14 +11,11 @@ using Assets.CustomAssets.Scripts.Model.RedPoint;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Extension;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
-using DataGrid.Example;
-using Assets.CustomAssets.Scripts.Foundation.ModelView.EventDispatcher;
 
 using Utility = Assets.CustomAssets.Scripts.Foundation.Common.Utility;
 using Assets.CustomAssets.Scripts.View.Components;
@@ -67,7 +64,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         private void Awake()
         {
-            Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+            UFramework.Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
             // The duration is in seconds; Update converts it to milliseconds.
             _refreshInterval = setting.AllianceTreasureRefreshDuration;
         }
@@ -220,7 +217,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             RemainOpenTimes.text = LangUtil.GetString("IDS_Alliance_Chest_Today_Limit",
                 PlayerModel.PlayerData.AllianceTreasureRemainOpenTimes.ToString());
 
-            Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+            UFramework.Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
             int freeUpdate = setting.AllianceTreasureFreeRefresh;
             int updateCount = PlayerModel.PlayerData.AllianceTreasureRefreshTimes;
             // Refreshes beyond the free allowance are charged. The cost grows with the number of

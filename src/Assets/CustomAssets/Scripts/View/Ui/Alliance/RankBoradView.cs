@@ -2,7 +2,6 @@ using System;
 using Assets.CustomAssets.Scripts.Foundation.UI.TableView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Resource;
 using Assets.CustomAssets.Scripts.View.Ui.Ranking;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;

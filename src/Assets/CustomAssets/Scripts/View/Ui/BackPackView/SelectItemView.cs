@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.EventService.EventParam;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation;
 using Assets.CustomAssets.Scripts.Foundation.Audio;

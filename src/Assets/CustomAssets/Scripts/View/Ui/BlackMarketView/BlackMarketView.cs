@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.UiKit;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
@@ -12,7 +11,6 @@ using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.WidgetLib;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BlackMarketModelView;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.Model.Gds.Extensions;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,22 +1,16 @@
 using UnityEngine;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.WidgetLib;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Foundation.UiKit;
 using Assets.CustomAssets.Scripts.Model;
 using UFramework;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView;
-using Assets.CustomAssets.Scripts.Model.Facilities;
-using Assets.CustomAssets.Scripts.View.Ui.ItemTips;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.Model.Gds.Extensions;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Google.Protobuf.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Buildings;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 
 

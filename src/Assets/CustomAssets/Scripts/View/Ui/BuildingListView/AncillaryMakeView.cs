@@ -1,13 +1,10 @@
-using Assets.CustomAssets.Scripts.Foundation.Model;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using System;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Net;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Model.Local;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,14 +12,8 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.View.Common;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Foundation.Common.MessageBox;
-using Assets.CustomAssets.Scripts.Model.Remote;
-using Assets.CustomAssets.Scripts.Model.Share;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Guidance;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView;
-using Assets.CustomAssets.Scripts.Foundation.UI.Components;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.CustomEnum;
 using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView

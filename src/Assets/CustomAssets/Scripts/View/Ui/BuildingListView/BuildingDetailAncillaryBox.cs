@@ -1,14 +1,11 @@
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Foundation.Model;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using System;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Net;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Model.Local;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UnityEngine;
 using UnityEngine.UI;

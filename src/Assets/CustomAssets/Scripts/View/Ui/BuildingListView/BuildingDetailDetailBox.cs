@@ -1,12 +1,9 @@
-using Assets.CustomAssets.Scripts.Foundation.Model;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Net;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Model.Local;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UnityEngine;
 using UnityEngine.UI;

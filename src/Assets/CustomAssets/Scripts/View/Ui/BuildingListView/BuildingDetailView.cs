@@ -16,7 +16,6 @@ using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
-using Com.Proto;
 using DG.Tweening;
 using UFramework;
 using UnityEngine;

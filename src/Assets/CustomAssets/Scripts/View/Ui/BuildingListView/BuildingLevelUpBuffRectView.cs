@@ -1,12 +1,10 @@
 using System.Text;
-using Assets.CustomAssets.Scripts.Foundation.MVVM_ToLua;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Foundation.MVVM;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 

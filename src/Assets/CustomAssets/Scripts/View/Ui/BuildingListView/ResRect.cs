@@ -4,7 +4,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
     using Assets.CustomAssets.Scripts.Foundation.UI;
     using Assets.CustomAssets.Scripts.Foundation.Utils;
     using Assets.CustomAssets.Scripts.Model;
-    using Assets.CustomAssets.Scripts.Model.ClientSync.Alliance;
     using Assets.CustomAssets.Scripts.ModelView.Ui;
     using Assets.CustomAssets.Scripts.View.Ui;
     using Assets.CustomAssets.Scripts.View.UiManager;

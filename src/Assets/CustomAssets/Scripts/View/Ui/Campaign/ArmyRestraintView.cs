@@ -11,7 +11,6 @@ using COD;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using UFramework;
-using Assets.CustomAssets.Scripts.View.Ui.BackPack;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
 {

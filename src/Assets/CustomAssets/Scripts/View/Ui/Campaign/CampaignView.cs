@@ -15,7 +15,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
 using System;
-using Assets.CustomAssets.Scripts.View.Ui.Reward;
 using Assets.CustomAssets.Scripts.Model;
 using UFramework;
 using Assets.CustomAssets.Scripts.Foundation.Utils;

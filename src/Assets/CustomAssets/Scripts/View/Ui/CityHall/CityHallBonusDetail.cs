@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.CityHallModelView;
-using Assets.CustomAssets.Scripts.View.Ui.BaseUi;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 

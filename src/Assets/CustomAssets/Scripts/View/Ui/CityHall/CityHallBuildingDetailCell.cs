@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using com.Albetro;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

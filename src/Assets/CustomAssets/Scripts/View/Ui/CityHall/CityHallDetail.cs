@@ -6,15 +6,12 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.LoadingScene;
 using Assets.CustomAssets.Scripts.ModelView.Ui.CityHallModelView;
-using Assets.CustomAssets.Scripts.View.Ui.BaseUi;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Game;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Model.Player;
-using com.Albetro;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CityHall

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.CityHallModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using Game;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using Google.Protobuf.Collections;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.View.Components;
-using Assets.CustomAssets.Scripts.View.LocalSync;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using Language = UFramework.Language;

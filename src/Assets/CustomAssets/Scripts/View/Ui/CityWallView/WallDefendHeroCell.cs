@@ -4,13 +4,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
-using Assets.CustomAssets.Scripts.ModelView.Ui.CityWall;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Effect;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CityWallView

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Utility;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
-using Assets.CustomAssets.Scripts.ModelView.Ui.Setting;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Configs.Path;
@@ -17,9 +16,6 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-using Assets.CustomAssets.Scripts.View.Ui.CommanderMailView;
-using Assets.CustomAssets.Scripts.View.Ui.CommanderMailView.CommanderMailSystem;
-using Assets.CustomAssets.Scripts.View.Ui.PlayerInfoView;
 using Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView;
 using Assets.CustomAssets.Scripts.View.Ui.SettingView;
 using Assets.CustomAssets.Scripts.View.UiManager;
@@ -44,8 +40,6 @@ using Assets.CustomAssets.Scripts.Model.Data.Storage;
 using Assets.CustomAssets.Scripts.Model.ModelManager;
 using Assets.CustomAssets.Scripts.Model.Player.Chat;
 using Assets.CustomAssets.Scripts.Model.Utility.Scene;
-using Assets.CustomAssets.Scripts.View.UiManager.Mask;
-using Assets.LuaScripts.Extension;
 using UnityEngine.Networking;
 
 

@@ -26,11 +26,9 @@ using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
 using Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView;
-using Assets.CustomAssets.Scripts.View.Ui.CommonView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.View.UiTransition;
 using Assets.CustomAssets.Scripts.View.UiTransition.Base;
-using Assets.Scripts.Game.UI;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 

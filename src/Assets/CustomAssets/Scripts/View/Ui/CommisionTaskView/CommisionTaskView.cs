@@ -11,9 +11,7 @@ using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
-using Assets.CustomAssets.Scripts.View.Ui.CommonView;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.UiTransition;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.BackPack;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Util;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

@@ -1,7 +1,7 @@
+using NormalRemindPopModelView = Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation;
-using Assets.CustomAssets.Scripts.Foundation.COD;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
@@ -18,7 +18,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.SDK;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.ModelView.Ui.NoticePopupView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ElectricityFactoryModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.ModelView.Ui.EquipmentModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -11,7 +10,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Player.Data;
 using Assets.CustomAssets.Scripts.Model.Tip;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView {

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.ModelView.Ui.GaCha;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.ProxyDispose.ProxyDispose;
 using Assets.CustomAssets.Scripts.View.Ui.HeroView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

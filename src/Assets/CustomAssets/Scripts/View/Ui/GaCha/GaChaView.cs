@@ -1,6 +1,5 @@
 using System.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Components;
-using Assets.CustomAssets.Scripts.Foundation.Log;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.ModelView.Ui;

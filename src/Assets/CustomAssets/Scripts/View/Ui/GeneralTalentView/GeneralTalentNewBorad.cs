@@ -1,17 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Log;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.GdsData;
 using Assets.CustomAssets.Scripts.Model.Player;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Component.Sample;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView

@@ -1,6 +1,4 @@
-using Assets.CustomAssets.Scripts.Component.Sample;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Log;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Foundation.UI;
@@ -10,7 +8,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.GdsData;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
@@ -295,7 +292,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
 
         void RefreshItemTxt()
         {
-            Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
+            UFramework.Setting setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
             if (ItemNumTxt != null)
             {
                 int id = setting.TalentResertItem;

@@ -14,7 +14,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.GeneralTalentView;
 using Assets.CustomAssets.Scripts.View.Components;
-using Assets.CustomAssets.Scripts.View.Ui.GuildTalent;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,14 +4,12 @@ using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Common.Effect;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
-using Assets.CustomAssets.Scripts.ModelView.Ui.PopupTips;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using DG.Tweening;
 using Google.Protobuf.Collections;
@@ -21,9 +19,7 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using DigitalRubyShared;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.GiveHeroView
 {

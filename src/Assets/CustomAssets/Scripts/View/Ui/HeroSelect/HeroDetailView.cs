@@ -15,8 +15,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
     using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
     using Assets.CustomAssets.Scripts.View.Components;
     using Assets.CustomAssets.Scripts.View.Ui.Components;
-    using Assets.CustomAssets.Scripts.View.Ui.Hero;
-    using Assets.CustomAssets.Scripts.View.Ui.Hero.Component;
     using Assets.CustomAssets.Scripts.View.UiManager;
 
     using Com.Albetro.Cod.Protocol;

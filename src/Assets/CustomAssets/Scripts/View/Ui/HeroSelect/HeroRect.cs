@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Campaign;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using Template.Util;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
 using Com.Albetro.Cod.Protocol;
 using System.Collections.Generic;
-using Template.Util;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

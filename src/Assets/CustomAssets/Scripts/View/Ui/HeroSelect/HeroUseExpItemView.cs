@@ -20,7 +20,6 @@ using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
-using Assets.CustomAssets.Scripts.Config.Asset;
 using Assets.CustomAssets.Scripts.Foundation.Common.Util;
 using Assets.CustomAssets.Scripts.Foundation.Controllers;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;

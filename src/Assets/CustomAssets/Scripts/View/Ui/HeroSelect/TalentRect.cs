@@ -13,7 +13,6 @@ using System;
 using UFramework;
 using UnityEngine;
 using Google.Protobuf.Collections;
-using Assets.CustomAssets.Scripts.Model.SoundEffect;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 {

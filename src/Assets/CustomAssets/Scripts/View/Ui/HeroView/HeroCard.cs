@@ -15,7 +15,6 @@ using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.Ui.Components;
 using Assets.CustomAssets.Scripts.View.Ui.HeroAcademy;
 using Assets.CustomAssets.Scripts.View.Ui.HeroSelect;
-using Assets.CustomAssets.Scripts.View.Ui.Sat;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

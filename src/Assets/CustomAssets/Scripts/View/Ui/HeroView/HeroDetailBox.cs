@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using UerAvatarIcon;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

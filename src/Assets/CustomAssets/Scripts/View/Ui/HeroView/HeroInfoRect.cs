@@ -2,7 +2,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
-using UerAvatarIcon;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

@@ -1,8 +1,6 @@
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Services;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
-using Assets.CustomAssets.Scripts.ModelView.User;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;

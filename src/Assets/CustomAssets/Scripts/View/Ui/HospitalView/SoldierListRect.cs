@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.ModelView.User;
-using Classes;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using Assets.CustomAssets.Scripts.Foundation.Net;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

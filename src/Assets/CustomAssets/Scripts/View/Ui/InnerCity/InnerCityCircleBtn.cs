@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Log;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
@@ -12,7 +11,6 @@ using Assets.CustomAssets.Scripts.Model.RedPoint;
 using Assets.CustomAssets.Scripts.View.Ui.guide;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
-using UFramework.CDTimer;
 using UnityEngine;
 using UnityEngine.UI;
 using EventData = UFramework.EventData;

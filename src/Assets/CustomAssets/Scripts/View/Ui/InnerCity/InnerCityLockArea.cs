@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
-using UFramework.MessageCenter;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 {

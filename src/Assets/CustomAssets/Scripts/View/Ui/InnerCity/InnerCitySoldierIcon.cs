@@ -9,8 +9,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Building;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Tblogic;
-using Com.Albetro.Cod.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 

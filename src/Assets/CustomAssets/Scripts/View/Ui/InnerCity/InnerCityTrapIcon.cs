@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Building;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Tblogic;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.ModelView.Building;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Tblogic;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,16 +3,12 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Tools;
 using Assets.CustomAssets.Scripts.ModelView.Building;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
-using Assets.CustomAssets.Scripts.Spark;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
-using Com.Albetro.Cod.Tblogic;
-using Com.Albetro.Cod.Tblogic.PbClasses;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -9,19 +9,11 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.View.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.View.Ui.Campaign;
-using Assets.CustomAssets.Scripts.View.CameraView;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.ModelView.CampaignInfo;
-using Assets.CustomAssets.Scripts.Model.Campaign;
 using Assets.CustomAssets.Scripts.View.Ui.guide;
-using Assets.CustomAssets.Scripts.View.UiManager.WinEvents;
-using Assets.CustomAssets.Scripts.Model.Shop;
-using Assets.CustomAssets.Scripts.Constant;
-using Assets.CustomAssets.Scripts.Foundation.Audio;
-using Assets.CustomAssets.Scripts.Interface;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity {
     /// <summary>

@@ -10,7 +10,6 @@ using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
-using Assets.CustomAssets.Scripts.Model.ClientSync.OtherData;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ItemShop

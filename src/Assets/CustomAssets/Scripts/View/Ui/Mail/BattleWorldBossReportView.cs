@@ -14,7 +14,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
 using Com.Albetro.Cod.Protocol;
-using FunctionModules.Util;
 
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail

@@ -2,13 +2,8 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using COD.AssetBundles;
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.Pool;
-using Assets.CustomAssets.Scripts.Manager;
 using Assets.CustomAssets.Scripts.Model;
-using AppConst = Assets.CustomAssets.Scripts.Foundation.Common.AppConst;
 using Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView;
-using Assets.CustomScripts.Foundation.Utility;
-using Assets.CustomAssets.Scripts.Foundation.Messenger;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Com.Albetro.Cod.Protocol;
@@ -17,7 +12,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
-using COD.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 {

@@ -1,16 +1,8 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Config;
-using Assets.CustomAssets.Scripts.Foundation.Messenger;
-using Assets.CustomAssets.Scripts.Foundation.Pool;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Foundation.Utils.Json;
-using Assets.CustomAssets.Scripts.Model.Config;
-using Assets.CustomAssets.Scripts.Model.ConfStaticData;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomScripts.Foundation.Utility;
 using COD.AssetBundles;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,21 +3,14 @@ using COD.AssetBundles;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.Pool;
-using Assets.CustomAssets.Scripts.Manager;
 using Assets.CustomAssets.Scripts.Model;
-using AppConst = Assets.CustomAssets.Scripts.Foundation.Common.AppConst;
 using Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView;
-using Assets.CustomScripts.Foundation.Utility;
-using Assets.CustomAssets.Scripts.Foundation.Messenger;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Mail;
-using Assets.CustomAssets.Scripts.Model.ConfStaticData;
-using COD.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 {

@@ -19,8 +19,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using UFramework;
 using BattleModel = Assets.CustomAssets.Scripts.Model.BattleModel;
 using ClientSync = Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.ModelView.Activity;
-using Assets.CustomAssets.Scripts.ModelView.Make;
 using Assets.CustomAssets.Scripts.View.Ui.guide;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.View.Ui.InnerCity;

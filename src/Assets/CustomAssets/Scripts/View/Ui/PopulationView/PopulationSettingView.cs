@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.PopulationView;
-using Assets.CustomAssets.Scripts.View.Ui.CityView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

@@ -1,6 +1,5 @@
 #define ENABLE_LOG
 
-using UnityStandardAssets.ImageEffects;
 using Assets.CustomAssets.Scripts.Foundation.StateMachine;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
@@ -53,7 +52,6 @@ using Assets.CustomAssets.Scripts.View.Ui.Mail;
 using Assets.CustomAssets.Scripts.View.World;
 using COD.AssetBundles;
 using com.adjust.sdk;
-using HedgehogTeam.EasyTouch;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Stage;
 using Assets.CustomAssets.Scripts.Model.World;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Stage;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui.Components;
-using Assets.CustomAssets.Scripts.View.Ui.PvpInfoView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

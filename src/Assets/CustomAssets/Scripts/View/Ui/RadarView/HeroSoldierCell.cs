@@ -4,7 +4,6 @@ using Com.Albetro.Cod.Protocol;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using UFramework;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Controllers;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.RadarCls;
 using Assets.CustomAssets.Scripts.Foundation.Utils;

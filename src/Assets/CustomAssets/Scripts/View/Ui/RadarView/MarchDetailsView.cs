@@ -16,9 +16,6 @@ using System.Collections.Generic;
 using UFramework;
 using System;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Controller;
-using Assets.CustomAssets.Scripts.Model.LogicDownloadFile;
-using Assets.CustomAssets.Scripts.Model.ModelDataUtils;
 using Assets.CustomAssets.Scripts.View.UiManager;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.RadarView

@@ -7,14 +7,11 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.RadarCls;
-using Assets.CustomAssets.Scripts.Model.Resource;
-using Assets.CustomAssets.Scripts.Model.War;
 using Assets.CustomAssets.Scripts.ModelView.Ui.RadarModelView;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
-using Assets.CustomAssets.Scripts.View.Ui.Item;
 using COD;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.RadarView

@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.ModelView.Ui.Satellite;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

@@ -8,7 +8,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Unity;
 using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.SatelliteModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;

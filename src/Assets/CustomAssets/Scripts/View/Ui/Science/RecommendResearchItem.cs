@@ -1,5 +1,4 @@
 using System.Security;
-using Assets.CustomAssets.Scripts.Foundation.SceneObject;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

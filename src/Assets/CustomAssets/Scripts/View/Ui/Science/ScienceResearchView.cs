@@ -17,8 +17,6 @@ using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ScienceModelView;
-using Assets.CustomAssets.Scripts.Ui.View.Ui.Science;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Assets.CustomAssets.Scripts.View.Ui.MessageBox;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UFramework;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Foundation.Extensions;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model;
@@ -24,15 +23,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ScienceModelView;
-using Assets.CustomAssets.Scripts.Foundation.Debug;
-using Assets.CustomAssets.Scripts.Foundation.Net;
-using Assets.CustomAssets.Scripts.Model.Protocol.General;
-using Assets.CustomAssets.Scripts.ModelView.Ui.ArchiveModelView;
 using Assets.CustomAssets.Scripts.View;
-using Assets.CustomAssets.Scripts.Model.Player.Backpack;
-using Assets.CustomAssets.Scripts.Model.Player.Combat;
-using Assets.CustomAssets.Scripts.ModelView.Combat;
-using Assets.CustomAssets.Scripts.Model.Formation;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Science
 {

@@ -15,17 +15,11 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.Ui.Components;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView;
-using Assets.CustomAssets.Scripts.ModelView.Ui.DialogView;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Model.Protocol.General;
-using Assets.CustomAssets.Scripts.Foundation.Net;
 using System;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
-using Assets.CustomAssets.Scripts.ModelView.NewEquipNodel;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ScienceModelView;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Debug;
-using Assets.CustomAssets.Scripts.Model.Formation;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Science
 {

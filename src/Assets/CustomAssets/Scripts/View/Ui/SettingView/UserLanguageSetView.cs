@@ -8,7 +8,6 @@ using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Config;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

@@ -2,7 +2,6 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Config;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -12,7 +11,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.UiManager.WindowView;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SettingView

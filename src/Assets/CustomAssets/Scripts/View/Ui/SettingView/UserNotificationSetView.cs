@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using Assets.CustomAssets.Scripts.Config;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.ResourceManager;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
@@ -12,7 +10,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.SettingView;
-using Assets.CustomAssets.Scripts.Model.TableDesc;
 using MessageBox = Assets.CustomAssets.Scripts.Foundation.Components.MessageBox;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SettingView

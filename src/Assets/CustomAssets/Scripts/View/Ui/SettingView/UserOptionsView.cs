@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Config;
 using Assets.CustomAssets.Scripts.Foundation;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
@@ -25,8 +24,6 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.UiManager.WindowView;
-using Com.Albetro.Cod.Gds;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SettingView

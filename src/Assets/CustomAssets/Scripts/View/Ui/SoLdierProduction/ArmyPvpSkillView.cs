@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Foundation.EventDispatcher;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;

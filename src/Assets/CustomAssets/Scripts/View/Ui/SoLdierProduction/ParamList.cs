@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Foundation.Locale;
 using UnityEngine;
 using UnityEngine.UI;
 

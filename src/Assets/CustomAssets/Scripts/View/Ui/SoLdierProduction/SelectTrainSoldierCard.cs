@@ -4,8 +4,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Gds.Lang;
-using Assets.CustomAssets.Scripts.Model.Gds.TutorialSystem_2;
 using Assets.CustomAssets.Scripts.Model.Player;
 using COD.AssetBundles;
 using UFramework;

@@ -1,7 +1,6 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model;
 using Com.Albetro.Cod.Protocol;
-using org.msgpack.csharp.unity3d.objects;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.NetApi;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Building;
@@ -17,9 +16,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
-using Assets.CustomAssets.Scripts.Model.Service.Net;
 using Assets.CustomAssets.Scripts.Foundation.UI;
-using Assets.CustomAssets.Scripts.Model.Player.Task;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 {

@@ -6,8 +6,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.View.Base;
-using Assets.CustomAssets.Scripts.View.Base.View;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

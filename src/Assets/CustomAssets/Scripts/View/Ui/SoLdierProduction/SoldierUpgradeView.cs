@@ -13,7 +13,6 @@ using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
-using Assets.CustomAssets.Scripts.View.Animators.UpgradeComplete;
 using Assets.CustomAssets.Scripts.View.Ui.BuildingListView;
 using Assets.CustomAssets.Scripts.View.Ui.MessageBox;
 using Assets.CustomAssets.Scripts.View.UiManager;

@@ -21,7 +21,6 @@ using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Model.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.EventResponser;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.TaskView

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ANL;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
@@ -12,12 +11,9 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Manager.Task;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerDataType;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.View.Ui.Campaign;
-using Assets.CustomAssets.Scripts.View.Ui.Copy;
 using UFramework;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
@@ -27,9 +23,6 @@ using Assets.CustomAssets.Scripts.Model.BackPack;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
-using Assets.CustomAssets.Scripts.Foundation.EventResponser;
-using Assets.CustomAssets.Scripts.Foundation.Enums;
-using Assets.CustomAssets.Scripts.Foundation.AssetLoad;
 using Assets.CustomAssets.Scripts.Foundation.Sound;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.TaskView

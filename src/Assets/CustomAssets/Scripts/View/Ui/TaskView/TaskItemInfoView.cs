@@ -1,5 +1,4 @@
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.UI.WindowAnimator;
 using Assets.CustomAssets.Scripts.Model.BackPack;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;

@@ -158,7 +158,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             }
 
             // The setting with id 1 holds the idle-guide switch, interval and level limits.
-            Setting gdsSetting =
+            UFramework.Setting gdsSetting =
                 GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
 
             int isOpen = gdsSetting.IdleGuideOpen;

@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Vo.Weapon;
 using Assets.CustomAssets.Scripts.View.Ui.Weapon;
 using Com.Albetro.Cod.Protocol;
 using UFramework;

@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Vo.Weapon;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;

@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Vo.Weapon;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Weapon;
 using Assets.CustomAssets.Scripts.View.Ui.Weapon;
 using Assets.CustomAssets.Scripts.View.UiManager;

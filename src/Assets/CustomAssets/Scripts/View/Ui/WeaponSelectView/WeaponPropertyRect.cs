@@ -6,7 +6,6 @@ using UFramework;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Foundation.Extends;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;

@@ -25,7 +25,6 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.View.Ui.Weapon;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.View.Ui.Tip;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView

@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Base.Utils;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
@@ -8,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.World;
-using Assets.CustomAssets.Scripts.Model.CODARPG;
 using Assets.CustomAssets.Scripts.View.Ui.MessageBox;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;

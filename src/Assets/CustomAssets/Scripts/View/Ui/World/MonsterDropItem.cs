@@ -1,5 +1,4 @@
 using COD.AssetBundles;
-using COD.SceneManager;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System;
-using Assets.CustomAssets.Scripts.Config;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;

@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.Ui.World;
 using Assets.CustomAssets.Scripts.View.Ui.Components;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.World.Object;
 using Com.Albetro.Cod.Protocol;
 using ICSharpCode.SharpZipLib.Core;
 using UnityEngine;

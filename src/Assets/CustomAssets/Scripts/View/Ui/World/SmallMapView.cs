@@ -14,7 +14,6 @@ using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Window = Assets.CustomAssets.Scripts.Foundation.ModelView.Window<Assets.CustomAssets.Scripts.ModelView.Ui.World.SmallMapModelView>;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.View.Ui.City;
 using Assets.CustomAssets.Scripts.View.World; 
 
 namespace Assets.CustomAssets.Scripts.View.Ui.World

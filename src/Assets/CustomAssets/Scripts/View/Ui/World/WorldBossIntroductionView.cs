@@ -1,15 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.CustomTypes;
-using Assets.CustomAssets.Scripts.Foundation.DesignPattern;
-using Assets.CustomAssets.Scripts.Foundation.FileManage;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
-using Assets.CustomAssets.Scripts.Model.Service;
 using Assets.CustomAssets.Scripts.ModelView.Ui.World;
 
 

@@ -1,11 +1,9 @@
 using System;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.ModelView.Ui.ForceGuideView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UFramework;
 using UnityEngine;
-using TimerManager = Assets.CustomAssets.Scripts.Foundation.Common.TimerManager;
 using Button = UnityEngine.UI.Button;
 using Text = UnityEngine.UI.Text;
 

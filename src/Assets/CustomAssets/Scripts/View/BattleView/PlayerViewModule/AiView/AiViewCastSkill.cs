@@ -1,6 +1,5 @@
 using Assets.CustomAssets.Scripts.Model.BattleModel;
 using Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.ActionLogic;
-using Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.Enums;
 
 namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.AiView
 {

@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Level;
 using Assets.CustomAssets.Scripts.Model.Building;
 using Com.Albetro.Cod.Protocol;
 

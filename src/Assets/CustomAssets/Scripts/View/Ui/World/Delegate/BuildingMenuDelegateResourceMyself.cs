@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using COD.SceneManager;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate

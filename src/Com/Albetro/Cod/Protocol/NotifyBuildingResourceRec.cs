@@ -1,0 +1,129 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Com.Albetro.Cod.Protocol {
+
+  #region Messages
+  public sealed class NotifyBuildingResourceRec : pb::IMessage<NotifyBuildingResourceRec> {
+    private static readonly pb::MessageParser<NotifyBuildingResourceRec> _parser = new pb::MessageParser<NotifyBuildingResourceRec>(() => new NotifyBuildingResourceRec());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<NotifyBuildingResourceRec> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Com.Albetro.Cod.Protocol.CommandsReflection.Descriptor.MessageTypes[120]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public NotifyBuildingResourceRec() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public NotifyBuildingResourceRec(NotifyBuildingResourceRec other) : this() {
+      buildingId_ = other.buildingId_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public NotifyBuildingResourceRec Clone() {
+      return new NotifyBuildingResourceRec(this);
+    }
+
+    /// <summary>Field number for the "buildingId" field.</summary>
+    public const int BuildingIdFieldNumber = 1;
+    private long buildingId_ = 0L;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public long BuildingId {
+      get { return buildingId_; }
+      set {
+        buildingId_ = value;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as NotifyBuildingResourceRec);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(NotifyBuildingResourceRec other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (BuildingId != other.BuildingId) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (BuildingId != 0L) hash ^= BuildingId.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (BuildingId != 0L) {
+        output.WriteRawTag(8);
+        output.WriteInt64(BuildingId);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (BuildingId != 0L) {
+        size += 1 + pb::CodedOutputStream.ComputeInt64Size(BuildingId);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(NotifyBuildingResourceRec other) {
+      if (other == null) {
+        return;
+      }
+      if (other.BuildingId != 0L) {
+        BuildingId = other.BuildingId;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 8: {
+            BuildingId = input.ReadInt64();
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion
+
+}
+
+#endregion Designer generated code
