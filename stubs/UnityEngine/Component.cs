@@ -10,6 +10,9 @@ namespace UnityEngine
         internal GameObject m_GameObject;
 
         public GameObject gameObject => m_GameObject;
+
+        /// <summary>Called right after AddComponent attached this component (engine components that set themselves up).</summary>
+        internal virtual void OnAddedInternal() { }
         public Transform transform => m_GameObject?.m_Transform;
         public string tag { get => m_GameObject.tag; set => m_GameObject.tag = value; }
         public bool CompareTag(string tag) => m_GameObject.CompareTag(tag);

@@ -55,6 +55,7 @@ namespace UnityEngine
                 try { a(); } catch (Exception e) { Report(e); }
             }
 
+            Canvas.UpdateAll();
             RunStarts();
 
             foreach (MonoBehaviour b in s_Behaviours.ToArray())

@@ -93,6 +93,7 @@ namespace UnityEngine
             Component c = CreateComponentInstance(componentType);
             c.m_GameObject = this;
             m_Components.Add(c);
+            c.OnAddedInternal();
             EngineLoop.OnComponentAdded(c);
             return c;
         }

@@ -754,6 +754,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 			playerData.SyncEventDataList.Add(this);
 		}
 
-		protected abstract void DirectUpdate(PlayerData playerData);
+		/// <summary>
+		/// Applies the event to the player state; events that change nothing locally keep this empty body.
+		/// </summary>
+		protected virtual void DirectUpdate(PlayerData playerData)
+		{ }
 	}
 }

@@ -20,7 +20,6 @@ using UFramework;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using System.Collections;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
-using UnityEngine.UI.Extensions;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.View.Audio;

@@ -1,0 +1,120 @@
+// Stand-in for the Unity engine: UnityEngine.UI.InputField (text kept within characterLimit; changes raise onValueChanged, ending the edit raises onEndEdit).
+using System;
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class InputField : Selectable
+    {
+        [Serializable]
+        public class SubmitEvent : UnityEvent<string> { }
+
+        [Serializable]
+        public class OnChangeEvent : UnityEvent<string> { }
+
+        [SerializeField] protected Text m_TextComponent;
+        [SerializeField] protected Graphic m_Placeholder;
+        [SerializeField] private int m_CharacterLimit;
+        [SerializeField] private SubmitEvent m_OnEndEdit = new SubmitEvent();
+        [SerializeField] private OnChangeEvent m_OnValueChanged = new OnChangeEvent();
+        [SerializeField] protected string m_Text = string.Empty;
+
+        private bool m_Focused;
+
+        public Text textComponent
+        {
+            get => m_TextComponent;
+            set => m_TextComponent = value;
+        }
+
+        public Graphic placeholder
+        {
+            get => m_Placeholder;
+            set => m_Placeholder = value;
+        }
+
+        public int characterLimit
+        {
+            get => m_CharacterLimit;
+            set
+            {
+                m_CharacterLimit = Math.Max(0, value);
+                SetText(m_Text, true);
+            }
+        }
+
+        public SubmitEvent onEndEdit
+        {
+            get => m_OnEndEdit;
+            set => m_OnEndEdit = value;
+        }
+
+        public OnChangeEvent onValueChanged
+        {
+            get => m_OnValueChanged;
+            set => m_OnValueChanged = value;
+        }
+
+        public string text
+        {
+            get => m_Text;
+            set => SetText(value, true);
+        }
+
+        public void SetTextWithoutNotify(string input) => SetText(input, false);
+
+        public bool isFocused => m_Focused;
+
+        private void SetText(string value, bool sendCallback)
+        {
+            value = value ?? string.Empty;
+            if (m_CharacterLimit > 0 && value.Length > m_CharacterLimit)
+            {
+                value = value.Substring(0, m_CharacterLimit);
+            }
+            if (m_Text == value)
+            {
+                return;
+            }
+            m_Text = value;
+            if (m_TextComponent != null)
+            {
+                m_TextComponent.text = value;
+            }
+            if (m_Placeholder != null)
+            {
+                m_Placeholder.enabled = value.Length == 0;
+            }
+            if (sendCallback)
+            {
+                m_OnValueChanged.Invoke(value);
+            }
+        }
+
+        /// <summary>Starts editing: typed text then goes to this field.</summary>
+        public void ActivateInputField()
+        {
+            if (IsActive() && IsInteractable())
+            {
+                m_Focused = true;
+            }
+        }
+
+        /// <summary>Stops editing and raises onEndEdit with the text.</summary>
+        public void DeactivateInputField()
+        {
+            if (!m_Focused)
+            {
+                return;
+            }
+            m_Focused = false;
+            m_OnEndEdit.Invoke(m_Text);
+        }
+
+        protected override void OnDisable()
+        {
+            DeactivateInputField();
+            base.OnDisable();
+        }
+    }
+}
