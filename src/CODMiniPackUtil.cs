@@ -15,16 +15,16 @@ public class CODMiniPackUtil
         int id = 0;
         if (arms.Type == 1)//战斗_小兵和远征_小兵
         {
-            id = (int) DefaultAssetType.BarrackModel;
+            id = (int) DefaultAssetType.Army_Inf;
         } else if (arms.Type == 2)
         {
-            id = (int) DefaultAssetType.HomeModel;
+            id = (int) DefaultAssetType.Army_Tank;
         } else if (arms.Type == 3)//战斗_英雄和远征_英雄
         {
-            id = (int) DefaultAssetType.BattleModel;
+            id = (int) DefaultAssetType.Army_Missile;
         } else if (arms.Type == 4)
         {
-            id = (int) DefaultAssetType.ExpeditionModel;
+            id = (int) DefaultAssetType.Army_Aircraft;
         }
 
         // A Type outside 1 to 4 leaves id at 0, which is returned cast to DefaultAssetType.

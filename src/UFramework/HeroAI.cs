@@ -20,14 +20,14 @@ namespace UFramework {
     static HeroAIReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "Chd4bHN4X3Byb3RvL0hlcm9BSS5wcm90bxIKdUZyYW1ld29yayI0CgZIZXJv",
-            "QUkSCgoCSWQYASABKAUSDgoGQUlJY29uGAIgASgJEg4KBkFJTmFtZRgDIAEo",
-            "CSIxCgxIZXJvQUlfQVJSQVkSIQoFaXRlbXMYASADKAsyEi51RnJhbWV3b3Jr",
-            "Lkhlcm9BSWIGcHJvdG8z"));
+            "Chd4bHN4X3Byb3RvL0hlcm9BSS5wcm90bxIKdUZyYW1ld29yayJECgZIZXJv",
+            "QUkSCgoCSWQYASABKAUSDgoGQUlEZXNjGAIgASgJEg4KBkFJSWNvbhgDIAEo",
+            "CRIOCgZBSU5hbWUYBCABKAkiMQoMSGVyb0FJX0FSUkFZEiEKBWl0ZW1zGAEg",
+            "AygLMhIudUZyYW1ld29yay5IZXJvQUliBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.HeroAI), global::UFramework.HeroAI.Parser, new[]{ "Id", "AIIcon", "AIName" }, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.HeroAI), global::UFramework.HeroAI.Parser, new[]{ "Id", "AIDesc", "AIIcon", "AIName" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.HeroAI_ARRAY), global::UFramework.HeroAI_ARRAY.Parser, new[]{ "Items" }, null, null, null)
           }));
     }
@@ -60,6 +60,7 @@ namespace UFramework {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public HeroAI(HeroAI other) : this() {
       id_ = other.id_;
+      aIDesc_ = other.aIDesc_;
       aIIcon_ = other.aIIcon_;
       aIName_ = other.aIName_;
     }
@@ -80,8 +81,19 @@ namespace UFramework {
       }
     }
 
+    /// <summary>Field number for the "AIDesc" field.</summary>
+    public const int AIDescFieldNumber = 2;
+    private string aIDesc_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public string AIDesc {
+      get { return aIDesc_; }
+      set {
+        aIDesc_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
     /// <summary>Field number for the "AIIcon" field.</summary>
-    public const int AIIconFieldNumber = 2;
+    public const int AIIconFieldNumber = 3;
     private string aIIcon_ = "";
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public string AIIcon {
@@ -92,7 +104,7 @@ namespace UFramework {
     }
 
     /// <summary>Field number for the "AIName" field.</summary>
-    public const int AINameFieldNumber = 3;
+    public const int AINameFieldNumber = 4;
     private string aIName_ = "";
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public string AIName {
@@ -116,6 +128,7 @@ namespace UFramework {
         return true;
       }
       if (Id != other.Id) return false;
+      if (AIDesc != other.AIDesc) return false;
       if (AIIcon != other.AIIcon) return false;
       if (AIName != other.AIName) return false;
       return true;
@@ -125,6 +138,7 @@ namespace UFramework {
     public override int GetHashCode() {
       int hash = 1;
       if (Id != 0) hash ^= Id.GetHashCode();
+      if (AIDesc.Length != 0) hash ^= AIDesc.GetHashCode();
       if (AIIcon.Length != 0) hash ^= AIIcon.GetHashCode();
       if (AIName.Length != 0) hash ^= AIName.GetHashCode();
       return hash;
@@ -141,12 +155,16 @@ namespace UFramework {
         output.WriteRawTag(8);
         output.WriteInt32(Id);
       }
-      if (AIIcon.Length != 0) {
+      if (AIDesc.Length != 0) {
         output.WriteRawTag(18);
+        output.WriteString(AIDesc);
+      }
+      if (AIIcon.Length != 0) {
+        output.WriteRawTag(26);
         output.WriteString(AIIcon);
       }
       if (AIName.Length != 0) {
-        output.WriteRawTag(26);
+        output.WriteRawTag(34);
         output.WriteString(AIName);
       }
     }
@@ -156,6 +174,9 @@ namespace UFramework {
       int size = 0;
       if (Id != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
+      }
+      if (AIDesc.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(AIDesc);
       }
       if (AIIcon.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(AIIcon);
@@ -173,6 +194,9 @@ namespace UFramework {
       }
       if (other.Id != 0) {
         Id = other.Id;
+      }
+      if (other.AIDesc.Length != 0) {
+        AIDesc = other.AIDesc;
       }
       if (other.AIIcon.Length != 0) {
         AIIcon = other.AIIcon;
@@ -195,10 +219,14 @@ namespace UFramework {
             break;
           }
           case 18: {
-            AIIcon = input.ReadString();
+            AIDesc = input.ReadString();
             break;
           }
           case 26: {
+            AIIcon = input.ReadString();
+            break;
+          }
+          case 34: {
             AIName = input.ReadString();
             break;
           }

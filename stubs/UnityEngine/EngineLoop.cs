@@ -14,7 +14,8 @@ namespace UnityEngine
     /// </summary>
     public static class EngineLoop
     {
-        internal static int s_AssetMode;   // >0 while building assets/clones: new GameObjects get no lifecycle
+        internal static int s_AssetMode;
+        internal static event Action<float> s_EngineTick;   // engine components that move by themselves (NavMeshAgent)   // >0 while building assets/clones: new GameObjects get no lifecycle
 
         static readonly List<GameObject> s_GameObjects = new List<GameObject>();
         static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
@@ -62,6 +63,7 @@ namespace UnityEngine
                 if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Message(b, "FixedUpdate");
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Message(b, "Update");
+            s_EngineTick?.Invoke(Time.s_DeltaTime);
 
             RunInvokes();
             RunCoroutines(false);
@@ -71,6 +73,7 @@ namespace UnityEngine
 
             RunCoroutines(true);
             RunDestroys();
+            Input.EndFrame();
         }
 
         /// <summary>Runs count frames.</summary>
@@ -194,7 +197,10 @@ namespace UnityEngine
                 go.m_IsAsset = false;
                 s_GameObjects.Add(go);
                 foreach (Component c in go.m_Components)
+                {
                     if (c is MonoBehaviour mb) s_Behaviours.Add(mb);
+                    else c.OnAddedInternal();
+                }
             }
             if (root.activeInHierarchy) ActivateTree(root);
         }

@@ -122,7 +122,7 @@ namespace UnityEngine
         /// <summary>Unity's rule: public or [SerializeField], not [NonSerialized], not readonly. Engine types keep all such fields.</summary>
         internal static bool IsSerializedField(FieldInfo f, bool engine)
         {
-            if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) return false;
+            if (f.IsStatic || f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0) return false;
             if (typeof(Delegate).IsAssignableFrom(f.FieldType)) return false;
             return engine || f.IsPublic || f.IsDefined(typeof(SerializeField), true);
         }

@@ -8,6 +8,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UFramework;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule;
 using UnityEngine;
 
 namespace PVE.VIEW

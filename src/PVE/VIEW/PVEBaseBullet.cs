@@ -1,6 +1,7 @@
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using PVE.MODEL;
+using UFramework;
 using UnityEngine;
 
 namespace PVE.VIEW

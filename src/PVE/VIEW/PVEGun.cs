@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSystem.Guns;
+using UFramework;
 using UnityEngine;
 
 namespace PVE.VIEW

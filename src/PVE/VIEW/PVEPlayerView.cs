@@ -6,6 +6,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UFramework;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSystem.Bullets;
 using UnityEngine;
 
 namespace PVE.VIEW

@@ -2,6 +2,7 @@ using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
 using System;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule;
 using UnityEngine;
 
 namespace PVE.VIEW

@@ -1,6 +1,7 @@
 using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
 using System;
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule;
 using UnityEngine;
 using UnityEngine.AI;
 

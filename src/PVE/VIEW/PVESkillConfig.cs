@@ -1,6 +1,8 @@
 namespace PVE.VIEW
 {
     using System.Collections.Generic;
+    using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSystem.Bullets;
+    using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSystem.Guns;
     using UnityEngine;
 
     public class PVESkillConfig : MonoBehaviour

@@ -4,6 +4,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using COD.AssetBundles;
 using PVE.MODEL;
+using UFramework;
 using UnityEngine;
 
 namespace PVE.VIEW

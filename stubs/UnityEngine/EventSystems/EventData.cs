@@ -29,6 +29,7 @@ namespace UnityEngine.EventSystems
         public Vector2 pressPosition { get; set; }
         public bool dragging { get; set; }
         public InputButton button { get; set; }
+        public RaycastResult pointerCurrentRaycast { get; set; }
 
         public bool IsPointerMoving() => delta.sqrMagnitude > 0.0f;
     }
@@ -36,5 +37,6 @@ namespace UnityEngine.EventSystems
     public struct RaycastResult
     {
         public GameObject gameObject;
+        public Vector3 worldPosition;
     }
 }

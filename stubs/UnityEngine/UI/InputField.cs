@@ -6,6 +6,9 @@ namespace UnityEngine.UI
 {
     public class InputField : Selectable
     {
+        /// <summary>Checks each added character; returning '\0' leaves it out.</summary>
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+
         [Serializable]
         public class SubmitEvent : UnityEvent<string> { }
 
@@ -65,9 +68,24 @@ namespace UnityEngine.UI
 
         public bool isFocused => m_Focused;
 
+        public OnValidateInput onValidateInput { get; set; }
+
         private void SetText(string value, bool sendCallback)
         {
             value = value ?? string.Empty;
+            if (onValidateInput != null)
+            {
+                var validated = new System.Text.StringBuilder(value.Length);
+                foreach (char c in value)
+                {
+                    char accepted = onValidateInput(validated.ToString(), validated.Length, c);
+                    if (accepted != '\0')
+                    {
+                        validated.Append(accepted);
+                    }
+                }
+                value = validated.ToString();
+            }
             if (m_CharacterLimit > 0 && value.Length > m_CharacterLimit)
             {
                 value = value.Substring(0, m_CharacterLimit);

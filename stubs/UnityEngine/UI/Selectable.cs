@@ -6,6 +6,14 @@ namespace UnityEngine.UI
     public class Selectable : UIBehaviour
     {
         [SerializeField] private bool m_Interactable = true;
+        [SerializeField] private Graphic m_TargetGraphic;
+
+        /// <summary>The target graphic when it is an Image.</summary>
+        public Image image
+        {
+            get => m_TargetGraphic as Image;
+            set => m_TargetGraphic = value;
+        }
 
         public bool interactable
         {
@@ -22,12 +30,18 @@ namespace UnityEngine.UI
             }
             for (var t = transform; t != null; t = t.parent)
             {
+                bool ignoreParents = false;
                 foreach (var group in t.GetComponents<CanvasGroup>())
                 {
                     if (group.enabled && !group.interactable)
                     {
                         return false;
                     }
+                    ignoreParents |= group.enabled && group.ignoreParentGroups;
+                }
+                if (ignoreParents)
+                {
+                    break;
                 }
             }
             return true;

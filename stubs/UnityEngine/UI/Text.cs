@@ -8,6 +8,7 @@ namespace UnityEngine.UI
         [SerializeField] private int m_FontSize = 14;
         [SerializeField] private FontStyle m_FontStyle = FontStyle.Normal;
         [SerializeField] private float m_LineSpacing = 1.0f;
+        [SerializeField] private bool m_AlignByGeometry;
 
         public virtual string text
         {
@@ -31,6 +32,12 @@ namespace UnityEngine.UI
         {
             get => m_FontStyle;
             set => m_FontStyle = value;
+        }
+
+        public bool alignByGeometry
+        {
+            get => m_AlignByGeometry;
+            set => m_AlignByGeometry = value;
         }
 
         public float lineSpacing

@@ -19,6 +19,7 @@ using Assets.CustomAssets.Scripts.Model.World;
 using COD.AssetBundles;
 using UFramework;
 using UnityEngine.Events;
+using NativeCaller = Assets.CustomAssets.Scripts.Foundation.NativeCaller;
 using UnityEngine.UI;
 
 #endregion

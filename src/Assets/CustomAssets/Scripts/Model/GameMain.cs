@@ -25,6 +25,8 @@ using Facebook.Unity;
 using UnityEngine;
 using COD.AssetBundles;
 using Debug = UnityEngine.Debug;
+using AssetBundleUtil = Assets.CustomAssets.Scripts.Foundation.AssetBundles.AssetBundleUtil;
+using NativeCaller = Assets.CustomAssets.Scripts.Foundation.NativeCaller;
 
 namespace Assets.CustomAssets.Scripts.Model
 {

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;           
 using Assets.CustomAssets.Scripts.Foundation.Network;
-using Assets.CustomAssets.Scripts.Foundation.Uiframe;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using UnityEngine.UIElements;
 using Button = UnityEngine.UI.Button;
-using UnityButton = UnityEngine.UIElements.Button;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 

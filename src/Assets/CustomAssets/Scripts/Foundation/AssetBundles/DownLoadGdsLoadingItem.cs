@@ -5,6 +5,7 @@ using Assets.CustomAssets.Scripts.Foundation.LoadingProgress;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
+using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using COD.AssetBundles;
 using UnityEngine;
@@ -96,7 +97,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.AssetBundles
             if (!_IsAgreeDownload)
             {
                 //询问是否进行Gds更新
-                var param = new NormalRemindPopModelView.NormalDescriptionParam
+                var param = new NormalDescriptionParam
                 {
                     Title = LangUtil.GetString(LangConstants.IDS_ProLanguage_VersionUpdate),
                     Contents = LangUtil.GetString(LangConstants.IDS_ProLanguage_VersionUpdateInfo, RequestAssetLoadingItem.GdsMd5Size),

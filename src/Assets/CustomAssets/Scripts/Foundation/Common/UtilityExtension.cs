@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using UnityEngine;
 
 namespace Assets.CustomAssets.Scripts.Foundation.Common
@@ -29,6 +31,59 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
                 retComponent = go.AddComponent<T>();
             }
             return retComponent;
+        }
+
+        // Extension forms of the Utility helpers, as the callers write them (prefab.AddChildAsLastSibling(parent),
+        // action.SafePostEvent(data), routine.UtilityStopCoroutine(), ...).
+
+        public static void SafePostEvent(this Action action)
+        {
+            Utility.SafePostEvent(action);
+        }
+
+        public static void SafePostEvent<T0>(this Action<T0> action, T0 data0)
+        {
+            Utility.SafePostEvent(action, data0);
+        }
+
+        public static void SafePostEvent<T0, T1>(this Action<T0, T1> action, T0 data0, T1 data1)
+        {
+            Utility.SafePostEvent(action, data0, data1);
+        }
+
+        public static T AddChildAsLastSibling<T>(this T prefab, Transform parent, Func<T, T> createFunc = null) where T : Component
+        {
+            return Utility.AddChildAsLastSibling(prefab, parent, createFunc);
+        }
+
+        public static T AddChildAsFirstSibling<T>(this T prefab, Transform parent, Func<T, T> createFunc = null) where T : Component
+        {
+            return Utility.AddChildAsFirstSibling(prefab, parent, createFunc);
+        }
+
+        public static GameObject AddChildGameObjectAsLastSibling(this GameObject prefab, Transform parent, Func<GameObject, GameObject> createFunc = null)
+        {
+            return Utility.AddChildGameObjectAsLastSibling(prefab, parent, createFunc);
+        }
+
+        public static void DestroyAllChildren(this Transform parent)
+        {
+            Utility.DestroyAllChildren(parent);
+        }
+
+        public static Coroutine UtilityStartCoroutine(this IEnumerator routine)
+        {
+            return Utility.UtilityStartCoroutine(routine);
+        }
+
+        public static void UtilityStopCoroutine(this Coroutine routine)
+        {
+            Utility.UtilityStopCoroutine(routine);
+        }
+
+        public static Vector3 GetCanvasPosition(this RectTransform rectTransform)
+        {
+            return Utility.GetCanvasPosition(rectTransform);
         }
     }
 }

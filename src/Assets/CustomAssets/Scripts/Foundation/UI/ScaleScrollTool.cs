@@ -25,7 +25,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         [SerializeField]
         protected GameObject CardPrefab;
         [SerializeField]
-        protected ScrollRect CardScrollRect;
+        protected UnityEngine.UI.ScrollRect CardScrollRect;
         [SerializeField]
         public RectTransform SelectBackground;
         [SerializeField]

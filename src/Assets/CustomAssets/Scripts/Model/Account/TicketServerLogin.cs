@@ -159,7 +159,7 @@ namespace Assets.CustomAssets.Scripts.Model.Account
         private static void LoginCallback(byte[] obj)
         {
             var resp = Com.Albetro.Cod.Protocol.ResGetLoginServerInfo.Parser.ParseFrom(obj);
-            if (resp.ResultCode == Com.Albetro.Cod.Protocol.ResultCode.Ok)
+            if (resp.ResultCode == Com.Albetro.Cod.Protocol.ResGetLoginServerInfo.Types.ResultCode.Success)
             {
                 PlayerPrefs.SetInt("LastGameServerId", resp.ServerId);
                 PlayerPrefs.SetString("LastGameServerHostName", resp.ServerHost);
@@ -180,7 +180,7 @@ namespace Assets.CustomAssets.Scripts.Model.Account
                     // the disconnect does not trigger WaitForNetworkToConnect in
                     // NetWorkStateChanged.
                     PomeloClient.Instance.CurrentServer = PomeloClient.Server.None;
-                    PomeloClient.Instance.Disconnect(isNormalDisconnect: false);
+                    PomeloClient.Instance.Disconnect(isServerDisconnect: false);
                     NoObjSingleton<NetHelper.NetHelper>.Instance.Connect(portList);
                 }
             }              

@@ -4,7 +4,7 @@ namespace Assets.CustomAssets.Scripts.Model.Gds
 {
     /// <summary>
     /// Base of every design table. LoadData reads the table's bytes into RowData; each table then
-    /// parses them with its own Xxx_ARRAY parser. A table GdsXxx reads the config file named
+    /// parses them with the parser of its row array. A table GdsXxx reads the config file named
     /// "xxx" (the class name without "Gds", in lower case), e.g. GdsIsoCodeControl reads
     /// "isocodecontrol", through GdsManager.ReadDataConfig.
     /// </summary>

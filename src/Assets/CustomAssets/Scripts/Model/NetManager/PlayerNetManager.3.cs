@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Com.Albetro.Cod.Protocol;
+using Assets.CustomAssets.Scripts.Model.Player;
 using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Foundation.Utils;

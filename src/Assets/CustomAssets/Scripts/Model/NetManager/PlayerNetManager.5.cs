@@ -7,7 +7,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
+using BlackMarketItemType = Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas.BlackMarketItemType;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

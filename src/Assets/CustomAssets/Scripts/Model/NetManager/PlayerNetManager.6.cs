@@ -14,7 +14,6 @@ using ProtoBuf.Meta;
 using UFramework;
 using UnityEngine;
 using Random = System.Random;
-using Data = Assets.CustomAssets.Scripts.UIWidgets.Utility.Data;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

@@ -200,8 +200,8 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
             PushAnnouncement retInfo = PushAnnouncement.Parser.ParseFrom(obj);
             // Replaces the stored announcements with this push instead of merging them. The flag
             // below records that at least one announcement push has arrived.
-            PlayerData.AnnouncementsProtobuf = retInfo.Announcements;
-            PlayerData.GetAnnouncementPush = true;
+            ClientSync.PlayerDatas.PlayerData.AnnouncementsProtobuf = retInfo.Announcements;
+            ClientSync.PlayerDatas.PlayerData.GetAnnouncementPush = true;
         }
 
         public static void ShopRefreshInfo(byte[] data)

@@ -13,7 +13,6 @@ using Google.Protobuf;
 using DG.Tweening;
 using Utility = Assets.CustomAssets.Scripts.Foundation.Common.Utility;
 using Assets.CustomAssets.Scripts.Model.Activity;
-using UnityEngine.TestTools;
 
 namespace Assets.CustomAssets.Scripts.Model.NetManager
 {

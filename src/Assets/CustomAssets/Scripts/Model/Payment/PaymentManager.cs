@@ -19,6 +19,7 @@ using Assets.CustomAssets.Scripts.Model._3rd;
 using Assets.CustomAssets.Scripts.Foundation;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
 using PlatformLoginActionType = Assets.CustomAssets.Scripts.Foundation.PlatformLogin.PlatformLoginActionType;
+using NativeCaller = Assets.CustomAssets.Scripts.Foundation.NativeCaller;
 
 namespace Assets.CustomAssets.Scripts.Model.Payment
 {

@@ -312,7 +312,7 @@ namespace Assets.CustomAssets.Scripts.Model.RedPoint
             else
             {
                 long timeNow = Utility.GetServerTime();
-                Dictionary<int, AllianceTreasureInfo> treasureInfo = PlayerModel.PlayerData.AllianceTreasures;
+                Dictionary<long, AllianceTreasureInfo> treasureInfo = PlayerModel.PlayerData.AllianceTreasures;
                 foreach (AllianceTreasureInfo info in treasureInfo.Values)
                 {
                     num += info.EndTime < timeNow ? 1 : 0;
@@ -334,7 +334,7 @@ namespace Assets.CustomAssets.Scripts.Model.RedPoint
             else
             {
                 long timeNow = Utility.GetServerTime();
-                Dictionary<int, AllianceTreasureHelpInfo> treasureHelpInfo = PlayerModel.PlayerData.AllianceTreasureHelps;
+                Dictionary<long, AllianceTreasureHelpInfo> treasureHelpInfo = PlayerModel.PlayerData.AllianceTreasureHelps;
                 foreach (AllianceTreasureHelpInfo info in treasureHelpInfo.Values)
                 {
                     // Only helps with a helper assigned (HelpPlayerId > 0) and a past end time are

@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
-using Assets.CustomAssets.Scripts.Foundation.ModelView.DataBinding;
 using UnityEngine.SceneManagement;
 using Application = UnityEngine.Application;
 using Assets.CustomAssets.Scripts.Foundation;

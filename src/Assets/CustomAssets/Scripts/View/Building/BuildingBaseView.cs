@@ -7,13 +7,10 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.ImDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
-using Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 using Assets.CustomAssets.Scripts.Model.RedPoint;
 using Assets.CustomAssets.Scripts.ModelView.Building;
-using Assets.CustomAssets.Scripts.ModelView.Model.Building;
 using Assets.CustomAssets.Scripts.ModelView.Road;
 using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.ModelView.Ui.RoadConfirm;
@@ -30,11 +27,12 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using PlayerData = Assets.CustomAssets.Scripts.Model.Player.PlayerModel.PlayerData;
 
 
 namespace Assets.CustomAssets.Scripts.View.Building
 {
+    using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
+
     public class BuildingBaseView : ViewBase<BuildingBaseModelView>
     {
         [SerializeField] protected GameObject ArrawNewObj;

@@ -19,7 +19,7 @@ using DG.Tweening;
 using PVE.MODEL;
 using PVE.VIEW;
 using UnityEngine;
-using PlayerData = Assets.CustomAssets.Scripts.Model.Player.PlayerModel.PlayerData;
+using static Assets.CustomAssets.Scripts.Model.Player.PlayerModel;
 
 namespace Assets.CustomAssets.Scripts.View.Formation
 {

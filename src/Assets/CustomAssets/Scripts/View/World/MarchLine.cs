@@ -188,7 +188,7 @@ namespace Assets.CustomAssets.Scripts.View.World
                 WorldPoint point = ViewportData.Instance.GetPoint(coordinate);
                 // When a click lands on a non-empty tile under the line, it selects that tile
                 // instead of opening the march menu.
-                if (point != null && point.Type != WorldTypePoint.Empty)
+                if (point != null && point.Type != WorldPointType.PointtypeNone)
                 {
                     _worldMapView.SelectTile(worldPos);
                     return;

@@ -316,7 +316,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             var wp = NoObjSingleton<ViewportData>.Instance.GetPoint(point);
             // Allowed on an empty point or on the player's own city, and only on plain terrain
             // that does not cross a border.
-            var tempb1 = (wp == null || wp.Type == WorldPointType.PointtypeDefault || (wp.Type == WorldPointType.PointtypeUser && wp.HostUUID == PlayerModel.PlayerData.Id)) && Singleton<WorldMapOrgData>.Instance.IsPlain(point.X, point.Z);
+            var tempb1 = (wp == null || wp.Type == WorldPointType.PointtypeNone || (wp.Type == WorldPointType.PointtypeUser && wp.HostUUID == PlayerModel.PlayerData.Id)) && Singleton<WorldMapOrgData>.Instance.IsPlain(point.X, point.Z);
             if (tempb1)
             {
                 tempb1 = !WorldMapHelper.IsCrossBorder(point);

@@ -1,10 +1,10 @@
+using Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule;
 using UnityEngine;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Com.Albetro.Cod.Protocol;
 using COD.AssetBundles;
 using System.Collections.Generic;
 using System.Collections;
-using TileMap.Desktop.WorldMap.View;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;

@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Data;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.March;
 using Assets.CustomAssets.Scripts.Model.Player;
@@ -584,7 +583,7 @@ namespace Assets.CustomAssets.Scripts.View.World
 
             // Clicking an empty tile while the building menu is open acts as a dismiss. It closes
             // the menu, hides the selection marker and stops here.
-            if (point.Type == WorldPointType.PointtypeDefault)
+            if (point.Type == WorldPointType.PointtypeNone)
             {
                 if (CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.BuildingMenu))
                 {
@@ -640,7 +639,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             {
                 AudioUtil.PlayEffect(AudioNameEnum.UI_Default_ClickWorldCity.ToString());
             }
-            else if(point!=null && point.Type!=WorldPointType.PointtypeDefault)
+            else if(point!=null && point.Type!=WorldPointType.PointtypeNone)
             {
                 AudioUtil.PlayEffect(AudioNameEnum.Ui_Default_NormalSound.ToString());
             }
@@ -904,7 +903,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             switch (wp.Type)
             {
                 case WorldPointType.PointtypeUser:
-                    if (wp.CastleFunType == CastleFunType.PointtypeCapital)
+                    if (wp.CastleFunType == WorldCastleFunType.UserFun0)
                     {
                         building = _objectPool.Spawn(HeadquaterPrefab, _buildingLayerRoot).gameObject;
                     }
@@ -919,7 +918,7 @@ namespace Assets.CustomAssets.Scripts.View.World
                 case WorldPointType.PointtypeAlliancebuildingResource:
                 case WorldPointType.PointtypeAlliancebuildingDepot:
                     //alliance building
-                    if (wp.CastleFunType == CastleFunType.PointtypeCapital)
+                    if (wp.CastleFunType == WorldCastleFunType.UserFun0)
                     {
                         building = _objectPool.Spawn(AllianceilePrefab, _buildingLayerRoot).gameObject;
                     }

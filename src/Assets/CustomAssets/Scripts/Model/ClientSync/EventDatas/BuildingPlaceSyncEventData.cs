@@ -1,6 +1,7 @@
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 {
     using Com.Albetro.Cod.Protocol;
+    using Manager;
 
 
     /// <summary>

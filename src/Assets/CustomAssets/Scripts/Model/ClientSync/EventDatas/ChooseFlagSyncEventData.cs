@@ -1,5 +1,6 @@
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 

@@ -25,7 +25,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 				return false;
 			
 			var res = ArmyManager.CheckTrainCondition(playerData, ReqTrainArms);
-			if (res != CmdWrapper.Types.ResultCode.Ok) {
+			if (res != CmdWrapper.Types.ResultCode.Success) {
 				// A failed check is reported by its result code name, not silently dropped.
 				FunUtil.SafePostEvent(EventHelper.SyncErrorEvent, res.ToString());
 				return false;

@@ -28,7 +28,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 			// The result code is kept in Condition so callers can read why the check failed. No
 			// error event is posted here.
 			Condition = HospitalManager.CheckTreatCondition(playerData, ReqTreatSoldier, NumGoldConsume);
-			if (Condition != CmdWrapper.Types.ResultCode.Ok) {
+			if (Condition != CmdWrapper.Types.ResultCode.Success) {
 				return false;
 			}
 

@@ -19,7 +19,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 			if (!base.IsEventValid(playerData))
 				return false;
 			var res = ArmyManager.CheckUpgradeCondition(playerData, ReqUpgradeArms);
-			if (res != CmdWrapper.Types.ResultCode.Ok) {
+			if (res != CmdWrapper.Types.ResultCode.Success) {
 				FunUtil.SafePostEvent(EventHelper.SyncErrorEvent, res.ToString());
 				return false;
 			}

@@ -20,7 +20,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 				return false;
 			var res = EquipSyncManager.CheckWeaponBuildConditions(playerData, ReqWeaponCreate);
 		
-			if (res != CmdWrapper.Types.ResultCode.Ok) {
+			if (res != CmdWrapper.Types.ResultCode.Success) {
 				// The failing result code name is posted so the error can be shown. The event is
 				// then dropped.
 				FunUtil.SafePostEvent(EventHelper.SyncErrorEvent, res.ToString());

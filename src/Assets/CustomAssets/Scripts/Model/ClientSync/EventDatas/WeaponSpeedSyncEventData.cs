@@ -19,7 +19,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 			if (!base.IsEventValid(playerData))
 				return false;
 			var res = EquipSyncManager.CheckWeaponBuildSpeedupConditions(playerData, ReqWeaponCreateSpeed);
-			if (res != CmdWrapper.Types.ResultCode.Ok)
+			if (res != CmdWrapper.Types.ResultCode.Success)
 			{
 				// The failing result code name is posted as a sync error, and the speed-up is not
 				// applied.

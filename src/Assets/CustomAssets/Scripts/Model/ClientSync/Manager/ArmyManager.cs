@@ -6,6 +6,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
+using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 {

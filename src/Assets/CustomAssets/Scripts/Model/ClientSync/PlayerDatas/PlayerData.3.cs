@@ -7,6 +7,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
+using static Assets.CustomAssets.Scripts.Model.ClientSync.City.CityMap;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 {

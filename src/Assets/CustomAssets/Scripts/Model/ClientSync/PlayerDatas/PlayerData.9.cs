@@ -11,7 +11,7 @@ using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using UFramework;
-using EventHelper = Assets.CustomAssets.Scripts.Model.ClientSync.Event.EventHelper;
+using EventHelper = Assets.CustomAssets.Scripts.Model.ClientSync.EventHelper;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 {

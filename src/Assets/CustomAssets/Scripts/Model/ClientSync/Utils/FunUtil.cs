@@ -3,13 +3,13 @@ using System.Collections.Generic;
 
 namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
 {
-    public class FunUtil
+    public static class FunUtil
     {
         /// <summary>
         /// A null delegate is a no-op, so listeners that were never subscribed need no check at the
         /// call site.
         /// </summary>
-        public static void SafePostEvent(Action action)
+        public static void SafePostEvent(this Action action)
         {
             if (action == null)
             {
@@ -17,7 +17,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
             }
             action();
         }
-        public static void SafePostEvent<T>(Action<T> action, T data)
+        public static void SafePostEvent<T>(this Action<T> action, T data)
         {
             if (action == null)
             {
@@ -26,7 +26,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
             action(data);
         }
 
-        public static void SafePostEvent<T0, T1>(Action<T0, T1> action, T0 data0, T1 data1)
+        public static void SafePostEvent<T0, T1>(this Action<T0, T1> action, T0 data0, T1 data1)
         {
             if (action == null)
             {
@@ -36,7 +36,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
         }
 
 
-        public static void SafePostEvent<T0, T1, T2>(Action<T0, T1, T2> action, T0 data0, T1 data1, T2 data2)
+        public static void SafePostEvent<T0, T1, T2>(this Action<T0, T1, T2> action, T0 data0, T1 data1, T2 data2)
         {
             if (action == null)
             {
@@ -45,7 +45,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
             action(data0, data1, data2);
         }
         
-        public static List<List<int>> GetIntListFromString(string strData)
+        public static List<List<int>> GetIntListFromString(this string strData)
         {
             List<List<int>> ret = new List<List<int>>();
             if (string.IsNullOrEmpty(strData))
@@ -92,7 +92,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Utils
             return ret;
         }
 
-        public static Dictionary<int, int> GetMapFromString(string strData)
+        public static Dictionary<int, int> GetMapFromString(this string strData)
         {
             // Unlike the list parsers, any failure returns null rather than throwing. This covers
             // a null input, a bad number, or a duplicate key in dic.Add.

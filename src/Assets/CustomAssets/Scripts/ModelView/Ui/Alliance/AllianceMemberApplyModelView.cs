@@ -1,6 +1,5 @@
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.Alliance
 {
-    using Assets.CustomAssets.Scripts.Foundation.ClientSync;
     using Assets.CustomAssets.Scripts.Foundation.Common;
     using Assets.CustomAssets.Scripts.Foundation.ModelView;
     using Assets.CustomAssets.Scripts.Model.ClientSync;

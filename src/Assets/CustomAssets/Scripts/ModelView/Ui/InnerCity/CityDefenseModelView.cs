@@ -2,7 +2,6 @@ using Com.Albetro.Cod.Protocol;
 using System.Security.Policy;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using UFramework;
-using UserTrackConst = Assets.CustomAssets.Scripts.Common.Constant.UserTrackConst;
 
 namespace Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity
 {

@@ -17,7 +17,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.Dynamic.Adapters;
 using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.Model.Activity;

@@ -84,7 +84,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                     long delta = 0;
                     // Server time and the activity times are in milliseconds, so each difference
                     // is divided by 1000 to give whole seconds for the countdown.
-                    long serverTime = Common.Utility.GetServerTime();
+                    long serverTime = Foundation.Common.Utility.GetServerTime();
                     if (_activityInfo.Status == ActivityStatus.Unopened)//开始倒计时
                     {
                         // Counts down to StartTime while unopened. For example, 90,500 ms left
@@ -159,7 +159,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                 if (_tapType == ActivityTapType.Login)
                 {
                     //零点00: 00: 00
-                    int delta = 86400 - CommonUtils.GetDaySeconds((int)(Common.Utility.GetServerTime() / 1000));
+                    int delta = 86400 - CommonUtils.GetDaySeconds((int)(Foundation.Common.Utility.GetServerTime() / 1000));
                     ButtonTimeText.text = CommonUtils.ConvertTimeToDDHHmmss(delta);
                 }
             }

@@ -1,4 +1,3 @@
-using Assets.CustomAssets.Scripts.Foundation.Assist.Debug;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;

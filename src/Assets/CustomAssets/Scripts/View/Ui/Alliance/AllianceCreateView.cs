@@ -165,23 +165,23 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         private void OnLangClick()
         {
             CODWindowManager.Instance.Open(UiViewEnum.UserLANGUAGE,
-                global::CustomAssets.Scripts.ModelView.Ui.SettingModelView.LangTypeEnum.Alliance, UI.WindowLayer.Popup, UI.WindowAni.DefaultOpen, true);
+                global::CustomAssets.Scripts.ModelView.Ui.SettingModelView.LangTypeEnum.Alliance, WindowLayer.Popup, WindowAni.DefaultOpen, true);
         }
 
         void OnBackButtonClick()
         {
-            Close(UI.WindowAni.CloseAniNone);
+            Close(WindowAni.CloseAniNone);
         }
 
         void OnAddAllianceIconClick()
         {
             IconSelectType iconType = IconSelectType.CreateAlliance;
-            CODWindowManager.Instance.Open(UiViewEnum.AllianceIconSelectView, iconType, UI.WindowLayer.Popup, UI.WindowAni.DefaultOpen, true);
+            CODWindowManager.Instance.Open(UiViewEnum.AllianceIconSelectView, iconType, WindowLayer.Popup, WindowAni.DefaultOpen, true);
         }
 
         void OnCancelClick()
         {
-            Close(UI.WindowAni.CloseAniNone);
+            Close(WindowAni.CloseAniNone);
         }
 
         void OnChangeAllianceIcon(AllianceFlag _flag)
@@ -228,7 +228,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         /// </summary>
         private void AllianceUpdate()
         {
-            Close(UI.WindowAni.CloseAniNone);
+            Close(WindowAni.CloseAniNone);
         }
         
     }

@@ -62,10 +62,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         void ListThis()
         {
-            CODWindowManager.Instance.Open(UiViewEnum.AllianceRecommendList, null, UI.WindowLayer.Window, UI.WindowAni.DefaultOpen, true);
+            CODWindowManager.Instance.Open(UiViewEnum.AllianceRecommendList, null, WindowLayer.Window, WindowAni.DefaultOpen, true);
             // The list opens before this view closes, so the player passes straight from one
             // window to the other.
-            Close(UI.WindowAni.CloseAniNone);
+            Close(WindowAni.CloseAniNone);
         }
 
         void AutoThis()
@@ -84,7 +84,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 // returns to home and not to this prompt.
                 CODWindowManager.Instance.CloseUntil(UiViewEnum.PveHomeNewView);
 
-                CODWindowManager.Instance.Open(UiViewEnum.AllianceView, null, UI.WindowLayer.Window, UI.WindowAni.DefaultOpen,
+                CODWindowManager.Instance.Open(UiViewEnum.AllianceView, null, WindowLayer.Window, WindowAni.DefaultOpen,
                     true);
 
                 AllianceInfo allianceInfo = PlayerModel.PlayerData.GetAllianceInfo();
@@ -97,19 +97,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             else
             {
                 // If auto-join placed the player nowhere, the prompt just closes with no message.
-                Close(UI.WindowAni.CloseAniNone);
+                Close(WindowAni.CloseAniNone);
             }
         }
 
         void CreatThis()
         {
-            CODWindowManager.Instance.Open(UiViewEnum.AllianceCreateView, null, UI.WindowLayer.Popup, UI.WindowAni.DefaultOpen, true);
-            Close(UI.WindowAni.CloseAniNone);
+            CODWindowManager.Instance.Open(UiViewEnum.AllianceCreateView, null, WindowLayer.Popup, WindowAni.DefaultOpen, true);
+            Close(WindowAni.CloseAniNone);
         }
 
         void CloseThis()
         {
-            Close(UI.WindowAni.CloseAniNone);
+            Close(WindowAni.CloseAniNone);
         }
 
         protected override void Refresh(object dataChangedInfos = null)

@@ -21,6 +21,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
     using UnityEngine;
     using UnityEngine.UI;
 
+    using UiManager;
 
     /// <summary>
     /// Tip shown when the second build queue is locked, offering the diamond shop as the way to

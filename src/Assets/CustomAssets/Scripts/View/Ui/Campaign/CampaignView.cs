@@ -24,7 +24,6 @@ using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.View.Audio;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Nodes;
 
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Campaign

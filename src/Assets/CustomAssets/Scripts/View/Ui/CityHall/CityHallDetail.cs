@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.LoadingScene;
 using Assets.CustomAssets.Scripts.ModelView.Ui.CityHallModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;

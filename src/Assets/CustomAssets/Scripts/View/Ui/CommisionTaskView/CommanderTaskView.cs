@@ -4,12 +4,10 @@ using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Utility;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Configs.Path;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.ObjectPool;
 using Assets.CustomAssets.Scripts.Foundation.UI;
@@ -33,13 +31,6 @@ using Random = UnityEngine.Random;
 using System.Collections;
 using System.Text;
 
-using Assets.CustomAssets.Scripts.Foundation.Configs;
-using Assets.CustomAssets.Scripts.Foundation.Data.Storage;
-using Assets.CustomAssets.Scripts.Model.Config;
-using Assets.CustomAssets.Scripts.Model.Data.Storage;
-using Assets.CustomAssets.Scripts.Model.ModelManager;
-using Assets.CustomAssets.Scripts.Model.Player.Chat;
-using Assets.CustomAssets.Scripts.Model.Utility.Scene;
 using UnityEngine.Networking;
 
 

@@ -8,10 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using UnityEngine.Assertions;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Foundation.ListView;
-using Assets.CustomAssets.Scripts.Foundation.Network.Socket;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 
@@ -27,8 +24,6 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Task;
 using Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView;
 using Assets.CustomAssets.Scripts.View.UiManager;
-using Assets.CustomAssets.Scripts.View.UiTransition;
-using Assets.CustomAssets.Scripts.View.UiTransition.Base;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 

@@ -370,7 +370,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
                         CODWindowManager.Instance.CloseWindow(UiViewEnum.DiamondShopView);
                     }
                 };
-                Common.Singleton<MessageBoxManager>.Instance.Show(msg);
+                Foundation.Common.Singleton<MessageBoxManager>.Instance.Show(msg);
             }
             else
             {
@@ -395,7 +395,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
                         CODWindowManager.Instance.CloseWindow(UiViewEnum.DiamondShopView);
                     }
                 };
-                Common.Singleton<MessageBoxManager>.Instance.Show(msg);
+                Foundation.Common.Singleton<MessageBoxManager>.Instance.Show(msg);
             }
             else
             {
@@ -421,7 +421,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
                     NoObjSingleton<PaymentManager>.Instance.BuyItem(_paymentSubscritionInfo);
                 };
                 msg.CancelAction = MessageBoxManager.BoxHide;
-                Common.Singleton<MessageBoxManager>.Instance.Show(msg);
+                Foundation.Common.Singleton<MessageBoxManager>.Instance.Show(msg);
             }
         }
 

@@ -1,6 +1,5 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.Http;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
@@ -15,7 +14,6 @@ using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Foundation.LogicEvent;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using System;
 using System.Collections.Generic;

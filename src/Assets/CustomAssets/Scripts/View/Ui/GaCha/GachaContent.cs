@@ -17,7 +17,6 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using UFramework;
 using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.Model.ResourceManagement;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
 {

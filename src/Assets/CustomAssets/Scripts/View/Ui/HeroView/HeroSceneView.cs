@@ -8,8 +8,6 @@ using COD.AssetBundles;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.VR;
-using EventType = UnityEngine.EventType;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 {

@@ -7,7 +7,6 @@ using UFramework;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Scripting;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 using HeroFilterCondition = Assets.CustomAssets.Scripts.Model.HeroFilterCondition;

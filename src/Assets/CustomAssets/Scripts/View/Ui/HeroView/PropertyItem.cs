@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using COD;
 using UFramework;
 using Com.Albetro.Cod.Protocol;
-using UnityEngine.Scripting;
 using UnityEngine.EventSystems;
 using LangUtil = Assets.CustomAssets.Scripts.Foundation.Utils.LangUtil;
 using PointerResponser = Assets.CustomAssets.Scripts.Foundation.UI.PointerResponser;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
-using UnityEngine.Scripting;
 using LangUtil = Assets.CustomAssets.Scripts.Foundation.Utils.LangUtil;
 using CODUtil = Assets.CustomAssets.Scripts.Model.CODUtil;
 

@@ -9,7 +9,6 @@ using COD.AssetBundles;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Internal;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 {

@@ -106,11 +106,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
 
         private void Start()
         {
-            LossText.text = Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Loss");
-            DeadText.text = Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Dead");
-            InvolvedText.text = Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Participate");
-            InjuriedText.text = Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Injury");
-            SurviveText.text = Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Survive");
+            LossText.text = Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Loss");
+            DeadText.text = Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Dead");
+            InvolvedText.text = Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Participate");
+            InjuriedText.text = Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Injury");
+            SurviveText.text = Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Survive");
         }
 
         /// <summary>
@@ -134,10 +134,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
             // PlayerLoss is read here before its null check further down, so a report without
             // losses reaches this line before that check.
             string highlight = string.Format("<color=#FFe26bFF>{0}</color>", report.PlayerLoss.Injuried.ToString());
-            LossReducedTip.text = Utils.LangUtil.GetString("UI_Enemy_Loss_Reduced", highlight);
+            LossReducedTip.text = Foundation.Utils.LangUtil.GetString("UI_Enemy_Loss_Reduced", highlight);
             EnemyField data = GdsManager.Instance.GetGds<GdsEnemyField>().GetItemById(report.ConfigId);
-            string lvstr = string.Format("<color=#FFe26bFF>{0}</color>", Utils.LangUtil.GetString("UI_City_Text_Lv",data.Level.ToString()));
-            NameText.text = lvstr + " " + Utils.LangUtil.GetString(data.Name);
+            string lvstr = string.Format("<color=#FFe26bFF>{0}</color>", Foundation.Utils.LangUtil.GetString("UI_City_Text_Lv",data.Level.ToString()));
+            NameText.text = lvstr + " " + Foundation.Utils.LangUtil.GetString(data.Name);
             // Loss values are written only when present; otherwise the texts keep what the
             // previous mail set.
             if (report.PlayerLoss!=null)
@@ -146,15 +146,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
                 InvolvedValueText.text = CommonUtils.Num_CMD(report.PlayerLoss.Involved);
                 InjuriedValueText.text = CommonUtils.Num_CMD(report.PlayerLoss.Injuried);
                 SurviveValueText.text = CommonUtils.Num_CMD(report.PlayerLoss.Survive);
-                DeadTipText.text = Utils.LangUtil.GetString("UI_Enemy_Loss_Reduced", report.PlayerLoss.ExpectDead.ToString());
+                DeadTipText.text = Foundation.Utils.LangUtil.GetString("UI_Enemy_Loss_Reduced", report.PlayerLoss.ExpectDead.ToString());
             }
             string resultStr;
             // A first win shows the first-kill reward and replaces the loss tip with a level text
             // built from the monster level and the next one, e.g. 5 and 6.
             if (report.IsFirst && report.BattleResult)
             {
-                resultStr = string.Format("<color=#FFFFFFFF>{0}</color>", Utils.LangUtil.GetString("UI_Enemy_First_Win"));
-                LossReducedTip.text = Utils.LangUtil.GetString("IDS_World_Monster_Each_Mail", data.Level.ToString(), (data.Level + 1).ToString());
+                resultStr = string.Format("<color=#FFFFFFFF>{0}</color>", Foundation.Utils.LangUtil.GetString("UI_Enemy_First_Win"));
+                LossReducedTip.text = Foundation.Utils.LangUtil.GetString("IDS_World_Monster_Each_Mail", data.Level.ToString(), (data.Level + 1).ToString());
                 SetLootList(report.FirstBloodReward);
                 // Animator state 1 plays the first-kill effect; 0 sets it back for reused cells.
                 FirstKillAni.SetInteger("state",1);
@@ -163,11 +163,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
             {
                 if (report.BattleResult)
                 {
-                resultStr = string.Format("<color=#FFe26bFF>{0}</color>", Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Win"));
+                resultStr = string.Format("<color=#FFe26bFF>{0}</color>", Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Win"));
             	}
 				else
                 {
-					resultStr = string.Format("<color=#FF0000FF>{0}</color>", Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Lose"));
+					resultStr = string.Format("<color=#FF0000FF>{0}</color>", Foundation.Utils.LangUtil.GetString("IDS_Name_Mail_Neutral_Troop_Lose"));
             	}
                 SetLootList(report.Loot);
                 FirstKillAni.SetInteger("state", 0);

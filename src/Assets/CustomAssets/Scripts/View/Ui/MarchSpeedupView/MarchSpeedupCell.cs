@@ -41,8 +41,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView
             _itemConfig = itemConfig;
             _marchId = marchId;
             _viewType = viewType;
-            ItemName.text = Utils.LangUtil.GetString(itemConfig.Name);
-            ItemDesc.text = Utils.LangUtil.GetString(itemConfig.Descript);
+            ItemName.text = Foundation.Utils.LangUtil.GetString(itemConfig.Name);
+            ItemDesc.text = Foundation.Utils.LangUtil.GetString(itemConfig.Descript);
             // Buy-and-use is always hidden here; only Use is shown.
             UseBtn.gameObject.SetActive(true);
             BuyAndUseBtn.gameObject.SetActive(false);
@@ -122,9 +122,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView
                 // confirm action.
                 MessageBoxInfo msgBoxInfoEx = new MessageBoxInfo();
                 msgBoxInfoEx.Title = string.Empty;
-                msgBoxInfoEx.Contents = Utils.LangUtil.GetString("UI_City_Boost_Using_Confirm",Utils.LangUtil.GetString( _itemConfig.Name));
-                msgBoxInfoEx.ConfirmText = Utils.LangUtil.GetString("UI_Common_Confirm");
-                msgBoxInfoEx.CancelText = Utils.LangUtil.GetString("UI_Common_Cancel");
+                msgBoxInfoEx.Contents = Foundation.Utils.LangUtil.GetString("UI_City_Boost_Using_Confirm",Foundation.Utils.LangUtil.GetString( _itemConfig.Name));
+                msgBoxInfoEx.ConfirmText = Foundation.Utils.LangUtil.GetString("UI_Common_Confirm");
+                msgBoxInfoEx.CancelText = Foundation.Utils.LangUtil.GetString("UI_Common_Cancel");
                 msgBoxInfoEx.ConfirnAction = UseResourceSpeedUp;
                 msgBoxInfoEx.CancelAction = MessageBoxManager.BoxHide;
                 Singleton<MessageBoxManager>.Instance.Show(msgBoxInfoEx);
@@ -141,7 +141,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView
             if (RequestNetManager.UseItem(_item.Id, 1))
             {
                 AudioUtil.PlayEffect(AudioNameEnum.World_Default_SpeedupTroop.ToString());
-                string tiptext = Utils.LangUtil.GetString("IDS_UseItem_Popup_Successful",Utils.LangUtil.GetString(GdsManager.Instance.GetGds<GdsItem>().GetItemById(_item.ItemId).Name));
+                string tiptext = Foundation.Utils.LangUtil.GetString("IDS_UseItem_Popup_Successful",Foundation.Utils.LangUtil.GetString(GdsManager.Instance.GetGds<GdsItem>().GetItemById(_item.ItemId).Name));
                 Singleton<MessageBoxManager>.Instance.ShowFloatTip(tiptext);
             }
         }

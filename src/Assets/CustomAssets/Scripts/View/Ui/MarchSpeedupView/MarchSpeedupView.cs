@@ -52,8 +52,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView
 		                appInfo = "IDS_World_Acceleration_Time";
 		                break;
 				}
-                TitleText.text = Utils.LangUtil.GetString(textName);  
-                DescText.text = Utils.LangUtil.GetString(appInfo);
+                TitleText.text = Foundation.Utils.LangUtil.GetString(textName);  
+                DescText.text = Foundation.Utils.LangUtil.GetString(appInfo);
                 //清空数据先
                 for (int i = ScrollContent.childCount - 1; i >= 0; i--)
                 {

@@ -7,7 +7,6 @@ using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
-using Assets.CustomAssets.Scripts.View.UiBuilder;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using PVE.MODEL;
 using PVE.VIEW;

@@ -9,16 +9,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
     using Assets.CustomAssets.Scripts.Foundation.StateMachine;
     using Assets.CustomAssets.Scripts.Foundation.UI;
     using Assets.CustomAssets.Scripts.View.Ui.guide;
-    using Assets.CustomAssets.Scripts.View.CameraView;
-    using Assets.CustomAssets.Scripts.View.Ui.CellView;
-    using Assets.CustomAssets.Scripts.View.Ui.Component;
     using Assets.CustomAssets.Scripts.View.UiManager;
-    using Assets.CustomAssets.Scripts.View.Utility;
-    using Assets.CustomAssets.Scripts.View.Utils;
     using Assets.CustomAssets.Scripts.Foundation.Utils;
     using Assets.CustomAssets.Scripts.Model;
-    using Assets.CustomAssets.Scripts.Model.Camp;
-    using Assets.CustomAssets.Scripts.Model.City;
     using Assets.CustomAssets.Scripts.Model.Gds;
     using Assets.CustomAssets.Scripts.Model.ClientSync;
     using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
@@ -27,14 +20,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
     using Com.Albetro.Cod.Protocol;
     using UnityEngine;
     using UFramework;
-    using Assets.CustomAssets.Scripts.Model.Upgrade;
-    using Assets.CustomAssets.Scripts.Model.Signal;
     using System.Linq;
     using Assets.CustomAssets.Scripts.Model.NetManager;
-    using Assets.CustomAssets.Scripts.Model.Advertisement;
     using UnityEngine.UI;
     using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-    using Assets.CustomAssets.Scripts.Model.Utility;
     using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
     using Assets.CustomAssets.Scripts.Model.Satellite;
 

@@ -17,7 +17,6 @@ using Assets.CustomAssets.Scripts.View.Ui.BuildingListView;
 using Assets.CustomAssets.Scripts.View.Ui.MessageBox;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
-using UnityEngine.Playables;
 using UnityEngine.UI;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction

@@ -248,7 +248,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             }
             else
             {
-                itemRect = Common.Utility.AddChildAsLastSibling<ItemRect>(ItemPrefab, RewardsRoot);
+                itemRect = Foundation.Common.Utility.AddChildAsLastSibling<ItemRect>(ItemPrefab, RewardsRoot);
                 _rewards.Add(itemRect);
             }
             itemRect.SetNew(false);
@@ -288,7 +288,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
                 }
                 else
                 {
-                    taskRect = Common.Utility.AddChildAsLastSibling<TaskItemRect>(TaskPrefab, TaskRoot);
+                    taskRect = Foundation.Common.Utility.AddChildAsLastSibling<TaskItemRect>(TaskPrefab, TaskRoot);
                     _tasks.Add(taskRect);
                 }
                 taskRect.SetData(gdsTask);

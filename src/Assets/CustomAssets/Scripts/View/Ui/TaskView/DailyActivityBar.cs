@@ -132,7 +132,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
             foreach (var item in DailyActivityDic)
             {
-                var activityItem = Common.Utility.AddChildAsLastSibling<DailyActivityItem>(Item, Box);
+                var activityItem = Foundation.Common.Utility.AddChildAsLastSibling<DailyActivityItem>(Item, Box);
                 // count counts down from the config size, so the flag is true only for the first
                 // item.
                 if ((--count) == (DailyActivityDic.Count-1))

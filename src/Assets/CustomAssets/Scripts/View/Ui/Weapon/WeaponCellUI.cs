@@ -9,7 +9,6 @@ using Assets.CustomAssets.Scripts.ModelView.Weapon;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Foundation.Extensions.Languages;
 using Com.Albetro.Cod.Protocol;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Weapon

@@ -1,7 +1,6 @@
 #region using
 
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.View.CameraView;
 using UnityEngine;
 using UnityEngine.UI;
 

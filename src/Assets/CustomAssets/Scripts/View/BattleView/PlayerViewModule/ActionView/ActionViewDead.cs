@@ -31,7 +31,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.ActionVie
             // Expects the "BulletType" parameter to be set before the change; a missing key throws
             // here.
             var bulletType = (BulletType)Manager.FsmParametersDic["BulletType"];
-            if (bulletType == BulletType.Normal)
+            if (bulletType == BulletType.NormalBullet)
             {
                 //普通子弹击中
                 var modIndex = UnityEngine.Random.Range(0, 3);

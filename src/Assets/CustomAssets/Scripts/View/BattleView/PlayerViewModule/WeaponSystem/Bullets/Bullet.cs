@@ -182,9 +182,9 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSys
 
             if (TargetPlayerView != null)
             {
-                // Single damages only the chosen unit; Explode damages every unit in that unit's
+                // NormalBullet damages only the chosen unit; Explode damages every unit in that unit's
                 // team.
-                if (BulletType == BulletType.Single)
+                if (BulletType == BulletType.NormalBullet)
                 {
                     TargetPlayerView.OnHit(BulletType);
                 }
@@ -261,8 +261,8 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSys
         //检查命中音效类型
         private bool CheckBulletHitAudioType(BulletHitAudioType bulletHitAudioType)
         {
-            // None plays for every target; Metal and Nonmetal play only for the listed unit types.
-            if (bulletHitAudioType == BulletHitAudioType.None)
+            // All plays for every target; Metal and Nonmetal play only for the listed unit types.
+            if (bulletHitAudioType == BulletHitAudioType.All)
             {
                 return true;
             }

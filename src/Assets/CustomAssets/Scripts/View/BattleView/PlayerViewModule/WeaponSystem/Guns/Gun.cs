@@ -126,7 +126,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSys
         //开火
         public void Fire(PlayerView targetPlayerView)
         {
-            if (GunFireType == GunFireType.AllHangPoints)
+            if (GunFireType == GunFireType.BothHangPoint)
             {
                 // Every hang point fires, but the fire sound is played once, at the first point,
                 // to avoid stacking sounds.

@@ -1,0 +1,169 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Com.Albetro.Cod.Protocol {
+
+  #region Messages
+  public sealed class PushResetCityWallDefenseInfo : pb::IMessage<PushResetCityWallDefenseInfo> {
+    private static readonly pb::MessageParser<PushResetCityWallDefenseInfo> _parser = new pb::MessageParser<PushResetCityWallDefenseInfo>(() => new PushResetCityWallDefenseInfo());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<PushResetCityWallDefenseInfo> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Com.Albetro.Cod.Protocol.CommandsReflection.Descriptor.MessageTypes[204]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public PushResetCityWallDefenseInfo() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public PushResetCityWallDefenseInfo(PushResetCityWallDefenseInfo other) : this() {
+      CityWallDefenseInfo = other.cityWallDefenseInfo_ != null ? other.CityWallDefenseInfo.Clone() : null;
+      NewPosition = other.newPosition_ != null ? other.NewPosition.Clone() : null;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public PushResetCityWallDefenseInfo Clone() {
+      return new PushResetCityWallDefenseInfo(this);
+    }
+
+    /// <summary>Field number for the "cityWallDefenseInfo" field.</summary>
+    public const int CityWallDefenseInfoFieldNumber = 1;
+    private global::Com.Albetro.Cod.Protocol.CityWallDefenseInfo cityWallDefenseInfo_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public global::Com.Albetro.Cod.Protocol.CityWallDefenseInfo CityWallDefenseInfo {
+      get { return cityWallDefenseInfo_; }
+      set {
+        cityWallDefenseInfo_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "newPosition" field.</summary>
+    public const int NewPositionFieldNumber = 2;
+    private global::Com.Albetro.Cod.Protocol.TileCoordinate newPosition_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public global::Com.Albetro.Cod.Protocol.TileCoordinate NewPosition {
+      get { return newPosition_; }
+      set {
+        newPosition_ = value;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as PushResetCityWallDefenseInfo);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(PushResetCityWallDefenseInfo other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (!object.Equals(CityWallDefenseInfo, other.CityWallDefenseInfo)) return false;
+      if (!object.Equals(NewPosition, other.NewPosition)) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (cityWallDefenseInfo_ != null) hash ^= CityWallDefenseInfo.GetHashCode();
+      if (newPosition_ != null) hash ^= NewPosition.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (cityWallDefenseInfo_ != null) {
+        output.WriteRawTag(10);
+        output.WriteMessage(CityWallDefenseInfo);
+      }
+      if (newPosition_ != null) {
+        output.WriteRawTag(18);
+        output.WriteMessage(NewPosition);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (cityWallDefenseInfo_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(CityWallDefenseInfo);
+      }
+      if (newPosition_ != null) {
+        size += 1 + pb::CodedOutputStream.ComputeMessageSize(NewPosition);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(PushResetCityWallDefenseInfo other) {
+      if (other == null) {
+        return;
+      }
+      if (other.cityWallDefenseInfo_ != null) {
+        if (cityWallDefenseInfo_ == null) {
+          cityWallDefenseInfo_ = new global::Com.Albetro.Cod.Protocol.CityWallDefenseInfo();
+        }
+        CityWallDefenseInfo.MergeFrom(other.CityWallDefenseInfo);
+      }
+      if (other.newPosition_ != null) {
+        if (newPosition_ == null) {
+          newPosition_ = new global::Com.Albetro.Cod.Protocol.TileCoordinate();
+        }
+        NewPosition.MergeFrom(other.NewPosition);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 10: {
+            if (cityWallDefenseInfo_ == null) {
+              cityWallDefenseInfo_ = new global::Com.Albetro.Cod.Protocol.CityWallDefenseInfo();
+            }
+            input.ReadMessage(cityWallDefenseInfo_);
+            break;
+          }
+          case 18: {
+            if (newPosition_ == null) {
+              newPosition_ = new global::Com.Albetro.Cod.Protocol.TileCoordinate();
+            }
+            input.ReadMessage(newPosition_);
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,157 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Com.Albetro.Cod.Protocol {
+
+  #region Messages
+  public sealed class ReqAwardBootCampActivity : pb::IMessage<ReqAwardBootCampActivity> {
+    private static readonly pb::MessageParser<ReqAwardBootCampActivity> _parser = new pb::MessageParser<ReqAwardBootCampActivity>(() => new ReqAwardBootCampActivity());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<ReqAwardBootCampActivity> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Com.Albetro.Cod.Protocol.CommandsReflection.Descriptor.MessageTypes[220]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ReqAwardBootCampActivity() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ReqAwardBootCampActivity(ReqAwardBootCampActivity other) : this() {
+      activityConfigId_ = other.activityConfigId_;
+      taskId_ = other.taskId_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ReqAwardBootCampActivity Clone() {
+      return new ReqAwardBootCampActivity(this);
+    }
+
+    /// <summary>Field number for the "activityConfigId" field.</summary>
+    public const int ActivityConfigIdFieldNumber = 1;
+    private long activityConfigId_ = 0L;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public long ActivityConfigId {
+      get { return activityConfigId_; }
+      set {
+        activityConfigId_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "taskId" field.</summary>
+    public const int TaskIdFieldNumber = 2;
+    private long taskId_ = 0L;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public long TaskId {
+      get { return taskId_; }
+      set {
+        taskId_ = value;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as ReqAwardBootCampActivity);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(ReqAwardBootCampActivity other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (ActivityConfigId != other.ActivityConfigId) return false;
+      if (TaskId != other.TaskId) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (ActivityConfigId != 0L) hash ^= ActivityConfigId.GetHashCode();
+      if (TaskId != 0L) hash ^= TaskId.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (ActivityConfigId != 0L) {
+        output.WriteRawTag(8);
+        output.WriteInt64(ActivityConfigId);
+      }
+      if (TaskId != 0L) {
+        output.WriteRawTag(16);
+        output.WriteInt64(TaskId);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (ActivityConfigId != 0L) {
+        size += 1 + pb::CodedOutputStream.ComputeInt64Size(ActivityConfigId);
+      }
+      if (TaskId != 0L) {
+        size += 1 + pb::CodedOutputStream.ComputeInt64Size(TaskId);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(ReqAwardBootCampActivity other) {
+      if (other == null) {
+        return;
+      }
+      if (other.ActivityConfigId != 0L) {
+        ActivityConfigId = other.ActivityConfigId;
+      }
+      if (other.TaskId != 0L) {
+        TaskId = other.TaskId;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 8: {
+            ActivityConfigId = input.ReadInt64();
+            break;
+          }
+          case 16: {
+            TaskId = input.ReadInt64();
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,129 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Com.Albetro.Cod.Protocol {
+
+  #region Messages
+  public sealed class ResJoinApplyAlliance : pb::IMessage<ResJoinApplyAlliance> {
+    private static readonly pb::MessageParser<ResJoinApplyAlliance> _parser = new pb::MessageParser<ResJoinApplyAlliance>(() => new ResJoinApplyAlliance());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<ResJoinApplyAlliance> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::Com.Albetro.Cod.Protocol.CommandsReflection.Descriptor.MessageTypes[374]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ResJoinApplyAlliance() {
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ResJoinApplyAlliance(ResJoinApplyAlliance other) : this() {
+      allianceId_ = other.allianceId_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ResJoinApplyAlliance Clone() {
+      return new ResJoinApplyAlliance(this);
+    }
+
+    /// <summary>Field number for the "allianceId" field.</summary>
+    public const int AllianceIdFieldNumber = 1;
+    private int allianceId_ = 0;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int AllianceId {
+      get { return allianceId_; }
+      set {
+        allianceId_ = value;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as ResJoinApplyAlliance);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(ResJoinApplyAlliance other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (AllianceId != other.AllianceId) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (AllianceId != 0) hash ^= AllianceId.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (AllianceId != 0) {
+        output.WriteRawTag(8);
+        output.WriteInt32(AllianceId);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (AllianceId != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(AllianceId);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(ResJoinApplyAlliance other) {
+      if (other == null) {
+        return;
+      }
+      if (other.AllianceId != 0) {
+        AllianceId = other.AllianceId;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 8: {
+            AllianceId = input.ReadInt32();
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,14 @@
+namespace PVE.VIEW
+{
+    /// <summary>
+    /// Values of PvESkill.BulletFly, numbered like BulletFlyType from 1. LineTag (4) does not
+    /// fly; the bullet stays and hits when its time is up.
+    /// </summary>
+    public enum PveBulletFly
+    {
+        Line = 1,
+        Parabola_Light = 2,
+        Parabola_Heavy = 3,
+        LineTag = 4,
+    }
+}

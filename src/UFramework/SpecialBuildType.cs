@@ -1,0 +1,12 @@
+namespace UFramework
+{
+    /// <summary>
+    /// Building type ids of single buildings that the client looks up by type, e.g. with
+    /// PlayerData.GetBuildingInfoByTypeId((int)SpecialBuildType.InformationCenter).
+    /// </summary>
+    public enum SpecialBuildType
+    {
+        /// <summary>The intelligence building (BuildingType.MilitaryIntelligence).</summary>
+        InformationCenter = (int)Com.Albetro.Cod.Protocol.BuildingType.MilitaryIntelligence,
+    }
+}
