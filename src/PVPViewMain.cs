@@ -1,4 +1,5 @@
 using Assets.CustomAssets.Scripts.View;
+using UiManager = Assets.CustomAssets.Scripts.View.UiManager;
 using PVP;
 using UnityEngine;
 

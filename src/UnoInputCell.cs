@@ -8,8 +8,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.UGUIExtend;
-using Assets.CustomAssets.Scripts.View.Common.Download;
 using Assets.CustomAssets.Scripts.View.Components;
 using UnityEngine;
 using UnityEngine.UI;

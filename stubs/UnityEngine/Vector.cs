@@ -31,6 +31,8 @@ namespace UnityEngine
 
         public float magnitude => (float)Math.Sqrt(x * x + y * y);
         public float sqrMagnitude => x * x + y * y;
+        public float SqrMagnitude() => x * x + y * y;
+        public static float SqrMagnitude(Vector2 a) => a.x * a.x + a.y * a.y;
         public Vector2 normalized { get { var v = this; v.Normalize(); return v; } }
         public void Normalize()
         {

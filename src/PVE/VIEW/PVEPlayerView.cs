@@ -28,7 +28,7 @@ namespace PVE.VIEW
         /// Order matters: the animator must exist before the move and hang setup that use it, and
         /// the gun is added before any Fire call.
         /// </summary>
-        public void Init(int armyConfigId, float speed, Action onHitCallBack)
+        public void Init(int armyConfigId, float speed, Action onHitCallBack = null)
         {
             _onHitCallBack = onHitCallBack;
             var navMeshAgent = gameObject.AddComponent<UnityEngine.AI.NavMeshAgent>();

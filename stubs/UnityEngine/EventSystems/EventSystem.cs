@@ -13,14 +13,7 @@ namespace UnityEngine.EventSystems
 
         public GameObject currentSelectedGameObject => m_CurrentSelected;
 
-        public void SetSelectedGameObject(GameObject selected)
-        {
-            m_CurrentSelected = selected;
-        }
-
         /// <summary>Nothing is drawn, so no pointer is ever over a UI object.</summary>
-        public bool IsPointerOverGameObject() => false;
-
         public bool IsPointerOverGameObject(int pointerId) => false;
 
         /// <summary>Nothing is drawn, so nothing is hit: the list is left empty.</summary>

@@ -38,9 +38,9 @@ namespace UnityEngine.EventSystems
             return handlerObject;
         }
 
-        public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler => GetHandlers<T>(go).Count > 0;
+        private static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler => GetHandlers<T>(go).Count > 0;
 
-        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
+        private static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
         {
             for (var t = root != null ? root.transform : null; t != null; t = t.parent)
             {

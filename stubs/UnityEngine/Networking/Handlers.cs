@@ -18,16 +18,16 @@ namespace UnityEngine.Networking
         }
     }
 
-    public sealed class DownloadHandlerBuffer : DownloadHandler
+    internal sealed class DownloadHandlerBuffer : DownloadHandler
     {
     }
 
-    public abstract class UploadHandler
+    internal abstract class UploadHandler
     {
         public byte[] data { get; protected set; }
     }
 
-    public sealed class UploadHandlerRaw : UploadHandler
+    internal sealed class UploadHandlerRaw : UploadHandler
     {
         public UploadHandlerRaw(byte[] data)
         {
@@ -36,12 +36,8 @@ namespace UnityEngine.Networking
     }
 
     /// <summary>Decides whether a server certificate is accepted.</summary>
-    public class CertificateHandler : IDisposable
+    public class CertificateHandler
     {
         protected virtual bool ValidateCertificate(byte[] certificateData) => false;
-
-        public void Dispose()
-        {
-        }
     }
 }

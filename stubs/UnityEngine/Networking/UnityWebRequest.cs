@@ -10,8 +10,8 @@ namespace UnityEngine.Networking
 {
     public class UnityWebRequest : IDisposable
     {
-        public const string kHttpVerbGET = "GET";
-        public const string kHttpVerbPOST = "POST";
+        internal const string kHttpVerbGET = "GET";
+        internal const string kHttpVerbPOST = "POST";
 
         private static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = true })
         {
@@ -30,16 +30,16 @@ namespace UnityEngine.Networking
         private byte[] m_Body;
         private bool m_Finished;
 
-        public UnityWebRequest(string url, string method)
+        internal UnityWebRequest(string url, string method)
         {
             this.url = url;
             this.method = method;
         }
 
-        public string url { get; set; }
-        public string method { get; set; }
-        public DownloadHandler downloadHandler { get; set; }
-        public UploadHandler uploadHandler { get; set; }
+        internal string url { get; }
+        internal string method { get; }
+        public DownloadHandler downloadHandler { get; internal set; }
+        internal UploadHandler uploadHandler { get; set; }
 
         /// <summary>Seconds; 0 means no timeout.</summary>
         public int timeout { get; set; }
@@ -94,8 +94,6 @@ namespace UnityEngine.Networking
         }
 
         public ulong downloadedBytes => (ulong)Interlocked.Read(ref m_DownloadedBytes);
-
-        public long responseCode => isDone ? m_ResponseCode : 0;
 
         public bool isNetworkError => isDone && m_NetworkError;
 
@@ -196,7 +194,7 @@ namespace UnityEngine.Networking
             webRequest = request;
         }
 
-        public UnityWebRequest webRequest { get; }
+        internal UnityWebRequest webRequest { get; }
 
         internal override bool CheckDone() => webRequest.isDone;
     }

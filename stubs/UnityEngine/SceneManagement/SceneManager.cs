@@ -25,8 +25,6 @@ namespace UnityEngine.SceneManagement
 
         public string name => Data?.Name;
 
-        public int buildIndex => Data != null ? Data.BuildIndex : -1;
-
         public bool isLoaded => Data != null && Data.Loaded;
 
         public GameObject[] GetRootGameObjects() => SceneManager.GetRootGameObjects(this);

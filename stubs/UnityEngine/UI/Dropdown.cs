@@ -11,27 +11,11 @@ namespace UnityEngine.UI
         public class OptionData
         {
             [SerializeField] private string m_Text;
-            [SerializeField] private Sprite m_Image;
-
-            public OptionData()
-            {
-            }
-
-            public OptionData(string text)
-            {
-                m_Text = text;
-            }
 
             public string text
             {
                 get => m_Text;
                 set => m_Text = value;
-            }
-
-            public Sprite image
-            {
-                get => m_Image;
-                set => m_Image = value;
             }
         }
 
@@ -75,9 +59,7 @@ namespace UnityEngine.UI
             set => Set(value);
         }
 
-        public void SetValueWithoutNotify(int input) => Set(input, false);
-
-        private void Set(int input, bool sendCallback = true)
+        private void Set(int input)
         {
             if (input == m_Value || m_Options.Count == 0)
             {
@@ -85,42 +67,17 @@ namespace UnityEngine.UI
             }
             m_Value = Mathf.Clamp(input, 0, m_Options.Count - 1);
             RefreshShownValue();
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(m_Value);
-            }
+            m_OnValueChanged.Invoke(m_Value);
         }
 
         /// <summary>Shows the selected option's text in the caption.</summary>
-        public void RefreshShownValue()
+        private void RefreshShownValue()
         {
             if (m_CaptionText == null)
             {
                 return;
             }
             m_CaptionText.text = m_Value >= 0 && m_Value < m_Options.Count ? m_Options[m_Value].text : string.Empty;
-        }
-
-        public void AddOptions(List<OptionData> options)
-        {
-            m_Options.AddRange(options);
-            RefreshShownValue();
-        }
-
-        public void AddOptions(List<string> options)
-        {
-            foreach (var option in options)
-            {
-                m_Options.Add(new OptionData(option));
-            }
-            RefreshShownValue();
-        }
-
-        public void ClearOptions()
-        {
-            m_Options.Clear();
-            m_Value = 0;
-            RefreshShownValue();
         }
     }
 }

@@ -15,26 +15,12 @@ namespace UnityEngine.UI
         [Serializable]
         public class OnChangeEvent : UnityEvent<string> { }
 
-        [SerializeField] protected Text m_TextComponent;
-        [SerializeField] protected Graphic m_Placeholder;
+        [SerializeField] private Text m_TextComponent;
+        [SerializeField] private Graphic m_Placeholder;
         [SerializeField] private int m_CharacterLimit;
         [SerializeField] private SubmitEvent m_OnEndEdit = new SubmitEvent();
         [SerializeField] private OnChangeEvent m_OnValueChanged = new OnChangeEvent();
-        [SerializeField] protected string m_Text = string.Empty;
-
-        private bool m_Focused;
-
-        public Text textComponent
-        {
-            get => m_TextComponent;
-            set => m_TextComponent = value;
-        }
-
-        public Graphic placeholder
-        {
-            get => m_Placeholder;
-            set => m_Placeholder = value;
-        }
+        [SerializeField] private string m_Text = string.Empty;
 
         public int characterLimit
         {
@@ -42,7 +28,7 @@ namespace UnityEngine.UI
             set
             {
                 m_CharacterLimit = Math.Max(0, value);
-                SetText(m_Text, true);
+                SetText(m_Text);
             }
         }
 
@@ -61,16 +47,12 @@ namespace UnityEngine.UI
         public string text
         {
             get => m_Text;
-            set => SetText(value, true);
+            set => SetText(value);
         }
-
-        public void SetTextWithoutNotify(string input) => SetText(input, false);
-
-        public bool isFocused => m_Focused;
 
         public OnValidateInput onValidateInput { get; set; }
 
-        private void SetText(string value, bool sendCallback)
+        private void SetText(string value)
         {
             value = value ?? string.Empty;
             if (onValidateInput != null)
@@ -103,36 +85,7 @@ namespace UnityEngine.UI
             {
                 m_Placeholder.enabled = value.Length == 0;
             }
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(value);
-            }
-        }
-
-        /// <summary>Starts editing: typed text then goes to this field.</summary>
-        public void ActivateInputField()
-        {
-            if (IsActive() && IsInteractable())
-            {
-                m_Focused = true;
-            }
-        }
-
-        /// <summary>Stops editing and raises onEndEdit with the text.</summary>
-        public void DeactivateInputField()
-        {
-            if (!m_Focused)
-            {
-                return;
-            }
-            m_Focused = false;
-            m_OnEndEdit.Invoke(m_Text);
-        }
-
-        protected override void OnDisable()
-        {
-            DeactivateInputField();
-            base.OnDisable();
+            m_OnValueChanged.Invoke(value);
         }
     }
 }

@@ -18,10 +18,8 @@ namespace UnityEngine.UI
         [SerializeField] private bool m_Horizontal = true;
         [SerializeField] private bool m_Vertical = true;
         [SerializeField] private RectTransform m_Viewport;
-        [SerializeField] private Scrollbar m_VerticalScrollbar;
         [SerializeField] private ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
 
-        private Vector2 m_Velocity;
         private bool m_Dragging;
         private Vector2 m_PointerStartPosition;
         private Vector2 m_ContentStartPosition;
@@ -51,38 +49,18 @@ namespace UnityEngine.UI
             set => m_Viewport = value;
         }
 
-        public Scrollbar verticalScrollbar
-        {
-            get => m_VerticalScrollbar;
-            set => m_VerticalScrollbar = value;
-        }
-
         public ScrollRectEvent onValueChanged
         {
             get => m_OnValueChanged;
             set => m_OnValueChanged = value;
         }
 
-        public Vector2 velocity
-        {
-            get => m_Velocity;
-            set => m_Velocity = value;
-        }
-
-        protected RectTransform viewRect => m_Viewport != null ? m_Viewport : (RectTransform)transform;
+        private RectTransform viewRect => m_Viewport != null ? m_Viewport : (RectTransform)transform;
 
         /// <summary>How much of the content lies outside the view, per axis.</summary>
         private Vector2 HiddenSize => m_Content.rect.size - viewRect.rect.size;
 
-        public Vector2 normalizedPosition
-        {
-            get => new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition);
-            set
-            {
-                SetNormalizedPosition(value.x, 0);
-                SetNormalizedPosition(value.y, 1);
-            }
-        }
+        private Vector2 normalizedPosition => new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition);
 
         public float horizontalNormalizedPosition
         {
@@ -123,9 +101,9 @@ namespace UnityEngine.UI
             m_Content.anchoredPosition = position;
         }
 
+        /// <summary>The content never moves by inertia here, so there is nothing to stop.</summary>
         public virtual void StopMovement()
         {
-            m_Velocity = Vector2.zero;
         }
 
         public virtual void OnBeginDrag(PointerEventData eventData)

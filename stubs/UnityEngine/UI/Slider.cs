@@ -13,7 +13,7 @@ namespace UnityEngine.UI
         [SerializeField] private float m_MinValue;
         [SerializeField] private float m_MaxValue = 1f;
         [SerializeField] private bool m_WholeNumbers;
-        [SerializeField] protected float m_Value;
+        [SerializeField] private float m_Value;
         [SerializeField] private SliderEvent m_OnValueChanged = new SliderEvent();
 
         public RectTransform fillRect
@@ -58,19 +58,11 @@ namespace UnityEngine.UI
             set => Set(value);
         }
 
-        public float normalizedValue
-        {
-            get => Mathf.Approximately(minValue, maxValue) ? 0f : Mathf.InverseLerp(minValue, maxValue, value);
-            set => this.value = Mathf.Lerp(minValue, maxValue, value);
-        }
-
         public SliderEvent onValueChanged
         {
             get => m_OnValueChanged;
             set => m_OnValueChanged = value;
         }
-
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
 
         private float ClampValue(float input)
         {
@@ -78,7 +70,7 @@ namespace UnityEngine.UI
             return m_WholeNumbers ? Mathf.Round(newValue) : newValue;
         }
 
-        protected virtual void Set(float input, bool sendCallback = true)
+        private void Set(float input)
         {
             float newValue = ClampValue(input);
             if (m_Value == newValue)
@@ -86,10 +78,7 @@ namespace UnityEngine.UI
                 return;
             }
             m_Value = newValue;
-            if (sendCallback)
-            {
-                m_OnValueChanged.Invoke(newValue);
-            }
+            m_OnValueChanged.Invoke(newValue);
         }
     }
 }

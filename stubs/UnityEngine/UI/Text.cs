@@ -4,9 +4,7 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         [SerializeField] private string m_Text = string.Empty;
-        [SerializeField] private Font m_Font;
         [SerializeField] private int m_FontSize = 14;
-        [SerializeField] private FontStyle m_FontStyle = FontStyle.Normal;
         [SerializeField] private float m_LineSpacing = 1.0f;
         [SerializeField] private bool m_AlignByGeometry;
 
@@ -16,34 +14,16 @@ namespace UnityEngine.UI
             set => m_Text = value ?? string.Empty;
         }
 
-        public Font font
-        {
-            get => m_Font;
-            set => m_Font = value;
-        }
-
         public int fontSize
         {
             get => m_FontSize;
             set => m_FontSize = value;
         }
 
-        public FontStyle fontStyle
-        {
-            get => m_FontStyle;
-            set => m_FontStyle = value;
-        }
-
         public bool alignByGeometry
         {
             get => m_AlignByGeometry;
             set => m_AlignByGeometry = value;
-        }
-
-        public float lineSpacing
-        {
-            get => m_LineSpacing;
-            set => m_LineSpacing = value;
         }
 
         /// <summary>Estimated width of the widest line: half the font size per narrow character, the full size per wide one.</summary>

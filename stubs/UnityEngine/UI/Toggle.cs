@@ -24,12 +24,10 @@ namespace UnityEngine.UI
         public bool isOn
         {
             get => m_IsOn;
-            set => Set(value, true);
+            set => Set(value);
         }
 
-        public void SetIsOnWithoutNotify(bool value) => Set(value, false);
-
-        private void Set(bool value, bool sendCallback)
+        private void Set(bool value)
         {
             if (m_IsOn == value)
             {
@@ -41,13 +39,10 @@ namespace UnityEngine.UI
                 if (m_IsOn || (!m_Group.AnyTogglesOn() && !m_Group.allowSwitchOff))
                 {
                     m_IsOn = true;
-                    m_Group.NotifyToggleOn(this, sendCallback);
+                    m_Group.NotifyToggleOn(this);
                 }
             }
-            if (sendCallback)
-            {
-                onValueChanged.Invoke(m_IsOn);
-            }
+            onValueChanged.Invoke(m_IsOn);
         }
 
         private void SetToggleGroup(ToggleGroup newGroup, bool setMemberValue)

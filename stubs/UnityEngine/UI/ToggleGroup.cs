@@ -10,13 +10,9 @@ namespace UnityEngine.UI
 
         private readonly List<Toggle> m_Toggles = new List<Toggle>();
 
-        public bool allowSwitchOff
-        {
-            get => m_AllowSwitchOff;
-            set => m_AllowSwitchOff = value;
-        }
+        internal bool allowSwitchOff => m_AllowSwitchOff;
 
-        internal void NotifyToggleOn(Toggle toggle, bool sendCallback = true)
+        internal void NotifyToggleOn(Toggle toggle)
         {
             foreach (var other in m_Toggles.ToArray())
             {
@@ -24,14 +20,7 @@ namespace UnityEngine.UI
                 {
                     continue;
                 }
-                if (sendCallback)
-                {
-                    other.isOn = false;
-                }
-                else
-                {
-                    other.SetIsOnWithoutNotify(false);
-                }
+                other.isOn = false;
             }
         }
 
@@ -45,7 +34,7 @@ namespace UnityEngine.UI
 
         internal void UnregisterToggle(Toggle toggle) => m_Toggles.Remove(toggle);
 
-        public bool AnyTogglesOn() => m_Toggles.Exists(t => t.isOn);
+        internal bool AnyTogglesOn() => m_Toggles.Exists(t => t.isOn);
 
         /// <summary>A group that may not be all off turns its first member on when none is.</summary>
         private void EnsureValidState()

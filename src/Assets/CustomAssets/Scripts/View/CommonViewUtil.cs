@@ -13,6 +13,8 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
+using CommanderModelView = Assets.CustomAssets.Scripts.ModelView.Ui.CommanderModelView;
+using MarchSpeedupModelView = Assets.CustomAssets.Scripts.ModelView.Ui.MarchSpeedupModelView;
 using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.Ui.Components;
 using Assets.CustomAssets.Scripts.View.Ui.guide;

@@ -31,7 +31,6 @@ namespace Com.Albetro.Cod.Protocol {
     public PushBlackMarket(PushBlackMarket other) : this() {
       isNew_ = other.isNew_;
       BlackMarketInfo = other.blackMarketInfo_ != null ? other.BlackMarketInfo.Clone() : null;
-      isNew_ = other.isNew_;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -61,17 +60,6 @@ namespace Com.Albetro.Cod.Protocol {
       }
     }
 
-    /// <summary>Field number for the "isNew" field.</summary>
-    public const int IsNewFieldNumber = 3;
-    private bool isNew_ = false;
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public bool IsNew {
-      get { return isNew_; }
-      set {
-        isNew_ = value;
-      }
-    }
-
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as PushBlackMarket);
@@ -87,7 +75,6 @@ namespace Com.Albetro.Cod.Protocol {
       }
       if (IsNew != other.IsNew) return false;
       if (!object.Equals(BlackMarketInfo, other.BlackMarketInfo)) return false;
-      if (IsNew != other.IsNew) return false;
       return true;
     }
 
@@ -96,7 +83,6 @@ namespace Com.Albetro.Cod.Protocol {
       int hash = 1;
       if (IsNew != false) hash ^= IsNew.GetHashCode();
       if (blackMarketInfo_ != null) hash ^= BlackMarketInfo.GetHashCode();
-      if (IsNew != false) hash ^= IsNew.GetHashCode();
       return hash;
     }
 
@@ -115,10 +101,6 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(18);
         output.WriteMessage(BlackMarketInfo);
       }
-      if (IsNew != false) {
-        output.WriteRawTag(24);
-        output.WriteBool(IsNew);
-      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -129,9 +111,6 @@ namespace Com.Albetro.Cod.Protocol {
       }
       if (blackMarketInfo_ != null) {
         size += 1 + pb::CodedOutputStream.ComputeMessageSize(BlackMarketInfo);
-      }
-      if (IsNew != false) {
-        size += 1 + 1;
       }
       return size;
     }
@@ -149,9 +128,6 @@ namespace Com.Albetro.Cod.Protocol {
           blackMarketInfo_ = new global::Com.Albetro.Cod.Protocol.PlayerBlackMarketInfo();
         }
         BlackMarketInfo.MergeFrom(other.BlackMarketInfo);
-      }
-      if (other.IsNew != false) {
-        IsNew = other.IsNew;
       }
     }
 
@@ -172,10 +148,6 @@ namespace Com.Albetro.Cod.Protocol {
               blackMarketInfo_ = new global::Com.Albetro.Cod.Protocol.PlayerBlackMarketInfo();
             }
             input.ReadMessage(blackMarketInfo_);
-            break;
-          }
-          case 24: {
-            IsNew = input.ReadBool();
             break;
           }
         }

@@ -192,7 +192,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
         /// </summary>
         public void ToMainMusic(MusicGround named)
         {
-            if (named == MusicGround.M_None)
+            if (named == MusicGround.NO)
                 return;
             if (MusicList.Count >= 2)
             {
@@ -203,7 +203,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
 
         public void PlayBg(MusicGround named)
         {
-            if (named == MusicGround.M_None)
+            if (named == MusicGround.NO)
                 return;
             if (BgAdSource == null)
                 return;
@@ -221,7 +221,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
         {
             if (BgAdSource == null)
                 return;
-            if (named == MusicGround.M_None)
+            if (named == MusicGround.NO)
                 return;
             PlayAndReadSoundBg(named);
         }

@@ -7,6 +7,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView
     using UnityEngine;
     using UnityEngine.UI;
     using Foundation.Utils;
+    using Ui.PVEHudView;
 
     public class PVEHeroHeadView : MonoBehaviour
     {

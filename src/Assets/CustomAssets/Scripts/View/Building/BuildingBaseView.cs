@@ -1916,7 +1916,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
             {
                 InnerCityResourceTextModelView tempView = AddBuildingFollowUi<InnerCityResourceTextModelView>(uiName,
                 new Vector3(ModelView.Height / 2.0f, 2.0f, -ModelView.Width / 2.0f), gameObject);
-                tempView.SetData(lastValue, currentValue);
+                tempView.SetData(lastValue, currentValue, true);
                 _tempInnerInnerCityResourceTextViewList.Add(tempView.gameObject);
             }
 

@@ -4,7 +4,6 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.ModelView.Building;
 using Assets.CustomAssets.Scripts.View.CameraView;
-using Assets.CustomAssets.Scripts.View.Ui.Common;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using BitBenderGames;
 using Com.Albetro.Cod.Protocol;

@@ -30,7 +30,6 @@ using DG.Tweening;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.ModelView.Road;
 using Assets.CustomAssets.Scripts.Model.Performance;
-using Assets.CustomAssets.Scripts.View.Ui.Guide;
 using Assets.CustomAssets.Scripts.Model;
 
 namespace Assets.CustomAssets.Scripts.View.Building
@@ -411,7 +410,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
             }
             // Lock-area params must be built before corners and areas are drawn, as both read
             // CityModel lock data.
-            NoObjSingleton<CityModel>.Instance.InitLockAreaParams();
+            NoObjSingleton<CityModel>.Instance.InitLockAreaParams(false);
             
             InitLockCorners();
             InitLockArea();

@@ -343,7 +343,7 @@ namespace Assets.CustomAssets.Scripts.View.Components
             // A negative X or Z means no matching point was found, so the map does not move.
             if (matchTile.X >= 0 && matchTile.Z >= 0)
             {
-                SafePostEvent(WorldMapView.GotoTile, matchTile);
+                Utility.SafePostEvent(WorldMapView.GotoTile, matchTile);
             }
         }
 
@@ -357,7 +357,7 @@ namespace Assets.CustomAssets.Scripts.View.Components
             var matchTile = ViewportData.Instance.GetPointByWorldTypeByLevel(pointType, level);
             if (matchTile.X >= 0 && matchTile.Z >= 0)
             {
-                SafePostEvent(WorldMapView.GotoTile, matchTile);
+                Utility.SafePostEvent(WorldMapView.GotoTile, matchTile);
             }
         }
 
@@ -372,7 +372,7 @@ namespace Assets.CustomAssets.Scripts.View.Components
             var matchTile = ViewportData.Instance.GetPointByWorldTypeByLevel(pointType, level);
             if (matchTile.X >= 0 && matchTile.Z >= 0)
             {
-                SafePostEvent(WorldMapView.GotoTile, matchTile);
+                Utility.SafePostEvent(WorldMapView.GotoTile, matchTile);
             }
         }
 

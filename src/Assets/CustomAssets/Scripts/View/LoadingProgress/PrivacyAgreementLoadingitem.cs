@@ -7,6 +7,7 @@ using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.ModelView.Ui;
+using SettingModelView = Assets.CustomAssets.Scripts.ModelView.Ui.SettingModelView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 

@@ -4,6 +4,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.ModelView.Road;
 using System.Collections.Generic;
 using UnityEngine;
+using static Assets.CustomAssets.Scripts.Model.ClientSync.City.CityMap;
 
 namespace Assets.CustomAssets.Scripts.View.Road
 {

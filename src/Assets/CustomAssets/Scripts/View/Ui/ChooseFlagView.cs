@@ -17,6 +17,7 @@ using UFramework;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.UI;
 
 namespace Assets.CustomAssets.Scripts.View.Ui
 {

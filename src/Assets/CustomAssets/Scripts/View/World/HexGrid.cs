@@ -3,6 +3,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.ModelView.World;
 using UnityEngine;
+using static Assets.CustomAssets.Scripts.Foundation.Common.Consts;
 
 namespace Assets.CustomAssets.Scripts.View.World
 {

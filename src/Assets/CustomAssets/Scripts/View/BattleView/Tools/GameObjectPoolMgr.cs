@@ -24,7 +24,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
         /// <param name="poolName"></param>
         /// <param name="prefab"></param>
         /// <param name="catchNumber">提前存储的对象数量，同步情况下所有使用对象池的地方发生卡顿，防止点击释放特效的时候都发生卡顿</param>
-        public void RegistGameObjectPool(string poolName, GameObject prefab, int catchNumber, bool isAsyncCatch = false)
+        public void RegistGameObjectPool(string poolName, GameObject prefab, int catchNumber = 0, bool isAsyncCatch = false)
         {
             // A null prefab or an empty name is ignored without any error.
             if (prefab == null || string.IsNullOrEmpty(poolName))

@@ -170,13 +170,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
             // count 1, and the real amount is written through SetCountForExp.
             if(dropShow.PlayerExp > 0)
             {
-                ItemRect itemRect = AddItem(RewardType.Item, (int)SpecificItem.EXP, 1);
+                ItemRect itemRect = AddItem(RewardType.Item, BackPackView.Config.ItemId.MasterExp, 1);
                 itemRect.SetCountForExp(dropShow.PlayerExp);
             }
 
             if (dropShow.Gold > 0)
             {
-                ItemRect itemRect = AddItem(RewardType.Item, (int)SpecificItem.Gold, 1);
+                ItemRect itemRect = AddItem(RewardType.Item, BackPackView.Config.ItemId.Gold, 1);
                 itemRect.SetCountForExp(dropShow.Gold);
             }
 

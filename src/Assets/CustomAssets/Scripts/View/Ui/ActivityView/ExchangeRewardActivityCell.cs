@@ -12,6 +12,7 @@ using System;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Model;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
 {

@@ -13,6 +13,7 @@ using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Model.Network.Socket;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 {

@@ -84,10 +84,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         private void OnDonateClick()
         {
-            Audio.PlayEffect(AudioNameEnum.Ui_Default_NormalSound.ToString());
+            Foundation.Sound.Audio.AudioUtil.PlayEffect(AudioNameEnum.Ui_Default_NormalSound.ToString());
 
             // Titles below vice leader cannot start an upgrade.
-            if (PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title < AllianceMemberTitle.MemberTitleVice)
+            if (PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title < AllianceTitleType.TitleTypeMinister)
             {
                 Singleton<MessageBoxManager>.Instance.ShowFloatTip("no Alliance Permission");
                 return;
@@ -107,7 +107,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         private void OnDetailClick()
         {
-            Audio.PlayEffect(AudioNameEnum.Ui_Default_NormalSound.ToString());
+            Foundation.Sound.Audio.AudioUtil.PlayEffect(AudioNameEnum.Ui_Default_NormalSound.ToString());
 
             // Opens the donate panel with the current info; _info is null if SetData(info) has not
             // run yet.

@@ -416,7 +416,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
             // Only Vice_President or higher titles can see the recommend button. This relies on
             // the order of the title enum values.
-            RecommandBtn.gameObject.SetActive(PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title >= AllianceMemberTitle.Vice_President);
+            RecommandBtn.gameObject.SetActive(PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title >= AllianceTitleType.TitleTypeMinister);
             PercentBar.maxValue = (detail == null ? 1 : detail.TechValue);
             PercentBar.value = (detail == null ? 1 : ModelView.CurrentData.LevelInfo.Score);
             PercentTxt.text = detail == null ? "100/100" : ModelView.CurrentData.LevelInfo.Score + "/" + detail.TechValue;

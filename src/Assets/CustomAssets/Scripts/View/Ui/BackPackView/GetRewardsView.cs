@@ -12,6 +12,7 @@ using Assets.CustomAssets.Scripts.View.Components;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using UnityEngine;
+using Assets.CustomAssets.Scripts.Model.Gds;
 
 
 namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView

@@ -206,7 +206,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             }
             // The item-update event is posted on every non-zero confirm, even when nothing was
             // sent.
-            ClientSync.EventHelper.ItemUpdate.SafePostEvent();
+            Model.ClientSync.EventHelper.ItemUpdate.SafePostEvent();
             Close();
         }
     }

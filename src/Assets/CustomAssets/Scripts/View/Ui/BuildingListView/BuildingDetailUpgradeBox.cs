@@ -326,7 +326,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 					// The panel closes only when the request was sent. Otherwise it stays open and
 					// nothing else happens.
 					FunUtil.SafePostEvent(EventHelper.StopForbidButtonAction, "InstantBuildFinish");
-					Audio.AudioUtil.PlayAmbientEffect(AudioNameEnum.Ambient_Default_CommonUpLevel.ToString());
+					Foundation.Sound.Audio.AudioUtil.PlayAmbientEffect(Model.AudioNameEnum.Ambient_Default_CommonUpLevel.ToString());
 					CODWindowManager.Instance.CloseWindow(UiViewEnum.BuildingDetailView);
 				}
 			}

@@ -9,6 +9,7 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
+using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
 {

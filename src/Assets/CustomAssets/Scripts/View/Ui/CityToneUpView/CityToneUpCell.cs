@@ -15,6 +15,7 @@ using Language = UFramework.Language;
 using System.Collections.Generic;
 using System;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CityToneUpView
 {

@@ -19,6 +19,7 @@ using System;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
+using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CollectionCoord
 {

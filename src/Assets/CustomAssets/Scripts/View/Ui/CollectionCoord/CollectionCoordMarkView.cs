@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
+using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.CollectionCoord
 {

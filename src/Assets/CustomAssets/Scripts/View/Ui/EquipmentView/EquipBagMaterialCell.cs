@@ -11,6 +11,7 @@ using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.UI;
 using EventHelper = Assets.CustomAssets.Scripts.Model.ClientSync.EventHelper;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView

@@ -11,7 +11,6 @@ using UFramework;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using Hero = Com.Albetro.Cod.Protocol.Hero;
 using MarchInfo = Com.Albetro.Cod.Protocol.MarchInfo;
 using Com.Albetro.Cod.Protocol;
 

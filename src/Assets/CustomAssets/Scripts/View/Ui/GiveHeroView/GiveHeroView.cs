@@ -18,7 +18,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 
 using MarchInfo = Com.Albetro.Cod.Protocol.MarchInfo;
-using Hero = Com.Albetro.Cod.Protocol.Hero;
 using HeroDrawInfoParam = Assets.CustomAssets.Scripts.ModelView.Ui.Hero.HeroDrawInfoParam;
 using GiveHeroModelView = Assets.CustomAssets.Scripts.ModelView.Ui.GiveHeroView.GiveHeroModelView;
 

@@ -8,6 +8,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.Model;
+using UFramework;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
 {

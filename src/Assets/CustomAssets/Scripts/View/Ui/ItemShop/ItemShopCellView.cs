@@ -140,11 +140,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ItemShop
             // changes.
             if(ModelView.InSaleToggle && ModelView.StoreItemInfo.ResetTime < Utility.GetServerTime())
             {
-                NetManager.PlayerNetManager.ResetStorOneItemInfo(ModelView.StoreItemInfo.Id);
+                Model.NetManager.PlayerNetManager.ResetStorOneItemInfo(ModelView.StoreItemInfo.Id);
             }
             if(ModelView.InSaleToggle && ModelView.StoreItemInfo.EndTime < Utility.GetServerTime())
             {
-                NetManager.PlayerNetManager.ResetStorOneItemInfo(ModelView.StoreItemInfo.Id);
+                Model.NetManager.PlayerNetManager.ResetStorOneItemInfo(ModelView.StoreItemInfo.Id);
             }
         }
 

@@ -18,6 +18,7 @@ using static Com.Albetro.Cod.Protocol.CmdWrapper.Types;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 {

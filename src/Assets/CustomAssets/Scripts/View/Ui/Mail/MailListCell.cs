@@ -228,7 +228,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 var contentString = string.Empty;
                 // Any fail type other than ScoutSuccess shares one failure title. That failure
                 // text takes no player name.
-                if (_mailInfo.ScoutContent.FailType == ScoutFailType.ScoutSuccess)
+                if (_mailInfo.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.Default)
                 {
                     titleString = "IDS_Name_Mail_Combat_Scout_Success";
                     if (_mailInfo.IsResourceField())

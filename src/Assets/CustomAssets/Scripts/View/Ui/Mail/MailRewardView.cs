@@ -87,7 +87,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             }
             
             // Old cells are cleared first so a refresh does not stack duplicate rewards.
-            TransformExtension.DestroyAllChildren(RewardTran);
+            Utility.DestroyAllChildren(RewardTran);
             for (int i = 0; i < mail.Rewards.Count; i++)
             {
                 // Each cell is inserted as first sibling, so items show in reverse list order.

@@ -108,7 +108,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 			{
 				string title = string.Empty;
 				string desc = string.Empty;
-				if (_currentMailInfo.ScoutContent.FailType == ScoutFailType.Success)
+				if (_currentMailInfo.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.Default)
 				{
 					title = "IDS_Mail_Notice_Title_Scout_Win";
 
@@ -150,7 +150,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 			string title = String.Empty;
 			string desc = String.Empty;
 			//战斗有效 
-			if (_currentMailInfo.BattleContent.FightState == FightState.Valid)//有效
+			if (_currentMailInfo.BattleContent.FightState == FightReport.Types.FightPlayerState.FighingPlayer)//有效
 			{
 				if (_currentMailInfo.SelfAttackSide())
 				{

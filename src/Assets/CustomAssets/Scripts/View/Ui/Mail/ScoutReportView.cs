@@ -123,7 +123,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                     // 3 either way picks the high or low wording, and anything from -3 to +3
                     // counts as similar.
                     int targetLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId(101);
-                    if (_currentMail.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.None)
+                    if (_currentMail.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.Default)
                     {
                         // Example: scout level 12 against our level 8 gives 4, which is over 3, so
                         // the high-level text is used.
@@ -151,7 +151,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 else
                 {
                     SpyText.text = string.Empty;
-                    if (_currentMail.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.None)
+                    if (_currentMail.ScoutContent.FailType == ScoutReport.Types.ScoutFailType.Default)
                     {
                         Title.text = LangUtil.GetString("IDS_Name_Mail_Combat_Scout_Success");
                         InfoText.text = LangUtil.GetString("IDS_Name_Mail_Be_Scout_General", _currentMail.ScoutContent.PlayerName);

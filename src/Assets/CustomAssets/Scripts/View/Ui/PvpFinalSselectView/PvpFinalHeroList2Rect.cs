@@ -6,6 +6,7 @@ using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
 {

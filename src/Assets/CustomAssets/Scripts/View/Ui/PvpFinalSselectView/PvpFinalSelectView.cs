@@ -259,7 +259,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             {
                 heroIds.Add(_currentSelectHero[i].KeyId);
             }
-			if (ModelView.Data.Type == PvpType.Single)
+			if (ModelView.Data.Type == AttackType.NormalAttack)
 			{
 				RequestNetManager.StartMarch(ModelView.Data.Point, ModelView.Data.ThisMarchaction, heroIds,
 					SoldierListList.GetSelectSoldiers(), 0, 0, null, null, 0, ServerCallBack);

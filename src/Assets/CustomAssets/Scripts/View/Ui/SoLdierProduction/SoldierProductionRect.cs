@@ -253,8 +253,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                             return;
                         }
                     }
-                    NormalRemindPopModelView.NormalRemindPopModelView.NormalRemindPopParam param =
-                      new NormalRemindPopModelView.NormalRemindPopModelView.NormalRemindPopParam
+                    ModelView.Ui.NormalRemindPopModelView.NormalRemindPopModelView.NormalRemindPopParam param =
+                      new ModelView.Ui.NormalRemindPopModelView.NormalRemindPopModelView.NormalRemindPopParam
                       {
                           ConfirmAction = ProduceSureNow,
                           ConfirmText = LangUtil.GetString("UI_Common_Confirm"),

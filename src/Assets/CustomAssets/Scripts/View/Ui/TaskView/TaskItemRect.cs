@@ -16,6 +16,7 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 {

@@ -7,6 +7,7 @@ using Assets.CustomAssets.Scripts.View.Audio;
 using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
+using Assets.CustomAssets.Scripts.Foundation.UI;
 
 #endregion
 

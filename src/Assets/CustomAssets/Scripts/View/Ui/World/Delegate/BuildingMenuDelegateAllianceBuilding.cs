@@ -14,6 +14,7 @@ using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
+using Assets.CustomAssets.Scripts.Model.NetManager;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
 {

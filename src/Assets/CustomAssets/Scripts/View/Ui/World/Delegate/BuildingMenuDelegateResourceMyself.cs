@@ -79,9 +79,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
         {
             EDebug.Log("TODO:采集加速面板 ");
             // 类型是采集加速的派兵加速称为
-            MarchSpeedupModelView.MarchSpeedParam param = new MarchSpeedupModelView.MarchSpeedParam();
+            ModelView.Ui.MarchSpeedupModelView.MarchSpeedParam param = new ModelView.Ui.MarchSpeedupModelView.MarchSpeedParam();
             var marchInfo = VarDelegate.ModelView.MenuParam.marchInfo;
-            param.ViewType = MarchSpeedupModelView.MarchViewType.ResourceSpeedUp;
+            param.ViewType = ModelView.Ui.MarchSpeedupModelView.MarchViewType.ResourceSpeedUp;
             param.CurrentTime = 0;
             param.UseItemBehavior = Com.Albetro.Cod.Protocol.ItemBehavior.BuffItem;
             
