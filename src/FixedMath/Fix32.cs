@@ -27,20 +27,25 @@ namespace FixedMath
             RawValue = (long)value << FractionalBits;
         }
 
+        public Fix32(float value)
+        {
+            RawValue = (long)Math.Round((double)value * OneRaw);
+        }
+
         public static Fix32 FromRaw(long rawValue)
         {
             return new Fix32(rawValue);
         }
 
-        public static explicit operator Fix32(int value) { return new Fix32(value); }
+        public static implicit operator Fix32(int value) { return new Fix32(value); }
         public static explicit operator Fix32(long value) { return new Fix32(value << FractionalBits); }
-        public static explicit operator Fix32(float value) { return new Fix32((long)Math.Round((double)value * OneRaw)); }
+        public static implicit operator Fix32(float value) { return new Fix32(value); }
         public static explicit operator Fix32(double value) { return new Fix32((long)Math.Round(value * OneRaw)); }
         public static explicit operator Fix32(decimal value) { return new Fix32((long)Math.Round(value * OneRaw)); }
 
         public static explicit operator int(Fix32 value) { return (int)(value.RawValue >> FractionalBits); }
         public static explicit operator long(Fix32 value) { return value.RawValue >> FractionalBits; }
-        public static explicit operator float(Fix32 value) { return (float)((double)value.RawValue / OneRaw); }
+        public static implicit operator float(Fix32 value) { return (float)((double)value.RawValue / OneRaw); }
         public static explicit operator double(Fix32 value) { return (double)value.RawValue / OneRaw; }
         public static explicit operator decimal(Fix32 value) { return (decimal)value.RawValue / OneRaw; }
 

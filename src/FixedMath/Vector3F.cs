@@ -19,18 +19,14 @@ namespace FixedMath
             this.z = z;
         }
 
-        public Vector3F(float x, float y, float z) : this((Fix32)x, (Fix32)y, (Fix32)z)
-        {
-        }
-
-        public Fix32 SqrMagnitude
+        public Fix32 SqrtMagnitude
         {
             get { return x * x + y * y + z * z; }
         }
 
         public Fix32 Magnitude
         {
-            get { return Fix32.Sqrt(SqrMagnitude); }
+            get { return Fix32.Sqrt(SqrtMagnitude); }
         }
 
         public Vector3F Normalized
@@ -44,7 +40,7 @@ namespace FixedMath
 
         public static Fix32 DistanceSquared(Vector3F a, Vector3F b)
         {
-            return (a - b).SqrMagnitude;
+            return (a - b).SqrtMagnitude;
         }
 
         public static Vector3F operator +(Vector3F a, Vector3F b) { return new Vector3F(a.x + b.x, a.y + b.y, a.z + b.z); }

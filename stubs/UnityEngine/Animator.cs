@@ -129,7 +129,7 @@ namespace UnityEngine
         public void SetBool(string name, bool value) => m_Params[Key(name)] = value;
         public void SetBool(int id, bool value) => m_Params[id] = value;
         public bool GetBool(string name) => GetBool(StringToHash(name));
-        public bool GetBool(int id) => m_Params.TryGetValue(id, out object v) && v is bool b && b;
+        public bool GetBool(int id) => m_Params.TryGetValue(id, out object v) && (v is bool b ? b : v is TriggerSet);
         public void SetInteger(string name, int value) => m_Params[Key(name)] = value;
         public void SetInteger(int id, int value) => m_Params[id] = value;
         public int GetInteger(string name) => GetInteger(StringToHash(name));
@@ -144,8 +144,6 @@ namespace UnityEngine
         public void SetTrigger(int id) => m_Params[id] = s_Trigger;
         public void ResetTrigger(string name) => ResetTrigger(StringToHash(name));
         public void ResetTrigger(int id) { if (m_Params.TryGetValue(id, out object v) && v is TriggerSet) m_Params.Remove(id); }
-        /// <summary>Whether a trigger is set and not yet reset (stand-in helper for hosts and tests).</summary>
-        public bool IsTriggerSet(string name) => m_Params.TryGetValue(StringToHash(name), out object v) && v is TriggerSet;
         public bool IsParameterControlledByCurve(string name) => false;
 
         public float GetLayerWeight(int layerIndex) => m_LayerWeights.TryGetValue(layerIndex, out float w) ? w : (layerIndex == 0 ? 1f : 0f);

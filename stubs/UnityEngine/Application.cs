@@ -32,10 +32,21 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
 
+        [ThreadStatic] static bool s_InLogCallback;
+
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
-            logMessageReceived?.Invoke(condition, stackTrace, type);
+            if (s_InLogCallback) return;
+            s_InLogCallback = true;
+            try
+            {
+                logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+                if (logMessageReceived == null) return;
+                if (EngineLoop.IsMainThread) logMessageReceived(condition, stackTrace, type);
+                else EngineLoop.Post(() => logMessageReceived?.Invoke(condition, stackTrace, type));
+            }
+            catch (Exception e) { Console.WriteLine("Exception in a log callback: " + e); }
+            finally { s_InLogCallback = false; }
         }
 
         [Obsolete("Application.RegisterLogCallback is deprecated. Use Application.logMessageReceived instead.")]

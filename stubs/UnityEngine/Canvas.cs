@@ -73,10 +73,13 @@ namespace UnityEngine
             }
         }
 
-        public static void ForceUpdateCanvases()
+        public static void ForceUpdateCanvases() => RaiseWillRenderCanvases();
+
+        internal static void RaiseWillRenderCanvases()
         {
             UpdateAll();
-            willRenderCanvases?.Invoke();
+            try { willRenderCanvases?.Invoke(); }
+            catch (Exception e) { EngineLoop.Report(e); }
         }
 
         public static Material GetDefaultCanvasMaterial() => new Material((Shader)null) { name = "Default UI Material" };

@@ -15,6 +15,8 @@ namespace UnityEngine
     public static class EngineLoop
     {
         internal static int s_AssetMode;
+        internal static int s_MainThreadId = Environment.CurrentManagedThreadId;
+        internal static bool IsMainThread => Environment.CurrentManagedThreadId == s_MainThreadId;
         internal static event Action<float> s_EngineTick;   // engine components that move by themselves (NavMeshAgent)   // >0 while building assets/clones: new GameObjects get no lifecycle
 
         static readonly List<GameObject> s_GameObjects = new List<GameObject>();
@@ -25,7 +27,7 @@ namespace UnityEngine
         static readonly ConcurrentQueue<Action> s_Posted = new ConcurrentQueue<Action>();
         static readonly Dictionary<string, MethodInfo> s_MessageCache = new Dictionary<string, MethodInfo>();
 
-        /// <summary>Exceptions thrown by scripts' callbacks (they are logged and the frame goes on, as in Unity).</summary>
+        /// <summary>Exceptions thrown by scripts' callbacks (they are logged and the frame goes on, as in Unity); the last 1000.</summary>
         public static readonly List<Exception> Exceptions = new List<Exception>();
 
         /// <summary>Set when the game called Application.Quit.</summary>
@@ -43,6 +45,7 @@ namespace UnityEngine
         /// <summary>Runs one frame of deltaTime seconds (scaled by Time.timeScale for Time.deltaTime).</summary>
         public static void RunFrame(float deltaTime = 1f / 30f)
         {
+            s_MainThreadId = Environment.CurrentManagedThreadId;
             Time.s_FrameCount++;
             Time.s_UnscaledDeltaTime = deltaTime;
             Time.s_DeltaTime = deltaTime * Time.timeScale;
@@ -70,6 +73,7 @@ namespace UnityEngine
 
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Message(b, "LateUpdate");
+            Canvas.RaiseWillRenderCanvases();
 
             RunCoroutines(true);
             RunDestroys();
@@ -106,6 +110,7 @@ namespace UnityEngine
             Exceptions.Clear();
             QuitRequested = false;
             Time.ResetAll();
+            Input.ResetAll();
             Resources.ClearCache();
         }
 
@@ -413,6 +418,7 @@ namespace UnityEngine
 
         internal static void Report(Exception e)
         {
+            if (Exceptions.Count >= 1000) Exceptions.RemoveAt(0);
             Exceptions.Add(e);
             Debug.LogException(e);
         }

@@ -103,6 +103,19 @@ namespace UnityEngine
         public static bool GetButtonUp(string buttonName) => false;
         public static void ResetInputAxes() { s_Axes.Clear(); }
 
+        internal static void ResetAll()
+        {
+            s_MousePosition = Vector3.zero;
+            Array.Clear(s_Mouse, 0, 3);
+            Array.Clear(s_MousePrev, 0, 3);
+            s_Keys.Clear();
+            s_KeysPrev.Clear();
+            s_Touches = new Touch[0];
+            s_Axes.Clear();
+            s_Scroll = Vector2.zero;
+            s_InputString = "";
+        }
+
         /// <summary>Called by the frame loop: edges seen in one frame stop being edges, typed text is consumed.</summary>
         internal static void EndFrame()
         {

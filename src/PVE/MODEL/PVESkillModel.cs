@@ -92,12 +92,12 @@ namespace PVE.MODEL
         bool CheckTriggerCondition(int trigger, int para)
         {
             //无配置，
-            if(trigger == (int)PVETriggerType.None)
+            if(trigger == (int)PVESkillTriggerCondition.None)
             {
                 return true;
             }
             //概率触发
-            else if(trigger == (int)PVETriggerType.Random)
+            else if(trigger == (int)PVESkillTriggerCondition.Probability)
             {
                 // Roll 1..10000 under para, so the chance is (para-1)/10000 and para 10001 always
                 // fires.
@@ -110,7 +110,7 @@ namespace PVE.MODEL
                 return false;
             }
             //触发剩余血量万分比
-            else if(trigger == (int)PVETriggerType.HpLessPercent)
+            else if(trigger == (int)PVESkillTriggerCondition.HpPercent)
             {
                 // Ratio of current HP to max HP, checked against para in ten-thousandths; for
                 // example para 3000 fires at 30% HP or less.
@@ -123,7 +123,7 @@ namespace PVE.MODEL
                 return false;
             }
             //自身死亡
-            else if(trigger == (int)PVETriggerType.SelfDead)
+            else if(trigger == (int)PVESkillTriggerCondition.SelfDead)
             {
                 if (Caster.Entity.IsDead)
                 {
@@ -133,7 +133,7 @@ namespace PVE.MODEL
                 return false;
             }
             //自身受到攻击X后触发
-            else if(trigger == (int)PVETriggerType.SelfBeHit)
+            else if(trigger == (int)PVESkillTriggerCondition.SelfHitCount)
             {
                 // Counts hits since the last clear; ClearAfterTrigger resets it so the skill fires
                 // again only after another para hits.
@@ -145,7 +145,7 @@ namespace PVE.MODEL
                 return false;
             }
             //我方，友方每死亡x个触发
-            else if(trigger == (int)PVETriggerType.MyTeamDead)
+            else if(trigger == (int)PVESkillTriggerCondition.FriendDeadCount)
             {
                 if (Caster.Entity.BattleSide == BattleSide.Red)
                 {
@@ -174,11 +174,11 @@ namespace PVE.MODEL
         /// </summary>
         void ClearAfterTrigger()
         {
-            if(PVESkillGDS.Trigger1 == (int)PVETriggerType.SelfBeHit || PVESkillGDS.Trigger2 == (int)PVETriggerType.SelfBeHit)
+            if(PVESkillGDS.Trigger1 == (int)PVESkillTriggerCondition.SelfHitCount || PVESkillGDS.Trigger2 == (int)PVESkillTriggerCondition.SelfHitCount)
             {
                 Caster.Entity.ClearHitCount();
             }
-            if (PVESkillGDS.Trigger1 == (int)PVETriggerType.MyTeamDead || PVESkillGDS.Trigger2 == (int)PVETriggerType.MyTeamDead)
+            if (PVESkillGDS.Trigger1 == (int)PVESkillTriggerCondition.FriendDeadCount || PVESkillGDS.Trigger2 == (int)PVESkillTriggerCondition.FriendDeadCount)
             {
                 if (Caster.Entity.BattleSide == BattleSide.Red)
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Model.BatlleHelper;
 using Assets.CustomAssets.Scripts.Model.BattleModel;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
@@ -43,83 +42,83 @@ namespace PVE.MODEL
             BattleLogicHelper.Log(String.Format("开始选择目标，技能选择行动目标的配置ID {0}", actionTarget));
 
             //1.设置默认目标，单体， 近战-靠近城
-            if(actionTarget == (int)PVEActionTargetType.Default)
+            if(actionTarget == (int)PVESKillActionTarget.FrontRowOneEnemy)
             {
                 SetDefault(caster, targetList, sideTarget);
             }
             //2.设置直线， 近战-靠近城
-            else if(actionTarget == (int)PVEActionTargetType.Line)
+            else if(actionTarget == (int)PVESKillActionTarget.LineEnemy)
             {
                 SetLine(caster, targetList, sideTarget);
             }
             //3，设置一排， 近战-靠近城
-            else if (actionTarget == (int)PVEActionTargetType.Row)
+            else if (actionTarget == (int)PVESKillActionTarget.FrontRowEnemy)
             {
                 SetRow(caster, targetList, sideTarget);
             }
             //4.设置相邻， 近战-靠近城
-            else if (actionTarget == (int)PVEActionTargetType.Neighbor)
+            else if (actionTarget == (int)PVESKillActionTarget.NeighborEnemy)
             {
                 SetNeighbor(caster, targetList, sideTarget);
             }
             //5，全部人，，近战-靠近城
-            else if(actionTarget == (int)PVEActionTargetType.All)
+            else if(actionTarget == (int)PVESKillActionTarget.AllEnemy)
             {
                 SetAll(targetList, sideTarget);
             }
             //6.设置默认目标单体，远程-靠近城
-            else if (actionTarget == (int)PVEActionTargetType.DefaultRemote)
+            else if (actionTarget == (int)PVESKillActionTarget.BackRowOneEnemy)
             {
                 SetDefault(caster, targetList, sideTarget, false);
             }
             //7,设置一排远程
-            else if(actionTarget == (int)PVEActionTargetType.RowRemote)
+            else if(actionTarget == (int)PVESKillActionTarget.BackRowEnemy)
             {
                 SetRow(caster, targetList, sideTarget, false);
             }
             //8,随机X个目标 ， 近战-靠近城
-            else if(actionTarget == (int)PVEActionTargetType.RandomX)
+            else if(actionTarget == (int)PVESKillActionTarget.RandomXEnemy)
             {
                 SetRandomX(skillGDS, targetList, sideTarget);
             }
             //21.设置默认目标，单体， 近战-自身
-            else if (actionTarget == (int)PVEActionTargetType.DefaultSelf)
+            else if (actionTarget == (int)PVESKillActionTarget.Self)
             {
                 sideTarget = caster.Entity.BattleSide;
                 targetList.Add(caster);
             }
             //22.设置直线， 近战-自身
-            else if (actionTarget == (int)PVEActionTargetType.LineSelf)
+            else if (actionTarget == (int)PVESKillActionTarget.SelfLine)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetLine(caster, targetList, sideTarget);
             }
             //23，设置一排， 近战-自身
-            else if (actionTarget == (int)PVEActionTargetType.RowSelf)
+            else if (actionTarget == (int)PVESKillActionTarget.SelfRow)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetRow(caster, targetList, sideTarget);
             }
             //24.设置相邻， 近战-自身
-            else if (actionTarget == (int)PVEActionTargetType.NeighborSelf)
+            else if (actionTarget == (int)PVESKillActionTarget.SelfAndNeighbor)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetNeighbor(caster, targetList, sideTarget);
             }
             //25，全部人，，近战-自身
-            else if (actionTarget == (int)PVEActionTargetType.AllSelf)
+            else if (actionTarget == (int)PVESKillActionTarget.AllFriend)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetAll(targetList, sideTarget);
             }
             //26.设置生命最小的X个目标- 仅限于友方, 治疗用的
-            else if (actionTarget == (int)PVEActionTargetType.HpMinXFriend)
+            else if (actionTarget == (int)PVESKillActionTarget.HpMinXFriend)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetHpMinXFriend(skillGDS, targetList, sideTarget);
             }
             //27,随机X个目标，仅限于友方， 如治疗，加buff
-            else if(actionTarget == (int)PVEActionTargetType.RandomXFriend)
+            else if(actionTarget == (int)PVESKillActionTarget.RandomXFriend)
             {
                 sideTarget = caster.Entity.BattleSide; //设置成队友目标
                 SetRandomX(skillGDS, targetList, sideTarget);

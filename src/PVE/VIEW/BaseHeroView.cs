@@ -58,7 +58,7 @@ namespace PVE.VIEW
             StartCoroutine(CheckInSkill());
         }
 
-        public void FireToHero(int skillId, BaseHeroView heroTarget, int effectValue, bool isDamage)
+        public void FireToHero(int skillId, BaseHeroView heroTarget, int effectValue = 0, bool isDamage = true)
         {
             StartCoroutine(ShowHitHeroDamageEffect(skillId, heroTarget, effectValue, isDamage));
             ShowFireEffect(skillId, heroTarget.transform.position, heroTarget.transform.rotation);
@@ -280,7 +280,7 @@ namespace PVE.VIEW
         /// Moves the hero anchor forward by walkTime × MoveSpeed × 0.6, for example 2 s × 1 × 0.6 =
         /// 1.2 units, and has each unit walk along its own facing.
         /// </summary>
-        public void MoveForward(float walkTime, Action finishCallBack)
+        public void MoveForward(float walkTime, Action finishCallBack = null)
         {
             float offsetX = walkTime * MoveSpeed * 0.6f;
             Vector3 rotation = _leftSide ? Vector3.right : Vector3.left;

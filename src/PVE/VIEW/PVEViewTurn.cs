@@ -71,7 +71,7 @@ namespace PVE.VIEW
                     // The skill's BulletHitType decides whether the bullet aims at one ground
                     // point or at each defender in turn.
                     var pveSkill = GdsManager.Instance.GetGds<GdsPvESkill>().GetItemById(skillId);
-                    if (pveSkill.BulletHitType == (int) PveBulletHitType.Ground)
+                    if (pveSkill.BulletHitType == (int) BulletHitType.HitGround)
                     {
                         OnHitGround(attackerView, pveSkill, effects);
                     }

@@ -2,6 +2,7 @@ using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.View.BattleView.Tools;
+using PVE.MODEL;
 using UnityEngine;
 
 namespace PVE.VIEW
@@ -48,9 +49,9 @@ namespace PVE.VIEW
         {
             var pveSkill = GdsManager.Instance.GetGds<GdsPvESkill>().GetItemById(skillId);
             bool isHitRow = false;
-            if (pveSkill.ActionTarget == (int) PveSkillActionTarget.FriendlyRow ||
-                    pveSkill.ActionTarget == (int) PveSkillActionTarget.EnemyRow ||
-                    pveSkill.ActionTarget == (int) PveSkillActionTarget.TargetRow
+            if (pveSkill.ActionTarget == (int) PVESKillActionTarget.SelfRow ||
+                    pveSkill.ActionTarget == (int) PVESKillActionTarget.FrontRowEnemy ||
+                    pveSkill.ActionTarget == (int) PVESKillActionTarget.BackRowEnemy
                     )
             {
                 isHitRow = true;

@@ -1,8 +1,8 @@
 namespace PVE.VIEW
 {
     /// <summary>
-    /// Values of PvESkill.BulletFly, numbered like BulletFlyType from 1. LineTag (4) does not
-    /// fly; the bullet stays and hits when its time is up.
+    /// Values of PvESkill.BulletFly. LineTag (4, the bazooka that BaseHeroView shows its own
+    /// way) does not fly; the bullet stays and hits when its time is up.
     /// </summary>
     public enum PveBulletFly
     {

@@ -31,6 +31,9 @@ namespace UnityEngine.EventSystems
         public InputButton button { get; set; }
         public RaycastResult pointerCurrentRaycast { get; set; }
 
+        /// <summary>No camera: the UI is taken as a screen-space overlay, where Unity has none either.</summary>
+        public Camera pressEventCamera => null;
+
         public bool IsPointerMoving() => delta.sqrMagnitude > 0.0f;
     }
 

@@ -239,7 +239,7 @@ namespace Assets.CustomAssets.Scripts.View
             CODWindowManager.Instance.Open(UiViewEnum.CommanderUpgradeView, rewardParam, WindowLayer.Tip, WindowAni.DefaultOpen, true);
         }
 
-        public static void ShowItemTipsView(Item item, RewardInfo reward, PBAllianceGiftCommon gift)
+        public static void ShowItemTipsView(Item item, RewardInfo reward = null, PBAllianceGiftCommon gift = null)
         {
             // At least one of item, reward or gift must be set. Any that are set are passed
             // together to the tip view.

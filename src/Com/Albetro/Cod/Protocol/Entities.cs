@@ -233,6 +233,30 @@ namespace Com.Albetro.Cod.Protocol {
         [pb::OriginalName("PushResourceType_BuildingRec")] BuildingRec = 1,
     }
 
+    /// <summary>
+    /// Values of StoreItemInfo.StoreType: 1 is a time-limited offer.
+    /// </summary>
+    public enum StoreType {
+        [pb::OriginalName("StoreType_Normal")] Normal = 0,
+        [pb::OriginalName("StoreType_Limit")] Limit = 1,
+    }
+
+    /// <summary>
+    /// Values of PushWorldEntityRemove.RemoveType.
+    /// </summary>
+    public enum WorldEntityRemoveType {
+        [pb::OriginalName("WorldEntityRemoveType_Remove")] WorldEntityRemoveTypeRemove = 0,
+        [pb::OriginalName("WorldEntityRemoveType_Death")] WorldEntityRemoveTypeDeath = 1,
+    }
+
+    public enum PushVipType {
+        [pb::OriginalName("PushVipType_Common")] Common = 0,
+        /// <summary>
+        /// 当日首次登录
+        /// </summary>
+        [pb::OriginalName("PushVipType_DailyLogin")] DailyLogin = 1,
+    }
+
     public enum PveBattleType {
         /// <summary>
         /// 征战
@@ -554,6 +578,10 @@ namespace Com.Albetro.Cod.Protocol {
         /// 世界boss
         /// </summary>
         [pb::OriginalName("pointtype_worldboss")] PointtypeWorldboss = 14,
+        /// <summary>
+        /// 怪物要塞 (marched to as a collection point)
+        /// </summary>
+        [pb::OriginalName("pointtype_monsterfort")] PointtypeMonsterfort = 15,
         /// <summary>
         /// 障碍物
         /// </summary>

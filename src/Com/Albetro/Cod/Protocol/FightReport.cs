@@ -471,6 +471,13 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static class Types {
       /// <summary>
+      /// Values of FightReport.FightState; a battle against a player counts as valid.
+      /// </summary>
+      public enum FightPlayerState {
+        [pbr::OriginalName("FIGHING_PLAYER")] FighingPlayer = 0,
+      }
+
+      /// <summary>
       /// 战报参与方
       /// </summary>
       public sealed class FightPlayer : pb::IMessage<FightPlayer> {

@@ -39,12 +39,12 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "logoutReason" field.</summary>
     public const int LogoutReasonFieldNumber = 1;
-    private string logoutReason_ = "";
+    private global::Com.Albetro.Cod.Protocol.ReqLogout.Types.LogoutReason logoutReason_ = 0;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public string LogoutReason {
+    public global::Com.Albetro.Cod.Protocol.ReqLogout.Types.LogoutReason LogoutReason {
       get { return logoutReason_; }
       set {
-        logoutReason_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+        logoutReason_ = value;
       }
     }
 
@@ -68,7 +68,7 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
-      if (LogoutReason.Length != 0) hash ^= LogoutReason.GetHashCode();
+      if (LogoutReason != 0) hash ^= LogoutReason.GetHashCode();
       return hash;
     }
 
@@ -79,17 +79,17 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (LogoutReason.Length != 0) {
-        output.WriteRawTag(10);
-        output.WriteString(LogoutReason);
+      if (LogoutReason != 0) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) LogoutReason);
       }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (LogoutReason.Length != 0) {
-        size += 1 + pb::CodedOutputStream.ComputeStringSize(LogoutReason);
+      if (LogoutReason != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) LogoutReason);
       }
       return size;
     }
@@ -99,7 +99,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other == null) {
         return;
       }
-      if (other.LogoutReason.Length != 0) {
+      if (other.LogoutReason != 0) {
         LogoutReason = other.LogoutReason;
       }
     }
@@ -112,8 +112,8 @@ namespace Com.Albetro.Cod.Protocol {
           default:
             input.SkipLastField();
             break;
-          case 10: {
-            LogoutReason = input.ReadString();
+          case 8: {
+            logoutReason_ = (global::Com.Albetro.Cod.Protocol.ReqLogout.Types.LogoutReason) input.ReadEnum();
             break;
           }
         }

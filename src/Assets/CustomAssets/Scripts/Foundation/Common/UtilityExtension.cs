@@ -33,6 +33,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
             return retComponent;
         }
 
+        public static void Log(this object message)
+        {
+            EDebug.Log(message);
+        }
+
         // Extension forms of the Utility helpers, as the callers write them (prefab.AddChildAsLastSibling(parent),
         // action.SafePostEvent(data), routine.UtilityStopCoroutine(), ...).
 

@@ -8,6 +8,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
+using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using ProtoBuf;
 using ProtoBuf.Meta;

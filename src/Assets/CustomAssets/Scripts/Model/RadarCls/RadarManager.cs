@@ -35,7 +35,7 @@ namespace Assets.CustomAssets.Scripts.Model.RadarCls
             List<RadarMarchInfo> returnlist = new List<RadarMarchInfo>();
             foreach (var item in _radarMarchList.Values)
             {
-                if(item.RadarState == RadarMarchInfo.Types.RadarState.Unignore)
+                if(item.RadarState == RadarMarchInfo.Types.RadarState.Default)
                 returnlist.Add(item);
             }
 
@@ -123,7 +123,7 @@ namespace Assets.CustomAssets.Scripts.Model.RadarCls
 
                     // A march the player ignored before stays ignored when the server sends it
                     // again.
-                    if (data.RadarState == RadarMarchInfo.Types.RadarState.Unignore && IsIgnore(key))
+                    if (data.RadarState == RadarMarchInfo.Types.RadarState.Default && IsIgnore(key))
                     {
                         data.RadarState = RadarMarchInfo.Types.RadarState.Ignore;
                     }

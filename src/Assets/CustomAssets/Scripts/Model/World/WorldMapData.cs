@@ -44,7 +44,7 @@ namespace Assets.CustomAssets.Scripts.Model.World
 
         public bool IsMoveCity = false;
         public int MoveCityAllianceId = 0;
-        public MoveCityType MoveCityState = MoveCityType.NONE;
+        public MoveCityType MoveCityState = MoveCityType.None;
         public static Action LoadSceneCompleteEventCommon;
 
         public bool IsMoveToPoint = false;

@@ -61,7 +61,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
 
                 _option = value;
                 _index = Options.IndexOf(_option);
-                OptionChangedEvent.SafePostEvent(this);
+                Utility.SafePostEvent(OptionChangedEvent, this);
                 SafePostDataChangeEvent();
             }
         }
@@ -80,7 +80,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
                 }
 
                 _value = value;
-                ValueChangedEvent.SafePostEvent(this);
+                Utility.SafePostEvent(ValueChangedEvent, this);
                 SafePostDataChangeEvent();
             }
         }

@@ -56,7 +56,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
                     UseEnums = true;
                     EnumIndex = i;
 
-                    ValueChangedEvent.SafePostEvent(this);
+                    Utility.SafePostEvent(ValueChangedEvent, this);
 
                     SafePostDataChangeEvent();
                     return;
@@ -76,7 +76,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
                     UseEnums = false;
                     MinMaxIndex = i;
 
-                    ValueChangedEvent.SafePostEvent(this);
+                    Utility.SafePostEvent(ValueChangedEvent, this);
 
                     SafePostDataChangeEvent();
                     return;

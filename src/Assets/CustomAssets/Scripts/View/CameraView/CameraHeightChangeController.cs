@@ -19,7 +19,7 @@ namespace Assets.CustomAssets.Scripts.View.CameraView
         public static bool IsHigherThanCamera;
 
         /// <summary>Seconds that SetFocusObj takes to bring the camera over its point.</summary>
-        public const float FocusDuration = 0.5f;
+        private const float FocusDuration = 0.5f;
 
         private static CameraHeightChangeController _instance;
 

@@ -3,7 +3,6 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using UnityEngine;
 using Assets.CustomAssets.Scripts.ModelView.Building;
-using Assets.CustomAssets.Scripts.View.CameraView;
 using static Assets.CustomAssets.Scripts.Model.ClientSync.Utils.FunUtil;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.View.Building;
@@ -17,7 +16,7 @@ using System.Collections;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.View.World;
-using Assets.CustomAssets.Scripts.Foundation.Utils.Open;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 namespace Assets.CustomAssets.Scripts.View.Components
 {

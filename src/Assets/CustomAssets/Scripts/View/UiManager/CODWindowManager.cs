@@ -21,7 +21,7 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
 			}
 		}
 
-		public void Open(UiViewEnum uiViewName, object data = null, WindowLayer winLayer = WindowLayer.Window, WindowAni ani = WindowAni.DefaultOpen, bool forceCloseAble = true)
+		public void Open(UiViewEnum uiViewName, object data = null, WindowLayer layer = WindowLayer.Window, WindowAni openAni = WindowAni.DefaultOpen, bool forceCloseAble = true)
 		{
 			// While the city is being moved, the MonsterInfo window is never opened.
 			if ((PlayerModel.IsPlayerDataReady && NoObjSingleton<WorldMapData>.Instance.IsMoveCity) && uiViewName == UiViewEnum.MonsterInfo)
@@ -47,7 +47,7 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
 				}
 			}
 			// Opening runs as a coroutine, so the window is not open yet when this call returns.
-			Utility.UtilityStartCoroutine(base.OpenWindow(uiViewName.ToString(), data, winLayer, ani, forceCloseAble));
+			Utility.UtilityStartCoroutine(base.OpenWindow(uiViewName.ToString(), data, layer, openAni, forceCloseAble));
 		}
 
 		public void InitPreloadFileList()
@@ -64,7 +64,7 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
 			base.StartPreLoadFile();
 		}
 
-		public void CloseUntil(UiViewEnum uiViewEnum, bool isScreen)
+		public void CloseUntil(UiViewEnum uiViewEnum, bool isScreen = true)
 		{
 			CloseUntil(uiViewEnum.ToString(), isScreen);
 		}

@@ -172,7 +172,7 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
             // The previous model and RenderTexture are freed before loading, so a failed load
             // below leaves the preview empty rather than stale.
             Release();
-            Transform model = modelName.Load<Transform>();
+            Transform model = CODAssetManager.Load<Transform>(modelName);
             if (model == null)
             {
                 return;

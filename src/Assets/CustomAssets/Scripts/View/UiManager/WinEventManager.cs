@@ -195,6 +195,29 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
             CheckCitySceneRootVisible(CODWindowManager.Instance.GetWindowCount(), SceneLoadManager.Instance.CurrentSceneName);
         }
 
+        /// <summary>
+        /// A popup in the hide lists hides the scene camera behind it, as a full-screen window does.
+        /// </summary>
+        private void OnPopupStackChanged(int num)
+        {
+            if (!_citySceneSwitch || CODWindowManager.Instance.GetPopupCount() == 0)
+            {
+                return;
+            }
+
+            GameObject popup = CODWindowManager.Instance.GetPopupScreen();
+            RefreshCitySceneCamera();
+            RefreshWorldSceneCamera();
+            if (_citySceneCamera != null && _hideCitySceneCameraViewNames.Contains(popup.name))
+            {
+                _citySceneCamera.enabled = false;
+            }
+            if (_worldSceneCamera != null && _hideWorldSceneCameraViewNames.Contains(popup.name))
+            {
+                _worldSceneCamera.enabled = false;
+            }
+        }
+
         private void OnWindowStackChanged(int num)
         {
             // Window stack changes also run the popup handling first.

@@ -700,7 +700,7 @@ namespace Assets.CustomAssets.Scripts.View.World
         /// Recentres the area data and the stored viewport point and notifies listeners. needFocus
         /// also glides the camera to the tile centre.
         /// </summary>
-        public void OnMoveViewport(TileCoordinate mapPos,bool needFocus)
+        public void OnMoveViewport(TileCoordinate mapPos, bool needFocus = true)
         {            
             ModelView.UpdateAreaDataWithCenter(mapPos);
             PlayerDatas.PlayerData.ViewportPoint = mapPos;

@@ -33,21 +33,42 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI.TableView
 
             var alongX = horizontal && !vertical;
             var length = 0f;
+            var lineLength = 0f;
+            var across = 0f;
+            var column = 0;
             for (var i = 0; i < count; i++)
             {
                 var size = dataSource.tableCellSizeForIndex(this, i);
                 var cell = dataSource.tableCellAtIndex(this, i);
+                if (column >= CellsPerLine(size))
+                {
+                    length += lineLength;
+                    lineLength = 0f;
+                    across = 0f;
+                    column = 0;
+                }
                 var rectTransform = (RectTransform) cell.transform;
                 rectTransform.SetParent(content, false);
                 rectTransform.anchorMin = new Vector2(0f, 1f);
                 rectTransform.anchorMax = new Vector2(0f, 1f);
                 rectTransform.pivot = new Vector2(0f, 1f);
                 rectTransform.sizeDelta = size;
-                rectTransform.anchoredPosition = alongX ? new Vector2(length, 0f) : new Vector2(0f, -length);
-                length += alongX ? size.x : size.y;
+                rectTransform.anchoredPosition = alongX ? new Vector2(length, -across) : new Vector2(across, -length);
+                across += alongX ? size.y : size.x;
+                lineLength = Mathf.Max(lineLength, alongX ? size.x : size.y);
+                column++;
             }
+            length += lineLength;
             content.sizeDelta = alongX ? new Vector2(length, content.sizeDelta.y) : new Vector2(content.sizeDelta.x, length);
             content.anchoredPosition = moveMode == TableMoveMode.KeepStill ? position : Vector2.zero;
+        }
+
+        /// <summary>
+        /// How many cells stand side by side in one line; one here, so each cell has a line.
+        /// </summary>
+        protected virtual int CellsPerLine(Vector2 cellSize)
+        {
+            return 1;
         }
 
         /// <summary>

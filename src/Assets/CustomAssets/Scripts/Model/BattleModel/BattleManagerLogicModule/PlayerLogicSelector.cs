@@ -320,7 +320,7 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
         private static bool CheckPlayerType(PlayerType playerType, PlayerLogic target)
         {
             //查找任意类型
-            if (playerType == PlayerType.Any)
+            if (playerType == PlayerType.None)
                 return true;
 
             //查找指定匹配类型

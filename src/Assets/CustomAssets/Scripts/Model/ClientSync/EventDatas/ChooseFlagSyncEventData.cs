@@ -30,7 +30,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
             foreach (PlayerSimpleData dataValue in Req.PlayerSimpleData)
             {
                 // Only the first image-flag field is applied, and any further ones are ignored.
-                if (dataValue.FieldName == PlayerSimpleFieldNames.PlayerSimpleFieldNamesImageflag)
+                if (dataValue.FieldName == PlayerSimpleData.Types.FieldName.Flag)
                 {
                     playerData.SetPlayFlag(dataValue.FieldValue);
                     break;

@@ -1084,20 +1084,20 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             switch (type)
             {
                 case 1:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtInfantryCany);
-                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtInfantryCany);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtInfantryLoad);
+                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtInfantryLoad);
                     break;
                 case 2:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtTankCany);
-                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtTankCany);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtTankLoad);
+                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtTankLoad);
                     break;
                 case 3:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtMissileCany);
-                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtMissileCany);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtMissileLoad);
+                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtMissileLoad);
                     break;
                 case 4:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtAircraftCany);
-                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtAircraftCany);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtAircraftLoad);
+                    fixBase = playerData.GetEffectValueByCalculation((int)EffectType.EtAircraftLoad);
                     break;
                 default:
                     break;
@@ -1115,7 +1115,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// <returns></returns>
         public static int GetArmLoadAddValue(PlayerData playerData)
         {
-            return (int)playerData.GetEffectValueByCalculation((int)EffectType.EtAircraftAddCany);
+            return (int)playerData.GetEffectValueByCalculation((int)EffectType.EtLoad);
         }
 
         public static int GetTrainTime(PlayerData playerData, int baseTime, int type)
@@ -1124,16 +1124,16 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             switch (type)
             {
                 case 1:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtInfantryTimeShorten);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtInfantryTrainTime);
                     break;
                 case 2:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtTankTimeShorten);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtTankTrainTime);
                     break;
                 case 3:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtMissileTimeShorten);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtMissileTrainTime);
                     break;
                 case 4:
-                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtAircraftTimeShorten);
+                    fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtAircraftTrainTime);
                     break;
                 default:
                     break;
@@ -1145,7 +1145,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         }
         public static int GetTrainRes(PlayerData playerData, int baseNum)
         {
-            long fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtReduceResourcePercent);
+            long fixNum = playerData.GetEffectPercentByCalculation((int)EffectType.EtTrainRes);
             // This truncates where GetTrainTime rounds: baseNum 99 with fixNum 1000 gives 99 / 1.1
             // = 90.
             return (int)(baseNum / (1f + fixNum / 10000f));

@@ -630,7 +630,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         {
             // percent is in units of 1/10000. For example, 2500 means +25% speed, so the time is
             // divided by 1.25.
-            var percent = player.GetEffectPercentByCalculation((int)EffectType.EtConstructionTimeBuild);
+            var percent = player.GetEffectPercentByCalculation((int)EffectType.EtConstructionTime);
             int lv19 = 0;
             // The flat Lv19 reduction applies only below level 19.
             if (level < 19)
@@ -1654,7 +1654,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             // Maps the effect to its matching id first, so the switch below compares the
             // normalised type.
             effectType = (EffectType)PlayerData.GetEffectMatchId((int)effectType);
-            value += GetBuildEffectValue(buildInfo, effectType, (int)EffectValueType.Yiled);
+            value += GetBuildEffectValue(buildInfo, effectType, (int)EffectValueType.Percent);
             switch (effectType)
             {
                 case EffectType.EtYieldCan:
@@ -1770,22 +1770,22 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             if (buildType == (int)BuildingType.Can)
             {
                 dicType = EffectType.EtCanStorage;
-                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtStorageByBuild);
+                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtCanCapacity);
             }
             else if (buildType == (int)BuildingType.Steel)  //钢厂
             {
                 dicType = EffectType.EtSteelStorage;
-                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtSteelStorageByBuild);
+                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtSteelCapacity);
             }
             else if (buildType == (int)BuildingType.Oil)      //炼油厂
             {
                 dicType = EffectType.EtOilStorage;
-                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtOilStorageByBuild);
+                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtOilCapacity);
             }
             else if (buildType == (int)BuildingType.Tombarthite) //稀土厂
             {
                 dicType = EffectType.EtTombarthiteStorage;
-                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtTombarthiteStorageByBuild);
+                ratio = playerData.GetEffectPercentByCalculation((int)EffectType.EtTombarthiteCapacity);
             }
 
             if (dicType != EffectType.EtUnuse)

@@ -145,7 +145,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 
         public static int GetCreateTrapTime(PlayerData playerData, int baseTime, int type)
         {
-            long percent = playerData.GetEffectPercentByCalculation((int) EffectType.EtTrapCastTime);
+            long percent = playerData.GetEffectPercentByCalculation((int) EffectType.EtTrapTrainTime);
             // The effect percent is in hundredths of a percent, so 10000 means +100%. The base
             // time is divided by (1 + p), not reduced by it: a base of 60 with 5000 (+50%) gives
             // 40.
@@ -154,7 +154,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 
         public static int GetCreateTrapRes(PlayerData playerData, int baseNum)
         {
-            long percent = playerData.GetEffectPercentByCalculation((int) EffectType.EtTrapCastRes);
+            long percent = playerData.GetEffectPercentByCalculation((int) EffectType.EtTrapTrainRes);
             // This uses the same division as the time, but it truncates instead of rounding. A
             // base of 100 with 5000 gives 66.
             return (int) (baseNum/(1f + percent/10000f));
@@ -441,7 +441,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         {
             // This adds the requested count to the traps already held for the pool queue, and
             // checks that against the building's capacity.
-            int currentCapcity = count + playerData.GetCurrTrapCount((int) QueueType.Qtpool);
+            int currentCapcity = count + playerData.GetCurrTrapCount(0);
             int totalCapcity = GetCanCreateTrapMaxNumBuilding(playerData, hostBuildingUid);
 
             return currentCapcity > totalCapcity ? false : true;
@@ -636,7 +636,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             //累加开启中宝箱配置的workers
             foreach (KeyValuePair<long, PlayerChestInfo> iter in playerData.ChestInfos)
             {
-                if (iter.Value.ChestStatus != (int) ChestState.Openning)
+                if (iter.Value.ChestStatus != (int) View.Building.ChestStatus.ChestStatusLoading)
                 {
                     continue;
                 }

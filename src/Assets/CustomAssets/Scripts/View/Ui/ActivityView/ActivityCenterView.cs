@@ -273,7 +273,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                     tapTypeList.Add(ActivityTapType.Login);
                 }
                 // 处理开服类型
-                else if (actConfig.ShowType == ActivityShowType.Normal)
+                else if (actConfig.ShowType == ActivityShowType.None)
                 {
                     if (_selectedTapType == ActivityTapType.Opened)
                     {

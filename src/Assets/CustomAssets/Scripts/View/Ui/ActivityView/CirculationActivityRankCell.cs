@@ -4,22 +4,13 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.View.BattleView;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Model.Role;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Gds.Proxy;
 using UFramework;
 using Assets.CustomAssets.Scripts.Foundation.Network;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.Tavern;
-using Assets.CustomAssets.Scripts.View.TaskView;
-using Assets.CustomAssets.Scripts.Foundation.Event;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Foundation.Utils.UnityUtil;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.MyDotween;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Timer;
-using Assets.CustomAssets.Scripts.Foundation.Utils.Logger;
 using Assets.CustomAssets.Scripts.Model.Activity;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView;
@@ -200,7 +191,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
 
             if(dropShow.Powder > 0)
             {
-                ItemRect itemRect = AddItem(RewardType.Resource, (int)ResourceType.Powder, 1);
+                ItemRect itemRect = AddItem(RewardType.Resource, (int)ResourceType.Tombarthite, 1);
                 itemRect.SetCountForExp(dropShow.Powder);
             }
 

@@ -108,7 +108,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                         {
                             //计算是正常结束的还是强制结束的。
                             bool IsNormalFinish = _activityInfo.EndTime == _activityInfo.CloseTime;
-                            _activityInfo.Status = IsNormalFinish ? ActivityStatus.Ended : ActivityStatus.ForceClosed;
+                            _activityInfo.Status = IsNormalFinish ? ActivityStatus.Ended : ActivityStatus.Closed;
                             //刷新持久化数据
                             PlayerModel.PlayerData.UpdateActivityInfo(_activityInfo, true);
                         }

@@ -14,7 +14,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
     using static Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView.BoxItemDetailModelView;
     using Assets.CustomAssets.Scripts.View.UiManager;
     using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
-    using Assets.XUilt.Scripts.UicWidget.Base;
     using Com.Albetro.Cod.Protocol;
     using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
     using UFramework;

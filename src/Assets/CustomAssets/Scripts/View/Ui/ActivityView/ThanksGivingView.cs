@@ -13,7 +13,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
     using Assets.CustomAssets.Scripts.ModelView.Ui.ActivityModelView;
     using Assets.CustomAssets.Scripts.ModelView.Ui.NormalRemindPopModelView;
     using Assets.CustomAssets.Scripts.View.UiManager;
-    using Assets.XUilt.Scripts.UicWidget.Base;
     using Com.Albetro.Cod.Protocol;
     using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
     using UnityEngine;

@@ -163,7 +163,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             {
                 // A new rally sends the chosen gathering time and a march id of 0; joining sends a
                 // time of 0 and the existing march id.
-                PlayerNetManager.AggregationFight(ModelView.Data.Point, ModelView.Data.IsAllianceCenter ? MarchAction.AggregationAllianceBuildingCenter : MarchAction.AggregationPlayer, herolist, army, ModelView.Data.TimeSecond, 0, ServerCallBack);
+                PlayerNetManager.AggregationFight(ModelView.Data.Point, ModelView.Data.IsAllianceCenter ? MarchAction.MassAttackAllianceBuilding : MarchAction.MassAttackPlayer, herolist, army, ModelView.Data.TimeSecond, 0, ServerCallBack);
             }
             else
             {

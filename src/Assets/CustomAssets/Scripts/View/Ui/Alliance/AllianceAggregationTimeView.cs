@@ -95,7 +95,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             info.TimeSecond = second;
             // An alliance building centre target gets its own march action; every other point type
             // is treated as a player attack.
-            info.ThisMarchaction=ModelView.Point.Type==WorldPointType.PointtypeAlliancebuildingCenter?MarchAction.AggregationAllianceBuildingCenter: MarchAction.AggregationPlayer;
+            info.ThisMarchaction=ModelView.Point.Type==WorldPointType.PointtypeAlliancebuildingCenter?MarchAction.MassAttackAllianceBuilding: MarchAction.MassAttackPlayer;
             info.CurrentSoldierCount = 0;
             info.MaxSoldierCount = painfo;
             // This window closes before the next one opens, so going back from there does not

@@ -24,20 +24,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
     {
         [SerializeField] protected Button BackButton;
         [SerializeField] protected GameObject CellObj;
-        [SerializeField] protected TableView.TableView TableView;
+        [SerializeField] protected TableView TableView;
         [SerializeField] protected CodOriginalButton RevengeBtn;
         [SerializeField] protected CodOriginalButton RecordBtn;
         [SerializeField] protected Text RemindText;
         RepeatedField<AllianceBattleMovementInfo> CurrentData = new RepeatedField<AllianceBattleMovementInfo>();
 
-        public Vector2 tableCellSizeForIndex(TableView.TableView table, int idx)
+        public Vector2 tableCellSizeForIndex(TableView table, int idx)
         {
             // Fixed cell size for every row; it must match the CellObj prefab layout.
             Vector2 v2 = new Vector2(1888f, 296f);
             return v2;
         }
 
-        public TableViewItem tableCellAtIndex(TableView.TableView table, int idx)
+        public TableViewItem tableCellAtIndex(TableView table, int idx)
         {
             TableViewItem item = table.FreeCell(idx);
             // The cast assumes CellObj's TableViewItem is an AllianceBattleStateCell; any other

@@ -118,7 +118,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         /// </summary>
         private void OnBuildEvent(int obj)
         {
-            MoveCityModelView.MoveCityParam mcp = new MoveCityModelView.MoveCityParam();
+            MoveCityParam mcp = new MoveCityParam();
             mcp.AllianceBuildingId = obj;
             var cityMap = new Dictionary<int, GameObject>();
             var ab = GdsManager.Instance.GetGds<GdsAllianceBuilding>().GetItemById(obj);

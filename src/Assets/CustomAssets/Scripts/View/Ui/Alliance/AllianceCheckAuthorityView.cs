@@ -44,7 +44,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             {
                 AlliancePermissionType type = (AlliancePermissionType) item;
 
-                if (type == AlliancePermissionType.TypeNull)
+                if (type == AlliancePermissionType.PermissionTypeUnUse)
                 {
                     continue;
                 }

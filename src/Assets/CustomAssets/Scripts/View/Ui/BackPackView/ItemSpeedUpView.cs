@@ -350,7 +350,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             switch (ModelView.CurrentData.Sender)
             {
                 case SpeedUpSender.Commision:
-                    ModelView.CurrentData.CommisionSendMsg((_currentSelectData.ItemId == CrystalTimeItemId) ? ResourceType.Codpoint : ResourceType.Gold, _currentSelectData.Id, (int)DragBar.value);
+                    ModelView.CurrentData.CommisionSendMsg((_currentSelectData.ItemId == CrystalTimeItemId) ? ResourceType.Currency : ResourceType.Gold, _currentSelectData.Id, (int)DragBar.value);
                     break;
                 case SpeedUpSender.Building:
                     var a = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem;

@@ -260,7 +260,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 case SpeedUpSender.Commision:
                     // Item 13 stands for paying with currency rather than an item. Each sender
                     // type below encodes that choice in its own request field.
-                    cueSpeedData.CommisionSendMsg(obj.ItemId == 13? ResourceType.ChipExp:ResourceType.Item, obj.Id, num);
+                    cueSpeedData.CommisionSendMsg(obj.ItemId == 13? ResourceType.Currency:ResourceType.Gold, obj.Id, num);
                     break;
                 case SpeedUpSender.Building:
                     NotifyBuildingSpeedup.Types.SpeedupCostType costType = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem;

@@ -225,10 +225,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
         /// </summary>
         private void OnBtnClick()
         {
-            var layer = WindowLayer.Window_CloseAll;
+            var layer = WindowLayer.Window;
             if (_isFromPop)
             {
-                layer = WindowLayer.MessageBox;
+                layer = WindowLayer.Popup;
             }
             SelectItemParam param = new SelectItemParam()
             {

@@ -143,9 +143,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
             }
            
 
-            // Develop shows PvE skills and BattleMail PvP skills; any other view type leaves the
+            // CampaignView shows PvE skills and BattleMail PvP skills; any other view type leaves the
             // skill slots as they were.
-            if (ModelView.CurrentParam.ViewType == CampaignFormationCheckHeroModelView.CheckHeroType.Develop)
+            if (ModelView.CurrentParam.ViewType == CampaignFormationCheckHeroModelView.CheckHeroType.CampaignView)
             {
                 RefleshPveSkillData();
             }

@@ -147,7 +147,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// <summary>
         /// Shows a plain item; the icon always shows a count of 1 whatever count is passed.
         /// </summary>
-        public void SetData(Item item,int count)
+        public void SetData(Item item,int count = 1)
         {
             HeroGroup.SetActive(false);
             ItemGroup.SetActive(true);

@@ -24,6 +24,7 @@ using DG.Tweening;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.UI.UiDragCtrl;
 using Object = UnityEngine.Object;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
@@ -356,6 +357,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
                 image.gameObject.SetActive(true);
             }
 
+            ChatExt.Emojis = EmojiImgs;
             foreach (var sprite in ChatExt.Emojis)
             {
                 _emojiDict[sprite.name] = sprite;
@@ -394,10 +396,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
         /// Handles a completed swipe. Left moves world → alliance → private, right moves private →
         /// alliance/world → world. The list is then reset to its resting position.
         /// </summary>
-        private void OnDragChanged(UiDragCtrl.Direction direction)
+        private void OnDragChanged(Direction direction)
         {
             ShowEmoiPanel(false);
-            if (direction == UiDragCtrl.Direction.LEFT)
+            if (direction == Direction.Left)
             {
                 if (ModelView.CurrentChatRoom == null)
                 {
@@ -428,7 +430,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
                     ModelView.SetCurrentChatRoom("-1");
                 }
             }
-            else if (direction == UiDragCtrl.Direction.RIGHT)
+            else if (direction == Direction.Right)
             {
                 if (ModelView.CurrentChatRoom == null)
                 {

@@ -218,7 +218,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
 
             if (Title != null)
             {
-                if (messageModel.ServerExt != null && messageModel.ServerExt.chatEventType == ((int)ChatEventType.AssembleAttackStart))
+                if (messageModel.ServerExt != null && messageModel.ServerExt.chatEventType == ((int)ChatEventType.MassCall))
                 {
                     Title.text = LangUtil.GetString("IDS_Alliance_Assemble_Attack_Title");
                 }

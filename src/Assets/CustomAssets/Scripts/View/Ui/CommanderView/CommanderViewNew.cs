@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Frame;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
@@ -14,7 +13,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Commander;
-using Assets.CustomAssets.Scripts.Model.Common;
 using Assets.CustomAssets.Scripts.Model.FeatureSwitch;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
@@ -242,7 +240,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             IntroductionCheckResult(resGetBuildingInfo.Result);
             // The model is updated only on Ok. On any other result the field is reset to the saved
             // bio, so the UI never shows text the server turned down.
-            if (RenameCheckResult.Ok == resGetBuildingInfo.Result)
+            if (RenameCheckResult.NameOk == resGetBuildingInfo.Result)
             {
                 // Takes the current field text rather than the value that was sent, so edits made
                 // while the request was in flight are kept.
@@ -318,7 +316,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             //等级相关                                                                      
             GeneralLevel.text = LangUtil.GetString("UI_Player_Text_SkillLv", playerData.CurrentLevel.ToString());
             GeneralLevel2.text = playerData.CurrentLevel.ToString();
-            CityLevel.text = PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.Main).ToString();
+            CityLevel.text = PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.CommandCenter).ToString();
             // The level table is looked up by the next level. When that row is missing the player
             // is at max level, and the bar is shown full.
             PlayerLevelData gdsPlayerLevelData = GdsManager.Instance.GetGds<GdsPlayerLevelData>().GetItemById(playerData.CurrentLevel + 1);
@@ -471,7 +469,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
         /// </summary>
         private void OnAllianceClick()
         {
-            BuildingInfo buildingInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId((int)BuildingType.Consortia);
+            BuildingInfo buildingInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId((int)BuildingType.Embassy);
             if (null != buildingInfo && buildingInfo.Level > 0)
             {
                 AllianceClick();
@@ -657,7 +655,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             {
                 // The unlock level comes from settings row 1.
                 int lockLevel = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1).QuickSwapUnlock;
-                int myWeaponLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.ArmoryPlant);
+                int myWeaponLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.WeaponryResearchCenter);
                 ChangeEquipPlanBtn.gameObject.SetActive(myWeaponLevel >= lockLevel);
             }
         }

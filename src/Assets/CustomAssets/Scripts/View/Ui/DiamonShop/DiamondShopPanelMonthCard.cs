@@ -183,10 +183,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
         {
             // Rebuilt on every call; only IAP entries whose item is a month card are kept.
             _listInfo.Clear();
-            Google.Protobuf.Collections.RepeatedField<Com.Albetro.Cod.Protocol.IapInfo> l_monthCardInfoList = IapManager.GetIapItemByIapType(PlayerModel.PlayerData, Com.Albetro.Cod.Protocol.IapType.IapItemMonthCard);
+            Google.Protobuf.Collections.RepeatedField<Com.Albetro.Cod.Protocol.IapInfo> l_monthCardInfoList = IapManager.GetIapItemByIapType(PlayerModel.PlayerData, (int)Com.Albetro.Cod.Protocol.IapType.IapItemMonthCard);
             foreach (IapInfo info in l_monthCardInfoList)
             {
-                if (info.Item.Type == ItemType.MonthCard)
+                if (info.Item.Type == (int)Com.Albetro.Cod.Protocol.IapType.IapItemMonthCard)
                 {
                     _listInfo.Add(info);
                 }

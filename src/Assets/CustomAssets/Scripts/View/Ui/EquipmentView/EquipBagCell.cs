@@ -215,8 +215,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView
             GeneralEquipmentOperate oper = new GeneralEquipmentOperate();
             oper.EquipmentId = _info.Id;
             oper.GridIndex = _gridId;
-            oper.OpType = dress ? GeneralEquipmentOperateType.GeneralEquipmentDress
-                : GeneralEquipmentOperateType.GeneralEquipmentDressDown;
+            oper.OpType = dress ? GeneralEquipmentOperateType.Dress
+                : GeneralEquipmentOperateType.Down;
             // One operation per request, sent to the grid this cell was given.
             PlayerNetManager.ReqDressOrDownGeneralEquipment(new ReqDressOrDownGeneralEquipment()
             {

@@ -36,7 +36,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             {
                 foreach (var itemCell in param.CellList)
                 {
-                    var k = Trans.content.AddChildAsLastSibling(Cell);
+                    var k = Cell.AddChildAsLastSibling(Trans.content);
                     k.SetData(itemCell);
                     _list.Add(k);
                 }

@@ -29,6 +29,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
 using Assets._3rd.TiledSharp;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.CameraView;
 namespace Assets.CustomAssets.Scripts.View.Ui.Home
 {
     /// <summary>

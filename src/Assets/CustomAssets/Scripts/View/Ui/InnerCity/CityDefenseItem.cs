@@ -184,7 +184,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// <summary>
         /// Null hides both arrows. True shows only Up, and false shows only Down.
         /// </summary>
-        public void SetBuffUp(bool? up)
+        public void SetBuffUp(bool? up = null)
         {
             if (up == null)
             {

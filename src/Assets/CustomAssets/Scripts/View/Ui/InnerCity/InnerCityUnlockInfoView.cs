@@ -6,6 +6,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 {

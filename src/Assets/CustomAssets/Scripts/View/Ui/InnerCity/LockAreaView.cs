@@ -200,7 +200,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       itemSpeedOpen.ExceptFreeTime = true;
       SelectItemParam selectItemParam = new SelectItemParam();
       selectItemParam.SelectItemType = SelectItemType.SpeedItem;
-      selectItemParam.CurrentSpeedData = (object) itemSpeedOpen;
+      selectItemParam.CurrentSpeedData = itemSpeedOpen;
       CODWindowManager.Instance.Open(UiViewEnum.SelectItemView, (object) selectItemParam, WindowLayer.Window, WindowAni.DefaultOpen, true);
     }
 

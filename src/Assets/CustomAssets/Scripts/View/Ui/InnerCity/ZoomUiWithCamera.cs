@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Assets.CustomAssets.Scripts.View.Ui.guide;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity {
     /// <summary>

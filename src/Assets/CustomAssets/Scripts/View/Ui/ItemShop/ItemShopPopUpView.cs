@@ -11,6 +11,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
 using Assets.CustomAssets.Scripts.ModelView.Ui.BackPack;
+using ShopItemType = Assets.CustomAssets.Scripts.ModelView.Ui.ItemShop.ShopItemType;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ItemShop
 {

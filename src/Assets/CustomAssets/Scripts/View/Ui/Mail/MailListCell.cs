@@ -273,7 +273,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 }
             }
             // Any fight state other than FighingPlayer is shown as an invalid attack.
-            if(_mailInfo.BattleContent.FightState == FightReport.Types.FightPlayerState.FighingPlayer)
+            if(_mailInfo.BattleContent.FightState == (int)FightReport.Types.FightPlayerState.FighingPlayer)
             {
                 if (_mailInfo.SelfAttackSide())
                 {

@@ -150,7 +150,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 			string title = String.Empty;
 			string desc = String.Empty;
 			//战斗有效 
-			if (_currentMailInfo.BattleContent.FightState == FightReport.Types.FightPlayerState.FighingPlayer)//有效
+			if (_currentMailInfo.BattleContent.FightState == (int)FightReport.Types.FightPlayerState.FighingPlayer)//有效
 			{
 				if (_currentMailInfo.SelfAttackSide())
 				{

@@ -94,12 +94,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 // The resource list is indexed by ResourceType cast to int, so it needs an entry
                 // for each index that is read.
                 var resources = mailInfo.ScoutContent.Resource;
-                // CansNum displays the Oil entry and OilNum displays OilProduct; the labels and
-                // types are paired this way in code.
-                CansNum.text = resources [(int)ResourceType.Oil].ToString ();
-                Tombarthite.text = resources[(int)ResourceType.Rare].ToString ();
+                CansNum.text = resources [(int)ResourceType.Can].ToString ();
+                Tombarthite.text = resources[(int)ResourceType.Tombarthite].ToString ();
                 SteelNum.text = resources[(int)ResourceType.Steel].ToString ();
-                OilNum.text = resources[(int)ResourceType.OilProduct].ToString ();
+                OilNum.text = resources[(int)ResourceType.Oil].ToString ();
             }
         }
         #endregion

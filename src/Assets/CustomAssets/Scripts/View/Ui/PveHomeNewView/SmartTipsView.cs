@@ -26,6 +26,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
     using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
     using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
     using Assets.CustomAssets.Scripts.Model.Satellite;
+    using Assets.CustomAssets.Scripts.View.CameraView;
 
     public class SmartTipsView : MonoBehaviour
     {
@@ -354,8 +355,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                     }
                     else
                     {
-                        var lst = PlayerModel.PlayerData.UpgradingBuildingInfoList;
-                        foreach (var item in lst)
+                        var upgradingList = PlayerModel.PlayerData.UpgradingBuildingInfoList;
+                        foreach (var item in upgradingList)
                         {
                             // EndTime and server time are compared in milliseconds, and the
                             // remainder is compared in seconds against BuildBaseFreeTime. For

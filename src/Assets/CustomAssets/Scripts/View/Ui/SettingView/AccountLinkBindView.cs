@@ -72,7 +72,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
         /// </summary>
         private void SetPlatfromStr(Text txt, PlatformType platformType,string strLogin,string strLogout)
         {
-            if (txt == null || platformType == PlatformType.None)
+            if (txt == null || platformType == PlatformType.Unused)
                 return;
             bool platformLogined = PlatformLoginController.Instance.IsLoginedPlatform(platformType);
             txt.text = platformLogined ? strLogout : strLogin;

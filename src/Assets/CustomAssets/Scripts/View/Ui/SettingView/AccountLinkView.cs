@@ -161,9 +161,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
         /// </summary>
         private void StartNewGame()
         {
-            // Walks every PlatformType value from 0 through ApplePlayGames, so this loop only
-            // covers platforms whose value is at most ApplePlayGames.
-            for (int i = 0; i <= (int)PlatformType.ApplePlayGames; ++i)
+            // Walks every PlatformType value from 0 through GooglePlayGames, so this loop only
+            // covers platforms whose value is at most GooglePlayGames.
+            for (int i = 0; i <= (int)PlatformType.GooglePlayGames; ++i)
             {
                 var pt = (PlatformType) i;
                 if (PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.ContainsKey(i))
@@ -256,13 +256,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
             tempGC = string.Format(tempGC, unbindStr);
             tempUno = string.Format(tempUno, unbindStr);
 
-            if (PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.ContainsKey((int)PlatformType.FB))
+            if (PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.ContainsKey((int)PlatformType.Facebook))
             {
                 tempFB = string.Format(bindEnableColor, bindEnableStr);
             }
 
-            // The GP label reflects the ApplePlayGames entry, not a separate platform key.
-            if (PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.ContainsKey((int)PlatformType.ApplePlayGames))
+            // The GP label reflects the GooglePlayGames entry.
+            if (PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.ContainsKey((int)PlatformType.GooglePlayGames))
             {
                 tempGP = string.Format(bindEnableColor, bindEnableStr);
             }

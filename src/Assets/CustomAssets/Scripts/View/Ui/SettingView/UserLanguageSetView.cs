@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Assets.CustomAssets.Scripts.Foundation.ModelView;
-using Assets.CustomAssets.Scripts.Foundation.ResourceManager;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Com.Albetro.Cod.Protocol;
@@ -14,10 +13,8 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.TableDesc;
 using Assets.CustomAssets.Scripts.Model.Tip;
 using CustomAssets.Scripts.ModelView.Ui.SettingModelView;
-using Assets.CustomAssets.Scripts.View.Message;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
 {

@@ -206,7 +206,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         {
             if (_modelUnit == null)
             {
-                _modelUnit = HeroDisplayImg.CreateModelToUI();
+                _modelUnit = CommonViewUtil.CreateModelToUI(HeroDisplayImg);
             }
 
             switch (ModelView.CurrentArms.Type)

@@ -264,7 +264,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                     // The handler unsubscribes itself in OnBuyResourceSuccess, so it stays
                     // attached only until a purchase succeeds.
                     BuyResourceBoxView.BuyResouceSuccessAction += OnBuyResourceSuccess;
-                    CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, ArmyManager.GetNotEnoughUpgradeResourceDic(PlayerModel.PlayerData, ModelView.CurrentArmyData.Id, ModelView.TargetArmyData.Id, (int)Bar.value), WindowLayer.Popup, isSpriteChangeByWindowAniTable: true);
+                    CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, ArmyManager.GetNotEnoughUpgradeResourceDic(PlayerModel.PlayerData, ModelView.CurrentArmyData.Id, ModelView.TargetArmyData.Id, (int)Bar.value), WindowLayer.Popup);
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 
                         Gold = cost,
                     };
-                    CODWindowManager.Instance.Open(UiViewEnum.NormalRemindPopView, param, WindowLayer.Popup, isSpriteChangeByWindowAniTable: true);
+                    CODWindowManager.Instance.Open(UiViewEnum.NormalRemindPopView, param, WindowLayer.Popup);
                 }
             }
             else

@@ -300,7 +300,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             // appear in the order they are added.
             var itemRectO = Item.AddChildAsLastSibling<ItemRectForDailyItem>(ItemBox);
             itemRectO.SetDataAsTaskItemInfo(id, num, showBg);
-            itemRectO.SetIndex();
+            itemRectO.SetIndex(1, 1);
             _rewardList.Add(itemRectO);
             return itemRectO;
         }

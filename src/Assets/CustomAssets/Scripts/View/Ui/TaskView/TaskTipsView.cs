@@ -175,7 +175,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             // check waits another full interval.
             _lastCheckIdleGuideTime = nowTime;
             int bLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId(
-                (int)BuildingType.Casino);
+                (int)BuildingType.CommandCenter);
             int playerLevel = PlayerModel.PlayerData.CurrentLevel;
             //判断玩家是否满足要求
             if (bLevel > gdsSetting.IdleGuideCityLevel || playerLevel>gdsSetting.IdleGuidePlayerLevel)  

@@ -251,7 +251,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Weapon
             if (buildQueue.PositionIndex != _weaponQueue.DisplayId)
                 return;
             _weaponQueue.QueueId = buildQueue.Id;
-            if (buildQueue.Status == WeaponBuildQueue.Types.WeaponBuildQueueStatus.BuildDone)
+            if (buildQueue.Status == WeaponBuildQueue.Types.WeaponBuildQueueStatus.BuildComplete)
             {
                 // A done queue frees the slot only when the player's queue dictionary no longer
                 // holds that id.

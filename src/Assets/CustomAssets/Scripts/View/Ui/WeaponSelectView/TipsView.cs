@@ -17,7 +17,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
         [SerializeField] protected Text DescriptionText;
 
         /// <summary>The hero rank at which the skill shown unlocks.</summary>
-        public int UnlockRank;
+        public UFramework.Rank UnlockRank;
 
         public void SetName(string name)
         {

@@ -13,6 +13,7 @@ using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.guide
 {

@@ -17,6 +17,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.guide
 {

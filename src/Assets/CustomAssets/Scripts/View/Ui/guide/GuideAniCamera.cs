@@ -3,6 +3,7 @@
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.CameraView;
 
 #endregion
 

@@ -1,3 +1,5 @@
+using Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.ActionLogic;
+
 namespace Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.AiLogic
 {
     public class AiLogicCastSkill : AiLogicBase

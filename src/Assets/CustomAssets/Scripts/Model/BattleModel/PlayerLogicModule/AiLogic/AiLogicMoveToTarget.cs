@@ -1,3 +1,4 @@
+using Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.ActionLogic;
 using Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule;
 using FixedMath;
 

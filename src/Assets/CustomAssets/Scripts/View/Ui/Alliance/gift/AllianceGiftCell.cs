@@ -74,7 +74,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.gift
             ItemPrefab.gameObject.AddComponent<PointerResponser>();
             ItemPrefab.SetPointerResponser();
             ItemName.text = LangUtil.GetString(_gdsGiftData.GiftName);
-            if (data.GiftState == PBAllianceGiftState.Received)
+            if (data.GiftState == PBAllianceGiftState.Open)
             {
                 ItemPrefab.SetData(data);
                 ItemDes.text = string.Empty;

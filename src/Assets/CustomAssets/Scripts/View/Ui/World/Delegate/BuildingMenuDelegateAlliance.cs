@@ -66,7 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
                 // click time.
                 PlayerNetManager.ReqOtherCityInfo(VarDelegate.ModelView.Wpoint.HostUUID, () => {
                     PlayerModel.PlayerData.SetOtherPlayerName(VarDelegate.ModelView.Wpoint.PlayerMsg.NickName);
-                    Utility.SafePostEvent<Action>(PveHomeNewView.PveHomeNewView.WorldChangeToCitySceneAction);
+                    Utility.SafePostEvent<Action>(PveHomeNewView.PveHomeNewView.WorldChangeToCitySceneAction, null);
                 });
             }
             else

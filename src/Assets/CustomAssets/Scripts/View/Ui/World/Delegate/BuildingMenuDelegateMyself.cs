@@ -41,7 +41,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
             // The city owner must be set to the local player before the scene switch event fires.
             NoObjSingleton<CityModel>.Instance.SetCityOwner(PlayerModel.PlayerData.Id);
             //同时只能出现一个地图
-            Utility.SafePostEvent<System.Action>(PveHomeNewView.PveHomeNewView.WorldChangeToCitySceneAction);
+            Utility.SafePostEvent<System.Action>(PveHomeNewView.PveHomeNewView.WorldChangeToCitySceneAction, null);
 
             VarDelegate.Close (WindowAni.CloseAniNone);
         }

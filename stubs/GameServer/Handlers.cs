@@ -1,0 +1,118 @@
+// Stand-in for the game's ticket server and game server: the dispatch table, request type -> handler that answers from the player state.
+using System.Collections.Generic;
+using System.Linq;
+using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
+using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
+
+namespace GameServer
+{
+    /// <summary>One message back to the client: the answer to the request (its CmdNumber) or a push (CmdNumber 0).</summary>
+    public sealed class Reply
+    {
+        public CmdType Type;
+        public IMessage Message;
+        public bool IsPush;
+        public CmdWrapper.Types.ResultCode ResultCode = CmdWrapper.Types.ResultCode.Success;
+
+        public static Reply Response(CmdType type, IMessage message)
+        {
+            return new Reply { Type = type, Message = message };
+        }
+
+        public static Reply Error(CmdType type, CmdWrapper.Types.ResultCode code)
+        {
+            return new Reply { Type = type, ResultCode = code };
+        }
+
+        public static Reply Push(CmdType type, IMessage message)
+        {
+            return new Reply { Type = type, Message = message, IsPush = true };
+        }
+    }
+
+    /// <summary>Answers one request: the request's CmdData and the session (player state, own address).</summary>
+    public delegate IEnumerable<Reply> Handler(byte[] request, StandInServer.Session session);
+
+    /// <summary>
+    /// The dispatch table. A job's requests are added here: one entry per request type, answering
+    /// from and changing <see cref="PlayerState"/>.
+    /// </summary>
+    public static partial class Handlers
+    {
+        public static readonly Dictionary<CmdType, Handler> Table = new Dictionary<CmdType, Handler>
+        {
+            { CmdType.ReqGetLoginServerInfo, GetLoginServerInfo },
+            { CmdType.ReqLogin, Login },
+            { CmdType.ReqHeartBeat, HeartBeat },
+            { CmdType.ReqSyncCityWallDefenseInfo, SyncCityWallDefenseInfo },
+            { CmdType.NotifySynchronousMail, SynchronousMail },
+        };
+
+        /// <summary>Ticket server: names this listener as the game server.</summary>
+        private static IEnumerable<Reply> GetLoginServerInfo(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            yield return Reply.Response(CmdType.ResGetLoginServerInfo, new ResGetLoginServerInfo
+            {
+                ResultCode = ResGetLoginServerInfo.Types.ResultCode.Success,
+                ServerId = state.ServerId,
+                ServerHost = session.Host,
+                ServerPort = session.Port,
+                ServerState = ResGetLoginServerInfo.Types.ServerState.Normal,
+                PlayerId = state.PlayerId,
+                PlayerName = state.Name,
+                PlayerLevel = state.Level,
+                PlayerMainBuildingLevel = state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(0).Max(),
+            });
+        }
+
+        /// <summary>Game server: the login answer with everything the client keeps about the player.</summary>
+        private static IEnumerable<Reply> Login(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqLogin.Parser.ParseFrom(request);
+            var state = session.State;
+            var res = new ResLogin
+            {
+                PlayerId = state.PlayerId,
+                PlayerName = state.Name,
+                Time = state.Now(),
+                UpdateStatus = ResLogin.Types.UpdateStatus.Normal,
+                ServerName = state.ServerName,
+                IsRegister = state.IsRegister,
+                PlayerInfo = state.PlayerInfo(),
+            };
+            if (req.Platform != ReqLogin.Types.PlatformType.Unused)
+            {
+                res.BindInfos[(int)req.Platform] = new PlatformBindInfo { Platform = req.Platform, PlatformUserId = req.PlatformUserId };
+            }
+            // Registered once: a later login is a returning player.
+            state.IsRegister = false;
+            yield return Reply.Response(CmdType.ResLogin, res);
+        }
+
+        private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeartBeat.Parser.ParseFrom(request);
+            yield return Reply.Response(CmdType.ResHeartBeat, new ResHeartBeat { Id = req.Id });
+        }
+
+        private static IEnumerable<Reply> SyncCityWallDefenseInfo(byte[] request, StandInServer.Session session)
+        {
+            yield return Reply.Response(CmdType.ResSyncCityWallDefenseInfo,
+                new PushCityWallDefenseInfo { CityWallDefenseInfo = session.State.CityWall.Clone() });
+        }
+
+        /// <summary>The client names the biggest mail id it holds; the mails after it are pushed.</summary>
+        private static IEnumerable<Reply> SynchronousMail(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifySynchronousMail.Parser.ParseFrom(request);
+            var push = new PushMailInfo();
+            push.MailInfo.AddRange(session.State.Mails.Where(m => m.Id > req.MailId).Select(m => m.Clone()));
+            if (push.MailInfo.Count > 0)
+            {
+                yield return Reply.Push(CmdType.PushMailInfo, push);
+            }
+        }
+    }
+}

@@ -1,0 +1,128 @@
+// Stand-in for the game server's player store: one made-up player kept in memory (city, buildings, resources, heroes, items, troops).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Com.Albetro.Cod.Protocol;
+
+namespace GameServer
+{
+    /// <summary>
+    /// The one player that the stand-in serves. Requests read and change it; the login answer is
+    /// built from it.
+    /// </summary>
+    public sealed class PlayerState
+    {
+        public long PlayerId = 10001;
+        public string Name = "Commander";
+        public string ServerName = "Local 1";
+        public int ServerId = 1;
+        public int Level = 1;
+        public int VipLevel;
+        public long RegisterTime;
+        public long Power;
+        public bool IsRegister = true;
+        public TileCoordinate Coord = new TileCoordinate { X = 100, Z = 100 };
+        public readonly Dictionary<ResourceType, long> Resources = new Dictionary<ResourceType, long>();
+        public readonly List<BuildingInfo> Buildings = new List<BuildingInfo>();
+        public readonly List<ProtoHero> Heroes = new List<ProtoHero>();
+        public readonly List<ProtoItem> Items = new List<ProtoItem>();
+        public readonly List<ArmyInfo> Troops = new List<ArmyInfo>();
+        public readonly List<ProtoMailInfo> Mails = new List<ProtoMailInfo>();
+        public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
+        public int WorkerCapacity = 2;
+        private long _nextId = 1;
+
+        /// <summary>Server time in milliseconds since 1970 UTC, as the protocol carries it.</summary>
+        public long Now()
+        {
+            return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        }
+
+        public long NextId()
+        {
+            return _nextId++;
+        }
+
+        /// <summary>A new player: a command centre and a few buildings, starting resources, one hero, an item and a squad.</summary>
+        public static PlayerState CreateDefault()
+        {
+            var s = new PlayerState();
+            s.RegisterTime = s.Now();
+            s.Resources[ResourceType.Can] = 50000;
+            s.Resources[ResourceType.Steel] = 30000;
+            s.Resources[ResourceType.Oil] = 20000;
+            s.Resources[ResourceType.Tombarthite] = 1000;
+            s.AddBuilding((int)BuildingType.CommandCenter, 1, 20, 20);
+            s.AddBuilding((int)BuildingType.PowerStation, 1, 26, 20);
+            s.AddBuilding((int)BuildingType.Residence, 1, 20, 26);
+            s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
+            s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
+            s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
+            s.Power = 1000;
+            return s;
+        }
+
+        public BuildingInfo AddBuilding(int typeId, int level, int x, int z)
+        {
+            var b = new BuildingInfo
+            {
+                BuildingId = NextId(),
+                TypeId = typeId,
+                Level = level,
+                Position = new TileCoordinate { X = x, Z = z },
+                Power = true,
+            };
+            Buildings.Add(b);
+            return b;
+        }
+
+        public BuildingInfo FindBuilding(long buildingId)
+        {
+            return Buildings.FirstOrDefault(b => b.BuildingId == buildingId);
+        }
+
+        public IEnumerable<ResourceMsg> ResourceMessages()
+        {
+            return Resources.Select(r => new ResourceMsg { Type = r.Key, Count = r.Value });
+        }
+
+        /// <summary>The player's profile as ResLogin and the player pushes carry it.</summary>
+        public ProtoPlayerData PlayerData()
+        {
+            var data = new ProtoPlayerData
+            {
+                PlayerId = PlayerId,
+                NickName = Name,
+                Level = Level,
+                VipLevel = VipLevel,
+                Coord = Coord.Clone(),
+                WorkerCapacity = WorkerCapacity,
+                Power = Power,
+                RegisterTime = RegisterTime,
+            };
+            data.Resources.AddRange(ResourceMessages());
+            return data;
+        }
+
+        /// <summary>Everything the client keeps about the player, as ResLogin.PlayerInfo.</summary>
+        public ResPlayerInfo PlayerInfo()
+        {
+            var info = new ResPlayerInfo
+            {
+                Data = PlayerData(),
+                PlayerSetting = new ProtoPlayerSetting { Lang = "en" },
+                TechnologyInfo = new TechnologyInfo(),
+                EffectMap = new GameEffectMap(),
+                BalckMarketInfo = new PlayerBlackMarketInfo(),
+                HarbourInfo = new PlayerHarbour(),
+                GuideInfo = new PlayerGuideInfo(),
+            };
+            info.BuildingList.AddRange(Buildings.Select(b => b.Clone()));
+            info.Heros.AddRange(Heroes.Select(h => h.Clone()));
+            info.Items.AddRange(Items.Select(i => i.Clone()));
+            info.ArmsInfo.AddRange(Troops.Select(t => t.Clone()));
+            return info;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System.Linq;
+using Assets.CustomAssets.Scripts.Model.BattleModel;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
+using PVE.MODEL;
+using UFramework;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("Gds")]
+    public class BattleTests
+    {
+        private static void LoadBattleTables()
+        {
+            var setting = new Setting_ARRAY();
+            setting.Items.Add(new Setting { Id = 1, BattleLimit = 15, BossLimit = 15 });
+            // One plain attack: active, aimed at the front enemy, 100% damage.
+            var skills = new PvESkill_ARRAY();
+            skills.Items.Add(new PvESkill { Id = 101, Type = 1, TriggerTiming = 1, ActionTarget = 1, Damage = 10000, TriggerSequence = 1 });
+            var arms = new ArmsData_ARRAY();
+            arms.Items.Add(new ArmsData { Id = 1, Type = 1, SecondType = 1, AttackRange = 1, Power = 2, Target = { 1 } });
+            arms.Items.Add(new ArmsData { Id = 2, Type = 1, SecondType = 1, AttackRange = 1, Power = 3, Target = { 1 } });
+            var formation = new BattleFormation_ARRAY();
+            formation.Items.Add(new BattleFormation { Id = 1, Pos01 = 1, Pos02 = 2, Pos03 = 3, Pos04 = 4, Pos05 = 5, Pos06 = 6, Pos07 = 7, Pos08 = 8 });
+            GdsManager.Instance.ReadFileDataFunc = name =>
+                name == "setting" ? setting.ToByteArray()
+                : name == "pveskill" ? skills.ToByteArray()
+                : name == "armsdata" ? arms.ToByteArray()
+                : name == "battleformation" ? formation.ToByteArray()
+                : new byte[0];
+            GdsManager.Instance.InitGds();
+            BattleLogicHelper.IsOpenLog = false;
+        }
+
+        /// <summary>
+        /// A strong red hero against a weak but faster blue one: blue acts first and its hit is
+        /// floored at the minimum damage of 1, then red's hit (at least S*S/(S+T) * 0.5 * 0.95,
+        /// about 4700) kills blue's 100 hp, so red wins having lost exactly 1 hp.
+        /// </summary>
+        [Fact]
+        public void PveBattleIsWonByTheStrongSideWhichLosesOnlyTheMinimumHit()
+        {
+            LoadBattleTables();
+            var req = new ReqPveBattle { BattleId = 9, RandomSeed = 7, HurtPer = 0, Multiple = 1 };
+            var red = new PveEntityInfo { Id = 1, Name = "red" };
+            red.PveHeroInfo.Add(new PveHeroInfo { Id = 11, HeroConfigId = 1, ArmyConfigId = 1, Strength = 10000, Tenacity = 10000, Alertness = 100, Guide = 1000, RemainHp = 1000, Speed = 10, Position = 2000, InBattleSkills = { 101 } });
+            var blue = new PveEntityInfo { Id = 2, Name = "blue" };
+            blue.PveHeroInfo.Add(new PveHeroInfo { Id = 21, HeroConfigId = 1, ArmyConfigId = 1, Strength = 1, Tenacity = 1, Alertness = 1, Guide = 100, RemainHp = 100, Speed = 20, Position = 2000, InBattleSkills = { 101 } });
+            req.ActiveConfig.Add(red);
+            req.PassiveConfig.Add(blue);
+
+            var logic = PVEModelLogic.Instance;
+            logic.InitBattle(req, GdsManager.Instance);
+            logic.SimulateWholeFight();
+            var result = logic.GetResBattleInfo();
+            logic.OnDestroy();
+
+            Assert.Equal(1, result.WinerInfo.Single().Id);
+            var redHero = result.WinerInfo.Single().HeroResult.Single();
+            Assert.False(redHero.Death);
+            Assert.Equal(999, redHero.RemainHp);
+            var blueHero = result.LoserInfo.Single().HeroResult.Single();
+            Assert.True(blueHero.Death);
+            Assert.Equal(0, blueHero.RemainHp);
+        }
+
+        /// <summary>
+        /// World battle, 100 attackers (atk 100, hp 10) against 4 defenders (atk 100, def 0, hp 10):
+        /// in turn one the attackers deal 100*100/(100+0)*sqrt(100) = 1000 >= 40 and wipe out the
+        /// defenders, who at the same time deal 100*sqrt(4) = 200, i.e. 20 attackers of hp 10.
+        /// </summary>
+        [Fact]
+        public void WorldBattleIsWonByTheAttackerWhoLosesWhatTheDefendersDamageKills()
+        {
+            LoadBattleTables();
+            var req = new ReqPvpBattle { BattleId = 3, RandomSeed = 5, AtkTroopInfo = new PvpOneSideTroopInfo(), DefTroopInfo = new PvpOneSideTroopInfo() };
+            req.AtkTroopInfo.PvpArmy.Add(1, 100);
+            req.AtkTroopInfo.ArmyAttribute.Add(new PvpArmyAttributeInfo { ArmyConfigId = 1, Atk = 100, Def = 0, Hp = 10 });
+            req.DefTroopInfo.PvpArmy.Add(2, 4);
+            req.DefTroopInfo.ArmyAttribute.Add(new PvpArmyAttributeInfo { ArmyConfigId = 2, Atk = 100, Def = 0, Hp = 10 });
+
+            var logic = new WorldBattleModel.Logic(req, GdsManager.Instance);
+            logic.Start();
+            var result = logic.GetResult();
+            logic.EndAndClean();
+
+            Assert.True(result.Win);
+            var attacker = result.AtkArmyInfo.Single();
+            Assert.Equal(80, attacker.Remain);
+            Assert.Equal(4, attacker.Kill);
+            var defender = result.DefArmyInfo.Single();
+            Assert.Equal(0, defender.Remain);
+            Assert.Equal(20, defender.Kill);
+        }
+    }
+}
