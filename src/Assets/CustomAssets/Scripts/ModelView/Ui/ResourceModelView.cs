@@ -120,7 +120,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
         private void RefreshList()
         {
             // Only item selections are rebuilt; other types just refresh.
-            if (SelectItemParam != null && SelectItemParam.SelectItemType == SelectItemType.Item)
+            if (SelectItemParam != null && SelectItemParam.SelectItemType == SelectItemType.CommonItem)
             {
                 //处理数据的过滤
                 SelectItemParam param = new SelectItemParam {itemList = new List<ProtoItem>() };

@@ -9,7 +9,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
         /// <summary>
         /// Greys a graphic out (a disabled button, a locked icon) or gives it back its own colours.
         /// </summary>
-        public static void SetImageGray(Graphic graphic, bool gray)
+        public static void SetImageGray(this Graphic graphic, bool gray = true)
         {
             if (graphic == null)
             {
@@ -17,6 +17,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             }
 
             graphic.color = gray ? Color.gray : Color.white;
+        }
+
+        /// <summary>Greys a graphic halfway (an icon that is only partly available), or gives it back its colours.</summary>
+        public static void SetImageHalfGray(this Graphic graphic, bool halfGray)
+        {
+            if (graphic == null)
+            {
+                return;
+            }
+
+            graphic.color = halfGray ? Color.Lerp(Color.white, Color.gray, 0.5f) : Color.white;
         }
     }
 }

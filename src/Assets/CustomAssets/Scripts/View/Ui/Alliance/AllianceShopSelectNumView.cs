@@ -51,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         {
             BackBtn.onClick.AddListener(OnBackClick);
             BackBtn.tag = "BackBtn";
-            BackBtn.GetComponent<Image>().SetBgColor();
+            CommonViewUtil.SetBgColor(BackBtn.GetComponent<Image>());
             CancleBtn.onClick.AddListener(OnBackClick);
             JiaBtn.onValueChanged = OnJiaClick;
             JianBtn.onValueChanged = OnJianClick;

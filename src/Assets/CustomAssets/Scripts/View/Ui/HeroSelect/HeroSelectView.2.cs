@@ -7,6 +7,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
     {
         None,
         Gacha,
+        Tavern,
     }
     /// <summary>
     /// pvp is 1 and pve is 2; 0 names no skill type.

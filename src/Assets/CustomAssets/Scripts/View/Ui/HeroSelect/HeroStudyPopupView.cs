@@ -154,13 +154,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 				CountTxt.text = "<color=#fed443ff>" + count + "</color>" + "/" + ModelView.Data.GdsData.CostCardNum;
 			//技能按钮状态
 			bool result = true;
-			// Only Complete and Wait disable the button; any other talent state leaves it enabled.
+			// Only Complete and Normal (an earlier talent not learned) disable the button.
 			if (ModelView.Data.SkillType == TalentType.Complete)
 			{
 				result = false;
 				StudyBtn.GetComponentInChildren<Text>().text = LangUtil.GetString("UI_Hero_PotentialStudy_Learned");
 			}
-			else if (ModelView.Data.SkillType == TalentType.Wait)
+			else if (ModelView.Data.SkillType == TalentType.Normal)
 			{
 				result = false;
 				StudyBtn.GetComponentInChildren<Text>().text = LangUtil.GetString("UI_Hero_PotentialStudy_Previous");

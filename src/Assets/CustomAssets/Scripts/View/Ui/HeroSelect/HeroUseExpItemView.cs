@@ -89,7 +89,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             BackBtn.onValueChanged += OnBackClick;
             // This tag is set from code rather than in the prefab.
             BackBtn.tag = "BackBtn";
-            BackBtn.GetComponent<Image>().SetBgColor();
+            CommonViewUtil.SetBgColor(BackBtn.GetComponent<Image>());
         }
         private void OnCancelClick()
         {

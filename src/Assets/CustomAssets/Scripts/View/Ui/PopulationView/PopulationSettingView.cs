@@ -40,7 +40,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PopulationView
             Btn_Cancle.onClick.AddListener(OnClickBtn_Cancle);
             Btn_Dispatch.onClick.AddListener(OnClickBtn_Dispatch);
             Btn_Close.onClick.AddListener(OnClose);
-            Btn_Close.GetComponent<Image>().SetBgColor();
+            CommonViewUtil.SetBgColor(Btn_Close.GetComponent<Image>());
         }
 
         private void Awake()
