@@ -1,1 +1,177 @@
-namespace Host { public static class Program { public static void Main(string[] args) { } } }
+// The host example: does the Unity host's part (the first scene's root objects, the frame loop, the screen, taps and typed text) and no more.
+using System;
+using System.IO;
+using System.Threading;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Model.Account;
+using GameServer;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Host
+{
+    /// <summary>
+    /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
+    /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
+    /// show | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            // A fresh device for every run unless the caller names the folders.
+            var device = Path.Combine(Path.GetTempPath(), "game-host-" + Environment.ProcessId);
+            SetDefault("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
+            SetDefault("UNITY_TEMPORARY_CACHE_PATH", Path.Combine(device, "cache"));
+
+            StandInServer server = null;
+            var portText = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_TICKET_PORT");
+            int port;
+            if (!string.IsNullOrEmpty(portText))
+            {
+                port = int.Parse(portText);
+            }
+            else
+            {
+                server = new StandInServer(0) { Log = line => Console.WriteLine("[server] " + line) };
+                server.Start();
+                port = server.Port;
+                Console.WriteLine($"[host] server stand-in started on 127.0.0.1:{port}");
+            }
+
+            // The ticket server setting: this machine, the given port.
+            UnityNet.Data.TicketServer = IPLoopback;
+            TicketServerLogin.ServerPort = port;
+
+            SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                Console.WriteLine($"[host] scene loaded: {scene.name}");
+                if (scene.name == "CityScene")
+                {
+                    Scene.BuildCityScene();
+                }
+            };
+            Scene.BuildLoadingScene(IPLoopback, port);
+
+            var screen = new ScreenPrinter();
+            Run(5, screen);
+            screen.PrintChanges();
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                Console.WriteLine("> " + line);
+                if (!Execute(line, screen))
+                {
+                    break;
+                }
+            }
+            server?.Dispose();
+            return 0;
+        }
+
+        private const string IPLoopback = "127.0.0.1";
+
+        private static bool Execute(string line, ScreenPrinter screen)
+        {
+            var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+            switch (parts[0])
+            {
+                case "quit":
+                    return false;
+                case "show":
+                    screen.PrintAll();
+                    return true;
+                case "frames":
+                    Run(parts.Length > 1 ? int.Parse(parts[1]) : 1, screen);
+                    screen.PrintChanges();
+                    return true;
+                case "wait":
+                {
+                    // Runs frames until TEXT shows somewhere on the screen (a name or a text).
+                    var text = parts.Length > 1 ? parts[1] : "";
+                    var max = parts.Length > 2 ? int.Parse(parts[2]) : 3000;
+                    var n = 0;
+                    while (n < max && !screen.Shows(text))
+                    {
+                        Run(1, screen);
+                        n++;
+                    }
+                    screen.PrintChanges();
+                    Console.WriteLine(screen.Shows(text) ? $"[host] '{text}' shows after {n} frames" : $"[host] '{text}' did not show within {max} frames");
+                    return true;
+                }
+                case "tap":
+                    Input(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "", null, screen);
+                    return true;
+                case "type":
+                    if (parts.Length < 3)
+                    {
+                        Console.WriteLine("[host] usage: type PATH TEXT");
+                        return true;
+                    }
+                    Input(parts[1], parts[2], screen);
+                    return true;
+                default:
+                    Console.WriteLine("[host] commands: show | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit");
+                    return true;
+            }
+        }
+
+        private static void Input(string path, string text, ScreenPrinter screen)
+        {
+            var target = ScreenPrinter.Find(path);
+            if (target == null)
+            {
+                Console.WriteLine($"[host] nothing active at '{path}'");
+                return;
+            }
+            if (text == null)
+            {
+                UnityInput.Tap(target);
+            }
+            else
+            {
+                UnityInput.Type(target, text);
+            }
+            Run(2, screen);
+            screen.PrintChanges();
+        }
+
+        /// <summary>Runs frames at up to real time, so the sockets' threads keep pace with the game.</summary>
+        private static void Run(int frames, ScreenPrinter screen)
+        {
+            for (var i = 0; i < frames; i++)
+            {
+                EngineLoop.RunFrame();
+                Scene.AfterFrame();
+                foreach (var e in EngineLoop.Exceptions)
+                {
+                    Console.WriteLine("[host] exception in a script: " + e.GetType().Name + ": " + e.Message + FirstFrame(e));
+                }
+                EngineLoop.Exceptions.Clear();
+                Thread.Sleep(2);
+            }
+        }
+
+        private static string FirstFrame(Exception e)
+        {
+            var trace = e.StackTrace ?? "";
+            var end = trace.IndexOf('\n');
+            return " " + (end < 0 ? trace : trace.Substring(0, end)).Trim();
+        }
+
+        private static void SetDefault(string name, string value)
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(name)))
+            {
+                Environment.SetEnvironmentVariable(name, value);
+            }
+        }
+    }
+}

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace Com.Albetro.Cod.Protocol {
 
   #region Messages
-  public sealed class ProtoHero : pb::IMessage<ProtoHero> {
+  public sealed partial class ProtoHero : pb::IMessage<ProtoHero> {
     private static readonly pb::MessageParser<ProtoHero> _parser = new pb::MessageParser<ProtoHero>(() => new ProtoHero());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<ProtoHero> Parser { get { return _parser; } }

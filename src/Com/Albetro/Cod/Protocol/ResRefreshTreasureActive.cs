@@ -30,7 +30,7 @@ namespace Com.Albetro.Cod.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public ResRefreshTreasureActive(ResRefreshTreasureActive other) : this() {
       times_ = other.times_;
-      Treasure = other.treasure_ != null ? other.Treasure.Clone() : null;
+      treasure_ = other.treasure_.Clone();
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -51,13 +51,12 @@ namespace Com.Albetro.Cod.Protocol {
 
     /// <summary>Field number for the "treasure" field.</summary>
     public const int TreasureFieldNumber = 2;
-    private global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo treasure_;
+    private static readonly pb::FieldCodec<global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo> _repeated_treasure_codec
+        = pb::FieldCodec.ForMessage(18, global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo.Parser);
+    private readonly pbc::RepeatedField<global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo> treasure_ = new pbc::RepeatedField<global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo>();
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo Treasure {
+    public pbc::RepeatedField<global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo> Treasure {
       get { return treasure_; }
-      set {
-        treasure_ = value;
-      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -74,7 +73,7 @@ namespace Com.Albetro.Cod.Protocol {
         return true;
       }
       if (Times != other.Times) return false;
-      if (!object.Equals(Treasure, other.Treasure)) return false;
+      if(!treasure_.Equals(other.treasure_)) return false;
       return true;
     }
 
@@ -82,7 +81,7 @@ namespace Com.Albetro.Cod.Protocol {
     public override int GetHashCode() {
       int hash = 1;
       if (Times != 0) hash ^= Times.GetHashCode();
-      if (treasure_ != null) hash ^= Treasure.GetHashCode();
+      hash ^= treasure_.GetHashCode();
       return hash;
     }
 
@@ -97,10 +96,7 @@ namespace Com.Albetro.Cod.Protocol {
         output.WriteRawTag(8);
         output.WriteInt32(Times);
       }
-      if (treasure_ != null) {
-        output.WriteRawTag(18);
-        output.WriteMessage(Treasure);
-      }
+      treasure_.WriteTo(output, _repeated_treasure_codec);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -109,9 +105,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (Times != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Times);
       }
-      if (treasure_ != null) {
-        size += 1 + pb::CodedOutputStream.ComputeMessageSize(Treasure);
-      }
+      size += treasure_.CalculateSize(_repeated_treasure_codec);
       return size;
     }
 
@@ -123,12 +117,7 @@ namespace Com.Albetro.Cod.Protocol {
       if (other.Times != 0) {
         Times = other.Times;
       }
-      if (other.treasure_ != null) {
-        if (treasure_ == null) {
-          treasure_ = new global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo();
-        }
-        Treasure.MergeFrom(other.Treasure);
-      }
+      treasure_.Add(other.treasure_);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -144,10 +133,7 @@ namespace Com.Albetro.Cod.Protocol {
             break;
           }
           case 18: {
-            if (treasure_ == null) {
-              treasure_ = new global::Com.Albetro.Cod.Protocol.AllianceTreasureInfo();
-            }
-            input.ReadMessage(treasure_);
+            treasure_.AddEntriesFrom(input, _repeated_treasure_codec);
             break;
           }
         }

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace Com.Albetro.Cod.Protocol {
 
   #region Messages
-  public sealed class RoadInfo : pb::IMessage<RoadInfo> {
+  public sealed partial class RoadInfo : pb::IMessage<RoadInfo> {
     private static readonly pb::MessageParser<RoadInfo> _parser = new pb::MessageParser<RoadInfo>(() => new RoadInfo());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<RoadInfo> Parser { get { return _parser; } }

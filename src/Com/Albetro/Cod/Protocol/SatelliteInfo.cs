@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace Com.Albetro.Cod.Protocol {
 
   #region Messages
-  public sealed class SatelliteInfo : pb::IMessage<SatelliteInfo> {
+  public sealed partial class SatelliteInfo : pb::IMessage<SatelliteInfo> {
     private static readonly pb::MessageParser<SatelliteInfo> _parser = new pb::MessageParser<SatelliteInfo>(() => new SatelliteInfo());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<SatelliteInfo> Parser { get { return _parser; } }

@@ -6,7 +6,7 @@ using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
+using static Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
 using Assets.CustomAssets.Scripts.Model.LogManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.Tip;

@@ -4,7 +4,7 @@ using Assets.CustomAssets.Scripts.Foundation.Network.QRequest;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
+using static Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;

@@ -20,7 +20,7 @@ using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.View.Ui.ChatView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
+using static Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
 using com.adjust.sdk;
 using Assets.CustomAssets.Scripts.Model.Chat;
 using Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView;

@@ -1,0 +1,7 @@
+namespace Assets.CustomAssets.Scripts.Foundation.TrackUtil
+{
+    public enum TrackCategory
+    {
+        NORMAL = 0
+    }
+}
