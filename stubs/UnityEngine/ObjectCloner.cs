@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
+#pragma warning disable SYSLIB0050 // FieldAttributes.NotSerialized is how [NonSerialized] shows in reflection
+
 namespace UnityEngine
 {
     internal static class ObjectCloner
@@ -45,7 +47,9 @@ namespace UnityEngine
                 }
                 else if (worldPositionStays)
                 {
+                    Vector3 ws = st.lossyScale, ps = parent.lossyScale;
                     t.SetParentRaw(parent);
+                    t.m_LocalScale = new Vector3(ps.x != 0f ? ws.x / ps.x : ws.x, ps.y != 0f ? ws.y / ps.y : ws.y, ps.z != 0f ? ws.z / ps.z : ws.z);
                     t.position = st.position;
                     t.rotation = st.rotation;
                 }

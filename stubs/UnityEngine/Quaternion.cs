@@ -110,7 +110,7 @@ namespace UnityEngine
         {
             a %= 360f;
             if (a < 0f) a += 360f;
-            if (a >= 360f - 1e-4f) a = 0f;
+            if (a >= 360f - 1e-4f || a == 0f) a = 0f;
             return a;
         }
 

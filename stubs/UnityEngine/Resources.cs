@@ -11,9 +11,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
         static readonly string[] s_TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".csv", ".yaml", ".html", ".htm", ".fnt", "" };
-        static string s_RootEnv;
         static string s_Root;
-        static bool s_RootSearched;
 
         /// <summary>
         /// The Resources folder: UNITY_RESOURCES_ROOT, else the first src/Assets/Resources found walking up from the
@@ -25,9 +23,7 @@ namespace UnityEngine
             {
                 string env = Environment.GetEnvironmentVariable("UNITY_RESOURCES_ROOT");
                 if (!string.IsNullOrEmpty(env)) return env;
-                if (s_RootSearched && s_RootEnv == env) return s_Root;
-                s_RootEnv = env;
-                s_RootSearched = true;
+                if (s_Root != null) return s_Root;
                 s_Root = Search(Directory.GetCurrentDirectory()) ?? Search(AppContext.BaseDirectory);
                 return s_Root;
             }
@@ -46,7 +42,7 @@ namespace UnityEngine
         internal static void ClearCache()
         {
             s_Cache.Clear();
-            s_RootSearched = false;
+            s_Root = null;
         }
 
         static string Normalize(string path) => (path ?? "").Replace('\\', '/').Trim('/');

@@ -6,6 +6,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Model.ClientSync;
 using static Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.ChatView

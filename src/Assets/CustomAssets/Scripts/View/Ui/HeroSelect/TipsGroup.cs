@@ -60,7 +60,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         {
             foreach (var item in list)
             {
-                var t = Trans.AddChildAsLastSibling(Exp);
+                var t = Exp.AddChildAsLastSibling(Trans);
                 t.SetData(item);
                 _list.Add(t);
             }

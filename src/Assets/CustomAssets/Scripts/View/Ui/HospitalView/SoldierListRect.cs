@@ -4,6 +4,7 @@ using Com.Albetro.Cod.Protocol;
 using Google.Protobuf.Collections;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.Foundation.Common;
 using Utility = Assets.CustomAssets.Scripts.Foundation.Common.Utility;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView

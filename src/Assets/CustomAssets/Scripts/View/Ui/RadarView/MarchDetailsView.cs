@@ -519,7 +519,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.RadarView
 			if (_marchInfo.MarchInfo == null || _marchInfo.MarchInfo.FightArmy.Count <= 0)
 				return;
 
-			HeroSoldierTableContent.ClearAllChild();
+			CODUtil.ClearAllChild(HeroSoldierTableContent);
 			
 			if (null != _marchInfo.MarchInfo.FightArmy)
 			{

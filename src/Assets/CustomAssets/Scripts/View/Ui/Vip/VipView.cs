@@ -282,7 +282,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Vip
 			var effectList = new List<int>();
 			foreach (var effect in _currSelectList)
 			{
-				var cell = VipContent.AddChildAsLastSibling(VipCellPrefab);
+				var cell = VipCellPrefab.AddChildAsLastSibling(VipContent);
 				cell.SetData(effect);
 				effectList.Add(effect.EffectId);
 			}
@@ -308,7 +308,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Vip
 					// A next-level perk is marked new when its EffectId is not among the selected
 					// level's perks.
 					bool isNew = !effectList.Contains(effect.EffectId);
-					var cell = NextVipContent.AddChildAsLastSibling(VipCellPrefab);
+					var cell = VipCellPrefab.AddChildAsLastSibling(NextVipContent);
 					cell.SetData(effect, isNew);
 				}
 			}
@@ -365,7 +365,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Vip
 					Id = giftIdList[i],
 					Value = dropInfo.Count[i]
 				};
-				var itemRect = GiftPackageContent.AddChildAsLastSibling(ItemRectPrefab);
+				var itemRect = ItemRectPrefab.AddChildAsLastSibling(GiftPackageContent);
 				itemRect.SetData(rewardInfo);
 				itemRect.gameObject.AddComponent<PointerResponser>();
 				itemRect.SetPointerResponser();

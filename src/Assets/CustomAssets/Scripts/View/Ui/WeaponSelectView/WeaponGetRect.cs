@@ -140,7 +140,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             foreach (var item in _weaponInfo.SecondAttr)
             {
                 // Added as first sibling, so rows appear in reverse order of SecondAttr.
-                var cell = AdditiveAtbList.AddChildAsFirstSibling(AdditiveAtbCellClone);
+                var cell = AdditiveAtbCellClone.AddChildAsFirstSibling(AdditiveAtbList);
                 cell.SetData(item.Key, item.Value);
             }
         }
