@@ -2127,8 +2127,8 @@ namespace Assets.CustomAssets.Scripts.Model
             // The bundle is loaded synchronously; the two views start loading asynchronously with
             // no callback.
             LoadBundleAndAssetByName("UI___PveHomeNewView.resource");
-            CODAssetManager.LoadAsync<GameObject>("ForceGuideView");
-            CODAssetManager.LoadAsync<GameObject>("DialoguaView");
+            CODAssetManager.LoadAsync<GameObject>("ForceGuideView", null);
+            CODAssetManager.LoadAsync<GameObject>("DialoguaView", null);
         }
 
         /// <summary>

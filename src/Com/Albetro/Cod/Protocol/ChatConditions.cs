@@ -29,11 +29,23 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public AllNewestCondition(AllNewestCondition other) : this() {
+      count_ = other.count_;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public AllNewestCondition Clone() {
       return new AllNewestCondition(this);
+    }
+
+    /// <summary>Field number for the "count" field.</summary>
+    public const int CountFieldNumber = 1;
+    private uint count_ = 0;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public uint Count {
+      get { return count_; }
+      set {
+        count_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -49,12 +61,14 @@ namespace Com.Albetro.Cod.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Count != other.Count) return false;
       return true;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
+      if (Count != 0) hash ^= Count.GetHashCode();
       return hash;
     }
 
@@ -65,11 +79,18 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
+      if (Count != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(Count);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
+      if (Count != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Count);
+      }
       return size;
     }
 
@@ -77,6 +98,9 @@ namespace Com.Albetro.Cod.Protocol {
     public void MergeFrom(AllNewestCondition other) {
       if (other == null) {
         return;
+      }
+      if (other.Count != 0) {
+        Count = other.Count;
       }
     }
 
@@ -88,6 +112,10 @@ namespace Com.Albetro.Cod.Protocol {
           default:
             input.SkipLastField();
             break;
+          case 8: {
+            Count = input.ReadUInt32();
+            break;
+          }
         }
       }
     }
@@ -201,11 +229,59 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public RoomPageCondition(RoomPageCondition other) : this() {
+      roomId_ = other.roomId_;
+      roomType_ = other.roomType_;
+      order_ = other.order_;
+      count_ = other.count_;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public RoomPageCondition Clone() {
       return new RoomPageCondition(this);
+    }
+
+    /// <summary>Field number for the "roomId" field.</summary>
+    public const int RoomIdFieldNumber = 1;
+    private string roomId_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public string RoomId {
+      get { return roomId_; }
+      set {
+        roomId_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "roomType" field.</summary>
+    public const int RoomTypeFieldNumber = 2;
+    private uint roomType_ = 0;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public uint RoomType {
+      get { return roomType_; }
+      set {
+        roomType_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "order" field.</summary>
+    public const int OrderFieldNumber = 3;
+    private ulong order_ = 0UL;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ulong Order {
+      get { return order_; }
+      set {
+        order_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "count" field.</summary>
+    public const int CountFieldNumber = 4;
+    private uint count_ = 0;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public uint Count {
+      get { return count_; }
+      set {
+        count_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -221,12 +297,20 @@ namespace Com.Albetro.Cod.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (RoomId != other.RoomId) return false;
+      if (RoomType != other.RoomType) return false;
+      if (Order != other.Order) return false;
+      if (Count != other.Count) return false;
       return true;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
+      if (RoomId.Length != 0) hash ^= RoomId.GetHashCode();
+      if (RoomType != 0) hash ^= RoomType.GetHashCode();
+      if (Order != 0UL) hash ^= Order.GetHashCode();
+      if (Count != 0) hash ^= Count.GetHashCode();
       return hash;
     }
 
@@ -237,11 +321,39 @@ namespace Com.Albetro.Cod.Protocol {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
+      if (RoomId.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(RoomId);
+      }
+      if (RoomType != 0) {
+        output.WriteRawTag(16);
+        output.WriteUInt32(RoomType);
+      }
+      if (Order != 0UL) {
+        output.WriteRawTag(24);
+        output.WriteUInt64(Order);
+      }
+      if (Count != 0) {
+        output.WriteRawTag(32);
+        output.WriteUInt32(Count);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
+      if (RoomId.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(RoomId);
+      }
+      if (RoomType != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(RoomType);
+      }
+      if (Order != 0UL) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt64Size(Order);
+      }
+      if (Count != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Count);
+      }
       return size;
     }
 
@@ -249,6 +361,18 @@ namespace Com.Albetro.Cod.Protocol {
     public void MergeFrom(RoomPageCondition other) {
       if (other == null) {
         return;
+      }
+      if (other.RoomId.Length != 0) {
+        RoomId = other.RoomId;
+      }
+      if (other.RoomType != 0) {
+        RoomType = other.RoomType;
+      }
+      if (other.Order != 0UL) {
+        Order = other.Order;
+      }
+      if (other.Count != 0) {
+        Count = other.Count;
       }
     }
 
@@ -260,6 +384,22 @@ namespace Com.Albetro.Cod.Protocol {
           default:
             input.SkipLastField();
             break;
+          case 10: {
+            RoomId = input.ReadString();
+            break;
+          }
+          case 16: {
+            RoomType = input.ReadUInt32();
+            break;
+          }
+          case 24: {
+            Order = input.ReadUInt64();
+            break;
+          }
+          case 32: {
+            Count = input.ReadUInt32();
+            break;
+          }
         }
       }
     }

@@ -216,7 +216,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
         /// Queues the action for the next LateUpdate on the main thread; it is called with owner.
         /// Safe to call from any thread. The name tells the action apart in the log when it fails.
         /// </summary>
-        public static void ActionOnLateUpdate(object owner, Action<object> action, string actionName)
+        public static void ActionOnLateUpdate(object owner, Action<object> action, string actionName = null)
         {
             if (action == null)
             {

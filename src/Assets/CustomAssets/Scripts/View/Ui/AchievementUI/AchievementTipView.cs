@@ -89,7 +89,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
 
             // Sound and display happen only after a config row was found; every earlier return
             // skips both.
-            AudioUtil.PlayEffect((isAchieve ? AudioNameEnum.AchievementLoad : AudioNameEnum.MedalLoad).ToString());
+            AudioUtil.PlayEffect((isAchieve ? AudioNameEnum.UI_Default_ObtainAchievement : AudioNameEnum.UI_Default_ObtainMedal).ToString());
             base.Show(null);
         }
     }

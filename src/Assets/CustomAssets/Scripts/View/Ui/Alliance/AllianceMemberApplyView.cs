@@ -230,7 +230,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         {
             // Nothing is sent when there are no friend requests to refuse.
             if (ModelView.FriendApplyList.Count > 0)
-                PlayerNetManager.ReqRefuseFriendApply(RefuseAllFriend);
+                PlayerNetManager.ReqRefuseFriendApply(RefuseAllFriend, 0);
         }
 
         private void OnAcceptAllClick()

@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.ModelView.Ui;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
-using Animation = COD.Animation;
 using UEvt = UnityEngine;
 using UEvtData = UnityEngine.EventSystems;
 using UI = UnityEngine.UI;

@@ -13,7 +13,6 @@ using Com.Albetro.Cod.Protocol;
 using DG.Tweening;
 using UFramework;
 using UnityEngine;
-using Animation = COD.Animation;
 using UEvt = UnityEngine;
 using UEvtData = UnityEngine.EventSystems;
 using UI = UnityEngine.UI;

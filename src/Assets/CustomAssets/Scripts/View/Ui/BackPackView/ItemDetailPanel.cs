@@ -10,7 +10,6 @@ using Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using UnityEngine;
-using Animation = COD.Animation;
 using UEvt = UnityEngine;
 using UEvtData = UnityEngine.EventSystems;
 using UI = UnityEngine.UI;

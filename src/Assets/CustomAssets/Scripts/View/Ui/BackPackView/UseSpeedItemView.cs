@@ -313,22 +313,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 case BackPack.SpeedUpSender.SoldierProduction:
                     RequestNetManager.SpeedQueue(ModelView.CurrentData.Id,
                         QueueType.ArmsBuild,
-                        ModelView.CurrentData.ItemId, (int)Bar.value);
+                        ModelView.CurrentData.ItemId, (int)Bar.value, 0);
 
                     break;
                 case BackPack.SpeedUpSender.TrapProduction:
                     PlayerNetManager.NotifyTrapQueueSpeedUp(ModelView.CurrentData.Id,
-                        ModelView.CurrentData.ItemId, (int)Bar.value);
+                        ModelView.CurrentData.ItemId, (int)Bar.value, 0);
 
                     break;
                 case BackPack.SpeedUpSender.WoundedSoldier:
                     RequestNetManager.SpeedQueue(ModelView.CurrentData.Id,
                         QueueType.CureSolider,
-                        ModelView.CurrentData.ItemId, (int)Bar.value);
+                        ModelView.CurrentData.ItemId, (int)Bar.value, 0);
                     break;
                 case BackPack.SpeedUpSender.Science:
                     PlayerNetManager.ReqSpeedScienceQueue(ModelView.CurrentData.Id,
-                        _gdsItem.Id, (int)Bar.value);
+                        _gdsItem.Id, (int)Bar.value, false);
                     break;
                 // Commision sends no request, but the event below is still posted and the window
                 // still closes.

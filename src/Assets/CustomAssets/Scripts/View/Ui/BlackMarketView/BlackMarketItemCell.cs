@@ -194,7 +194,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BlackMarketView
                 return;
             }
             var cost = (int)(_blackMarketItemInfo.Resource.Count * (1 - _blackMarketItemInfo.Discount * 0.01f));
-            var myNum = PlayerModel.PlayerData.GetResourceOrCPByResourceType(_blackMarketItemInfo.Resource.Type, cachePlayerResourcePS: true);
+            var myNum = PlayerModel.PlayerData.GetResourceOrCPByResourceType(_blackMarketItemInfo.Resource.Type, containProtect: true);
             if (myNum < cost)
             {
                 var messageBoxInfo = new MessageBoxInfo();

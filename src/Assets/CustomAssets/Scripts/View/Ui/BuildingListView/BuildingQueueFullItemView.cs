@@ -155,7 +155,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             var speedupCostType = Com.Albetro.Cod.Protocol.NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
             // Sends a free speed-up request; this handler does not check whether the remaining
             // time is still under the free threshold.
-            PlayerNetManager.NotifyBuildingSpeedUp(this.ModelView.BuildingBaseModelView.Id, speedupCostType);
+            PlayerNetManager.NotifyBuildingSpeedUp(this.ModelView.BuildingBaseModelView.Id, speedupCostType, 0, 0);
         }
     }
 }

@@ -19,8 +19,6 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Debugger = Assets.CustomAssets.Scripts.Foundation.ExtensionProject.Debugger;
-using UCamera = Assets.CustomAssets.Scripts.ModelView.ViewControl.UCamera;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

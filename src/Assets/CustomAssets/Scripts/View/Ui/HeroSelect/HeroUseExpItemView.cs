@@ -20,8 +20,6 @@ using Assets.CustomAssets.Scripts.Model.Tip;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Hero;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Debugger = Assets.CustomAssets.Scripts.Foundation.ExtensionProject.Debugger;
-using UCamera = Assets.CustomAssets.Scripts.ModelView.ViewControl.UCamera;
 
 
 namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect

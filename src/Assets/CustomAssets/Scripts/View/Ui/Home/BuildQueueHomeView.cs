@@ -250,7 +250,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Home
             {
                 //免费加速
                 NotifyBuildingSpeedup.Types.SpeedupCostType speedUpType = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
-                PlayerNetManager.NotifyBuildingSpeedUp(info.BuildingId, speedUpType);
+                PlayerNetManager.NotifyBuildingSpeedUp(info.BuildingId, speedUpType, 0, 0);
                 OnBuildQueueChanged(null);
             }
             else

@@ -148,7 +148,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         private void Treat()
         {
             BuyResourceBoxView.BuyResouceSuccessAction -= Treat;
-            PlayerNetManager.ReqTreatSoldier(DicSoldierTreatGroup, NumResGold, IsResEnough, DicWillUse);
+            PlayerNetManager.ReqTreatSoldier(DicSoldierTreatGroup, NumResGold, IsResEnough, DicWillUse, false);
             Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("UI_Message_Treat_Start"));
         }
 

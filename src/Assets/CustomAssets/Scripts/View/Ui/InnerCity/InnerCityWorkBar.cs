@@ -155,7 +155,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     if (timeLeft < PlayerModel.PlayerData.BuildBaseFreeTime)
                     {
                         var type= NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
-                        PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, type);
+                        PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, type, 0, 0);
                     }
                     else
                     {

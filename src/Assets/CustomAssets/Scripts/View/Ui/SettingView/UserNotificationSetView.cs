@@ -10,7 +10,6 @@ using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.SettingView;
-using MessageBox = Assets.CustomAssets.Scripts.Foundation.Components.MessageBox;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
 {

@@ -130,13 +130,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
                 for (int j = 0; j < list.Count - i - 1; j++)
                 {
                     // Swap when the lower item is ready to claim and the upper one is not.
-                    var condition = (list[j + 1].IsFinished()) && !list[j + 1].IsReward &&
-                                    !(list[j].IsFinished() && !list[j].IsReward);
+                    var condition = (list[j + 1].IsFinished(TaskInfoModuleType.CommonTaskInfo)) && !list[j + 1].IsReward &&
+                                    !(list[j].IsFinished(TaskInfoModuleType.CommonTaskInfo) && !list[j].IsReward);
 
                     // Also swap when the upper item is claimed and the lower one is not, which
                     // sinks claimed tasks.
-                    var condition2 = (list[j].IsReward && list[j].IsFinished()) &&
-                                     !(list[j + 1].IsReward && list[j + 1].IsFinished());
+                    var condition2 = (list[j].IsReward && list[j].IsFinished(TaskInfoModuleType.CommonTaskInfo)) &&
+                                     !(list[j + 1].IsReward && list[j + 1].IsFinished(TaskInfoModuleType.CommonTaskInfo));
 
                     if (condition || condition2)
                     {

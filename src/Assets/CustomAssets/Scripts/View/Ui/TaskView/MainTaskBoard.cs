@@ -119,9 +119,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         /// </summary>
         int SortSequenceList(TaskInfo a, TaskInfo b)
         {
-            if ((a.IsFinished() && !a.IsReward)) return -1;
+            if ((a.IsFinished(TaskInfoModuleType.CommonTaskInfo) && !a.IsReward)) return -1;
 
-            if ((b.IsFinished() && !b.IsReward)) return 1;
+            if ((b.IsFinished(TaskInfoModuleType.CommonTaskInfo) && !b.IsReward)) return 1;
 
             if (a.IsReward) return 1;
             if (b.IsReward) return -1;
@@ -147,11 +147,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             {
                 for (int j = 0; j < list.Count - i - 1; j++)
                 {
-                    var condition = (list[j + 1].IsFinished()) && !list[j + 1].IsReward &&
-                                    !(list[j].IsFinished() && !list[j].IsReward);
+                    var condition = (list[j + 1].IsFinished(TaskInfoModuleType.CommonTaskInfo)) && !list[j + 1].IsReward &&
+                                    !(list[j].IsFinished(TaskInfoModuleType.CommonTaskInfo) && !list[j].IsReward);
 
-                    var condition2 = (list[j].IsReward && list[j].IsFinished()) &&
-                                     !(list[j + 1].IsReward && list[j + 1].IsFinished());
+                    var condition2 = (list[j].IsReward && list[j].IsFinished(TaskInfoModuleType.CommonTaskInfo)) &&
+                                     !(list[j + 1].IsReward && list[j + 1].IsFinished(TaskInfoModuleType.CommonTaskInfo));
 
                     if (condition || condition2)
                     {

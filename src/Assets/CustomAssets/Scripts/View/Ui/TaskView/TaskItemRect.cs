@@ -73,8 +73,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
                 // The slider works on a 0 to 100 scale: 3 of 10 sets 30.
                 Progress.value = process*1f/_taskGds.AimCount *100;
 
-                GoObj.SetActive(!ti.IsFinished());
-                ClaimObj.SetActive(ti.IsFinished());
+                GoObj.SetActive(!ti.IsFinished(TaskInfoModuleType.CommonTaskInfo));
+                ClaimObj.SetActive(ti.IsFinished(TaskInfoModuleType.CommonTaskInfo));
                 // Claim stays visible after claiming but cannot be pressed, and its label changes
                 // to received.
                 Claim.interactable = !ti.IsReward;

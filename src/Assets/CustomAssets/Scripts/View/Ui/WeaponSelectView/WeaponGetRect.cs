@@ -12,6 +12,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Com.Albetro.Cod.Protocol;
+using Assets.CustomAssets.Scripts.Foundation.Common;
 
 namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
 {
