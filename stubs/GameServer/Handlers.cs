@@ -47,6 +47,8 @@ namespace GameServer
             { CmdType.ReqHeartBeat, HeartBeat },
             { CmdType.ReqSyncCityWallDefenseInfo, SyncCityWallDefenseInfo },
             { CmdType.NotifySynchronousMail, SynchronousMail },
+            { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp },
+            { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>

@@ -58,6 +58,11 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
+            // Backpack, hero experience and recruit items (Gds item rows 11001-11006).
+            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10) })
+            {
+                s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
+            }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
             s.Power = 1000;
             return s;

@@ -61,6 +61,12 @@ namespace Facebook.Unity
 
         public static void ActivateApp() { }
 
+        /// <summary>Analytics: nothing is sent from here.</summary>
+        public static void LogPurchase(float logPurchase, string currency = null, Dictionary<string, object> parameters = null) { }
+
+        /// <summary>Analytics: nothing is sent from here.</summary>
+        public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null) { }
+
         public static void LogInWithReadPermissions(IEnumerable<string> permissions = null, FacebookDelegate<ILoginResult> callback = null)
         {
             AccessToken.CurrentAccessToken = new AccessToken(TestUserId, "local-test-token");

@@ -65,6 +65,12 @@ namespace Assets.CustomAssets.Scripts.Model.Mail
             PomeloClient.Instance.Notify(CmdWrapper.Types.CmdType.NotifySynchronousMail, req);
         }
 
+        /// <summary>The mails held here, in no particular order.</summary>
+        public List<ProtoMailInfo> GetMailList()
+        {
+            return _mails.Values.ToList();
+        }
+
         public int GetUnReadNum()
         {
             return _mails.Values.Count(mail => !mail.IsRead);

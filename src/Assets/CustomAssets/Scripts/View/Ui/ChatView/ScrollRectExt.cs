@@ -50,7 +50,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
             // A swipe is reported only when the drag was judged horizontal and ended more than
             // DragResultRange pixels from the press, for example 401 px with the default 400.
             // Otherwise None is reported.
-            if (MathUtil.Mathf.Abs(vector2.x) > DragResultRange && _judged && _dragingX)
+            if (BattleLogic.MathUtil.Mathf.Abs(vector2.x) > DragResultRange && _judged && _dragingX)
             {
                 if (vector2.x > 0)
                     OnDragChanged.Invoke(Direction.Right);
@@ -69,10 +69,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
             {
                 // The direction is fixed once either axis passes DragJudgeRange and then holds for
                 // the rest of the drag. If both pass in the same event, horizontal wins.
-                if (MathUtil.Mathf.Abs(vector2.x) > DragJudgeRange || MathUtil.Mathf.Abs(vector2.y) > DragJudgeRange)
+                if (BattleLogic.MathUtil.Mathf.Abs(vector2.x) > DragJudgeRange || BattleLogic.MathUtil.Mathf.Abs(vector2.y) > DragJudgeRange)
                 {
                     _judged = true;
-                    _dragingX = MathUtil.Mathf.Abs(vector2.x) > DragJudgeRange;
+                    _dragingX = BattleLogic.MathUtil.Mathf.Abs(vector2.x) > DragJudgeRange;
                 }
             }
             if (_judged)
