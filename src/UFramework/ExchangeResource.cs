@@ -21,13 +21,14 @@ namespace UFramework {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
             "CiF4bHN4X3Byb3RvL0V4Y2hhbmdlUmVzb3VyY2UucHJvdG8SCnVGcmFtZXdv",
-            "cmsiHgoQRXhjaGFuZ2VSZXNvdXJjZRIKCgJJZBgBIAEoBSJFChZFeGNoYW5n",
-            "ZVJlc291cmNlX0FSUkFZEisKBWl0ZW1zGAEgAygLMhwudUZyYW1ld29yay5F",
-            "eGNoYW5nZVJlc291cmNlYgZwcm90bzM="));
+            "cmsiNQoQRXhjaGFuZ2VSZXNvdXJjZRIKCgJJZBgBIAEoBRIVCg1FeGNoYW5n",
+            "ZUNvdW50GAIgASgFIkUKFkV4Y2hhbmdlUmVzb3VyY2VfQVJSQVkSKwoFaXRl",
+            "bXMYASADKAsyHC51RnJhbWV3b3JrLkV4Y2hhbmdlUmVzb3VyY2ViBnByb3Rv",
+            "Mw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.ExchangeResource), global::UFramework.ExchangeResource.Parser, new[]{ "Id" }, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.ExchangeResource), global::UFramework.ExchangeResource.Parser, new[]{ "Id", "ExchangeCount" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::UFramework.ExchangeResource_ARRAY), global::UFramework.ExchangeResource_ARRAY.Parser, new[]{ "Items" }, null, null, null)
           }));
     }
@@ -60,6 +61,7 @@ namespace UFramework {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public ExchangeResource(ExchangeResource other) : this() {
       id_ = other.id_;
+      exchangeCount_ = other.exchangeCount_;
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -78,6 +80,17 @@ namespace UFramework {
       }
     }
 
+    /// <summary>Field number for the "ExchangeCount" field.</summary>
+    public const int ExchangeCountFieldNumber = 2;
+    private int exchangeCount_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int ExchangeCount {
+      get { return exchangeCount_; }
+      set {
+        exchangeCount_ = value;
+      }
+    }
+
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as ExchangeResource);
@@ -92,6 +105,7 @@ namespace UFramework {
         return true;
       }
       if (Id != other.Id) return false;
+      if (ExchangeCount != other.ExchangeCount) return false;
       return true;
     }
 
@@ -99,6 +113,7 @@ namespace UFramework {
     public override int GetHashCode() {
       int hash = 1;
       if (Id != 0) hash ^= Id.GetHashCode();
+      if (ExchangeCount != 0) hash ^= ExchangeCount.GetHashCode();
       return hash;
     }
 
@@ -113,6 +128,10 @@ namespace UFramework {
         output.WriteRawTag(8);
         output.WriteInt32(Id);
       }
+      if (ExchangeCount != 0) {
+        output.WriteRawTag(16);
+        output.WriteInt32(ExchangeCount);
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -120,6 +139,9 @@ namespace UFramework {
       int size = 0;
       if (Id != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
+      }
+      if (ExchangeCount != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(ExchangeCount);
       }
       return size;
     }
@@ -131,6 +153,9 @@ namespace UFramework {
       }
       if (other.Id != 0) {
         Id = other.Id;
+      }
+      if (other.ExchangeCount != 0) {
+        ExchangeCount = other.ExchangeCount;
       }
     }
 
@@ -144,6 +169,10 @@ namespace UFramework {
             break;
           case 8: {
             Id = input.ReadInt32();
+            break;
+          }
+          case 16: {
+            ExchangeCount = input.ReadInt32();
             break;
           }
         }

@@ -423,5 +423,681 @@ namespace GameServer
         }
 
         #endregion
+
+        #region Troops (job 4)
+
+        private static ArmsData CityArms(int id)
+        {
+            return CityTable("armsdata", ArmsData_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        private static int CityTroops(PlayerState state, int armyId)
+        {
+            return state.Troops.Where(t => t.ArmyId == armyId).Sum(t => t.Count);
+        }
+
+        private static void CityAddTroops(PlayerState state, int armyId, int count)
+        {
+            var troop = state.Troops.FirstOrDefault(t => t.ArmyId == armyId);
+            if (troop == null)
+            {
+                state.Troops.Add(troop = new ArmyInfo { ArmyId = armyId });
+            }
+            troop.Count += count;
+        }
+
+        /// <summary>All "building type;level" pairs of an unlock list are met by the player's highest building of the type.</summary>
+        private static bool CityUnlocked(PlayerState state, string unlock)
+        {
+            return CityPairs(unlock).All(p => state.Buildings.Where(b => b.TypeId == p.Key).Select(b => b.Level).DefaultIfEmpty(0).Max() >= p.Value);
+        }
+
+        /// <summary>The value of one effect type in the level row of the building.</summary>
+        private static int CityBuildingEffect(BuildingInfo building, EffectType type)
+        {
+            var row = building == null ? null : CityBuildingLevel(building.TypeId, building.Level);
+            return row == null ? 0 : CityEffect(row.BasicEffect, (int)type);
+        }
+
+        /// <summary>How many troops of an arms type one order of the building may hold (effect 103 plus the type's own, 113/123/133/143).</summary>
+        private static int CityTrainCapacity(BuildingInfo building, int armsType)
+        {
+            var capacity = CityBuildingEffect(building, EffectType.EtTrainCount);
+            if (armsType >= 1 && armsType <= 4)
+            {
+                capacity += CityBuildingEffect(building, (EffectType)(103 + 10 * armsType));
+            }
+            return capacity;
+        }
+
+        /// <summary>Units of army queues finish one by one; a finished unit joins the troops.</summary>
+        private static void CityAdvanceArmies(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var q in state.City.ArmyQueues)
+            {
+                var done = q.SingleTime <= 0 ? q.TotalCount : (int)Math.Min(q.TotalCount, (now - q.MarkTime) / q.SingleTime);
+                if (now - q.MarkTime >= q.TotalTime)
+                {
+                    done = q.TotalCount;
+                }
+                var newly = done - (q.TotalCount - q.LeftCount);
+                if (newly > 0)
+                {
+                    CityAddTroops(state, q.QueueType == 1 ? q.TargetArmyId : q.ArmyId, newly);
+                    q.LeftCount -= newly;
+                }
+                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.UpdateTime = now;
+            }
+        }
+
+        private static ArmyQueueInfo CityNewArmyQueue(PlayerState state, long hostUid, int armyId, int count, ArmsData arms, long singleTime, long totalTime)
+        {
+            var now = state.Now();
+            var q = new ArmyQueueInfo
+            {
+                Id = state.NextId(), ArmyId = armyId, TotalCount = count, LeftCount = count, ArmyType = arms.Type,
+                HostBuildingUid = hostUid, SingleTime = singleTime, TotalTime = totalTime, MarkTime = now,
+                StartTime = now, EndTime = now + totalTime, UpdateTime = now,
+            };
+            state.City.ArmyQueues.Add(q);
+            var host = state.FindBuilding(hostUid);
+            if (host != null)
+            {
+                host.IsWork = true;
+            }
+            return q;
+        }
+
+        /// <summary>
+        /// ReqTrainArms: the host building must be the arms' own and have no running order, the
+        /// arms unlocked, the count within the building's capacity and the resources there. The
+        /// order's units then finish one every Time seconds.
+        /// </summary>
+        private static IEnumerable<Reply> TrainArms(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTrainArms.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            var arms = CityArms(req.ArmyInfo.ArmyId);
+            var host = state.FindBuilding(req.HostBuildingUid);
+            var count = req.ArmyInfo.Count;
+            var cost = CityPairs(arms?.ResourcesCost);
+            CmdWrapper.Types.ResultCode code;
+            if (arms == null || host == null || host.TypeId != arms.HostBuilding) code = CmdWrapper.Types.ResultCode.HostbuildingError;
+            else if (!CityUnlocked(state, arms.UnlockValue)) code = CmdWrapper.Types.ResultCode.ArmyLocked;
+            else if (count <= 0 || count > CityTrainCapacity(host, arms.Type)) code = CmdWrapper.Types.ResultCode.TrainqueueCapcityOverflow;
+            else if (state.City.ArmyQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
+            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else code = CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResTrainArms, code);
+                yield break;
+            }
+            CityPay(state, cost, count);
+            var queue = CityNewArmyQueue(state, host.BuildingId, arms.Id, count, arms, arms.Time * 1000L, arms.Time * 1000L * count);
+            if (req.IsInstant)
+            {
+                queue.MarkTime -= queue.TotalTime;
+                CityAdvanceArmies(state);
+            }
+            yield return Reply.Response(CmdType.ResTrainArms, new ResTrainArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>
+        /// ReqUpgradeArms: troops of one arms become troops of a higher one of the same building;
+        /// they pay the target's cost less half their own and take the target's time less 80% of
+        /// their own, per unit.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeArms(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeArms.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            var from = CityArms(req.ArmyInfo.ArmyId);
+            var to = CityArms(req.TargetArmyId);
+            var host = state.FindBuilding(req.HostBuildingUid);
+            var count = req.ArmyInfo.Count;
+            var cost = new List<KeyValuePair<int, long>>();
+            if (from != null && to != null)
+            {
+                var own = CityPairs(from.ResourcesCost).ToDictionary(p => p.Key, p => p.Value);
+                foreach (var p in CityPairs(to.ResourcesCost))
+                {
+                    own.TryGetValue(p.Key, out var half);
+                    cost.Add(new KeyValuePair<int, long>(p.Key, Math.Max(0, p.Value - half / 2)));
+                }
+            }
+            CmdWrapper.Types.ResultCode code;
+            if (from == null || to == null || host == null || host.TypeId != to.HostBuilding) code = CmdWrapper.Types.ResultCode.HostbuildingError;
+            else if (!CityUnlocked(state, from.UnlockValue) || !CityUnlocked(state, to.UnlockValue)) code = CmdWrapper.Types.ResultCode.ArmyLocked;
+            else if (count <= 0 || CityTroops(state, from.Id) < count) code = CmdWrapper.Types.ResultCode.ArmyNotEnough;
+            else if (count > CityTrainCapacity(host, from.Type)) code = CmdWrapper.Types.ResultCode.TrainqueueCapcityOverflow;
+            else if (state.City.ArmyQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
+            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else code = CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResUpgradeArms, code);
+                yield break;
+            }
+            CityPay(state, cost, count);
+            CityAddTroops(state, from.Id, -count);
+            var single = (long)Math.Max(0, to.Time - from.Time * 0.8) * 1000;
+            var queue = CityNewArmyQueue(state, host.BuildingId, from.Id, count, from, single, single * count);
+            queue.QueueType = 1;
+            queue.TargetArmyId = to.Id;
+            if (req.IsInstant)
+            {
+                queue.MarkTime -= queue.TotalTime;
+                CityAdvanceArmies(state);
+            }
+            yield return Reply.Response(CmdType.ResUpgradeArms, new ResUpgradeArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>ReqGainArmy: the finished order of the building is collected (its troops already count) and closed.</summary>
+        private static IEnumerable<Reply> GainArmy(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGainArmy.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            var queue = state.City.ArmyQueues.FirstOrDefault(q => q.HostBuildingUid == req.HostBuildingId && q.LeftCount <= 0);
+            if (queue == null)
+            {
+                yield return Reply.Error(CmdType.ResGainArmy, CmdWrapper.Types.ResultCode.QueueNotFinished);
+                yield break;
+            }
+            queue.AlreadyGain = queue.TotalCount;
+            state.City.ArmyQueues.Remove(queue);
+            var host = state.FindBuilding(req.HostBuildingId);
+            if (host != null)
+            {
+                host.IsWork = false;
+            }
+            yield return Reply.Response(CmdType.ResGainArmy, new ResGainArmy { ArmyQueue = queue.Clone() });
+            var push = new PushArms();
+            push.ArmyInfo.AddRange(state.Troops.Select(t => t.Clone()));
+            push.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
+            yield return Reply.Push(CmdType.PushArms, push);
+        }
+
+        /// <summary>ReqArmsDimissed: troops sent home; answers with what is left of the arms.</summary>
+        private static IEnumerable<Reply> ArmsDimissed(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqArmsDimissed.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            if (req.ArmsInfo.Count <= 0 || CityTroops(state, req.ArmsInfo.ArmyId) < req.ArmsInfo.Count)
+            {
+                yield return Reply.Error(CmdType.ResArmsDimissed, CmdWrapper.Types.ResultCode.ArmyNotEnough);
+                yield break;
+            }
+            CityAddTroops(state, req.ArmsInfo.ArmyId, -req.ArmsInfo.Count);
+            yield return Reply.Response(CmdType.ResArmsDimissed, new ResArmsDimissed
+            {
+                ArmsInfo = new ArmyInfo { ArmyId = req.ArmsInfo.ArmyId, Count = CityTroops(state, req.ArmsInfo.ArmyId) },
+            });
+        }
+
+        #endregion
+
+        #region Hospital (job 5)
+
+        private static int CityWounded(PlayerState state, int armyId)
+        {
+            return state.City.Wounded.TryGetValue(armyId, out var n) ? n : 0;
+        }
+
+        private static ArmyInfo CityWoundedInfo(PlayerState state, int armyId)
+        {
+            return new ArmyInfo { ArmyId = armyId, Count = CityWounded(state, armyId) };
+        }
+
+        /// <summary>Healing orders finish one unit every SingleTime; a healed unit rejoins the troops.</summary>
+        private static void CityAdvanceHospital(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var q in state.City.HospitalQueues.ToList())
+            {
+                var done = now - q.MarkTime >= q.TotalTime ? q.TotalCount
+                    : q.SingleTime <= 0 ? q.TotalCount : (int)Math.Min(q.TotalCount, (now - q.MarkTime) / q.SingleTime);
+                var newly = done - (q.TotalCount - q.LeftCount);
+                if (newly > 0)
+                {
+                    CityAddTroops(state, q.ArmyId, newly);
+                    q.LeftCount -= newly;
+                }
+                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.UpdateTime = now;
+                if (q.LeftCount <= 0)
+                {
+                    state.City.HospitalQueues.Remove(q);
+                }
+            }
+        }
+
+        private static Reply CityHospitalPush(PlayerState state)
+        {
+            var push = new PushHospital();
+            push.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
+            push.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
+            return Reply.Push(CmdType.PushHospital, push);
+        }
+
+        /// <summary>
+        /// ReqCureSoldierApply: each entry heals that many wounded of an arms, paying its heal
+        /// costs per unit, in a queue of HealTime seconds per unit (or at once).
+        /// </summary>
+        private static IEnumerable<Reply> CureSoldierApply(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCureSoldierApply.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceHospital(state);
+            var total = new Dictionary<int, long>();
+            foreach (var apply in req.ApplyInfo)
+            {
+                var arms = CityArms(apply.ArmyInfos.ArmyId);
+                if (arms == null || apply.ArmyInfos.Count <= 0 || CityWounded(state, arms.Id) < apply.ArmyInfos.Count)
+                {
+                    yield return Reply.Error(CmdType.ResCureSoldierApply, CmdWrapper.Types.ResultCode.ArmyNotEnough);
+                    yield break;
+                }
+                foreach (var c in CityPairs(arms.HealResourcesCost))
+                {
+                    total[c.Key] = (total.TryGetValue(c.Key, out var n) ? n : 0) + c.Value * apply.ArmyInfos.Count;
+                }
+            }
+            if (!CityHasResources(state, total))
+            {
+                yield return Reply.Error(CmdType.ResCureSoldierApply, CmdWrapper.Types.ResultCode.ResourceNotEnough);
+                yield break;
+            }
+            CityPay(state, total);
+            var hospital = state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Heal);
+            var res = new ResCureSoldierApply();
+            var now = state.Now();
+            foreach (var apply in req.ApplyInfo)
+            {
+                var arms = CityArms(apply.ArmyInfos.ArmyId);
+                var count = apply.ArmyInfos.Count;
+                state.City.Wounded[arms.Id] = CityWounded(state, arms.Id) - count;
+                var q = new HospitalQueueInfo
+                {
+                    Id = state.NextId(), ArmyId = arms.Id, ArmyType = arms.Type, TotalCount = count, LeftCount = count,
+                    SingleTime = arms.HealTime * 1000L, TotalTime = arms.HealTime * 1000L * count, MarkTime = req.IsInstant ? now - arms.HealTime * 1000L * count : now,
+                    StartTime = now, EndTime = now + arms.HealTime * 1000L * count, UpdateTime = now, HostBuildingUid = hospital?.BuildingId ?? 0,
+                };
+                state.City.HospitalQueues.Add(q);
+                res.ArmsInfo.Add(CityWoundedInfo(state, arms.Id));
+                res.CureQueue.Add(new ResCureSoldierApply.Types.CureQueue { SimulateId = apply.SimulateId, HospitalQueueInfo = q.Clone() });
+            }
+            CityAdvanceHospital(state);
+            yield return Reply.Response(CmdType.ResCureSoldierApply, res);
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>ReqWoundedSoldierDimissed: wounded sent home; answers with the wounded left of the arms.</summary>
+        private static IEnumerable<Reply> WoundedSoldierDimissed(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWoundedSoldierDimissed.Parser.ParseFrom(request);
+            var state = session.State;
+            if (req.ArmyInfo.Count <= 0 || CityWounded(state, req.ArmyInfo.ArmyId) < req.ArmyInfo.Count)
+            {
+                yield return Reply.Error(CmdType.ResWoundedSoldierDimissed, CmdWrapper.Types.ResultCode.ArmyNotEnough);
+                yield break;
+            }
+            state.City.Wounded[req.ArmyInfo.ArmyId] = CityWounded(state, req.ArmyInfo.ArmyId) - req.ArmyInfo.Count;
+            yield return Reply.Response(CmdType.ResWoundedSoldierDimissed, new ResWoundedSoldierDimissed { ArmyInfo = CityWoundedInfo(state, req.ArmyInfo.ArmyId) });
+        }
+
+        #endregion
+
+        #region Traps and the city wall (job 6)
+
+        private static Trap CityTrap(int id)
+        {
+            return CityTable("trap", Trap_ARRAY.Parser).Items.FirstOrDefault(r => r.TrapId == id);
+        }
+
+        private static int CityTraps(PlayerState state, int trapId)
+        {
+            return state.City.Traps.Where(t => t.TrapId == trapId).Sum(t => t.Count);
+        }
+
+        private static void CityAdvanceTraps(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var q in state.City.TrapQueues)
+            {
+                var done = now - q.MarkTime >= q.TotalTime ? q.TotalCount
+                    : q.SingleTime <= 0 ? q.TotalCount : (int)Math.Min(q.TotalCount, (now - q.MarkTime) / q.SingleTime);
+                var newly = done - (q.TotalCount - q.LeftCount);
+                if (newly > 0)
+                {
+                    var trap = state.City.Traps.FirstOrDefault(t => t.TrapId == q.TrapId);
+                    if (trap == null)
+                    {
+                        state.City.Traps.Add(trap = new TrapInfo { TrapId = q.TrapId });
+                    }
+                    trap.Count += newly;
+                    q.LeftCount -= newly;
+                }
+                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.UpdateTime = now;
+            }
+        }
+
+        /// <summary>
+        /// ReqCreateTrap: traps built at the wall: unlocked by their requirement, the order within
+        /// the wall's order size (103 + 153), all traps within its capacity (256), resources paid
+        /// per trap, TrapTimeRequirement seconds each.
+        /// </summary>
+        private static IEnumerable<Reply> CreateTrap(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCreateTrap.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            var trap = CityTrap(req.TrapInfo.TrapId);
+            var host = state.FindBuilding(req.HostBuildingUid);
+            var count = req.TrapInfo.Count;
+            var cost = CityPairs(trap?.ResourcesCost);
+            var held = state.City.Traps.Sum(t => t.Count) + state.City.TrapQueues.Sum(q => q.LeftCount);
+            CmdWrapper.Types.ResultCode code;
+            if (trap == null || host == null) code = CmdWrapper.Types.ResultCode.HostbuildingError;
+            else if (!CityUnlocked(state, trap.UnlockRequirement)) code = CmdWrapper.Types.ResultCode.TrapLocked;
+            else if (count <= 0 || count > CityBuildingEffect(host, EffectType.EtTrainCount) + CityBuildingEffect(host, EffectType.EtTrapTrainCount)
+                     || held + count > CityBuildingEffect(host, EffectType.EtTrapcapacityNum)) code = CmdWrapper.Types.ResultCode.TrapqueueCapcityOverflow;
+            else if (state.City.TrapQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
+            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else code = CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResCreateTrap, code);
+                yield break;
+            }
+            CityPay(state, cost, count);
+            var now = state.Now();
+            var single = trap.TrapTimeRequirement * 1000L;
+            var queue = new TrapQueueInfo
+            {
+                Id = state.NextId(), TrapId = trap.TrapId, TrapType = trap.TrapType, TotalCount = count, LeftCount = count,
+                SingleTime = single, TotalTime = single * count, MarkTime = req.IsInstant ? now - single * count : now,
+                StartTime = now, EndTime = now + single * count, UpdateTime = now, HostBuildingUid = host.BuildingId,
+            };
+            state.City.TrapQueues.Add(queue);
+            CityAdvanceTraps(state);
+            yield return Reply.Response(CmdType.ResCreateTrap, new ResCreateTrap { SimulateId = req.SimulateId, TrapQueueInfo = queue.Clone() });
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>ReqGainTrap: the finished trap order of the building is collected and closed.</summary>
+        private static IEnumerable<Reply> GainTrap(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGainTrap.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            var queue = state.City.TrapQueues.FirstOrDefault(q => q.HostBuildingUid == req.HostBuildingUid && q.LeftCount <= 0);
+            if (queue == null)
+            {
+                yield return Reply.Error(CmdType.ResGainTrap, CmdWrapper.Types.ResultCode.QueueNotFinished);
+                yield break;
+            }
+            queue.AlreadyGain = queue.TotalCount;
+            state.City.TrapQueues.Remove(queue);
+            yield return Reply.Response(CmdType.ResGainTrap, new ResGainTrap
+            {
+                TrapQueueInfo = queue.Clone(),
+                TrapInfo = new TrapInfo { TrapId = queue.TrapId, Count = CityTraps(state, queue.TrapId) },
+            });
+        }
+
+        /// <summary>ReqTrapDimissed: traps taken down; answers with all traps left.</summary>
+        private static IEnumerable<Reply> TrapDimissed(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTrapDimissed.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            var trap = state.City.Traps.FirstOrDefault(t => t.TrapId == req.TrapInfo.TrapId);
+            if (trap == null || req.TrapInfo.Count <= 0 || trap.Count < req.TrapInfo.Count)
+            {
+                yield return Reply.Error(CmdType.ResTrapDimissed, CmdWrapper.Types.ResultCode.ItemNotEnough);
+                yield break;
+            }
+            trap.Count -= req.TrapInfo.Count;
+            var res = new ResTrapDimissed();
+            res.TrapInfos.AddRange(state.City.Traps.Select(t => t.Clone()));
+            yield return Reply.Response(CmdType.ResTrapDimissed, res);
+        }
+
+        /// <summary>
+        /// ReqUpdateGarrison: the commanders (heroes) that defend the wall; they must be the
+        /// player's, and no more than the wall's level allows (effect 610).
+        /// </summary>
+        private static IEnumerable<Reply> UpdateGarrison(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpdateGarrison.Parser.ParseFrom(request);
+            var state = session.State;
+            var wall = state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall);
+            if (req.HeroId.Any(id => state.Heroes.All(h => h.KeyId != id)) || req.HeroId.Distinct().Count() != req.HeroId.Count)
+            {
+                yield return Reply.Error(CmdType.ResUpdateGarrison, CmdWrapper.Types.ResultCode.HeroNotHasOwn);
+                yield break;
+            }
+            if (req.HeroId.Count > CityBuildingEffect(wall, EffectType.EtDefendHeroCount))
+            {
+                yield return Reply.Error(CmdType.ResUpdateGarrison, CmdWrapper.Types.ResultCode.OutOfMax);
+                yield break;
+            }
+            state.City.Garrison.Clear();
+            state.City.Garrison.AddRange(req.HeroId);
+            var res = new ResUpdateGarrison();
+            res.HeroId.AddRange(state.City.Garrison);
+            yield return Reply.Response(CmdType.ResUpdateGarrison, res);
+        }
+
+        #endregion
+
+        #region Research (job 7)
+
+        private static TechLevel CityTechLevel(int techId, int level)
+        {
+            return CityTable("techlevel", TechLevel_ARRAY.Parser).Items.FirstOrDefault(r => r.TechId == techId && r.Level == level);
+        }
+
+        private static int CityTechLevelOf(PlayerState state, int techId)
+        {
+            return state.City.Tech.TechLevelMap.TryGetValue(techId, out var lv) ? lv : 0;
+        }
+
+        /// <summary>Research whose time has run out raises the tech's level; returns the techs that changed.</summary>
+        private static List<TechnologyQueueInfo> CityAdvanceResearch(PlayerState state)
+        {
+            var now = state.Now();
+            var done = new List<TechnologyQueueInfo>();
+            foreach (var q in state.City.TechQueues.ToList())
+            {
+                q.PassTime = Math.Min(now - q.StartTime, q.TotalTime);
+                if (now >= q.StartTime + q.TotalTime)
+                {
+                    state.City.Tech.TechLevelMap[q.TechId] = CityTechLevelOf(state, q.TechId) + 1;
+                    state.City.TechQueues.Remove(q);
+                    done.Add(q);
+                }
+            }
+            return done;
+        }
+
+        /// <summary>The effects of the researched levels (each tech's current level row: EffectId, EffectValue).</summary>
+        private static EffectDataInfo CityTechEffects(PlayerState state)
+        {
+            var effects = new EffectDataInfo();
+            foreach (var kv in state.City.Tech.TechLevelMap)
+            {
+                var row = CityTechLevel(kv.Key, kv.Value);
+                if (row != null && row.EffectId != 0)
+                {
+                    effects.EffectMap[row.EffectId] = (effects.EffectMap.TryGetValue(row.EffectId, out var v) ? v : 0) + row.EffectValue;
+                }
+            }
+            return effects;
+        }
+
+        private static IEnumerable<Reply> CityResearchPushes(PlayerState state)
+        {
+            yield return Reply.Push(CmdType.PushTechnology, new PushTechnology { TechInfo = state.City.Tech.Clone() });
+            yield return Reply.Push(CmdType.PushTechnologyEffect, new PushTechnologyEffect { EffectInfo = CityTechEffects(state) });
+        }
+
+        /// <summary>
+        /// ReqUpgradeTechnology: research of the tech's next level: the current level's row gives
+        /// the costs, time, building and tech conditions; one research at a time.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeTechnology(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeTechnology.Parser.ParseFrom(request);
+            var state = session.State;
+            var finished = CityAdvanceResearch(state);
+            var level = CityTechLevelOf(state, req.TechId);
+            var row = CityTechLevel(req.TechId, level);
+            var cost = CityPairs(row?.ResCost);
+            CmdWrapper.Types.ResultCode code;
+            if (row == null || CityTechLevel(req.TechId, level + 1) == null) code = CmdWrapper.Types.ResultCode.ReachMaxLevel;
+            else if (!CityUnlocked(state, row.BuildingCondition)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
+            else if (CityPairs(row.TechCondition).Any(p => CityTechLevelOf(state, p.Key) < p.Value)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
+            else if (state.City.TechQueues.Count > 0) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
+            else if (!CityHasResources(state, cost)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else code = CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResUpgradeTechnology, code);
+                yield break;
+            }
+            CityPay(state, cost);
+            var now = state.Now();
+            var queue = new TechnologyQueueInfo
+            {
+                Id = state.NextId(), PlayerId = state.PlayerId, TechId = req.TechId, TotalTime = row.Time * 1000L,
+                StartTime = now, EndTime = now + row.Time * 1000L,
+            };
+            state.City.TechQueues.Add(queue);
+            yield return Reply.Response(CmdType.ResUpgradeTechnology, new ResUpgradeTechnology());
+            var push = new PushTechnologyQueue();
+            push.TechQueue.Add(queue.Clone());
+            yield return Reply.Push(CmdType.PushTechnologyQueue, push);
+            yield return CityResourcePush(state);
+            if (finished.Count > 0)
+            {
+                foreach (var reply in CityResearchPushes(state))
+                {
+                    yield return reply;
+                }
+            }
+        }
+
+        /// <summary>ReqSpeedTechnologyQueue: a speed-up item for research (or all queues) on the running research; done when no time is left.</summary>
+        private static IEnumerable<Reply> SpeedTechnologyQueue(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSpeedTechnologyQueue.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceResearch(state);
+            var queue = state.City.TechQueues.FirstOrDefault(q => q.Id == req.QueueId);
+            if (queue == null)
+            {
+                yield return Reply.Error(CmdType.ResSpeedTechnologyQueue, CmdWrapper.Types.ResultCode.QueueNotExist);
+                yield break;
+            }
+            var replies = new List<Reply>();
+            var uid = state.Items.FirstOrDefault(i => i.ItemId == req.ItemId)?.Id ?? 0;
+            var cut = CitySpeedItem(state, uid, req.Num, queue.StartTime + queue.TotalTime - state.Now(), SpeedItemType.Scientific, replies);
+            if (cut <= 0)
+            {
+                yield return Reply.Error(CmdType.ResSpeedTechnologyQueue, CmdWrapper.Types.ResultCode.ItemNotEnough);
+                yield break;
+            }
+            queue.StartTime -= cut;
+            queue.EndTime = queue.StartTime + queue.TotalTime;
+            var finished = CityAdvanceResearch(state).Contains(queue);
+            yield return Reply.Response(CmdType.ResSpeedTechnologyQueue, new ResSpeedTechnologyQueue { QueueId = queue.Id, IsFinish = finished });
+            foreach (var reply in replies)
+            {
+                yield return reply;
+            }
+            foreach (var reply in finished ? CityResearchPushes(state) : new[] { Reply.Push(CmdType.PushTechnologyQueue, new PushTechnologyQueue { TechQueue = { queue.Clone() } }) })
+            {
+                yield return reply;
+            }
+        }
+
+        #endregion
+
+        #region Defaults and login
+
+        /// <summary>
+        /// The city part of a new player: a cannery holding an hour's output, a hospital with
+        /// wounded, the wall, a research centre, speed-up items, and a second arms.
+        /// </summary>
+        public static void CityDefaults(PlayerState s)
+        {
+            var cannery = s.AddBuilding((int)BuildingType.Can, 1, 14, 20);
+            s.AddBuilding((int)BuildingType.Heal, 1, 14, 26);
+            s.AddBuilding((int)BuildingType.Wall, 1, 20, 14);
+            s.AddBuilding((int)BuildingType.ScientificResearchCenter, 1, 26, 14);
+            CitySetOutput(s, cannery);
+            if (!cannery.BuildingFunction.IsEmpty)
+            {
+                var output = BuildingResourceOutputMsg.Parser.ParseFrom(cannery.BuildingFunction);
+                output.ResourceUpdateTime = s.Now() - 3600 * 1000L;
+                cannery.BuildingFunction = output.ToByteString();
+            }
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23001, Count = 10, GainTime = s.RegisterTime });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23002, Count = 3, GainTime = s.RegisterTime });
+            s.City.Wounded[1] = 40;
+            s.City.Wounded[2] = 20;
+        }
+
+        /// <summary>The city part of the login answer.</summary>
+        public static void CityLogin(PlayerState state, ResPlayerInfo info)
+        {
+            CityAdvance(state);
+            CityAdvanceArmies(state);
+            CityAdvanceHospital(state);
+            CityAdvanceTraps(state);
+            CityAdvanceResearch(state);
+            info.BuildingList.Clear();
+            info.BuildingList.AddRange(state.Buildings.Select(b => b.Clone()));
+            info.ArmsInfo.Clear();
+            info.ArmsInfo.AddRange(state.Troops.Select(t => t.Clone()));
+            info.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
+            info.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
+            info.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
+            info.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
+            info.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));
+            info.Garrison.AddRange(state.City.Garrison);
+            info.TechnologyInfo = state.City.Tech.Clone();
+            info.TechQueue.AddRange(state.City.TechQueues.Select(q => q.Clone()));
+            if (info.EffectMap != null)
+            {
+                info.EffectMap.TechEffectInfo = CityTechEffects(state);
+            }
+        }
+
+        #endregion
+    }
+
+    /// <summary>The city's queues and stores that the player state keeps beside its buildings and troops.</summary>
+    public sealed class CityState
+    {
+        public readonly List<ArmyQueueInfo> ArmyQueues = new List<ArmyQueueInfo>();
+        public readonly Dictionary<int, int> Wounded = new Dictionary<int, int>();
+        public readonly List<HospitalQueueInfo> HospitalQueues = new List<HospitalQueueInfo>();
+        public readonly List<TrapInfo> Traps = new List<TrapInfo>();
+        public readonly List<TrapQueueInfo> TrapQueues = new List<TrapQueueInfo>();
+        public readonly List<long> Garrison = new List<long>();
+        public TechnologyInfo Tech = new TechnologyInfo();
+        public readonly List<TechnologyQueueInfo> TechQueues = new List<TechnologyQueueInfo>();
     }
 }
