@@ -49,6 +49,8 @@ namespace GameServer
             { CmdType.NotifySynchronousMail, SynchronousMail },
             { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
+            { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed },
+            { CmdType.ReqCreateTrap, CreateTrap }, { CmdType.ReqGainTrap, GainTrap }, { CmdType.ReqTrapDimissed, TrapDimissed }, { CmdType.ReqUpdateGarrison, UpdateGarrison }, { CmdType.ReqUpgradeTechnology, UpgradeTechnology }, { CmdType.ReqSpeedTechnologyQueue, SpeedTechnologyQueue },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>

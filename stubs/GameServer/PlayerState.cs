@@ -30,6 +30,7 @@ namespace GameServer
         public readonly List<ProtoMailInfo> Mails = new List<ProtoMailInfo>();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
         public int WorkerCapacity = 2;
+        public readonly CityState City = new CityState();
         private long _nextId = 1;
 
         /// <summary>Server time in milliseconds since 1970 UTC, as the protocol carries it.</summary>
@@ -64,6 +65,7 @@ namespace GameServer
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
+            Handlers.CityDefaults(s);
             s.Power = 1000;
             return s;
         }
@@ -127,6 +129,7 @@ namespace GameServer
             info.Heros.AddRange(Heroes.Select(h => h.Clone()));
             info.Items.AddRange(Items.Select(i => i.Clone()));
             info.ArmsInfo.AddRange(Troops.Select(t => t.Clone()));
+            Handlers.CityLogin(this, info);
             return info;
         }
     }
