@@ -47,6 +47,7 @@ namespace GameServer
             { CmdType.ReqHeartBeat, HeartBeat },
             { CmdType.ReqSyncCityWallDefenseInfo, SyncCityWallDefenseInfo },
             { CmdType.NotifySynchronousMail, SynchronousMail },
+            { CmdType.NotifyReadMail, ReadMail }, { CmdType.NotifyMarkMail, MarkMail }, { CmdType.NotifyDeleteMail, DeleteMail }, { CmdType.ReqMailReceiveReward, MailReceiveReward },
             { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed },

@@ -66,6 +66,7 @@ namespace GameServer
             }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
             Handlers.CityDefaults(s);
+            Handlers.SocialDefaults(s);
             s.Power = 1000;
             return s;
         }

@@ -38,6 +38,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
             EDebug.Log(message);
         }
 
+        public static void LogError(this object message)
+        {
+            EDebug.LogError(message);
+        }
+
         // Extension forms of the Utility helpers, as the callers write them (prefab.AddChildAsLastSibling(parent),
         // action.SafePostEvent(data), routine.UtilityStopCoroutine(), ...).
 
