@@ -487,7 +487,7 @@ namespace GameServer
                     CityAddTroops(state, q.QueueType == 1 ? q.TargetArmyId : q.ArmyId, newly);
                     q.LeftCount -= newly;
                 }
-                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.PassTime = (int)Math.Min(now - q.MarkTime, q.TotalTime);
                 q.UpdateTime = now;
             }
         }
@@ -498,7 +498,7 @@ namespace GameServer
             var q = new ArmyQueueInfo
             {
                 Id = state.NextId(), ArmyId = armyId, TotalCount = count, LeftCount = count, ArmyType = arms.Type,
-                HostBuildingUid = hostUid, SingleTime = singleTime, TotalTime = totalTime, MarkTime = now,
+                HostBuildingUid = hostUid, SingleTime = (int)singleTime, TotalTime = (int)totalTime, MarkTime = now,
                 StartTime = now, EndTime = now + totalTime, UpdateTime = now,
             };
             state.City.ArmyQueues.Add(q);
@@ -671,7 +671,7 @@ namespace GameServer
                     CityAddTroops(state, q.ArmyId, newly);
                     q.LeftCount -= newly;
                 }
-                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.PassTime = (int)Math.Min(now - q.MarkTime, q.TotalTime);
                 q.UpdateTime = now;
                 if (q.LeftCount <= 0)
                 {
@@ -728,7 +728,7 @@ namespace GameServer
                 var q = new HospitalQueueInfo
                 {
                     Id = state.NextId(), ArmyId = arms.Id, ArmyType = arms.Type, TotalCount = count, LeftCount = count,
-                    SingleTime = arms.HealTime * 1000L, TotalTime = arms.HealTime * 1000L * count, MarkTime = req.IsInstant ? now - arms.HealTime * 1000L * count : now,
+                    SingleTime = arms.HealTime * 1000, TotalTime = arms.HealTime * 1000 * count, MarkTime = req.IsInstant ? now - arms.HealTime * 1000L * count : now,
                     StartTime = now, EndTime = now + arms.HealTime * 1000L * count, UpdateTime = now, HostBuildingUid = hospital?.BuildingId ?? 0,
                 };
                 state.City.HospitalQueues.Add(q);
@@ -786,7 +786,7 @@ namespace GameServer
                     trap.Count += newly;
                     q.LeftCount -= newly;
                 }
-                q.PassTime = Math.Min(now - q.MarkTime, q.TotalTime);
+                q.PassTime = (int)Math.Min(now - q.MarkTime, q.TotalTime);
                 q.UpdateTime = now;
             }
         }
@@ -825,7 +825,7 @@ namespace GameServer
             var queue = new TrapQueueInfo
             {
                 Id = state.NextId(), TrapId = trap.TrapId, TrapType = trap.TrapType, TotalCount = count, LeftCount = count,
-                SingleTime = single, TotalTime = single * count, MarkTime = req.IsInstant ? now - single * count : now,
+                SingleTime = (int)single, TotalTime = single * count, MarkTime = req.IsInstant ? now - single * count : now,
                 StartTime = now, EndTime = now + single * count, UpdateTime = now, HostBuildingUid = host.BuildingId,
             };
             state.City.TrapQueues.Add(queue);
@@ -855,7 +855,7 @@ namespace GameServer
             });
         }
 
-        /// <summary>ReqTrapDimissed: traps taken down; answers with all traps left.</summary>
+        /// <summary>ReqTrapDimissed: traps taken down; answers with what is left of the trap.</summary>
         private static IEnumerable<Reply> TrapDimissed(byte[] request, StandInServer.Session session)
         {
             var req = ReqTrapDimissed.Parser.ParseFrom(request);
@@ -868,9 +868,7 @@ namespace GameServer
                 yield break;
             }
             trap.Count -= req.TrapInfo.Count;
-            var res = new ResTrapDimissed();
-            res.TrapInfos.AddRange(state.City.Traps.Select(t => t.Clone()));
-            yield return Reply.Response(CmdType.ResTrapDimissed, res);
+            yield return Reply.Response(CmdType.ResTrapDimissed, new ResTrapDimissed { TrapInfos = trap.Clone() });
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
+using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
 
@@ -14,6 +15,7 @@ namespace GameServer
         public static void SocialDefaults(PlayerState s)
         {
             var now = s.Now();
+            SocialWorld(s);
             s.Mails.Add(MailCommon(s, now - 3600000, "Welcome, Commander", "Supplies for your first days.",
                 new RewardInfo { RewardType = RewardType.Item, Id = 11001, Value = 2 },
                 new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Can, Value = 1000 }));
@@ -30,7 +32,7 @@ namespace GameServer
                     PlayerName = "Raider",
                     PlayerLevel = 3,
                     ScoutPoint = s.Coord.Clone(),
-                    PointType = WorldPointType.PointtypePlayer,
+                    PointType = WorldPointType.PointtypeUser,
                 }.ToByteString(),
             });
         }
@@ -138,5 +140,586 @@ namespace GameServer
         }
 
         #endregion
+
+        #region The other players and alliances of the server
+
+        /// <summary>Made-up players and two alliances that the player can find, join and rank against.</summary>
+        private static void SocialWorld(PlayerState s)
+        {
+            var names = new[] { "Ardent", "Bastion", "Cinder", "Drake", "Ember", "Falcon", "Granite", "Harbor", "Ion", "Juniper", "Kestrel", "Lumen" };
+            for (var i = 0; i < names.Length; i++)
+            {
+                s.Social.Players.Add(new PlayerExposeData
+                {
+                    PlayerId = 20001 + i,
+                    NickName = names[i],
+                    Icon = "head_" + (i % 4 + 1),
+                    Level = 30 - 2 * i,
+                    Power = 900000 - 60000 * i,
+                    CityLevel = 20 - i,
+                });
+            }
+            var open = SocialNewAlliance(s, "Iron Wolves", "IWF", 1, "Open to all commanders.", false, s.Social.Players.Take(4));
+            open.Income = 5000;
+            SocialNewAlliance(s, "Night Owls", "NOW", 2, "Apply to join.", true, s.Social.Players.Skip(4).Take(3));
+            // A help request of a member of the open alliance, for a building upgrade.
+            open.HelpInfo.Add(new AllianceHelpInfo
+            {
+                Id = s.NextId(),
+                PlayerData = s.Social.Players[1].Clone(),
+                Count = 0,
+                TotalCount = 5,
+                HelpType = HelpType.Building,
+                Time = s.Now(),
+                HelpInfo = new HelpInfo { Id = 1, ConfigId = (int)BuildingType.CommandCenter, Level = 5 },
+            });
+            s.Social.WarRecords.Add(new AllianceWarRecordInfo
+            {
+                AtkPlayer = s.Social.Players[0].Clone(),
+                AtkPlayerPostion = new TileCoordinate { X = 120, Z = 80 },
+                DefPlayer = s.Social.Players[8].Clone(),
+                DefPlayerPosition = new TileCoordinate { X = 140, Z = 96 },
+                Win = true,
+                BattleTime = s.Now() - 7200000,
+            });
+            s.Social.Friends.Add(s.Social.Players[5].PlayerId);
+        }
+
+        private static AllianceInfo SocialNewAlliance(PlayerState s, string name, string nickname, int flagId, string desc, bool needApply, IEnumerable<PlayerExposeData> members)
+        {
+            var alliance = new AllianceInfo
+            {
+                AllianceId = 30000 + s.Social.Alliances.Count + 1,
+                Name = name,
+                Nickname = nickname,
+                FlagId = flagId,
+                Desc = desc,
+                CreateTime = s.Now(),
+                IsNeedApply = needApply,
+                MemberMaxCount = 50,
+            };
+            foreach (var title in Enumerable.Range(1, 6))
+            {
+                var permission = new AlliancePermissionInfo { AllianceId = alliance.AllianceId, Title = (AllianceTitleType)title };
+                // The boss may do everything but quit; every rank may quit, research and see positions.
+                permission.Permission.AddRange(Enumerable.Range(1, 20).Where(p =>
+                    title == (int)AllianceTitleType.TitleTypeBoss ? p != (int)AlliancePermissionType.PermissionTypeQuit
+                    : p == (int)AlliancePermissionType.PermissionTypeQuit || p == (int)AlliancePermissionType.PermissionTypeResearch || p >= (int)AlliancePermissionType.PermissionTypeLoactionView && p <= (int)AlliancePermissionType.PermissionTypeOnlineView
+                    || title == (int)AllianceTitleType.TitleTypeMinister && p != (int)AlliancePermissionType.PermissionTypeDismiss && p != (int)AlliancePermissionType.PermissionTypeTransfer));
+                alliance.Permissions.Add(permission);
+            }
+            var first = true;
+            foreach (var p in members)
+            {
+                SocialAddMember(alliance, p.Clone(), first ? AllianceTitleType.TitleTypeBoss : AllianceTitleType.TitleTypeLevel1, s.Now());
+                first = false;
+            }
+            s.Social.Alliances.Add(alliance);
+            return alliance;
+        }
+
+        private static AllianceMemberInfo SocialAddMember(AllianceInfo alliance, PlayerExposeData player, AllianceTitleType title, long now)
+        {
+            player.AllianceId = alliance.AllianceId;
+            player.AllianceShortName = alliance.Nickname;
+            var member = new AllianceMemberInfo
+            {
+                PlayerId = player.PlayerId,
+                AllianceId = alliance.AllianceId,
+                Title = title,
+                JoinTime = now,
+                AvailableTechResourceContribution = 10,
+                InviteCount = 10,
+                PlayerExposeData = player,
+            };
+            alliance.MemberInfo.Add(member);
+            alliance.MemberCount = alliance.MemberInfo.Count;
+            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
+            if (title == AllianceTitleType.TitleTypeBoss)
+            {
+                alliance.BossMemberInfo = member;
+            }
+            return member;
+        }
+
+        /// <summary>The player as other players see them.</summary>
+        private static PlayerExposeData SocialSelf(PlayerState s)
+        {
+            var alliance = SocialAllianceOf(s);
+            return new PlayerExposeData
+            {
+                PlayerId = s.PlayerId,
+                NickName = s.Name,
+                Level = s.Level,
+                Power = s.Power,
+                CityLevel = s.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(0).Max(),
+                AllianceId = alliance?.AllianceId ?? 0,
+                AllianceShortName = alliance?.Nickname ?? "",
+            };
+        }
+
+        private static AllianceInfo SocialAllianceOf(PlayerState s)
+        {
+            return s.Social.Alliances.FirstOrDefault(a => a.MemberInfo.Any(m => m.PlayerId == s.PlayerId));
+        }
+
+        /// <summary>Everyone the server knows, the player included.</summary>
+        private static IEnumerable<PlayerExposeData> SocialEveryone(PlayerState s)
+        {
+            return s.Social.Players.Select(p =>
+            {
+                var copy = p.Clone();
+                var alliance = s.Social.Alliances.FirstOrDefault(a => a.MemberInfo.Any(m => m.PlayerId == p.PlayerId));
+                copy.AllianceId = alliance?.AllianceId ?? 0;
+                copy.AllianceShortName = alliance?.Nickname ?? "";
+                return copy;
+            }).Concat(new[] { SocialSelf(s) });
+        }
+
+        #endregion
+
+        #region Alliance (job 17)
+
+        /// <summary>ReqRecommendAlliance: the alliances whose name holds the given text; filtered by join condition and by needing no application.</summary>
+        private static IEnumerable<Reply> RecommendAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRecommendAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var self = SocialSelf(s);
+            var res = new ResRecommendAlliance();
+            res.Alliance.AddRange(s.Social.Alliances
+                .Where(a => string.IsNullOrEmpty(req.Name) || a.Name.IndexOf(req.Name, System.StringComparison.OrdinalIgnoreCase) >= 0 || a.Nickname.IndexOf(req.Name, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                .Where(a => !req.IsOnlyCondition || self.CityLevel >= a.CityLimit && self.Power >= a.PowerLimit)
+                .Where(a => !req.IsOnlyNoApply || !a.IsNeedApply)
+                .Select(a => a.Clone()));
+            yield return Reply.Response(CmdType.ResRecommendAlliance, res);
+        }
+
+        /// <summary>
+        /// ReqCreateAlliance: a player outside any alliance founds one with a free name and short
+        /// name, paying the founding cost (settings row 1) in diamonds; they are its boss.
+        /// </summary>
+        private static IEnumerable<Reply> CreateAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCreateAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var cost = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => (long)r.DefaultLeagueCost).FirstOrDefault();
+            ResultCode error = ResultCode.Success;
+            if (SocialAllianceOf(s) != null)
+            {
+                error = ResultCode.AllianceExistAlliance;
+            }
+            else if (string.IsNullOrWhiteSpace(req.Name))
+            {
+                error = ResultCode.AllianceNameIllegal;
+            }
+            else if (req.Name.Length > 20)
+            {
+                error = ResultCode.AllianceLengthError;
+            }
+            else if (s.Social.Alliances.Any(a => string.Equals(a.Name, req.Name, System.StringComparison.OrdinalIgnoreCase)))
+            {
+                error = ResultCode.AllianceRepeatName;
+            }
+            else if (!string.IsNullOrEmpty(req.Nickname) && s.Social.Alliances.Any(a => string.Equals(a.Nickname, req.Nickname, System.StringComparison.OrdinalIgnoreCase)))
+            {
+                error = ResultCode.AllianceRepeatNickName;
+            }
+            else if (CityResource(s, ResourceType.Diamond) < cost)
+            {
+                error = ResultCode.AllianceNotEnoughGold;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResCreateAlliance, error);
+                yield break;
+            }
+            s.Resources[ResourceType.Diamond] = CityResource(s, ResourceType.Diamond) - cost;
+            var alliance = SocialNewAlliance(s, req.Name, req.Nickname, req.FlagId, req.Desc, false, Enumerable.Empty<PlayerExposeData>());
+            foreach (var title in req.TitleName)
+            {
+                var permission = alliance.Permissions.FirstOrDefault(p => (int)p.Title == title.Key);
+                if (permission != null)
+                {
+                    permission.Name = title.Value;
+                }
+            }
+            SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeBoss, s.Now());
+            if (cost > 0)
+            {
+                yield return CityResourcePush(s);
+            }
+            yield return Reply.Response(CmdType.ResCreateAlliance, new ResCreateAlliance { AllianceInfo = alliance.Clone() });
+        }
+
+        /// <summary>
+        /// ReqJoinApplyAlliance: an open alliance takes the player at once (the alliance is pushed
+        /// and its id answered); one that needs an application keeps it (id 0 answered).
+        /// </summary>
+        private static IEnumerable<Reply> JoinApplyAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqJoinApplyAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = s.Social.Alliances.FirstOrDefault(a => a.AllianceId == req.AllianceId);
+            var error = SocialJoinError(s, alliance);
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResJoinApplyAlliance, error);
+                yield break;
+            }
+            if (alliance.IsNeedApply)
+            {
+                if (!s.Social.Applications.Contains(alliance.AllianceId))
+                {
+                    s.Social.Applications.Add(alliance.AllianceId);
+                }
+                yield return Reply.Response(CmdType.ResJoinApplyAlliance, new ResJoinApplyAlliance());
+                yield break;
+            }
+            SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeLevel1, s.Now());
+            yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
+            yield return Reply.Response(CmdType.ResJoinApplyAlliance, new ResJoinApplyAlliance { AllianceId = (int)alliance.AllianceId });
+        }
+
+        private static ResultCode SocialJoinError(PlayerState s, AllianceInfo alliance)
+        {
+            if (SocialAllianceOf(s) != null)
+            {
+                return ResultCode.AllianceExistAlliance;
+            }
+            if (alliance == null)
+            {
+                return ResultCode.AllianceUnExistAlliance;
+            }
+            if (alliance.MemberInfo.Count >= alliance.MemberMaxCount)
+            {
+                return ResultCode.AllianceMaxMember;
+            }
+            var self = SocialSelf(s);
+            if (self.CityLevel < alliance.CityLimit || self.Power < alliance.PowerLimit)
+            {
+                return ResultCode.AllianceNotEnoughUserPower;
+            }
+            return ResultCode.Success;
+        }
+
+        /// <summary>ReqAutoJoinAlliance: joins the first open alliance that takes the player; none is ALLIANCE_AUTO_NONE.</summary>
+        private static IEnumerable<Reply> AutoJoinAlliance(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = s.Social.Alliances.FirstOrDefault(a => !a.IsNeedApply && SocialJoinError(s, a) == ResultCode.Success);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAutoJoinAlliance, SocialAllianceOf(s) != null ? ResultCode.AllianceExistAlliance : ResultCode.AllianceAutoNone);
+                yield break;
+            }
+            SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeLevel1, s.Now());
+            yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
+            yield return Reply.Response(CmdType.ResAutoJoinAlliance, null);
+        }
+
+        private static IEnumerable<Reply> GainAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGainAlliance.Parser.ParseFrom(request);
+            var alliance = session.State.Social.Alliances.FirstOrDefault(a => a.AllianceId == req.AllianceId);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAlliance, ResultCode.AllianceUnExistAlliance);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResGainAlliance, new ResGainAlliance { AllianceInfo = alliance.Clone() });
+        }
+
+        private static IEnumerable<Reply> GainAllianceMember(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGainAllianceMember.Parser.ParseFrom(request);
+            var alliance = session.State.Social.Alliances.FirstOrDefault(a => a.AllianceId == req.AllianceId);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceMember, ResultCode.AllianceUnExistAlliance);
+                yield break;
+            }
+            var res = new ResGainAllianceMember();
+            res.Members.AddRange(alliance.MemberInfo.Select(m => m.Clone()));
+            yield return Reply.Response(CmdType.ResGainAllianceMember, res);
+        }
+
+        /// <summary>ReqLeaveAlliance: the player leaves; a boss must hand the alliance on first.</summary>
+        private static IEnumerable<Reply> LeaveAlliance(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResLeaveAlliance, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var self = alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId);
+            if (self.Title == AllianceTitleType.TitleTypeBoss && alliance.MemberInfo.Count > 1)
+            {
+                yield return Reply.Error(CmdType.ResLeaveAlliance, ResultCode.AllianceArmyChiefNoLeave);
+                yield break;
+            }
+            alliance.MemberInfo.Remove(self);
+            alliance.MemberCount = alliance.MemberInfo.Count;
+            if (alliance.MemberInfo.Count == 0)
+            {
+                s.Social.Alliances.Remove(alliance);
+            }
+            yield return Reply.Response(CmdType.ResLeaveAlliance, null);
+        }
+
+        /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
+        private static IEnumerable<Reply> AllianceHelp(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAllianceHelp.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceHelp, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var update = new PushAllianceHelpUpdate();
+            var done = new List<AllianceHelpInfo>();
+            foreach (var help in alliance.HelpInfo.Where(h => req.Id.Contains(h.Id) && h.PlayerData.PlayerId != s.PlayerId && !h.PlayerId.Contains(s.PlayerId)).ToList())
+            {
+                help.Count++;
+                help.PlayerId.Add(s.PlayerId);
+                if (help.Count >= help.TotalCount)
+                {
+                    alliance.HelpInfo.Remove(help);
+                    done.Add(help);
+                }
+                else
+                {
+                    update.HelpInfo.Add(help.Clone());
+                }
+            }
+            if (update.HelpInfo.Count > 0)
+            {
+                yield return Reply.Push(CmdType.PushAllianceHelpUpdate, update);
+            }
+            foreach (var help in done)
+            {
+                yield return Reply.Push(CmdType.PushAllianceHelpDel, new PushAllianceHelpDel { HelpInfo = help.Clone() });
+            }
+            yield return Reply.Response(CmdType.ResAllianceHelp, null);
+        }
+
+        /// <summary>ReqGetAllianceWarRecord: the battles fought by members of the player's alliance.</summary>
+        private static IEnumerable<Reply> GetAllianceWarRecord(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var res = new ResGetAllianceWarRecord();
+            if (alliance != null)
+            {
+                res.Record.AddRange(s.Social.WarRecords
+                    .Where(r => alliance.MemberInfo.Any(m => m.PlayerId == r.AtkPlayer.PlayerId || m.PlayerId == r.DefPlayer.PlayerId))
+                    .OrderByDescending(r => r.BattleTime).Select(r => r.Clone()));
+            }
+            yield return Reply.Response(CmdType.ResGetAllianceWarRecord, res);
+        }
+
+        #endregion
+
+        #region Rankings (job 22)
+
+        /// <summary>ReqRankingInfo: everyone ranked by the score the type names; MyRank is the player's place.</summary>
+        private static IEnumerable<Reply> RankingInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRankingInfo.Parser.ParseFrom(request);
+            var s = session.State;
+            System.Func<PlayerExposeData, long> score;
+            switch (req.RankingType)
+            {
+                case RankingType.RankingLordLevel:
+                    score = p => p.Level;
+                    break;
+                case RankingType.RankingCommanderLevel:
+                    score = p => p.CityLevel;
+                    break;
+                case RankingType.RankingLordKill:
+                    score = p => p.PlayerId == s.PlayerId ? 0 : p.Power / 1000;
+                    break;
+                default:
+                    score = p => p.Power;
+                    break;
+            }
+            var res = new ResRankingInfo { RankingType = req.RankingType };
+            var rank = 0;
+            foreach (var p in SocialEveryone(s).OrderByDescending(score).ThenBy(p => p.PlayerId))
+            {
+                rank++;
+                res.RankingInfos.Add(new RankingProtoInfo { Rank = rank, Score = score(p), PlayerExposeData = p });
+                if (p.PlayerId == s.PlayerId)
+                {
+                    res.MyRank = rank;
+                    res.MyScore = score(p);
+                }
+            }
+            yield return Reply.Response(CmdType.ResRankingInfo, res);
+        }
+
+        /// <summary>ReqAllianceRankingInfo: the alliances ranked by power (or kills); MyAllianceRank is the player's alliance's place.</summary>
+        private static IEnumerable<Reply> AllianceRankingInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAllianceRankingInfo.Parser.ParseFrom(request);
+            var s = session.State;
+            var mine = SocialAllianceOf(s);
+            System.Func<AllianceInfo, long> score = req.RankingType == RankingType.RankingAllianceKill
+                ? a => a.MemberInfo.Where(m => m.PlayerId != s.PlayerId).Sum(m => m.PlayerExposeData.Power / 1000)
+                : a => a.MemberInfo.Sum(m => m.PlayerId == s.PlayerId ? s.Power : m.PlayerExposeData.Power);
+            var res = new ResAllianceRankingInfo { RankingType = req.RankingType };
+            var rank = 0;
+            foreach (var a in s.Social.Alliances.OrderByDescending(score).ThenBy(a => a.AllianceId))
+            {
+                rank++;
+                res.AllianceRankingInfo.Add(new AllianceRankingInfo
+                {
+                    Rank = rank,
+                    Score = score(a),
+                    AllianceData = new AllianceExposeData
+                    {
+                        AllianceId = a.AllianceId, Name = a.Name, Nickname = a.Nickname, FlagId = a.FlagId, Desc = a.Desc,
+                        MemberCount = a.MemberInfo.Count, MemberMaxCount = a.MemberMaxCount,
+                        BossName = a.BossMemberInfo?.PlayerExposeData?.NickName ?? "", Power = score(a),
+                    },
+                });
+                if (a == mine)
+                {
+                    res.MyAllianceRank = rank;
+                    res.MyAllianceScore = score(a);
+                }
+            }
+            yield return Reply.Response(CmdType.ResAllianceRankingInfo, res);
+        }
+
+        #endregion
+
+        #region Friends (job 18)
+
+        private static FriendInfo2 SocialFriendInfo2(PlayerExposeData p)
+        {
+            return new FriendInfo2 { PlayerId = p.PlayerId, NickName = p.NickName, Icon = p.Icon ?? "", AllianceShortName = p.AllianceShortName ?? "" };
+        }
+
+        private static IEnumerable<Reply> FriendList(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var res = new ResFriendList();
+            res.FriendInfos.AddRange(SocialEveryone(s).Where(p => s.Social.Friends.Contains(p.PlayerId)).Select(p => new FriendInfo1
+            {
+                PlayerId = p.PlayerId, NickName = p.NickName, Icon = p.Icon ?? "", Power = p.Power, LoginTime = s.Now() - 3600000 * (p.PlayerId % 5), IsOnline = p.PlayerId % 2 == 0,
+            }));
+            yield return Reply.Response(CmdType.ResFriendList, res);
+        }
+
+        private static IEnumerable<Reply> BlackList(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var res = new ResBlackList();
+            res.BlackInfos.AddRange(SocialEveryone(s).Where(p => s.Social.Blocked.Contains(p.PlayerId)).Select(SocialFriendInfo2));
+            yield return Reply.Response(CmdType.ResBlackList, res);
+        }
+
+        /// <summary>ReqRecommendFriendList: a page (Index, Count) of the players who are neither friends, blocked nor the player.</summary>
+        private static IEnumerable<Reply> RecommendFriendList(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRecommendFriendList.Parser.ParseFrom(request);
+            var s = session.State;
+            var res = new ResSearchFriendList();
+            var count = req.Count > 0 ? req.Count : 25;
+            res.SearchInfos.AddRange(SocialEveryone(s)
+                .Where(p => p.PlayerId != s.PlayerId && !s.Social.Friends.Contains(p.PlayerId) && !s.Social.Blocked.Contains(p.PlayerId))
+                .Skip(req.Index * count).Take(count).Select(SocialFriendInfo2));
+            yield return Reply.Response(CmdType.ResRecommendFriendList, res);
+        }
+
+        private static IEnumerable<Reply> SearchFriendList(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSearchFriendList.Parser.ParseFrom(request);
+            var s = session.State;
+            var res = new ResSearchFriendList();
+            res.SearchInfos.AddRange(SocialEveryone(s)
+                .Where(p => p.PlayerId != s.PlayerId && !string.IsNullOrEmpty(req.NickName) && p.NickName.IndexOf(req.NickName, System.StringComparison.OrdinalIgnoreCase) >= 0)
+                .Select(SocialFriendInfo2));
+            yield return Reply.Response(CmdType.ResSearchFriendList, res);
+        }
+
+        /// <summary>ReqAddFriend: the made-up players take every application at once; a friend already, a blocked player or a full list is refused.</summary>
+        private static IEnumerable<Reply> AddFriend(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAddFriend.Parser.ParseFrom(request);
+            var s = session.State;
+            if (s.Social.Friends.Contains(req.PlayerId))
+            {
+                yield return Reply.Error(CmdType.ResAddFriend, ResultCode.HadBeenYourFriend);
+                yield break;
+            }
+            if (s.Social.Players.All(p => p.PlayerId != req.PlayerId) || s.Social.Blocked.Contains(req.PlayerId))
+            {
+                yield return Reply.Error(CmdType.ResAddFriend, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (s.Social.Friends.Count >= 50)
+            {
+                yield return Reply.Error(CmdType.ResAddFriend, ResultCode.FriendNumLimit);
+                yield break;
+            }
+            s.Social.Friends.Add(req.PlayerId);
+            yield return Reply.Response(CmdType.ResAddFriend, new ResAddFriend { PlayerId = req.PlayerId.ToString() });
+        }
+
+        private static IEnumerable<Reply> DelFriend(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqDelFriend.Parser.ParseFrom(request);
+            session.State.Social.Friends.Remove(req.PlayerId);
+            yield return Reply.Response(CmdType.ResDelFriend, new ResDelFriend { PlayerId = req.PlayerId });
+        }
+
+        /// <summary>ReqBlackListAdd: the player is blocked (and is no friend any more).</summary>
+        private static IEnumerable<Reply> BlackListAdd(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqBlackListAdd.Parser.ParseFrom(request);
+            var s = session.State;
+            if (req.PlayerId == s.PlayerId || s.Social.Players.All(p => p.PlayerId != req.PlayerId))
+            {
+                yield return Reply.Error(CmdType.ResBlackListAdd, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            s.Social.Friends.Remove(req.PlayerId);
+            if (!s.Social.Blocked.Contains(req.PlayerId))
+            {
+                s.Social.Blocked.Add(req.PlayerId);
+            }
+            yield return Reply.Response(CmdType.ResBlackListAdd, new ResBlackListAdd());
+        }
+
+        private static IEnumerable<Reply> BlackListRemove(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqBlackListRemove.Parser.ParseFrom(request);
+            session.State.Social.Blocked.Remove(req.PlayerId);
+            yield return Reply.Response(CmdType.ResBlackListRemove, new ResBlackListRemove { PlayerId = req.PlayerId.ToString() });
+        }
+
+        private static IEnumerable<Reply> ApplyList(byte[] request, StandInServer.Session session)
+        {
+            yield return Reply.Response(CmdType.ResApplyList, new ResApplyList());
+        }
+
+        #endregion
+    }
+
+    /// <summary>What the other players, alliances and friends of the stand-in's world hold.</summary>
+    public sealed class SocialState
+    {
+        public readonly List<PlayerExposeData> Players = new List<PlayerExposeData>();
+        public readonly List<AllianceInfo> Alliances = new List<AllianceInfo>();
+        public readonly List<long> Applications = new List<long>();
+        public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
+        public readonly List<long> Friends = new List<long>();
+        public readonly List<long> Blocked = new List<long>();
     }
 }

@@ -48,10 +48,16 @@ namespace GameServer
             { CmdType.ReqSyncCityWallDefenseInfo, SyncCityWallDefenseInfo },
             { CmdType.NotifySynchronousMail, SynchronousMail },
             { CmdType.NotifyReadMail, ReadMail }, { CmdType.NotifyMarkMail, MarkMail }, { CmdType.NotifyDeleteMail, DeleteMail }, { CmdType.ReqMailReceiveReward, MailReceiveReward },
+            { CmdType.ReqRecommendAlliance, RecommendAlliance }, { CmdType.ReqCreateAlliance, CreateAlliance }, { CmdType.ReqJoinApplyAlliance, JoinApplyAlliance }, { CmdType.ReqAutoJoinAlliance, AutoJoinAlliance }, { CmdType.ReqGainAlliance, GainAlliance }, { CmdType.ReqGainAllianceMember, GainAllianceMember }, { CmdType.ReqLeaveAlliance, LeaveAlliance }, { CmdType.ReqAllianceHelp, AllianceHelp }, { CmdType.ReqGetAllianceWarRecord, GetAllianceWarRecord },
+            { CmdType.ReqRankingInfo, RankingInfo }, { CmdType.ReqAllianceRankingInfo, AllianceRankingInfo },
+            { CmdType.ReqFriendList, FriendList }, { CmdType.ReqBlackList, BlackList }, { CmdType.ReqRecommendFriendList, RecommendFriendList }, { CmdType.ReqSearchFriendList, SearchFriendList }, { CmdType.ReqAddFriend, AddFriend }, { CmdType.ReqDelFriend, DelFriend }, { CmdType.ReqBlackListAdd, BlackListAdd }, { CmdType.ReqBlackListRemove, BlackListRemove }, { CmdType.ReqApplyList, ApplyList },
             { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed },
             { CmdType.ReqCreateTrap, CreateTrap }, { CmdType.ReqGainTrap, GainTrap }, { CmdType.ReqTrapDimissed, TrapDimissed }, { CmdType.ReqUpdateGarrison, UpdateGarrison }, { CmdType.ReqUpgradeTechnology, UpgradeTechnology }, { CmdType.ReqSpeedTechnologyQueue, SpeedTechnologyQueue },
+            { CmdType.ReqReceiveTaskReward, ReceiveTaskReward }, { CmdType.ReqReceiveTaskActivityReward, ReceiveTaskActivityReward }, { CmdType.ReqStore, Store }, { CmdType.ReqStoreOneItem, StoreOneItem }, { CmdType.ReqBuyItem, BuyItem }, { CmdType.ReqAchievementReward, AchievementReward }, { CmdType.ReqRefreshBlackMarket, RefreshBlackMarket }, { CmdType.ReqExchangeBlackMarket, ExchangeBlackMarket },
+            { CmdType.ReqSavePlayerSettings, SavePlayerSettings }, { CmdType.ReqPlatformBind, PlatformBind }, { CmdType.ReqPlatformBindInfo, PlatformBindInfo }, { CmdType.ReqClearPii, ClearPii }, { CmdType.NotifyGuideInfo, GuideInfo },
+            { CmdType.NotifyNameValidate, NameValidate }, { CmdType.ReqConfirmRename, ConfirmRename }, { CmdType.ReqChangeIntroduction, ChangeIntroduction }, { CmdType.ReqChangeGeneralCharacter, ChangeGeneralCharacter }, { CmdType.ReqChangeGeneralHeadIcon, ChangeGeneralHeadIcon },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>
@@ -94,6 +100,10 @@ namespace GameServer
             // Registered once: a later login is a returning player.
             state.IsRegister = false;
             yield return Reply.Response(CmdType.ResLogin, res);
+            foreach (var push in ShopsLoginPushes(state))
+            {
+                yield return push;
+            }
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

@@ -28,9 +28,12 @@ namespace GameServer
         public readonly List<ProtoItem> Items = new List<ProtoItem>();
         public readonly List<ArmyInfo> Troops = new List<ArmyInfo>();
         public readonly List<ProtoMailInfo> Mails = new List<ProtoMailInfo>();
+        public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
         public int WorkerCapacity = 2;
         public readonly CityState City = new CityState();
+        public readonly AccountState Account = new AccountState();
+        public readonly ShopsState Shops = new ShopsState();
         private long _nextId = 1;
 
         /// <summary>Server time in milliseconds since 1970 UTC, as the protocol carries it.</summary>
@@ -66,6 +69,7 @@ namespace GameServer
             }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
             Handlers.CityDefaults(s);
+            Handlers.ShopsDefaults(s);
             Handlers.SocialDefaults(s);
             s.Power = 1000;
             return s;
@@ -131,6 +135,8 @@ namespace GameServer
             info.Items.AddRange(Items.Select(i => i.Clone()));
             info.ArmsInfo.AddRange(Troops.Select(t => t.Clone()));
             Handlers.CityLogin(this, info);
+            Handlers.AccountLogin(this, info);
+            Handlers.ShopsLogin(this, info);
             return info;
         }
     }

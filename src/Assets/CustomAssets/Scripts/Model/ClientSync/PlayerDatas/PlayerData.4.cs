@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
@@ -673,8 +674,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         {
             foreach (var buildingInfo in _buildingDic.Values)
             {
-                // The message is parsed fresh from the stored bytes. The changes below are made to
-                // the parsed object and are not written back into BuildingFunction.
+                // The message is parsed fresh from the stored bytes and written back when it changes.
                 BuildingResourceOutputMsg buildMsg =
                     BuildingResourceOutputMsg.Parser.ParseFrom(buildingInfo.BuildingFunction);
                 if (buildMsg != null)
@@ -692,6 +692,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                         // up.
                         buildMsg.ResourceValue = Math.Min(buildMsg.ResourceValue, buildMsg.ResourceValueMax);
                         buildMsg.ResourceUpdateTime = updateTime;
+                        buildingInfo.BuildingFunction = buildMsg.ToByteString();
                     }
                 }
             }

@@ -143,7 +143,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             {
                 EDebug.Log("ResReplyAlliance ------- res targetid ="+res.TargetId);
 
-                EventHelper.OnAllianceMemberApplySuccessEvent.SafePostEvent(res.TargetId);
+                EventHelper.OnAllianceMemberApplySuccessEvent.SafePostEvent(long.Parse(res.TargetId));
 
                 // After a reply succeeds the row removes itself, so the list does not have to
                 // rebuild to drop it.

@@ -1,0 +1,467 @@
+// Part of the stand-in for the game server: the item shop, black market and store offers, tasks, achievements, commission tasks and activities (jobs 12-14), answered from the player state and the Gds tables.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Com.Albetro.Cod.Protocol;
+using UFramework;
+using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
+using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
+
+namespace GameServer
+{
+    public static partial class Handlers
+    {
+        #region Player state of jobs 12-14
+
+        /// <summary>A new player: diamonds (Gold), the tasks of the tasklist rows, the item shop's offers and the store's diamond offers.</summary>
+        public static void ShopsDefaults(PlayerState s)
+        {
+            s.Resources[ResourceType.Gold] = 1000;
+            var shops = s.Shops;
+            // Tasks (tasklist rows 13001-13004): progress as the player has made it.
+            foreach (var (id, progress) in new[] { (13001, 1), (13002, 100), (13003, 1), (13004, 1) })
+            {
+                shops.Tasks.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = id, CurrentProgress = progress });
+            }
+            shops.TaskActivity.DailyActivity = 10;
+            // Achievements (achievementdetail rows 13301-13302): Reward 1 reached and not taken, 0 under way.
+            shops.Achievements.Add(new AchievementInfo { Id = s.NextId(), ConfigId = 13301, Amount = 1, Reward = 1, Time = s.Now() });
+            shops.Achievements.Add(new AchievementInfo { Id = s.NextId(), ConfigId = 13302, Amount = 1, Reward = 0 });
+            // Item shop (StoreType 1 on sale, 2 always), paid in diamonds.
+            var now = s.Now();
+            shops.Store.Add(new StoreItemInfo { Id = 1, ItemType = 1, ItemId = 11002, StoreType = 2, OriginalPrice = 50, CurrentPrice = 50, CostResType = ResourceType.Gold });
+            shops.Store.Add(new StoreItemInfo { Id = 2, ItemType = 1, ItemId = 11001, StoreType = 2, OriginalPrice = 100, CurrentPrice = 100, CostResType = ResourceType.Gold });
+            shops.Store.Add(new StoreItemInfo { Id = 3, ItemType = 1, ItemId = 11003, StoreType = 2, OriginalPrice = 5000, CurrentPrice = 5000, CostResType = ResourceType.Gold });
+            shops.Store.Add(new StoreItemInfo
+            {
+                Id = 4, ItemType = 1, ItemId = 11005, StoreType = 1, OriginalPrice = 300, CurrentPrice = 200, CostResType = ResourceType.Gold,
+                StartTime = now - 3600000, EndTime = now + 7 * 86400000L, ResetTime = now + 86400000L, LimitBuytimes = 3, CycleTime = 1440,
+            });
+            // Black market: open for a day, three free refreshes, then each costs 20 diamonds.
+            shops.BlackMarket.LeaveTime = now + 86400000L;
+            shops.BlackMarket.RefreshTotalNum = 3;
+            BlackMarketFill(s);
+            // Diamond offers bought with real money (IapType 3: the diamond shop's own list).
+            shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
+            shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
+        }
+
+        /// <summary>The parts of the login answer that jobs 12-14 read.</summary>
+        public static void ShopsLogin(PlayerState state, ResPlayerInfo info)
+        {
+            info.IapInfo.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
+            info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
+            info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
+        }
+
+        /// <summary>Pushed right after the login answer: the tasks and the task activity.</summary>
+        public static IEnumerable<Reply> ShopsLoginPushes(PlayerState state)
+        {
+            yield return TasksPush(state.Shops.Tasks);
+            yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
+        }
+
+        #endregion
+
+        #region Rewards (dropshow rows)
+
+        /// <summary>
+        /// Gives the rewards of a dropshow row TIMES over: player experience, diamonds, the four
+        /// resources and the listed items. Returns what was given, and the pushes of the changed
+        /// resources and items.
+        /// </summary>
+        private static List<RewardInfo> ShopsGiveDrop(PlayerState state, int dropId, int times, List<Reply> pushes)
+        {
+            var rewards = new List<RewardInfo>();
+            var drop = CityTable("dropshow", DropShow_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == dropId);
+            if (drop == null)
+            {
+                return rewards;
+            }
+            var resources = false;
+            foreach (var (type, amount) in new[] { (ResourceType.Gold, drop.Gold), (ResourceType.Can, drop.Can), (ResourceType.Steel, drop.Steel), (ResourceType.Oil, drop.Oil), (ResourceType.Tombarthite, drop.Powder) })
+            {
+                if (amount > 0)
+                {
+                    state.Resources[type] = CityResource(state, type) + (long)amount * times;
+                    rewards.Add(new RewardInfo { RewardType = RewardType.Resource, Id = (int)type, Value = amount * times });
+                    resources = true;
+                }
+            }
+            if (resources)
+            {
+                pushes.Add(CityResourcePush(state));
+            }
+            var items = new List<ProtoItem>();
+            for (var i = 0; i < drop.ItemId.Count && i < drop.Count.Count; i++)
+            {
+                if (i >= drop.ItemType.Count || drop.ItemType[i] == (int)RewardType.Item)
+                {
+                    items.Add(ItemGive(state, drop.ItemId[i], drop.Count[i] * times));
+                    rewards.Add(new RewardInfo { RewardType = RewardType.Item, Id = drop.ItemId[i], Value = drop.Count[i] * times });
+                }
+            }
+            if (items.Count > 0)
+            {
+                pushes.Add(ItemsPush(items));
+            }
+            return rewards;
+        }
+
+        #endregion
+
+        #region Tasks and task activity (job 13)
+
+        private static TaskList TaskConfig(int id)
+        {
+            return CityTable("tasklist", TaskList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        private static Reply TasksPush(IEnumerable<TaskInfo> tasks)
+        {
+            var push = new PushTaskInfo();
+            push.TaskInfos.AddRange(tasks.Select(t => t.Clone()));
+            return Reply.Push(CmdType.PushTaskInfo, push);
+        }
+
+        /// <summary>
+        /// ReqReceiveTaskReward: a finished task (progress at its AimCount) whose reward is not yet
+        /// taken gives its DropShowId's rewards and its activity points; the tasks named in its
+        /// NextTask open. Answers ResReceiveTaskReward with the rewards, pushes the resources,
+        /// items, tasks and activity.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveTaskReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveTaskReward.Parser.ParseFrom(request);
+            var state = session.State;
+            var task = state.Shops.Tasks.FirstOrDefault(t => t.TaskConfigId == req.TaskConfigId);
+            var config = TaskConfig(req.TaskConfigId);
+            if (task == null || config == null)
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskReward, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (task.IsReward)
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskReward, ResultCode.RewardAlreadyReceived);
+                yield break;
+            }
+            if (task.CurrentProgress < config.AimCount)
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskReward, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            task.IsReward = true;
+            var changed = new List<TaskInfo> { task };
+            foreach (var next in config.NextTask)
+            {
+                if (next > 0 && TaskConfig(next) != null && state.Shops.Tasks.All(t => t.TaskConfigId != next))
+                {
+                    var opened = new TaskInfo { EntityId = state.NextId(), TaskConfigId = next };
+                    state.Shops.Tasks.Add(opened);
+                    changed.Add(opened);
+                }
+            }
+            var pushes = new List<Reply>();
+            var res = new ResReceiveTaskReward();
+            res.Rewards.AddRange(ShopsGiveDrop(state, config.DropShowId, 1, pushes));
+            yield return Reply.Response(CmdType.ResReceiveTaskReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return TasksPush(changed);
+            if (config.Activity > 0)
+            {
+                state.Shops.TaskActivity.DailyActivity += config.Activity;
+                state.Shops.TaskActivity.WeeklyActivity += config.Activity;
+                yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
+            }
+        }
+
+        /// <summary>
+        /// ReqReceiveTaskActivityReward: a daily (dailyactivity row) or weekly (weeklyactivity row)
+        /// box whose ActivityNeed the player's activity has reached, taken once, gives its
+        /// DropShowId's rewards. Answers with the rewards and the activity info.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveTaskActivityReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveTaskActivityReward.Parser.ParseFrom(request);
+            var state = session.State;
+            var activity = state.Shops.TaskActivity;
+            var daily = req.ReceiveType == TaskActivityType.Daily;
+            int need, dropShowId;
+            if (daily)
+            {
+                var row = CityTable("dailyactivity", DailyActivity_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ActivityConfigId);
+                need = row?.ActivityNeed ?? -1;
+                dropShowId = row?.DropShowId ?? 0;
+            }
+            else
+            {
+                var row = CityTable("weeklyactivity", WeeklyActivity_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ActivityConfigId);
+                need = row?.ActivityNeed ?? -1;
+                dropShowId = row?.DropShowId ?? 0;
+            }
+            var received = daily ? activity.ReceivedDailyActivityRecordIds : activity.ReceivedWeeklyActivityRecordIds;
+            if (need < 0)
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskActivityReward, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (received.Contains(req.ActivityConfigId))
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskActivityReward, ResultCode.TaskActivityRewardReceived);
+                yield break;
+            }
+            if ((daily ? activity.DailyActivity : activity.WeeklyActivity) < need)
+            {
+                yield return Reply.Error(CmdType.ResReceiveTaskActivityReward, ResultCode.TaskActivityNotEnough);
+                yield break;
+            }
+            received.Add(req.ActivityConfigId);
+            var pushes = new List<Reply>();
+            var res = new ResReceiveTaskActivityReward { PlayerTaskActivityInfo = activity.Clone() };
+            res.Rewards.AddRange(ShopsGiveDrop(state, dropShowId, 1, pushes));
+            yield return Reply.Response(CmdType.ResReceiveTaskActivityReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+        }
+
+        /// <summary>
+        /// ReqAchievementReward: an achievement that is reached and not yet taken (Reward 1) is
+        /// taken (Reward 2) and gives the rewards of the dropshow row its config's Reward names.
+        /// Answers ResAchievementReward with the rewards; pushes the achievements and what was given.
+        /// </summary>
+        private static IEnumerable<Reply> AchievementReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAchievementReward.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = state.Shops.Achievements.FirstOrDefault(a => a.Id == req.Id);
+            var config = info == null ? null : CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == info.ConfigId);
+            if (config == null)
+            {
+                yield return Reply.Error(CmdType.ResAchievementReward, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (info.Reward != 1)
+            {
+                yield return Reply.Error(CmdType.ResAchievementReward, info.Reward == 2 ? ResultCode.AchievementRewardHasRec : ResultCode.PreConditionLimit);
+                yield break;
+            }
+            info.Reward = 2;
+            info.Time = state.Now();
+            var pushes = new List<Reply>();
+            var res = new ResAchievementReward();
+            res.RewardInfo.AddRange(ShopsGiveDrop(state, int.TryParse(config.Reward, out var dropId) ? dropId : 0, 1, pushes));
+            var points = state.Shops.Achievements.Where(a => a.Reward == 2)
+                .Sum(a => CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == a.ConfigId)?.AchievementPoint ?? 0);
+            var push = new PushAchievements { AchievementPoint = points };
+            push.AchievementInfo.Add(info.Clone());
+            yield return Reply.Response(CmdType.ResAchievementReward, res);
+            foreach (var p in pushes)
+            {
+                yield return p;
+            }
+            yield return Reply.Push(CmdType.PushAchievements, push);
+        }
+
+        #endregion
+
+        #region Item shop (job 12)
+
+        /// <summary>An offer's price per piece: the sale price for sale offers (StoreType 1), else the original price.</summary>
+        private static int StorePrice(StoreItemInfo offer)
+        {
+            return offer.StoreType == 1 ? offer.CurrentPrice : offer.OriginalPrice;
+        }
+
+        /// <summary>Brings an offer's buy count up to now: a limited offer whose reset time has passed starts a new cycle.</summary>
+        private static void StoreAdvance(PlayerState state, StoreItemInfo offer)
+        {
+            var now = state.Now();
+            if (offer.LimitBuytimes > 0 && offer.CycleTime > 0 && offer.ResetTime > 0 && offer.ResetTime <= now)
+            {
+                offer.CurBuytimes = 0;
+                offer.ResetTime = Math.Min(now + offer.CycleTime * 60000L, offer.EndTime > 0 ? offer.EndTime : long.MaxValue);
+            }
+        }
+
+        /// <summary>ReqStore: the offers on the shelf now (a sale offer between its start and end).</summary>
+        private static IEnumerable<Reply> Store(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var res = new ResStore();
+            foreach (var offer in state.Shops.Store)
+            {
+                StoreAdvance(state, offer);
+                if (offer.EndTime == 0 || offer.EndTime > state.Now())
+                {
+                    res.StoreItemInfos.Add(offer.Clone());
+                }
+            }
+            yield return Reply.Response(CmdType.ResStore, res);
+        }
+
+        /// <summary>ReqStoreOneItem: one offer as it stands now.</summary>
+        private static IEnumerable<Reply> StoreOneItem(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqStoreOneItem.Parser.ParseFrom(request);
+            var state = session.State;
+            var offer = state.Shops.Store.FirstOrDefault(o => o.Id == req.Id);
+            if (offer == null)
+            {
+                yield return Reply.Error(CmdType.ResStoreOneItem, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            StoreAdvance(state, offer);
+            yield return Reply.Response(CmdType.ResStoreOneItem, new ResStoreOneItem { ItemInfo = offer.Clone() });
+        }
+
+        /// <summary>
+        /// ReqBuyItem: NUM pieces of an offer, paid with its cost resource (diamonds: Gold, then
+        /// Diamond), within its buy limit. ResBuyItem carries ResultCode 0 and the offer with its new
+        /// buy count, or ResultCode 1 (not bought) and the offer unchanged; the resources and the
+        /// items are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> BuyItem(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqBuyItem.Parser.ParseFrom(request);
+            var state = session.State;
+            var offer = state.Shops.Store.FirstOrDefault(o => o.Id == req.Id);
+            if (offer == null)
+            {
+                yield return Reply.Error(CmdType.ResBuyItem, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            StoreAdvance(state, offer);
+            var cost = (long)StorePrice(offer) * req.Num;
+            var diamonds = offer.CostResType == ResourceType.Gold || offer.CostResType == ResourceType.Diamond;
+            var held = diamonds ? CityResource(state, ResourceType.Gold) + CityResource(state, ResourceType.Diamond) : CityResource(state, offer.CostResType);
+            var onShelf = offer.EndTime == 0 || offer.EndTime > state.Now();
+            var withinLimit = offer.LimitBuytimes == 0 || offer.CurBuytimes + req.Num <= offer.LimitBuytimes;
+            if (req.Num <= 0 || held < cost || !onShelf || !withinLimit)
+            {
+                yield return Reply.Response(CmdType.ResBuyItem, new ResBuyItem { ResultCode = 1, ItemInfo = offer.Clone() });
+                yield break;
+            }
+            if (diamonds)
+            {
+                var fromGold = Math.Min(cost, CityResource(state, ResourceType.Gold));
+                state.Resources[ResourceType.Gold] = CityResource(state, ResourceType.Gold) - fromGold;
+                if (cost > fromGold)
+                {
+                    state.Resources[ResourceType.Diamond] = CityResource(state, ResourceType.Diamond) - (cost - fromGold);
+                }
+            }
+            else
+            {
+                state.Resources[offer.CostResType] = held - cost;
+            }
+            offer.CurBuytimes += req.Num;
+            var item = ItemGive(state, offer.ItemId, req.Num);
+            yield return CityResourcePush(state);
+            yield return ItemsPush(new[] { item });
+            yield return Reply.Response(CmdType.ResBuyItem, new ResBuyItem { ResultCode = 0, ItemInfo = offer.Clone() });
+        }
+
+        #region Black market (job 12)
+
+        /// <summary>The goods the market draws from: item, count, cost resource, cost, discount (percent off), group (blackmarkettype GoodsType).</summary>
+        private static readonly (int item, int count, ResourceType cost, int price, int discount, int group)[] BlackMarketGoods =
+        {
+            (11001, 5, ResourceType.Can, 2000, 0, 1),
+            (11002, 3, ResourceType.Gold, 60, 20, 2),
+            (11004, 10, ResourceType.Steel, 3000, 10, 1),
+            (11003, 1, ResourceType.Gold, 150, 50, 2),
+            (11005, 1, ResourceType.Oil, 5000, 0, 1),
+        };
+
+        /// <summary>Puts four goods on the market, starting further along the list with each refresh.</summary>
+        private static void BlackMarketFill(PlayerState state)
+        {
+            var market = state.Shops.BlackMarket;
+            market.ItemInfos.Clear();
+            for (var i = 0; i < 4; i++)
+            {
+                var g = BlackMarketGoods[(market.RefreshNum + i) % BlackMarketGoods.Length];
+                market.ItemInfos.Add(new BlackMarketItemInfo
+                {
+                    Id = state.NextId(), ExchangNum = 1, Discount = g.discount, GoodsType = 1, GroupType = g.group,
+                    Item = new ProtoItem { Id = state.NextId(), ItemId = g.item, Count = g.count },
+                    Resource = new ResourceMsg { Type = g.cost, Count = g.price },
+                });
+            }
+            market.RefreshCost = market.RefreshNum >= market.RefreshTotalNum ? new ResourceMsg { Type = ResourceType.Gold, Count = 20 } : null;
+        }
+
+        /// <summary>
+        /// ReqRefreshBlackMarket (answered by PushBlackMarket): new goods, free while refreshes are
+        /// left, else paid with RefreshCost; nothing changes when the player can't pay.
+        /// </summary>
+        private static IEnumerable<Reply> RefreshBlackMarket(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var market = state.Shops.BlackMarket;
+            var pushes = new List<Reply>();
+            if (market.RefreshCost != null)
+            {
+                var cost = new[] { new KeyValuePair<int, long>((int)market.RefreshCost.Type, market.RefreshCost.Count) };
+                if (!CityHasResources(state, cost))
+                {
+                    yield return Reply.Error(CmdType.ReqRefreshBlackMarket, ResultCode.ResourceNotEnough);
+                    yield break;
+                }
+                CityPay(state, cost);
+                pushes.Add(CityResourcePush(state));
+            }
+            market.RefreshNum = Math.Min(market.RefreshNum + 1, market.RefreshTotalNum);
+            BlackMarketFill(state);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Push(CmdType.PushBlackMarket, new PushBlackMarket { BlackMarketInfo = market.Clone() });
+        }
+
+        /// <summary>
+        /// ReqExchangeBlackMarket: one of the goods, while any is left, for its cost less the
+        /// discount. ResExchangeBlackMarket names the goods bought (Id 0: nothing bought); the
+        /// resources and items are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> ExchangeBlackMarket(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqExchangeBlackMarket.Parser.ParseFrom(request);
+            var state = session.State;
+            var goods = state.Shops.BlackMarket.ItemInfos.FirstOrDefault(g => g.Id == req.Id);
+            var price = goods == null ? 0 : (long)(goods.Resource.Count * (1 - goods.Discount * 0.01f));
+            var cost = goods == null ? null : new[] { new KeyValuePair<int, long>((int)goods.Resource.Type, price) };
+            if (goods == null || goods.ExchangNum <= 0 || state.Shops.BlackMarket.LeaveTime < state.Now() || !CityHasResources(state, cost))
+            {
+                yield return Reply.Response(CmdType.ResExchangeBlackMarket, new ResExchangeBlackMarket { Id = 0 });
+                yield break;
+            }
+            CityPay(state, cost);
+            goods.ExchangNum--;
+            var item = ItemGive(state, goods.Item.ItemId, goods.Item.Count);
+            yield return CityResourcePush(state);
+            yield return ItemsPush(new[] { item });
+            yield return Reply.Response(CmdType.ResExchangeBlackMarket, new ResExchangeBlackMarket { Id = goods.Id });
+        }
+
+        #endregion
+    }
+
+    /// <summary>What the player state keeps for jobs 12-14: tasks, task activity, the item shop's offers and the store's diamond offers.</summary>
+    public sealed class ShopsState
+    {
+        public readonly List<TaskInfo> Tasks = new List<TaskInfo>();
+        public readonly PlayerTaskActivityInfo TaskActivity = new PlayerTaskActivityInfo();
+        public readonly List<StoreItemInfo> Store = new List<StoreItemInfo>();
+        public readonly List<IapInfo> Iaps = new List<IapInfo>();
+        public readonly List<AchievementInfo> Achievements = new List<AchievementInfo>();
+        public readonly PlayerBlackMarketInfo BlackMarket = new PlayerBlackMarketInfo();
+    }
+}
