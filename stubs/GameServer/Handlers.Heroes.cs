@@ -155,6 +155,203 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResHeroLevelUp, new ResHeroLevelUp { Hero = hero.Clone() });
         }
 
+        /// <summary>
+        /// ReqHeroRankUp: the next rank (rank table, same arms type, RankLevel + 1) needs the hero's
+        /// level (NeedLevel) and its four item costs, which are taken. Answers ResHeroRankUp.
+        /// </summary>
+        private static IEnumerable<Reply> HeroRankUp(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroRankUp.Parser.ParseFrom(request);
+            var state = session.State;
+            var hero = HeroByKey(state, req.HeroKeyId);
+            var type = hero == null ? null : CityTable("herolist", HeroList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == hero.TypeId);
+            if (type == null)
+            {
+                yield return Reply.Error(CmdType.ResHeroRankUp, ResultCode.HeroNotHasOwn);
+                yield break;
+            }
+            var next = CityTable("rank", Rank_ARRAY.Parser).Items.FirstOrDefault(r => r.ArmsType == type.ArmsType && r.RankLevel == hero.Rank + 1);
+            if (next == null || hero.Level < next.NeedLevel)
+            {
+                yield return Reply.Error(CmdType.ResHeroRankUp, ResultCode.HeroStateError);
+                yield break;
+            }
+            var cost = new[] { (next.Item, next.Num), (next.Item2, next.Num2), (next.Item3, next.Num3), (next.Item4, next.Num4) }
+                .Where(c => c.Item2 > 0).GroupBy(c => c.Item1).Select(g => (itemId: g.Key, num: g.Sum(c => c.Item2))).ToList();
+            if (cost.Any(c => state.Items.Where(i => i.ItemId == c.itemId).Sum(i => i.Count) < c.num))
+            {
+                yield return Reply.Error(CmdType.ResHeroRankUp, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            var changed = new List<ProtoItem>();
+            foreach (var c in cost)
+            {
+                var item = state.Items.First(i => i.ItemId == c.itemId && i.Count >= c.num);
+                item.Count -= c.num;
+                changed.Add(item);
+            }
+            hero.Rank++;
+            if (changed.Count > 0)
+            {
+                yield return ItemsPush(changed);
+            }
+            yield return Reply.Response(CmdType.ResHeroRankUp, new ResHeroRankUp { Hero = hero.Clone() });
+        }
+
+        /// <summary>
+        /// ReqHeroTalentLearn: a talent (herotalent row of the hero's talent type, at most the hero's
+        /// star, not learned yet, its PrePoint positions learned) costs CostCardNum of the hero's
+        /// shards (HeroShardItem, Param1 the hero's type). Answers ResHeroTalentLearn with the hero.
+        /// </summary>
+        private static IEnumerable<Reply> HeroTalentLearn(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroTalentLearn.Parser.ParseFrom(request);
+            var state = session.State;
+            var hero = HeroByKey(state, req.HeroId);
+            if (hero == null)
+            {
+                yield return Reply.Error(CmdType.ResHeroTalentLearn, ResultCode.HeroNotHasOwn);
+                yield break;
+            }
+            var talent = CityTable("herotalent", HeroTalent_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.TalentConfigId);
+            if (talent == null || talent.HeroStarLevel < hero.Star || hero.TalentPositions.Contains(talent.PointPosition))
+            {
+                yield return Reply.Error(CmdType.ResHeroTalentLearn, ResultCode.HeroTalentHasLearned);
+                yield break;
+            }
+            if (talent.PrePoint.Any(p => !hero.TalentPositions.Contains(p)))
+            {
+                yield return Reply.Error(CmdType.ResHeroTalentLearn, ResultCode.HeroTalentLearnPrepoint);
+                yield break;
+            }
+            var shards = CityTable("item", Item_ARRAY.Parser).Items
+                .Where(r => r.Behavior == nameof(ItemBehavior.HeroShardItem) && r.Param1 == hero.TypeId).Select(r => r.Id).ToList();
+            var owned = state.Items.FirstOrDefault(i => shards.Contains(i.ItemId) && i.Count >= talent.CostCardNum);
+            if (talent.CostCardNum > 0 && owned == null)
+            {
+                yield return Reply.Error(CmdType.ResHeroTalentLearn, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            if (owned != null && talent.CostCardNum > 0)
+            {
+                owned.Count -= talent.CostCardNum;
+                yield return ItemsPush(new[] { owned });
+            }
+            hero.TalentPositions.Add(talent.PointPosition);
+            yield return Reply.Response(CmdType.ResHeroTalentLearn, new ResHeroTalentLearn { Hero = hero.Clone() });
+        }
+
+        /// <summary>A new hero of type TYPEID, as the hero list holds it.</summary>
+        private static ProtoHero HeroGive(PlayerState state, int typeId)
+        {
+            var hero = new ProtoHero { Id = typeId, TypeId = typeId, KeyId = state.NextId(), Level = 1, Star = 1, Rank = 1 };
+            state.Heroes.Add(hero);
+            return hero;
+        }
+
+        /// <summary>
+        /// ReqReceiveHeroPresent: the present (PushHero2NewPlayerInfo, sent at login while it waits)
+        /// is the hero that the activitysetting row names (SecondDayReceivedHero); it can be taken once
+        /// its time is over. Answers with the reward and pushes the hero.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveHeroPresent(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var present = state.HeroPresent;
+            var setting = present == null ? null : CityTable("activitysetting", ActivitySetting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == present.ActivityId);
+            if (setting == null || present.EndTime > state.Now())
+            {
+                yield return Reply.Error(CmdType.ResReceiveHeroPresent, ResultCode.HeroStateError);
+                yield break;
+            }
+            state.HeroPresent = null;
+            var push = new PushHerosMsg();
+            push.Heros.Add(HeroGive(state, setting.SecondDayReceivedHero).Clone());
+            yield return Reply.Push(CmdType.PushHerosMsg, push);
+            yield return Reply.Response(CmdType.ResReceiveHeroPresent, new ResReceiveHeroPresent
+            {
+                RewardInfo = new RewardInfo { RewardType = RewardType.Hero, Id = setting.SecondDayReceivedHero, Value = 1 },
+            });
+        }
+
+        #endregion
+
+        #region Recruiting (job 9)
+
+        private static readonly Random RecruitRandom = new Random();
+
+        private static RecruitPanelInfo RecruitPanel(PlayerState state, int pondId)
+        {
+            if (!state.RecruitPanels.TryGetValue(pondId, out var panel))
+            {
+                panel = new RecruitPanelInfo { PondId = pondId };
+                state.RecruitPanels[pondId] = panel;
+            }
+            return panel;
+        }
+
+        /// <summary>ReqOpenRecruitPanel: the pool's panel (its last rewards, free draws).</summary>
+        private static IEnumerable<Reply> OpenRecruitPanel(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOpenRecruitPanel.Parser.ParseFrom(request);
+            yield return Reply.Response(CmdType.ResOpenRecruitPanel, new ResOpenRecruitPanel { PanelInfo = RecruitPanel(session.State, req.PondId).Clone() });
+        }
+
+        /// <summary>
+        /// ReqItemLottery: one or five draws from the pool (luckycost row: CostItem, CostNum for one,
+        /// CostNum5 for five). Each draw is a hero of the hero list; a hero the player holds
+        /// already comes as 10 of its shards (HeroShardItem, Param1 the hero's type).
+        /// </summary>
+        private static IEnumerable<Reply> ItemLottery(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqItemLottery.Parser.ParseFrom(request);
+            var state = session.State;
+            var pool = CityTable("luckycost", LuckyCost_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.LotteryPoolId);
+            var heroTypes = CityTable("herolist", HeroList_ARRAY.Parser).Items.Select(r => r.Id).ToList();
+            if (pool == null || heroTypes.Count == 0)
+            {
+                yield return Reply.Error(CmdType.ResItemLottery, ResultCode.ItemNotMatch);
+                yield break;
+            }
+            var five = req.Times == ReqItemLottery.Types.LotteryTimes.LotteryFive;
+            var cost = five ? pool.CostNum5 : pool.CostNum;
+            var ticket = state.Items.FirstOrDefault(i => i.ItemId == pool.CostItem && i.Count >= cost);
+            if (ticket == null)
+            {
+                yield return Reply.Error(CmdType.ResItemLottery, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            ticket.Count -= cost;
+            var items = new List<ProtoItem> { ticket };
+            var heroes = new PushHerosMsg();
+            var res = new ResItemLottery();
+            var shardRows = CityTable("item", Item_ARRAY.Parser).Items.Where(r => r.Behavior == nameof(ItemBehavior.HeroShardItem)).ToList();
+            for (var n = 0; n < (five ? 5 : 1); n++)
+            {
+                var typeId = heroTypes[RecruitRandom.Next(heroTypes.Count)];
+                var shard = shardRows.FirstOrDefault(r => r.Param1 == typeId);
+                if (state.Heroes.Any(h => h.TypeId == typeId) && shard != null)
+                {
+                    items.Add(ItemGive(state, shard.Id, 10));
+                    res.LotteryInfo.Add(new RewardInfo { RewardType = RewardType.Item, Id = shard.Id, Value = 10, Index = n });
+                }
+                else
+                {
+                    heroes.Heros.Add(HeroGive(state, typeId).Clone());
+                    res.LotteryInfo.Add(new RewardInfo { RewardType = RewardType.Hero, Id = typeId, Value = 1, Index = n });
+                }
+            }
+            var panel = RecruitPanel(state, req.LotteryPoolId);
+            panel.Rewards.Clear();
+            panel.Rewards.AddRange(res.LotteryInfo.Select(r => r.Clone()));
+            yield return ItemsPush(items.Distinct());
+            if (heroes.Heros.Count > 0)
+            {
+                yield return Reply.Push(CmdType.PushHerosMsg, heroes);
+            }
+            yield return Reply.Response(CmdType.ResItemLottery, res);
+        }
+
         #endregion
     }
 }

@@ -41,6 +41,21 @@ namespace GameServer
             shops.BlackMarket.LeaveTime = now + 86400000L;
             shops.BlackMarket.RefreshTotalNum = 3;
             BlackMarketFill(s);
+            // VIP: level 1 with the gift packs of levels 1 and 2 still to buy (vipprimary Gift: iap 1401-1403, paid in diamonds).
+            s.VipLevel = 1;
+            shops.VipExp = 150;
+            shops.VipContinuousDay = 2;
+            shops.VipGiftLevels.AddRange(new[] { 1, 2 });
+            for (var lv = 1; lv <= 3; lv++)
+            {
+                shops.Iaps.Add(new IapInfo { Id = 1400 + lv, Item = new IapItemGds { Id = 1400 + lv, Type = 1, IapType = (int)IapType.IapItemNoUse, Name = "IDS_Iap_Name_" + (1400 + lv), DiamondPrice = 100 * lv, DropId = 14100 + lv, IsAvailable = 1 } });
+            }
+            // Activity center: a login reward to take once.
+            shops.Activities.Add(new ActivityInfo
+            {
+                ActivityConfigId = 14001, Type = ActivityType.LoginRewardActivity, Status = ActivityStatus.Processing, StartTime = now - 86400000L, EndTime = now + 6 * 86400000L,
+                CloseTime = now + 7 * 86400000L, RewardNum = 1, ShowType = ActivityShowType.Login, Icon = "activity_14001", Name = "IDS_Activity_Name_14001", Description = "IDS_Activity_Desc_14001", RewardId = 14001,
+            });
             // Diamond offers bought with real money (IapType 3: the diamond shop's own list).
             shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
             shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
@@ -52,6 +67,9 @@ namespace GameServer
             info.IapInfo.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
             info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
             info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
+            info.ActivityInfo.AddRange(state.Shops.Activities.Select(a => a.Clone()));
+            info.Data.VipExp = state.Shops.VipExp;
+            info.Data.VipContinuousDay = state.Shops.VipContinuousDay;
         }
 
         /// <summary>Pushed right after the login answer: the tasks and the task activity.</summary>
@@ -59,6 +77,14 @@ namespace GameServer
         {
             yield return TasksPush(state.Shops.Tasks);
             yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
+            yield return VipGiftsPush(state);
+        }
+
+        private static Reply VipGiftsPush(PlayerState state)
+        {
+            var push = new PushVipLevelNeedBuy();
+            push.NeedBuyLevel.AddRange(state.Shops.VipGiftLevels);
+            return Reply.Push(CmdType.PushVipLevelNeedBuy, push);
         }
 
         #endregion
@@ -367,6 +393,87 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResBuyItem, new ResBuyItem { ResultCode = 0, ItemInfo = offer.Clone() });
         }
 
+        #region Activities and VIP gifts (job 14)
+
+        /// <summary>
+        /// ReqAwardLoginActivity (a ReqAwardBootCampActivity): a running login reward activity with
+        /// a reward left gives its RewardId's rewards once. ResAwardLoginActivity names the
+        /// activity and the rewards.
+        /// </summary>
+        private static IEnumerable<Reply> AwardLoginActivity(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAwardBootCampActivity.Parser.ParseFrom(request);
+            var state = session.State;
+            var activity = state.Shops.Activities.FirstOrDefault(a => a.ActivityConfigId == req.ActivityConfigId && a.Type == ActivityType.LoginRewardActivity);
+            if (activity == null || activity.Status != ActivityStatus.Processing)
+            {
+                yield return Reply.Error(CmdType.ResAwardLoginActivity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (activity.RewardNum <= 0)
+            {
+                yield return Reply.Error(CmdType.ResAwardLoginActivity, ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            activity.RewardNum--;
+            var pushes = new List<Reply>();
+            var res = new ResAwardLoginActivity { ActivityConfigId = activity.ActivityConfigId };
+            res.Rewards.AddRange(ShopsGiveDrop(state, activity.RewardId, 1, pushes));
+            yield return Reply.Response(CmdType.ResAwardLoginActivity, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+        }
+
+        /// <summary>
+        /// ReqDiamondBuyGift: a gift pack sold for diamonds (DiamondPrice; an offer with no diamond
+        /// price is sold for real money only and is refused here). A VIP level's gift (vipprimary
+        /// Gift) is sold once, while its level is in the player's list. Answers with the rewards of
+        /// its DropId.
+        /// </summary>
+        private static IEnumerable<Reply> DiamondBuyGift(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqDiamondBuyGift.Parser.ParseFrom(request);
+            var state = session.State;
+            var iap = state.Shops.Iaps.FirstOrDefault(i => i.Id == req.IapId);
+            if (iap == null || iap.Item.IsAvailable != 1 || iap.Item.DiamondPrice <= 0)
+            {
+                yield return Reply.Error(CmdType.ResDiamondBuyGift, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var vip = CityTable("vipprimary", VipPrimary_ARRAY.Parser).Items.FirstOrDefault(r => r.Gift == iap.Id);
+            if (vip != null && (!state.Shops.VipGiftLevels.Contains(vip.VipLevel) || vip.VipLevel > state.VipLevel))
+            {
+                yield return Reply.Error(CmdType.ResDiamondBuyGift, ResultCode.LimitPurchase);
+                yield break;
+            }
+            long price = iap.Item.DiamondPrice;
+            if (CityResource(state, ResourceType.Gold) + CityResource(state, ResourceType.Diamond) < price)
+            {
+                yield return Reply.Error(CmdType.ResDiamondBuyGift, ResultCode.RechargeCurrencyNotEnough);
+                yield break;
+            }
+            var fromGold = Math.Min(price, CityResource(state, ResourceType.Gold));
+            state.Resources[ResourceType.Gold] = CityResource(state, ResourceType.Gold) - fromGold;
+            state.Resources[ResourceType.Diamond] = CityResource(state, ResourceType.Diamond) - (price - fromGold);
+            var pushes = new List<Reply> { CityResourcePush(state) };
+            var res = new ResDiamondBuyGift();
+            res.Rewards.AddRange(ShopsGiveDrop(state, iap.Item.DropId, 1, pushes));
+            if (vip != null)
+            {
+                state.Shops.VipGiftLevels.Remove(vip.VipLevel);
+                pushes.Add(VipGiftsPush(state));
+            }
+            yield return Reply.Response(CmdType.ResDiamondBuyGift, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+        }
+
+        #endregion
+
         #region Black market (job 12)
 
         /// <summary>The goods the market draws from: item, count, cost resource, cost, discount (percent off), group (blackmarkettype GoodsType).</summary>
@@ -463,5 +570,9 @@ namespace GameServer
         public readonly List<IapInfo> Iaps = new List<IapInfo>();
         public readonly List<AchievementInfo> Achievements = new List<AchievementInfo>();
         public readonly PlayerBlackMarketInfo BlackMarket = new PlayerBlackMarketInfo();
+        public readonly List<ActivityInfo> Activities = new List<ActivityInfo>();
+        public readonly List<int> VipGiftLevels = new List<int>();
+        public int VipExp;
+        public int VipContinuousDay;
     }
 }

@@ -522,6 +522,213 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResGetAllianceWarRecord, res);
         }
 
+        /// <summary>The alliance's store: item stacks bought with the member's alliance score.</summary>
+        private static List<AllianceStoreItemInfo> SocialStore(PlayerState s, AllianceInfo alliance)
+        {
+            if (!s.Social.Stores.TryGetValue(alliance.AllianceId, out var store))
+            {
+                store = new List<AllianceStoreItemInfo>
+                {
+                    new AllianceStoreItemInfo { AllianceId = alliance.AllianceId, ConfigId = 1, ItemId = 11002, Count = 10, Price = 100, ReplenishPrice = 50 },
+                    new AllianceStoreItemInfo { AllianceId = alliance.AllianceId, ConfigId = 2, ItemId = 11003, Count = 3, Price = 300, ReplenishPrice = 150 },
+                };
+                s.Social.Stores[alliance.AllianceId] = store;
+            }
+            return store;
+        }
+
+        private static IEnumerable<Reply> GainAllianceStore(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceStore, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResGainAllianceStore { AllianceScore = alliance.Income, AllianceMemberScore = s.Social.AllianceScore };
+            res.AllianceStoreItem.AddRange(SocialStore(s, alliance).Select(i => i.Clone()));
+            yield return Reply.Response(CmdType.ResGainAllianceStore, res);
+        }
+
+        /// <summary>ReqPurchaseAllianceStore: COUNT of a stocked item for the member's alliance score; too few in stock or too little score is refused.</summary>
+        private static IEnumerable<Reply> PurchaseAllianceStore(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPurchaseAllianceStore.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var item = alliance == null ? null : SocialStore(s, alliance).FirstOrDefault(i => i.ConfigId == req.ConfigId);
+            if (item == null || req.Count <= 0)
+            {
+                yield return Reply.Error(CmdType.ResPurchaseAllianceStore, alliance == null ? ResultCode.AllianceNoJoin : ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (item.Count < req.Count)
+            {
+                yield return Reply.Error(CmdType.ResPurchaseAllianceStore, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            if (s.Social.AllianceScore < (long)item.Price * req.Count)
+            {
+                yield return Reply.Error(CmdType.ResPurchaseAllianceStore, ResultCode.PointInsufficient);
+                yield break;
+            }
+            item.Count -= req.Count;
+            s.Social.AllianceScore -= (long)item.Price * req.Count;
+            yield return ItemsPush(new[] { ItemGive(s, item.ItemId, req.Count) });
+            yield return Reply.Response(CmdType.ResPurchaseAllianceStore, null);
+        }
+
+        /// <summary>The gifts that the alliance's members' deeds gave the player (one per config row of alliancegiftscommon, made when they join).</summary>
+        private static List<PBAllianceGiftCommon> SocialGifts(PlayerState s)
+        {
+            if (s.Social.Gifts.Count == 0)
+            {
+                var rewards = new[] { (11001, 1), (11002, 2) };
+                for (var i = 0; i < rewards.Length; i++)
+                {
+                    var gift = new PBAllianceGiftCommon { GiftId = s.NextId(), ConfigId = i + 1, GainTime = s.Now(), GiftState = PBAllianceGiftState.NotOpen };
+                    gift.Rewards.Add(new RewardInfo { RewardType = RewardType.Item, Id = rewards[i].Item1, Value = rewards[i].Item2 });
+                    s.Social.Gifts.Add(gift);
+                }
+            }
+            return s.Social.Gifts;
+        }
+
+        private static IEnumerable<Reply> AllianceGiftCommanList(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceGiftCommanList, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResAllianceGiftCommanList { AllianceGiftGiant = new PBAllianceGiftGiant { AllianceId = alliance.AllianceId, Level = 1, Exp = s.Social.GiftExp } };
+            res.AllianceGiftCommons.AddRange(SocialGifts(s).Select(g => g.Clone()));
+            yield return Reply.Response(CmdType.ResAllianceGiftCommanList, res);
+        }
+
+        /// <summary>ReqOpenAllianceGift: opens one gift (or all unopened ones), giving their rewards; an opened or unknown gift is refused.</summary>
+        private static IEnumerable<Reply> OpenAllianceGift(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOpenAllianceGift.Parser.ParseFrom(request);
+            var s = session.State;
+            var gifts = SocialAllianceOf(s) == null ? new List<PBAllianceGiftCommon>()
+                : SocialGifts(s).Where(g => g.GiftState == PBAllianceGiftState.NotOpen && (req.IsAllOpen || g.GiftId == req.GiftId)).ToList();
+            if (gifts.Count == 0)
+            {
+                yield return Reply.Error(CmdType.ResOpenAllianceGift, req.IsAllOpen ? ResultCode.AllianceGiftOpenAllNo : ResultCode.ErrAllianceGiftNotExist);
+                yield break;
+            }
+            var items = new List<ProtoItem>();
+            var res = new ResOpenAllianceGift();
+            foreach (var gift in gifts)
+            {
+                gift.GiftState = PBAllianceGiftState.Open;
+                items.AddRange(gift.Rewards.Where(r => r.RewardType == RewardType.Item).Select(r => ItemGive(s, r.Id, r.Value)));
+                s.Social.GiftExp += 10;
+                res.AllianceGiftCommons.Add(gift.Clone());
+            }
+            yield return ItemsPush(items.Distinct());
+            yield return Reply.Response(CmdType.ResOpenAllianceGift, res);
+        }
+
+        /// <summary>ReqDelAllianceGift: removes an opened gift, or every opened one.</summary>
+        private static IEnumerable<Reply> DelAllianceGift(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqDelAllianceGift.Parser.ParseFrom(request);
+            SocialGifts(session.State).RemoveAll(g => g.GiftState != PBAllianceGiftState.NotOpen && (req.IsAllDel || g.GiftId == req.GiftId));
+            yield return Reply.Response(CmdType.ResDelAllianceGift, null);
+        }
+
+        /// <summary>The alliance's techs: one per row of alliancetech, at the level its detail rows reach.</summary>
+        private static List<AllianceTechInfo> SocialTechs(PlayerState s, AllianceInfo alliance)
+        {
+            if (!s.Social.Techs.TryGetValue(alliance.AllianceId, out var techs))
+            {
+                techs = CityTable("alliancetech", AllianceTech_ARRAY.Parser).Items.Select(t => new AllianceTechInfo
+                {
+                    TechId = t.Id,
+                    AllianceId = alliance.AllianceId,
+                    LevelInfo = new AllianceTechLevelInfo { Id = s.NextId(), TechId = t.Id, Level = 0 },
+                }).ToList();
+                s.Social.Techs[alliance.AllianceId] = techs;
+            }
+            return techs;
+        }
+
+        private static IEnumerable<Reply> AllianceTechInfo(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceTechInfo, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResAllianceTechInfo();
+            res.TechInfos.AddRange(SocialTechs(s, alliance).Select(t => t.Clone()));
+            yield return Reply.Response(CmdType.ResAllianceTechInfo, res);
+        }
+
+        /// <summary>
+        /// ReqDonateAllianceTech: a resource donation uses one of the member's donations (a gold one
+        /// costs diamonds); the tech gains the next level's DonateTechValue and the member its
+        /// DonateReward as alliance score. No donation left is refused.
+        /// </summary>
+        private static IEnumerable<Reply> DonateAllianceTech(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqDonateAllianceTech.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var tech = alliance == null ? null : SocialTechs(s, alliance).FirstOrDefault(t => t.TechId == req.TechId);
+            var detail = tech == null ? null : CityTable("alliancetechdetail", AllianceTechDetail_ARRAY.Parser).Items.FirstOrDefault(d => d.TechId == tech.TechId && d.Level == tech.LevelInfo.Level + 1);
+            if (detail == null)
+            {
+                yield return Reply.Error(CmdType.ResDonateAllianceTech, alliance == null ? ResultCode.AllianceNoJoin : ResultCode.AllianceUnExistAllianceTech);
+                yield break;
+            }
+            var self = alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId);
+            if (req.Type == DonationType.ResoureDonation)
+            {
+                if (self.AvailableTechResourceContribution <= 0)
+                {
+                    yield return Reply.Error(CmdType.ResDonateAllianceTech, ResultCode.AllianceAvailableResourceDonationIsZero);
+                    yield break;
+                }
+                self.AvailableTechResourceContribution--;
+            }
+            else
+            {
+                if (CityResource(s, ResourceType.Diamond) < 10)
+                {
+                    yield return Reply.Error(CmdType.ResDonateAllianceTech, ResultCode.RechargeCurrencyNotEnough);
+                    yield break;
+                }
+                s.Resources[ResourceType.Diamond] -= 10;
+                self.TechGoldContribution++;
+                yield return CityResourcePush(s);
+            }
+            tech.LevelInfo.Score += detail.DonateTechValue;
+            self.Score += detail.DonateReward;
+            s.Social.AllianceScore += detail.DonateReward;
+            if (tech.LevelInfo.Score >= detail.TechValue)
+            {
+                tech.LevelInfo.Milestone += 1;
+                tech.LevelInfo.Score -= detail.TechValue;
+            }
+            yield return Reply.Response(CmdType.ResDonateAllianceTech, new ResDonateAllianceTech
+            {
+                HitMultiplier = 1,
+                AvailableTechResourceContribution = self.AvailableTechResourceContribution,
+                TechGoldContribution = self.TechGoldContribution,
+                NextTechResourceContributionRecoverTime = s.Now() + 1200000,
+                AllianceId = alliance.AllianceId,
+                TechId = tech.TechId,
+            });
+        }
+
         #endregion
 
         #region Rankings (job 22)
@@ -721,5 +928,10 @@ namespace GameServer
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();
+        public readonly Dictionary<long, List<AllianceStoreItemInfo>> Stores = new Dictionary<long, List<AllianceStoreItemInfo>>();
+        public readonly Dictionary<long, List<AllianceTechInfo>> Techs = new Dictionary<long, List<AllianceTechInfo>>();
+        public readonly List<PBAllianceGiftCommon> Gifts = new List<PBAllianceGiftCommon>();
+        public long AllianceScore = 500;
+        public int GiftExp;
     }
 }

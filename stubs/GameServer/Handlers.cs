@@ -49,15 +49,18 @@ namespace GameServer
             { CmdType.NotifySynchronousMail, SynchronousMail },
             { CmdType.NotifyReadMail, ReadMail }, { CmdType.NotifyMarkMail, MarkMail }, { CmdType.NotifyDeleteMail, DeleteMail }, { CmdType.ReqMailReceiveReward, MailReceiveReward },
             { CmdType.ReqRecommendAlliance, RecommendAlliance }, { CmdType.ReqCreateAlliance, CreateAlliance }, { CmdType.ReqJoinApplyAlliance, JoinApplyAlliance }, { CmdType.ReqAutoJoinAlliance, AutoJoinAlliance }, { CmdType.ReqGainAlliance, GainAlliance }, { CmdType.ReqGainAllianceMember, GainAllianceMember }, { CmdType.ReqLeaveAlliance, LeaveAlliance }, { CmdType.ReqAllianceHelp, AllianceHelp }, { CmdType.ReqGetAllianceWarRecord, GetAllianceWarRecord },
+            { CmdType.ReqGainAllianceStore, GainAllianceStore }, { CmdType.ReqPurchaseAllianceStore, PurchaseAllianceStore }, { CmdType.ReqAllianceGiftCommanList, AllianceGiftCommanList }, { CmdType.ReqOpenAllianceGift, OpenAllianceGift }, { CmdType.ReqDelAllianceGift, DelAllianceGift }, { CmdType.ReqAllianceTechInfo, AllianceTechInfo }, { CmdType.ReqDonateAllianceTech, DonateAllianceTech },
             { CmdType.ReqRankingInfo, RankingInfo }, { CmdType.ReqAllianceRankingInfo, AllianceRankingInfo },
             { CmdType.ReqFriendList, FriendList }, { CmdType.ReqBlackList, BlackList }, { CmdType.ReqRecommendFriendList, RecommendFriendList }, { CmdType.ReqSearchFriendList, SearchFriendList }, { CmdType.ReqAddFriend, AddFriend }, { CmdType.ReqDelFriend, DelFriend }, { CmdType.ReqBlackListAdd, BlackListAdd }, { CmdType.ReqBlackListRemove, BlackListRemove }, { CmdType.ReqApplyList, ApplyList },
-            { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp },
+            { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp }, { CmdType.ReqHeroRankUp, HeroRankUp }, { CmdType.ReqHeroTalentLearn, HeroTalentLearn }, { CmdType.ReqReceiveHeroPresent, ReceiveHeroPresent },
+            { CmdType.ReqOpenRecruitPanel, OpenRecruitPanel }, { CmdType.ReqItemLottery, ItemLottery },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed },
             { CmdType.ReqCreateTrap, CreateTrap }, { CmdType.ReqGainTrap, GainTrap }, { CmdType.ReqTrapDimissed, TrapDimissed }, { CmdType.ReqUpdateGarrison, UpdateGarrison }, { CmdType.ReqUpgradeTechnology, UpgradeTechnology }, { CmdType.ReqSpeedTechnologyQueue, SpeedTechnologyQueue },
-            { CmdType.ReqReceiveTaskReward, ReceiveTaskReward }, { CmdType.ReqReceiveTaskActivityReward, ReceiveTaskActivityReward }, { CmdType.ReqStore, Store }, { CmdType.ReqStoreOneItem, StoreOneItem }, { CmdType.ReqBuyItem, BuyItem }, { CmdType.ReqAchievementReward, AchievementReward }, { CmdType.ReqRefreshBlackMarket, RefreshBlackMarket }, { CmdType.ReqExchangeBlackMarket, ExchangeBlackMarket },
+            { CmdType.ReqReceiveTaskReward, ReceiveTaskReward }, { CmdType.ReqReceiveTaskActivityReward, ReceiveTaskActivityReward }, { CmdType.ReqStore, Store }, { CmdType.ReqStoreOneItem, StoreOneItem }, { CmdType.ReqBuyItem, BuyItem }, { CmdType.ReqAchievementReward, AchievementReward }, { CmdType.ReqRefreshBlackMarket, RefreshBlackMarket }, { CmdType.ReqExchangeBlackMarket, ExchangeBlackMarket }, { CmdType.ReqAwardLoginActivity, AwardLoginActivity }, { CmdType.ReqDiamondBuyGift, DiamondBuyGift },
             { CmdType.ReqSavePlayerSettings, SavePlayerSettings }, { CmdType.ReqPlatformBind, PlatformBind }, { CmdType.ReqPlatformBindInfo, PlatformBindInfo }, { CmdType.ReqClearPii, ClearPii }, { CmdType.NotifyGuideInfo, GuideInfo },
             { CmdType.NotifyNameValidate, NameValidate }, { CmdType.ReqConfirmRename, ConfirmRename }, { CmdType.ReqChangeIntroduction, ChangeIntroduction }, { CmdType.ReqChangeGeneralCharacter, ChangeGeneralCharacter }, { CmdType.ReqChangeGeneralHeadIcon, ChangeGeneralHeadIcon },
+            { CmdType.NotifyViewport, Viewport }, { CmdType.NotifyLeaveWorld, LeaveWorld }, { CmdType.ReqTileCoordMark, TileCoordMark }, { CmdType.ReqTileCoordChange, TileCoordChange }, { CmdType.ReqTileCoordDel, TileCoordDel }, { CmdType.ReqMoveCity, MoveCity }, { CmdType.ReqMarchStart, MarchStart }, { CmdType.NotifySpeedQueue, MarchSpeedQueue }, { CmdType.NotifyRecallWorldMarch, RecallWorldMarch }, { CmdType.ReqMarchCollectBack, MarchCollectBack },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>
@@ -103,6 +106,10 @@ namespace GameServer
             foreach (var push in ShopsLoginPushes(state))
             {
                 yield return push;
+            }
+            if (state.HeroPresent != null)
+            {
+                yield return Reply.Push(CmdType.PushHero2NewPlayerInfo, state.HeroPresent.Clone());
             }
         }
 

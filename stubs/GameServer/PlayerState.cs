@@ -31,10 +31,15 @@ namespace GameServer
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
         public int WorkerCapacity = 2;
+        /// <summary>The hero present waiting for the player (activitysetting row, time it can be taken); null once taken.</summary>
+        public PushHero2NewPlayerInfo HeroPresent;
+        /// <summary>The recruit pools' panels by pool id.</summary>
+        public readonly Dictionary<int, RecruitPanelInfo> RecruitPanels = new Dictionary<int, RecruitPanelInfo>();
         public readonly CityState City = new CityState();
         public readonly AccountState Account = new AccountState();
         public readonly ShopsState Shops = new ShopsState();
-        private long _nextId = 1;
+        // Above 999: the client names a building it builds by the clock's milliseconds until the real one arrives.
+        private long _nextId = 1000;
 
         /// <summary>Server time in milliseconds since 1970 UTC, as the protocol carries it.</summary>
         public long Now()
@@ -62,12 +67,14 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
-            // Backpack, hero experience and recruit items (Gds item rows 11001-11006).
-            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10) })
+            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11007, 11101).
+            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11101, 20) })
             {
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
+            // The new player's hero present (activitysetting row 11001): it can be taken a minute after the start.
+            s.HeroPresent = new PushHero2NewPlayerInfo { ActivityId = 11001, StartTime = s.RegisterTime, EndTime = s.RegisterTime + 60000, RemainTime = 60000 };
             Handlers.CityDefaults(s);
             Handlers.ShopsDefaults(s);
             Handlers.SocialDefaults(s);
@@ -135,6 +142,7 @@ namespace GameServer
             info.Items.AddRange(Items.Select(i => i.Clone()));
             info.ArmsInfo.AddRange(Troops.Select(t => t.Clone()));
             Handlers.CityLogin(this, info);
+            Handlers.WorldLogin(this, info);
             Handlers.AccountLogin(this, info);
             Handlers.ShopsLogin(this, info);
             return info;

@@ -26,7 +26,7 @@ using UnityEngine.UI;
 
 namespace Assets.CustomAssets.Scripts.Model
 {
-    public class CODUtil
+    public static class CODUtil
     {
         public static readonly string DefaultItemIcon = "Final_Icon_Item_X";
         public static readonly string DefaultEventIcon = "Final_Icon_Event_X";
@@ -1942,7 +1942,7 @@ namespace Assets.CustomAssets.Scripts.Model
         /// <summary>
         /// 设置某个trigger到子对象
         /// </summary>
-        public static void SetSetTriggerDeep(Transform parent, string triggerName)
+        public static void SetSetTriggerDeep(this Transform parent, string triggerName)
         {
             foreach (Transform tr in parent)
             {
@@ -2135,7 +2135,7 @@ namespace Assets.CustomAssets.Scripts.Model
         /// 刷新shader，修复wegl上shader丢失问题
         /// </summary>
         /// <param name="m"></param>
-        public static void RefreshShader(Material m)
+        public static void RefreshShader(this Material m)
         {
             // The render queue is saved before reassigning the shader, because assigning a shader
             // can reset it.

@@ -43,6 +43,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
             EDebug.LogError(message);
         }
 
+        public static void LogError(this object message, Exception exception)
+        {
+            EDebug.LogError(message + "\n" + exception);
+        }
+
         // Extension forms of the Utility helpers, as the callers write them (prefab.AddChildAsLastSibling(parent),
         // action.SafePostEvent(data), routine.UtilityStopCoroutine(), ...).
 

@@ -5,6 +5,7 @@ using System.Text;
 using UFramework;
 using UnityEngine;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;

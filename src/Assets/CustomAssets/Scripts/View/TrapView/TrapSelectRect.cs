@@ -11,6 +11,7 @@ using UFramework;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using Assets.CustomAssets.Scripts.View.Ui;
 
 namespace Assets.CustomAssets.Scripts.View.TrapView
 {

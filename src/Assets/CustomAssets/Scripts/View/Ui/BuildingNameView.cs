@@ -21,6 +21,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui
     /// </summary>
     public class BuildingNameView:MonoBehaviour
     {
+        /// <summary>The colour codes that SetText takes.</summary>
+        public enum NameColor
+        {
+            CityName = 0,
+            MyBase = 1,
+            PlayerAlliance = 2,
+            Player = 3,
+            Zombie = 4,
+            Enemy = 5,
+        }
+
         [SerializeField] protected Text _LevelText;
         [SerializeField] protected Text _nameLabel;
         [SerializeField] protected Color DefaultColor;

@@ -1,0 +1,977 @@
+// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, and the radar.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
+using UFramework;
+using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
+using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
+
+namespace GameServer
+{
+    /// <summary>
+    /// The world around the player: what is on the tiles (cities, monsters, resource fields), the
+    /// player's marks, the marches under way, and the client that is told when they change.
+    /// </summary>
+    public sealed class WorldState
+    {
+        public const long RaiderId = 20001;
+        public int Side = 1200;
+        public TileCoordinate RaiderCoord;
+        /// <summary>Monsters and resource fields by tile; cities are made from the players' coordinates.</summary>
+        public readonly Dictionary<TileCoordinate, WorldPoint> Points = new Dictionary<TileCoordinate, WorldPoint>();
+        /// <summary>Tiles whose monster was beaten or whose field ran dry: nothing grows there again.</summary>
+        public readonly HashSet<TileCoordinate> Cleared = new HashSet<TileCoordinate>();
+        public readonly HashSet<TileCoordinate> Generated = new HashSet<TileCoordinate>();
+        public readonly List<CollectionMarkInfo> Marks = new List<CollectionMarkInfo>();
+        public readonly List<WorldMarch> Marches = new List<WorldMarch>();
+        /// <summary>The tiles the client was last sent (its viewport).</summary>
+        public readonly HashSet<TileCoordinate> Sent = new HashSet<TileCoordinate>();
+        public StandInServer.Session Session;
+        public Timer Clock;
+        public long NextBattleId = 1;
+    }
+
+    /// <summary>One march: the protocol's MarchInfo plus the server's timing (in server milliseconds).</summary>
+    public sealed class WorldMarch
+    {
+        public MarchInfo Info;
+        public long StateStart;
+        public long StateEnd;
+        /// <summary>Where the march is headed after its work: home, or (for another player's march) nowhere.</summary>
+        public bool Own = true;
+        public Google.Protobuf.Collections.MapField<int, int> Army => Info.FightArmy;
+        public int Load;
+        public readonly Dictionary<ResourceType, long> Carried = new Dictionary<ResourceType, long>();
+    }
+
+    public static partial class Handlers
+    {
+        private static readonly ConditionalWeakTable<PlayerState, WorldState> Worlds = new ConditionalWeakTable<PlayerState, WorldState>();
+        private static readonly object BattleLock = new object();
+
+        private static WorldState World(PlayerState state)
+        {
+            return Worlds.GetValue(state, s =>
+            {
+                var w = new WorldState();
+                var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1);
+                if (setting != null && setting.WorldmapSideLength > 0)
+                {
+                    w.Side = setting.WorldmapSideLength;
+                }
+                w.RaiderCoord = new TileCoordinate { X = s.Coord.X + 8, Z = s.Coord.Z + 6 };
+                return w;
+            });
+        }
+
+        #region Tiles
+
+        private static int WorldHash(int x, int z)
+        {
+            unchecked
+            {
+                var h = x * 73856093 ^ z * 19349663;
+                h ^= h >> 13;
+                h *= 0x5bd1e995;
+                return (h ^ (h >> 15)) & 0x7fffffff;
+            }
+        }
+
+        /// <summary>
+        /// Places the monsters and resource fields of a tile the first time it is looked at: one
+        /// tile in about 40 holds a monster (level 1-5, Gds monster rows 19001-19005), one in about
+        /// 40 a resource field of its kind and level (Gds resourcefield rows 19101-19112); next to
+        /// the player's first city stand a level 1 monster and a level 1 can field.
+        /// </summary>
+        private static void WorldGenerate(PlayerState state, WorldState w, TileCoordinate c)
+        {
+            if (!w.Generated.Add(c.Clone()) || w.Cleared.Contains(c) || c.X < 0 || c.Z < 0 || c.X >= w.Side || c.Z >= w.Side)
+            {
+                return;
+            }
+            var h = WorldHash(c.X, c.Z);
+            var near = Math.Abs(c.X - state.Coord.X) <= 2 && Math.Abs(c.Z - state.Coord.Z) <= 2
+                || Math.Abs(c.X - w.RaiderCoord.X) <= 2 && Math.Abs(c.Z - w.RaiderCoord.Z) <= 2;
+            if (near)
+            {
+                return;
+            }
+            if (h % 40 == 0)
+            {
+                WorldAddMonster(w, c, 1 + h / 40 % 5);
+            }
+            else if (h % 40 == 1)
+            {
+                var kinds = new[] { WorldPointType.PointtypeResourceCan, WorldPointType.PointtypeResourceSteel, WorldPointType.PointtypeResourceOil };
+                WorldAddField(w, c, kinds[h / 40 % 3], 1 + h / 120 % 4);
+            }
+        }
+
+        private static void WorldAddMonster(WorldState w, TileCoordinate c, int level)
+        {
+            w.Points[c.Clone()] = new WorldPoint
+            {
+                UUID = 1900000 + c.X * 10000L + c.Z,
+                Coord = c.Clone(),
+                Type = WorldPointType.PointtypeMonster,
+                MonsterMsg = new MonsterMsg { CfgId = 19000 + level },
+            };
+        }
+
+        private static void WorldAddField(WorldState w, TileCoordinate c, WorldPointType type, int level)
+        {
+            var cfgId = WorldFieldRow(type, level);
+            var row = CityTable("resourcefield", ResourceField_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == cfgId);
+            w.Points[c.Clone()] = new WorldPoint
+            {
+                UUID = 1910000 + c.X * 10000L + c.Z,
+                Coord = c.Clone(),
+                Type = type,
+                ResourceField = new ResourceFieldMsg { CfgId = cfgId, RemainNum = row == null ? 0 : row.Harvest },
+            };
+        }
+
+        /// <summary>Gds resourcefield id of a kind and level: 19101-19104 cans, 19105-19108 steel, 19109-19112 oil.</summary>
+        private static int WorldFieldRow(WorldPointType type, int level)
+        {
+            var kind = type == WorldPointType.PointtypeResourceCan ? 0 : type == WorldPointType.PointtypeResourceSteel ? 1 : 2;
+            return 19101 + kind * 4 + (level - 1);
+        }
+
+        private static void WorldSeedStart(PlayerState state, WorldState w)
+        {
+            if (w.Generated.Count > 0)
+            {
+                return;
+            }
+            var monster = new TileCoordinate { X = state.Coord.X + 4, Z = state.Coord.Z };
+            var field = new TileCoordinate { X = state.Coord.X, Z = state.Coord.Z + 4 };
+            w.Generated.Add(monster.Clone());
+            w.Generated.Add(field.Clone());
+            WorldAddMonster(w, monster, 1);
+            WorldAddField(w, field, WorldPointType.PointtypeResourceCan, 1);
+        }
+
+        private static WorldPoint WorldCity(long id, string name, int level, TileCoordinate c)
+        {
+            return new WorldPoint
+            {
+                UUID = id,
+                HostUUID = id,
+                Coord = c.Clone(),
+                Type = WorldPointType.PointtypeUser,
+                PlayerMsg = new PlayerMsg { NickName = name, CastleLevel = level },
+            };
+        }
+
+        private static int WorldCastleLevel(PlayerState state)
+        {
+            return state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(1).Max();
+        }
+
+        /// <summary>What stands on a tile now: a city, a monster or field, or null.</summary>
+        private static WorldPoint WorldPointAt(PlayerState state, WorldState w, TileCoordinate c)
+        {
+            if (c.Equals(state.Coord))
+            {
+                return WorldCity(state.PlayerId, state.Name, WorldCastleLevel(state), state.Coord);
+            }
+            if (c.Equals(w.RaiderCoord))
+            {
+                return WorldCity(WorldState.RaiderId, "Raider", 3, w.RaiderCoord);
+            }
+            WorldGenerate(state, w, c);
+            return w.Points.TryGetValue(c, out var p) ? p : null;
+        }
+
+        /// <summary>The points in a window of WIDTH x HIGH tiles around a center.</summary>
+        private static List<WorldPoint> WorldWindow(PlayerState state, WorldState w, TileCoordinate center, int width, int high)
+        {
+            var list = new List<WorldPoint>();
+            for (var x = center.X - width / 2; x <= center.X + width / 2; x++)
+            {
+                for (var z = center.Z - high / 2; z <= center.Z + high / 2; z++)
+                {
+                    var p = WorldPointAt(state, w, new TileCoordinate { X = x, Z = z });
+                    if (p != null)
+                    {
+                        list.Add(p.Clone());
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// NotifyViewport (no answer): the points of the new window that the client has not been
+        /// sent are pushed (PushViewportAdd), those it has that lie outside are taken back
+        /// (PushViewportDel); the marches in sight come along (PushOtherMarchAdd).
+        /// </summary>
+        private static IEnumerable<Reply> Viewport(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqViewport.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            WorldSeedStart(state, w);
+            var window = WorldWindow(state, w, req.Coord, req.Width, req.High);
+            var add = new PushViewportAdd();
+            add.Point.AddRange(window.Where(p => !w.Sent.Contains(p.Coord)));
+            var inWindow = new HashSet<TileCoordinate>(window.Select(p => p.Coord));
+            var del = new PushViewportDel();
+            del.Coord.AddRange(w.Sent.Where(c => !inWindow.Contains(c)).Select(c => c.Clone()));
+            w.Sent.Clear();
+            w.Sent.UnionWith(inWindow);
+            if (del.Coord.Count > 0)
+            {
+                yield return Reply.Push(CmdType.PushViewportDel, del);
+            }
+            yield return Reply.Push(CmdType.PushViewportAdd, add);
+        }
+
+        private static IEnumerable<Reply> LeaveWorld(byte[] request, StandInServer.Session session)
+        {
+            World(session.State).Sent.Clear();
+            return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>Tells the client in sight of a tile what stands there now.</summary>
+        private static void WorldTileChanged(PlayerState state, WorldState w, TileCoordinate c)
+        {
+            if (!w.Sent.Contains(c))
+            {
+                return;
+            }
+            var p = WorldPointAt(state, w, c);
+            if (p == null)
+            {
+                var del = new PushViewportDel();
+                del.Coord.Add(c.Clone());
+                w.Sent.Remove(c);
+                WorldPush(w, CmdType.PushViewportDel, del);
+            }
+            else
+            {
+                var update = new PushViewportUpdate();
+                update.Point.Add(p.Clone());
+                WorldPush(w, CmdType.PushViewportUpdate, update);
+            }
+        }
+
+        #endregion
+
+        #region Marks and moving the city
+
+        /// <summary>ReqTileCoordMark: keeps a mark (one per tile); answers with the mark as kept.</summary>
+        private static IEnumerable<Reply> TileCoordMark(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTileCoordMark.Parser.ParseFrom(request);
+            var w = World(session.State);
+            if (req.Coord == null || req.Coord.Coord == null)
+            {
+                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), ResultCode.ParamError);
+                yield break;
+            }
+            w.Marks.RemoveAll(m => m.Coord.Equals(req.Coord.Coord));
+            w.Marks.Add(req.Coord.Clone());
+            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), new ReqTileCoordMark { Coord = req.Coord.Clone() });
+        }
+
+        /// <summary>ReqTileCoordChange: the mark of the tile takes the new name and kind.</summary>
+        private static IEnumerable<Reply> TileCoordChange(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTileCoordDel.Parser.ParseFrom(request);
+            var mark = World(session.State).Marks.FirstOrDefault(m => req.Coord != null && m.Coord.Equals(req.Coord.Coord));
+            if (mark == null)
+            {
+                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordChange), ResultCode.ParamError);
+                yield break;
+            }
+            mark.Name = req.Coord.Name;
+            mark.Type = req.Coord.Type;
+            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordChange), new ReqTileCoordDel { Coord = mark.Clone() });
+        }
+
+        /// <summary>ReqTileCoordDel: the mark of the tile is gone.</summary>
+        private static IEnumerable<Reply> TileCoordDel(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTileCoordDel.Parser.ParseFrom(request);
+            var removed = World(session.State).Marks.RemoveAll(m => req.Coord != null && m.Coord.Equals(req.Coord.Coord));
+            yield return Reply.Response(CmdType.ResTileCoordDel, new ResTileCoordDel { RetCode = removed > 0 ? 0 : 1 });
+        }
+
+        /// <summary>
+        /// ReqMoveCity: the city moves to a free tile inside the map (the seven tiles of the new
+        /// city hold nothing), paid with gold (cost type 2) or with a move item (cost type 1, its
+        /// unique id). Pushes the new resources or item and the tiles that changed.
+        /// </summary>
+        private static IEnumerable<Reply> MoveCity(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMoveCity.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var type = StandInServer.ResponseTypeOf(CmdType.ReqMoveCity);
+            var to = req.Position;
+            var cluster = new List<TileCoordinate> { to };
+            if (to != null)
+            {
+                cluster.AddRange(WorldNeighbours(to));
+            }
+            var own = new List<TileCoordinate> { state.Coord };
+            own.AddRange(WorldNeighbours(state.Coord));
+            if (to == null || cluster.Any(c => c.X < 0 || c.Z < 0 || c.X >= w.Side || c.Z >= w.Side
+                || !own.Contains(c) && (WorldPointAt(state, w, c) != null || WorldNeighbours(w.RaiderCoord).Contains(c))))
+            {
+                yield return Reply.Error(type, ResultCode.ErrCitiesCannotBePlacedHere);
+                yield break;
+            }
+            var replies = new List<Reply>();
+            if (req.CostType == 2)
+            {
+                if (req.CostValue <= 0 || CityResource(state, ResourceType.Gold) < req.CostValue)
+                {
+                    yield return Reply.Error(type, ResultCode.ResourceNotEnough);
+                    yield break;
+                }
+                state.Resources[ResourceType.Gold] = CityResource(state, ResourceType.Gold) - req.CostValue;
+                replies.Add(CityResourcePush(state));
+            }
+            else
+            {
+                if (!CityTakeItem(state, req.CostValue, 1, out var item))
+                {
+                    yield return Reply.Error(type, ResultCode.ItemNotEnough);
+                    yield break;
+                }
+                replies.Add(CityItemPush(item));
+            }
+            var from = state.Coord;
+            state.Coord = to.Clone();
+            foreach (var r in replies)
+            {
+                yield return r;
+            }
+            yield return Reply.Response(type, null);
+            WorldTileChanged(state, w, from);
+        }
+
+        private static List<TileCoordinate> WorldNeighbours(TileCoordinate c)
+        {
+            // The six tiles around a city, rows offset as the client lays them out.
+            var odd = c.Z % 2 != 0;
+            var d = odd
+                ? new[] { (1, 0), (-1, 0), (-1, -1), (0, -1), (-1, 1), (0, 1) }
+                : new[] { (1, 0), (-1, 0), (0, -1), (1, -1), (0, 1), (1, 1) };
+            return d.Select(t => new TileCoordinate { X = c.X + t.Item1, Z = c.Z + t.Item2 }).ToList();
+        }
+
+        #endregion
+
+        #region Marches
+
+        private static WorldState WorldAttach(StandInServer.Session session)
+        {
+            var w = World(session.State);
+            w.Session = session;
+            if (w.Clock == null)
+            {
+                var state = session.State;
+                w.Clock = new Timer(_ => WorldTick(state), null, 100, 100);
+            }
+            return w;
+        }
+
+        private static void WorldPush(WorldState w, CmdType type, IMessage message)
+        {
+            try
+            {
+                w.Session?.Push(type, message);
+            }
+            catch (Exception)
+            {
+                // The client has gone; the world goes on without telling it.
+            }
+        }
+
+        /// <summary>The server's clock: marches whose state time has run out move on.</summary>
+        private static void WorldTick(PlayerState state)
+        {
+            lock (state)
+            {
+                var w = World(state);
+                var now = state.Now();
+                foreach (var m in w.Marches.ToList())
+                {
+                    if (m.StateEnd <= now)
+                    {
+                        WorldAdvance(state, w, m, now);
+                    }
+                }
+            }
+        }
+
+        private static float WorldDistance(TileCoordinate a, TileCoordinate b)
+        {
+            var dx = a.X - b.X;
+            var dz = a.Z - b.Z;
+            return (float)Math.Sqrt(dx * dx + dz * dz);
+        }
+
+        /// <summary>
+        /// Tiles per second of a march: the slowest of its troops (Gds armsdata WorldMapSpeed), a
+        /// scout at the setting's BasicScoutSpeed, plus the setting's RangeForSpeed per tile of
+        /// distance (in 1/10000).
+        /// </summary>
+        private static float WorldSpeed(MarchAction action, IEnumerable<int> armies, TileCoordinate from, TileCoordinate to)
+        {
+            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            float speed;
+            if (action == MarchAction.Scout)
+            {
+                speed = setting.BasicScoutSpeed;
+            }
+            else
+            {
+                speed = armies.Select(a => CityArms(a)).Where(a => a != null).Select(a => a.WorldMapSpeed).DefaultIfEmpty(0).Min();
+            }
+            speed += WorldDistance(from, to) * setting.RangeForSpeed / 10000f;
+            if (action == MarchAction.Monster)
+            {
+                speed *= 1 + setting.MonsterSpeedParameter;
+            }
+            return speed;
+        }
+
+        private static void WorldSetTravel(WorldMarch m, TileCoordinate from, TileCoordinate to, MarchState marchState, long now)
+        {
+            var info = m.Info;
+            info.From = from.Clone();
+            info.To = to.Clone();
+            info.CurrentPointX = from.X;
+            info.CurrentPointY = from.Z;
+            info.MarchState = marchState;
+            var time = info.Speed > 0 ? (long)(WorldDistance(from, to) / info.Speed * 1000f) : 0;
+            info.TotalTime = time;
+            info.PassTime = 0;
+            info.StartTime = now;
+            info.EndTime = now + time;
+            m.StateStart = now;
+            m.StateEnd = now + time;
+        }
+
+        /// <summary>
+        /// ReqMarchStart: troops leave the city for a monster (MarchAction.Monster), a resource
+        /// field (Collect) or a city to scout (Scout, no troops). Troops must be chosen and held,
+        /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
+        /// Answers with the march id after pushing the march.
+        /// </summary>
+        private static IEnumerable<Reply> MarchStart(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchStart.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var now = state.Now();
+            var target = req.To == null ? null : WorldPointAt(state, w, req.To);
+            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1);
+            var queues = setting == null || setting.InitMarchQueueNum <= 0 ? 1 : setting.InitMarchQueueNum;
+            ResultCode error = ResultCode.Success;
+            if (w.Marches.Count(m => m.Own) >= queues)
+            {
+                error = ResultCode.MarchQueueNumNotEnough;
+            }
+            else if (req.MarchAction != MarchAction.Scout && (req.FightArmy.Count == 0 || req.FightArmy.Values.Sum() <= 0))
+            {
+                error = ResultCode.MarchNoFormation;
+            }
+            else if (req.FightArmy.Any(a => a.Value < 0 || CityTroops(state, a.Key) < a.Value))
+            {
+                error = ResultCode.ArmyNotEnough;
+            }
+            else if (target == null
+                || req.MarchAction == MarchAction.Monster && target.Type != WorldPointType.PointtypeMonster
+                || req.MarchAction == MarchAction.Collect && target.ResourceField == null
+                || req.MarchAction == MarchAction.Scout && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout)
+            {
+                error = ResultCode.QueueMarchTargetError;
+            }
+            else if (req.MarchAction == MarchAction.Collect && w.Marches.Any(m => m.Info.To.Equals(req.To) && m.Info.MarchState == MarchState.Collect))
+            {
+                error = ResultCode.ResourcefieldIsNotYours;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResMarchStart, error);
+                yield break;
+            }
+
+            foreach (var a in req.FightArmy)
+            {
+                CityAddTroops(state, a.Key, -a.Value);
+            }
+            var info = new MarchInfo
+            {
+                MarchId = state.NextId() + 700000,
+                ActiveId = state.PlayerId,
+                ActiveName = state.Name,
+                PassiveId = target.HostUUID != 0 ? target.HostUUID : target.UUID,
+                MarchAction = req.MarchAction,
+                WorldPointType = target.Type,
+                BlackLandSpeed = 10,
+            };
+            info.FightArmy.Add(req.FightArmy);
+            info.Speed = WorldSpeed(req.MarchAction, req.FightArmy.Keys, state.Coord, req.To);
+            var march = new WorldMarch
+            {
+                Info = info,
+                Load = req.FightArmy.Sum(a => (CityArms(a.Key)?.Bear ?? 0) * a.Value),
+            };
+            WorldSetTravel(march, state.Coord, req.To, MarchState.GoOut, now);
+            w.Marches.Add(march);
+
+            yield return Reply.Push(CmdType.PushArms, WorldArmsPush(state));
+            yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = info.Clone() });
+            yield return Reply.Response(CmdType.ResMarchStart, new ResMarchStart { MarchId = info.MarchId });
+        }
+
+        private static PushArms WorldArmsPush(PlayerState state)
+        {
+            var push = new PushArms();
+            push.ArmyInfo.AddRange(state.Troops.Select(t => t.Clone()));
+            push.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
+            return push;
+        }
+
+        /// <summary>A march whose state time has run out: arrival, end of gathering, or home.</summary>
+        private static void WorldAdvance(PlayerState state, WorldState w, WorldMarch m, long now)
+        {
+            var info = m.Info;
+            if (!m.Own)
+            {
+                WorldRaiderArrives(state, w, m, now);
+                return;
+            }
+            switch (info.MarchState)
+            {
+                case MarchState.GoOut:
+                    var target = WorldPointAt(state, w, info.To);
+                    if (info.MarchAction == MarchAction.Collect && target?.ResourceField != null)
+                    {
+                        WorldStartGathering(state, w, m, target, now);
+                        break;
+                    }
+                    if (info.MarchAction == MarchAction.Monster && target?.MonsterMsg != null)
+                    {
+                        WorldFightMonster(state, w, m, target, now);
+                    }
+                    else if (info.MarchAction == MarchAction.Scout && target != null)
+                    {
+                        WorldScout(state, w, m, target, now);
+                    }
+                    WorldGoBack(m, now, info.To);
+                    break;
+                case MarchState.Collect:
+                    WorldEndGathering(state, w, m, now);
+                    WorldGoBack(m, now, info.To);
+                    break;
+                case MarchState.GoBack:
+                    WorldHome(state, w, m);
+                    return;
+            }
+            WorldPush(w, CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = info.Clone() });
+        }
+
+        private static void WorldGoBack(WorldMarch m, long now, TileCoordinate from)
+        {
+            m.Info.MarchCollect = null;
+            WorldSetTravel(m, from, m.Info.From.Equals(from) ? m.Info.To : m.Info.From, MarchState.GoBack, now);
+        }
+
+        /// <summary>
+        /// Gathering: the field gives Harvest per hour of its Gds row (at least 1 a second) until
+        /// the troops carry their load (armsdata Bear) or the field is empty.
+        /// </summary>
+        private static void WorldStartGathering(PlayerState state, WorldState w, WorldMarch m, WorldPoint field, long now)
+        {
+            var row = CityTable("resourcefield", ResourceField_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == field.ResourceField.CfgId);
+            var perSecond = Math.Max(1.0, (row?.Harvest ?? 0) / 3600.0);
+            var max = (int)Math.Min(m.Load, field.ResourceField.RemainNum);
+            var info = m.Info;
+            info.MarchState = MarchState.Collect;
+            info.CurrentPointX = info.To.X;
+            info.CurrentPointY = info.To.Z;
+            info.MarchCollect = new MarchCollect
+            {
+                Output = 0,
+                OutputSpeed = perSecond,
+                MaxValue = max,
+                ResType = (ResourceType)(row?.ResourceType ?? (int)ResourceType.Can),
+            };
+            var time = (long)(max / perSecond * 1000);
+            info.TotalTime = time;
+            info.PassTime = 0;
+            info.StartTime = now;
+            info.EndTime = now + time;
+            m.StateStart = now;
+            m.StateEnd = now + time;
+        }
+
+        private static void WorldEndGathering(PlayerState state, WorldState w, WorldMarch m, long now)
+        {
+            var collect = m.Info.MarchCollect;
+            var got = (int)Math.Min(collect.MaxValue, collect.OutputSpeed * (now - m.StateStart) / 1000.0);
+            m.Carried[collect.ResType] = got;
+            if (w.Points.TryGetValue(m.Info.To, out var field) && field.ResourceField != null)
+            {
+                field.ResourceField.RemainNum -= got;
+                if (field.ResourceField.RemainNum <= 0)
+                {
+                    w.Points.Remove(m.Info.To);
+                    w.Cleared.Add(m.Info.To.Clone());
+                }
+                WorldTileChanged(state, w, m.Info.To);
+            }
+            var report = new CollectReport { TileCoordinate = m.Info.To.Clone(), ConfigId = field?.ResourceField?.CfgId ?? 0 };
+            report.Rewards.Add(new RewardInfo { RewardType = RewardType.Resource, Id = (int)collect.ResType, Value = got });
+            WorldMail(state, w, MailType.CollectResource, report);
+        }
+
+        /// <summary>
+        /// The battle against a monster, computed by the project's world battle logic: the march's
+        /// troops with their armsdata attack, defence and hp against the monster's troops (its
+        /// level times 10 of army 1, with the same table values). Survivors go home; a beaten
+        /// monster leaves its tile and gives loot (its level times 500 cans).
+        /// </summary>
+        private static void WorldFightMonster(PlayerState state, WorldState w, WorldMarch m, WorldPoint monster, long now)
+        {
+            var level = monster.MonsterMsg.CfgId - 19000;
+            var defence = new Dictionary<int, int> { { 1, Math.Max(1, level) * 10 } };
+            var battleId = w.NextBattleId++;
+            var req = new ReqPvpBattle
+            {
+                BattleId = battleId,
+                RandomSeed = (int)(battleId * 7919 + monster.Coord.X * 31 + monster.Coord.Z),
+                MarchAction = MarchAction.Monster,
+                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value)),
+                DefTroopInfo = WorldTroops(defence),
+            };
+            ResPvpBattle result;
+            lock (BattleLock)
+            {
+                var logic = new WorldBattleModel.Logic(req, WorldGds());
+                logic.Start();
+                result = logic.GetResult();
+                logic.EndAndClean();
+            }
+            var report = new MonsterReport
+            {
+                BattleResult = result.Win,
+                ConfigId = monster.MonsterMsg.CfgId,
+                TileCoordinate = monster.Coord.Clone(),
+                BattleId = battleId,
+            };
+            foreach (var a in result.AtkArmyInfo)
+            {
+                m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
+                report.PlayerLoss += a.Total - a.Remain;
+                report.PlayerTroopInfoReport.Add(new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill });
+            }
+            foreach (var d in result.DefArmyInfo)
+            {
+                report.MonsterLoss += d.Total - d.Remain;
+                report.MonsterTroopInfoReport.Add(new TroopInfoReport { ArmyConfigId = d.ArmyConfigId, Invovled = d.Total, Dead = d.Total - d.Remain, Survive = d.Remain, Kill = d.Kill });
+            }
+            report.Dead = report.PlayerLoss;
+            report.Involved = result.AtkArmyInfo.Sum(a => a.Total);
+            report.Survive = result.AtkArmyInfo.Sum(a => a.Remain);
+            if (result.Win)
+            {
+                var loot = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Can, Value = level * 500 };
+                report.Loot.Add(loot);
+                m.Carried[ResourceType.Can] = loot.Value;
+                w.Points.Remove(monster.Coord);
+                w.Cleared.Add(monster.Coord.Clone());
+                WorldTileChanged(state, w, monster.Coord);
+            }
+            WorldMail(state, w, MailType.BattleMonster, report);
+        }
+
+        private static PvpOneSideTroopInfo WorldTroops(Dictionary<int, int> army)
+        {
+            var side = new PvpOneSideTroopInfo();
+            foreach (var a in army)
+            {
+                var row = CityArms(a.Key);
+                side.PvpArmy.Add(a.Key, a.Value);
+                side.ArmyAttribute.Add(new PvpArmyAttributeInfo { ArmyConfigId = a.Key, Atk = row?.Attack ?? 0, Def = row?.Defense ?? 0, Hp = row?.HP ?? 1 });
+            }
+            return side;
+        }
+
+        /// <summary>The Gds tables for the battle logic: the client's, or read here when this process has none loaded.</summary>
+        private static GdsManager WorldGds()
+        {
+            var gds = GdsManager.Instance;
+            if (gds.GetGds<GdsArmsData>() == null || gds.GetGds<GdsArmsData>().GetAllItem().Count == 0)
+            {
+                gds.ReadFileDataFunc = name =>
+                {
+                    var root = UnityEngine.Resources.RootPath;
+                    var path = root == null ? null : System.IO.Path.Combine(root, "Gds", name + ".bytes");
+                    return path != null && System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : new byte[0];
+                };
+                gds.InitGds();
+            }
+            return gds;
+        }
+
+        /// <summary>A scout reads the target city: its name, level, resources and troops at home.</summary>
+        private static void WorldScout(PlayerState state, WorldState w, WorldMarch m, WorldPoint target, long now)
+        {
+            var report = new ScoutReport
+            {
+                Scouted = true,
+                ScoutPoint = target.Coord.Clone(),
+                PointType = target.Type,
+                PlayerName = target.PlayerMsg?.NickName ?? "",
+                PlayerLevel = target.PlayerMsg?.CastleLevel ?? 0,
+            };
+            if (target.HostUUID == WorldState.RaiderId)
+            {
+                report.DefenseForcesNumber = 40;
+                // Being scouted, the raider answers: a march of its own on the player's city.
+                WorldRaiderMarch(state, w, now);
+            }
+            WorldMail(state, w, MailType.Scout, report);
+        }
+
+        /// <summary>Home: the troops are back in the city with what they carry; the march is deleted.</summary>
+        private static void WorldHome(PlayerState state, WorldState w, WorldMarch m)
+        {
+            w.Marches.Remove(m);
+            foreach (var a in m.Army)
+            {
+                CityAddTroops(state, a.Key, a.Value);
+            }
+            foreach (var r in m.Carried)
+            {
+                state.Resources[r.Key] = CityResource(state, r.Key) + r.Value;
+            }
+            m.Info.MarchState = MarchState.Delete;
+            WorldPush(w, CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = m.Info.Clone() });
+            WorldPush(w, CmdType.PushArms, WorldArmsPush(state));
+            if (m.Carried.Count > 0)
+            {
+                WorldPush(w, CmdType.PushResource, (IMessage)CityResourcePush(state).Message);
+            }
+        }
+
+        /// <summary>A report in the mail: kept with the player's mails and pushed as the mail push does.</summary>
+        private static void WorldMail(PlayerState state, WorldState w, MailType type, IMessage content)
+        {
+            var mail = new ProtoMailInfo
+            {
+                Id = state.NextId(),
+                CreateTime = state.Now(),
+                MailType = type,
+                Content = content.ToByteString(),
+            };
+            state.Mails.Add(mail);
+            var push = new PushMailInfo();
+            push.MailInfo.Add(mail.Clone());
+            WorldPush(w, CmdType.PushMailInfo, push);
+        }
+
+        /// <summary>
+        /// NotifySpeedQueue for a march queue: a march speed item (Gds item SpeedItem for the march
+        /// queue) shortens what is left of the way; the march's speed grows to match.
+        /// </summary>
+        private static IEnumerable<Reply> MarchSpeedQueue(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifySpeedQueue.Parser.ParseFrom(request);
+            var state = session.State;
+            WorldAttach(session);
+            var w = World(state);
+            var m = w.Marches.FirstOrDefault(x => x.Info.MarchId == req.QueueId && x.Own);
+            var now = state.Now();
+            var replies = new List<Reply>();
+            if (m == null || m.Info.MarchState != MarchState.GoOut && m.Info.MarchState != MarchState.GoBack)
+            {
+                return replies;
+            }
+            var left = Math.Max(0, m.StateEnd - now);
+            var cut = CitySpeedItem(state, req.ItemId, Math.Max(1, req.Num), left, SpeedItemType.March, replies);
+            if (cut <= 0)
+            {
+                return replies;
+            }
+            var info = m.Info;
+            var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
+            var x0 = info.From.X + (info.To.X - info.From.X) * done;
+            var z0 = info.From.Z + (info.To.Z - info.From.Z) * done;
+            var rest = (float)Math.Sqrt((info.To.X - x0) * (info.To.X - x0) + (info.To.Z - z0) * (info.To.Z - z0));
+            var newLeft = Math.Max(1, left - cut);
+            info.CurrentPointX = x0;
+            info.CurrentPointY = z0;
+            info.Speed = rest / (newLeft / 1000f);
+            info.PassTime = now - m.StateStart;
+            info.EndTime = now + newLeft;
+            m.StateEnd = now + newLeft;
+            replies.Add(Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = info.Clone() }));
+            return replies;
+        }
+
+        /// <summary>NotifyRecallWorldMarch: a march on its way out turns home from where it is, spending one recall item.</summary>
+        private static IEnumerable<Reply> RecallWorldMarch(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyRecallWorldMarch.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var m = w.Marches.FirstOrDefault(x => x.Info.MarchId == req.MarchQueueId && x.Own);
+            var item = state.Items.FirstOrDefault(i => i.ItemId == req.ItemConfigId && i.Count > 0);
+            if (m == null || m.Info.MarchState != MarchState.GoOut || item == null)
+            {
+                yield break;
+            }
+            item.Count--;
+            yield return CityItemPush(item);
+            var now = state.Now();
+            var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
+            var here = new TileCoordinate
+            {
+                X = (int)Math.Round(m.Info.From.X + (m.Info.To.X - m.Info.From.X) * done),
+                Z = (int)Math.Round(m.Info.From.Z + (m.Info.To.Z - m.Info.From.Z) * done),
+            };
+            var home = m.Info.From.Clone();
+            WorldSetTravel(m, here, home, MarchState.GoBack, now);
+            yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = m.Info.Clone() });
+        }
+
+        /// <summary>ReqMarchCollectBack: a gathering march stops, keeps what it has, and goes home.</summary>
+        private static IEnumerable<Reply> MarchCollectBack(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchCollectBack.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var m = w.Marches.FirstOrDefault(x => x.Info.MarchId == req.MarchId && x.Own);
+            if (m == null || m.Info.MarchState != MarchState.Collect)
+            {
+                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqMarchCollectBack), ResultCode.MarchCallBackForbidden);
+                yield break;
+            }
+            var now = state.Now();
+            WorldEndGathering(state, w, m, now);
+            WorldGoBack(m, now, m.Info.To);
+            yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = m.Info.Clone() });
+            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqMarchCollectBack), null);
+        }
+
+        #endregion
+
+        #region The raider: an enemy march on the radar
+
+        /// <summary>
+        /// The raider's answer to a scout: 30 of army 1 march from its city on the player's; the
+        /// client sees them coming (PushOtherMarchAdd, PushRadarInfo).
+        /// </summary>
+        private static void WorldRaiderMarch(PlayerState state, WorldState w, long now)
+        {
+            if (w.Marches.Any(x => !x.Own))
+            {
+                return;
+            }
+            var info = new MarchInfo
+            {
+                MarchId = state.NextId() + 800000,
+                ActiveId = WorldState.RaiderId,
+                ActiveName = "Raider",
+                PassiveId = state.PlayerId,
+                MarchAction = MarchAction.Player,
+                WorldPointType = WorldPointType.PointtypeUser,
+                BlackLandSpeed = 10,
+            };
+            info.FightArmy.Add(1, 30);
+            info.Speed = WorldSpeed(MarchAction.Player, info.FightArmy.Keys, w.RaiderCoord, state.Coord);
+            var m = new WorldMarch { Info = info, Own = false };
+            WorldSetTravel(m, w.RaiderCoord, state.Coord, MarchState.GoOut, now);
+            w.Marches.Add(m);
+            var add = new PushOtherMarchAdd();
+            add.OtherMarchList.Add(info.MarchId, info.Clone());
+            WorldPush(w, CmdType.PushOtherMarchAdd, add);
+            WorldPush(w, CmdType.PushRadarInfo, WorldRadar(info, RadarMarchInfo.Types.RadarState.Default));
+        }
+
+        private static PushRadarInfo WorldRadar(MarchInfo info, RadarMarchInfo.Types.RadarState radarState)
+        {
+            var push = new PushRadarInfo();
+            push.RadarInfos.Add(new RadarMarchInfo { RadarState = radarState, PlayerLevel = 3, ArmyStrength = info.FightArmy.Values.Sum(), MarchInfo = info.Clone() });
+            return push;
+        }
+
+        /// <summary>
+        /// The raider reaches the city: its troops fight the troops at home (world battle logic);
+        /// the losses are taken from the city, and a battle report comes by mail.
+        /// </summary>
+        private static void WorldRaiderArrives(PlayerState state, WorldState w, WorldMarch m, long now)
+        {
+            w.Marches.Remove(m);
+            var home = state.Troops.Where(t => t.Count > 0).ToDictionary(t => t.ArmyId, t => t.Count);
+            var battleId = w.NextBattleId++;
+            var report = new FightReport();
+            if (home.Count > 0)
+            {
+                var req = new ReqPvpBattle
+                {
+                    BattleId = battleId,
+                    RandomSeed = (int)(battleId * 104729),
+                    MarchAction = MarchAction.Player,
+                    AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value)),
+                    DefTroopInfo = WorldTroops(home),
+                };
+                ResPvpBattle result;
+                lock (BattleLock)
+                {
+                    var logic = new WorldBattleModel.Logic(req, WorldGds());
+                    logic.Start();
+                    result = logic.GetResult();
+                    logic.EndAndClean();
+                }
+                foreach (var d in result.DefArmyInfo)
+                {
+                    CityAddTroops(state, d.ArmyConfigId, Math.Max(0, d.Remain) - d.Total);
+                }
+                WorldFightReport(report, battleId, !result.Win, result);
+            }
+            var del = new PushOtherMarchDel();
+            del.MarchId.Add(m.Info.MarchId);
+            WorldPush(w, CmdType.PushOtherMarchDel, del);
+            WorldPush(w, CmdType.PushRadarInfo, WorldRadar(m.Info, RadarMarchInfo.Types.RadarState.Cancle));
+            WorldPush(w, CmdType.PushArms, WorldArmsPush(state));
+            WorldMail(state, w, MailType.BattlePlayer, report);
+        }
+
+        private static void WorldFightReport(FightReport report, long battleId, bool defenderWon, ResPvpBattle result)
+        {
+            report.BattleId = battleId;
+            var att = new FightReport.Types.FightPlayer { Uid = WorldState.RaiderId, Name = "Raider", IsWin = !defenderWon };
+            att.TroopInfo.AddRange(result.AtkArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
+            var def = new FightReport.Types.FightPlayer { IsWin = defenderWon };
+            def.TroopInfo.AddRange(result.DefArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
+            report.AttPlayer.Add(att);
+            report.DefPlayer.Add(def);
+        }
+
+        #endregion
+
+        /// <summary>What the login answer holds of the world: the marks and the marches under way.</summary>
+        public static void WorldLogin(PlayerState state, ResPlayerInfo info)
+        {
+            var w = World(state);
+            info.CollectionMarkList.AddRange(w.Marks.Select(m => m.Clone()));
+        }
+    }
+}
