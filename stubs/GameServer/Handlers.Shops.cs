@@ -64,10 +64,10 @@ namespace GameServer
         /// <summary>The parts of the login answer that jobs 12-14 read.</summary>
         public static void ShopsLogin(PlayerState state, ResPlayerInfo info)
         {
-            info.IapInfo.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
+            info.IapList.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
             info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
             info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
-            info.ActivityInfo.AddRange(state.Shops.Activities.Select(a => a.Clone()));
+            info.ActivityInfos.AddRange(state.Shops.Activities.Select(a => a.Clone()));
             info.Data.VipExp = state.Shops.VipExp;
             info.Data.VipContinuousDay = state.Shops.VipContinuousDay;
         }
@@ -392,6 +392,8 @@ namespace GameServer
             yield return ItemsPush(new[] { item });
             yield return Reply.Response(CmdType.ResBuyItem, new ResBuyItem { ResultCode = 0, ItemInfo = offer.Clone() });
         }
+
+        #endregion
 
         #region Activities and VIP gifts (job 14)
 

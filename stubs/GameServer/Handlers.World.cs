@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using UFramework;
@@ -34,6 +35,8 @@ namespace GameServer
         public StandInServer.Session Session;
         public Timer Clock;
         public long NextBattleId = 1;
+        /// <summary>The highest monster level the player may attack: one above the highest beaten.</summary>
+        public int MonsterLevel = 1;
     }
 
     /// <summary>One march: the protocol's MarchInfo plus the server's timing (in server milliseconds).</summary>
@@ -119,7 +122,7 @@ namespace GameServer
                 UUID = 1900000 + c.X * 10000L + c.Z,
                 Coord = c.Clone(),
                 Type = WorldPointType.PointtypeMonster,
-                MonsterMsg = new MonsterMsg { CfgId = 19000 + level },
+                MonsterMsg = new MonsterMsg { CfgId = 19000 + level }, // Gds enemyfield rows 19001-19005
             };
         }
 
@@ -273,7 +276,7 @@ namespace GameServer
             var w = World(session.State);
             if (req.Coord == null || req.Coord.Coord == null)
             {
-                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), ResultCode.ParamError);
+                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), ResultCode.WarningIllegalParam);
                 yield break;
             }
             w.Marks.RemoveAll(m => m.Coord.Equals(req.Coord.Coord));
@@ -288,7 +291,7 @@ namespace GameServer
             var mark = World(session.State).Marks.FirstOrDefault(m => req.Coord != null && m.Coord.Equals(req.Coord.Coord));
             if (mark == null)
             {
-                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordChange), ResultCode.ParamError);
+                yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordChange), ResultCode.WarningIllegalParam);
                 yield break;
             }
             mark.Name = req.Coord.Name;
@@ -642,14 +645,20 @@ namespace GameServer
 
         /// <summary>
         /// The battle against a monster, computed by the project's world battle logic: the march's
-        /// troops with their armsdata attack, defence and hp against the monster's troops (its
-        /// level times 10 of army 1, with the same table values). Survivors go home; a beaten
-        /// monster leaves its tile and gives loot (its level times 500 cans).
+        /// troops with their armsdata attack, defence and hp against the monster's troops (its Gds
+        /// enemyfield row's enemyset). Survivors go home; a beaten monster leaves its tile, gives
+        /// loot (its level times 500 cans) and opens the next monster level.
         /// </summary>
         private static void WorldFightMonster(PlayerState state, WorldState w, WorldMarch m, WorldPoint monster, long now)
         {
-            var level = monster.MonsterMsg.CfgId - 19000;
-            var defence = new Dictionary<int, int> { { 1, Math.Max(1, level) * 10 } };
+            var enemy = CityTable("enemyfield", EnemyField_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == monster.MonsterMsg.CfgId);
+            var set = enemy == null ? null : CityTable("enemyset", EnemySet_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == enemy.EnemySet);
+            var level = enemy?.Level ?? 1;
+            var defence = new Dictionary<int, int>();
+            for (var i = 0; set != null && i < set.ArmyTypeId.Count && i < set.ArmyQuantity.Count; i++)
+            {
+                defence[set.ArmyTypeId[i]] = (defence.TryGetValue(set.ArmyTypeId[i], out var n) ? n : 0) + set.ArmyQuantity[i];
+            }
             var battleId = w.NextBattleId++;
             var req = new ReqPvpBattle
             {
@@ -677,17 +686,24 @@ namespace GameServer
             foreach (var a in result.AtkArmyInfo)
             {
                 m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
-                report.PlayerLoss += a.Total - a.Remain;
                 report.PlayerTroopInfoReport.Add(new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill });
             }
             foreach (var d in result.DefArmyInfo)
             {
-                report.MonsterLoss += d.Total - d.Remain;
                 report.MonsterTroopInfoReport.Add(new TroopInfoReport { ArmyConfigId = d.ArmyConfigId, Invovled = d.Total, Dead = d.Total - d.Remain, Survive = d.Remain, Kill = d.Kill });
             }
-            report.Dead = report.PlayerLoss;
-            report.Involved = result.AtkArmyInfo.Sum(a => a.Total);
-            report.Survive = result.AtkArmyInfo.Sum(a => a.Remain);
+            report.PlayerLoss = new MonsterReport.Types.LossInfo
+            {
+                Involved = result.AtkArmyInfo.Sum(a => a.Total),
+                Dead = result.AtkArmyInfo.Sum(a => a.Total - a.Remain),
+                Survive = result.AtkArmyInfo.Sum(a => a.Remain),
+            };
+            report.MonsterLoss = new MonsterReport.Types.LossInfo
+            {
+                Involved = result.DefArmyInfo.Sum(d => d.Total),
+                Dead = result.DefArmyInfo.Sum(d => d.Total - d.Remain),
+                Survive = result.DefArmyInfo.Sum(d => d.Remain),
+            };
             if (result.Win)
             {
                 var loot = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Can, Value = level * 500 };
@@ -696,6 +712,11 @@ namespace GameServer
                 w.Points.Remove(monster.Coord);
                 w.Cleared.Add(monster.Coord.Clone());
                 WorldTileChanged(state, w, monster.Coord);
+                if (level >= w.MonsterLevel)
+                {
+                    w.MonsterLevel = level + 1;
+                    WorldPush(w, CmdType.PushAttackMonsterLevel, new PushAttackMonsterLevel { Level = w.MonsterLevel });
+                }
             }
             WorldMail(state, w, MailType.BattleMonster, report);
         }
@@ -967,11 +988,21 @@ namespace GameServer
 
         #endregion
 
+        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation) and gold to move the city.</summary>
+        public static void WorldDefaults(PlayerState s)
+        {
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19201, Count = 3, GainTime = s.RegisterTime });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19202, Count = 1, GainTime = s.RegisterTime });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19203, Count = 1, GainTime = s.RegisterTime });
+            s.Resources[ResourceType.Gold] = CityResource(s, ResourceType.Gold) + 1000;
+        }
+
         /// <summary>What the login answer holds of the world: the marks and the marches under way.</summary>
         public static void WorldLogin(PlayerState state, ResPlayerInfo info)
         {
             var w = World(state);
             info.CollectionMarkList.AddRange(w.Marks.Select(m => m.Clone()));
+            info.Data.CurrentMonsterLevel = w.MonsterLevel;
         }
     }
 }

@@ -78,6 +78,7 @@ namespace GameServer
             Handlers.CityDefaults(s);
             Handlers.ShopsDefaults(s);
             Handlers.SocialDefaults(s);
+            Handlers.WorldDefaults(s);
             s.Power = 1000;
             return s;
         }

@@ -21,17 +21,17 @@ namespace Game.Tests
             var barracks = player.GetBuildingInfoByTypeId((int)BuildingType.Barracks);
             var riflemen = player.GetArmyInfoByArmsId(1).Count;
 
-            PlayerNetManager.RequestTrainArms(1, 2, barracks.BuildingId, false);
+            PlayerNetManager.RequestTrainArmy(1, 2, barracks.BuildingId, false);
             Assert.True(StartedGame.RunUntil(() => player.GetArmyInfoByArmsId(1).Count == riflemen + 2 && state.Troops.Find(t => t.ArmyId == 1).Count == riflemen + 2));
             PlayerNetManager.CollectSolider(barracks.BuildingId);
             Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) == null && state.City.ArmyQueues.Count == 0));
 
-            PlayerNetManager.RequestUpgradeArms(1, 2, 2, barracks.BuildingId, false);
+            PlayerNetManager.RequestUpgradeArmy(1, 2, 2, barracks.BuildingId, false);
             Assert.True(StartedGame.RunUntil(() => state.Troops.Exists(t => t.ArmyId == 2 && t.Count == 2)));
             Assert.Equal(riflemen, state.Troops.Find(t => t.ArmyId == 1).Count);
 
             var queues = state.City.ArmyQueues.Count;
-            PlayerNetManager.RequestTrainArms(3, 1, barracks.BuildingId, false);
+            PlayerNetManager.RequestTrainArmy(3, 1, barracks.BuildingId, false);
             StartedGame.RunUntil(() => false, 300);
             Assert.Equal(queues, state.City.ArmyQueues.Count);
             Assert.False(state.Troops.Exists(t => t.ArmyId == 3));

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.Mail;
+using Assets.CustomAssets.Scripts.Model.NetManager;
+using Assets.CustomAssets.Scripts.Model.Player;
+using Assets.CustomAssets.Scripts.Model.World;
+using Com.Albetro.Cod.Protocol;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class Job19WorldTests
+    {
+        /// <summary>
+        /// Job 19: the view request brings the tiles around the city (a monster and a can field
+        /// next to it); a gather march of 10 soldiers is sped up by half, gathers its load (10 x
+        /// Bear 10 = 100 cans) and comes home with a collect report in the mail; a march of 60
+        /// soldiers on the level 1 monster (10 defenders) wins the world battle, the monster leaves
+        /// its tile and the battle report's losses are what the city lacks afterwards; a march
+        /// with no troops chosen is refused and the game's message for it shows.
+        /// </summary>
+        [Fact]
+        public void TilesComeForTheViewAndMarchesGatherFightAndReportByMail()
+        {
+            using var game = StartedGame.Start();
+            var player = PlayerModel.PlayerData;
+            var mails = NoObjSingleton<MailManager>.Instance;
+            var points = NoObjSingleton<ViewportData>.Instance;
+            var home = new TileCoordinate(player.Coord);
+            var monster = new TileCoordinate(home.X + 4, home.Z);
+            var field = new TileCoordinate(home.X, home.Z + 4);
+
+            Singleton<WorldManager>.Instance.NotifyViewPort(home);
+            Assert.True(StartedGame.RunUntil(() => points.GetPoint(monster) != null && points.GetPoint(field) != null));
+            Assert.Equal(WorldPointType.PointtypeMonster, points.GetPoint(monster).Type);
+            Assert.Equal(WorldPointType.PointtypeUser, points.GetPoint(home).Type);
+
+            // Gather, sped up, home with 100 cans and a report.
+            var cans = player.GetResourceByResourceType(ResourceType.Can);
+            RequestNetManager.StartMarch(field, MarchAction.Collect, new List<long>(), new Dictionary<int, int> { { 1, 10 } });
+            Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Values.Any(m => m.MarchAction == MarchAction.Collect)));
+            var march = player.MarchInfoData.Values.Single(m => m.MarchAction == MarchAction.Collect);
+            var speedItem = player.ItemData.First(i => i.ItemId == 19201);
+            var end = march.EndTime;
+            RequestNetManager.SpeedQueue(march.MarchId, QueueType.March, speedItem.Id, 1, 0);
+            Assert.True(StartedGame.RunUntil(() => player.MarchInfoData[march.MarchId].EndTime < end - 500));
+            Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Any(m => m.MailType == MailType.CollectResource)));
+            Assert.True(StartedGame.RunUntil(() => !player.MarchInfoData.ContainsKey(march.MarchId)));
+            Assert.Equal(cans + 100, player.GetResourceByResourceType(ResourceType.Can));
+
+            // The monster: a battle by the world battle logic, reported by mail.
+            var soldiers = player.GetArmyInfoByArmsId(1).Count;
+            RequestNetManager.StartMarch(monster, MarchAction.Monster, new List<long>(), new Dictionary<int, int> { { 1, 60 } });
+            Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Any(m => m.MailType == MailType.BattleMonster), 15000));
+            var report = MonsterReport.Parser.ParseFrom(mails.GetMailList().Single(m => m.MailType == MailType.BattleMonster).Content);
+            Assert.True(report.BattleResult);
+            Assert.Equal(10, report.MonsterLoss.Dead);
+            Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Count == 0 && points.GetPoint(monster) == null));
+            Assert.Equal(soldiers - report.PlayerLoss.Dead, player.GetArmyInfoByArmsId(1).Count);
+
+            // No troops chosen: refused, and the game says so.
+            var box = Object.Instantiate(Resources.Load<GameObject>("MessageBoxView"));
+            try
+            {
+                RequestNetManager.StartMarch(field, MarchAction.Collect, new List<long>(), new Dictionary<int, int>());
+                var message = LangUtil.GetString("NetMsgErrorCode_" + (int)CmdWrapper.Types.ResultCode.MarchNoFormation);
+                Assert.True(StartedGame.RunUntil(() => box.GetComponentsInChildren<Text>(true).Any(t => t.text == message), 3000));
+            }
+            finally
+            {
+                Object.Destroy(box);
+            }
+        }
+    }
+}
