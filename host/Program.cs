@@ -13,7 +13,7 @@ namespace Host
     /// <summary>
     /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
     /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
-    /// show | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit.
+    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit.
     /// </summary>
     public static class Program
     {
@@ -87,6 +87,9 @@ namespace Host
                 case "show":
                     screen.PrintAll();
                     return true;
+                case "tree":
+                    ScreenPrinter.PrintTree(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "");
+                    return true;
                 case "frames":
                     Run(parts.Length > 1 ? int.Parse(parts[1]) : 1, screen);
                     screen.PrintChanges();
@@ -118,7 +121,7 @@ namespace Host
                     Input(parts[1], parts[2], screen);
                     return true;
                 default:
-                    Console.WriteLine("[host] commands: show | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit");
+                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit");
                     return true;
             }
         }
@@ -150,20 +153,10 @@ namespace Host
             {
                 EngineLoop.RunFrame();
                 Scene.AfterFrame();
-                foreach (var e in EngineLoop.Exceptions)
-                {
-                    Console.WriteLine("[host] exception in a script: " + e.GetType().Name + ": " + e.Message + FirstFrame(e));
-                }
+                // The engine stand-in has logged them already, as Unity's console does.
                 EngineLoop.Exceptions.Clear();
                 Thread.Sleep(2);
             }
-        }
-
-        private static string FirstFrame(Exception e)
-        {
-            var trace = e.StackTrace ?? "";
-            var end = trace.IndexOf('\n');
-            return " " + (end < 0 ? trace : trace.Substring(0, end)).Trim();
         }
 
         private static void SetDefault(string name, string value)

@@ -124,6 +124,32 @@ namespace Host
             return Capture().Any(l => l.Key.Contains(text) || l.Value.Contains(text));
         }
 
+        /// <summary>Prints the active objects under PATH (all roots when empty) with their components.</summary>
+        public static void PrintTree(string path)
+        {
+            var sb = new StringBuilder("[tree]\n");
+            var start = string.IsNullOrEmpty(path) ? Roots().ToList() : new List<GameObject> { Find(path) };
+            foreach (var go in start.Where(g => g != null))
+            {
+                Tree(go.transform, 1, sb);
+            }
+            Console.Write(sb.ToString());
+        }
+
+        private static void Tree(Transform t, int depth, StringBuilder sb)
+        {
+            if (!t.gameObject.activeInHierarchy)
+            {
+                return;
+            }
+            var components = t.GetComponents<Component>().Where(c => !(c is Transform)).Select(c => c.GetType().Name);
+            sb.Append(new string(' ', depth * 2)).Append(t.name).Append("  (").Append(string.Join(", ", components)).Append(")\n");
+            for (var i = 0; i < t.childCount; i++)
+            {
+                Tree(t.GetChild(i), depth + 1, sb);
+            }
+        }
+
         public void PrintAll()
         {
             _last = Capture();

@@ -36,9 +36,12 @@ namespace GameServer
             info.Data.Introduction = a.Introduction;
             info.Data.ModifyName = a.ModifyName;
             info.Data.FirstBindRewarded = a.Binds.Count > 0;
+            info.Data.FirstBindRewardInfo = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Gold, Value = FirstBindReward };
         }
 
         #region Settings and account (job 24)
+
+        private const int FirstBindReward = 100;
 
         /// <summary>The settings that the client sends replace the saved ones (language, notifications).</summary>
         private static IEnumerable<Reply> SavePlayerSettings(byte[] request, StandInServer.Session session)
@@ -63,6 +66,12 @@ namespace GameServer
                     ? ResultCode.ErrPlatformBindThisPlayerHasBeenBoundToThisId
                     : ResultCode.ErrPlatformBindThisPlayerHasBeenBoundToOtherId);
                 yield break;
+            }
+            if (binds.Count == 0)
+            {
+                long gold;
+                session.State.Resources.TryGetValue(ResourceType.Gold, out gold);
+                session.State.Resources[ResourceType.Gold] = gold + FirstBindReward;
             }
             binds[req.Platform] = req.PlatformUserId;
             yield return Reply.Response(CmdType.ResPlatformBind, null);

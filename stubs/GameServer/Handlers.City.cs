@@ -745,6 +745,7 @@ namespace GameServer
         {
             var req = ReqWoundedSoldierDimissed.Parser.ParseFrom(request);
             var state = session.State;
+            CityAdvanceHospital(state);
             if (req.ArmyInfo.Count <= 0 || CityWounded(state, req.ArmyInfo.ArmyId) < req.ArmyInfo.Count)
             {
                 yield return Reply.Error(CmdType.ResWoundedSoldierDimissed, CmdWrapper.Types.ResultCode.ArmyNotEnough);
@@ -834,7 +835,7 @@ namespace GameServer
             yield return CityResourcePush(state);
         }
 
-        /// <summary>ReqGainTrap: the finished trap order of the building is collected and closed.</summary>
+        /// <summary>ReqGainTrap: the finished trap order of the building is collected and closed; the traps held are pushed.</summary>
         private static IEnumerable<Reply> GainTrap(byte[] request, StandInServer.Session session)
         {
             var req = ReqGainTrap.Parser.ParseFrom(request);
@@ -853,6 +854,10 @@ namespace GameServer
                 TrapQueueInfo = queue.Clone(),
                 TrapInfo = new TrapInfo { TrapId = queue.TrapId, Count = CityTraps(state, queue.TrapId) },
             });
+            var push = new PushTrap();
+            push.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
+            push.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));
+            yield return Reply.Push(CmdType.PushTrap, push);
         }
 
         /// <summary>ReqTrapDimissed: traps taken down; answers with what is left of the trap.</summary>

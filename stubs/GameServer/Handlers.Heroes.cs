@@ -353,5 +353,204 @@ namespace GameServer
         }
 
         #endregion
+
+        #region Weapons (job 10)
+
+        private static WeaponBasic WeaponConfig(int configId)
+        {
+            return CityTable("weaponbasic", WeaponBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == configId);
+        }
+
+        /// <summary>
+        /// ReqWeaponCreate: a weapon (weaponbasic row) is made in a free position of the weapon
+        /// centre (building 408; its level's effect 254 is the number of queues) for one drawing
+        /// (MakeUseId) and MakeUseValue weapon material; it takes MakeTime milliseconds.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponCreate(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponCreate.Parser.ParseFrom(request);
+            var state = session.State;
+            var weapon = WeaponConfig(req.WeaponConfigId);
+            var centre = state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.WeaponryResearchCenter);
+            var level = centre == null ? null : CityBuildingLevel(centre.TypeId, centre.Level);
+            var queues = level == null ? 0 : CityEffect(level.BasicEffect, (int)EffectType.EtWeaponbuildNum);
+            ResultCode error = ResultCode.Success;
+            if (weapon == null)
+            {
+                error = ResultCode.WeaponNotHas;
+            }
+            else if (state.WeaponQueues.Count >= queues)
+            {
+                error = ResultCode.EnableQueueNotEnough;
+            }
+            else if (state.WeaponQueues.Any(q => q.PositionIndex == req.PositionId))
+            {
+                error = ResultCode.WeaponBuildPositionError;
+            }
+            else if (weapon.MakeUseId > 0 && !state.Items.Any(i => i.ItemId == weapon.MakeUseId && i.Count > 0))
+            {
+                error = ResultCode.WeaponBuildNotEnoughBook;
+            }
+            else if (CityResource(state, ResourceType.MaterialWeapon) < weapon.MakeUseValue)
+            {
+                error = ResultCode.WeaponBuildNotEnoughMaterial;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResWeaponCreate, error);
+                yield break;
+            }
+            state.Resources[ResourceType.MaterialWeapon] = CityResource(state, ResourceType.MaterialWeapon) - weapon.MakeUseValue;
+            if (weapon.MakeUseId > 0)
+            {
+                var book = state.Items.First(i => i.ItemId == weapon.MakeUseId && i.Count > 0);
+                book.Count--;
+                yield return ItemsPush(new[] { book });
+            }
+            var now = state.Now();
+            var queue = new WeaponBuildQueue
+            {
+                Id = state.NextId(), WeaponConfigId = weapon.Id, PositionIndex = req.PositionId, TotalTime = weapon.MakeTime,
+                StartTime = now, EndTime = now + weapon.MakeTime, UpdateTime = now, Status = WeaponBuildQueue.Types.WeaponBuildQueueStatus.Building,
+            };
+            state.WeaponQueues.Add(queue);
+            yield return CityResourcePush(state);
+            yield return Reply.Response(CmdType.ResWeaponCreate, new ResWeaponCreate { SimulateId = req.SimulateId, WeaponQueue = queue.Clone() });
+        }
+
+        /// <summary>ReqWeaponGet: a finished queue's weapon goes to the player (its first attribute values).</summary>
+        private static IEnumerable<Reply> WeaponGet(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponGet.Parser.ParseFrom(request);
+            var state = session.State;
+            var queue = state.WeaponQueues.FirstOrDefault(q => q.Id == req.QueueId);
+            var weapon = queue == null ? null : WeaponConfig(queue.WeaponConfigId);
+            if (weapon == null || queue.EndTime > state.Now())
+            {
+                yield return Reply.Error(CmdType.ResWeaponGet, ResultCode.WeaponBuildSpeedNot);
+                yield break;
+            }
+            state.WeaponQueues.Remove(queue);
+            var info = new WeaponInfo
+            {
+                WeaponId = state.NextId(), WeaponConfigId = weapon.Id, InitRare = 1, WeaponLevel = 1, GainTime = state.Now(),
+                Strength = weapon.MinStrength.FirstOrDefault(), Stamina = weapon.MinStamina.FirstOrDefault(), Tenacity = weapon.MinTenacity.FirstOrDefault(),
+            };
+            state.Weapons.Add(info);
+            var push = new PushWeaponInfo();
+            push.WeaponInfos.Add(info.Clone());
+            yield return Reply.Push(CmdType.PushWeaponInfo, push);
+            yield return Reply.Response(CmdType.ResWeaponGet, new ResWeaponGet { QueueId = queue.Id, WeaponInfo = info.Clone() });
+        }
+
+        /// <summary>
+        /// ReqWeaponUp: the hero takes a weapon of a type its hero list row allows (WeaponType) that
+        /// no other hero carries; the weapon it carried comes off.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponUp(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponUp.Parser.ParseFrom(request);
+            var state = session.State;
+            var hero = HeroByKey(state, req.HeroId);
+            var weapon = state.Weapons.FirstOrDefault(w => w.WeaponId == req.WeaponId);
+            var config = weapon == null ? null : WeaponConfig(weapon.WeaponConfigId);
+            var type = hero == null ? null : CityTable("herolist", HeroList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == hero.TypeId);
+            if (hero == null || type == null)
+            {
+                yield return Reply.Error(CmdType.ResWeaponUp, ResultCode.HeroNotHasOwn);
+                yield break;
+            }
+            if (config == null)
+            {
+                yield return Reply.Error(CmdType.ResWeaponUp, ResultCode.WeaponNotHas);
+                yield break;
+            }
+            if (weapon.HeroId != 0 && weapon.HeroId != hero.KeyId)
+            {
+                yield return Reply.Error(CmdType.ResWeaponUp, ResultCode.WeaponHasUsed);
+                yield break;
+            }
+            if (!type.WeaponType.Contains(config.WeaponTypeId))
+            {
+                yield return Reply.Error(CmdType.ResWeaponUp, ResultCode.WeaponThisHeroNotToUseThisWeapon);
+                yield break;
+            }
+            var down = hero.WeaponId;
+            var old = state.Weapons.FirstOrDefault(w => w.WeaponId == down);
+            if (old != null)
+            {
+                old.HeroId = 0;
+            }
+            weapon.HeroId = hero.KeyId;
+            hero.WeaponId = weapon.WeaponId;
+            yield return Reply.Response(CmdType.ResWeaponUp, new ResWeaponUp { UpWeaponId = weapon.WeaponId, DownWeaponId = down, HeroInfo = hero.Clone() });
+        }
+
+        /// <summary>ReqWeaponDown: the hero's weapon comes off.</summary>
+        private static IEnumerable<Reply> WeaponDown(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponDown.Parser.ParseFrom(request);
+            var state = session.State;
+            var hero = HeroByKey(state, req.HeroId);
+            if (hero == null || hero.WeaponId == 0)
+            {
+                yield return Reply.Error(CmdType.ResWeaponDown, hero == null ? ResultCode.HeroNotHasOwn : ResultCode.WeaponNotHas);
+                yield break;
+            }
+            var down = hero.WeaponId;
+            var weapon = state.Weapons.FirstOrDefault(w => w.WeaponId == down);
+            if (weapon != null)
+            {
+                weapon.HeroId = 0;
+            }
+            hero.WeaponId = 0;
+            yield return Reply.Response(CmdType.ResWeaponDown, new ResWeaponDown { DownWeaponId = down, HeroInfo = hero.Clone() });
+        }
+
+        private static WeaponPartInfo WeaponPart(PlayerState state, int configId)
+        {
+            var part = state.WeaponParts.FirstOrDefault(p => p.WeaponPartConfigId == configId);
+            if (part == null)
+            {
+                part = new WeaponPartInfo { WeaponPartId = state.NextId(), WeaponPartConfigId = configId };
+                state.WeaponParts.Add(part);
+            }
+            return part;
+        }
+
+        /// <summary>
+        /// ReqWeaponPartCompose: NUM parts (weaponparts row) are made, each from PartsNeedNum parts
+        /// of the same type one rarity lower.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponPartCompose(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponPartCompose.Parser.ParseFrom(request);
+            var state = session.State;
+            var rows = CityTable("weaponparts", WeaponParts_ARRAY.Parser).Items;
+            var target = rows.FirstOrDefault(r => r.Id == req.WeaponPartConfigId);
+            var lower = target == null ? null : rows.FirstOrDefault(r => r.Type == target.Type && r.Rare == target.Rare - 1);
+            if (lower == null || target.PartsNeedNum <= 0 || req.WeaponPartNum <= 0)
+            {
+                yield return Reply.Error(CmdType.ResWeaponPartCompose, ResultCode.WeaponPartNotMatch);
+                yield break;
+            }
+            var from = WeaponPart(state, lower.Id);
+            var need = target.PartsNeedNum * req.WeaponPartNum;
+            if (from.WeaponPartNum < need)
+            {
+                yield return Reply.Error(CmdType.ResWeaponPartCompose, ResultCode.WeaponPartNotEnough);
+                yield break;
+            }
+            from.WeaponPartNum -= need;
+            var to = WeaponPart(state, target.Id);
+            to.WeaponPartNum += req.WeaponPartNum;
+            var push = new PushWeaponPartInfo();
+            push.WeaponPartInfos.Add(from.Clone());
+            push.WeaponPartInfos.Add(to.Clone());
+            yield return Reply.Push(CmdType.PushWeaponPartInfo, push);
+            yield return Reply.Response(CmdType.ResWeaponPartCompose, new ResWeaponPartCompose());
+        }
+
+        #endregion
     }
 }

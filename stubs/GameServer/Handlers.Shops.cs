@@ -45,11 +45,21 @@ namespace GameServer
             s.VipLevel = 1;
             shops.VipExp = 150;
             shops.VipContinuousDay = 2;
+            shops.VipLastLoginDay = DateTime.UtcNow.Date.AddDays(-1);
             shops.VipGiftLevels.AddRange(new[] { 1, 2 });
             for (var lv = 1; lv <= 3; lv++)
             {
                 shops.Iaps.Add(new IapInfo { Id = 1400 + lv, Item = new IapItemGds { Id = 1400 + lv, Type = 1, IapType = (int)IapType.IapItemNoUse, Name = "IDS_Iap_Name_" + (1400 + lv), DiamondPrice = 100 * lv, DropId = 14100 + lv, IsAvailable = 1 } });
             }
+            // Commission tasks (commissioncondition 13401-13403), three on offer.
+            for (var i = 0; i < 3; i++)
+            {
+                shops.Commissions.Add(CommissionNew(s, i));
+            }
+            shops.CommissionRelated.NextRefreshTime = now + 86400000L;
+            // A gift pack sold for real money, offered by the login pop-up (popup row 14301).
+            shops.Iaps.Add(new IapInfo { Id = 1301, StartTime = now - 86400000L, EndTime = now + 7 * 86400000L, Item = new IapItemGds { Id = 1301, Type = 1, IapType = (int)IapType.IapItemGiftPackage, ProductId = "local.gift.starter", Name = "IDS_Iap_Name_1301", Icon = "iap_1301", PopupImage = "iap_1301", DropId = 14301, Diamond = 300, IsAvailable = 1, Dollar = 1.99f, IsShowTime = 1 } });
+            shops.LoginPopups.Add(14301);
             // Activity center: a login reward to take once.
             shops.Activities.Add(new ActivityInfo
             {
@@ -78,6 +88,44 @@ namespace GameServer
             yield return TasksPush(state.Shops.Tasks);
             yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
             yield return VipGiftsPush(state);
+            var daily = VipDailyLogin(state);
+            if (daily != null)
+            {
+                yield return daily;
+            }
+            yield return CommissionsPush(state);
+            yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, state.Shops.CommissionRelated.Clone());
+            var popups = new PushPopupNotify();
+            popups.PopupIds.AddRange(state.Shops.LoginPopups);
+            yield return Reply.Push(CmdType.PushPopupNotify, popups);
+        }
+
+        /// <summary>
+        /// The day's first login: the login streak goes on (or starts again after a day missed) and
+        /// gives the VIP points of its logindaysexp row (the last row past its end); the VIP level
+        /// is the highest vipprimary level whose NeedExp the points reach. Null on a later login
+        /// of the same day.
+        /// </summary>
+        private static Reply VipDailyLogin(PlayerState state)
+        {
+            var shops = state.Shops;
+            var today = DateTime.UtcNow.Date;
+            if (shops.VipLastLoginDay == today)
+            {
+                return null;
+            }
+            shops.VipContinuousDay = shops.VipLastLoginDay == today.AddDays(-1) ? shops.VipContinuousDay + 1 : 1;
+            shops.VipLastLoginDay = today;
+            var rows = CityTable("logindaysexp", LoginDaysExp_ARRAY.Parser).Items;
+            var row = rows.FirstOrDefault(r => r.LoginDays == shops.VipContinuousDay) ?? rows.OrderBy(r => r.LoginDays).LastOrDefault();
+            var exp = row?.LoginExp ?? 0;
+            shops.VipExp += exp;
+            var reached = CityTable("vipprimary", VipPrimary_ARRAY.Parser).Items.Where(r => r.NeedExp <= shops.VipExp).Select(r => r.VipLevel).DefaultIfEmpty(state.VipLevel).Max();
+            state.VipLevel = Math.Max(state.VipLevel, reached);
+            return Reply.Push(CmdType.PushVipInfo, new PushVipInfo
+            {
+                PushVipType = PushVipType.DailyLogin, Exp = exp, ContinuousDay = shops.VipContinuousDay, VipExp = shops.VipExp, VipLevel = state.VipLevel,
+            });
         }
 
         private static Reply VipGiftsPush(PlayerState state)
@@ -395,6 +443,226 @@ namespace GameServer
 
         #endregion
 
+        #region Commission tasks (job 13)
+
+        /// <summary>The commission's conditions (commissioncondition rows) and qualities (commissiontimes rows) drawn from, by turn.</summary>
+        private static readonly int[] CommissionConditions = { 13401, 13402, 13403 };
+        private static readonly int[] CommissionQualities = { 1, 2, 3 };
+
+        /// <summary>A new commission on offer: condition and quality by turn N; its heroes' arms types; the Command Center level that sets its rewards.</summary>
+        private static CommissionTaskInfo CommissionNew(PlayerState state, int n)
+        {
+            var info = new CommissionTaskInfo
+            {
+                EntityId = state.NextId(),
+                ConfId = CommissionConditions[n % CommissionConditions.Length],
+                Quality = CommissionQualities[n % CommissionQualities.Length],
+                CenterLv = Math.Max(1, state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(1).Max()),
+                State = 0,
+            };
+            for (var i = 0; i < 3; i++)
+            {
+                info.HeroArmyType.Add((ArmyType)(1 + (n + i) % 3));
+            }
+            return info;
+        }
+
+        private static Reply CommissionsPush(PlayerState state)
+        {
+            var push = new PushCommissionTaskInfo();
+            push.CommissionInfos.AddRange(state.Shops.Commissions.Select(c => c.Clone()));
+            return Reply.Push(CmdType.PushCommissionTaskInfo, push);
+        }
+
+        /// <summary>Brings the commissions up to now: one under way whose time is over is done (State 2).</summary>
+        private static void CommissionAdvance(PlayerState state)
+        {
+            foreach (var c in state.Shops.Commissions.Where(c => c.State == 1 && c.FinishTime <= state.Now()))
+            {
+                c.State = 2;
+                c.Success = 1;
+            }
+        }
+
+        private static Setting CommissionSetting()
+        {
+            return CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+        }
+
+        /// <summary>
+        /// ReqStartCommissionTask: an offered commission starts with the player's heroes (owned, not
+        /// on another commission), for its quality's time (commissiontimes Times, seconds), while
+        /// the day's count (setting CommissionCountPerDay) is not used up.
+        /// </summary>
+        private static IEnumerable<Reply> StartCommissionTask(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqStartCommissionTask.Parser.ParseFrom(request);
+            var state = session.State;
+            var task = state.Shops.Commissions.FirstOrDefault(c => c.EntityId == req.EntityId);
+            var busy = state.Shops.Commissions.Where(c => c.State == 1).SelectMany(c => c.HeroEntityId).ToList();
+            var times = task == null ? null : CityTable("commissiontimes", CommissionTimes_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == task.Quality);
+            if (task == null || task.State != 0 || times == null || req.HeroEntityId.Count == 0
+                || req.HeroEntityId.Any(h => HeroByKey(state, h) == null || busy.Contains(h)))
+            {
+                yield return Reply.Error(CmdType.ResStartCommissionTask, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var perDay = CommissionSetting().CommissionCountPerDay;
+            if (perDay > 0 && state.Shops.CommissionRelated.CommissionCount >= perDay)
+            {
+                yield return Reply.Error(CmdType.ResStartCommissionTask, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            task.State = 1;
+            task.HeroEntityId.Clear();
+            task.HeroEntityId.AddRange(req.HeroEntityId);
+            task.FinishTime = state.Now() + times.Times * 1000L;
+            state.Shops.CommissionRelated.CommissionCount++;
+            yield return Reply.Response(CmdType.ResStartCommissionTask, new ResStartCommissionTask { CommissionInfo = task.Clone() });
+            yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, state.Shops.CommissionRelated.Clone());
+        }
+
+        /// <summary>
+        /// ReqRefreshCommissionTask: an offered commission is replaced by the next one. RefreshType
+        /// 0 is free while the free refreshes (setting CommissionFreeRefreshTimes) last, 1 takes
+        /// one CommissionNeedItem, 2 costs CommissionRefreshCost diamonds.
+        /// </summary>
+        private static IEnumerable<Reply> RefreshCommissionTask(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRefreshCommissionTask.Parser.ParseFrom(request);
+            var state = session.State;
+            var related = state.Shops.CommissionRelated;
+            var index = state.Shops.Commissions.FindIndex(c => c.EntityId == req.EntityId);
+            if (index < 0 || state.Shops.Commissions[index].State != 0)
+            {
+                yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var setting = CommissionSetting();
+            var pushes = new List<Reply>();
+            if (req.RefreshType == 0 && related.RefreshCount >= setting.CommissionFreeRefreshTimes)
+            {
+                yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.ShopRefreshNumNotEnough);
+                yield break;
+            }
+            if (req.RefreshType == 1)
+            {
+                var item = state.Items.FirstOrDefault(i => i.ItemId == setting.CommissionNeedItem && i.Count > 0);
+                if (item == null || !CityTakeItem(state, item.Id, 1, out var used))
+                {
+                    yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.ItemNotEnough);
+                    yield break;
+                }
+                pushes.Add(CityItemPush(used));
+            }
+            if (req.RefreshType == 2)
+            {
+                var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, setting.CommissionRefreshCost) };
+                if (!CityHasResources(state, cost))
+                {
+                    yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.RechargeCurrencyNotEnough);
+                    yield break;
+                }
+                CityPay(state, cost);
+                pushes.Add(CityResourcePush(state));
+            }
+            related.RefreshCount++;
+            var fresh = CommissionNew(state, related.RefreshCount + index);
+            state.Shops.Commissions[index] = fresh;
+            yield return Reply.Response(CmdType.ResRefreshCommissionTask, new ResRefreshCommissionTask { CommissionInfo = fresh.Clone() });
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, related.Clone());
+        }
+
+        /// <summary>
+        /// ReqSpeedCommissionTask: a commission under way is sped up with NUM general speed-up items
+        /// (ItemEntityId), or finished at once for diamonds (Type Gold/Diamond: one a minute left).
+        /// </summary>
+        private static IEnumerable<Reply> SpeedCommissionTask(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSpeedCommissionTask.Parser.ParseFrom(request);
+            var state = session.State;
+            CommissionAdvance(state);
+            var task = state.Shops.Commissions.FirstOrDefault(c => c.EntityId == req.EntityId);
+            if (task == null || task.State != 1)
+            {
+                yield return Reply.Error(CmdType.ResSpeedCommissionTask, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var left = task.FinishTime - state.Now();
+            var replies = new List<Reply>();
+            long cut;
+            if (req.IsUseCurrency == 1 || req.Type == ResourceType.Gold || req.Type == ResourceType.Diamond)
+            {
+                var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, Math.Max(1, (left + 59999) / 60000)) };
+                if (!CityHasResources(state, cost))
+                {
+                    yield return Reply.Error(CmdType.ResSpeedCommissionTask, ResultCode.RechargeCurrencyNotEnough);
+                    yield break;
+                }
+                CityPay(state, cost);
+                replies.Add(CityResourcePush(state));
+                cut = left;
+            }
+            else
+            {
+                cut = CitySpeedItem(state, req.ItemEntityId, req.Num, left, SpeedItemType.All, replies);
+                if (cut <= 0)
+                {
+                    yield return Reply.Error(CmdType.ResSpeedCommissionTask, ResultCode.ItemNotEnough);
+                    yield break;
+                }
+            }
+            task.FinishTime -= Math.Min(cut, left);
+            CommissionAdvance(state);
+            yield return Reply.Response(CmdType.ResSpeedCommissionTask, new ResSpeedCommissionTask { CommissionInfo = task.Clone() });
+            foreach (var push in replies)
+            {
+                yield return push;
+            }
+        }
+
+        /// <summary>
+        /// ReqReceiveCommissionTaskReward: a finished commission gives the rewards of its Command
+        /// Center level's row (commissionrewards: the DropId of its quality) and leaves the list.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveCommissionTaskReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveCommissionTaskReward.Parser.ParseFrom(request);
+            var state = session.State;
+            CommissionAdvance(state);
+            var task = state.Shops.Commissions.FirstOrDefault(c => c.EntityId == req.EntityId);
+            if (task == null || task.State != 2)
+            {
+                yield return Reply.Error(CmdType.ResReceiveCommissionTaskReward, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            var row = CityTable("commissionrewards", CommissionRewards_ARRAY.Parser).Items.FirstOrDefault(r => r.CommandCenterLevel == task.CenterLv);
+            var dropId = 0;
+            for (var i = 0; row != null && i < row.CommissionQuality.Count && i < row.DropId.Count; i++)
+            {
+                if (row.CommissionQuality[i] == task.Quality)
+                {
+                    dropId = row.DropId[i];
+                    break;
+                }
+            }
+            state.Shops.Commissions.Remove(task);
+            var pushes = new List<Reply>();
+            var res = new ResReceiveCommissionTaskReward();
+            res.Rewards.AddRange(ShopsGiveDrop(state, dropId, 1, pushes));
+            yield return Reply.Response(CmdType.ResReceiveCommissionTaskReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+        }
+
+        #endregion
+
         #region Activities and VIP gifts (job 14)
 
         /// <summary>
@@ -576,5 +844,9 @@ namespace GameServer
         public readonly List<int> VipGiftLevels = new List<int>();
         public int VipExp;
         public int VipContinuousDay;
+        public DateTime VipLastLoginDay;
+        public readonly List<int> LoginPopups = new List<int>();
+        public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
+        public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
     }
 }

@@ -37,6 +37,16 @@ namespace GameServer
             });
         }
 
+        /// <summary>The parts of the login answer that jobs 15-18 read: the player's alliance.</summary>
+        public static void SocialLogin(PlayerState s, ResPlayerInfo info)
+        {
+            var alliance = SocialAllianceOf(s);
+            if (alliance != null)
+            {
+                info.AllianceInfo = alliance.Clone();
+            }
+        }
+
         #region Mail (job 15)
 
         private static ProtoMailInfo MailCommon(PlayerState s, long time, string title, string text, params RewardInfo[] rewards)
@@ -731,6 +741,157 @@ namespace GameServer
 
         #endregion
 
+        #region Chat (job 16)
+
+        private const uint ChatRegion = 5, ChatUnion = 4, ChatSingle = 2;
+
+        private static string ChatJson(string text)
+        {
+            return "{\"msg\":\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}";
+        }
+
+        private static string ChatSender(PlayerExposeData p)
+        {
+            return "{\"chatEventType\":0,\"extraData\":\"\",\"playerInfo\":{\"nickName\":\"" + p.NickName + "\",\"allianceNickName\":\"" + (p.AllianceShortName ?? "") + "\",\"flagIcon\":\"\",\"icon\":\"" + (p.Icon ?? "") + "\"}}";
+        }
+
+        /// <summary>The room with ROOMID, made when it is the world room, the player's alliance's room or a private room of the player.</summary>
+        private static ChatRoomMessageInfo ChatRoom(PlayerState s, string roomId)
+        {
+            var room = s.Social.ChatRooms.FirstOrDefault(r => r.ChatRoom.RoomId == roomId);
+            if (room != null)
+            {
+                return room;
+            }
+            uint type;
+            string name;
+            var alliance = SocialAllianceOf(s);
+            if (roomId == "region_" + s.ServerId)
+            {
+                type = ChatRegion;
+                name = s.ServerName;
+            }
+            else if (alliance != null && roomId == "union_" + alliance.AllianceId)
+            {
+                type = ChatUnion;
+                name = alliance.Name;
+            }
+            else if (roomId.StartsWith("single_") && roomId.Split('_').Skip(1).Contains(s.PlayerId.ToString()))
+            {
+                type = ChatSingle;
+                name = "";
+            }
+            else
+            {
+                return null;
+            }
+            room = new ChatRoomMessageInfo
+            {
+                ChatRoom = new ChatRoomInfo { RoomId = roomId, RoomType = type, Admin = s.PlayerId.ToString(), CreateTime = (ulong)s.Now(), Name = name },
+                RoomType = type,
+            };
+            foreach (var uid in type == ChatSingle ? roomId.Split('_').Skip(1).Select(long.Parse) : new long[0])
+            {
+                var p = SocialEveryone(s).FirstOrDefault(x => x.PlayerId == uid);
+                room.Users.Add(new ChatUserInfo { Uid = uid.ToString(), NickName = p?.NickName ?? "", Icon = p?.Icon ?? "", AllianceNickName = p?.AllianceShortName ?? "" });
+            }
+            s.Social.ChatRooms.Add(room);
+            return room;
+        }
+
+        private static ChatMessageInfo ChatAdd(PlayerState s, ChatRoomMessageInfo room, string uid, uint contentType, string content, string clientExt, string serverExt)
+        {
+            var msg = new ChatMessageInfo
+            {
+                RoomId = room.ChatRoom.RoomId,
+                Order = room.LastOrder + 1,
+                Uid = uid,
+                SendedTime = (ulong)s.Now(),
+                ReceivedTime = (ulong)s.Now(),
+                ContentType = contentType,
+                Content = content ?? "",
+                ClientExt = clientExt ?? "",
+                ServerExt = serverExt ?? "",
+                OriginalLang = "en",
+            };
+            room.ChatMessage.Add(msg);
+            room.LastOrder = msg.Order;
+            return msg;
+        }
+
+        /// <summary>The rooms the player is in: the world room, the alliance's room, the private rooms with messages.</summary>
+        private static IEnumerable<ChatRoomMessageInfo> ChatRoomsOf(PlayerState s)
+        {
+            var world = ChatRoom(s, "region_" + s.ServerId);
+            if (world.ChatMessage.Count == 0)
+            {
+                ChatAdd(s, world, s.Social.Players[2].PlayerId.ToString(), 0, ChatJson("Good morning, commanders!"), "", ChatSender(s.Social.Players[2]));
+                ChatAdd(s, world, s.Social.Players[6].PlayerId.ToString(), 0, ChatJson("Iron Wolves is recruiting."), "", ChatSender(s.Social.Players[6]));
+            }
+            yield return world;
+            var alliance = SocialAllianceOf(s);
+            if (alliance != null)
+            {
+                yield return ChatRoom(s, "union_" + alliance.AllianceId);
+            }
+            foreach (var single in s.Social.ChatRooms.Where(r => r.RoomType == ChatSingle && r.ChatMessage.Count > 0))
+            {
+                yield return single;
+            }
+        }
+
+        private static ChatRoomMessageInfo ChatPage(ChatRoomMessageInfo room, IEnumerable<ChatMessageInfo> messages, string selfUid)
+        {
+            var page = new ChatRoomMessageInfo { ChatRoom = room.ChatRoom.Clone(), LastOrder = room.LastOrder, RoomType = room.RoomType, Self = new ChatRoomMemberInfo { Uid = selfUid, RoomId = room.ChatRoom.RoomId } };
+            page.Users.AddRange(room.Users.Select(u => u.Clone()));
+            page.ChatMessage.AddRange(messages.Select(m => m.Clone()));
+            return page;
+        }
+
+        /// <summary>GainChatMessageUp: the newest COUNT messages of every room of the player (type 1), or COUNT messages of one room older than ORDER (type 3).</summary>
+        private static IEnumerable<Reply> GainChatMessage(byte[] request, StandInServer.Session session)
+        {
+            var req = GainChatMessageUp.Parser.ParseFrom(request);
+            var s = session.State;
+            var res = new GainChatMessageDown { SendedTime = req.SendedTime };
+            var self = s.PlayerId.ToString();
+            if (req.RoomPage != null)
+            {
+                var room = ChatRoom(s, req.RoomPage.RoomId);
+                if (room != null)
+                {
+                    var older = room.ChatMessage.Where(m => req.RoomPage.Order == 0 || m.Order < req.RoomPage.Order).ToList();
+                    res.ChatRoomMessage.Add(ChatPage(room, older.Skip(System.Math.Max(0, older.Count - (int)req.RoomPage.Count)), self));
+                }
+            }
+            else
+            {
+                var count = req.AllNewest != null && req.AllNewest.Count > 0 ? (int)req.AllNewest.Count : 20;
+                foreach (var room in ChatRoomsOf(s).ToList())
+                {
+                    res.ChatRoomMessage.Add(ChatPage(room, room.ChatMessage.Skip(System.Math.Max(0, room.ChatMessage.Count - count)), self));
+                }
+            }
+            yield return Reply.Response(CmdType.GainChatMessageDown, res);
+        }
+
+        /// <summary>SendChatMessageUp (no answer): the message is stored in its room and pushed back to the room's members (here, the sender); a room the player is not in takes nothing.</summary>
+        private static IEnumerable<Reply> SendChatMessage(byte[] request, StandInServer.Session session)
+        {
+            var req = SendChatMessageUp.Parser.ParseFrom(request);
+            var s = session.State;
+            var room = ChatRoom(s, req.RoomId);
+            if (room == null || req.Uid != s.PlayerId.ToString())
+            {
+                yield break;
+            }
+            var msg = ChatAdd(s, room, req.Uid, req.ContentType, req.Content, req.ClientExt, req.ServerExt);
+            msg.AtUids.AddRange(req.AtUids);
+            yield return Reply.Push(CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = msg.Clone() });
+        }
+
+        #endregion
+
         #region Rankings (job 22)
 
         /// <summary>ReqRankingInfo: everyone ranked by the score the type names; MyRank is the player's place.</summary>
@@ -932,6 +1093,100 @@ namespace GameServer
         public readonly Dictionary<long, List<AllianceTechInfo>> Techs = new Dictionary<long, List<AllianceTechInfo>>();
         public readonly List<PBAllianceGiftCommon> Gifts = new List<PBAllianceGiftCommon>();
         public long AllianceScore = 500;
+        public readonly List<ChatRoomMessageInfo> ChatRooms = new List<ChatRoomMessageInfo>();
         public int GiftExp;
+    }
+
+    /// <summary>
+    /// Stand-in for the chat translation service on 127.0.0.1 (the address the client's
+    /// TranslateHelper.TranslateUrl setting names). No translation can be had here: it answers the
+    /// form's text (sc) unchanged, in the service's JSON, with the source language given (sf), or
+    /// "en" for "auto".
+    /// </summary>
+    public sealed class TranslateStandIn : System.IDisposable
+    {
+        private readonly System.Net.HttpListener _listener = new System.Net.HttpListener();
+
+        public TranslateStandIn(int port)
+        {
+            Url = "http://127.0.0.1:" + port + "/api/v2";
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            _listener.Start();
+            _listener.BeginGetContext(OnRequest, null);
+        }
+
+        /// <summary>The address to give the client's setting.</summary>
+        public string Url { get; }
+
+        private void OnRequest(System.IAsyncResult ar)
+        {
+            System.Net.HttpListenerContext context;
+            try
+            {
+                context = _listener.EndGetContext(ar);
+                _listener.BeginGetContext(OnRequest, null);
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
+            string body;
+            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+            {
+                body = reader.ReadToEnd();
+            }
+            var form = ParseForm(body, context.Request.ContentType ?? "");
+            form.TryGetValue("sc", out var text);
+            form.TryGetValue("sf", out var from);
+            // The client escaped each quote as two backslashes and a quote before sending.
+            text = (text ?? "").Replace("\\\\\"", "\"");
+            var json = new Newtonsoft.Json.Linq.JObject
+            {
+                ["originalLang"] = string.IsNullOrEmpty(from) || from == "auto" ? "en" : from,
+                ["translateMsg"] = text,
+            }.ToString(Newtonsoft.Json.Formatting.None);
+            var bytes = System.Text.Encoding.UTF8.GetBytes(json);
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        /// <summary>The fields of a url-encoded or multipart form.</summary>
+        private static Dictionary<string, string> ParseForm(string body, string contentType)
+        {
+            var form = new Dictionary<string, string>();
+            var b = contentType.IndexOf("boundary=", System.StringComparison.OrdinalIgnoreCase);
+            if (b >= 0)
+            {
+                var boundary = "--" + contentType.Substring(b + 9).Trim('"');
+                foreach (var part in body.Split(new[] { boundary }, System.StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var head = part.IndexOf("\r\n\r\n", System.StringComparison.Ordinal);
+                    var n = part.IndexOf("name=\"", System.StringComparison.Ordinal);
+                    if (head < 0 || n < 0)
+                    {
+                        continue;
+                    }
+                    var name = part.Substring(n + 6, part.IndexOf('"', n + 6) - n - 6);
+                    var value = part.Substring(head + 4);
+                    form[name] = value.EndsWith("\r\n") ? value.Substring(0, value.Length - 2) : value;
+                }
+                return form;
+            }
+            foreach (var pair in body.Split('&'))
+            {
+                var kv = pair.Split(new[] { '=' }, 2);
+                if (kv.Length == 2)
+                {
+                    form[System.Uri.UnescapeDataString(kv[0].Replace('+', ' '))] = System.Uri.UnescapeDataString(kv[1].Replace('+', ' '));
+                }
+            }
+            return form;
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
     }
 }

@@ -55,7 +55,6 @@ namespace GameServer
     public static partial class Handlers
     {
         private static readonly ConditionalWeakTable<PlayerState, WorldState> Worlds = new ConditionalWeakTable<PlayerState, WorldState>();
-        private static readonly object BattleLock = new object();
 
         private static WorldState World(PlayerState state)
         {
@@ -669,7 +668,7 @@ namespace GameServer
                 DefTroopInfo = WorldTroops(defence),
             };
             ResPvpBattle result;
-            lock (BattleLock)
+            lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
             {
                 var logic = new WorldBattleModel.Logic(req, WorldGds());
                 logic.Start();
@@ -954,7 +953,7 @@ namespace GameServer
                     DefTroopInfo = WorldTroops(home),
                 };
                 ResPvpBattle result;
-                lock (BattleLock)
+                lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
                 {
                     var logic = new WorldBattleModel.Logic(req, WorldGds());
                     logic.Start();

@@ -28,6 +28,9 @@ namespace GameServer
         public readonly List<ProtoItem> Items = new List<ProtoItem>();
         public readonly List<ArmyInfo> Troops = new List<ArmyInfo>();
         public readonly List<ProtoMailInfo> Mails = new List<ProtoMailInfo>();
+        public readonly List<WeaponInfo> Weapons = new List<WeaponInfo>();
+        public readonly List<WeaponPartInfo> WeaponParts = new List<WeaponPartInfo>();
+        public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
         public int WorkerCapacity = 2;
@@ -38,6 +41,7 @@ namespace GameServer
         public readonly CityState City = new CityState();
         public readonly AccountState Account = new AccountState();
         public readonly ShopsState Shops = new ShopsState();
+        public readonly BattleState Battle = new BattleState();
         // Above 999: the client names a building it builds by the clock's milliseconds until the real one arrives.
         private long _nextId = 1000;
 
@@ -65,10 +69,16 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.PowerStation, 1, 26, 20);
             s.AddBuilding((int)BuildingType.Residence, 1, 20, 26);
             s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
+            s.AddBuilding((int)BuildingType.MilitaryIntelligence, 1, 14, 20);
+            // The weapon centre, weapon material, a weapon and parts (Gds weaponbasic 11201-11202, weaponparts 11301-11302).
+            s.AddBuilding((int)BuildingType.WeaponryResearchCenter, 1, 32, 20);
+            s.Resources[ResourceType.MaterialWeapon] = 500;
+            s.Weapons.Add(new WeaponInfo { WeaponId = s.NextId(), WeaponConfigId = 11201, InitRare = 1, WeaponLevel = 1, GainTime = s.RegisterTime, Strength = 10 });
+            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11301, WeaponPartNum = 7 });
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
-            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11007, 11101).
-            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11101, 20) })
+            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101).
+            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11008, 2), (11101, 20) })
             {
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }
@@ -79,6 +89,7 @@ namespace GameServer
             Handlers.ShopsDefaults(s);
             Handlers.SocialDefaults(s);
             Handlers.WorldDefaults(s);
+            Handlers.BattleDefaults(s);
             s.Power = 1000;
             return s;
         }
@@ -142,10 +153,15 @@ namespace GameServer
             info.Heros.AddRange(Heroes.Select(h => h.Clone()));
             info.Items.AddRange(Items.Select(i => i.Clone()));
             info.ArmsInfo.AddRange(Troops.Select(t => t.Clone()));
+            info.WeaponInfos.AddRange(Weapons.Select(w => w.Clone()));
+            info.WeaponPartInfos.AddRange(WeaponParts.Select(p => p.Clone()));
+            info.WeaponQueue.AddRange(WeaponQueues.Select(q => q.Clone()));
             Handlers.CityLogin(this, info);
+            Handlers.SocialLogin(this, info);
             Handlers.WorldLogin(this, info);
             Handlers.AccountLogin(this, info);
             Handlers.ShopsLogin(this, info);
+            Handlers.BattleLogin(this, info);
             return info;
         }
     }

@@ -229,7 +229,11 @@ namespace UnityEngine
                 }
                 s_Types = d;
             }
-            return s_Types.TryGetValue(simpleName, out Type r) ? r : null;
+            if (s_Types.TryGetValue(simpleName, out Type r)) return r;
+            // Bundle loads ask by lower-cased asset name, which Unity matches regardless of case.
+            foreach (var pair in s_Types)
+                if (string.Equals(pair.Key, simpleName, StringComparison.OrdinalIgnoreCase)) return pair.Value;
+            return null;
         }
 
         internal static GameObject CreatePrefab(string name)
@@ -237,9 +241,9 @@ namespace UnityEngine
             EngineLoop.s_AssetMode++;
             try
             {
-                var go = new GameObject(name);
-                go.AddComponent(typeof(RectTransform));
                 Type t = FindBehaviourType(name);
+                var go = new GameObject(t != null ? t.Name : name);
+                go.AddComponent(typeof(RectTransform));
                 if (t != null)
                 {
                     int budget = 2000;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -6,9 +7,8 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Payment;
 using Assets.CustomAssets.Scripts.Model.Player;
+using Assets.CustomAssets.Scripts.Model.Tip;
 using Com.Albetro.Cod.Protocol;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -61,7 +61,9 @@ namespace Game.Tests
         {
             using var game = StartedGame.Start();
             var player = PlayerModel.PlayerData;
-            var box = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("MessageBoxView"));
+            // The message box's display side, as the message box view hands it over.
+            var shown = new List<string>();
+            Singleton<MessageBoxManager>.Instance.SetHandleFun(tip => true, box => { shown.Add(box.Contents); return true; }, () => true, on => true, tip => { }, on => true, tip => true);
             var diamonds = player.CODPoint;
             var offer = player.IapDatas[1201].Item;
             var platform = Environment.GetEnvironmentVariable("UNITY_PLATFORM");
@@ -70,14 +72,13 @@ namespace Game.Tests
             {
                 NoObjSingleton<PaymentManager>.Instance.BuyItem(new PaymentItemInfo { Sku = offer.ProductId, ItemId = offer.Id.ToString(), Amount = "US$" + offer.Dollar });
                 var message = LangUtil.GetString("IDS_PurchaseFailNotification_Acc_GP");
-                Assert.True(StartedGame.RunUntil(() => box.GetComponentsInChildren<Text>(true).Any(t => t.text == message), 3000));
+                Assert.True(StartedGame.RunUntil(() => shown.Contains(message), 3000));
                 StartedGame.RunUntil(() => false, 300);
                 Assert.Equal(diamonds, player.CODPoint);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
-                UnityEngine.Object.Destroy(box);
             }
         }
     }

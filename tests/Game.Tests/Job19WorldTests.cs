@@ -28,6 +28,7 @@ namespace Game.Tests
         {
             using var game = StartedGame.Start();
             var player = PlayerModel.PlayerData;
+            game.Server.Log = l => System.Console.WriteLine("DBG " + l);
             var mails = NoObjSingleton<MailManager>.Instance;
             var points = NoObjSingleton<ViewportData>.Instance;
             var home = new TileCoordinate(player.Coord);
@@ -45,18 +46,20 @@ namespace Game.Tests
             Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Values.Any(m => m.MarchAction == MarchAction.Collect)));
             var march = player.MarchInfoData.Values.Single(m => m.MarchAction == MarchAction.Collect);
             var speedItem = player.ItemData.First(i => i.ItemId == 19201);
+            System.Console.WriteLine("DBG march " + march);
             var end = march.EndTime;
             RequestNetManager.SpeedQueue(march.MarchId, QueueType.March, speedItem.Id, 1, 0);
             Assert.True(StartedGame.RunUntil(() => player.MarchInfoData[march.MarchId].EndTime < end - 500));
             Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Any(m => m.MailType == MailType.CollectResource)));
-            Assert.True(StartedGame.RunUntil(() => !player.MarchInfoData.ContainsKey(march.MarchId)));
-            Assert.Equal(cans + 100, player.GetResourceByResourceType(ResourceType.Can));
+            Assert.True(StartedGame.RunUntil(() => !player.MarchInfoData.ContainsKey(march.MarchId)
+                && player.GetResourceByResourceType(ResourceType.Can) == cans + 100));
 
             // The monster: a battle by the world battle logic, reported by mail.
             var soldiers = player.GetArmyInfoByArmsId(1).Count;
             RequestNetManager.StartMarch(monster, MarchAction.Monster, new List<long>(), new Dictionary<int, int> { { 1, 60 } });
             Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Any(m => m.MailType == MailType.BattleMonster), 15000));
             var report = MonsterReport.Parser.ParseFrom(mails.GetMailList().Single(m => m.MailType == MailType.BattleMonster).Content);
+            System.Console.WriteLine("DBG report " + report);
             Assert.True(report.BattleResult);
             Assert.Equal(10, report.MonsterLoss.Dead);
             Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Count == 0 && points.GetPoint(monster) == null));

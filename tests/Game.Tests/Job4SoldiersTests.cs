@@ -8,8 +8,8 @@ namespace Game.Tests
     public class Job4SoldiersTests
     {
         /// <summary>
-        /// Job 4: two riflemen trained at the barracks join the troops as their order runs (one
-        /// a second) and are collected; two riflemen then become veterans; the guard, which needs
+        /// Job 4: two riflemen trained at the barracks are collected when their order has run (one
+        /// a second) and join the troops; two riflemen then become veterans, collected in turn; the guard, which needs
         /// a level-3 barracks, is refused by the game's own check and nothing is sent.
         /// </summary>
         [Fact]
@@ -22,13 +22,19 @@ namespace Game.Tests
             var riflemen = player.GetArmyInfoByArmsId(1).Count;
 
             PlayerNetManager.RequestTrainArmy(1, 2, barracks.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => player.GetArmyInfoByArmsId(1).Count == riflemen + 2 && state.Troops.Find(t => t.ArmyId == 1).Count == riflemen + 2));
+            Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) != null));
+            StartedGame.RunUntil(() => false, 2100);
             PlayerNetManager.CollectSolider(barracks.BuildingId);
-            Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) == null && state.City.ArmyQueues.Count == 0));
+            Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) == null && player.GetArmyInfoByArmsId(1).Count == riflemen + 2));
+            Assert.Equal(riflemen + 2, state.Troops.Find(t => t.ArmyId == 1).Count);
 
             PlayerNetManager.RequestUpgradeArmy(1, 2, 2, barracks.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => state.Troops.Exists(t => t.ArmyId == 2 && t.Count == 2)));
+            Assert.True(StartedGame.RunUntil(() => state.City.ArmyQueues.Count == 1));
             Assert.Equal(riflemen, state.Troops.Find(t => t.ArmyId == 1).Count);
+            StartedGame.RunUntil(() => false, 2100);
+            PlayerNetManager.CollectSolider(barracks.BuildingId);
+            Assert.True(StartedGame.RunUntil(() => state.City.ArmyQueues.Count == 0 && player.GetArmyInfoByArmsId(2)?.Count == 2));
+            Assert.Equal(2, state.Troops.Find(t => t.ArmyId == 2).Count);
 
             var queues = state.City.ArmyQueues.Count;
             PlayerNetManager.RequestTrainArmy(3, 1, barracks.BuildingId, false);

@@ -27,10 +27,11 @@ namespace Game.Tests
                 new Dictionary<ResourceType, long> { { ResourceType.Can, 25 }, { ResourceType.Steel, 10 } }, false);
             Assert.True(StartedGame.RunUntil(() => state.City.Wounded[1] == 35 && player.MapHospitalSoldier[1].Count == 35));
             Assert.Equal(cans - 25, state.Resources[ResourceType.Can]);
-            Assert.True(StartedGame.RunUntil(() => state.Troops.Find(t => t.ArmyId == 1).Count == riflemen + 5, 15000));
+            Assert.True(StartedGame.RunUntil(() => player.GetArmyInfoByArmsId(1).Count == riflemen + 5));
 
             PlayerNetManager.ReqDimissedSoldier(2, 5);
             Assert.True(StartedGame.RunUntil(() => state.City.Wounded[2] == 15 && player.MapHospitalSoldier[2].Count == 15));
+            Assert.Equal(riflemen + 5, state.Troops.Find(t => t.ArmyId == 1).Count);
 
             PlayerNetManager.ReqTreatSoldier(new Dictionary<int, int> { { 2, 1 } }, player.CODPoint + 1, false,
                 new Dictionary<ResourceType, long>(), true);

@@ -24,9 +24,11 @@ namespace Game.Tests
             var wall = player.GetBuildingInfoByTypeId((int)BuildingType.Wall);
 
             PlayerNetManager.ReqCreateTrap(1, 2, wall.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => state.City.Traps.Any(t => t.TrapId == 1 && t.Count == 2)));
+            Assert.True(StartedGame.RunUntil(() => state.City.TrapQueues.Count == 1));
+            Assert.True(StartedGame.RunUntil(() => player.GetTrapQueueFromBuildingUid(wall.BuildingId)?.LeftCount == 0));
             PlayerNetManager.ReqGainTrap(wall.BuildingId);
             Assert.True(StartedGame.RunUntil(() => player.GetCurrTrapCount(1) == 2 && state.City.TrapQueues.Count == 0));
+            Assert.Equal(2, state.City.Traps.Single(t => t.TrapId == 1).Count);
 
             var hero = state.Heroes.First().KeyId;
             PlayerNetManager.CityWallAssignCommander(new List<long> { hero });

@@ -2,11 +2,14 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model;
 using Assets.CustomAssets.Scripts.Model.Account;
+using Assets.CustomAssets.Scripts.Model.ClientSync.City;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
+using COD.AssetBundles;
 using GameServer;
 using UnityEngine;
 
@@ -36,7 +39,10 @@ namespace Game.Tests
                 _main.AddComponent<GameMain>();
                 EngineLoop.RunFrame();
             }
+            // What the loading screen's data item does: the tables, the texts, the city's tile map.
             GdsManager.Instance.InitGds();
+            LangUtil.GetValueFunc = GdsManager.Instance.GetValueFunc;
+            CityMap.InitTileMap(CODAssetManager.Load<TextAsset>("InnerCity").bytes);
 
             var server = new StandInServer(0);
             server.Start();

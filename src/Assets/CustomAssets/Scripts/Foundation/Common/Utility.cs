@@ -378,7 +378,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
             }
         }
 
-        public static void SetParentAndNormalized(Transform child, Transform parent)
+        public static void SetParentAndNormalized(Transform parent, Transform child)
         {
             child.SetParent(parent, false);
             child.localPosition = Vector3.zero;

@@ -296,12 +296,14 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             ClientSync.EventDatas.InternalSyncEventData unlocking = GetNextUnlockingAreaInternalEvent(updateTime);
             ClientSync.EventDatas.InternalSyncEventData trainning = GetNextTrainningInternalEvent(updateTime);
             ClientSync.EventDatas.InternalSyncEventData heal = GetNextTreatSoldierInternalEvent(updateTime);
+            ClientSync.EventDatas.InternalSyncEventData trap = GetNextCreateTrapInternalEvent(updateTime);
 
             List<ClientSync.EventDatas.InternalSyncEventData> events = new List<ClientSync.EventDatas.InternalSyncEventData>();
             if (march != null) events.Add(march);
             if (building != null) events.Add(building);
             if (unlocking != null) events.Add(unlocking);
             if (heal != null) events.Add(heal);
+            if (trap != null) events.Add(trap);
 
             if (events.Count == 0) return null;
 

@@ -81,7 +81,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
 
         private void OnLanguageBtnChanged(bool obj)
         {
-            CODWindowManager.Instance.Open(UiViewEnum.UserLANGUAGE);
+            CODWindowManager.Instance.Open(UiViewEnum.UserLANGUAGE, global::CustomAssets.Scripts.ModelView.Ui.SettingModelView.LangTypeEnum.Player);
         }
 
         private void OnOptionBtnValueChanged(bool obj)

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.ModelView;
+using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
+using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Player;
+using Assets.CustomAssets.Scripts.Model.Tip;
+using Assets.CustomAssets.Scripts.ModelView.Ui.SettingModelView;
+using Assets.CustomAssets.Scripts.View.Ui.SettingView;
+using Assets.CustomAssets.Scripts.View.UiManager;
+using Com.Albetro.Cod.Protocol;
+using CustomAssets.Scripts.ModelView.Ui.SettingModelView;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    public class Job24SettingsTests
+    {
+        /// <summary>
+        /// Job 24: music and effects switched off in the options window and French picked in the
+        /// language window (saved on the server, texts reloaded) are still so after a restart, read
+        /// back from the device; the account window refuses a switch while no account is linked
+        /// (the game's own message), and a sign-in through the sign-in stand-in links the account
+        /// on the server.
+        /// </summary>
+        [Fact]
+        public void SoundAndLanguageAreKeptAfterARestartAndAnAccountIsLinked()
+        {
+            var device = Path.Combine(Path.GetTempPath(), "job24-" + Guid.NewGuid().ToString("N"));
+            var before = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
+            var tips = new List<string>();
+            var boxes = new List<MessageBoxInfo>();
+            try
+            {
+                // The first scene's objects that these windows use: the window manager, the
+                // message box (confirmed at once here), the audio manager, the sign-in platforms.
+                var audio = new GameObject("AudioManager").AddComponent<AudioManager>();
+                audio.AudioTemplateList = new List<Audio>();
+                audio.AudioLayerInfoList = new List<AudioManager.AudioLayerInfo>
+                {
+                    new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Background },
+                    new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Effect },
+                };
+                var platforms = new GameObject("PlatformLoginController");
+                var facebook = platforms.AddComponent<FacebookLogin>();
+                typeof(PlatformLogin).GetField("PlatformID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(facebook, PlatformType.Facebook);
+                platforms.AddComponent<PlatformLoginController>().PlatformList = new PlatformLogin[] { facebook };
+
+                EngineLoop.Exceptions.Clear();
+                StartedGame g0 = null;
+                try { g0 = StartedGame.Start(); } catch (TimeoutException) { Assert.Fail(string.Join("\n", EngineLoop.Exceptions.Take(3).Select(e => e.ToString()))); }
+                using (var game = g0)
+                {
+                    var state = game.Server.State;
+                    new GameObject("UIRoot").AddComponent<CODWindowManager>();
+                    MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { boxes.Add(b); b.ConfirnAction?.Invoke(); return true; },
+                        () => true, _ => true, t => tips.Add(t), _ => true, _ => true);
+                    // What the loading's data item and the scene's audio do on a first start.
+                    PlayerPrefs.SetString("Language", CODUtil.GetOsLanguage());
+                    AudioUtil.InitAudioFlag();
+                    Assert.True(AudioUtil.BGMisON() && AudioUtil.SFXisON());
+
+                    var options = OpenWindow<UserOptionsView, WindowModelViewBase>(null);
+                    Tap(options, "Music/Btn");
+                    Tap(options, "Effect/Btn");
+                    Tap(options, "ConfirmBtn");
+                    Assert.False(AudioUtil.BGMisON() || AudioUtil.SFXisON());
+                    Assert.Equal(0f, audio.AudioLayerInfoList[0].LayerVolume);
+
+                    var language = OpenWindow<UserLanguageSetView, UserLanguageModelView>(LangTypeEnum.Player);
+                    var french = language.GetComponentsInChildren<LanguageSettingItem>().Single(i => i.GetComponentInChildren<Text>().text == LangUtil.GetString("UI_Language_fr"));
+                    Tap(french, "Btn");
+                    Tap(language, "ConfirmBtn");
+                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"));
+                    Assert.Equal("fr", state.Account.Setting.Lang);
+                    Assert.Equal("Annuler", LangUtil.GetString("UI_Common_Cancel"));
+
+                    var account = OpenWindow<AccountLinkView, WindowModelViewBase>(null);
+                    Tap(account, "btnSwitch");
+                    Assert.Equal(LangUtil.GetString("ERR_PLATFORM_BIND_20001"), tips.Last());
+                    var bind = OpenWindow<AccountLinkBindView, AccountLinkBindModelView>(AccountOperateType.BindAccount);
+                    Tap(bind, "FacebookButton");
+                    Assert.True(StartedGame.RunUntil(() => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Facebook) == true));
+                    Assert.Equal(PlatformLoginController.Instance.GetInfo(PlatformType.Facebook).ID, state.Account.Binds[ReqLogin.Types.PlatformType.Facebook]);
+                    Assert.Equal(LangUtil.GetString("UI_Message_Text_Binding"), tips.Last());
+                }
+
+                // The restart: the device's saved settings are read again from its file.
+                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device + "-other");
+                PlayerPrefs.GetString("Language");
+                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
+                AudioUtil.InitAudioFlag();
+                Assert.False(AudioUtil.BGMisON() || AudioUtil.SFXisON());
+                Assert.Equal("fr", PlayerPrefs.GetString("Language"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", before);
+                GdsManager.Instance.CurrentLang = "en";
+                GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsLanguage>().LoadData();
+            }
+        }
+
+        /// <summary>A window as the window manager opens it: its prefab, its model, the Open message.</summary>
+        private static TView OpenWindow<TView, TModel>(object param) where TView : Component where TModel : Component
+        {
+            var window = Object.Instantiate(Resources.Load<GameObject>(typeof(TView).Name));
+            if (window.GetComponent<TModel>() == null)
+            {
+                window.AddComponent<TModel>();
+            }
+            window.SendMessage("Open", param ?? new object());
+            StartedGame.RunUntil(() => false, 100);
+            return window.GetComponent<TView>();
+        }
+
+        private static void Tap(Component root, string path)
+        {
+            root.transform.Find(path).GetComponent<Button>().onClick.Invoke();
+            StartedGame.RunUntil(() => false, 100);
+        }
+    }
+}
