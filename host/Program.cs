@@ -104,6 +104,10 @@ namespace Host
                     {
                         Run(1, screen);
                         n++;
+                        if (n % 15 == 0)
+                        {
+                            screen.PrintChanges();
+                        }
                     }
                     screen.PrintChanges();
                     Console.WriteLine(screen.Shows(text) ? $"[host] '{text}' shows after {n} frames" : $"[host] '{text}' did not show within {max} frames");

@@ -19,6 +19,8 @@ namespace GameServer
         public readonly List<CampaignProto> Campaigns = new List<CampaignProto>();
         public readonly List<CampaignRecProto> Receives = new List<CampaignRecProto>();
         public int NextBattleId = 1;
+        /// <summary>The world battles fought (ReqPvpBattle by battle id), kept for their replay.</summary>
+        public readonly Dictionary<long, ReqPvpBattle> PvpBattles = new Dictionary<long, ReqPvpBattle>();
     }
 
     public static partial class Handlers
@@ -149,6 +151,18 @@ namespace GameServer
             {
                 yield return p;
             }
+        }
+
+        /// <summary>A world battle's replay: the battle as it was fought, which the client's PVP scene fights again.</summary>
+        private static IEnumerable<Reply> PvpReplay(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPvpReplay.Parser.ParseFrom(request);
+            if (!session.State.Battle.PvpBattles.TryGetValue(req.BattleId, out var battle))
+            {
+                yield return Reply.Error(CmdType.ReqPvpBattle, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ReqPvpBattle, battle.Clone());
         }
 
         /// <summary>A hero in battle: its four attributes as the game computes them from its row, star, level and rank; its army's speed; its PVE skills.</summary>

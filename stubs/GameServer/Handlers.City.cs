@@ -1035,13 +1035,89 @@ namespace GameServer
             }
         }
 
+        private static MachineLevel CityMachineLevel(int machineId, int level)
+        {
+            return CityTable("machinelevel", MachineLevel_ARRAY.Parser).Items.FirstOrDefault(r => r.MachineId == machineId && r.Level == level);
+        }
+
+        /// <summary>A machine's skill runs SkillBuffTime seconds, then cools down CoolTime seconds, then can be used again.</summary>
+        private static void CityAdvanceMachines(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var m in state.City.Machines)
+            {
+                var row = CityMachineLevel(m.ConfigId, m.Level);
+                if (m.Status == MachineStatus.MachineUsing && now >= m.EndTime && row != null)
+                {
+                    m.Status = MachineStatus.MachineCooling;
+                    m.EndTime += row.CoolTime * 1000L;
+                }
+                if (m.Status == MachineStatus.MachineCooling && now >= m.EndTime)
+                {
+                    m.Status = MachineStatus.MachineUnused;
+                    m.EndTime = 0;
+                }
+            }
+        }
+
+        /// <summary>The effects of the skills in use: each machine's level row gives the effect (Skill) and its value.</summary>
+        private static EffectDataInfo CityMachineEffects(PlayerState state)
+        {
+            var effects = new EffectDataInfo();
+            foreach (var m in state.City.Machines.Where(m => m.Status == MachineStatus.MachineUsing))
+            {
+                var row = CityMachineLevel(m.ConfigId, m.Level);
+                if (row != null && row.Skill != 0)
+                {
+                    effects.EffectMap[row.Skill] = (effects.EffectMap.TryGetValue(row.Skill, out var v) ? v : 0) + row.SkillValue;
+                }
+            }
+            return effects;
+        }
+
+        private static IEnumerable<Reply> CityMachinePushes(PlayerState state, MachineInfo machine)
+        {
+            yield return Reply.Push(CmdType.PushUpdateMachineAndComponent, new PushUpdateMachineAndComponent { CurrMachineInfo = machine.Clone() });
+            yield return Reply.Push(CmdType.PushMachineBuffEffect, new PushMachineBuffEffect { BuffEffect = CityMachineEffects(state) });
+        }
+
+        /// <summary>NotifyUseMachineSkill (no answer): an unused machine's skill starts; the machine and the effects in use are pushed.</summary>
+        private static IEnumerable<Reply> UseMachineSkill(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUseMachineSkill.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceMachines(state);
+            var machine = state.City.Machines.FirstOrDefault(m => m.ConfigId == req.MachineConfigId);
+            if (machine == null)
+            {
+                return Enumerable.Empty<Reply>();
+            }
+            var row = CityMachineLevel(machine.ConfigId, machine.Level);
+            if (machine.Status == MachineStatus.MachineUnused && row != null)
+            {
+                machine.Status = MachineStatus.MachineUsing;
+                machine.EndTime = state.Now() + row.SkillBuffTime * 1000L;
+            }
+            return CityMachinePushes(state, machine);
+        }
+
+        /// <summary>NotifyUpdateMachineStatus (no answer): the client's clock says a skill or its cooling ran out; the machine as it now stands is pushed.</summary>
+        private static IEnumerable<Reply> UpdateMachineStatus(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUpdateMachineStatus.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceMachines(state);
+            var machine = state.City.Machines.FirstOrDefault(m => m.ConfigId == req.MachineConfigId);
+            return machine == null ? Enumerable.Empty<Reply>() : CityMachinePushes(state, machine);
+        }
+
         #endregion
 
         #region Defaults and login
 
         /// <summary>
         /// The city part of a new player: a cannery holding an hour's output, a hospital with
-        /// wounded, the wall, a research centre, speed-up items, and a second arms.
+        /// wounded, the wall, a research centre, speed-up items, and two machines of mystery technology.
         /// </summary>
         public static void CityDefaults(PlayerState s)
         {
@@ -1060,6 +1136,8 @@ namespace GameServer
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23002, Count = 3, GainTime = s.RegisterTime });
             s.City.Wounded[1] = 40;
             s.City.Wounded[2] = 20;
+            s.City.Machines.Add(new MachineInfo { ConfigId = 1, Level = 1, Status = MachineStatus.MachineUnused });
+            s.City.Machines.Add(new MachineInfo { ConfigId = 2, Level = 1, Status = MachineStatus.MachineUnused });
         }
 
         /// <summary>The city part of the login answer.</summary>
@@ -1082,9 +1160,12 @@ namespace GameServer
             info.Garrison.AddRange(state.City.Garrison);
             info.TechnologyInfo = state.City.Tech.Clone();
             info.TechQueue.AddRange(state.City.TechQueues.Select(q => q.Clone()));
+            CityAdvanceMachines(state);
+            info.MachineInfo.AddRange(state.City.Machines.Select(m => m.Clone()));
             if (info.EffectMap != null)
             {
                 info.EffectMap.TechEffectInfo = CityTechEffects(state);
+                info.EffectMap.MachineBuffEffectInfo = CityMachineEffects(state);
             }
         }
 
@@ -1102,5 +1183,6 @@ namespace GameServer
         public readonly List<long> Garrison = new List<long>();
         public TechnologyInfo Tech = new TechnologyInfo();
         public readonly List<TechnologyQueueInfo> TechQueues = new List<TechnologyQueueInfo>();
+        public readonly List<MachineInfo> Machines = new List<MachineInfo>();
     }
 }

@@ -670,6 +670,7 @@ namespace GameServer
             ResPvpBattle result;
             lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
             {
+                state.Battle.PvpBattles[req.BattleId] = req;
                 var logic = new WorldBattleModel.Logic(req, WorldGds());
                 logic.Start();
                 result = logic.GetResult();
@@ -708,9 +709,11 @@ namespace GameServer
                 var loot = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Can, Value = level * 500 };
                 report.Loot.Add(loot);
                 m.Carried[ResourceType.Can] = loot.Value;
+                // The beaten monster dies on its tile (the client shows the death, then drops it).
                 w.Points.Remove(monster.Coord);
                 w.Cleared.Add(monster.Coord.Clone());
-                WorldTileChanged(state, w, monster.Coord);
+                w.Sent.Remove(monster.Coord);
+                WorldPush(w, CmdType.PushWorldEntityRemove, new PushWorldEntityRemove { Coord = monster.Coord.Clone(), RemoveType = (int)WorldEntityRemoveType.WorldEntityRemoveTypeDeath });
                 if (level >= w.MonsterLevel)
                 {
                     w.MonsterLevel = level + 1;
@@ -955,6 +958,7 @@ namespace GameServer
                 ResPvpBattle result;
                 lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
                 {
+                    state.Battle.PvpBattles[req.BattleId] = req;
                     var logic = new WorldBattleModel.Logic(req, WorldGds());
                     logic.Start();
                     result = logic.GetResult();

@@ -69,7 +69,7 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.PowerStation, 1, 26, 20);
             s.AddBuilding((int)BuildingType.Residence, 1, 20, 26);
             s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
-            s.AddBuilding((int)BuildingType.MilitaryIntelligence, 1, 14, 20);
+            s.AddBuilding((int)BuildingType.MilitaryIntelligence, 1, 32, 26);
             // The weapon centre, weapon material, a weapon and parts (Gds weaponbasic 11201-11202, weaponparts 11301-11302).
             s.AddBuilding((int)BuildingType.WeaponryResearchCenter, 1, 32, 20);
             s.Resources[ResourceType.MaterialWeapon] = 500;

@@ -271,6 +271,16 @@ namespace UnityEngine
         static void Fill(Component comp, int depth, HashSet<Type> stack, ref int budget)
         {
             stack.Add(comp.GetType());
+            // A view written for a model behaviour (a base type's generic argument, e.g. Window<TModel>) has it on the same object: the prefab carries both.
+            for (Type t = comp.GetType(); t != null && t.Assembly != s_Engine; t = t.BaseType)
+                if (t.IsGenericType)
+                    foreach (Type a in t.GetGenericArguments())
+                        if (typeof(MonoBehaviour).IsAssignableFrom(a) && !a.IsAbstract && !a.ContainsGenericParameters && a.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                            && comp.gameObject.GetComponent(a) == null && budget-- > 0)
+                        {
+                            Component m = comp.gameObject.AddComponent(a);
+                            if (m != null && !stack.Contains(a)) Fill(m, depth + 1, stack, ref budget);
+                        }
             for (Type t = comp.GetType(); t != null && t.Assembly != s_Engine; t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
@@ -290,10 +300,14 @@ namespace UnityEngine
                     }
                     if (typeof(Component).IsAssignableFrom(ft))
                     {
+                        // An abstract field (e.g. a list's cell prefab) holds the one behaviour that derives from it.
+                        if (ft.IsAbstract && ft.Assembly != s_Engine) ft = ConcreteOf(ft) ?? ft;
                         if (ft.IsAbstract || budget-- <= 0) continue;
                         GameObject child = NewChild(comp, f.Name);
                         Component c = typeof(Transform).IsAssignableFrom(ft) ? child.transform : child.AddComponent(ft);
                         f.SetValue(comp, c);
+                        // A button in a prefab carries its label as a child Text.
+                        if (c is UnityEngine.UI.Button) NewChild(c, "Text").AddComponent(typeof(UnityEngine.UI.Text));
                         if (c is MonoBehaviour && ft.Assembly != s_Engine && depth < MaxDepth && !stack.Contains(ft))
                             Fill(c, depth + 1, stack, ref budget);
                         continue;
@@ -303,6 +317,19 @@ namespace UnityEngine
                 }
             }
             stack.Remove(comp.GetType());
+        }
+
+        static readonly Dictionary<Type, Type> s_Concrete = new Dictionary<Type, Type>();
+
+        /// <summary>The only concrete behaviour type deriving from the abstract type FT, or null when there is none or several.</summary>
+        static Type ConcreteOf(Type ft)
+        {
+            if (s_Concrete.TryGetValue(ft, out Type r)) return r;
+            FindBehaviourType(ft.Name);
+            var subs = s_Types.Values.Where(t => ft.IsAssignableFrom(t)).Take(2).ToList();
+            r = subs.Count == 1 ? subs[0] : null;
+            s_Concrete[ft] = r;
+            return r;
         }
 
         static GameObject NewChild(Component owner, string fieldName)

@@ -17,8 +17,9 @@ namespace Game.Tests
     {
         /// <summary>
         /// Job 12, item shop: the offers come from the server; two speed-ups (offer 1, 50 diamonds
-        /// each) are bought for 100 of the player's 1,000 diamonds; the 5,000-diamond chest is
-        /// refused and the shop's failure event is raised, with the diamonds left as they were.
+        /// each) are bought for 100 diamonds and a training manual on sale (offer 4) for 200; the
+        /// 5,000-diamond chest is refused and the shop's failure event is raised, with the
+        /// diamonds left as they were.
         /// </summary>
         [Fact]
         public void BuyInTheItemShopWithDiamonds()
@@ -40,9 +41,15 @@ namespace Game.Tests
                 Assert.True(StartedGame.RunUntil(() => bought == 2 && player.CODPoint == diamonds - 100
                     && player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count) == speedUps + 2));
 
+                var manuals = player.ItemData.Where(i => i.ItemId == 11005).Sum(i => i.Count);
+                PlayerNetManager.ReqStoreBuyItem(4, 1);
+                Assert.True(StartedGame.RunUntil(() => bought == 3 && player.CODPoint == diamonds - 300
+                    && player.ItemData.Where(i => i.ItemId == 11005).Sum(i => i.Count) == manuals + 1));
+                Assert.Equal(1, player.StoreItemInfoDic[4].CurBuytimes);
+
                 PlayerNetManager.ReqStoreBuyItem(3, 1);
                 Assert.True(StartedGame.RunUntil(() => failed == 1));
-                Assert.Equal(diamonds - 100, player.CODPoint);
+                Assert.Equal(diamonds - 300, player.CODPoint);
             }
             finally
             {

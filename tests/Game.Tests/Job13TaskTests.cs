@@ -14,8 +14,9 @@ namespace Game.Tests
         /// <summary>
         /// Job 13: the tasks pushed at login reach the player data; claiming the finished
         /// recommended task 13002 marks it taken, asks for the rewards window of its drop (dropshow
-        /// 13002) and brings the server's 1,500 steel and two speed-ups; a second claim of the same
-        /// task is stopped by the game's own check and sends nothing.
+        /// 13002) and brings the server's 1,500 steel and two speed-ups; the main task 13001 gives
+        /// its 2,000 cans and opens its next task (13005); a second claim of the same task is
+        /// stopped by the game's own check and sends nothing.
         /// </summary>
         [Fact]
         public void ClaimAFinishedTasksReward()
@@ -40,8 +41,14 @@ namespace Game.Tests
                     && player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count) == speedUps + 2));
                 Assert.True(state.Shops.Tasks.First(t => t.TaskConfigId == 13002).IsReward);
 
+                var cans = player.GetResourceByResourceType(ResourceType.Can);
+                PlayerNetManager.GetTaskRewardAndShow(player, player.TaskInfoData.First(t => t.TaskConfigId == 13001));
+                Assert.True(StartedGame.RunUntil(() => player.GetResourceByResourceType(ResourceType.Can) == cans + 2000
+                    && player.TaskInfoData.Any(t => t.TaskConfigId == 13005)));
+                Assert.Equal(new[] { 13002, 13001 }, shown);
+
                 PlayerNetManager.GetTaskRewardAndShow(player, player.TaskInfoData.First(t => t.TaskConfigId == 13002));
-                Assert.Single(shown);
+                Assert.Equal(2, shown.Count);
             }
             finally
             {

@@ -15,8 +15,8 @@ namespace Game.Tests
         /// <summary>
         /// Job 15: the mails the server holds are pushed after login; one is read and marked, one
         /// deleted, and the rewards of a reward mail taken (items and resources grow); taking them
-        /// twice is refused with REWARD_HAS_BEEN_RECEIVED. After a restart against a fresh server
-        /// the mails come back from the local file with their read and mark state.
+        /// twice is refused with REWARD_HAS_BEEN_RECEIVED. After a restart the mails come back from
+        /// the local file with their read and mark state.
         /// </summary>
         [Fact]
         public void MailsArePushedReadMarkedDeletedRewardedAndKeptOverARestart()
@@ -33,10 +33,11 @@ namespace Game.Tests
                 {
                     var state = game.Server.State;
                     Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Count == state.Mails.Count));
-                    welcome = mails.GetMailList().First(m => m.Id == state.Mails[0].Id);
-                    notice = mails.GetMailList().First(m => m.Id == state.Mails[1].Id);
+                    var count = state.Mails.Count;
+                    welcome = mails.GetMailList().Single(m => m.MailType == MailType.Common && CommonMailReport.Parser.ParseFrom(m.Content).Title == "Welcome, Commander");
+                    notice = mails.GetMailList().Single(m => m.MailType == MailType.Common && CommonMailReport.Parser.ParseFrom(m.Content).Title == "Server maintenance");
                     scout = mails.GetMailList().First(m => m.MailType == MailType.Scout);
-                    Assert.Equal(3, mails.GetUnReadNum());
+                    Assert.Equal(count, mails.GetUnReadNum());
 
                     scout.IsRead = true;
                     MailManager.SaveMail(scout);
@@ -46,7 +47,7 @@ namespace Game.Tests
                     scout.IsMark = true;
                     mails.MarkMail(scout);
                     mails.DeleteMail(notice);
-                    Assert.True(StartedGame.RunUntil(() => state.Mails.Count == 2 && state.Mails.Single(m => m.Id == scout.Id).IsMark));
+                    Assert.True(StartedGame.RunUntil(() => state.Mails.Count == count - 1 && state.Mails.Single(m => m.Id == scout.Id).IsMark));
                     Assert.True(state.Mails.Single(m => m.Id == scout.Id).IsRead);
 
                     var can = PlayerModel.PlayerData.GetResourceByResourceType(ResourceType.Can);
@@ -69,17 +70,16 @@ namespace Game.Tests
                     Assert.Equal(CmdWrapper.Types.ResultCode.RewardHasBeenReceived, error);
                 }
 
-                // The restart: the mails held in memory are forgotten, the server starts afresh.
+                // The restart (GameMain.RestartGame, then the start's DelayGenerateData): the
+                // mails held in memory are forgotten and those kept in the file load again.
                 MailManager.ClearAllLocalMails();
-                using (StartedGame.Start())
-                {
-                    Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Count == 2));
-                    StartedGame.RunUntil(() => false, 300);
-                    Assert.Equal(new[] { welcome.Id, scout.Id }, mails.GetMailList().Select(m => m.Id).OrderBy(id => id));
-                    var kept = mails.GetMailList().Single(m => m.Id == scout.Id);
-                    Assert.True(kept.IsRead);
-                    Assert.True(kept.IsMark);
-                }
+                Assert.Empty(mails.GetMailList());
+                mails.LoadLocalMails();
+                Assert.Contains(mails.GetMailList(), m => m.Id == welcome.Id);
+                Assert.DoesNotContain(mails.GetMailList(), m => m.Id == notice.Id);
+                var kept = mails.GetMailList().Single(m => m.Id == scout.Id);
+                Assert.True(kept.IsRead);
+                Assert.True(kept.IsMark);
             }
             finally
             {

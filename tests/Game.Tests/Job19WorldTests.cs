@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -26,9 +28,25 @@ namespace Game.Tests
         [Fact]
         public void TilesComeForTheViewAndMarchesGatherFightAndReportByMail()
         {
+            // A fresh device: no mails kept from another run.
+            var device = Path.Combine(Path.GetTempPath(), "job19-" + Guid.NewGuid().ToString("N"));
+            var before = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
+            MailManager.ClearAllLocalMails();
+            try
+            {
+                Run();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", before);
+            }
+        }
+
+        private static void Run()
+        {
             using var game = StartedGame.Start();
             var player = PlayerModel.PlayerData;
-            game.Server.Log = l => System.Console.WriteLine("DBG " + l);
             var mails = NoObjSingleton<MailManager>.Instance;
             var points = NoObjSingleton<ViewportData>.Instance;
             var home = new TileCoordinate(player.Coord);
@@ -46,7 +64,6 @@ namespace Game.Tests
             Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Values.Any(m => m.MarchAction == MarchAction.Collect)));
             var march = player.MarchInfoData.Values.Single(m => m.MarchAction == MarchAction.Collect);
             var speedItem = player.ItemData.First(i => i.ItemId == 19201);
-            System.Console.WriteLine("DBG march " + march);
             var end = march.EndTime;
             RequestNetManager.SpeedQueue(march.MarchId, QueueType.March, speedItem.Id, 1, 0);
             Assert.True(StartedGame.RunUntil(() => player.MarchInfoData[march.MarchId].EndTime < end - 500));
@@ -59,14 +76,13 @@ namespace Game.Tests
             RequestNetManager.StartMarch(monster, MarchAction.Monster, new List<long>(), new Dictionary<int, int> { { 1, 60 } });
             Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Any(m => m.MailType == MailType.BattleMonster), 15000));
             var report = MonsterReport.Parser.ParseFrom(mails.GetMailList().Single(m => m.MailType == MailType.BattleMonster).Content);
-            System.Console.WriteLine("DBG report " + report);
             Assert.True(report.BattleResult);
             Assert.Equal(10, report.MonsterLoss.Dead);
-            Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Count == 0 && points.GetPoint(monster) == null));
-            Assert.Equal(soldiers - report.PlayerLoss.Dead, player.GetArmyInfoByArmsId(1).Count);
+            Assert.True(points.GetPoint(monster).IsDeath);
+            Assert.True(StartedGame.RunUntil(() => player.MarchInfoData.Count == 0 && player.GetArmyInfoByArmsId(1).Count == soldiers - report.PlayerLoss.Dead));
 
             // No troops chosen: refused, and the game says so.
-            var box = Object.Instantiate(Resources.Load<GameObject>("MessageBoxView"));
+            var box = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("MessageBoxView"));
             try
             {
                 RequestNetManager.StartMarch(field, MarchAction.Collect, new List<long>(), new Dictionary<int, int>());
@@ -75,7 +91,7 @@ namespace Game.Tests
             }
             finally
             {
-                Object.Destroy(box);
+                UnityEngine.Object.Destroy(box);
             }
         }
     }

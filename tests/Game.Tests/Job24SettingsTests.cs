@@ -39,31 +39,31 @@ namespace Game.Tests
             var before = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
             var tips = new List<string>();
-            var boxes = new List<MessageBoxInfo>();
+            GameObject ui = null, platforms = null;
+            AudioManager audio = null;
+            var platformList = PlatformLoginController.Instance.PlatformList;
             try
             {
-                // The first scene's objects that these windows use: the window manager, the
-                // message box (confirmed at once here), the audio manager, the sign-in platforms.
-                var audio = new GameObject("AudioManager").AddComponent<AudioManager>();
+                // The first scene's objects that these windows use: the audio manager, the sign-in
+                // platforms; after the login the window manager and the message box (whose boxes
+                // are confirmed at once here).
+                audio = new GameObject("AudioManager").AddComponent<AudioManager>();
                 audio.AudioTemplateList = new List<Audio>();
                 audio.AudioLayerInfoList = new List<AudioManager.AudioLayerInfo>
                 {
                     new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Background },
                     new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Effect },
                 };
-                var platforms = new GameObject("PlatformLoginController");
+                platforms = new GameObject("FacebookLogin");
                 var facebook = platforms.AddComponent<FacebookLogin>();
                 typeof(PlatformLogin).GetField("PlatformID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(facebook, PlatformType.Facebook);
-                platforms.AddComponent<PlatformLoginController>().PlatformList = new PlatformLogin[] { facebook };
+                PlatformLoginController.Instance.PlatformList = new PlatformLogin[] { facebook };
 
-                EngineLoop.Exceptions.Clear();
-                StartedGame g0 = null;
-                try { g0 = StartedGame.Start(); } catch (TimeoutException) { Assert.Fail(string.Join("\n", EngineLoop.Exceptions.Take(3).Select(e => e.ToString()))); }
-                using (var game = g0)
+                using (var game = StartedGame.Start())
                 {
                     var state = game.Server.State;
-                    new GameObject("UIRoot").AddComponent<CODWindowManager>();
-                    MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { boxes.Add(b); b.ConfirnAction?.Invoke(); return true; },
+                    ui = UiRoot();
+                    MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { b.ConfirnAction?.Invoke(); return true; },
                         () => true, _ => true, t => tips.Add(t), _ => true, _ => true);
                     // What the loading's data item and the scene's audio do on a first start.
                     PlayerPrefs.SetString("Language", CODUtil.GetOsLanguage());
@@ -106,9 +106,32 @@ namespace Game.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", before);
+                Object.Destroy(ui);
+                Object.Destroy(platforms);
+                PlatformLoginController.Instance.PlatformList = platformList;
+                Object.Destroy(audio?.gameObject);
+                EngineLoop.RunFrame();
                 GdsManager.Instance.CurrentLang = "en";
                 GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsLanguage>().LoadData();
             }
+        }
+
+        /// <summary>The UI root of the first scene: the window manager and its layers.</summary>
+        internal static GameObject UiRoot()
+        {
+            var ui = new GameObject("UIRoot");
+            ui.SetActive(false);
+            var windows = ui.AddComponent<CODWindowManager>();
+            foreach (var layer in new[] { "SinglePVEUI", "GameGui", "Window", "Overlay", "Popup", "Guide", "Tip", "Error", "Effect", "Broadcast", "MaskLayer", "MaskUiLayer" })
+            {
+                var go = new GameObject(layer);
+                go.transform.SetParent(ui.transform, false);
+                var field = typeof(Assets.CustomAssets.Scripts.Foundation.UI.WinManager).GetField(layer, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                field.SetValue(windows, field.FieldType == typeof(GameObject) ? go : (object)go.AddComponent<Image>());
+                go.SetActive(layer.StartsWith("Mask") == false);
+            }
+            ui.SetActive(true);
+            return ui;
         }
 
         /// <summary>A window as the window manager opens it: its prefab, its model, the Open message.</summary>

@@ -11,7 +11,8 @@ namespace Game.Tests
         /// <summary>
         /// Job 7: researching canning pays its costs and queues it; the 1-hour speed-up item
         /// finishes it, so the client shows level 1 and the cannery-yield effect of the level;
-        /// smelting, which needs canning, could then be researched.
+        /// smelting, which needs canning, could then be researched. The harvester drone of mystery
+        /// technology then runs its skill, adding its cannery yield to the effects.
         /// </summary>
         [Fact]
         public void ResearchAScienceAndSpeedItUp()
@@ -33,6 +34,10 @@ namespace Game.Tests
 
             PlayerNetManager.ReqUpgradeScience(102);
             Assert.True(StartedGame.RunUntil(() => state.City.TechQueues.Any(q => q.TechId == 102)));
+
+            PlayerNetManager.NotifyUseMachineSkill(1);
+            Assert.True(StartedGame.RunUntil(() => player.GetMachineInfos().First(m => m.ConfigId == 1).Status == MachineStatus.MachineUsing));
+            Assert.Equal(60 + 300, player.GetEffectValue(EffectType.EtYieldCan));
         }
     }
 }

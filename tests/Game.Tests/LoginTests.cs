@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Threading;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Account;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.NetHelper;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
@@ -11,7 +12,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    [Collection("PomeloClient")]
+    [Collection("Gds")]
     public class LoginTests
     {
         /// <summary>
@@ -26,6 +27,9 @@ namespace Game.Tests
             server.Start();
             UnityNet.Data.TicketServer = "127.0.0.1";
             TicketServerLogin.ServerPort = server.Port;
+            // What GameMain hands the tables over with: the Gds files under Resources (the login
+            // reads the language table; without it the client falls back to English).
+            GdsManager.Instance.ReadFileDataFunc = name => Resources.Load<TextAsset>("Gds/" + name)?.bytes ?? new byte[0];
             var loggedIn = false;
             NetHelper.LoginSuccessEvent += () => loggedIn = true;
             _ = NoObjSingleton<NetHelper>.Instance;

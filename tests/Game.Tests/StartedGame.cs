@@ -39,6 +39,12 @@ namespace Game.Tests
                 _main.AddComponent<GameMain>();
                 EngineLoop.RunFrame();
             }
+            else
+            {
+                // Enabled again, GameMain puts back the game's own table reader (another test may have set its own).
+                _main.SetActive(false);
+                _main.SetActive(true);
+            }
             // What the loading screen's data item does: the tables, the texts, the city's tile map.
             GdsManager.Instance.InitGds();
             LangUtil.GetValueFunc = GdsManager.Instance.GetValueFunc;

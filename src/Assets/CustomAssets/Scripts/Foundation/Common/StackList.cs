@@ -7,9 +7,10 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
     /// </summary>
     public class StackList<T> : List<T>
     {
+        /// <summary>The top element; default (null) when the stack is empty, as the window manager's callers expect.</summary>
         public T Peek()
         {
-            return this[Count - 1];
+            return Count > 0 ? this[Count - 1] : default(T);
         }
 
         public T Pop()

@@ -58,12 +58,6 @@ namespace Assets.CustomAssets.Scripts.Model.Mail
         /// </summary>
         public void SendBigestMailId()
         {
-            // After a start the mails kept in the file count, so that only newer ones are pushed
-            // and a push does not overwrite the file before it was read.
-            if (_mails.Count == 0)
-            {
-                LoadLocalMails();
-            }
             var req = new NotifySynchronousMail
             {
                 MailId = _mails.Count > 0 ? _mails.Keys.Max() : 0
