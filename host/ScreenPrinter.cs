@@ -108,6 +108,11 @@ namespace Host
             {
                 parts.Add($"[slider {slider.value:0.00}]");
             }
+            // The message box's parts (box, float tip, reconnecting mask) show by being active.
+            if (parts.Count == 0 && t.parent != null && t.parent.name == "MessageBoxViewContent" && t.name != "StackFloatingMessageSlot")
+            {
+                parts.Add("[shown]");
+            }
             if (parts.Count > 0)
             {
                 lines[PathOf(t)] = string.Join(" ", parts);

@@ -300,8 +300,6 @@ namespace UnityEngine
                     }
                     if (typeof(Component).IsAssignableFrom(ft))
                     {
-                        // An abstract field (e.g. a list's cell prefab) holds the one behaviour that derives from it.
-                        if (ft.IsAbstract && ft.Assembly != s_Engine) ft = ConcreteOf(ft) ?? ft;
                         if (ft.IsAbstract || budget-- <= 0) continue;
                         GameObject child = NewChild(comp, f.Name);
                         Component c = typeof(Transform).IsAssignableFrom(ft) ? child.transform : child.AddComponent(ft);
@@ -317,19 +315,6 @@ namespace UnityEngine
                 }
             }
             stack.Remove(comp.GetType());
-        }
-
-        static readonly Dictionary<Type, Type> s_Concrete = new Dictionary<Type, Type>();
-
-        /// <summary>The only concrete behaviour type deriving from the abstract type FT, or null when there is none or several.</summary>
-        static Type ConcreteOf(Type ft)
-        {
-            if (s_Concrete.TryGetValue(ft, out Type r)) return r;
-            FindBehaviourType(ft.Name);
-            var subs = s_Types.Values.Where(t => ft.IsAssignableFrom(t)).Take(2).ToList();
-            r = subs.Count == 1 ? subs[0] : null;
-            s_Concrete[ft] = r;
-            return r;
         }
 
         static GameObject NewChild(Component owner, string fieldName)
