@@ -134,7 +134,7 @@ namespace GameServer
 
         private static RenameCheckResult CheckName(PlayerState state, string name)
         {
-            if (string.IsNullOrWhiteSpace(name) || name.Length < 3 || name.Length > 16)
+            if (string.IsNullOrWhiteSpace(name) || name.Length < 2 || name.Length > 12)
             {
                 return RenameCheckResult.NameErrorSize;
             }

@@ -351,14 +351,15 @@ namespace GameServer
                 }
                 replies.Add(CityItemPush(item));
             }
-            var from = state.Coord;
+            // The client moves its own city on the map when the answer comes; the view keeps the new tile.
+            w.Sent.Remove(state.Coord);
             state.Coord = to.Clone();
+            w.Sent.Add(state.Coord.Clone());
             foreach (var r in replies)
             {
                 yield return r;
             }
             yield return Reply.Response(type, null);
-            WorldTileChanged(state, w, from);
         }
 
         private static List<TileCoordinate> WorldNeighbours(TileCoordinate c)

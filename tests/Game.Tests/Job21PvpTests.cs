@@ -22,7 +22,8 @@ namespace Game.Tests
         /// Job 21: a march of 60 soldiers on the monster next to the city is fought by the server
         /// and reported by mail; the report's battle is asked for again (ReqPvpReplay), comes back
         /// as the battle that was fought, and the PVP scene's view plays it turn by turn with the
-        /// PVP battle logic: the battle's HUD opens and shows the monster's side at 0 power.
+        /// PVP battle logic: the battle's HUD shows the monster's side at 0 power, and the end of
+        /// the battle closes the HUD on the way back to the city.
         /// </summary>
         [Fact]
         public void AWorldBattleIsReplayedInThePvpSceneToItsEnd()
@@ -47,6 +48,19 @@ namespace Game.Tests
             // The scene that the replay loads: its root objects as the host builds them.
             Assert.True(StartedGame.RunUntil(() => Singleton<SceneLoadManager>.Instance.CurrentSceneName == "PvpScene"));
             var ui = Job24SettingsTests.UiRoot();
+            // The city window that the battle's end goes back to: the buttons that it shows and
+            // hides by their group each stand in a group, as its prefab holds them.
+            var homeWindow = COD.AssetBundles.CODAssetManager.Load<GameObject>("PveHomeNewView");
+            foreach (var name in new[] { "AllianceBtn", "AllianceBtn2", "BuildListBtn", "BuildListBtn2", "CompensationBtn", "DownLoadBtn", "Mapbtn", "NoticeBindAccountBtn", "PveButton", "QueueBtn", "RadarInfoBtn", "SearchBtn" })
+            {
+                var button = homeWindow.transform.Find(name);
+                if (button != null)
+                {
+                    var group = new GameObject(name + "Group");
+                    group.transform.SetParent(homeWindow.transform, false);
+                    button.SetParent(group.transform, false);
+                }
+            }
             var scene = new GameObject("PvpScene");
             var view = scene.AddComponent<PVPViewMain>();
             view.unitRoot = new GameObject("Units").transform;
@@ -59,15 +73,13 @@ namespace Game.Tests
                 var hud = ui.GetComponentInChildren<PvpHudView>();
                 Assert.True(StartedGame.RunUntil(() => defenders == 0, 20000));
                 Assert.Contains(hud.GetComponentsInChildren<Text>(true), t => t.text == "0");
+                Assert.True(StartedGame.RunUntil(() => !CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.PvpHudView), 10000));
             }
             finally
             {
                 PvpEvent.OnPvpHpRefresh -= onHp;
-                // The way back to the city (the city window is the start's part) is left out:
-                // the UI goes before the battle's end leads there.
                 Object.Destroy(scene);
                 Object.Destroy(ui);
-                StartedGame.RunUntil(() => false, 4000);
             }
         }
     }

@@ -78,7 +78,8 @@ namespace Game.Tests
                     Assert.Equal(0f, audio.AudioLayerInfoList[0].LayerVolume);
 
                     var language = OpenWindow<UserLanguageSetView, UserLanguageModelView>(LangTypeEnum.Player);
-                    var french = language.GetComponentsInChildren<LanguageSettingItem>().Single(i => i.GetComponentInChildren<Text>().text == LangUtil.GetString("UI_Language_fr"));
+                    // One row a language, in the order of the open languages: English, French.
+                    var french = language.GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
                     Tap(french, "Btn");
                     Tap(language, "ConfirmBtn");
                     Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"));

@@ -23,6 +23,10 @@ namespace Game.Tests
         [Fact]
         public void TicketLoginLeadsToGameServerLoginAndSetsThePlayerData()
         {
+            // A fresh start: no connection or forced logout left from an earlier test.
+            PomeloClient.Instance.CurrentServer = PomeloClient.Server.None;
+            PomeloClient.Instance.Disconnect(false);
+            NetHelper.ForceLogout = false;
             using var server = new StandInServer(0);
             server.Start();
             UnityNet.Data.TicketServer = "127.0.0.1";
