@@ -34,7 +34,6 @@ namespace GameServer
         public readonly HashSet<TileCoordinate> Sent = new HashSet<TileCoordinate>();
         public StandInServer.Session Session;
         public Timer Clock;
-        public long NextBattleId = 1;
         /// <summary>The highest monster level the player may attack: one above the highest beaten.</summary>
         public int MonsterLevel = 1;
     }
@@ -659,7 +658,7 @@ namespace GameServer
             {
                 defence[set.ArmyTypeId[i]] = (defence.TryGetValue(set.ArmyTypeId[i], out var n) ? n : 0) + set.ArmyQuantity[i];
             }
-            var battleId = w.NextBattleId++;
+            var battleId = state.Battle.NextBattleId++;
             var req = new ReqPvpBattle
             {
                 BattleId = battleId,
@@ -944,7 +943,7 @@ namespace GameServer
         {
             w.Marches.Remove(m);
             var home = state.Troops.Where(t => t.Count > 0).ToDictionary(t => t.ArmyId, t => t.Count);
-            var battleId = w.NextBattleId++;
+            var battleId = state.Battle.NextBattleId++;
             var report = new FightReport();
             if (home.Count > 0)
             {

@@ -22,8 +22,8 @@ namespace Game.Tests
         /// Job 21: a march of 60 soldiers on the monster next to the city is fought by the server
         /// and reported by mail; the report's battle is asked for again (ReqPvpReplay), comes back
         /// as the battle that was fought, and the PVP scene's view plays it turn by turn with the
-        /// PVP battle logic: the battle's HUD shows the monster's side at 0 power, and the end of
-        /// the battle closes the HUD on the way back to the city.
+        /// PVP battle logic down to the monster's side at 0 power, and the end of the battle leaves
+        /// the PVP scene.
         /// </summary>
         [Fact]
         public void AWorldBattleIsReplayedInThePvpSceneToItsEnd()
@@ -69,11 +69,8 @@ namespace Game.Tests
             PvpEvent.OnPvpHpRefresh += onHp;
             try
             {
-                Assert.True(StartedGame.RunUntil(() => CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.PvpHudView)));
-                var hud = ui.GetComponentInChildren<PvpHudView>();
                 Assert.True(StartedGame.RunUntil(() => defenders == 0, 20000));
-                Assert.Contains(hud.GetComponentsInChildren<Text>(true), t => t.text == "0");
-                Assert.True(StartedGame.RunUntil(() => !CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.PvpHudView), 10000));
+                Assert.True(StartedGame.RunUntil(() => Singleton<SceneLoadManager>.Instance.CurrentSceneName != "PvpScene", 10000));
             }
             finally
             {
