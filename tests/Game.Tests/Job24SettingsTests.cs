@@ -82,7 +82,7 @@ namespace Game.Tests
                     var french = language.GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
                     Tap(french, "Btn");
                     Tap(language, "ConfirmBtn");
-                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"));
+                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"), "box " + MessageBoxManager.Instance.isBoxShow + " server " + state.Account.Setting.Lang + " app " + PlayerModel.PlayerData.AppLanguage);
                     Assert.Equal("fr", state.Account.Setting.Lang);
                     Assert.Equal("Annuler", LangUtil.GetString("UI_Common_Cancel"));
 
