@@ -15,7 +15,7 @@ namespace Game.Tests
     {
         /// <summary>
         /// Job 20: the player's hero challenges checkpoint 1701 (one weak enemy) and checkpoint
-        /// 1702 (two strong ones) as the formation window sends it; the client fights the battle
+        /// 1702 (two level-5 heroes) as the formation window sends it; the client fights the battle
         /// the server answers frame by frame with the PVE logic and comes to the outcome the
         /// server pushed: 1701 won (stars from the hero deaths, first-clear and checkpoint rewards),
         /// 1702 lost (no record). The chapter's 2-star box is then claimed (800 steel) and a second

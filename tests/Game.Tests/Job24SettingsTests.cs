@@ -63,6 +63,10 @@ namespace Game.Tests
                 {
                     var state = game.Server.State;
                     ui = UiRoot();
+                    // The message box starts its queue when it is enabled.
+                    var messageBox = MessageBoxManager.Instance.gameObject;
+                    messageBox.SetActive(false);
+                    messageBox.SetActive(true);
                     MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { b.ConfirnAction?.Invoke(); return true; },
                         () => true, _ => true, t => tips.Add(t), _ => true, _ => true);
                     // What the loading's data item and the scene's audio do on a first start.
@@ -82,7 +86,7 @@ namespace Game.Tests
                     var french = language.GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
                     Tap(french, "Btn");
                     Tap(language, "ConfirmBtn");
-                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"), "box " + MessageBoxManager.Instance.isBoxShow + " server " + state.Account.Setting.Lang + " app " + PlayerModel.PlayerData.AppLanguage);
+                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr")));
                     Assert.Equal("fr", state.Account.Setting.Lang);
                     Assert.Equal("Annuler", LangUtil.GetString("UI_Common_Cancel"));
 
