@@ -63,10 +63,6 @@ namespace Game.Tests
                 {
                     var state = game.Server.State;
                     ui = UiRoot();
-                    // The message box starts its queue when it is enabled.
-                    var messageBox = MessageBoxManager.Instance.gameObject;
-                    messageBox.SetActive(false);
-                    messageBox.SetActive(true);
                     MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { b.ConfirnAction?.Invoke(); return true; },
                         () => true, _ => true, t => tips.Add(t), _ => true, _ => true);
                     // What the loading's data item and the scene's audio do on a first start.
@@ -83,10 +79,10 @@ namespace Game.Tests
 
                     var language = OpenWindow<UserLanguageSetView, UserLanguageModelView>(LangTypeEnum.Player);
                     // One row a language, in the order of the open languages: English, French.
-                    var french = language.GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
+                    var french = language.transform.Find("RootRect").GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
                     Tap(french, "Btn");
                     Tap(language, "ConfirmBtn");
-                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr")));
+                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"));
                     Assert.Equal("fr", state.Account.Setting.Lang);
                     Assert.Equal("Annuler", LangUtil.GetString("UI_Common_Cancel"));
 
