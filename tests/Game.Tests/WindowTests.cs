@@ -1,3 +1,4 @@
+using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Mail;
 using Assets.CustomAssets.Scripts.Model.Mail;
@@ -27,14 +28,16 @@ namespace Game.Tests
                     // The scene's mask layer carries an Image, whose raycast flag the manager sets.
                     ui.transform.Find("MaskLayer").gameObject.AddComponent<Image>();
                     var mails = NoObjSingleton<MailManager>.Instance;
-                    var count = game.Server.State.Mails.Count;
-                    Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Count == count));
+                    var serverMails = game.Server.State.Mails;
+                    Assert.True(StartedGame.RunUntil(() => serverMails.All(m => mails.GetMailList().Any(held => held.Id == m.Id))));
 
                     CODWindowManager.Instance.Open(UiViewEnum.MailListView);
                     MailListView view = null;
                     Assert.True(StartedGame.RunUntil(() => (view = Object.FindObjectOfType<MailListView>()) != null && view.gameObject.activeInHierarchy));
 
-                    Assert.Equal(count, view.GetComponent<MailListModelView>().ShowList.Count);
+                    var shown = view.GetComponent<MailListModelView>().ShowList;
+                    Assert.Equal(mails.GetMailList().Count, shown.Count);
+                    Assert.All(serverMails, m => Assert.Contains(shown, held => held.Id == m.Id));
                 }
             }
             finally
