@@ -304,8 +304,14 @@ namespace UnityEngine
                         GameObject child = NewChild(comp, f.Name);
                         Component c = typeof(Transform).IsAssignableFrom(ft) ? child.transform : child.AddComponent(ft);
                         f.SetValue(comp, c);
-                        // A button in a prefab carries its label as a child Text.
+                        // A button in a prefab carries its label as a child Text, a slider its fill Image.
                         if (c is UnityEngine.UI.Button) NewChild(c, "Text").AddComponent(typeof(UnityEngine.UI.Text));
+                        if (c is UnityEngine.UI.Slider slider)
+                        {
+                            GameObject fill = NewChild(c, "Fill");
+                            fill.AddComponent(typeof(UnityEngine.UI.Image));
+                            slider.fillRect = (RectTransform)fill.transform;
+                        }
                         if (c is MonoBehaviour && ft.Assembly != s_Engine && depth < MaxDepth && !stack.Contains(ft))
                             Fill(c, depth + 1, stack, ref budget);
                         continue;
