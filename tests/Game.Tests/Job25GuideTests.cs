@@ -23,9 +23,11 @@ namespace Game.Tests
             GameObject ui = null;
             try
             {
+                // The first scene's UI root stands before the login: the guide opens its window as soon as the player data is in.
+                ui = Job24SettingsTests.UiRoot();
+                ui.transform.Find("MaskLayer").gameObject.AddComponent<Image>();
                 using var game = StartedGame.Start();
                 var saved = game.Server.State.Account.Guide.GuideId;
-                ui = Job24SettingsTests.UiRoot();
                 var boxes = new List<MessageBoxInfo>();
                 MessageBoxManager.Instance.SetHandleFun(t => true, b => { boxes.Add(b); return true; }, () => true, _ => true, t => { }, _ => true, _ => true);
                 var guide = ForceGuideManager.Instance;

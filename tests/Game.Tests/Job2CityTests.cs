@@ -41,7 +41,8 @@ namespace Game.Tests
             PlayerNetManager.NotifyBuildingSpeedUp(mill.BuildingId, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem, oneHour.Id, 1);
             Assert.True(StartedGame.RunUntil(() => mill.Level == 2 && !mill.IsUpgrade
                 && player.BuildingDic[mill.BuildingId].Level == 2 && !player.BuildingDic[mill.BuildingId].IsUpgrade));
-            Assert.Equal(state.Resources[ResourceType.Can], player.GetResourceByResourceType(ResourceType.Can));
+            // The resources come in their own push, after the building's.
+            Assert.True(StartedGame.RunUntil(() => state.Resources[ResourceType.Can] == player.GetResourceByResourceType(ResourceType.Can)));
         }
     }
 }
