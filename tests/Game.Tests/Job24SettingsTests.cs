@@ -128,6 +128,11 @@ namespace Game.Tests
                 var go = new GameObject(layer);
                 go.transform.SetParent(ui.transform, false);
                 var field = typeof(Assets.CustomAssets.Scripts.Foundation.UI.WinManager).GetField(layer, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                // The mask layer carries an Image, whose raycast flag the manager sets when a window opens.
+                if (layer == "MaskLayer")
+                {
+                    go.AddComponent<Image>();
+                }
                 field.SetValue(windows, field.FieldType == typeof(GameObject) ? go : (object)go.AddComponent<Image>());
                 go.SetActive(layer.StartsWith("Mask") == false);
             }

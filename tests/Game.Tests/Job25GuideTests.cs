@@ -25,7 +25,6 @@ namespace Game.Tests
             {
                 // The first scene's UI root stands before the login: the guide opens its window as soon as the player data is in.
                 ui = Job24SettingsTests.UiRoot();
-                ui.transform.Find("MaskLayer").gameObject.AddComponent<Image>();
                 using var game = StartedGame.Start();
                 var saved = game.Server.State.Account.Guide.GuideId;
                 var boxes = new List<MessageBoxInfo>();

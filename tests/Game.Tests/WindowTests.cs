@@ -5,7 +5,6 @@ using Assets.CustomAssets.Scripts.Model.Mail;
 using Assets.CustomAssets.Scripts.View.Ui.Mail;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -25,8 +24,6 @@ namespace Game.Tests
                 using (var game = StartedGame.Start())
                 {
                     ui = Job24SettingsTests.UiRoot();
-                    // The scene's mask layer carries an Image, whose raycast flag the manager sets.
-                    ui.transform.Find("MaskLayer").gameObject.AddComponent<Image>();
                     var mails = NoObjSingleton<MailManager>.Instance;
                     var serverMails = game.Server.State.Mails;
                     Assert.True(StartedGame.RunUntil(() => serverMails.All(m => mails.GetMailList().Any(held => held.Id == m.Id))));
