@@ -19,6 +19,28 @@ namespace Host
     {
         public static int Main(string[] args)
         {
+            var server = Start(args);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (!Execute(line))
+                {
+                    break;
+                }
+            }
+            server?.Dispose();
+            return 0;
+        }
+
+        /// <summary>What the screen shows, as the commands print it.</summary>
+        public static ScreenPrinter Screen { get; private set; }
+
+        /// <summary>
+        /// The start: the server stand-in (unless a port is given), the ticket server setting, the
+        /// first scene and its first frames. Returns the stand-in run in this process, if any.
+        /// </summary>
+        public static StandInServer Start(string[] args)
+        {
             // A fresh device for every run unless the caller names the folders.
             var device = Path.Combine(Path.GetTempPath(), "game-host-" + Environment.ProcessId);
             SetDefault("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
@@ -53,32 +75,24 @@ namespace Host
             };
             Scene.BuildLoadingScene(IPLoopback, port);
 
-            var screen = new ScreenPrinter();
-            Run(5, screen);
-            screen.PrintChanges();
-
-            string line;
-            while ((line = Console.ReadLine()) != null)
-            {
-                line = line.Trim();
-                if (line.Length == 0 || line.StartsWith("#"))
-                {
-                    continue;
-                }
-                Console.WriteLine("> " + line);
-                if (!Execute(line, screen))
-                {
-                    break;
-                }
-            }
-            server?.Dispose();
-            return 0;
+            Screen = new ScreenPrinter();
+            Run(5, Screen);
+            Screen.PrintChanges();
+            return server;
         }
 
         private const string IPLoopback = "127.0.0.1";
 
-        private static bool Execute(string line, ScreenPrinter screen)
+        /// <summary>Runs one command line (blank lines and # comments are passed over); false for quit.</summary>
+        public static bool Execute(string line)
         {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#"))
+            {
+                return true;
+            }
+            Console.WriteLine("> " + line);
+            var screen = Screen;
             var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             switch (parts[0])
             {

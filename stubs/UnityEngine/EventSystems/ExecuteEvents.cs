@@ -22,7 +22,15 @@ namespace UnityEngine.EventSystems
             var handlers = GetHandlers<T>(target);
             foreach (var handler in handlers)
             {
-                functor(handler, eventData);
+                // As Unity's: a handler's exception is logged and the others still run.
+                try
+                {
+                    functor(handler, eventData);
+                }
+                catch (System.Exception e)
+                {
+                    EngineLoop.Report(e);
+                }
             }
             return handlers.Count > 0;
         }

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using GameServer;
+using Program = Host.Program;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The README's start, in the test's process: the host with its server stand-in, run through
+    /// host/start.txt to the city's home window; then the host's own commands (tap, type, wait …).
+    /// </summary>
+    public sealed class HostGame : IDisposable
+    {
+        public StandInServer Server { get; }
+
+        private HostGame(StandInServer server)
+        {
+            Server = server;
+        }
+
+        public static HostGame Start()
+        {
+            var game = new HostGame(Program.Start(Array.Empty<string>()));
+            foreach (var line in File.ReadAllLines(Path.Combine(RepoRoot(), "host", "start.txt")))
+            {
+                if (line.Trim() != "show" && line.Trim() != "quit")
+                {
+                    Program.Execute(line);
+                }
+            }
+            return game;
+        }
+
+        /// <summary>Runs the host's commands, one a line; returns what the host printed.</summary>
+        public string Do(string commands)
+        {
+            var output = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                foreach (var line in commands.Split('\n'))
+                {
+                    Program.Execute(line);
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            console.Write(output.ToString());
+            return output.ToString();
+        }
+
+        /// <summary>Whether TEXT shows on the screen now (a shown text or an active object's path).</summary>
+        public bool Shows(string text) => Program.Screen.Shows(text);
+
+        /// <summary>The checkout: three folders above the engine stand-in's src/Assets/Resources.</summary>
+        private static string RepoRoot() => Path.GetFullPath(Path.Combine(UnityEngine.Resources.RootPath, "..", "..", ".."));
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+}
