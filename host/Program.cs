@@ -59,6 +59,7 @@ namespace Host
                 server.Start();
                 port = server.Port;
                 Console.WriteLine($"[host] server stand-in started on 127.0.0.1:{port}");
+                Scene.StartTranslation();
             }
 
             // The ticket server setting: this machine, the given port.
@@ -68,12 +69,19 @@ namespace Host
             SceneManager.sceneLoaded += (scene, mode) =>
             {
                 Console.WriteLine($"[host] scene loaded: {scene.name}");
-                if (scene.name == "CityScene")
+                if (scene.name == "CityScene" && Assets.CustomAssets.Scripts.View.Building.CityMain.Instance == null)
                 {
                     Scene.BuildCityScene();
+                    Scene.PrepareSocialWindows();
+                    Scene.BuildCityView();
+                    Scene.KeepCityScene(scene);
                 }
+                if (scene.name == "WorldMapScene") Scene.BuildWorldMapScene();
+                if (scene.name == "Show_HeroBox_Scene") Scene.BuildRecruitScene();
+                Scene.BuildBattleScene(scene.name);
             };
             Scene.BuildLoadingScene(IPLoopback, port);
+            Scene.BuildMiscObjects();
 
             Screen = new ScreenPrinter();
             Run(5, Screen);

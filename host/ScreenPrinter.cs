@@ -20,9 +20,22 @@ namespace Host
             return Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).Select(t => t.gameObject);
         }
 
+        /// <summary>The names from the root; an active child named as an earlier active sibling (list cells) gets "#2", "#3" …</summary>
         public static string PathOf(Transform t)
         {
-            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+            if (t.parent == null)
+            {
+                return t.name;
+            }
+            var same = 1;
+            for (var i = 0; i < t.GetSiblingIndex(); i++)
+            {
+                if (t.parent.GetChild(i).name == t.name && t.parent.GetChild(i).gameObject.activeSelf)
+                {
+                    same++;
+                }
+            }
+            return PathOf(t.parent) + "/" + t.name + (same > 1 ? "#" + same : "");
         }
 
         /// <summary>The active object at PATH (names joined by '/', from a root).</summary>

@@ -220,3 +220,112 @@ namespace GameServer
         #endregion
     }
 }
+
+namespace GameServer
+{
+    /// <summary>
+    /// Stand-in for the own-account sign-in service on 127.0.0.1 (the address that the client's
+    /// UnoLogin setting names): POST .../users/ registers an account (JSON with email, password,
+    /// userName), POST .../login/ signs one in (email, password). Answers in the service's JSON:
+    /// the account's unoID and userName, or an error with its message.
+    /// </summary>
+    public sealed class SignInStandIn : System.IDisposable
+    {
+        private readonly System.Net.HttpListener _listener = new System.Net.HttpListener();
+        private readonly List<(long Id, string Email, string Password, string UserName)> _accounts = new List<(long, string, string, string)>();
+
+        public SignInStandIn(int port)
+        {
+            Url = "http://127.0.0.1:" + port + "/v1.0/";
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            _listener.Start();
+            _listener.BeginGetContext(OnRequest, null);
+        }
+
+        /// <summary>The service's address, to give the client's setting.</summary>
+        public string Url { get; }
+
+        private void OnRequest(System.IAsyncResult ar)
+        {
+            System.Net.HttpListenerContext context;
+            try
+            {
+                context = _listener.EndGetContext(ar);
+                _listener.BeginGetContext(OnRequest, null);
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
+            string body;
+            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
+            {
+                body = reader.ReadToEnd();
+            }
+            Newtonsoft.Json.Linq.JObject req;
+            try
+            {
+                req = Newtonsoft.Json.Linq.JObject.Parse(body);
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                req = new Newtonsoft.Json.Linq.JObject();
+            }
+            var email = (string)req["email"] ?? "";
+            var password = (string)req["password"] ?? "";
+            Newtonsoft.Json.Linq.JObject res;
+            lock (_accounts)
+            {
+                res = context.Request.Url.AbsolutePath.Contains("/users") ? Register(email, password, (string)req["userName"]) : Login(email, password);
+            }
+            var bytes = System.Text.Encoding.UTF8.GetBytes(res.ToString(Newtonsoft.Json.Formatting.Indented));
+            context.Response.StatusCode = 200;
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private Newtonsoft.Json.Linq.JObject Register(string email, string password, string userName)
+        {
+            if (!email.Contains("@") || password.Length < 6)
+            {
+                return Error("The email address or the password is not valid.", 400);
+            }
+            if (_accounts.Any(a => a.Email == email))
+            {
+                return Error("This email address is already registered.", 409);
+            }
+            var account = (Id: 9000L + _accounts.Count + 1, Email: email, Password: password, UserName: string.IsNullOrEmpty(userName) ? email.Split('@')[0] : userName);
+            _accounts.Add(account);
+            return Account(account.Id, account.UserName, email);
+        }
+
+        private Newtonsoft.Json.Linq.JObject Login(string email, string password)
+        {
+            var account = _accounts.FirstOrDefault(a => a.Email == email && a.Password == password);
+            return account.Email == null ? Error("Wrong email address or password.", 401) : Account(account.Id, account.UserName, email);
+        }
+
+        private static Newtonsoft.Json.Linq.JObject Account(long id, string userName, string email)
+        {
+            return new Newtonsoft.Json.Linq.JObject { ["unoID"] = id, ["userName"] = userName, ["email"] = email };
+        }
+
+        private static Newtonsoft.Json.Linq.JObject Error(string message, int code)
+        {
+            return new Newtonsoft.Json.Linq.JObject
+            {
+                ["error"] = new Newtonsoft.Json.Linq.JObject
+                {
+                    ["msg"] = message,
+                    ["context"] = new Newtonsoft.Json.Linq.JArray { new Newtonsoft.Json.Linq.JObject { ["msg"] = message, ["code"] = code } },
+                },
+            };
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+    }
+}

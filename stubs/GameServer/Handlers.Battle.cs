@@ -21,6 +21,8 @@ namespace GameServer
         public int NextBattleId = 1;
         /// <summary>The world battles fought (ReqPvpBattle by battle id), kept for their replay.</summary>
         public readonly Dictionary<long, ReqPvpBattle> PvpBattles = new Dictionary<long, ReqPvpBattle>();
+        /// <summary>The formations the player last fought with, by their index (given back at login).</summary>
+        public readonly List<RectInfoList> Formations = new List<RectInfoList>();
     }
 
     public static partial class Handlers
@@ -38,6 +40,20 @@ namespace GameServer
         {
             info.Campaigns.AddRange(state.Battle.Campaigns.Select(c => c.Clone()));
             info.CapmaignRecs.AddRange(state.Battle.Receives.Select(r => r.Clone()));
+            info.RectInfoList.AddRange(state.Battle.Formations.Select(f => f.Clone()));
+        }
+
+        /// <summary>NotifyPveformationChange (no answer): the formation sent replaces the one kept under its index.</summary>
+        private static IEnumerable<Reply> PveFormationChange(byte[] request, StandInServer.Session session)
+        {
+            var list = NotifyPVEFormationChange.Parser.ParseFrom(request).RectInfoList;
+            var formations = session.State.Battle.Formations;
+            if (list != null)
+            {
+                formations.RemoveAll(f => f.Index == list.Index);
+                formations.Add(list);
+            }
+            yield break;
         }
 
         /// <summary>

@@ -290,6 +290,14 @@ namespace GameServer
             return panel;
         }
 
+        /// <summary>After the login: every recruit pool's panel (luckycost rows), as the recruit window reads them.</summary>
+        private static Reply HeroesLoginPush(PlayerState state)
+        {
+            var push = new PushRecuritPanelInfo();
+            push.PanelInfo.AddRange(CityTable("luckycost", LuckyCost_ARRAY.Parser).Items.Select(r => RecruitPanel(state, r.Id).Clone()));
+            return Reply.Push(CmdType.PushRecuritPanelInfo, push);
+        }
+
         /// <summary>ReqOpenRecruitPanel: the pool's panel (its last rewards, free draws).</summary>
         private static IEnumerable<Reply> OpenRecruitPanel(byte[] request, StandInServer.Session session)
         {

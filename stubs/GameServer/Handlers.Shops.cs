@@ -57,8 +57,8 @@ namespace GameServer
                 shops.Commissions.Add(CommissionNew(s, i));
             }
             shops.CommissionRelated.NextRefreshTime = now + 86400000L;
-            // A gift pack sold for real money, offered by the login pop-up (popup row 14301).
-            shops.Iaps.Add(new IapInfo { Id = 1301, StartTime = now - 86400000L, EndTime = now + 7 * 86400000L, Item = new IapItemGds { Id = 1301, Type = 1, IapType = (int)IapType.IapItemGiftPackage, ProductId = "local.gift.starter", Name = "IDS_Iap_Name_1301", Icon = "iap_1301", PopupImage = "iap_1301", DropId = 14301, Diamond = 300, IsAvailable = 1, Dollar = 1.99f, IsShowTime = 1 } });
+            // A gift pack sold for real money (Type 2), offered by the login pop-up (popup row 14301).
+            shops.Iaps.Add(new IapInfo { Id = 1301, StartTime = now - 86400000L, EndTime = now + 7 * 86400000L, Item = new IapItemGds { Id = 1301, Type = 2, IapType = (int)IapType.IapItemGiftPackage, ProductId = "local.gift.starter", Name = "IDS_Iap_Name_1301", Icon = "iap_1301", PopupImage = "iap_1301", DropId = 14301, Diamond = 300, IsAvailable = 1, Dollar = 1.99f, IsShowTime = 1 } });
             shops.LoginPopups.Add(14301);
             // Activity center: a login reward to take once.
             shops.Activities.Add(new ActivityInfo

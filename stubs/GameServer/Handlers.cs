@@ -62,7 +62,7 @@ namespace GameServer
             { CmdType.ReqSavePlayerSettings, SavePlayerSettings }, { CmdType.ReqPlatformBind, PlatformBind }, { CmdType.ReqPlatformBindInfo, PlatformBindInfo }, { CmdType.ReqClearPii, ClearPii }, { CmdType.NotifyGuideInfo, GuideInfo },
             { CmdType.NotifyNameValidate, NameValidate }, { CmdType.ReqConfirmRename, ConfirmRename }, { CmdType.ReqChangeIntroduction, ChangeIntroduction }, { CmdType.ReqChangeGeneralCharacter, ChangeGeneralCharacter }, { CmdType.ReqChangeGeneralHeadIcon, ChangeGeneralHeadIcon },
             { CmdType.NotifyViewport, Viewport }, { CmdType.NotifyLeaveWorld, LeaveWorld }, { CmdType.ReqTileCoordMark, TileCoordMark }, { CmdType.ReqTileCoordChange, TileCoordChange }, { CmdType.ReqTileCoordDel, TileCoordDel }, { CmdType.ReqMoveCity, MoveCity }, { CmdType.ReqMarchStart, MarchStart }, { CmdType.NotifySpeedQueue, MarchSpeedQueue }, { CmdType.NotifyRecallWorldMarch, RecallWorldMarch }, { CmdType.ReqMarchCollectBack, MarchCollectBack },
-            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay },
+            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay }, { CmdType.NotifyPveformationChange, PveFormationChange },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>
@@ -113,6 +113,7 @@ namespace GameServer
             {
                 yield return Reply.Push(CmdType.PushHero2NewPlayerInfo, state.HeroPresent.Clone());
             }
+            yield return HeroesLoginPush(state);
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

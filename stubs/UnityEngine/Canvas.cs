@@ -24,6 +24,7 @@ namespace UnityEngine
         void OnAfterDeserialize();
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public sealed class Canvas : Behaviour
     {
         public delegate void WillRenderCanvases();

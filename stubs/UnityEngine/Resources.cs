@@ -304,8 +304,14 @@ namespace UnityEngine
                         GameObject child = NewChild(comp, f.Name);
                         Component c = typeof(Transform).IsAssignableFrom(ft) ? child.transform : child.AddComponent(ft);
                         f.SetValue(comp, c);
-                        // A button in a prefab carries its label as a child Text, a slider its fill Image.
-                        if (c is UnityEngine.UI.Button) NewChild(c, "Text").AddComponent(typeof(UnityEngine.UI.Text));
+                        // A button in a prefab carries its Image and its label as a child Text, a slider its fill Image.
+                        if (c is UnityEngine.UI.Button)
+                        {
+                            if (child.GetComponent(typeof(UnityEngine.UI.Image)) == null) child.AddComponent(typeof(UnityEngine.UI.Image));
+                            NewChild(c, "Text").AddComponent(typeof(UnityEngine.UI.Text));
+                        }
+                        // A scroll view in a prefab carries its content.
+                        if (c is UnityEngine.UI.ScrollRect scroll && scroll.content == null) scroll.content = (RectTransform)NewChild(c, "Content").transform;
                         if (c is UnityEngine.UI.Slider slider)
                         {
                             GameObject fill = NewChild(c, "Fill");
@@ -314,6 +320,8 @@ namespace UnityEngine
                         }
                         if (c is MonoBehaviour && ft.Assembly != s_Engine && depth < MaxDepth && !stack.Contains(ft))
                             Fill(c, depth + 1, stack, ref budget);
+                        else if (c is MonoBehaviour && ft.Assembly != s_Engine)
+                            FillStrings(c);
                         continue;
                     }
                     if (!typeof(Object).IsAssignableFrom(ft) && !ft.IsValueType && ObjectCloner.IsSerializableType(ft, false))
@@ -321,6 +329,14 @@ namespace UnityEngine
                 }
             }
             stack.Remove(comp.GetType());
+        }
+
+        /// <summary>Past the depth that gets parts, a script's serialized strings still load as "" (Unity never leaves them null).</summary>
+        static void FillStrings(Component comp)
+        {
+            for (Type t = comp.GetType(); t != null && t.Assembly != s_Engine; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (f.FieldType == typeof(string) && f.GetValue(comp) == null && ObjectCloner.IsSerializedField(f, false)) f.SetValue(comp, "");
         }
 
         static GameObject NewChild(Component owner, string fieldName)

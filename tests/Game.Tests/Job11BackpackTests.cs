@@ -1,6 +1,4 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -8,39 +6,44 @@ namespace Game.Tests
 {
     public class Job11BackpackTests
     {
+        private const string Use = "UIRoot/Window/ShopAndBackView/BackObjGroup/BackObj/Detail/ItemRect";
+
         /// <summary>
-        /// Job 11: a food crate used from the backpack adds its 1,000 food at once; a supply chest
-        /// gives its drop (2,000 food, 1,000 steel, two 5-minute speed-ups) through the server's
-        /// pushes; using more crates than the player holds is refused and changes nothing; the
-        /// client and the server's state agree.
+        /// Job 11 through the windows: the home window's shop button opens the backpack; two food
+        /// crates chosen there (1,000 food each) add 2,000 food; a supply chest gives its drop
+        /// (2,000 food, 1,000 steel, two 5-minute speed-ups); the game's "used" tip shows each time
+        /// and the counts change on the screen and in the server's state.
         /// </summary>
         [Fact]
-        public void UseAResourceItemAndAChest()
+        public void UseResourceCratesAndAChestFromTheBackpack()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            int Count(int itemId) => player.ItemData.Where(i => i.ItemId == itemId).Sum(i => i.Count);
-            var food = player.GetResourceByResourceType(ResourceType.Can);
-            var steel = player.GetResourceByResourceType(ResourceType.Steel);
-            var speedUps = Count(11002);
+            int Count(int itemId) => state.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
+            var food = state.Resources[ResourceType.Can];
+            var steel = state.Resources[ResourceType.Steel];
+            var (crates, chests, speedUps) = (Count(1), Count(11003), Count(11002));
 
-            var crate = player.ItemData.First(i => i.ItemId == 1);
-            var crates = crate.Count;
-            Assert.True(RequestNetManager.UseItem(crate.Id, 1));
-            Assert.Equal(food + 1000, player.GetResourceByResourceType(ResourceType.Can));
-            Assert.False(RequestNetManager.UseItem(crate.Id, crates));
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10");
+            // A backpack cell is named by the item's id; its row by the list.
+            string Cell(int itemId)
+            {
+                var id = state.Items.First(i => i.ItemId == itemId).Id;
+                return game.Do("show").Split('\n').Select(l => l.Trim().TrimStart('+', '~', ' ').Split("  ")[0]).First(p => p.EndsWith($"/{id}/Btn"));
+            }
 
-            var chest = player.ItemData.First(i => i.ItemId == 11003);
-            var chests = chest.Count;
-            Assert.True(RequestNetManager.UseItem(chest.Id, 1));
-            Assert.True(StartedGame.RunUntil(() => Count(11002) == speedUps + 2
-                && player.GetResourceByResourceType(ResourceType.Steel) == steel + 1000));
-            Assert.Equal(food + 3000, player.GetResourceByResourceType(ResourceType.Can));
-            Assert.Equal(chests - 1, Count(11003));
-            Assert.Equal(crates - 1, Count(1));
-            Assert.Equal(state.Resources[ResourceType.Can], player.GetResourceByResourceType(ResourceType.Can));
-            Assert.Equal(state.Items.First(i => i.ItemId == 11002).Count, Count(11002));
+            game.Do($"tap {Cell(1)}\nframes 3\ntap {Use}/JiaBtn\ntap {Use}/UsdBtn");
+            Assert.True(game.Shows("Used: Food Crate"));
+            game.Do("wait 52K 100\nframes 10");
+            Assert.True(game.Shows("52K"));
+            Assert.Equal((food + 2000, crates - 2), (state.Resources[ResourceType.Can], Count(1)));
+
+            game.Do($"tap {Cell(11003)}\nframes 3\ntap {Use}/UsdBtn");
+            Assert.True(game.Shows("Used: Supply Chest"));
+            game.Do("wait 31K 100");
+            Assert.True(game.Shows("31K"));
+            Assert.Equal((food + 4000, steel + 1000), (state.Resources[ResourceType.Can], state.Resources[ResourceType.Steel]));
+            Assert.Equal((chests - 1, speedUps + 2), (Count(11003), Count(11002)));
         }
     }
 }

@@ -1,87 +1,53 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Payment;
-using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Tip;
-using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job12ShopTests
     {
-        /// <summary>
-        /// Job 12, item shop: the offers come from the server; two speed-ups (offer 1, 50 diamonds
-        /// each) are bought for 100 diamonds and a training manual on sale (offer 4) for 200; the
-        /// 5,000-diamond chest is refused and the shop's failure event is raised, with the
-        /// diamonds left as they were.
-        /// </summary>
-        [Fact]
-        public void BuyInTheItemShopWithDiamonds()
-        {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            PlayerNetManager.ReqStoreInfo();
-            Assert.True(StartedGame.RunUntil(() => player.StoreItemInfoDic.Count == 4));
-            var diamonds = player.CODPoint;
-            var speedUps = player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count);
-            int bought = 0, failed = 0;
-            Action<StoreItemInfo, int> onBought = (info, n) => bought += n;
-            Action onFailed = () => failed++;
-            EventHelper.BuyStoreSuccessAction += onBought;
-            EventHelper.BuyStoreFaildAction += onFailed;
-            try
-            {
-                PlayerNetManager.ReqStoreBuyItem(1, 2);
-                Assert.True(StartedGame.RunUntil(() => bought == 2 && player.CODPoint == diamonds - 100
-                    && player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count) == speedUps + 2));
-
-                var manuals = player.ItemData.Where(i => i.ItemId == 11005).Sum(i => i.Count);
-                PlayerNetManager.ReqStoreBuyItem(4, 1);
-                Assert.True(StartedGame.RunUntil(() => bought == 3 && player.CODPoint == diamonds - 300
-                    && player.ItemData.Where(i => i.ItemId == 11005).Sum(i => i.Count) == manuals + 1));
-                Assert.Equal(1, player.StoreItemInfoDic[4].CurBuytimes);
-
-                PlayerNetManager.ReqStoreBuyItem(3, 1);
-                Assert.True(StartedGame.RunUntil(() => failed == 1));
-                Assert.Equal(diamonds - 300, player.CODPoint);
-            }
-            finally
-            {
-                EventHelper.BuyStoreSuccessAction -= onBought;
-                EventHelper.BuyStoreFaildAction -= onFailed;
-            }
-        }
+        private const string Shop = "UIRoot/Window/ShopAndBackView/ShopObjGroup/ShopObj/";
+        private const string Diamonds = "UIRoot/Window/DiamondShopView/";
 
         /// <summary>
-        /// Job 12, diamond shop: on a phone (Android) the purchase of a diamond offer goes to the
-        /// store, whose stand-in never pays; the game's own failure message shows and no diamond
-        /// is given.
+        /// Job 12, through the windows, on a phone (the purchase path runs on iOS and Android only):
+        /// the home window's shop button opens the item shop, whose sale offer (a training manual,
+        /// 200 diamonds) and two speed-ups (50 each) are bought, each shown in the shop's rewards
+        /// window; the 5,000-diamond chest can't be bought (its button is off). The recharge
+        /// button opens the diamond shop; buying 500 diamonds goes to the store, which answers
+        /// unpaid, and the game's own message shows; no diamond is given.
         /// </summary>
         [Fact]
-        public void ADiamondPurchaseIsNotPaidAndTheGameSaysSo()
+        public void BuyInTheItemShopAndTheDiamondShopAnswersUnpaid()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            // The message box's display side, as the message box view hands it over.
-            var shown = new List<string>();
-            Singleton<MessageBoxManager>.Instance.SetHandleFun(tip => true, box => { shown.Add(box.Contents); return true; }, () => true, on => true, tip => { }, on => true, tip => true);
-            var diamonds = player.CODPoint;
-            var offer = player.IapDatas[1201].Item;
             var platform = Environment.GetEnvironmentVariable("UNITY_PLATFORM");
-            Environment.SetEnvironmentVariable("UNITY_PLATFORM", "Android");
+            Environment.SetEnvironmentVariable("UNITY_PLATFORM", "IPhonePlayer");
             try
             {
-                NoObjSingleton<PaymentManager>.Instance.BuyItem(new PaymentItemInfo { Sku = offer.ProductId, ItemId = offer.Id.ToString(), Amount = "US$" + offer.Dollar });
-                var message = LangUtil.GetString("IDS_PurchaseFailNotification_Acc_GP");
-                Assert.True(StartedGame.RunUntil(() => shown.Contains(message), 3000));
-                StartedGame.RunUntil(() => false, 300);
-                Assert.Equal(diamonds, player.CODPoint);
+                using var game = HostGame.Start();
+                var state = game.Server.State;
+                var diamonds = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold];
+                int Count(int item) => state.Items.Where(i => i.ItemId == item).Sum(i => i.Count);
+                var manuals = Count(11005);
+                var speedUps = Count(11002);
+
+                game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10\ntap UIRoot/Window/ShopAndBackView/ShopTogGroup/ShopTog/Btn\nwait PriceTxt 60\n"
+                    + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60\nframes 60");
+                Assert.Equal(manuals + 1, Count(11005));
+                var bought = game.Do($"tap {Shop}ToggleRoot/NormalTog/Btn\nframes 5\ntap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)/Btn\nframes 2\ntap {Shop}Panel/Bar/AddBtn\nframes 2\n"
+                    + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60");
+                Assert.Contains("+ UIRoot/Popup/StoreGetItemView/ItemPrefabGroup/ItemPrefab", bought);
+                Assert.Equal(speedUps + 2, Count(11002));
+                Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
+                var chest = game.Do($"frames 60\ntap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)#3/Btn\nframes 2");
+                Assert.Contains("Panel/Icon/TxtName  \"Supply Chest\"", chest);
+                Assert.Contains("Panel/Btn/OriginalButton  [button, off]", chest);
+
+                var unpaid = game.Do($"tap UIRoot/Window/ShopAndBackView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/GameGui/PveHomeNewView/RechargeButtonGroup/RechargeButton\nframes 10\n"
+                    + $"tap {Diamonds}TogGetDiamondGroup/TogGetDiamond/Btn\nframes 5\ntap {Diamonds}PanelGetDiamondGroup/PanelGetDiamond/ContentView/DiamondShopCell(Clone)/BuyBtn\nframes 10");
+                Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", unpaid);
+                Assert.True(game.Shows("The purchase could not be completed."));
+                Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
             }
             finally
             {

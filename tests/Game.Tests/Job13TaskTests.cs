@@ -1,9 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -11,49 +6,37 @@ namespace Game.Tests
 {
     public class Job13TaskTests
     {
+        private const string Board = "UIRoot/Window/TaskView/MainBoardGroup/MainBoard/";
+
         /// <summary>
-        /// Job 13: the tasks pushed at login reach the player data; claiming the finished
-        /// recommended task 13002 marks it taken, asks for the rewards window of its drop (dropshow
-        /// 13002) and brings the server's 1,500 steel and two speed-ups; the main task 13001 gives
-        /// its 2,000 cans and opens its next task (13005); a second claim of the same task is
-        /// stopped by the game's own check and sends nothing.
+        /// Job 13, through the windows: the home window's task widget opens the task window; the
+        /// finished task "Train 100 soldiers" is claimed (a second tap on it sends nothing, the
+        /// game's own check) and the rewards window shows its 1,500 steel and two speed-ups; the
+        /// main task "Build the Command Center" gives its 2,000 cans and its next task
+        /// "Command Center level 2" takes its place.
         /// </summary>
         [Fact]
-        public void ClaimAFinishedTasksReward()
+        public void ClaimTaskRewardsInTheTaskWindow()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            Assert.True(StartedGame.RunUntil(() => player.TaskInfoData != null && player.TaskInfoData.Any(t => t.TaskConfigId == 13002)));
-            var task = player.TaskInfoData.First(t => t.TaskConfigId == 13002);
-            Assert.True(task.IsFinished(TaskInfoModuleType.CommonTaskInfo));
-            var steel = player.GetResourceByResourceType(ResourceType.Steel);
-            var speedUps = player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count);
-            var shown = new List<int>();
-            Action<int> onShow = shown.Add;
-            EventHelper.GetRewardParamIdAction += onShow;
-            try
-            {
-                PlayerNetManager.GetTaskRewardAndShow(player, task);
-                Assert.True(task.IsReward);
-                Assert.Equal(new[] { 13002 }, shown);
-                Assert.True(StartedGame.RunUntil(() => player.GetResourceByResourceType(ResourceType.Steel) == steel + 1500
-                    && player.ItemData.Where(i => i.ItemId == 11002).Sum(i => i.Count) == speedUps + 2));
-                Assert.True(state.Shops.Tasks.First(t => t.TaskConfigId == 13002).IsReward);
+            var steel = state.Resources[ResourceType.Steel];
+            var cans = state.Resources[ResourceType.Can];
+            var speedUps = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
 
-                var cans = player.GetResourceByResourceType(ResourceType.Can);
-                PlayerNetManager.GetTaskRewardAndShow(player, player.TaskInfoData.First(t => t.TaskConfigId == 13001));
-                Assert.True(StartedGame.RunUntil(() => player.GetResourceByResourceType(ResourceType.Can) == cans + 2000
-                    && player.TaskInfoData.Any(t => t.TaskConfigId == 13005)));
-                Assert.Equal(new[] { 13002, 13001 }, shown);
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/TaskTipsView/GotoTaskView\nframes 10");
+            Assert.True(game.Shows("\"Train 100 soldiers\""));
+            var claimed = game.Do($"tap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\ntap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\nwait GetRewardsView 30");
+            Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqReceiveTaskReward")));
+            Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
+            Assert.Equal(steel + 1500, state.Resources[ResourceType.Steel]);
+            Assert.Equal(speedUps + 2, state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count));
+            Assert.True(state.Shops.Tasks.First(t => t.TaskConfigId == 13002).IsReward);
 
-                PlayerNetManager.GetTaskRewardAndShow(player, player.TaskInfoData.First(t => t.TaskConfigId == 13002));
-                Assert.Equal(2, shown.Count);
-            }
-            finally
-            {
-                EventHelper.GetRewardParamIdAction -= onShow;
-            }
+            game.Do($"frames 40\ntap {Board}MainRect/ReceiveBtn\nwait GetRewardsView 30");
+            Assert.Equal(cans + 2000, state.Resources[ResourceType.Can]);
+            Assert.True(game.Shows("MainRect/NameTxt"));
+            Assert.True(game.Shows("\"Command Center level 2\""));
         }
     }
 }

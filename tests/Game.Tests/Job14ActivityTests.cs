@@ -1,58 +1,49 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Tip;
 using Com.Albetro.Cod.Protocol;
-using Google.Protobuf.Collections;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job14ActivityTests
     {
+        private const string Login = "UIRoot/Window/ActivityCenterView/ViewContent2Group/ViewContent2/LoginRewardActivityCellPrefab(Clone)/";
+
         /// <summary>
-        /// Job 14: the login reward activity of the activity center (14001) gives its reward once:
-        /// the rewards window gets 100 diamonds and three speed-ups, the activity has no reward
-        /// left, and the player holds the diamonds; a second claim gets nothing, and the game shows
-        /// the server's refusal as its own tip (NetMsgErrorCode_25).
+        /// Job 14, through the windows: the home window's activity button opens the activity
+        /// center, whose login tab shows the "Welcome Back Gift"; claiming it brings 100 diamonds
+        /// and three speed-ups in the rewards window, and its button goes off (a second tap sends
+        /// nothing). The commander panel's VIP button opens the VIP window; its level-1 gift is
+        /// first declined in the game's own confirmation (nothing bought), then bought for 100
+        /// diamonds.
         /// </summary>
         [Fact]
-        public void ClaimTheLoginRewardOfTheActivityCenter()
+        public void ClaimTheLoginRewardAndBuyTheVipGift()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            var activity = player.ActivityInfos[14001];
-            Assert.Equal(ActivityType.LoginRewardActivity, activity.Type);
-            var diamonds = player.CODPoint;
-            RepeatedField<RewardInfo> rewards = null;
-            var shown = 0;
-            var tips = new List<string>();
-            // The message box's display side, as the message box view hands it over.
-            Singleton<MessageBoxManager>.Instance.SetHandleFun(tip => { tips.Add(tip); return true; }, box => true, () => true, on => true, tip => { }, on => true, tip => true);
-            Action<RepeatedField<RewardInfo>> onRewards = r => { rewards = r; shown++; };
-            EventHelper.PayGetRewardsAction += onRewards;
-            try
-            {
-                PlayerNetManager.ReqAwardLoginActivity(14001);
-                Assert.True(StartedGame.RunUntil(() => rewards != null && player.CODPoint == diamonds + 100));
-                Assert.Contains(rewards, r => r.RewardType == RewardType.Item && r.Id == 11002 && r.Value == 3);
-                Assert.Equal(0, player.ActivityInfos[14001].RewardNum);
+            using var game = HostGame.Start();
+            var state = game.Server.State;
+            var diamonds = state.Resources[ResourceType.Gold];
+            int SpeedUps() => state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
+            var speedUps = SpeedUps();
 
-                PlayerNetManager.ReqAwardLoginActivity(14001);
-                var refused = LangUtil.GetString("NetMsgErrorCode_" + (int)CmdWrapper.Types.ResultCode.RewardHasBeenReceived);
-                Assert.True(StartedGame.RunUntil(() => tips.Any(t => t.StartsWith(refused))));
-                Assert.Equal(1, shown);
-                Assert.Equal(diamonds + 100, player.CODPoint);
-            }
-            finally
-            {
-                EventHelper.PayGetRewardsAction -= onRewards;
-            }
+            var opened = game.Do("tap UIRoot/GameGui/PveHomeNewView/ActivityEnterView/EnterBtn\nframes 10\ntap UIRoot/Window/ActivityCenterView/TogLoginActivityGroup/TogLoginActivity/Btn\nframes 10");
+            System.IO.File.WriteAllText("/tmp/shops-t14.txt", opened);
+            Assert.True(game.Shows("\"Welcome Back Gift\""));
+            var claimed = game.Do($"tap {Login}EnterButton\nwait GetRewardsView 30\ntap {Login}EnterButton\nframes 10");
+            Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqAwardLoginActivity")));
+            Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
+            Assert.True(game.Shows("EnterButton  [button, off]"));
+            Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
+            Assert.Equal(speedUps + 3, SpeedUps());
+            Assert.Equal(0, state.Shops.Activities.First(a => a.ActivityConfigId == 14001).RewardNum);
+
+            game.Do("tap UIRoot/Window/ActivityCenterView/BackBtnGroup/BackBtn\nframes 40\ntap UIRoot/GameGui/LordUiView/VipButtonGroup/VipButton\nframes 10\ntap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5");
+            Assert.True(game.Shows("\"Buy this gift for 100 diamonds?\""));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/CancelButtonBox/CancelButton\nframes 5");
+            Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
+            game.Do("tap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Bought 30");
+            Assert.True(game.Shows("\"Bought\""));
+            Assert.Equal(diamonds, state.Resources[ResourceType.Gold]);
+            Assert.DoesNotContain(1, state.Shops.VipGiftLevels);
         }
     }
 }

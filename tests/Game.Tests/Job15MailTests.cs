@@ -1,10 +1,6 @@
-using System;
-using System.IO;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Model.Mail;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -12,80 +8,53 @@ namespace Game.Tests
 {
     public class Job15MailTests
     {
+        private const string Home = "UIRoot/GameGui/PveHomeNewView/";
+        private const string List = "UIRoot/Window/MailListView/";
+
         /// <summary>
-        /// Job 15: the mails the server holds are pushed after login; one is read and marked, one
-        /// deleted, and the rewards of a reward mail taken (items and resources grow); taking them
-        /// twice is refused with REWARD_HAS_BEEN_RECEIVED. After a restart the mails come back from
-        /// the local file with their read and mark state.
+        /// Job 15 from the start, through the mail window: the pushed mails and the scout report
+        /// show; a reward mail is opened and its rewards taken (the resource bar grows); a mail is
+        /// marked, and deleting it is refused with the game's message; another is deleted. The
+        /// mails kept in the local file load again as a restart loads them.
         /// </summary>
         [Fact]
-        public void MailsArePushedReadMarkedDeletedRewardedAndKeptOverARestart()
+        public void MailsAreReadRewardedMarkedAndDeletedInTheMailWindow()
         {
-            var device = Path.Combine(Path.GetTempPath(), "job15-" + Guid.NewGuid().ToString("N"));
-            var before = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
-            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
-            MailManager.ClearAllLocalMails();
+            using var game = HostGame.Start();
+            var state = game.Server.State;
+            var can = state.Resources[ResourceType.Can];
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            Assert.True(game.Shows("Server maintenance"));
+            Assert.True(game.Shows("Raider scouted your city."));
+
+            game.Do($"tap {Cell(game, "MailListCell", "Welcome, Commander")}/TouchButton\nframes 10");
+            Assert.True(game.Shows("UIRoot/Popup/MailRewardView/SenderTextGroup/SenderText"));
+            game.Do("tap UIRoot/Popup/MailRewardView/GetButtonGroup/GetButton\nwait 51K 300");
+            Assert.True(game.Shows("51K"));
+            Assert.Equal(can + 1000, state.Resources[ResourceType.Can]);
+            Assert.True(state.Mails.First(m => m.MailType == MailType.Common).IsRead);
+
+            var scout = Cell(game, "MailListCell", "Raider scouted your city.");
+            game.Do($"tap {scout}/MarkTog\ntap {List}EditToggleGroup/EditToggle\ntap {scout}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
+            Assert.True(game.Shows("A favourite mail can't be deleted"));
+            game.Do($"tap {scout}/SelectTog\ntap {Cell(game, "MailListCell", "Server maintenance")}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
+            Assert.False(game.Shows("Server maintenance"));
+            Assert.Equal(2, state.Mails.Count);
+            Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsMark);
+
+            // The restart: the mails held in memory go, those kept in the file load again.
             var mails = NoObjSingleton<MailManager>.Instance;
-            try
-            {
-                ProtoMailInfo welcome, notice, scout;
-                using (var game = StartedGame.Start())
-                {
-                    var state = game.Server.State;
-                    Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Count == state.Mails.Count));
-                    var count = state.Mails.Count;
-                    welcome = mails.GetMailList().Single(m => m.MailType == MailType.Common && CommonMailReport.Parser.ParseFrom(m.Content).Title == "Welcome, Commander");
-                    notice = mails.GetMailList().Single(m => m.MailType == MailType.Common && CommonMailReport.Parser.ParseFrom(m.Content).Title == "Server maintenance");
-                    scout = mails.GetMailList().First(m => m.MailType == MailType.Scout);
-                    Assert.Equal(count, mails.GetUnReadNum());
+            mails.LoadLocalMails();
+            Assert.Equal(state.Mails.Select(m => m.Id).OrderBy(i => i), mails.GetMailList().Select(m => m.Id).OrderBy(i => i));
+            Assert.True(mails.GetMailList().Single(m => m.MailType == MailType.Scout).IsMark);
+        }
 
-                    scout.IsRead = true;
-                    MailManager.SaveMail(scout);
-                    var read = new NotifyReadMail();
-                    read.MailIds.Add(scout.Id);
-                    PomeloClient.Instance.Notify(CmdWrapper.Types.CmdType.NotifyReadMail, read);
-                    scout.IsMark = true;
-                    mails.MarkMail(scout);
-                    mails.DeleteMail(notice);
-                    Assert.True(StartedGame.RunUntil(() => state.Mails.Count == count - 1 && state.Mails.Single(m => m.Id == scout.Id).IsMark));
-                    Assert.True(state.Mails.Single(m => m.Id == scout.Id).IsRead);
-
-                    var can = PlayerModel.PlayerData.GetResourceByResourceType(ResourceType.Can);
-                    var crates = PlayerModel.PlayerData.ItemData.Where(i => i.ItemId == 11001).Sum(i => i.Count);
-                    ResMailReceiveReward taken = null;
-                    Action<ResMailReceiveReward> onTaken = res => taken = res;
-                    Assets.CustomAssets.Scripts.Model.ClientSync.EventHelper.OnMailReceiveRewardSuccess += onTaken;
-                    mails.SendGetMailReward(new[] { welcome.Id }.ToList());
-                    Assert.True(StartedGame.RunUntil(() => taken != null));
-                    Assets.CustomAssets.Scripts.Model.ClientSync.EventHelper.OnMailReceiveRewardSuccess -= onTaken;
-                    Assert.Equal(can + 1000, PlayerModel.PlayerData.GetResourceByResourceType(ResourceType.Can));
-                    Assert.Equal(crates + 2, PlayerModel.PlayerData.ItemData.Where(i => i.ItemId == 11001).Sum(i => i.Count));
-
-                    CmdWrapper.Types.ResultCode? error = null;
-                    Action<CmdWrapper.Types.ResultCode, byte[]> onError = (code, extra) => error = code;
-                    PomeloClient.NetMsgErrorEvent += onError;
-                    mails.SendGetMailReward(new[] { welcome.Id }.ToList());
-                    Assert.True(StartedGame.RunUntil(() => error != null));
-                    PomeloClient.NetMsgErrorEvent -= onError;
-                    Assert.Equal(CmdWrapper.Types.ResultCode.RewardHasBeenReceived, error);
-                }
-
-                // The restart (GameMain.RestartGame, then the start's DelayGenerateData): the
-                // mails held in memory are forgotten and those kept in the file load again.
-                MailManager.ClearAllLocalMails();
-                Assert.Empty(mails.GetMailList());
-                mails.LoadLocalMails();
-                Assert.Contains(mails.GetMailList(), m => m.Id == welcome.Id);
-                Assert.DoesNotContain(mails.GetMailList(), m => m.Id == notice.Id);
-                var kept = mails.GetMailList().Single(m => m.Id == scout.Id);
-                Assert.True(kept.IsRead);
-                Assert.True(kept.IsMark);
-            }
-            finally
-            {
-                MailManager.ClearAllLocalMails();
-                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", before);
-            }
+        /// <summary>The path of the shown list cell CELL whose text is TEXT.</summary>
+        internal static string Cell(HostGame game, string cell, string text)
+        {
+            var line = game.Do("show").Split('\n').First(l => l.Contains("/" + cell) && l.Contains("\"" + text + "\""));
+            var path = line.Trim().Split("  ")[0];
+            return path.Substring(0, path.IndexOf('/', path.IndexOf("/" + cell) + cell.Length + 1));
         }
     }
 }

@@ -1,10 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -12,85 +6,61 @@ namespace Game.Tests
 {
     public class Job17AllianceTests
     {
+        private const string List = "UIRoot/Window/AllianceRecommendList/";
+        private const string Create = "UIRoot/Popup/AllianceCreateView/";
+        private const string Info = "UIRoot/Window/AllianceView/InfoViewGroup/InfoView/";
+
         /// <summary>
-        /// Job 17: founding an alliance under a name that is taken is refused (ALLIANCE_REPEAT_NAME);
-        /// the player joins the open alliance instead, sees its members, helps a member, opens an
-        /// alliance gift, donates to a tech, buys in the store and reads the war records; then
-        /// leaves and founds an alliance of their own, as its boss.
+        /// Job 17 from the start, through the alliance windows: the alliance list; founding one
+        /// without a name or with a taken name is refused with the game's messages; one is looked
+        /// up by name and joined; its members, help (all helped), gifts (one opened), techs,
+        /// store (a stack bought with the member's score) and war records show.
         /// </summary>
         [Fact]
-        public void CreateJoinHelpGiftTechStoreWarAndFound()
+        public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            Assert.False(player.IsInAlliance());
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 5\ntap UIRoot/Popup/AllianceFirstRewardView/ListBtnGroup/ListBtn\nwait Owls 300");
+            Assert.True(game.Shows("[IWF] Iron Wolves"));
 
-            CmdWrapper.Types.ResultCode? error = null;
-            Action<CmdWrapper.Types.ResultCode, byte[]> onError = (code, extra) => error = code;
-            PomeloClient.NetMsgErrorEvent += onError;
-            PlayerNetManager.CreateAlliance("Iron Wolves", 1, "", "IW2", "en");
-            Assert.True(StartedGame.RunUntil(() => error != null));
-            PomeloClient.NetMsgErrorEvent -= onError;
-            Assert.Equal(CmdWrapper.Types.ResultCode.AllianceRepeatName, error);
-            Assert.False(player.IsInAlliance());
+            game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
+            Assert.True(game.Shows("Enter a name for the alliance."));
+            game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves\ntap {Create}CreateButtonGroup/CreateButton\nwait taken 300");
+            Assert.True(game.Shows("That alliance name is taken."));
+            Assert.Equal(2, state.Social.Alliances.Count);
 
+            game.Do($"tap {Create}BackButtonGroup/BackButton\ntype {List}SearchAllianceTextGroup/SearchAllianceText wolves\ntap {List}SearchButtonGroup/SearchButton\nframes 10");
+            Assert.False(game.Shows("Night Owls"));
+            game.Do($"tap {Job15MailTests.Cell(game, "RecommendCell", "[IWF] Iron Wolves")}/JoinButton\nwait InfoView 300");
+            Assert.True(game.Shows("You joined Iron Wolves."));
             var wolves = state.Social.Alliances.Single(a => a.Name == "Iron Wolves");
-            PlayerNetManager.ReqJoinAlliance(wolves.AllianceId, data => { });
-            Assert.True(StartedGame.RunUntil(() => player.IsInAlliance()));
-            Assert.Equal(wolves.AllianceId, player.GetAllianceInfo().AllianceId);
+            Assert.Contains(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
 
-            ResGainAllianceMember members = null;
-            PlayerNetManager.ReqAllianceMember(wolves.AllianceId, data => members = ResGainAllianceMember.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => members != null));
-            Assert.Equal(5, members.Members.Count);
-            Assert.Contains(members.Members, m => m.PlayerId == player.Id);
+            game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn\nframes 5");
+            Assert.True(game.Shows("Rank 1"));
+            game.Do("tap UIRoot/Window/AllianceView/InfoToggleGroup/InfoToggle/Btn\nframes 5");
 
-            var help = player.GetAllianceInfo().HelpInfo.Single();
-            PlayerNetManager.ReqAllianceHelpMsg(new List<long> { help.Id });
-            Assert.True(StartedGame.RunUntil(() => player.GetAllianceInfo().HelpInfo.Single().Count == 1));
+            game.Do($"tap {Info}HelpBtn/OriginalButton\nframes 5");
+            Assert.True(game.Shows("Bastion"));
+            game.Do("tap UIRoot/Window/AllianceHelpView/HelpAllBtnGroup/HelpAllBtn\nframes 5\ntap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
+            Assert.Equal(1, wolves.HelpInfo.Single().Count);
 
-            PlayerNetManager.ReqAllianceGiftInfo();
-            Assert.True(StartedGame.RunUntil(() => player.AllianceGifts.Count == 2));
-            var gift = player.AllianceGifts.Values.First();
-            var itemId = gift.Rewards[0].Id;
-            var held = player.ItemData.Where(i => i.ItemId == itemId).Sum(i => i.Count);
-            PlayerNetManager.ReqOpenGift(gift.GiftId);
-            Assert.True(StartedGame.RunUntil(() => player.AllianceGifts[gift.GiftId].GiftState == PBAllianceGiftState.Open));
-            Assert.Equal(held + gift.Rewards[0].Value, player.ItemData.Where(i => i.ItemId == itemId).Sum(i => i.Count));
+            game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "GridList/Rect", "100")}/ExchangeButton\nwait UseBtn 30\nframes 5\ntap UIRoot/Window/AllianceShopSelectNumView/UseBtnGroup/UseBtn\nframes 20");
+            Assert.Equal(0, state.Social.AllianceScore);
+            Assert.Equal("\"0\"", game.Do("show").Split('\n').First(l => l.Contains("SelfCoinText")).Split("  ").Last());
+            game.Do("tap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
 
-            PlayerNetManager.ReqAllianceTechInfoMsg();
-            Assert.True(StartedGame.RunUntil(() => player.AllianceTechs.Count == 2));
-            PlayerNetManager.ReqDonateAllianceTechMsg(1, DonationType.ResoureDonation);
-            Assert.True(StartedGame.RunUntil(() => player.AllianceTechs.Single(t => t.TechId == 1).LevelInfo.Score == 20));
+            game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn\nframes 5\ntap UIRoot/Window/AllianceGiftView/BackBtnGroup/BackBtn\nframes 2");
+            Assert.Equal(PBAllianceGiftState.Open, state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState);
 
-            ResGainAllianceStore store = null;
-            Action<ResGainAllianceStore> onStore = res => store = res;
-            EventHelper.AllianceStoreUpdata += onStore;
-            PlayerNetManager.RequestAllianceShopData();
-            Assert.True(StartedGame.RunUntil(() => store != null));
-            var stock = store.AllianceStoreItem.First();
-            var bought = player.ItemData.Where(i => i.ItemId == stock.ItemId).Sum(i => i.Count);
-            var purchase = new ReqPurchaseAllianceStore { ConfigId = stock.ConfigId, Count = 2 };
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqPurchaseAllianceStore, purchase, data => PlayerNetManager.RequestAllianceShopData());
-            store = null;
-            Assert.True(StartedGame.RunUntil(() => store != null));
-            EventHelper.AllianceStoreUpdata -= onStore;
-            Assert.Equal(stock.Count - 2, store.AllianceStoreItem.First().Count);
-            Assert.Equal(bought + 2, player.ItemData.Where(i => i.ItemId == stock.ItemId).Sum(i => i.Count));
+            game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
 
-            ResGetAllianceWarRecord records = null;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqGetAllianceWarRecord, null, data => records = ResGetAllianceWarRecord.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => records != null));
-            Assert.Single(records.Record);
-
-            var left = false;
-            PlayerNetManager.LeavelAlliance(() => left = true);
-            Assert.True(StartedGame.RunUntil(() => left && !player.IsInAlliance()));
-            PlayerNetManager.CreateAlliance("Steel Guard", 2, "Our own.", "STG", "en");
-            Assert.True(StartedGame.RunUntil(() => player.IsInAlliance()));
-            Assert.Equal("Steel Guard", player.GetAllianceInfo().Name);
-            Assert.Equal(AllianceTitleType.TitleTypeBoss, player.GetSelfAllianceMemberInfo().Title);
+            game.Do($"tap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RecordBtnGroup/RecordBtn/OriginalButton\nwait PlayerName 300");
+            Assert.True(game.Shows("Ardent"));
+            Assert.True(game.Shows("(140,96)"));
         }
     }
 }

@@ -12,9 +12,51 @@ using Com.Albetro.Cod.Protocol;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Program = Host.Program;
 
 namespace Game.Tests
 {
+    public class Job19WorldMapTests
+    {
+        private const string Home = "UIRoot/GameGui/PveHomeNewView/";
+
+        /// <summary>
+        /// Job 19 through the windows: the home window's world button asks a first-time player to
+        /// name the commander first (the game's own check); then the world map shows the tiles
+        /// that the stand-in sends for the viewport (the player's base, the neighbouring city,
+        /// monsters and fields, each with its plate); the coordinate window moves the view to a
+        /// typed tile, whose tiles the stand-in sends; a search for a field kind that is nowhere
+        /// around shows the game's "no result" message.
+        /// </summary>
+        [Fact]
+        public void TheWorldMapShowsTheTilesOfTheViewAndFindsACoordinate()
+        {
+            using var game = HostGame.Start();
+            game.Do($"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100");
+            Assert.True(game.Shows("UIRoot/Popup/RenameView"));
+            game.Do("type UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\n"
+                + "tap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\n"
+                + $"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600");
+            Assert.True(game.Shows($"{Home}WorldChangeCityBtnGroup/WorldChangeCityBtn"));
+            Assert.True(game.Shows("UIRoot/SceneUI/WorldUI/monstername"));
+            Assert.True(game.Shows("Raider"));
+
+            game.Do($"tap {Home}CoordSearchBtnGroup/CoordSearchBtn\nwait PosX 50\n"
+                + "type UIRoot/Popup/CoordFindView/InputXGroup/InputX 130\ntype UIRoot/Popup/CoordFindView/InputYGroup/InputY 120\n"
+                + "tap UIRoot/Popup/CoordFindView/CoordGoBtnGroup/CoordGoBtn\nframes 120");
+            Assert.Equal("\"130\"", Program.Screen.Capture()[$"{Home}CoordXGroup/CoordX"]);
+            Assert.Equal("\"120\"", Program.Screen.Capture()[$"{Home}CoordYGroup/CoordY"]);
+            Assert.False(game.Shows("Raider"));
+            Assert.True(game.Shows("UIRoot/SceneUI/WorldUI/monstername"));
+
+            game.Do($"tap {Home}SearchBtnGroup/SearchBtn\nwait MaxLevelText 50\n"
+                + "tap UIRoot/Popup/WorldSearchView/MetalButtonGroup/MetalButton/Btn\n"
+                + "tap UIRoot/Popup/WorldSearchView/SearchButtonGroup/SearchButton\nframes 5");
+            Assert.True(game.Shows("UI_World_Error_No_Result"));
+        }
+    }
+
+    /// <summary>Marches, not yet driven through the world map's windows: through the march manager's requests.</summary>
     public class Job19WorldTests
     {
         /// <summary>

@@ -1,78 +1,53 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.ClientSync;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Player;
-using Com.Albetro.Cod.Protocol;
-using PVE.MODEL;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job20CampaignTests
     {
+        private const string Window = "UIRoot/Window/";
+        private const string Enter = "tap UIRoot/GameGui/PveHomeNewView/PveButtonGroup/PveButton/OriginalButton\nwait ChapterCell1/ChapterText 300\n"
+            + "tap UIRoot/Window/CampaignView/ChapterViewGroup/ChapterView/ChapterCell1/TouchButton\ntap UIRoot/Window/CampaignView/EnterButtonGroup/EnterButton\nwait CheckPointNameTxt 100";
+        private const string Fight = "tap UIRoot/Window/CampaignCheckPointView/BattleButtonGroup/BattleButton\nwait HeroCell(Clone)/LevelTxt 300\n"
+            + "tap UIRoot/Window/PvpFormationView/ScrollGroup/Scroll/Content/HeroCell(Clone)\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
+            + "wait CampaignEndResultView/ExitBtnGroup 1500";
+        private const string Exit = "frames 90\ntap UIRoot/Window/CampaignEndResultView/ExitBtnGroup/ExitBtn\nwait PveButton 600\nframes 30";
+
         /// <summary>
-        /// Job 20: the player's hero challenges checkpoint 1701 (one weak enemy) and checkpoint
-        /// 1702 (two level-5 heroes) as the formation window sends it; the client fights the battle
-        /// the server answers frame by frame with the PVE logic and comes to the outcome the
-        /// server pushed: 1701 won (stars from the hero deaths, first-clear and checkpoint rewards),
-        /// 1702 lost (no record). The chapter's 2-star box is then claimed (800 steel) and a second
-        /// claim of it is refused.
+        /// Job 20 from the home window: the campaign's chapter 1, its checkpoint 1-1 fought with the
+        /// player's hero (PVE logic and views frame by frame) and won; the result window shows the
+        /// stars that the server recorded and the rewards. Checkpoint 1-2 (two level-5 heroes) is
+        /// fought next and lost: no record. The chapter's 2-star box is claimed (800 steel); the
+        /// 6-star box, not reached, only shows its contents and is not claimed.
         /// </summary>
         [Fact]
         public void FightTwoCheckpointsAndClaimTheChapterBox()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            var hero = player.HeroData.First();
-            player.BattleFormationType = FormationType.Campaign;
+            using var game = HostGame.Start();
+            var battle = game.Server.State.Battle;
+            game.Do(Enter);
+            Assert.True(game.Shows("IDS_Checkpoint_Desc_1701"));
+            game.Do(Fight);
+            var first = battle.Campaigns.Single(c => c.CampaignId == 1701);
+            Assert.True(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + first.Star));
+            Assert.False(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + (first.Star + 1)));
+            game.Do("frames 90");
+            Assert.True(game.Shows("RewardCell1/NameTxt"));
 
-            Assert.True(Fight(player, 1701, hero.KeyId));
-            var record = player.GetCampaignInfoById(1701);
-            Assert.NotNull(record);
-            Assert.Equal(System.Math.Max(1, 3 - player.GetCampaignResultInfo(1701).HeroDeathNum), record.Star);
-            Assert.NotEmpty(player.GetCampaignResultInfo(1701).FirstChallengeRewardInfos);
+            game.Do(Exit + "\n" + Enter);
+            Assert.True(game.Shows("IDS_Checkpoint_Desc_1702"));
+            game.Do(Fight);
+            Assert.True(game.Shows("UI_Campaign_Text_Combatfail"));
+            Assert.DoesNotContain(battle.Campaigns, c => c.CampaignId == 1702);
 
-            Assert.False(Fight(player, 1702, hero.KeyId));
-            Assert.Null(player.GetCampaignInfoById(1702));
+            var steel = game.Server.State.Resources[Com.Albetro.Cod.Protocol.ResourceType.Steel];
+            game.Do(Exit + "\n" + Enter + "\ntap UIRoot/Window/CampaignCheckPointView/BoxGroupGroup/BoxGroup/Boxes/SingleBox(Clone)/RewardBtn\nwait GetRewardsView 100\nframes 30");
+            Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
+            Assert.Equal(steel + 800, game.Server.State.Resources[Com.Albetro.Cod.Protocol.ResourceType.Steel]);
 
-            var steel = player.GetResourceByResourceType(ResourceType.Steel);
-            Assert.Equal(1, player.GetBoxState(2, 1, 1));
-            var claimed = 0;
-            var req = new ReqCampaignReceive { ChapterId = 1, Difficulty = 1, Star = 2 };
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqCampaignReceive, req, data => { claimed++; player.UpdateCampaignRect(1, 1, 2); });
-            Assert.True(StartedGame.RunUntil(() => claimed == 1 && player.GetResourceByResourceType(ResourceType.Steel) == steel + 800));
-            Assert.Equal(2, player.GetBoxState(2, 1, 1));
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqCampaignReceive, req, data => claimed++);
-            StartedGame.RunUntil(() => false, 500);
-            Assert.Equal(1, claimed);
-        }
-
-        /// <summary>Challenges CHECKPOINT with the hero, fights the answered battle on the client and returns its outcome, checked against the server's.</summary>
-        private static bool Fight(PlayerData player, int checkpoint, long heroKey)
-        {
-            player.ChallengeCampaignId = checkpoint;
-            ReqPveBattle battle = null;
-            var req = new ReqCampaignChallenge { CampaignConfigId = checkpoint };
-            req.FormationUnits.Add(new PveFormationUnit { HeroId = heroKey, Position = 1001 });
-            PlayerNetManager.CampaignChallenge(req, data => battle = ReqPveBattle.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => battle != null && player.GetCampaignResultInfo(checkpoint)?.BattleId == battle.BattleId));
-
-            bool? win = null;
-            var logic = PVEModelLogic.Instance;
-            logic.InitBattle(battle, GdsManager.Instance);
-            PVEEventHelper.OnPVEBattleOverAction += w => win = w;
-            logic.StartBattle();
-            for (var i = 0; i < 100000 && win == null; i++)
-            {
-                logic.OnUpdate();
-            }
-            logic.OnDestroy();
-            PVEEventHelper.OnPVEBattleOverAction = null;
-            Assert.Equal(player.GetCampaignResultInfo(checkpoint).BattleResult, win);
-            return win.Value;
+            game.Do("tap UIRoot/Window/CampaignCheckPointView/BoxGroupGroup/BoxGroup/Boxes/SingleBox(Clone)#3/RewardBtn\nwait CommonRewardView 100\nframes 30");
+            Assert.True(game.Shows("CommonRewardView"));
+            Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
         }
     }
 }

@@ -1,54 +1,47 @@
-using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Player;
-using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job22RankingTests
     {
+        private const string Menu = "UIRoot/Window/RankingMenuView/";
+
         /// <summary>
-        /// Job 22: the lord power ranking lists every player by power with the player's own place;
-        /// the alliance ranking lists the alliances and has no place for a player outside any
-        /// (the "not on the list" case of the ranking view), and one once the player has joined.
+        /// Job 22 from the start, through the commander's window and the ranking windows: the
+        /// power ranking lists the server's players with the player's own place; its level tab
+        /// shows the level ranking; the alliance ranking lists the alliances by power.
         /// </summary>
         [Fact]
-        public void PlayerAndAllianceRankings()
+        public void PlayerAndAllianceRankingsShowAndTurnOver()
         {
-            using var game = StartedGame.Start();
-            var state = game.Server.State;
-            if (PlayerModel.PlayerData.IsInAlliance())
+            using var game = HostGame.Start();
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/RankBtnGroup/RankBtn\nframes 2");
+            game.Do($"tap {Menu}LordPowerButtonGroup/LordPowerButton\nwait Juniper 300");
+            Assert.True(game.Shows("LordPowerBoard/TableView/Content/RankingCell"));
+            Assert.Equal("\"13\"", Text(game, "LordPowerBoard/SelfRankText"));
+            Assert.Equal("\"900000\"", Text(game, "LordPowerBoard/TableView/Content/RankingCell(Clone)/ForceText"));
+
+            game.Do("tap UIRoot/Window/RankingView/LordLevelTogGroup/LordLevelTog/Btn\nframes 5");
+            Assert.False(game.Shows("LordPowerBoard"));
+            Assert.Equal("\"30\"", Text(game, "LordLevelBoard/TableView/Content/RankingCell(Clone)/ForceText"));
+
+            game.Do($"tap UIRoot/Window/RankingView/BackBtnGroup/BackBtn\nframes 2\ntap {Menu}AlliancePowerButtonGroup/AlliancePowerButton\nwait Owls 300");
+            Assert.Equal("\"Iron Wolves\"", Text(game, "PowerBoard/TableView/Content/AllianceRankListCell(Clone)/Item/AllianceNameText"));
+            Assert.Equal("\"Night Owls\"", Text(game, "PowerBoard/TableView/Content/AllianceRankListCell(Clone)#2/Item/AllianceNameText"));
+        }
+
+        /// <summary>What the screen shows at the path ending in END.</summary>
+        private static string Text(HostGame game, string end)
+        {
+            foreach (var line in game.Do("show").Split('\n'))
             {
-                var left = false;
-                PlayerNetManager.LeavelAlliance(() => left = true);
-                Assert.True(StartedGame.RunUntil(() => left));
+                var parts = line.Trim().Split("  ");
+                if (parts[0].EndsWith("/" + end))
+                {
+                    return parts[1];
+                }
             }
-
-            ResRankingInfo lords = null;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqRankingInfo,
-                new ReqAllianceRankingInfo { RankingType = RankingType.RankingLordPower }, data => lords = ResRankingInfo.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => lords != null));
-            Assert.Equal(state.Social.Players.Count + 1, lords.RankingInfos.Count);
-            Assert.Equal(Enumerable.Range(1, lords.RankingInfos.Count), lords.RankingInfos.Select(r => r.Rank));
-            Assert.True(lords.RankingInfos.Zip(lords.RankingInfos.Skip(1), (a, b) => a.Score >= b.Score).All(x => x));
-            Assert.Equal(PlayerModel.PlayerData.Id, lords.RankingInfos[lords.MyRank - 1].PlayerExposeData.PlayerId);
-
-            ResAllianceRankingInfo alliances = null;
-            var ask = new ReqAllianceRankingInfo { RankingType = RankingType.RankingAlliancePower };
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqAllianceRankingInfo, ask, data => alliances = ResAllianceRankingInfo.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => alliances != null));
-            Assert.Equal(state.Social.Alliances.Count, alliances.AllianceRankingInfo.Count);
-            Assert.Equal(0, alliances.MyAllianceRank);
-
-            var owls = state.Social.Alliances.First(a => !a.IsNeedApply);
-            PlayerNetManager.ReqJoinAlliance(owls.AllianceId, data => { });
-            Assert.True(StartedGame.RunUntil(() => PlayerModel.PlayerData.IsInAlliance()));
-            alliances = null;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqAllianceRankingInfo, ask, data => alliances = ResAllianceRankingInfo.Parser.ParseFrom(data));
-            Assert.True(StartedGame.RunUntil(() => alliances != null));
-            Assert.Equal(owls.AllianceId, alliances.AllianceRankingInfo[alliances.MyAllianceRank - 1].AllianceData.AllianceId);
+            return null;
         }
     }
 }

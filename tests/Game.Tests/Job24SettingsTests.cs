@@ -1,99 +1,72 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using Assets.CustomAssets.Scripts.Foundation.Common;
-using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
-using Assets.CustomAssets.Scripts.Foundation.Utils;
-using Assets.CustomAssets.Scripts.Model;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.Model.Tip;
-using Assets.CustomAssets.Scripts.ModelView.Ui.SettingModelView;
-using Assets.CustomAssets.Scripts.View.Ui.SettingView;
-using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using CustomAssets.Scripts.ModelView.Ui.SettingModelView;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
-using Object = UnityEngine.Object;
 
 namespace Game.Tests
 {
     public class Job24SettingsTests
     {
+        private const string Account = "UIRoot/Popup/AccountUnoLoginView/";
+        private const string Box = "UIRoot/MessageBoxViewContent/BoxView/";
+
         /// <summary>
-        /// Job 24: music and effects switched off in the options window and French picked in the
-        /// language window (saved on the server, texts reloaded) are still so after a restart, read
-        /// back from the device; the account window refuses a switch while no account is linked
-        /// (the game's own message), and a sign-in through the sign-in stand-in links the account
-        /// on the server.
+        /// Job 24, from the start through the commander window's settings: music and effects are
+        /// switched off and French is picked (saved on the server, the texts reloaded). The
+        /// account window refuses a switch while nothing is linked (the game's own message); the
+        /// own-account sign-in, against the sign-in stand-in, refuses a wrong password with the
+        /// service's message and with the right one links the account on the server. Sound and
+        /// language are still so when the device's saved settings are read again, as after a
+        /// restart.
         /// </summary>
         [Fact]
-        public void SoundAndLanguageAreKeptAfterARestartAndAnAccountIsLinked()
+        public void SettingsAreKeptAfterARestartAndAnOwnAccountIsLinked()
         {
             var device = Path.Combine(Path.GetTempPath(), "job24-" + Guid.NewGuid().ToString("N"));
             var before = Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH");
             Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", device);
-            var tips = new List<string>();
-            GameObject ui = null, platforms = null;
-            AudioManager audio = null;
-            var platformList = PlatformLoginController.Instance.PlatformList;
             try
             {
-                // The first scene's objects that these windows use: the audio manager, the sign-in
-                // platforms; after the login the window manager and the message box (whose boxes
-                // are confirmed at once here).
-                audio = new GameObject("AudioManager").AddComponent<AudioManager>();
-                audio.AudioTemplateList = new List<Audio>();
-                audio.AudioLayerInfoList = new List<AudioManager.AudioLayerInfo>
+                using (var game = HostGame.Start())
                 {
-                    new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Background },
-                    new AudioManager.AudioLayerInfo { AudioLayerType = AudioLayerType.Effect },
-                };
-                platforms = new GameObject("FacebookLogin");
-                var facebook = platforms.AddComponent<FacebookLogin>();
-                typeof(PlatformLogin).GetField("PlatformID", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(facebook, PlatformType.Facebook);
-                PlatformLoginController.Instance.PlatformList = new PlatformLogin[] { facebook };
+                    // An own account registered with the service, as its register window sends it.
+                    PlatformRegisteredInfo registered = null;
+                    PlatformLoginController.Instance.UnoRegisteredParams = new UnoCreatUserJson { email = "ann@example.com", password = "secret77", userName = "Ann" };
+                    PlatformLoginController.Instance.Registered(PlatformType.Uno, r => registered = r);
+                    Assert.True(Until(game, () => registered != null));
+                    Assert.Equal(PlatformRegisteredActionType.Success, registered.RegisteredAction);
 
-                using (var game = StartedGame.Start())
-                {
-                    var state = game.Server.State;
-                    ui = UiRoot();
-                    MessageBoxManager.Instance.SetHandleFun(t => { tips.Add(t); return true; }, b => { b.ConfirnAction?.Invoke(); return true; },
-                        () => true, _ => true, t => tips.Add(t), _ => true, _ => true);
-                    // What the loading's data item and the scene's audio do on a first start.
-                    PlayerPrefs.SetString("Language", CODUtil.GetOsLanguage());
-                    AudioUtil.InitAudioFlag();
-                    Assert.True(AudioUtil.BGMisON() && AudioUtil.SFXisON());
-
-                    var options = OpenWindow<UserOptionsView, WindowModelViewBase>(null);
-                    Tap(options, "Music/Btn");
-                    Tap(options, "Effect/Btn");
-                    Tap(options, "ConfirmBtn");
+                    game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
+                            "tap UIRoot/Window/CommanderView/SettingBtnGroup/SettingBtn\nframes 10\n" +
+                            "tap UIRoot/Window/SettingView/OptionButtonGroup/OptionButton/Btn\nframes 10\n" +
+                            "tap UIRoot/Window/UserOPTIONS/MusicGroup/Music/Btn\ntap UIRoot/Window/UserOPTIONS/EffectGroup/Effect/Btn\n" +
+                            "tap UIRoot/Window/UserOPTIONS/ConfirmBtnGroup/ConfirmBtn\nframes 5\n" +
+                            "tap UIRoot/Window/SettingView/LanguageButtonGroup/LanguageButton/Btn\nframes 10\n" +
+                            "tap UIRoot/Window/UserLANGUAGE/RootRectGroup/RootRect/Prefab(Clone)#2/Btn\n" +
+                            "tap UIRoot/Window/UserLANGUAGE/ConfirmBtnGroup/ConfirmBtn\nframes 5");
                     Assert.False(AudioUtil.BGMisON() || AudioUtil.SFXisON());
-                    Assert.Equal(0f, audio.AudioLayerInfoList[0].LayerVolume);
+                    Assert.True(game.Shows("Change the game language?"));
+                    game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nwait Bienvenue 100");
+                    Assert.True(game.Shows("Bienvenue dans votre base, commandant."));
+                    Assert.Equal("fr", game.Server.State.Account.Setting.Lang);
 
-                    var language = OpenWindow<UserLanguageSetView, UserLanguageModelView>(LangTypeEnum.Player);
-                    // One row a language, in the order of the open languages: English, French.
-                    var french = language.transform.Find("RootRect").GetComponentsInChildren<LanguageSettingItem>()[CODUtil.OpenIsoCode.IndexOf("fr")];
-                    Tap(french, "Btn");
-                    Tap(language, "ConfirmBtn");
-                    Assert.True(StartedGame.RunUntil(() => PlayerPrefs.GetString("Language") == "fr"));
-                    Assert.Equal("fr", state.Account.Setting.Lang);
-                    Assert.Equal("Annuler", LangUtil.GetString("UI_Common_Cancel"));
+                    game.Do("tap UIRoot/Window/SettingView/BindButtonGroup/BindButton/Btn\nframes 10\n" +
+                            "tap UIRoot/Window/AccountLinkView/btnSwitchGroup/btnSwitch\nframes 2");
+                    Assert.True(game.Shows("Liez un compte avant de changer."));
 
-                    var account = OpenWindow<AccountLinkView, WindowModelViewBase>(null);
-                    Tap(account, "btnSwitch");
-                    Assert.Equal(LangUtil.GetString("ERR_PLATFORM_BIND_20001"), tips.Last());
-                    var bind = OpenWindow<AccountLinkBindView, AccountLinkBindModelView>(AccountOperateType.BindAccount);
-                    Tap(bind, "FacebookButton");
-                    Assert.True(StartedGame.RunUntil(() => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Facebook) == true));
-                    Assert.Equal(PlatformLoginController.Instance.GetInfo(PlatformType.Facebook).ID, state.Account.Binds[ReqLogin.Types.PlatformType.Facebook]);
-                    Assert.Equal(LangUtil.GetString("UI_Message_Text_Binding"), tips.Last());
+                    game.Do("tap UIRoot/Window/AccountLinkView/btnBindGroup/btnBind\nframes 10\n" + SignIn("wrong1"));
+                    Assert.True(game.Shows("Échec de la connexion : Wrong email address or password."));
+                    game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 5\n" + SignIn("secret77"));
+                    var binds = game.Server.State.Account.Binds;
+                    Assert.True(Until(game, () => binds.ContainsKey(ReqLogin.Types.PlatformType.Uno)));
+                    Assert.Equal(PlatformLoginController.Instance.GetInfo(PlatformType.Uno).ID, binds[ReqLogin.Types.PlatformType.Uno]);
+                    Assert.True(Until(game, () => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Uno) == true));
+                    game.Do("frames 2");
+                    Assert.True(game.Shows("Compte lié"));
                 }
 
                 // The restart: the device's saved settings are read again from its file.
@@ -107,22 +80,27 @@ namespace Game.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", before);
-                Object.Destroy(ui);
-                Object.Destroy(platforms);
-                PlatformLoginController.Instance.PlatformList = platformList;
-                Object.Destroy(audio?.gameObject);
-                EngineLoop.RunFrame();
-                GdsManager.Instance.CurrentLang = "en";
-                GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsLanguage>().LoadData();
+                PlayerPrefs.GetString("Language");
+                Assets.CustomAssets.Scripts.Model.ClientSync.Gds.GdsManager.Instance.CurrentLang = "en";
+                Assets.CustomAssets.Scripts.Model.ClientSync.Gds.GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsLanguage>().LoadData();
             }
         }
 
-        /// <summary>The UI root of the first scene: the window manager and its layers.</summary>
+        /// <summary>The link window's own-account button, the sign-in window, the address and a password.</summary>
+        private static string SignIn(string password)
+        {
+            return "tap UIRoot/Popup/AccountLinkBindView/UnoButtonGroup/UnoButton\nframes 5\n" +
+                   "type " + Account + "EmailCellGroup/EmailCell/InputBar ann@example.com\n" +
+                   "type " + Account + "PasswordCellGroup/PasswordCell/InputBar " + password + "\n" +
+                   "tap " + Account + "LoginButtonGroup/LoginButton\nframes 5";
+        }
+
+        /// <summary>The UI root of the first scene: the window manager and its layers (used by other test classes).</summary>
         internal static GameObject UiRoot()
         {
             var ui = new GameObject("UIRoot");
             ui.SetActive(false);
-            var windows = ui.AddComponent<CODWindowManager>();
+            var windows = ui.AddComponent<Assets.CustomAssets.Scripts.View.UiManager.CODWindowManager>();
             foreach (var layer in new[] { "SinglePVEUI", "GameGui", "Window", "Overlay", "Popup", "Guide", "Tip", "Error", "Effect", "Broadcast", "MaskLayer", "MaskUiLayer" })
             {
                 var go = new GameObject(layer);
@@ -131,32 +109,22 @@ namespace Game.Tests
                 // The mask layer carries an Image, whose raycast flag the manager sets when a window opens.
                 if (layer == "MaskLayer")
                 {
-                    go.AddComponent<Image>();
+                    go.AddComponent<UnityEngine.UI.Image>();
                 }
-                field.SetValue(windows, field.FieldType == typeof(GameObject) ? go : (object)go.AddComponent<Image>());
+                field.SetValue(windows, field.FieldType == typeof(GameObject) ? go : (object)go.AddComponent<UnityEngine.UI.Image>());
                 go.SetActive(layer.StartsWith("Mask") == false);
             }
             ui.SetActive(true);
             return ui;
         }
 
-        /// <summary>A window as the window manager opens it: its prefab, its model, the Open message.</summary>
-        private static TView OpenWindow<TView, TModel>(object param) where TView : Component where TModel : Component
+        private static bool Until(HostGame game, Func<bool> done)
         {
-            var window = Object.Instantiate(Resources.Load<GameObject>(typeof(TView).Name));
-            if (window.GetComponent<TModel>() == null)
+            for (var i = 0; i < 100 && !done(); i++)
             {
-                window.AddComponent<TModel>();
+                game.Do("frames 3");
             }
-            window.SendMessage("Open", param ?? new object());
-            StartedGame.RunUntil(() => false, 100);
-            return window.GetComponent<TView>();
-        }
-
-        private static void Tap(Component root, string path)
-        {
-            root.transform.Find(path).GetComponent<Button>().onClick.Invoke();
-            StartedGame.RunUntil(() => false, 100);
+            return done();
         }
     }
 }

@@ -1,11 +1,5 @@
-using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
-using Assets.CustomAssets.Scripts.Foundation.DebugMenu;
 using Assets.CustomAssets.Scripts.Test;
-using Assets.CustomAssets.Scripts.View.DebugMenuCls;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -13,138 +7,62 @@ namespace Game.Tests
 {
     public class Job26DebugMenuTests
     {
+        private const string Menu = "DebugMenu/MainMenu/";
+
         /// <summary>
-        /// Job 26: the debug menu as its prefab holds it (a main menu with one button per item
-        /// panel, each named by the item) opens the customer-service item, whose Close button
-        /// brings the main menu back; the change-scene item lists a button per scene of the build.
-        /// The monkey tester then taps the menu's buttons for a bounded number of rounds and is
-        /// stopped, with no error thrown by any script.
+        /// Job 26, from the start: the options window's debug-info switch shows the debug menu's
+        /// info texts (fps, version). The debug menu's button shows its main menu; the
+        /// customer-service item opens and its Close brings the main menu back; the change-scene
+        /// item lists a button per scene of the build. The menu's Monkey button starts the monkey
+        /// tester, which taps what its scan of the menu's canvas finds, one tap a round, for a
+        /// bounded number of rounds, and is switched off again, with no error thrown by any script.
         /// </summary>
         [Fact]
-        public void DebugMenuItemsOpenAndCloseAndTheMonkeyTapsWithoutAnError()
+        public void TheDebugMenuItemsOpenAndTheMonkeyTapsWithoutAnError()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
+            Assert.False(game.Shows("DebugMenu/DebugInfo/FpsText"));
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
+                    "tap UIRoot/Window/CommanderView/SettingBtnGroup/SettingBtn\nframes 10\n" +
+                    "tap UIRoot/Window/SettingView/OptionButtonGroup/OptionButton/Btn\nframes 10\n" +
+                    "tap UIRoot/Window/UserOPTIONS/DebugInfoGroup/DebugInfo/Btn\n" +
+                    "tap UIRoot/Window/UserOPTIONS/ConfirmBtnGroup/ConfirmBtn\nframes 30");
+            Assert.True(game.Shows("VersionNum:"));
+            Assert.True(game.Shows("avg fps:"));
+
+            game.Do("tap DebugMenu/DebugMenuButton\ntap " + Menu + "Customer service\ntap DebugMenu/DebugMenuElvaItem/ShowFAQsButton");
+            Assert.False(game.Shows(Menu + "Monkey"));
+            Assert.True(game.Shows("DebugMenu/DebugMenuElvaItem/ShowElva1Button"));
+            game.Do("tap DebugMenu/DebugMenuElvaItem/CloseButton\ntap " + Menu + "Change scene");
+            Assert.True(game.Shows("SplashScene.unity"));
+            Assert.True(game.Shows("CityScene.unity"));
+            game.Do("tap DebugMenu/DebugMenuChangeSceneItem/CloseButton");
+            Assert.True(game.Shows(Menu + "Monkey"));
+
+            // The city scene's camera is its main camera (the monkey's physics scan asks for it).
+            GameObject.Find("CityScene Main Camera").tag = "MainCamera";
+            Random.InitState(26);
+            var taps = 0;
+            foreach (var button in GameObject.Find("DebugMenu").GetComponentsInChildren<Button>(true))
             {
-                EngineLoop.Exceptions.Clear();
-                var canvas = new GameObject("DebugMenu");
-                canvas.AddComponent<RectTransform>();
-                var canvasComponent = canvas.AddComponent<Canvas>();
-                canvas.AddComponent<GraphicRaycaster>();
-                Object.DontDestroyOnLoad(canvas);
-                var main = new GameObject("MainMenu");
-                main.AddComponent<RectTransform>();
-                main.transform.SetParent(canvas.transform, false);
-
-                var elva = Item<DebugMenuElvaItem>(canvas, main, "Customer service", 0);
-                var scenes = Item<DebugMenuChangeSceneItem>(canvas, main, "Change scene", 1);
-
-                Button(main, "Customer service").onClick.Invoke();
-                Assert.False(main.activeSelf);
-                Assert.True(elva.gameObject.activeSelf);
-                Button(elva.gameObject, "ShowFAQsButton").onClick.Invoke();
-                Button(elva.gameObject, "CloseButton").onClick.Invoke();
-                Assert.True(main.activeSelf);
-                Assert.False(elva.gameObject.activeSelf);
-
-                Button(main, "Change scene").onClick.Invoke();
-                var parent = (Transform)Field(scenes, "ButtonsParent");
-                Assert.Equal(SceneManager.sceneCountInBuildSettings, parent.childCount);
-                Button(scenes.gameObject, "CloseButton").onClick.Invoke();
-                Assert.True(main.activeSelf);
-
-                // The monkey, on the main menu and the customer-service item (a scene change would
-                // end the test's scene): one round a frame (WaitTime 0), stopped after 30 rounds.
-                Object.DestroyImmediate(scenes.gameObject);
-                Object.DestroyImmediate(main.transform.Find("Change scene").gameObject);
-                Random.InitState(26);
-                var camera = new GameObject("MainCamera") { tag = "MainCamera" };
-                camera.AddComponent<Camera>();
-                var monkeyObject = new GameObject("Monkey");
-                monkeyObject.SetActive(false);
-                var monkey = monkeyObject.AddComponent<MonkeyTest>();
-                SetField(monkey, "Canvas", canvasComponent);
-                SetField(monkey, "WaitTime", 0);
-                var manager = monkeyObject.AddComponent<MonkeyManager>();
-                manager.TestItems = new List<MonkeyTestBase> { monkey };
-                manager.ActiveFlag = true;
-                var taps = 0;
-                foreach (var button in canvas.GetComponentsInChildren<Button>(true))
-                {
-                    button.onClick.AddListener(() => taps++);
-                }
-                monkeyObject.SetActive(true);
-                for (var i = 0; i < 30; i++)
-                {
-                    EngineLoop.RunFrame();
-                }
-                monkey.Stop();
-                monkeyObject.SetActive(false);
-
-                Assert.True(taps >= 2, "taps: " + taps);
-                Assert.Empty(EngineLoop.Exceptions);
-                Object.Destroy(canvas);
-                Object.Destroy(camera);
+                button.onClick.AddListener(() => taps++);
             }
-        }
-
-        /// <summary>
-        /// One item panel under the menu and the main menu's button for it, as the prefab wires
-        /// them: the button hides the main menu and shows the panel. The prefab's layout puts the
-        /// buttons one under another.
-        /// </summary>
-        private static T Item<T>(GameObject canvas, GameObject main, string name, int row) where T : DebugMenuItemBase
-        {
-            var item = Object.Instantiate(Resources.Load<GameObject>(typeof(T).Name), canvas.transform).GetComponent<T>();
-            SetField(item, "ItemButtonName", name);
-            item.SetMainMenu(main);
-            var y = 0;
-            foreach (var button in item.GetComponentsInChildren<Button>(true))
+            var output = game.Do("tap " + Menu + "Monkey\nframes 2");
+            taps = 0;
+            var monkey = Object.FindObjectOfType<MonkeyManager>();
+            Assert.True(monkey.ActiveFlag);
+            output += game.Do("frames 150");
+            var monkeyTaps = taps;
+            // Switched off with the menu's button, unless the monkey's own taps did that already.
+            if (monkey.ActiveFlag)
             {
-                ((RectTransform)button.transform).anchoredPosition = new Vector2(0, 250 - 110 * y++);
+                game.Do((game.Shows(Menu + "Monkey") ? "" : "tap DebugMenu/DebugMenuButton\n") + "tap " + Menu + "Monkey\nframes 60");
             }
-            item.gameObject.SetActive(false);
+            Assert.False(monkey.gameObject.activeSelf);
 
-            var open = new GameObject(item.GetItemButtonName());
-            var rect = open.AddComponent<RectTransform>();
-            open.transform.SetParent(main.transform, false);
-            rect.anchoredPosition = new Vector2(0, 250 - 110 * row);
-            open.AddComponent<Button>().onClick.AddListener(() =>
-            {
-                main.SetActive(false);
-                item.gameObject.SetActive(true);
-            });
-            return item;
-        }
-
-        private static Button Button(GameObject root, string name)
-        {
-            return root.GetComponentsInChildren<Button>(true).First(b => b.name == name);
-        }
-
-        private static object Field(object target, string name)
-        {
-            for (var t = target.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return f.GetValue(target);
-                }
-            }
-            return null;
-        }
-
-        private static void SetField(object target, string name, object value)
-        {
-            for (var t = target.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    f.SetValue(target, value);
-                    return;
-                }
-            }
+            // Five seconds: a round every two seconds, each tapping what its scan found.
+            Assert.True(monkeyTaps >= 1, "taps: " + monkeyTaps);
+            Assert.DoesNotContain("Exception:", output);
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -8,41 +6,51 @@ namespace Game.Tests
 {
     public class Job2CityTests
     {
+        private const string Over = "UIRoot/SceneUI/SceneUIContent/";
+        private const string Mill = "CityView/BuildingRoot/bldrt_3_3(Clone)#11";
+        private const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/";
+        private const string Upgrade = "UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn";
+
         /// <summary>
-        /// Job 2: a steel mill built on a free spot stands in the build queue as the server's
-        /// building; a 5-minute speed-up item finishes its 60 s of work (level 1); its upgrade
-        /// then takes the queue, so a second upgrade is refused by the game's own check, and the
-        /// 1-hour item brings it to level 2, on the client and in the server's state alike.
+        /// Job 2 from the start, through the city: the build menu's steel mill is placed on a free
+        /// spot and confirmed; its menu's speed-up opens the items, and the 5-minute item finishes
+        /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
+        /// so the cannery's upgrade gets the game's busy-queue tip; the 1-hour item brings the
+        /// mill to level 2, which its name shows, on the client and in the server's state alike.
         /// </summary>
         [Fact]
-        public void BuildSpeedUpAndUpgradeABuilding()
+        public void BuildUpgradeAndSpeedUpASteelMill()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
 
-            PlayerNetManager.NotifyBuildingBuild((int)BuildingType.Steel, 8, 8, BuildingDirection.Down, false);
-            Assert.True(StartedGame.RunUntil(() => state.Buildings.Any(b => b.TypeId == (int)BuildingType.Steel)
-                && player.BuildingDic.ContainsKey(state.Buildings.First(b => b.TypeId == (int)BuildingType.Steel).BuildingId)));
-            var mill = state.Buildings.First(b => b.TypeId == (int)BuildingType.Steel);
-            Assert.True(player.BuildingDic[mill.BuildingId].IsUpgrade);
-            Assert.Equal(0, player.BuildingDic[mill.BuildingId].Level);
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
+            Assert.True(game.Shows("Steel Mill"));
+            game.Do("tap UIRoot/Window/BuildingListView/ScrollGroup/Scroll/Content/Rect(Clone)#2/BuildBtn\nframes 30");
+            game.Do($"tap {Over}RoadConfirmView(Clone)/YesButton\nframes 30");
+            var mill = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Steel);
+            Assert.True(mill.IsUpgrade);
 
-            var fiveMinutes = player.ItemData.First(i => i.ItemId == 23001);
-            PlayerNetManager.NotifyBuildingSpeedUp(mill.BuildingId, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem, fiveMinutes.Id, 1);
-            Assert.True(StartedGame.RunUntil(() => mill.Level == 1 && player.BuildingDic[mill.BuildingId].Level == 1));
+            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            Assert.True(game.Shows("5-Minute Build Speed-up"));
+            game.Do($"tap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
+            Assert.Equal(1, mill.Level);
+            Assert.True(game.Shows("Building completed."));
 
-            Assert.True(PlayerNetManager.NotifyBuildingUpgrade(mill.BuildingId, false));
-            var residence = player.BuildingDic.Values.First(b => b.TypeId == (int)BuildingType.Residence);
-            Assert.False(PlayerNetManager.NotifyBuildingUpgrade(residence.BuildingId, false));
+            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 30");
+            Assert.True(mill.IsUpgrade);
+            Assert.True(game.Shows("Lv.1 Steel Mill"));
 
-            Assert.True(StartedGame.RunUntil(() => mill.IsUpgrade));
-            var oneHour = player.ItemData.First(i => i.ItemId == 23002);
-            PlayerNetManager.NotifyBuildingSpeedUp(mill.BuildingId, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem, oneHour.Id, 1);
-            Assert.True(StartedGame.RunUntil(() => mill.Level == 2 && !mill.IsUpgrade
-                && player.BuildingDic[mill.BuildingId].Level == 2 && !player.BuildingDic[mill.BuildingId].IsUpgrade));
-            // The resources come in their own push, after the building's.
-            Assert.True(StartedGame.RunUntil(() => state.Resources[ResourceType.Can] == player.GetResourceByResourceType(ResourceType.Can)));
+            game.Do($"tap CityView/BuildingRoot/bldrt_3_3(Clone)#7\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 10");
+            Assert.True(game.Shows("The build queue is busy."));
+            Assert.False(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).IsUpgrade);
+            game.Do("tap UIRoot/Popup/BuildSecondQueueTipView/CancleBtnGroup/CancleBtn\nframes 5\ntap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+
+            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)#4/UseBtn\nframes 30");
+            Assert.Equal(2, mill.Level);
+            Assert.False(mill.IsUpgrade);
+            game.Do($"tap {Mill}\nframes 5");
+            Assert.True(game.Shows("Lv.2 Steel Mill"));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -8,28 +6,47 @@ namespace Game.Tests
 {
     public class Job3ResourcesTests
     {
+        private const string City = "CityView/BuildingRoot/bldrt_3_3(Clone)";
+        private const string Over = "UIRoot/SceneUI/SceneUIContent/";
+        private const string Workers = "UIRoot/Popup/PopulationSettingView/";
+        private const string CanneryCell = Workers + "Scroll_ViewGroup/Scroll_View/Content/Rect(Clone)#3/";
+
         /// <summary>
-        /// Job 3: the cannery has produced an hour's output (600 cans) since the player started;
-        /// collecting it adds them to the player's cans on the client at once and in the
-        /// server's state, and empties the building on both.
+        /// Job 3 from the start, through the city: the cannery's collect button takes its hour of
+        /// cans (600) into the resource bar and the server's state; the resource bar's power button
+        /// opens the power view with the city's power and use; the cannery's menu opens the workers
+        /// view, where a second worker is refused by the building's limit (1 at level 1) and one
+        /// worker is sent: the cannery holds it on the server and the view shows it, one worker
+        /// fewer free.
         /// </summary>
         [Fact]
-        public void CollectingACanneryAddsItsOutputToTheCans()
+        public void CollectTheCanneryThenSeeThePowerAndSendAWorker()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            var cannery = player.BuildingDic.Values.First(b => b.TypeId == (int)BuildingType.Can);
-            var before = player.GetResourceByResourceType(ResourceType.Can);
+            var cans = state.Resources[ResourceType.Can];
 
-            Assert.True(PlayerNetManager.NotifyBuildingRec(cannery.BuildingId));
+            game.Do($"tap {Over}InnerCityResourceBar(Clone)/RecButton\nframes 60");
+            Assert.InRange(state.Resources[ResourceType.Can] - cans, 600, 610);
+            Assert.True(game.Shows("50.6K"));
+            Assert.False(game.Shows(Over + "InnerCityResourceBar(Clone)/RecButton"));
 
-            var after = player.GetResourceByResourceType(ResourceType.Can);
-            Assert.InRange(after - before, 600, 610);
-            Assert.True(StartedGame.RunUntil(() => state.Resources[ResourceType.Can] >= before + 600));
-            Assert.True(StartedGame.RunUntil(() => player.GetResourceByResourceType(ResourceType.Can) == state.Resources[ResourceType.Can]));
-            var output = BuildingResourceOutputMsg.Parser.ParseFrom(player.BuildingDic[cannery.BuildingId].BuildingFunction);
-            Assert.Equal(0, output.ResourceValue);
+            game.Do("tap UIRoot/GameGui/ResourceUiView/ElectricButtonGroup/ElectricButton\nframes 10");
+            Assert.True(game.Shows("UIRoot/Popup/CityPowerView/PowerGroup/Power"));
+            Assert.True(game.Shows("0W"));
+            game.Do("tap UIRoot/Popup/CityPowerView/CancelGroup/Cancel\nframes 10");
+
+            game.Do($"tap {City}#7\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            Assert.True(game.Shows("Cannery"));
+            game.Do($"tap {CanneryCell}Btn_Add\ntap {CanneryCell}Btn_Add\nframes 2");
+            Assert.Equal("\"1\"", Host.Program.Screen.Capture()[CanneryCell + "CurNum_txt"]);
+            game.Do($"tap {Workers}Btn_DispatchGroup/Btn_Dispatch\nframes 30");
+            Assert.Equal(1, state.Buildings.First(b => b.TypeId == (int)BuildingType.Can).WorkerNum);
+
+            game.Do($"tap {City}#7\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            var screen = Host.Program.Screen.Capture();
+            Assert.Equal("\"1\"", screen[CanneryCell + "CurNum_txt"]);
+            Assert.Equal("\"1\"", screen[Workers + "peopleNum_txtGroup/peopleNum_txt"]);
         }
     }
 }

@@ -1,39 +1,46 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Com.Albetro.Cod.Protocol;
+using Assets.CustomAssets.Scripts.View.UiManager;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job9RecruitTests
     {
+        private const string Gacha = "UIRoot/Window/GaChaView";
+        private const string Result = "UIRoot/Window/GaChaShowResultView";
+
         /// <summary>
-        /// Job 9: five draws from the common pool, asked as the recruit window asks, cost five
-        /// recruit tickets and answer five rewards; each hero drawn that the player didn't hold
-        /// is in the hero list afterwards, and each one held already came as its shards.
+        /// Job 9 through the recruit windows (opened as the city's recruit building opens them): one
+        /// draw of the hero pool takes 2 of the 10 tickets, five draws of the common pool take 5;
+        /// the result window shows each draw's card (a new hero, or a held hero's 10 shards); with
+        /// one ticket left, "again" after a hero-pool draw shows the game's "not enough" message;
+        /// the client's hero list holds every hero drawn, as the server does.
         /// </summary>
         [Fact]
-        public void RecruitFiveTimes()
+        public void RecruitOnceAndFiveTimes()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            var tickets = player.GetItemNumByCgfId(11006);
-            var heroes = player.HeroData.Count;
-            ResItemLottery result = null;
+            using var game = HostGame.Start();
+            var state = game.Server.State;
+            int Tickets() => state.Items.Where(i => i.ItemId == 11006).Sum(i => i.Count);
+            const string back = Result + "/BackBtnGroup/BackBtn/OriginalButton\nframes 5";
 
-            var req = new ReqItemLottery { LotteryPoolId = 1, Times = ReqItemLottery.Types.LotteryTimes.LotteryFive };
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, req, data => result = ResItemLottery.Parser.ParseFrom(data));
+            CODWindowManager.Instance.Open(UiViewEnum.GaChaView);
+            game.Do($"frames 10\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600");
+            Assert.True(game.Shows("GaChaShowResultScene/Card0/Ten0/Face0"));
+            Assert.Equal(8, Tickets());
 
-            Assert.True(StartedGame.RunUntil(() => result != null));
-            Assert.Equal(5, result.LotteryInfo.Count);
-            var newHeroes = result.LotteryInfo.Count(r => r.RewardType == RewardType.Hero);
-            Assert.True(StartedGame.RunUntil(() => player.HeroData.Count == heroes + newHeroes && player.GetItemNumByCgfId(11006) == tickets - 5));
-            foreach (var hero in result.LotteryInfo.Where(r => r.RewardType == RewardType.Hero))
-            {
-                Assert.Contains(player.HeroData, h => h.TypeId == hero.Id);
-            }
-            Assert.Equal(game.Server.State.Heroes.Count, player.HeroData.Count);
+            game.Do($"tap {back}\ntap {Gacha}/Pond1/TenBtn\nwait AgainDiamond 600");
+            Assert.True(game.Shows("GaChaShowResultScene/Card4/Ten4/Face4"));
+            Assert.Equal(3, Tickets());
+            var drawn = state.Heroes.Select(h => h.TypeId).ToList();
+            Assert.Equal(drawn.OrderBy(t => t), PlayerModel.PlayerData.HeroData.Select(h => h.TypeId).OrderBy(t => t));
+
+            game.Do($"tap {back}\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600\ntap {Result}/AgainBtnGroup/AgainBtn");
+            Assert.Equal(1, Tickets());
+            Assert.True(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
+            Assert.Equal(state.Heroes.Count, PlayerModel.PlayerData.HeroData.Count);
         }
     }
 }

@@ -13,6 +13,14 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
             return Count > 0 ? this[Count - 1] : default(T);
         }
 
+        /// <summary>Takes the bottom element out and returns it (the world map drains its queue of points this way).</summary>
+        public T First()
+        {
+            var first = this[0];
+            RemoveAt(0);
+            return first;
+        }
+
         public T Pop()
         {
             var top = this[Count - 1];

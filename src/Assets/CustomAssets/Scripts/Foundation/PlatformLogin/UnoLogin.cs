@@ -15,9 +15,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
     {   
         private const string AuthorizedID = "YOUR_CLIENT_ID";
 
-        // debug
-        private static string DebugLoginUrl = "https://dev.uno.example/v1.0/login/?client=" + AuthorizedID;
-        private static string DebugCreatUrl = "https://dev.uno.example/v1.0/users/?client=" + AuthorizedID;
+        // debug (settings: the host points them at the sign-in stand-in)
+        public static string DebugLoginUrl = "https://dev.uno.example/v1.0/login/?client=" + AuthorizedID;
+        public static string DebugCreatUrl = "https://dev.uno.example/v1.0/users/?client=" + AuthorizedID;
 
         private static string LoginUrl = "https://prod.uno.example/v1.0/login/?client=" + AuthorizedID;
         private static string CreatUrl = "https://prod.uno.example/v1.0/users/?client=" + AuthorizedID;

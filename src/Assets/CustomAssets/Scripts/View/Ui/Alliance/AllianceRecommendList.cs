@@ -66,6 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             SearchButton.onClick.AddListener(OnSearchButtonClick);
             NeedLimitToggle.onValueChanged.AddListener(OnNeedToggleClick);
             NotNeedLimitToggle.onValueChanged.AddListener(OnNotNeedToggleClick);
+            CreateAllianceButton.onClick.AddListener(OnCreateAllianceButtonClick);
             EventHelper.AllianceUpdate += OnJoinAllianceSuccess;
             // Each enable fetches the unfiltered list with no name.
             ReqCommendAllianceData(false, false);
@@ -77,6 +78,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             SearchButton.onClick.RemoveListener(OnSearchButtonClick);
             NeedLimitToggle.onValueChanged.RemoveListener(OnNeedToggleClick);
             NotNeedLimitToggle.onValueChanged.RemoveListener(OnNotNeedToggleClick);
+            CreateAllianceButton.onClick.RemoveListener(OnCreateAllianceButtonClick);
             EventHelper.AllianceUpdate -= OnJoinAllianceSuccess;
         }
 

@@ -3,8 +3,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
     /// <summary>How the gacha result window shows its result.</summary>
     public enum GaChaShowResultType
     {
-        ShowOne = 1,
-        ShowFive = 2,
-        ShowInfo = 3
+        ShowInfo = 1,
+        // The result window and scene read 2 as one draw and 3 as five.
+        ShowOne = 2,
+        ShowFive = 3
     }
 }

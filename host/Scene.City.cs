@@ -1,0 +1,183 @@
+// The host example: the city scene's parts that Unity would load from the (missing) scene file and prefabs: its cameras, the city view with its building roots, the building prefabs and the building windows' list content.
+using Assets.CustomAssets.Scripts.Foundation.UI;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.View.Building;
+using Assets.CustomAssets.Scripts.View.Ui.BuildingListView;
+using Assets.CustomAssets.Scripts.View.Ui.InnerCity;
+using Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView;
+using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The city scene's own objects: the city camera and the zoomed-out camera that CityView
+        /// finds by name, and the city view, whose building root holds the player's buildings
+        /// (one bldrt_X_Y prefab a footprint, carrying the building's view, model view and pointer).
+        /// </summary>
+        public static void BuildCityView()
+        {
+            var camera = new GameObject("CityScene Main Camera");
+            camera.SetActive(false);
+            camera.AddComponent<Camera>();
+            camera.AddComponent<BitBenderGames.TouchInputController>();
+            camera.SetActive(true);
+            new GameObject("ZoomOutCamera").AddComponent<Camera>();
+
+            foreach (var basic in GdsManager.Instance.GetGds<GdsBuildingBasic>().GetAllItem().Values)
+            {
+                var name = $"bldrt_{basic.ModelAreaX}_{basic.ModelAreaY}";
+                Resources.Load(name, typeof(BuildingBaseView));
+                Resources.Load(name, typeof(PointerResponser));
+                // The building's upgrade animation.
+                var building = Resources.Load<GameObject>(name);
+                if (building.transform.Find("UpgradeAnimation") == null)
+                {
+                    Resources.Load<GameObject>(name + "/UpgradeAnimation").transform.SetParent(building.transform, false);
+                }
+                // The building's arrows: placeable, blocked, selected.
+                var arrows = Resources.Load<GameObject>(name).transform.Find("ArrawNewObj");
+                for (var i = arrows.childCount; i < 3; i++)
+                {
+                    var arrow = Resources.Load<GameObject>(name + "/ArrawNewObj/Arrow" + i).transform;
+                    arrow.SetParent(arrows, false);
+                    // The placeable and blocked arrows: their mark and one arrow a side.
+                    for (var j = 0; i < 2 && j < 5; j++)
+                    {
+                        Resources.Load<GameObject>(name + "/ArrawNewObj/Arrow" + i + "/Side" + j).transform.SetParent(arrow, false);
+                    }
+                }
+            }
+
+            // The scene's UI over the city: labels and buttons that follow the buildings (built as
+            // the world map scene builds it, whichever scene comes first).
+            if (SceneUIManager.Instance == null)
+            {
+                var sceneUi = Inactive("SceneUI");
+                sceneUi.transform.SetParent(GameObject.Find("UIRoot").transform, false);
+                sceneUi.AddComponent<RectTransform>();
+                var manager = sceneUi.AddComponent<SceneUIManager>();
+                Serialize(manager, "SceneUITrans", Child(sceneUi, "SceneUIContent").transform);
+                var worldUi = Child(sceneUi, "WorldUI");
+                Child(worldUi, "HideContent").SetActive(false);
+                Serialize(manager, "WorldUITrans", worldUi.transform);
+                sceneUi.SetActive(true);
+            }
+
+            // (Bundle loads ask by lower-cased asset name.)
+            // A building's model (by footprint, when its level names none) holds its effect node first.
+            for (var width = 1; width <= 8; width++)
+            {
+                var model = Resources.Load<GameObject>("ctm_bld_" + width);
+                if (model.transform.childCount == 0)
+                {
+                    Resources.Load<GameObject>("ctm_bld_" + width + "/Effect").transform.SetParent(model.transform, false);
+                }
+            }
+
+            // The particles of a building's upgrade and free finish.
+            foreach (var particle in new[] { "city_building_shengji", "city_building_free" })
+            {
+                Resources.Load(particle, typeof(ParticleSystem));
+            }
+
+            // The upgrade window's grid under the building's model.
+            var detailParts = Resources.Load<GameObject>("buildingdetailview").transform.GetComponentsInChildren<Transform>(true);
+            foreach (var t in detailParts)
+            {
+                if (t.name == "GridRoot" && t.GetComponent<Renderer>() == null)
+                {
+                    t.gameObject.AddComponent<MeshRenderer>();
+                }
+            }
+
+            // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.
+            for (var count = 1; count <= 6; count++)
+            {
+                var name = "innercircle_" + count;
+                var ring = (InnerCityCircle)Resources.Load(name, typeof(InnerCityCircle));
+                if (ring.Btns.Length == count)
+                {
+                    continue;
+                }
+                ring.Btns = new InnerCityCircleBtn[count];
+                for (var i = 0; i < count; i++)
+                {
+                    var button = (InnerCityCircleBtn)Resources.Load(name + "/Btn" + i, typeof(InnerCityCircleBtn));
+                    button.transform.SetParent(ring.transform, false);
+                    Serialize(button, "Index", i);
+                    var label = Resources.Load<GameObject>(name + "/Btn" + i + "/Text_Outline(Clone)");
+                    label.AddComponent<Text>();
+                    label.transform.SetParent(button.transform, false);
+                    ring.Btns[i] = button;
+                }
+                OriginalButtons(ring.gameObject);
+            }
+
+            // A building's name label.
+            Resources.Load("innercircle_name", typeof(InnerCityName));
+            Resources.Load("innercitybuildinglazy", typeof(InnerCityLazyIcon));
+
+            // The collect animation over the resource bar: icons fly to the counters, which count up.
+            if (Object.FindObjectOfType<CollectResAni>() == null)
+            {
+                Object.Instantiate(Resources.Load<GameObject>("CollectResAni"), GameObject.Find("UIRoot").transform).name = "CollectResAni";
+            }
+
+            var prefab = Resources.Load<GameObject>("CityView");
+            foreach (var root in new[] { "BuildingRoot", "StaticBuildingRoot", "StaticBuildingRoot/Default" })
+            {
+                var parent = root.Contains("/") ? prefab.transform.Find(root.Substring(0, root.IndexOf('/'))) : prefab.transform;
+                if (parent.Find(root.Substring(root.IndexOf('/') + 1)) == null)
+                {
+                    Resources.Load<GameObject>("CityView/" + root).transform.SetParent(parent, false);
+                }
+            }
+            // The placement grid fades in and out.
+            var grid = prefab.transform.Find("Grid50X50Prefab");
+            if (grid != null && grid.GetComponent<Animator>() == null)
+            {
+                grid.gameObject.AddComponent<Animator>();
+            }
+            Object.Instantiate(prefab).name = "CityView";
+
+            // The building list's scroll view holds its cells in its content; its buttons carry their Button.
+            var list = Resources.Load<GameObject>("buildinglistview");
+            ScrollContent(list.GetComponent<BuildingListView>(), "Scroll");
+            OriginalButtons(list);
+            ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
+        }
+
+        /// <summary>A prefab's wrapped buttons each wrap a Button (the placeholder leaves the deepest ones bare).</summary>
+        private static void OriginalButtons(GameObject prefab)
+        {
+            foreach (var button in prefab.GetComponentsInChildren<Assets.CustomAssets.Scripts.Foundation.Components.CodOriginalButton>(true))
+            {
+                var f = typeof(Assets.CustomAssets.Scripts.Foundation.Components.CodOriginalButton).GetField("OriginalButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (f.GetValue(button) == null && button.GetComponent<Button>() == null)
+                {
+                    button.gameObject.AddComponent<Button>();
+                }
+            }
+        }
+
+        /// <summary>Gives the window's scroll view (field FIELD) the content object that its prefab holds.</summary>
+        private static void ScrollContent(Component window, string field)
+        {
+            for (var t = window.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null && f.GetValue(window) is ScrollRect scroll && scroll.content == null)
+                {
+                    var content = Resources.Load<GameObject>(window.name + "/" + field + "/Content");
+                    content.transform.SetParent(scroll.transform, false);
+                    scroll.content = content.GetComponent<RectTransform>();
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,145 @@
+// The host example: the parts of the hero, recruit, weapon and backpack windows (jobs 8-11) that their prefab files would hold, prepared on the blank prefabs.
+using System.Linq;
+using System.Reflection;
+using Assets.CustomAssets.Scripts.View.Ui;
+using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
+using Assets.CustomAssets.Scripts.View.Ui.GaCha;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The hero windows' prefabs as their files nest them: in the detail window's rank box,
+        /// each gain text stands in a row of its own (the box hides a row when a rank gains nothing);
+        /// the backpack's list has its row template, a bar of four item cells.
+        /// </summary>
+        public static void PrepareHeroes(GameObject ui)
+        {
+            Rows(Resources.Load<GameObject>("herodetailnewview").transform.Find("RankBoxGroup/RankBox"),
+                "StrenthUpTxt", "TenacityUpTxt", "AlertnessUpTxt", "GuideUpTxt", "UnlockPveSkillsTxt", "UnlockPvpSkillsTxt");
+
+            var bar = Resources.Load<ItemBar>("BagScroll/ItemBar");
+            var cells = Enumerable.Range(0, ItemBar.NumLineBackPackView).Select(i =>
+            {
+                var cell = Resources.Load<ItemRect>("ItemBar/Item" + i + "/ItemRect");
+                cell.name = "Item" + i;
+                cell.transform.SetParent(bar.transform, false);
+                // The count badge: NumText with its background (the cell shows and hides NumText's parent).
+                Rows(cell.transform, "NumText");
+                // The reward tip shows on a long press only.
+                cell.transform.Find("RewardTip").gameObject.SetActive(false);
+                return cell;
+            }).ToArray();
+            Serialize(bar, "Items", cells);
+            var bag = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/BagScroll");
+            Serialize(bag.GetComponent<BackPackController>(), "CellPrefab", bar);
+
+            // The recruit window's two pools (luckycost 1 common, 2 heroes), each its own panel.
+            var gacha = Resources.Load<GameObject>("gachaview");
+            foreach (var pond in new[] { 1, 2 })
+            {
+                var content = Resources.Load<GachaContent>("GachaPond" + pond + "/GachaContent");
+                content.name = "Pond" + pond;
+                Serialize(content, "PondId", pond);
+                content.transform.SetParent(gacha.transform, false);
+            }
+
+            // The scene canvas in the UI root, whose size the 3D views (recruit effects, hero models) take.
+            var sceneCanvas = Child(ui, "SceneCanvas");
+            Child(sceneCanvas, "PVESceneCanvas").AddComponent<PVESceneCanvas>();
+        }
+
+        /// <summary>
+        /// The recruit result scene (Show_HeroBox_Scene, loaded beside the city): the boxes and
+        /// cards of GaChaShowResultScene, with the five places each for drawn heroes and shards,
+        /// and the card animator whose clip ends with its event (OnAniCom).
+        /// </summary>
+        public static void BuildRecruitScene()
+        {
+            var prefab = Resources.Load<GameObject>("GaChaShowResultScene");
+            var scene = prefab.GetComponent<GaChaShowResultScene>();
+            // Each of the five places: the card with its particles, its turning part, its face, and on
+            // the face the places of a hero and of a shard.
+            var places = Enumerable.Range(0, 5).Select(i =>
+            {
+                var card = (GachaCardWithParticle)Resources.Load("GachaCard" + i + "/GachaCardWithParticle", typeof(GachaCardWithParticle));
+                card.name = "Card" + i;
+                card.gameObject.AddComponent<RectTransform>();
+                card.transform.SetParent(prefab.transform, false);
+                var ten = Child(card.gameObject, "Ten" + i);
+                var face = Child(ten, "Face" + i);
+                return (ten, hero: Child(face, "Hero" + i), chip: Child(face, "Chip" + i));
+            }).ToArray();
+            Serialize(scene, "TenTranses", places.Select(p => p.ten.GetComponent<RectTransform>()).ToArray());
+            Serialize(scene, "HeroTranses", places.Select(p => p.hero.GetComponent<RectTransform>()).ToArray());
+            Serialize(scene, "ChipTranses", places.Select(p => p.chip.GetComponent<RectTransform>()).ToArray());
+            // The camera's "init" clip ends with OnInitCom (which starts the card), the card's with OnAniCom.
+            foreach (var (field, triggers, clipEvent) in new[] { ("CameraAni", new[] { "init" }, "OnInitCom"), ("CardAni", new[] { "Start", "Start5" }, "OnAniCom") })
+            {
+                var animator = (Animator)typeof(GaChaShowResultScene).GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(scene);
+                Serialize(animator.gameObject.AddComponent<GaChaAniSet>(), "OwnScene", scene);
+                var events = animator.gameObject.AddComponent<ClipEvents>();
+                events.Triggers = triggers;
+                events.Event = clipEvent;
+            }
+            // The cards the scene lays out: a drawn hero's, and a shard's.
+            foreach (var (name, type) in new[] { ("herocardcellforgacha", typeof(GaChaItemCard)), ("itemrectforherochip", typeof(ItemRect)) })
+            {
+                var cell = (Component)Resources.Load(name, type);
+                // The reward tip shows on a long press only.
+                cell.transform.Find("RewardTip")?.gameObject.SetActive(false);
+            }
+            Object.Instantiate(prefab).name = "GaChaShowResultScene";
+        }
+
+        /// <summary>
+        /// Unity's part for the recruit scene's clips: a clip started by one of its TRIGGERS plays
+        /// for a second, then its end EVENT reaches the receivers on the animator's object.
+        /// </summary>
+        private sealed class ClipEvents : MonoBehaviour
+        {
+            public string[] Triggers;
+            public string Event;
+            private float _end = -1;
+
+            private void Update()
+            {
+                var animator = GetComponent<Animator>();
+                if (Triggers.Any(animator.GetBool))
+                {
+                    foreach (var trigger in Triggers)
+                    {
+                        animator.ResetTrigger(trigger);
+                    }
+                    _end = Time.time + 1f;
+                }
+                else if (_end >= 0 && Time.time >= _end)
+                {
+                    _end = -1;
+                    SendMessage(Event);
+                }
+            }
+        }
+
+        /// <summary>Puts each of the prefab's parts NAMES under P in a row object of its own ("NAMERow").</summary>
+        private static void Rows(Transform p, params string[] names)
+        {
+            foreach (var name in names)
+            {
+                var child = p.Find(name);
+                if (child == null)
+                {
+                    continue;
+                }
+                var row = new GameObject(name + "Row");
+                row.AddComponent<RectTransform>();
+                row.transform.SetParent(p, false);
+                row.transform.SetSiblingIndex(child.GetSiblingIndex());
+                child.SetParent(row.transform, false);
+            }
+        }
+    }
+}

@@ -1,0 +1,145 @@
+// The host example: the first scene's objects for the settings, account and debug jobs (the platform sign-ins, the debug menu with its info texts and the monkey tester), and the sign-in stand-in that the own-account setting points at.
+using System.Collections.Generic;
+using Assets.CustomAssets.Scripts.Foundation.DebugMenu;
+using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
+using Assets.CustomAssets.Scripts.Test;
+using Assets.CustomAssets.Scripts.View;
+using Assets.CustomAssets.Scripts.View.DebugMenuCls;
+using GameServer;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        private static SignInStandIn _signIn;
+
+        /// <summary>
+        /// The first scene's sign-in platforms (each sign-in under the controller, its platform
+        /// set) and the debug menu, both kept across scene loads; the own-account sign-in's
+        /// setting pointed at the sign-in stand-in on this machine.
+        /// </summary>
+        public static void BuildMiscObjects()
+        {
+            if (_signIn == null)
+            {
+                var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                free.Start();
+                var port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                _signIn = new SignInStandIn(port);
+            }
+            UnoLogin.DebugLoginUrl = _signIn.Url + "login/?client=host";
+            UnoLogin.DebugCreatUrl = _signIn.Url + "users/?client=host";
+
+            var platforms = Inactive("PlatformLoginController");
+            var controller = platforms.AddComponent<PlatformLoginController>();
+            controller.PlatformList = new PlatformLogin[]
+            {
+                Platform<FacebookLogin>(platforms, PlatformType.Facebook),
+                Platform<GameCenterLogin>(platforms, PlatformType.GameCenter),
+                Platform<GooglePlayGameLogin>(platforms, PlatformType.GooglePlayGames),
+                Platform<UnoLogin>(platforms, PlatformType.Uno),
+            };
+            platforms.SetActive(true);
+
+            BuildDebugMenu();
+        }
+
+        private static T Platform<T>(GameObject parent, PlatformType id) where T : PlatformLogin
+        {
+            var go = new GameObject(typeof(T).Name);
+            go.transform.SetParent(parent.transform, false);
+            var login = go.AddComponent<T>();
+            Serialize(login, "PlatformID", id);
+            return login;
+        }
+
+        /// <summary>
+        /// The debug menu as its prefab holds it: its own canvas over the screen with the info
+        /// texts (ping, fps, version), a button that shows the main menu, the main menu with one
+        /// button per item panel (named by the item; it hides the main menu and shows the panel,
+        /// which returns to the main menu when closed), and the monkey tester, switched off.
+        /// </summary>
+        private static void BuildDebugMenu()
+        {
+            var menu = Inactive("DebugMenu");
+            var rect = menu.AddComponent<RectTransform>();
+            rect.sizeDelta = new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height);
+            var canvas = menu.AddComponent<Canvas>();
+            menu.AddComponent<GraphicRaycaster>();
+            Object.DontDestroyOnLoad(menu);
+
+            var info = Child(menu, "DebugInfo");
+            info.SetActive(false);
+            var debugInfo = info.AddComponent<DebugInfo>();
+            Serialize(debugInfo, "PingText", Child(info, "PingText").AddComponent<Text>());
+            Serialize(debugInfo, "FpsText", Child(info, "FpsText").AddComponent<Text>());
+            Serialize(debugInfo, "VersionNumTxt", Child(info, "VersionNumTxt").AddComponent<Text>());
+            info.SetActive(true);
+
+            var main = Child(menu, "MainMenu");
+            var open = MenuButton(menu, "DebugMenuButton", "Debug", new Vector2(UnityEngine.Screen.width / 2f - 60, UnityEngine.Screen.height / 2f - 30));
+            open.onClick.AddListener(() => main.SetActive(!main.activeSelf));
+            var row = 0;
+            foreach (var item in new DebugMenuItemBase[] { Item<DebugMenuElvaItem>(menu, "Customer service"), Item<DebugMenuChangeSceneItem>(menu, "Change scene") })
+            {
+                var panel = item;
+                var button = MenuButton(main, item.GetItemButtonName(), item.GetItemButtonName(), new Vector2(0, 200 - 110 * row++));
+                button.onClick.AddListener(() =>
+                {
+                    main.SetActive(false);
+                    panel.SetMainMenu(main);
+                    panel.gameObject.SetActive(true);
+                });
+            }
+
+            // The monkey tester on the menu's canvas: the menu's Monkey button switches it on and off.
+            var monkeyObject = Child(menu, "Monkey");
+            monkeyObject.SetActive(false);
+            var monkey = Child(monkeyObject, "MonkeyTest");
+            monkey.SetActive(false);
+            var test = monkey.AddComponent<MonkeyTest>();
+            Serialize(test, "Canvas", canvas);
+            var manager = monkeyObject.AddComponent<MonkeyManager>();
+            manager.TestItems = new List<MonkeyTestBase> { test };
+            MenuButton(main, "Monkey", "Monkey", new Vector2(0, 200 - 110 * row)).onClick.AddListener(() =>
+            {
+                manager.ActiveFlag = !manager.ActiveFlag;
+                monkeyObject.SetActive(manager.ActiveFlag);
+            });
+            main.SetActive(false);
+
+            menu.SetActive(true);
+        }
+
+        /// <summary>An item panel of the debug menu, hidden, its buttons one under another.</summary>
+        private static T Item<T>(GameObject menu, string name) where T : DebugMenuItemBase
+        {
+            var item = Object.Instantiate(Resources.Load<GameObject>(typeof(T).Name), menu.transform).GetComponent<T>();
+            item.name = typeof(T).Name;
+            Serialize(item, "ItemButtonName", name);
+            var y = 0;
+            foreach (var button in item.GetComponentsInChildren<Button>(true))
+            {
+                ((RectTransform)button.transform).anchoredPosition = new Vector2(0, 250 - 110 * y++);
+                if (button.GetComponentInChildren<Text>(true) is Text label)
+                {
+                    label.text = button.name;
+                }
+            }
+            item.gameObject.SetActive(false);
+            return item;
+        }
+
+        private static Button MenuButton(GameObject parent, string name, string label, Vector2 position)
+        {
+            var go = Child(parent, name);
+            ((RectTransform)go.transform).anchoredPosition = position;
+            var button = go.AddComponent<Button>();
+            Child(go, "Text").AddComponent<Text>().text = label;
+            return button;
+        }
+    }
+}

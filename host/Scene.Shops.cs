@@ -1,0 +1,165 @@
+// The host example: the contents of the shop, task and activity windows that their prefab files would hold (tabs, list cell templates), for jobs 12-14.
+using System.Reflection;
+using Assets.CustomAssets.Scripts.View.Components;
+using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
+using UnityEngine;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The shop, task and activity windows' prefabs as their files hold them: the tabs of a
+        /// tab bar and the list cell templates (inactive, as the views copy and activate them).
+        /// </summary>
+        public static void PrepareShops()
+        {
+            // The item shop (shop tab of the shop-and-backpack window): tab i is StoreType i+1 (1 on sale, 2 the rest).
+            var shop = Resources.Load<GameObject>("shopandbackview").transform.Find("ShopObjGroup/ShopObj");
+            Tabs(shop.Find("ToggleRoot"), "SaleTog", "NormalTog");
+            shop.Find("ItemShopCellPrefab").gameObject.SetActive(false);
+            Cells(shop.gameObject);
+
+            // The diamond shop: its four tabs are one group; each panel's cell template.
+            var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
+            Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
+            diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
+            diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
+            diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
+            Cells(diamonds.gameObject);
+
+            // The shop's rewards window.
+            Cells(Resources.Load<GameObject>("storegetitemview"));
+
+            // The rewards window of drops (task rewards …): its item cell is a template.
+            var rewards = Resources.Load<GameObject>("getrewardsview");
+            rewards.transform.Find("ItemPrefabGroup/ItemPrefab").gameObject.SetActive(false);
+            Cells(rewards);
+
+            // The task window: its two tabs are one group; the task row and reward templates; the detail boards open on a tap.
+            var tasks = Resources.Load<GameObject>("taskview").transform;
+            Group(tasks, "MainTogGroup/MainTog", "DailyTogGroup/DailyTog");
+            tasks.Find("MainBoardGroup/MainBoard/Rect").gameObject.SetActive(false);
+            var daily = tasks.Find("DailyBoardGroup/DailyBoard");
+            Object.DestroyImmediate(daily.Find("CellObj").gameObject);
+            var dailyRow = Part<Assets.CustomAssets.Scripts.View.Ui.TaskView.TaskRect>(daily, "CellObj");
+            dailyRow.gameObject.SetActive(false);
+            Serialize(daily.GetComponent<Assets.CustomAssets.Scripts.View.Ui.TaskView.DailyTaskBoard>(), "CellObj", dailyRow.gameObject);
+            foreach (var row in tasks.GetComponentsInChildren<Assets.CustomAssets.Scripts.View.Ui.TaskView.TaskRect>(true))
+            {
+                row.transform.Find("Item").gameObject.SetActive(false);
+            }
+            tasks.Find("TaskDetailBoardGroup/TaskDetailBoard").gameObject.SetActive(false);
+            tasks.Find("ActivityDetailBoardGroup/ActivityDetailBoard").gameObject.SetActive(false);
+            Cells(tasks.gameObject);
+
+            // The activity center: its four tabs are one group; the cell templates (a login reward page is laid out one page wide).
+            var activities = Resources.Load<GameObject>("activitycenterview").transform;
+            Group(activities, "TogCurrActivityGroup/TogCurrActivity", "TogWillOpenActivityGroup/TogWillOpenActivity", "TogSpecialActivityGroup/TogSpecialActivity", "TogLoginActivityGroup/TogLoginActivity");
+            activities.Find("ActivityCellPrefab1Group/ActivityCellPrefab1").gameObject.SetActive(false);
+            var loginPage = activities.Find("LoginRewardActivityCellPrefabGroup/LoginRewardActivityCellPrefab");
+            loginPage.gameObject.AddComponent<LayoutElement>();
+            loginPage.gameObject.SetActive(false);
+            loginPage.Find("ItemRectPrefab").gameObject.SetActive(false);
+            Cells(activities.gameObject);
+
+            // The VIP window: its reward cell template.
+            var vip = Resources.Load<GameObject>("vipview");
+            vip.transform.Find("ItemRectPrefabGroup/ItemRectPrefab").gameObject.SetActive(false);
+            Cells(vip);
+
+            // The rewards' flight to the resource bar and the bag: its targets.
+            Object.Instantiate(Resources.Load<GameObject>("FlyUiTransCtrl")).name = "FlyUiTransCtrl";
+
+            // The home window's task widget and activity center button (home-screen parts with scripts of their own).
+            var home = Resources.Load<GameObject>("pvehomenewview").transform;
+            Part<Assets.CustomAssets.Scripts.View.Ui.TaskView.TaskTipsView>(home, "TaskTipsView");
+            Part<Assets.CustomAssets.Scripts.View.Ui.ActivityView.ActivityEnterView>(home, "ActivityEnterView");
+        }
+
+        /// <summary>
+        /// A prefab's item cells and strings as the prefab file holds them: an item cell's count
+        /// sits in a badge of its own (the cell hides the badge, not itself), and a serialized
+        /// string is never null.
+        /// </summary>
+        private static void Cells(GameObject prefab)
+        {
+            var numText = typeof(ItemRect).GetField("NumText", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (var cell in prefab.GetComponentsInChildren<ItemRect>(true))
+            {
+                var text = (Component)numText.GetValue(cell);
+                if (text != null && text.transform.parent == cell.transform)
+                {
+                    var badge = new GameObject("NumBox");
+                    badge.AddComponent<RectTransform>();
+                    badge.transform.SetParent(cell.transform, false);
+                    text.transform.SetParent(badge.transform, false);
+                }
+            }
+            // A button of the project's own carries the engine's button it wraps.
+            foreach (var button in prefab.GetComponentsInChildren<Assets.CustomAssets.Scripts.Foundation.Components.CodOriginalButton>(true))
+            {
+                if (button.GetComponent<Button>() == null && button.transform.Find("OriginalButton") == null)
+                {
+                    var original = new GameObject("OriginalButton");
+                    original.AddComponent<RectTransform>();
+                    original.transform.SetParent(button.transform, false);
+                    Serialize(button, "OriginalButton", original.AddComponent<Button>());
+                }
+            }
+            foreach (var behaviour in prefab.GetComponentsInChildren<MonoBehaviour>(true))
+            {
+                for (var t = behaviour.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                {
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        if (f.FieldType == typeof(string) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && f.GetValue(behaviour) == null)
+                        {
+                            f.SetValue(behaviour, "");
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>Tabs of a tab bar: CodToggles named NAMES under ROOT, in order.</summary>
+        private static void Tabs(Transform root, params string[] names)
+        {
+            var group = root.gameObject.AddComponent<CodToggleGroup>();
+            foreach (var name in names)
+            {
+                var tab = Part<CodToggle>(root, name);
+                Object.DestroyImmediate(tab.transform.Find("Group").gameObject);
+                Serialize(tab, "Group", group);
+            }
+        }
+
+        /// <summary>The toggles at PATHS under ROOT as one group (a tab bar): turning one on turns the others off.</summary>
+        private static void Group(Transform root, params string[] paths)
+        {
+            var group = root.gameObject.AddComponent<CodToggleGroup>();
+            foreach (var path in paths)
+            {
+                var tab = root.Find(path).GetComponent<CodToggle>();
+                Object.DestroyImmediate(tab.transform.Find("Group").gameObject);
+                Serialize(tab, "Group", group);
+            }
+        }
+
+        /// <summary>A blank prefab part carrying T (its fields filled), named NAME, under PARENT.</summary>
+        private static T Part<T>(Transform parent, string name) where T : Component
+        {
+            var part = Resources.Load<GameObject>(PathOf(parent) + "/" + name + "/" + typeof(T).Name);
+            part.name = name;
+            part.transform.SetParent(parent, false);
+            return part.GetComponent<T>();
+        }
+
+        private static string PathOf(Transform t)
+        {
+            return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+        }
+    }
+}

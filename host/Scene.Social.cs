@@ -1,0 +1,163 @@
+// The host example: what the (missing) prefab files of the mail, chat, alliance, friends and ranking windows hold: their lists' content and cell templates.
+using System;
+using System.Linq;
+using Assets.CustomAssets.Scripts.View.Ui.Alliance;
+using Assets.CustomAssets.Scripts.View.Ui.Mail;
+using Assets.CustomAssets.Scripts.View.Ui.Ranking;
+using Object = UnityEngine.Object;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        private static bool _socialPrepared;
+        private static GameServer.TranslateStandIn _translation;
+
+        /// <summary>
+        /// The chat's translation service on this machine: the stand-in on a free port of
+        /// 127.0.0.1, and the game's setting (TranslateHelper.TranslateUrl) pointed at it.
+        /// </summary>
+        public static void StartTranslation()
+        {
+            if (_translation != null)
+            {
+                return;
+            }
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            _translation = new GameServer.TranslateStandIn(port);
+            Assets.CustomAssets.Scripts.View.Ui.ChatView.TranslateHelper.TranslateUrl = _translation.Url;
+            Console.WriteLine("[host] translation stand-in started at " + _translation.Url);
+        }
+
+        /// <summary>
+        /// The list windows of jobs 15-18 and 22, as their prefab files hold them: each scroll
+        /// list has its content, each cell template field the cell's prefab with its script.
+        /// </summary>
+        public static void PrepareSocialWindows()
+        {
+            if (_socialPrepared)
+            {
+                return;
+            }
+            _socialPrepared = true;
+            ListCell("MailListView", "CellObj", typeof(MailListCell));
+            ListCell("AllianceBattleStateView", "CellObj", typeof(AllianceBattleStateCell));
+            // The member list's rank groups: an icon per title, and member rows with their parts.
+            var ranks = (AllianceMemberTitleCell)Template(Find<AllianceMemberView>("AllianceView"), "RankCell", typeof(AllianceMemberTitleCell));
+            var icons = new GameObject[Enum.GetValues(typeof(Com.Albetro.Cod.Protocol.AllianceTitleType)).Length];
+            for (var i = 0; i < icons.Length; i++)
+            {
+                icons[i] = Child(ranks.gameObject, "MemberIcon" + i);
+                icons[i].SetActive(false);
+            }
+            Serialize(ranks, "MemberIcons", icons);
+            // The ranking windows' boards: each carries its board script, named for its ranking, and its cell.
+            foreach (var board in new[] { "LordPower", "LordKill", "LordLevel", "CommandLevel" })
+            {
+                Template((Component)Board<RankBoradView>("RankingView", board == "CommandLevel" ? "CommanderLevelBoard" : board + "Board", board), "CellObj", typeof(RankingCell));
+            }
+            Template(Board<AllianceRankListView>("AllianceRankView", "PowerBoard", "AlliancePower"), "CellObj", typeof(AllianceRankListCell));
+            Template(Board<AllianceRankListView>("AllianceRankView", "KillBoard", "AllianceDestoryEnemy"), "CellObj", typeof(AllianceRankListCell));
+            // Tabs that turn each other off share one toggle group.
+            OneGroup("RankingView", "LordPowerTog", "LordKillTog", "LordLevelTog", "CommandLevelTog");
+            OneGroup("AllianceRankView", "PowerTog", "KillTog");
+            OneGroup("AllianceView", "InfoToggle", "GridToggle", "MemberToggle");
+            OneGroup("FriendView", "MyFriendToggle", "AddFriendToggle", "BlockFriendToggle");
+            var friendView = Resources.Load<GameObject>("friendview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Friend.FriendView>();
+            Serialize(friendView.GetType().GetField("MyFriendToggle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(friendView), "_isOn", true);
+            // The scene's canvas, which windows look up by name (the alliance gifts fly across it).
+            var canvas = Child(GameObject.Find("UIRoot"), "Canvas");
+            canvas.AddComponent<Canvas>();
+            // The alliance's info panel shows its gift level in a block two levels above the text.
+            Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");
+        }
+
+        /// <summary>
+        /// The window's scroll lists get their content, and the view's FIELD the prefab of the
+        /// cell whose script is CELL (a blank placeholder carrying it, as the prefab does).
+        /// </summary>
+        private static void ListCell(string window, string field, Type cell)
+        {
+            var prefab = Resources.Load<GameObject>(window.ToLowerInvariant());
+            foreach (var scroll in prefab.GetComponentsInChildren<ScrollRect>(true).Where(s => s.content == null))
+            {
+                scroll.content = (RectTransform)Child(scroll.gameObject, "Content").transform;
+            }
+            Template(prefab.GetComponents<MonoBehaviour>().First(c => FieldType(c, field) != null), field, cell);
+        }
+
+        /// <summary>The OWNER's template FIELD becomes a prefab of its own carrying CELL, with all its parts; returns the CELL.</summary>
+        private static Component Template(Component owner, string field, Type cell)
+        {
+            var template = Resources.Load<GameObject>(owner.name + "/" + cell.Name);
+            var type = FieldType(owner, field);
+            Serialize(owner, field, type == typeof(GameObject) ? template : (object)template.GetComponent(type));
+            return template.GetComponent(cell);
+        }
+
+        /// <summary>The window's board FIELD (a Transform) becomes a part carrying the board script T named NAME, in the old part's place.</summary>
+        private static T Board<T>(string window, string field, string name) where T : Component
+        {
+            var prefab = Resources.Load<GameObject>(window.ToLowerInvariant());
+            var view = prefab.GetComponents<MonoBehaviour>().First(c => FieldType(c, field) != null);
+            var old = (Transform)view.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(view);
+            var board = Resources.Load<GameObject>(window + "/" + field + "/" + typeof(T).Name);
+            board.name = field;
+            board.transform.SetParent(old.parent, false);
+            Object.DestroyImmediate(old.gameObject);
+            Serialize(view, field, board.transform);
+            var script = board.GetComponent<T>();
+            Serialize(script, "BoardName", name);
+            return script;
+        }
+
+        /// <summary>The window's CodToggles FIELDS join the first one's group, as the prefab's tabs do.</summary>
+        private static void OneGroup(string window, params string[] fields)
+        {
+            var view = Resources.Load<GameObject>(window.ToLowerInvariant()).GetComponents<MonoBehaviour>().First(c => FieldType(c, fields[0]) != null);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+            object group = null;
+            foreach (var field in fields)
+            {
+                var toggle = view.GetType().GetField(field, flags).GetValue(view);
+                group = group ?? toggle.GetType().GetField("Group", flags).GetValue(toggle);
+                Serialize(toggle, "Group", group);
+            }
+        }
+
+        private static T Find<T>(string window) where T : Component
+        {
+            return Resources.Load<GameObject>(window.ToLowerInvariant()).GetComponentInChildren<T>(true);
+        }
+
+        /// <summary>Nests the window prefab's part at PATH in new parts named OUTER … INNER, as the prefab file nests it.</summary>
+        private static void Wrap(string window, string path, params string[] parents)
+        {
+            var part = Resources.Load<GameObject>(window.ToLowerInvariant()).transform.Find(path);
+            var parent = part.parent;
+            foreach (var name in parents)
+            {
+                parent = Child(parent.gameObject, name).transform;
+            }
+            part.SetParent(parent, false);
+        }
+
+        private static Type FieldType(object component, string field)
+        {
+            for (var t = component.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return f.FieldType;
+                }
+            }
+            return null;
+        }
+    }
+}

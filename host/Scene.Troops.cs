@@ -1,0 +1,58 @@
+// The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), for jobs 4-7.
+using System.Linq;
+using Assets.CustomAssets.Scripts.View.Ui.SoldierProduction;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>The windows of jobs 4-7 as their prefab files hold them: each scroll list has its content.</summary>
+        public static void PrepareTroops()
+        {
+            foreach (var window in new[] { "SoldierProductionView", "SoldierListView", "SoldierInfoView", "SoldierPromotionView", "HospitalNewView", "TrapView",
+                         "CityWallView", "CityWallAssignCommanderView", "SelectAssignCommanderView", "ScienceView", "ScienceSubView", "ScienceResearchView",
+                         "MysteryTechnologyView", "MachineDetailsView" })
+            {
+                var prefab = Resources.Load<GameObject>(window.ToLowerInvariant());
+                foreach (var scroll in prefab.GetComponentsInChildren<ScrollRect>(true).Where(s => s.content == null))
+                {
+                    scroll.content = (RectTransform)Child(scroll.gameObject, "Content").transform;
+                }
+            }
+
+            // The collect badges over a barracks and a wall: the button in the badge's animated
+            // first child (shown and hidden as the queue is ready; the trap badge's one level deeper).
+            foreach (var (badge, depth) in new[] { ("InnerCitySoldierIcon", 1), ("InnerCityTrapIcon", 2) })
+            {
+                var prefab = Resources.Load<GameObject>(badge);
+                var button = prefab.transform.Find("Btn");
+                var root = Child(prefab, "Root");
+                root.transform.SetSiblingIndex(0);
+                root.AddComponent<Animator>();
+                button.SetParent(depth == 1 ? root.transform : Child(root, "Frame").transform, false);
+            }
+
+            // List templates stay hidden in their prefab; the lists show copies of them.
+            Template<SoldierProductionView>("soldierproductionview", "TranCard");
+            Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
+        }
+
+        /// <summary>Hides the template that the FIELD of the prefab's component T holds.</summary>
+        private static void Template<T>(string window, string field) where T : Component
+        {
+            var view = Resources.Load<GameObject>(window).GetComponentInChildren<T>(true);
+            for (var t = view.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    var value = f.GetValue(view);
+                    (value as GameObject ?? ((Component)value).gameObject).SetActive(false);
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,193 @@
+// The host example: the world map scene that Unity would load from the (missing) scene file and prefabs: the world map view with its camera, layers, pools and tile prefabs, the Tiled map data, and the plates over the world's buildings.
+using System;
+using System.Collections.Generic;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.ObjectPool;
+using Assets.CustomAssets.Scripts.Foundation.UI;
+using Assets.CustomAssets.Scripts.Model.World;
+using Assets.CustomAssets.Scripts.ModelView.World;
+using Assets.CustomAssets.Scripts.View.Building;
+using Assets.CustomAssets.Scripts.View.Ui;
+using Assets.CustomAssets.Scripts.View.Ui.CoordFindView;
+using Assets.CustomAssets.Scripts.View.Ui.World;
+using Assets.CustomAssets.Scripts.View.World;
+using BitBenderGames;
+using CustomAssets.Scripts.View.World;
+using PathologicalGames;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>The tile prefabs that the world's Tiled map names (tileset property prefabName).</summary>
+        private static readonly string[] WorldTilePrefabs = { "GroundPlain", "GroundGrass", "DecorationTree", "DecorationRock", "BarrierHill" };
+
+        /// <summary>
+        /// The world map scene: the world map view (its model view beside it) with the "World Main
+        /// Camera" (touch camera, focus, camera behaviour) looking down on the ground plane, the
+        /// building layer and the three tile layers, the spawn pool of buildings and marches, the
+        /// pool of ground tiles, the selection marks; the Tiled map data singleton; the plates'
+        /// root (SceneUIManager) under the UI root.
+        /// </summary>
+        public static void BuildWorldMapScene()
+        {
+            // Prefabs spawned by name carry the views of the world's points and marches.
+            WorldPrefab("headquater", typeof(UserBuildingView));
+            WorldPrefab("MonsterTile", typeof(MonsterTile));
+            WorldPrefab("ResourceBuildingView", typeof(ResourceBuildingView));
+            WorldPrefab("MarchArmy", typeof(MarchArmy));
+            WorldPrefab("MarchLine", typeof(MarchLine));
+            WorldPrefab("MonsterName", typeof(BuildingNameView));
+            WorldPrefab("BuildingName", typeof(BuildingNameView));
+
+            if (SceneUIManager.Instance == null)
+            {
+                var sceneUi = Inactive("SceneUI");
+                sceneUi.transform.SetParent(GameObject.Find("UIRoot").transform, false);
+                sceneUi.AddComponent<RectTransform>();
+                var manager = sceneUi.AddComponent<SceneUIManager>();
+                Serialize(manager, "SceneUITrans", Child(sceneUi, "SceneUIContent").transform);
+                var worldUi = Child(sceneUi, "WorldUI");
+                Child(worldUi, "HideContent").SetActive(false);
+                Serialize(manager, "WorldUITrans", worldUi.transform);
+                sceneUi.SetActive(true);
+            }
+
+            if (Object.FindObjectOfType<WorldMapTileMapData>() == null)
+            {
+                var tiles = Inactive("WorldMapTileMapData");
+                var data = tiles.AddComponent<WorldMapTileMapData>();
+                Serialize(data, "TiledMapData", Resources.Load<TextAsset>("WorldMap"));
+                Serialize(data, "BlackZoneTiledMapData", Resources.Load<TextAsset>("WorldMapBlackZone"));
+                tiles.SetActive(true);
+            }
+
+            var scene = Inactive("WorldMapScene");
+            scene.AddComponent<WorldMapSceneRoot>();
+            var mapObject = new GameObject("WorldMapView");
+            mapObject.transform.SetParent(scene.transform, false);
+            var model = mapObject.AddComponent<WorldMapModelView>();
+            model.OriginTransform = Child(mapObject, "Origin").transform;
+
+            // The camera: high over the ground, looking down at 50 degrees.
+            var cameraObject = new GameObject("World Main Camera");
+            cameraObject.transform.SetParent(mapObject.transform, false);
+            cameraObject.transform.position = new Vector3(0, 20, 0);
+            cameraObject.transform.rotation = Quaternion.Euler(50, 0, 0);
+            cameraObject.AddComponent<Camera>().fieldOfView = 35;
+            cameraObject.AddComponent<TouchInputController>();
+            cameraObject.AddComponent<MobileTouchCamera>();
+            cameraObject.AddComponent<FocusCameraOnItem>();
+            var behavior = cameraObject.AddComponent<CameraBehavior>();
+            Serialize(behavior, "SmoothMoveDelta", new Vector3(2, 0, 2));
+
+            // The ground plane under the whole map, for the viewport's raycasts.
+            var ground = Child(mapObject, "Ground").AddComponent<BoxCollider>();
+            ground.center = new Vector3(1500, -0.05f, -1500);
+            ground.size = new Vector3(6000, 0.1f, 6000);
+
+            var view = mapObject.AddComponent<WorldMapView>();
+            behavior.MapView = view;
+            Child(mapObject, "BuildingLayer");
+            Serialize(view, "GroundLayer", Child(mapObject, "GroundLayer").transform);
+            Serialize(view, "DecorationLayer", Child(mapObject, "DecorationLayer").transform);
+            Serialize(view, "BarrierLayer", Child(mapObject, "BarrierLayer").transform);
+            foreach (var side in new[] { "ViewPortDeltaLeft", "ViewPortDeltaRight", "ViewPortDeltaTop", "ViewPortDeltaBottom" })
+            {
+                Serialize(view, side, 1);
+            }
+            var tilePrefabs = new List<Transform>();
+            foreach (var name in WorldTilePrefabs)
+            {
+                tilePrefabs.Add(Resources.Load<GameObject>(name).transform);
+            }
+            Serialize(view, "TilePrefabList", new List<Transform>(tilePrefabs));
+            Serialize(view, "_objectPool", Child(mapObject, "ObjectPool").AddComponent<SpawnPool>());
+            var groundPool = Child(mapObject, "GroundTilePool").AddComponent<Pool>();
+            groundPool.PrefabPreloadAmountInfoList = new List<Pool.PrefabPreloadAmountInfo>();
+            Serialize(view, "_groundTilePool", groundPool);
+            Serialize(view, "WorldDefaultModel", WorldPrefab("WorldDefaultModel", typeof(BuildingView)).transform);
+            view.AllianceileRedPrefab = Resources.Load<GameObject>("AllianceileRed").transform;
+            view.AllianceileGreenPrefab = Resources.Load<GameObject>("AllianceileGreen").transform;
+            // The ground tile pool holds the tile prefabs and the alliance overlays.
+            tilePrefabs.Add(view.AllianceileRedPrefab);
+            tilePrefabs.Add(view.AllianceileGreenPrefab);
+            foreach (var tile in tilePrefabs)
+            {
+                groundPool.PrefabPreloadAmountInfoList.Add(new Pool.PrefabPreloadAmountInfo { Prefab = tile });
+            }
+            var selected = Object.Instantiate(WorldPrefab("SelectedTileFx", typeof(SelectedTileFxModel)), mapObject.transform);
+            selected.name = "SelectedTileFx";
+            selected.SetActive(false);
+            view.SelectedTileFx = selected.transform;
+            view.SelectedCityFx = Child(mapObject, "SelectedCityFx").transform;
+            view.SelectedCityFx.gameObject.SetActive(false);
+
+            // The coordinate window: each input field shows its text in the label that the window reads.
+            var find = Resources.Load<GameObject>("coordfindview").GetComponent<CoordFindView>();
+            Serialize(Field(find, "InputX"), "m_TextComponent", Field(find, "PosX"));
+            Serialize(Field(find, "InputY"), "m_TextComponent", Field(find, "PosY"));
+
+            // The search window's back button is its backdrop, an image.
+            var back = ((Component)Field(Resources.Load<GameObject>("worldsearchview").GetComponent<WorldSearchView>(), "BackButton")).gameObject;
+            if (back.GetComponent<UnityEngine.UI.Image>() == null)
+            {
+                back.AddComponent<UnityEngine.UI.Image>();
+            }
+
+            scene.SetActive(true);
+        }
+
+        private static object Field(object component, string name)
+        {
+            for (var t = component.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return f.GetValue(component);
+                }
+            }
+            throw new MissingFieldException(component.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// The city's roots outlive the scene loads (CityMain hides them with ToggleActive while
+        /// the world map or a battle shows, and shows them again back in the city).
+        /// </summary>
+        public static void KeepCityScene(UnityEngine.SceneManagement.Scene scene)
+        {
+            var roots = scene.GetRootGameObjects();
+            var city = Object.FindObjectOfType<CityMain>();
+            var toggled = new List<GameObject>();
+            foreach (var root in roots)
+            {
+                Object.DontDestroyOnLoad(root);
+                if (city == null || root != city.gameObject)
+                {
+                    toggled.Add(root);
+                }
+            }
+            if (city != null)
+            {
+                Serialize(city, "ActiveToggleList", toggled.ToArray());
+            }
+        }
+
+        /// <summary>A prefab that carries VIEW (the engine stand-in puts a model-bound view's model view beside it).</summary>
+        private static GameObject WorldPrefab(string name, Type viewType)
+        {
+            // Spawn pools ask by the prefab's name, bundles by the lower-cased asset name.
+            foreach (var asked in new[] { name.ToLowerInvariant(), name })
+            {
+                if (Resources.Load<GameObject>(asked).GetComponent(viewType) == null)
+                {
+                    Resources.Load(asked, viewType);
+                }
+            }
+            return Resources.Load<GameObject>(name);
+        }
+    }
+}
