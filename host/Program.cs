@@ -13,7 +13,7 @@ namespace Host
     /// <summary>
     /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
     /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
-    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit.
+    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | quit.
     /// </summary>
     public static class Program
     {
@@ -135,6 +135,11 @@ namespace Host
                     Console.WriteLine(screen.Shows(text) ? $"[host] '{text}' shows after {n} frames" : $"[host] '{text}' did not show within {max} frames");
                     return true;
                 }
+                case "tapworld":
+                    // A tap on the world map's tile X Z.
+                    Scene.TapWorldTile(int.Parse(parts[1]), int.Parse(parts[2].Split(' ')[0]), n => Run(n, screen));
+                    screen.PrintChanges();
+                    return true;
                 case "tap":
                     Input(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "", null, screen);
                     return true;
@@ -147,7 +152,7 @@ namespace Host
                     Input(parts[1], parts[2], screen);
                     return true;
                 default:
-                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | type PATH TEXT | quit");
+                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | quit");
                     return true;
             }
         }

@@ -1,8 +1,9 @@
-// The host example: the campaign windows' list cells and the formation/battle scene that Unity would load from the (missing) prefab and scene files, built with the project's own components.
+// The host example: the campaign and march windows' list cells and the formation/battle and PVP scenes that Unity would load from the (missing) prefab and scene files, built with the project's own components.
 using Assets.CustomAssets.Scripts.Model.BattleModel;
 using Assets.CustomAssets.Scripts.View.Formation;
 using Assets.CustomAssets.Scripts.View.Ui.Campaign;
 using Assets.CustomAssets.Scripts.View.Ui.GaCha;
+using Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView;
 using Assets.CustomAssets.Scripts.View.Ui.PvpFormationView;
 using PVE.VIEW;
 using UnityEngine;
@@ -25,6 +26,13 @@ namespace Host
             if (sceneName == "FormationScene1" || sceneName == "FormationScene2")
             {
                 BuildFormationScene(sceneName);
+            }
+            if (sceneName == "PvpScene")
+            {
+                // The PVP battle's scene: its main script and the root that the battle's units stand under.
+                var scene = Inactive(sceneName);
+                scene.AddComponent<PVPViewMain>().unitRoot = Child(scene, "Units").transform;
+                scene.SetActive(true);
             }
         }
 
@@ -94,6 +102,18 @@ namespace Host
             // The formation window: the hero cards' template.
             var formation = Resources.Load<GameObject>("pvpformationview").GetComponent<PvpFormationView>();
             formation.transform.Find("HeroCellGroup/HeroCell").gameObject.SetActive(false);
+            // The march's final choice: its row of five hero slots.
+            var final = Resources.Load<GameObject>("pvpfinalselectview").GetComponent<PvpFinalSelectView>();
+            var slots = new PvpHeroRect[5];
+            var row = Child(final.gameObject, "SelectHeroes");
+            for (var i = 0; i < slots.Length; i++)
+            {
+                var slot = Resources.Load<GameObject>("pvpfinalselectview/HeroSlot" + (i + 1) + "/PvpHeroRect");
+                slot.name = "HeroSlot" + (i + 1);
+                slot.transform.SetParent(row.transform, false);
+                slots[i] = slot.GetComponent<PvpHeroRect>();
+            }
+            Serialize(final, "SelectHeroes", slots);
 
             // The result window: its three stars (each drawn as a star sign) and its reward cells.
             var result = Resources.Load<GameObject>("campaignendresultview").GetComponent<CampaignEndResultView>();

@@ -37,6 +37,15 @@ namespace Host
             var bag = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/BagScroll");
             Serialize(bag.GetComponent<BackPackController>(), "CellPrefab", bar);
 
+            // The item cell that flies rewards to the bag: its reward tip (with a hero card, which
+            // follows the hero list's selection) shows on a long press only.
+            Resources.Load<GameObject>("FlyUiTransCtrl").transform.Find("FlyingItem/Item/RewardTip")?.gameObject.SetActive(false);
+
+            // The weapon centre's queue cell: a template, as list cells are in their prefabs.
+            var weapons = Resources.Load<GameObject>("weaponbuildview").transform;
+            weapons.Find("BuildCellPrefabGroup/BuildCellPrefab").gameObject.SetActive(false);
+            weapons.Find("SelectRectGroup/SelectRect/CellPrefab").gameObject.SetActive(false);
+
             // The recruit window's two pools (luckycost 1 common, 2 heroes), each its own panel.
             var gacha = Resources.Load<GameObject>("gachaview");
             foreach (var pond in new[] { 1, 2 })

@@ -45,6 +45,17 @@ namespace Host
             platforms.SetActive(true);
 
             BuildDebugMenu();
+
+            // The city scene's camera is its main camera, as the scene file tags it (the monkey
+            // tester's physics scan asks for Camera.main).
+            UnityEngine.SceneManagement.SceneManager.sceneLoaded += (scene, mode) =>
+            {
+                var camera = scene.name == "CityScene" ? GameObject.Find("CityScene Main Camera") : null;
+                if (camera != null)
+                {
+                    camera.tag = "MainCamera";
+                }
+            };
         }
 
         private static T Platform<T>(GameObject parent, PlatformType id) where T : PlatformLogin

@@ -12,9 +12,10 @@ namespace Host
     {
         /// <summary>
         /// The shop, task and activity windows' prefabs as their files hold them: the tabs of a
-        /// tab bar and the list cell templates (inactive, as the views copy and activate them).
+        /// tab bar and the list cell templates (inactive, as the views copy and activate them); the
+        /// UI root's pop-up tips.
         /// </summary>
-        public static void PrepareShops()
+        public static void PrepareShops(GameObject ui)
         {
             // The item shop (shop tab of the shop-and-backpack window): tab i is StoreType i+1 (1 on sale, 2 the rest).
             var shop = Resources.Load<GameObject>("shopandbackview").transform.Find("ShopObjGroup/ShopObj");
@@ -29,6 +30,12 @@ namespace Host
             diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
             diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
             Cells(diamonds.gameObject);
+
+            // The black market: its goods group and goods cell templates.
+            var market = Resources.Load<GameObject>("blackmarketview").transform;
+            market.Find("GroupCellPrefabGroup/GroupCellPrefab/ItemCellPrefab").gameObject.SetActive(false);
+            market.Find("GroupCellPrefabGroup/GroupCellPrefab").gameObject.SetActive(false);
+            Cells(market.gameObject);
 
             // The shop's rewards window.
             Cells(Resources.Load<GameObject>("storegetitemview"));
@@ -69,6 +76,20 @@ namespace Host
             var vip = Resources.Load<GameObject>("vipview");
             vip.transform.Find("ItemRectPrefabGroup/ItemRectPrefab").gameObject.SetActive(false);
             Cells(vip);
+
+            // The pop-up offer: its offer page template and the page's reward cell template.
+            var popup = Resources.Load<GameObject>("pushpopupview").transform;
+            popup.Find("GiftPopupViewGroup/GiftPopupView/ItemRectPrefab").gameObject.SetActive(false);
+            popup.Find("GiftPopupViewGroup/GiftPopupView").gameObject.SetActive(false);
+            Cells(popup.gameObject);
+
+            // The tips that pop up over the city one at a time (the black market has opened …), from the start on.
+            var tips = Object.Instantiate(Resources.Load<GameObject>("AutoPopUi"), ui.transform.Find("Tip"));
+            tips.name = "AutoPopUi";
+            foreach (var tip in new[] { "HomeBaseTip", "AchievementTip", "PowerTip" })
+            {
+                tips.transform.Find("TipViewEffect/" + tip).gameObject.SetActive(false);
+            }
 
             // The rewards' flight to the resource bar and the bag: its targets.
             Object.Instantiate(Resources.Load<GameObject>("FlyUiTransCtrl")).name = "FlyUiTransCtrl";

@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.Alliance;
+using Assets.CustomAssets.Scripts.View.Ui.ChatView;
 using Assets.CustomAssets.Scripts.View.Ui.Mail;
 using Assets.CustomAssets.Scripts.View.Ui.Ranking;
 using Object = UnityEngine.Object;
@@ -70,6 +71,22 @@ namespace Host
             OneGroup("FriendView", "MyFriendToggle", "AddFriendToggle", "BlockFriendToggle");
             var friendView = Resources.Load<GameObject>("friendview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Friend.FriendView>();
             Serialize(friendView.GetType().GetField("MyFriendToggle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(friendView), "_isOn", true);
+            // The chat's message list: its scroll view and the item prefab, one message part per kind.
+            var chat = Find<ChatScroll>("ChatView");
+            var scroll = chat.gameObject.AddComponent<ScrollRect>();
+            scroll.content = (RectTransform)Child(chat.gameObject, "Content").transform;
+            var item = Resources.Load<GameObject>("ChatView/ChatItem");
+            foreach (ChatMsg.ChatMsgKind kind in Enum.GetValues(typeof(ChatMsg.ChatMsgKind)))
+            {
+                var script = kind == ChatMsg.ChatMsgKind.Report ? nameof(ReportMsg) : nameof(CommonMsg);
+                var part = Resources.Load<GameObject>("ChatView/ChatItem/" + kind + "/" + script);
+                part.name = kind.ToString();
+                part.transform.SetParent(item.transform, false);
+                Serialize(part.GetComponent<ChatMsg>(), "Kind", kind);
+            }
+            var chatParams = chat.Params ?? new Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView.ChatModelView.ChatScrollParams();
+            chatParams.itemPrefab = (RectTransform)item.transform;
+            Serialize(chat, "_Params", chatParams);
             // The scene's canvas, which windows look up by name (the alliance gifts fly across it).
             var canvas = Child(GameObject.Find("UIRoot"), "Canvas");
             canvas.AddComponent<Canvas>();

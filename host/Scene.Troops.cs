@@ -24,7 +24,7 @@ namespace Host
 
             // The collect badges over a barracks and a wall: the button in the badge's animated
             // first child (shown and hidden as the queue is ready; the trap badge's one level deeper).
-            foreach (var (badge, depth) in new[] { ("InnerCitySoldierIcon", 1), ("InnerCityTrapIcon", 2) })
+            foreach (var (badge, depth) in new[] { ("innercitysoldiericon", 1), ("innercitytrapicon", 2) })
             {
                 var prefab = Resources.Load<GameObject>(badge);
                 var button = prefab.transform.Find("Btn");
@@ -34,9 +34,25 @@ namespace Host
                 button.SetParent(depth == 1 ? root.transform : Child(root, "Frame").transform, false);
             }
 
+            // The production panel's buttons each stand in a box of their own (a locked troop hides the boxes, not the panel).
+            var detail = Resources.Load<GameObject>("soldierproductionview").GetComponentInChildren<SoldierProductionRect>(true).gameObject;
+            foreach (var button in new[] { "TrainBtn", "TrainNowBtn" })
+            {
+                Boxed(detail, button);
+            }
+
             // List templates stay hidden in their prefab; the lists show copies of them.
             Template<SoldierProductionView>("soldierproductionview", "TranCard");
             Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
+        }
+
+        /// <summary>Puts the part NAME of OWNER in a box of its own, as the prefab nests it.</summary>
+        private static void Boxed(GameObject owner, string name)
+        {
+            var part = owner.transform.Find(name);
+            var box = Child(owner, name + "Box");
+            box.transform.SetSiblingIndex(part.GetSiblingIndex());
+            part.SetParent(box.transform, false);
         }
 
         /// <summary>Hides the template that the FIELD of the prefab's component T holds.</summary>

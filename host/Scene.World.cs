@@ -7,8 +7,12 @@ using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.ModelView.World;
 using Assets.CustomAssets.Scripts.View.Building;
+using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui;
+using Assets.CustomAssets.Scripts.View.Ui.CollectionCoord;
 using Assets.CustomAssets.Scripts.View.Ui.CoordFindView;
+using Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView;
+using Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView;
 using Assets.CustomAssets.Scripts.View.Ui.World;
 using Assets.CustomAssets.Scripts.View.World;
 using BitBenderGames;
@@ -42,6 +46,32 @@ namespace Host
             WorldPrefab("MonsterName", typeof(BuildingNameView));
             WorldPrefab("BuildingName", typeof(BuildingNameView));
 
+            // The march line: a textured line over the map, a box to tap it by.
+            var line = WorldPrefab("MarchLine", typeof(MarchLine));
+            foreach (var part in new[] { typeof(LineRenderer), typeof(MeshFilter) })
+            {
+                if (line.GetComponent(part) == null)
+                {
+                    line.AddComponent(part);
+                }
+            }
+            var lineBox = line.GetComponent<MarchLine>().MyBoxCollider.gameObject;
+            if (lineBox.GetComponent<PointerResponser>() == null)
+            {
+                lineBox.AddComponent<PointerResponser>();
+            }
+            // The marching troops' models: an animated body, and a tank's muzzle.
+            foreach (var troop in new[] { "SoldierAttack_Low_01", "Tank_Low_01", "worldmap_truck01", "worldmap_truck02", "worldmap_votl", "wmp_chr_MarchCommander_pre" })
+            {
+                var prefab = Resources.Load<GameObject>(troop);
+                if (prefab.GetComponentInChildren<Animator>() == null)
+                {
+                    Resources.Load<GameObject>(troop + "/Body").transform.SetParent(prefab.transform, false);
+                    prefab.transform.Find("Body").gameObject.AddComponent<Animator>();
+                    Resources.Load<GameObject>(troop + "/eff_fire_00").transform.SetParent(prefab.transform, false);
+                }
+            }
+
             if (SceneUIManager.Instance == null)
             {
                 var sceneUi = Inactive("SceneUI");
@@ -62,6 +92,16 @@ namespace Host
                 Serialize(data, "TiledMapData", Resources.Load<TextAsset>("WorldMap"));
                 Serialize(data, "BlackZoneTiledMapData", Resources.Load<TextAsset>("WorldMapBlackZone"));
                 tiles.SetActive(true);
+            }
+
+            // The tile kinds (plain, barrier …) of the repeating map and of the black zone.
+            if (Object.FindObjectOfType<WorldMapOrgData>() == null)
+            {
+                var org = Inactive("WorldMapOrgData");
+                var data = org.AddComponent<WorldMapOrgData>();
+                Serialize(data, "OrgData", Resources.Load<TextAsset>("WorldMapOrg"));
+                Serialize(data, "BlackZoneData", Resources.Load<TextAsset>("WorldMapOrgBlackZone"));
+                org.SetActive(true);
             }
 
             var scene = Inactive("WorldMapScene");
@@ -118,7 +158,17 @@ namespace Host
             {
                 groundPool.PrefabPreloadAmountInfoList.Add(new Pool.PrefabPreloadAmountInfo { Prefab = tile });
             }
-            var selected = Object.Instantiate(WorldPrefab("SelectedTileFx", typeof(SelectedTileFxModel)), mapObject.transform);
+            // The selection mark: seven tinted hexes (the tile and its neighbours).
+            var mark = WorldPrefab("SelectedTileFx", typeof(SelectedTileFxModel));
+            for (var i = 0; i <= 6; i++)
+            {
+                var hex = ((GameObject)Field(mark.GetComponent<SelectedTileFxModel>(), "Ground" + i));
+                if (hex.GetComponent<SpriteRenderer>() == null)
+                {
+                    hex.AddComponent<SpriteRenderer>();
+                }
+            }
+            var selected = Object.Instantiate(mark, mapObject.transform);
             selected.name = "SelectedTileFx";
             selected.SetActive(false);
             view.SelectedTileFx = selected.transform;
@@ -137,6 +187,38 @@ namespace Host
                 back.AddComponent<UnityEngine.UI.Image>();
             }
 
+            // The mark window's three kinds of mark (preference, ally, enemy), one toggle each.
+            var mark = Resources.Load<GameObject>("collectionmarkview").GetComponent<CollectionCoordMarkView>();
+            var kinds = (List<CodToggle>)Field(mark, "MarkToggleGroup");
+            for (var i = kinds.Count; i < 3; i++)
+            {
+                var toggle = (CodToggle)Resources.Load("collectionmarkview/MarkToggle" + i, typeof(CodToggle));
+                toggle.transform.SetParent(mark.transform, false);
+                kinds.Add(toggle);
+            }
+
+            // The tile menu's model view (its constructor takes the menu's parameter, so the
+            // prefab's placeholder has none yet).
+            Resources.Load("buildingmenu", typeof(Assets.CustomAssets.Scripts.ModelView.Ui.World.BuildingMenuModelView));
+
+            // The speed-up window's cell is a hidden template.
+            ((Component)Field(Resources.Load<GameObject>("marchspeedupview").GetComponent<MarchSpeedupView>(), "SpeedUpCell")).gameObject.SetActive(false);
+
+            // The march window's row of commander slots.
+            var select = Resources.Load<GameObject>("pvpfinalselectview").GetComponent<PvpFinalSelectView>();
+            if (((PvpHeroRect[])Field(select, "SelectHeroes")).Length == 0)
+            {
+                var row = Resources.Load<GameObject>("pvpfinalselectview/SelectHeroRow");
+                row.transform.SetParent(select.transform, false);
+                var slots = new PvpHeroRect[3];
+                for (var i = 0; i < slots.Length; i++)
+                {
+                    slots[i] = (PvpHeroRect)Resources.Load("pvpfinalselectview/SelectHero" + i, typeof(PvpHeroRect));
+                    slots[i].transform.SetParent(row.transform, false);
+                }
+                Serialize(select, "SelectHeroes", slots);
+            }
+
             scene.SetActive(true);
         }
 
@@ -151,6 +233,30 @@ namespace Host
                 }
             }
             throw new MissingFieldException(component.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// A finger taps the world map where tile X,Z shows: down for a frame, lifted the next (the
+        /// lifted touch still counts that frame, as in Unity), then gone.
+        /// </summary>
+        public static void TapWorldTile(int x, int z, Action<int> runFrames)
+        {
+            var camera = WorldMapView.WorldCamera;
+            if (camera == null || !camera.isActiveAndEnabled)
+            {
+                Console.WriteLine("[host] no world map shows");
+                return;
+            }
+            Vector2 point = camera.WorldToScreenPoint(WorldMapHelper.GetPositionByCoord(new Com.Albetro.Cod.Protocol.TileCoordinate(x, z)));
+            Input.SetMousePosition(point);
+            Input.SetTouches(new Touch { fingerId = 0, position = point, phase = TouchPhase.Began, tapCount = 1 });
+            Input.SetMouseButton(0, true);
+            runFrames(1);
+            Input.SetTouches(new Touch { fingerId = 0, position = point, phase = TouchPhase.Ended, tapCount = 1 });
+            Input.SetMouseButton(0, false);
+            runFrames(1);
+            Input.SetTouches();
+            runFrames(1);
         }
 
         /// <summary>

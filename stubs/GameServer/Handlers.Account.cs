@@ -19,6 +19,11 @@ namespace GameServer
         public bool ModifyName;
         public readonly List<SatelliteInfo> Satellites = new List<SatelliteInfo>();
         public PlayerHarbour Harbour = new PlayerHarbour();
+        /// <summary>The server's notices, each in force from its start to its end time.</summary>
+        public readonly List<Announcement> Announcements = new List<Announcement>
+        {
+            new Announcement { Id = 1, StartTime = 0, EndTime = long.MaxValue, Title = "Server notice", Content = "Maintenance on Friday from 02:00 to 04:00 (UTC)." },
+        };
     }
 
     public static partial class Handlers
@@ -40,6 +45,15 @@ namespace GameServer
         }
 
         #region Settings and account (job 24)
+
+        /// <summary>After the login: the notices in force now.</summary>
+        public static Reply AccountLoginPush(PlayerState state)
+        {
+            var now = state.Now();
+            var push = new PushAnnouncement();
+            push.Announcements.AddRange(state.Account.Announcements.Where(a => a.StartTime <= now && now < a.EndTime).Select(a => a.Clone()));
+            return Reply.Push(CmdType.PushAnnouncement, push);
+        }
 
         private const int FirstBindReward = 100;
 

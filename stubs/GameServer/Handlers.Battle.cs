@@ -178,7 +178,17 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ReqPvpBattle, ResultCode.WarningIllegalParam);
                 yield break;
             }
-            yield return Reply.Response(CmdType.ReqPvpBattle, battle.Clone());
+            // The sides as the battle's screen names them: the player, and the monster of the report that names this battle.
+            battle = battle.Clone();
+            var state = session.State;
+            battle.AtkEntityInfo ??= new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player };
+            if (battle.DefEntityInfo == null)
+            {
+                var report = state.Mails.Where(m => m.MailType == MailType.BattleMonster).Select(m => MonsterReport.Parser.ParseFrom(m.Content)).FirstOrDefault(r => r.BattleId == req.BattleId);
+                var enemy = report == null ? null : CityTable("enemyfield", EnemyField_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == report.ConfigId);
+                battle.DefEntityInfo = new PvpEntityInfo { Name = enemy?.Name ?? "", Level = enemy?.Level ?? 0, EntityType = BattleEntityType.Monster };
+            }
+            yield return Reply.Response(CmdType.ReqPvpBattle, battle);
         }
 
         /// <summary>A hero in battle: its four attributes as the game computes them from its row, star, level and rank; its army's speed; its PVE skills.</summary>

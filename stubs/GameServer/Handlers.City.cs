@@ -878,19 +878,18 @@ namespace GameServer
 
         /// <summary>
         /// ReqUpdateGarrison: the commanders (heroes) that defend the wall; they must be the
-        /// player's, and no more than the wall's level allows (effect 610).
+        /// player's, and no more than the command centre's level allows (effect 610).
         /// </summary>
         private static IEnumerable<Reply> UpdateGarrison(byte[] request, StandInServer.Session session)
         {
             var req = ReqUpdateGarrison.Parser.ParseFrom(request);
             var state = session.State;
-            var wall = state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall);
             if (req.HeroId.Any(id => state.Heroes.All(h => h.KeyId != id)) || req.HeroId.Distinct().Count() != req.HeroId.Count)
             {
                 yield return Reply.Error(CmdType.ResUpdateGarrison, CmdWrapper.Types.ResultCode.HeroNotHasOwn);
                 yield break;
             }
-            if (req.HeroId.Count > CityBuildingEffect(wall, EffectType.EtDefendHeroCount))
+            if (req.HeroId.Count > CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.CommandCenter), EffectType.EtDefendHeroCount))
             {
                 yield return Reply.Error(CmdType.ResUpdateGarrison, CmdWrapper.Types.ResultCode.OutOfMax);
                 yield break;
@@ -1125,6 +1124,7 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.Heal, 1, 14, 26);
             s.AddBuilding((int)BuildingType.Wall, 1, 20, 14);
             s.AddBuilding((int)BuildingType.ScientificResearchCenter, 1, 26, 14);
+            s.AddBuilding(211, 1, 14, 14); // the trap factory
             CitySetOutput(s, cannery);
             if (!cannery.BuildingFunction.IsEmpty)
             {

@@ -372,7 +372,7 @@ namespace GameServer
         /// <summary>
         /// ReqWeaponCreate: a weapon (weaponbasic row) is made in a free position of the weapon
         /// centre (building 408; its level's effect 254 is the number of queues) for one drawing
-        /// (MakeUseId) and MakeUseValue weapon material; it takes MakeTime milliseconds.
+        /// (MakeUseId) and MakeUseValue weapon material; it takes MakeTime seconds (the build list shows them).
         /// </summary>
         private static IEnumerable<Reply> WeaponCreate(byte[] request, StandInServer.Session session)
         {
@@ -418,8 +418,8 @@ namespace GameServer
             var now = state.Now();
             var queue = new WeaponBuildQueue
             {
-                Id = state.NextId(), WeaponConfigId = weapon.Id, PositionIndex = req.PositionId, TotalTime = weapon.MakeTime,
-                StartTime = now, EndTime = now + weapon.MakeTime, UpdateTime = now, Status = WeaponBuildQueue.Types.WeaponBuildQueueStatus.Building,
+                Id = state.NextId(), WeaponConfigId = weapon.Id, PositionIndex = req.PositionId, TotalTime = weapon.MakeTime * 1000L,
+                StartTime = now, EndTime = now + weapon.MakeTime * 1000L, UpdateTime = now, Status = WeaponBuildQueue.Types.WeaponBuildQueueStatus.Building,
             };
             state.WeaponQueues.Add(queue);
             yield return CityResourcePush(state);

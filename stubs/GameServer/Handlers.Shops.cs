@@ -82,7 +82,7 @@ namespace GameServer
             info.Data.VipContinuousDay = state.Shops.VipContinuousDay;
         }
 
-        /// <summary>Pushed right after the login answer: the tasks and the task activity.</summary>
+        /// <summary>Pushed right after the login answer: the tasks and the task activity, VIP, commissions, pop-ups and a newly opened black market.</summary>
         public static IEnumerable<Reply> ShopsLoginPushes(PlayerState state)
         {
             yield return TasksPush(state.Shops.Tasks);
@@ -95,6 +95,12 @@ namespace GameServer
             }
             yield return CommissionsPush(state);
             yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, state.Shops.CommissionRelated.Clone());
+            // A black market that opened since the last login is announced as new, once.
+            if (!state.Shops.BlackMarketAnnounced && state.Shops.BlackMarket.LeaveTime > state.Now())
+            {
+                state.Shops.BlackMarketAnnounced = true;
+                yield return Reply.Push(CmdType.PushBlackMarket, new PushBlackMarket { IsNew = true, BlackMarketInfo = state.Shops.BlackMarket.Clone() });
+            }
             var popups = new PushPopupNotify();
             popups.PopupIds.AddRange(state.Shops.LoginPopups);
             yield return Reply.Push(CmdType.PushPopupNotify, popups);
@@ -846,6 +852,7 @@ namespace GameServer
         public int VipContinuousDay;
         public DateTime VipLastLoginDay;
         public readonly List<int> LoginPopups = new List<int>();
+        public bool BlackMarketAnnounced;
         public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
         public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
     }

@@ -812,6 +812,8 @@ namespace GameServer
                 Content = content ?? "",
                 ClientExt = clientExt ?? "",
                 ServerExt = serverExt ?? "",
+                // The stand-in's world writes English, as its translation service takes it.
+                SourceLanguage = "en",
                 OriginalLang = "en",
             };
             room.ChatMessage.Add(msg);
@@ -1070,6 +1072,28 @@ namespace GameServer
             var req = ReqBlackListRemove.Parser.ParseFrom(request);
             session.State.Social.Blocked.Remove(req.PlayerId);
             yield return Reply.Response(CmdType.ResBlackListRemove, new ResBlackListRemove { PlayerId = req.PlayerId.ToString() });
+        }
+
+        /// <summary>ReqPlayerPanelData: another player's panel (name, level, power, alliance); an unknown player gets an empty panel.</summary>
+        private static IEnumerable<Reply> PlayerPanelData(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPlayerPanelData.Parser.ParseFrom(request);
+            var s = session.State;
+            var p = SocialEveryone(s).FirstOrDefault(e => e.PlayerId == req.PlayerId);
+            var res = new ResPlayerPanelData { PlayerId = req.PlayerId };
+            if (p != null)
+            {
+                var alliance = s.Social.Alliances.FirstOrDefault(a => a.AllianceId == p.AllianceId);
+                res.NickName = p.NickName;
+                res.Icon = p.Icon ?? "";
+                res.Level = p.Level;
+                res.Power = p.Power;
+                res.MainBuildingLevel = p.CityLevel;
+                res.AllianceName = alliance?.Name ?? "";
+                res.AllianceNickName = alliance?.Nickname ?? "";
+                res.AllianceFlagId = alliance?.FlagId ?? 0;
+            }
+            yield return Reply.Response(CmdType.ResPlayerPanelData, res);
         }
 
         private static IEnumerable<Reply> ApplyList(byte[] request, StandInServer.Session session)

@@ -52,7 +52,7 @@ namespace GameServer
             { CmdType.ReqGainAllianceStore, GainAllianceStore }, { CmdType.ReqPurchaseAllianceStore, PurchaseAllianceStore }, { CmdType.ReqAllianceGiftCommanList, AllianceGiftCommanList }, { CmdType.ReqOpenAllianceGift, OpenAllianceGift }, { CmdType.ReqDelAllianceGift, DelAllianceGift }, { CmdType.ReqAllianceTechInfo, AllianceTechInfo }, { CmdType.ReqDonateAllianceTech, DonateAllianceTech },
             { CmdType.ReqRankingInfo, RankingInfo }, { CmdType.ReqAllianceRankingInfo, AllianceRankingInfo },
             { CmdType.GainChatMessageUp, GainChatMessage }, { CmdType.SendChatMessageUp, SendChatMessage },
-            { CmdType.ReqFriendList, FriendList }, { CmdType.ReqBlackList, BlackList }, { CmdType.ReqRecommendFriendList, RecommendFriendList }, { CmdType.ReqSearchFriendList, SearchFriendList }, { CmdType.ReqAddFriend, AddFriend }, { CmdType.ReqDelFriend, DelFriend }, { CmdType.ReqBlackListAdd, BlackListAdd }, { CmdType.ReqBlackListRemove, BlackListRemove }, { CmdType.ReqApplyList, ApplyList },
+            { CmdType.ReqFriendList, FriendList }, { CmdType.ReqBlackList, BlackList }, { CmdType.ReqRecommendFriendList, RecommendFriendList }, { CmdType.ReqSearchFriendList, SearchFriendList }, { CmdType.ReqAddFriend, AddFriend }, { CmdType.ReqDelFriend, DelFriend }, { CmdType.ReqBlackListAdd, BlackListAdd }, { CmdType.ReqBlackListRemove, BlackListRemove }, { CmdType.ReqApplyList, ApplyList }, { CmdType.ReqPlayerPanelData, PlayerPanelData },
             { CmdType.NotifyUseItem, UseItem }, { CmdType.ReqHeroLevelUp, HeroLevelUp }, { CmdType.ReqHeroRankUp, HeroRankUp }, { CmdType.ReqHeroTalentLearn, HeroTalentLearn }, { CmdType.ReqReceiveHeroPresent, ReceiveHeroPresent },
             { CmdType.ReqOpenRecruitPanel, OpenRecruitPanel }, { CmdType.ReqItemLottery, ItemLottery }, { CmdType.ReqWeaponCreate, WeaponCreate }, { CmdType.ReqWeaponGet, WeaponGet }, { CmdType.ReqWeaponUp, WeaponUp }, { CmdType.ReqWeaponDown, WeaponDown }, { CmdType.ReqWeaponPartCompose, WeaponPartCompose },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.ReqDispatchWorker, DispatchWorker },
@@ -114,6 +114,7 @@ namespace GameServer
                 yield return Reply.Push(CmdType.PushHero2NewPlayerInfo, state.HeroPresent.Clone());
             }
             yield return HeroesLoginPush(state);
+            yield return AccountLoginPush(state);
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

@@ -100,7 +100,10 @@ namespace UnityEngine
 
         internal static Component CreateComponentInstance(Type componentType)
         {
-            return (Component)Activator.CreateInstance(componentType, true);
+            // Unity also makes a behaviour that has only constructors with parameters (none of them runs).
+            return componentType.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                ? (Component)Activator.CreateInstance(componentType, true)
+                : (Component)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(componentType);
         }
 
         internal Transform ReplaceTransform(Type transformType)
@@ -178,9 +181,11 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
+        // An object switched off itself is passed over; a switched-off parent of the object asked
+        // is not (the game's message box reads its buttons' labels while their boxes are hidden).
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            if (!includeInactive && !activeInHierarchy) return null;
+            if (!includeInactive && !activeSelf) return null;
             Component c = GetComponent(type);
             if (c != null) return c;
             foreach (Transform ch in m_Transform.m_Children.ToArray())

@@ -310,6 +310,9 @@ namespace UnityEngine
                             if (child.GetComponent(typeof(UnityEngine.UI.Image)) == null) child.AddComponent(typeof(UnityEngine.UI.Image));
                             NewChild(c, "Text").AddComponent(typeof(UnityEngine.UI.Text));
                         }
+                        // A selectable in a prefab has its Image as its target graphic.
+                        if (c is UnityEngine.UI.Selectable selectable && selectable.image == null)
+                            selectable.image = (UnityEngine.UI.Image)(child.GetComponent(typeof(UnityEngine.UI.Image)) ?? child.AddComponent(typeof(UnityEngine.UI.Image)));
                         // A scroll view in a prefab carries its content.
                         if (c is UnityEngine.UI.ScrollRect scroll && scroll.content == null) scroll.content = (RectTransform)NewChild(c, "Content").transform;
                         if (c is UnityEngine.UI.Slider slider)

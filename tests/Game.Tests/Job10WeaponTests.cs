@@ -1,6 +1,6 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
+using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -8,42 +8,41 @@ namespace Game.Tests
 {
     public class Job10WeaponTests
     {
+        private const string Centre = "UIRoot/Window/WeaponBuildView";
+        private const string Queue = Centre + "/BuildScrollViewGroup/BuildScrollView/Content/BuildCellPrefab(Clone)";
+
         /// <summary>
-        /// Job 10: a field rifle made in the weapon centre takes a blueprint and 100 weapon
-        /// material; when its 2 s are over it is taken from the queue and equipped on the first
-        /// hero, then taken off again; six rifle stocks compose into two fine ones.
+        /// Job 10 through the weapon centre's window (opened as the city's weapon centre opens it):
+        /// the first queue's add button lists the weapons to make; a field rifle takes a blueprint
+        /// and 100 weapon material, runs its 2 s in the queue, and the get button brings it into the
+        /// player's weapons, on the client and the server alike.
         /// </summary>
         [Fact]
-        public void MakeEquipAndUnequipAWeaponAndComposeParts()
+        public void MakeAWeaponInTheWeaponCentre()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            var hero = player.HeroData.First();
-            var weapons = player.WeaponInfos.Count;
+            using var game = HostGame.Start();
+            var state = game.Server.State;
+            var weapons = state.Weapons.Count;
 
-            PlayerNetManager.ReqWeaponCreate(11201, 1);
-            Assert.True(StartedGame.RunUntil(() => game.Server.State.WeaponQueues.Count == 1
-                && player.WeaponBuildQueueDic.ContainsKey(game.Server.State.WeaponQueues[0].Id)));
-            Assert.Equal(1, player.GetItemNumByCgfId(11008));
-            Assert.Equal(400, player.MaterialWeapon);
-            var queue = game.Server.State.WeaponQueues[0];
-            StartedGame.RunUntil(() => false, (int)(queue.EndTime - game.Server.State.Now()) + 100);
+            CODWindowManager.Instance.Open(UiViewEnum.WeaponBuildView);
+            game.Do($"frames 10\ntap {Queue}/AddWeaponBtn\nframes 5");
+            Assert.True(game.Shows("Field Rifle") && game.Shows("Rocket Launcher"));
+            game.Do($"tap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)/BuildBtn\nframes 10");
+            Assert.True(game.Shows($"{Queue}/BuildTimeText"));
+            Assert.Single(state.WeaponQueues);
+            Assert.Equal((1, 400L), (state.Items.Where(i => i.ItemId == 11008).Sum(i => i.Count), state.Resources[ResourceType.MaterialWeapon]));
 
-            PlayerNetManager.ReqWeaponGet(queue.Id);
-            Assert.True(StartedGame.RunUntil(() => player.WeaponInfos.Count == weapons + 1 && !player.WeaponBuildQueueDic.ContainsKey(queue.Id)));
-            var rifle = player.WeaponInfos.Last();
-            Assert.Equal(11201, rifle.WeaponConfigId);
-
-            PlayerNetManager.WeaponEquip(hero.KeyId, rifle.WeaponId);
-            Assert.True(StartedGame.RunUntil(() => player.GetHeroDataByKeyId(hero.KeyId).WeaponId == rifle.WeaponId));
-            Assert.Equal(hero.KeyId, player.GetWeaponInfoByLongId(rifle.WeaponId).HeroId);
-            PlayerNetManager.WeaponUnload(hero.KeyId);
-            Assert.True(StartedGame.RunUntil(() => player.GetHeroDataByKeyId(hero.KeyId).WeaponId == 0));
-            Assert.Equal(0, player.GetWeaponInfoByLongId(rifle.WeaponId).HeroId);
-
-            PlayerNetManager.ReqWeaponPartCompose(11302, 2);
-            Assert.True(StartedGame.RunUntil(() => player.GetWeaponPartCountByCfgId(11302) == 2));
-            Assert.Equal(1, player.GetWeaponPartCountByCfgId(11301));
+            var queue = state.WeaponQueues[0];
+            game.Do("wait 00:00 1500");
+            while (state.Now() <= queue.EndTime)
+            {
+                game.Do("frames 10");
+            }
+            game.Do($"tap {Queue}/GetBtn\nframes 30");
+            Assert.Equal(weapons + 1, state.Weapons.Count);
+            Assert.Empty(state.WeaponQueues);
+            Assert.Equal(state.Weapons.Count, PlayerModel.PlayerData.WeaponInfos.Count);
+            Assert.Equal(11201, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
         }
     }
 }

@@ -8,17 +8,20 @@ namespace Game.Tests
     {
         private const string Shop = "UIRoot/Window/ShopAndBackView/ShopObjGroup/ShopObj/";
         private const string Diamonds = "UIRoot/Window/DiamondShopView/";
+        private const string Market = "UIRoot/Window/BlackMarketView/ContentTransformGroup/ContentTransform/";
 
         /// <summary>
         /// Job 12, through the windows, on a phone (the purchase path runs on iOS and Android only):
-        /// the home window's shop button opens the item shop, whose sale offer (a training manual,
+        /// the tip that the black market has opened leads to it, where a steel crate (for food) and
+        /// speed-ups (for diamonds) are bought and show as sold; the home window's shop button
+        /// opens the item shop, whose sale offer (a training manual,
         /// 200 diamonds) and two speed-ups (50 each) are bought, each shown in the shop's rewards
         /// window; the 5,000-diamond chest can't be bought (its button is off). The recharge
         /// button opens the diamond shop; buying 500 diamonds goes to the store, which answers
         /// unpaid, and the game's own message shows; no diamond is given.
         /// </summary>
         [Fact]
-        public void BuyInTheItemShopAndTheDiamondShopAnswersUnpaid()
+        public void BuyInTheMarketAndTheItemShopAndTheDiamondShopAnswersUnpaid()
         {
             var platform = Environment.GetEnvironmentVariable("UNITY_PLATFORM");
             Environment.SetEnvironmentVariable("UNITY_PLATFORM", "IPhonePlayer");
@@ -30,6 +33,20 @@ namespace Game.Tests
                 int Count(int item) => state.Items.Where(i => i.ItemId == item).Sum(i => i.Count);
                 var manuals = Count(11005);
                 var speedUps = Count(11002);
+                var steelCrates = Count(11001);
+                var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
+
+                // The black market has opened: its tip leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
+                game.Do($"tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30\ntap {Market}GroupCellPrefab(Clone)/GroupContent/ItemCellPrefab(Clone)/ExchangeButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30\n"
+                    + "tap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait SoldButton 60\n"
+                    + $"tap {Market}GroupCellPrefab(Clone)#2/GroupContent/ItemCellPrefab(Clone)/CostButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30\ntap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait ItemCellPrefab(Clone)#2/SoldButton 60");
+                Assert.Equal(cans - 2000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
+                Assert.Equal(steelCrates + 5, Count(11001));
+                Assert.Equal(speedUps + 3, Count(11002));
+                Assert.Equal(diamonds - 48, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
+                diamonds -= 48;
+                speedUps += 3;
+                game.Do("tap UIRoot/Window/BlackMarketView/BackButtonGroup/BackButton\nframes 10");
 
                 game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10\ntap UIRoot/Window/ShopAndBackView/ShopTogGroup/ShopTog/Btn\nwait PriceTxt 60\n"
                     + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60\nframes 60");

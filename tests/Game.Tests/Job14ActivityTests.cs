@@ -9,7 +9,9 @@ namespace Game.Tests
         private const string Login = "UIRoot/Window/ActivityCenterView/ViewContent2Group/ViewContent2/LoginRewardActivityCellPrefab(Clone)/";
 
         /// <summary>
-        /// Job 14, through the windows: the home window's activity button opens the activity
+        /// Job 14, through the windows: after the guide's welcome, the day's login shows its VIP
+        /// points (third day in a row) and then the pop-up offer (a starter pack), closed unbought.
+        /// The home window's activity button opens the activity
         /// center, whose login tab shows the "Welcome Back Gift"; claiming it brings 100 diamonds
         /// and three speed-ups in the rewards window, and its button goes off (a second tap sends
         /// nothing). The commander panel's VIP button opens the VIP window; its level-1 gift is
@@ -17,7 +19,7 @@ namespace Game.Tests
         /// diamonds.
         /// </summary>
         [Fact]
-        public void ClaimTheLoginRewardAndBuyTheVipGift()
+        public void DailyLoginPopUpOfferLoginRewardAndVipGift()
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
@@ -25,13 +27,23 @@ namespace Game.Tests
             int SpeedUps() => state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
             var speedUps = SpeedUps();
 
-            var opened = game.Do("tap UIRoot/GameGui/PveHomeNewView/ActivityEnterView/EnterBtn\nframes 10\ntap UIRoot/Window/ActivityCenterView/TogLoginActivityGroup/TogLoginActivity/Btn\nframes 10");
-            System.IO.File.WriteAllText("/tmp/shops-t14.txt", opened);
+            // Once the guide's welcome is through, the day's login shows its VIP points, then the pop-up offer.
+            var guide = "tap UIRoot/Guide/ForceGuideView/ClickBtnGroup/ClickBtn\nframes 10\n";
+            game.Do(guide + guide + guide + "wait VipDayLoginView/txtAddGroup 200");
+            Assert.True(game.Shows("\"+120 VIP points\""));
+            Assert.True(game.Shows("\"Logged in 3 days in a row\""));
+            Assert.Equal(3, state.Shops.VipContinuousDay);
+            game.Do("tap UIRoot/Popup/VipDayLoginView/btnOkGroup/btnOk\nwait GiftPopupView(Clone)/TitleText 100");
+            Assert.True(game.Shows("\"Starter Pack\""));
+            game.Do("tap UIRoot/Popup/PushPopupView/CloseBtnGroup/CloseBtn\nframes 10");
+            Assert.False(game.Shows("PushPopupView/CloseBtnGroup"));
+
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/ActivityEnterView/EnterBtn\nframes 10\ntap UIRoot/Window/ActivityCenterView/TogLoginActivityGroup/TogLoginActivity/Btn\nframes 10");
             Assert.True(game.Shows("\"Welcome Back Gift\""));
             var claimed = game.Do($"tap {Login}EnterButton\nwait GetRewardsView 30\ntap {Login}EnterButton\nframes 10");
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqAwardLoginActivity")));
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
-            Assert.True(game.Shows("EnterButton  [button, off]"));
+            Assert.Contains("EnterButton  [button, off]", claimed);
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(speedUps + 3, SpeedUps());
             Assert.Equal(0, state.Shops.Activities.First(a => a.ActivityConfigId == 14001).RewardNum);

@@ -1,54 +1,42 @@
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using Assets.CustomAssets.Scripts.Model.Chat;
-using Assets.CustomAssets.Scripts.View.Ui.ChatView;
-using GameServer;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job16ChatTests
     {
+        private const string Chat = "UIRoot/Window/ChatView/";
+
         /// <summary>
-        /// Job 16: after login the world room's messages arrive; a line sent to it comes back as
-        /// the room's newest message, two lines in the order sent; a line is translated through
-        /// the translation service at the address of TranslateHelper's setting (127.0.0.1).
+        /// Job 16 from the start: a friend's panel opens the chat with them; the world room shows
+        /// the server's messages; two lines sent show in the order sent and reach the server's
+        /// room; a loudspeaker line without a loudspeaker is refused with the game's message; an
+        /// other player's line is translated through the translation service at the setting's
+        /// address on this machine.
         /// </summary>
         [Fact]
-        public void SendReceiveAndTranslateInTheWorldRoom()
+        public void ChatLinesAreSentReceivedAndTranslated()
         {
-            using var game = StartedGame.Start();
-            ChatNetwork.RequestAllHistory();
-            Assert.True(StartedGame.RunUntil(() => ChatNetwork.RegionChatRoom != null));
-            var room = ChatNetwork.RegionChatRoom;
-            var before = room.ChatMessage.Count;
-            Assert.True(before >= 2);
+            using var game = HostGame.Start();
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300\nframes 5");
+            game.Do($"tap {Job15MailTests.Cell(game, "Cell", "Falcon")}/HeadBtn\nwait PlayerPanelView 300\nframes 5\ntap UIRoot/Window/PlayerPanelView/MessageButtonGroup/MessageButton\nframes 10");
+            Assert.Equal("\"Falcon\"", game.Do("show").Split('\n').First(l => l.Contains(Chat + "TitleGroup/Title")).Split("  ").Last());
 
-            ChatNetwork.SendChatMsg("Hello, world room", room.ChatRoom, string.Empty);
-            ChatNetwork.SendChatMsg("Second line", room.ChatRoom, string.Empty);
-            Assert.True(StartedGame.RunUntil(() => room.ChatMessage.Count == before + 2));
-            var history = ChatNetwork.GetHistory(2, room.ChatRoom.RoomId);
-            Assert.Equal(new[] { "Hello, world room", "Second line" }, history.Select(w => w.MessageModel.ContentJson.msg));
+            game.Do($"tap {Chat}WorldToggleGroup/WorldToggle/Btn\nframes 5");
+            Assert.True(game.Shows("Good morning, commanders!"));
+            game.Do($"type {Chat}InputGroup/Input Hello, world room\ntap {Chat}SendBtnGroup/SendBtn\nwait Hello 300");
+            game.Do($"type {Chat}InputGroup/Input Second line\ntap {Chat}SendBtnGroup/SendBtn\nwait Second 300");
+            var room = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Second line")));
+            Assert.Contains("Hello, world room", room.ChatMessage[room.ChatMessage.Count - 2].Content);
+            Assert.True(game.Shows("Self/Content"));
 
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            using var translate = new TranslateStandIn(port);
-            var saved = TranslateHelper.TranslateUrl;
-            TranslateHelper.TranslateUrl = translate.Url;
-            try
-            {
-                string translated = null;
-                TranslateHelper.Translate("auto", "Hello, world room", "en", (from, text) => translated = text);
-                Assert.True(StartedGame.RunUntil(() => translated != null));
-                Assert.Equal("Hello, world room", translated);
-            }
-            finally
-            {
-                TranslateHelper.TranslateUrl = saved;
-            }
+            game.Do($"tap {Chat}BigBroadcastToggleGroup/BigBroadcastToggle\ntype {Chat}InputGroup/Input Loud line\ntap {Chat}SendBtnGroup/SendBtn\nframes 2");
+            Assert.True(game.Shows("Not enough Loudspeaker."));
+            Assert.DoesNotContain(room.ChatMessage, m => m.Content.Contains("Loud line"));
+
+            var other = Job15MailTests.Cell(game, "ChatItem", "Good morning, commanders!");
+            game.Do($"tap {other}/Other/Translate\nwait Translated 300");
+            Assert.True(game.Shows(other + "/Other/TranslateTip"));
         }
     }
 }

@@ -1,61 +1,41 @@
-using System;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Network.Socket;
-using Assets.CustomAssets.Scripts.Model.Player;
-using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
 {
     public class Job18FriendsTests
     {
+        private const string Friends = "UIRoot/Window/FriendView/";
+
         /// <summary>
-        /// Job 18: the friend list holds the server's friend; a page of suggested players is
-        /// fetched and one of them added; adding a friend again is refused (HAD_BEEN_YOUR_FRIEND);
-        /// blocking the first friend moves them from the friend list to the blacklist.
+        /// Job 18 from the start, through the commander's window and the friends window: the
+        /// friend list shows; a suggested player is added; adding a friend again is refused with
+        /// the game's message; a friend's panel blocks them.
         /// </summary>
         [Fact]
-        public void SeeAddAndBlockFriends()
+        public void FriendsAreSeenAddedAndBlocked()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
-            var friends = game.Server.State.Social.Friends;
-            var first = friends.Single();
+            using var game = HostGame.Start();
+            var social = game.Server.State.Social;
+            long Id(string name) => social.Players.Single(p => p.NickName == name).PlayerId;
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300");
+            Assert.True(game.Shows("ScrollTran/Cell(Clone)/PlayerName"));
 
-            PlayerNetManager.GetMyFriendList();
-            Assert.True(StartedGame.RunUntil(() => player.GetFriendList().Count == 1));
-            Assert.Equal(first, player.GetFriendList()[0].PlayerId);
+            game.Do($"tap {Friends}AddFriendToggleGroup/AddFriendToggle/Btn\nwait Ardent 300\nframes 5");
+            game.Do($"tap {Job15MailTests.Cell(game, "AddFriedCell", "Ardent")}/AddFriendBtn\nframes 5");
+            Assert.True(game.Shows("Friend request sent."));
+            Assert.Contains(Id("Ardent"), social.Friends);
 
-            ResSearchFriendList page = null;
-            PlayerNetManager.ReqRecommendFriendList(data => page = ResSearchFriendList.Parser.ParseFrom(data), 0, 5);
-            Assert.True(StartedGame.RunUntil(() => page != null));
-            Assert.Equal(5, page.SearchInfos.Count);
-            Assert.DoesNotContain(page.SearchInfos, p => p.PlayerId == first || p.PlayerId == player.Id);
+            game.Do($"type {Friends}SearchTextGroup/SearchText Falcon\ntap {Friends}SearchButtonGroup/SearchButton\nframes 5");
+            game.Do($"tap {Job15MailTests.Cell(game, "AddFriedCell", "Falcon")}/AddFriendBtn\nframes 5");
+            Assert.True(game.Shows("That player is already your friend."));
 
-            var added = page.SearchInfos[0].PlayerId;
-            ResAddFriend answer = null;
-            PlayerNetManager.AddFriendReq(data => answer = ResAddFriend.Parser.ParseFrom(data), added);
-            Assert.True(StartedGame.RunUntil(() => answer != null));
-            PlayerNetManager.GetMyFriendList();
-            Assert.True(StartedGame.RunUntil(() => player.GetFriendList().Count == 2));
-
-            CmdWrapper.Types.ResultCode? error = null;
-            Action<CmdWrapper.Types.ResultCode, byte[]> onError = (code, extra) => error = code;
-            PomeloClient.NetMsgErrorEvent += onError;
-            PlayerNetManager.AddFriendReq(data => { }, added);
-            Assert.True(StartedGame.RunUntil(() => error != null));
-            PomeloClient.NetMsgErrorEvent -= onError;
-            Assert.Equal(CmdWrapper.Types.ResultCode.HadBeenYourFriend, error);
-
-            var blocked = false;
-            PlayerNetManager.BlackFriendReq(data => blocked = true, first);
-            Assert.True(StartedGame.RunUntil(() => blocked));
-            PlayerNetManager.GetBlockFriendList();
-            PlayerNetManager.GetMyFriendList();
-            Assert.True(StartedGame.RunUntil(() => player.GetFriendBlackList().Count == 1 && player.GetFriendList().Count == 1));
-            Assert.Equal(first, player.GetFriendBlackList()[0].PlayerId);
-            Assert.Equal(added, player.GetFriendList()[0].PlayerId);
+            game.Do($"tap {Friends}MyFriendToggleGroup/MyFriendToggle/Btn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "Cell", "Falcon")}/HeadBtn\nwait PlayerPanelView 300\nframes 5");
+            Assert.True(game.Shows("Night Owls"));
+            game.Do("tap UIRoot/Window/PlayerPanelView/ShieldButtonGroup/ShieldButton\nframes 5");
+            Assert.Contains(Id("Falcon"), social.Blocked);
+            Assert.DoesNotContain(Id("Falcon"), social.Friends);
         }
     }
 }

@@ -49,6 +49,32 @@ namespace Game.Tests
             Assert.False(game.Shows("Raider"));
             Assert.True(game.Shows("UIRoot/SceneUI/WorldUI/monstername"));
 
+            // Back home; the level 1 monster next to the city: its window, the march window
+            // (a commander, all riflemen), the march out, the battle, the report in the mail.
+            game.Do($"tap {Home}CoordSearchBtnGroup/CoordSearchBtn\nwait PosX 50\n"
+                + "type UIRoot/Popup/CoordFindView/InputXGroup/InputX 100\ntype UIRoot/Popup/CoordFindView/InputYGroup/InputY 100\n"
+                + "tap UIRoot/Popup/CoordFindView/CoordGoBtnGroup/CoordGoBtn\nframes 60\n"
+                + "tapworld 104 100\nwait AttackBtnText 30");
+            Assert.True(game.Shows("Wild Rovers Lv.1"));
+            const string select = "UIRoot/Window/PvpFinalSelectView/";
+            const string cell = "/Scroll/Content/Rect(Clone)/";
+            game.Do("tap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30");
+            Assert.Equal("[button, off]", Program.Screen.Capture()[$"{select}FightBtnGroup/FightBtn/OriginalButton"]);
+            var mails = game.Server.State.Mails.Count;
+            var soldiers = game.Server.State.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count);
+            game.Do($"tap {select}HeroListListGroup/HeroListList{cell}Btn\nframes 3\ntap {select}SelectHeroOkBtnGroup/SelectHeroOkBtn\nframes 3\n"
+                + $"tap {select}HeroOkBtnGroup/HeroOkBtn\nframes 5\ntap {select}SoldierListListGroup/SoldierListList{cell}MaxBtn\nframes 5\n"
+                + $"tap {select}FightBtnGroup/FightBtn/OriginalButton\nwait UI_World_Info_Moving 100\nwait IDS_Mail_Notice_Title_Attack_Win 1500");
+            Assert.Equal(mails + 1, game.Server.State.Mails.Count);
+            Assert.Equal(MailType.BattleMonster, game.Server.State.Mails.Last().MailType);
+            var report = MonsterReport.Parser.ParseFrom(game.Server.State.Mails.Last().Content);
+            Assert.True(report.BattleResult);
+            for (var i = 0; i < 100 && game.Server.State.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) != soldiers - report.PlayerLoss.Dead; i++)
+            {
+                game.Do("frames 10");
+            }
+            Assert.Equal(soldiers - report.PlayerLoss.Dead, game.Server.State.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
+
             game.Do($"tap {Home}SearchBtnGroup/SearchBtn\nwait MaxLevelText 50\n"
                 + "tap UIRoot/Popup/WorldSearchView/MetalButtonGroup/MetalButton/Btn\n"
                 + "tap UIRoot/Popup/WorldSearchView/SearchButtonGroup/SearchButton\nframes 5");

@@ -8,9 +8,9 @@ namespace Game.Tests
         private const string Window = "UIRoot/Window/";
         private const string Enter = "tap UIRoot/GameGui/PveHomeNewView/PveButtonGroup/PveButton/OriginalButton\nwait ChapterCell1/ChapterText 300\n"
             + "tap UIRoot/Window/CampaignView/ChapterViewGroup/ChapterView/ChapterCell1/TouchButton\ntap UIRoot/Window/CampaignView/EnterButtonGroup/EnterButton\nwait CheckPointNameTxt 100";
-        private const string Fight = "tap UIRoot/Window/CampaignCheckPointView/BattleButtonGroup/BattleButton\nwait HeroCell(Clone)/LevelTxt 300\n"
-            + "tap UIRoot/Window/PvpFormationView/ScrollGroup/Scroll/Content/HeroCell(Clone)\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
-            + "wait CampaignEndResultView/ExitBtnGroup 1500";
+        private const string Battle = "tap UIRoot/Window/CampaignCheckPointView/BattleButtonGroup/BattleButton\nwait PvpFormationView/HeroCountTxtGroup 300\nframes 5";
+        private const string Hero = "tap UIRoot/Window/PvpFormationView/ScrollGroup/Scroll/Content/HeroCell(Clone)";
+        private const string Fight = "tap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\nwait CampaignEndResultView/ExitBtnGroup 1500\nframes 5";
         private const string Exit = "frames 90\ntap UIRoot/Window/CampaignEndResultView/ExitBtnGroup/ExitBtn\nwait PveButton 600\nframes 30";
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace Game.Tests
             var battle = game.Server.State.Battle;
             game.Do(Enter);
             Assert.True(game.Shows("IDS_Checkpoint_Desc_1701"));
-            game.Do(Fight);
+            game.Do(Battle + "\n" + Hero + "\n" + Fight);
             var first = battle.Campaigns.Single(c => c.CampaignId == 1701);
             Assert.True(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + first.Star));
             Assert.False(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + (first.Star + 1)));
@@ -36,6 +36,9 @@ namespace Game.Tests
 
             game.Do(Exit + "\n" + Enter);
             Assert.True(game.Shows("IDS_Checkpoint_Desc_1702"));
+            // The formation window sets out the formation last fought with.
+            game.Do(Battle);
+            Assert.True(game.Shows("\"1/3\""));
             game.Do(Fight);
             Assert.True(game.Shows("UI_Campaign_Text_Combatfail"));
             Assert.DoesNotContain(battle.Campaigns, c => c.CampaignId == 1702);

@@ -3,81 +3,107 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Mail;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.View;
-using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
-using PVP;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
+using UFramework;
+using Program = Host.Program;
 
 namespace Game.Tests
 {
     public class Job21PvpTests
     {
+        private const string Home = "UIRoot/GameGui/PveHomeNewView/";
+        private const string Final = "UIRoot/Window/PvpFinalSelectView/";
+        private const string World = "tap " + Home + "CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\n"
+            + "type UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\ntap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\n"
+            + "tap " + Home + "CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600";
+        private const string Hud = "UIRoot/Window/PvpHudView/";
+        private const string Soldier = Final + "SoldierListListGroup/SoldierListList/Scroll/Content/Rect(Clone)/";
+        private const string HeroCell = Final + "HeroListListGroup/HeroListList/Scroll/Content/Rect(Clone)/Btn";
+
         /// <summary>
-        /// Job 21: a march of 60 soldiers on the monster next to the city is fought by the server
-        /// and reported by mail; the report's battle is asked for again (ReqPvpReplay), comes back
-        /// as the battle that was fought, and the PVP scene's view plays it turn by turn with the
-        /// PVP battle logic down to the monster's side at 0 power, and the end of the battle leaves
-        /// the PVP scene.
+        /// Job 21 from the home window, on the world map: a level-4 monster is too strong for a new
+        /// player, and its window shows the game's message. Two battles from the monster window's
+        /// attack button through the final choice: the level-1 monster next to the city, with the
+        /// player's hero picked from the list (its 10 soldiers raise the limit to 110) and the most
+        /// soldiers allowed (100), is won; a level-2 monster, with the hero set by the Auto button
+        /// and 5 soldiers, is lost. The server fights each with the project's battle logic and
+        /// reports it by mail; each report's battle, asked for again, is fought turn by turn in the
+        /// PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
+        /// survivors as the report counts them, and its end goes back to the world map.
         /// </summary>
         [Fact]
-        public void AWorldBattleIsReplayedInThePvpSceneToItsEnd()
+        public void TwoMarchesOfTheFinalChoiceFightAndAreReplayedInThePvpScene()
         {
-            using var game = StartedGame.Start();
-            var player = PlayerModel.PlayerData;
+            using var game = HostGame.Start();
+            game.Do(World);
+            var strong = Monster(m => m >= 19003);
+            game.Do($"tapworld {strong.X} {strong.Z}\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30");
+            Assert.True(game.Shows("IDS_Error_Monster_Level_Too_High"));
+            game.Do("tap UIRoot/Popup/MonsterInfo/OnCloseBtnGroup/OnCloseBtn\nframes 30");
+
+            var won = Fight(game, new TileCoordinate(104, 100), $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}HeroOkBtnGroup/HeroOkBtn\ntap {Soldier}MaxBtn");
+            Assert.True(won.BattleResult);
+            Assert.Equal(100, won.PlayerLoss.Involved);
+            Replay(game, won, "\"0\"", won.PlayerLoss.Survive);
+
+            var level2 = Monster(m => m == 19002);
+            var lost = Fight(game, level2, $"tap {Final}AutoBtnGroup/AutoBtn\n" + string.Concat(Enumerable.Repeat($"tap {Soldier}PlusBtn\n", 5)));
+            Assert.False(lost.BattleResult);
+            Assert.Equal(5, lost.PlayerLoss.Involved);
+            Replay(game, lost, null, 0);
+        }
+
+        private static TileCoordinate Monster(System.Func<int, bool> config) =>
+            Enumerable.Range(90, 21).SelectMany(x => Enumerable.Range(90, 21).Select(z => new TileCoordinate(x, z)))
+                .First(c => NoObjSingleton<ViewportData>.Instance.GetPoint(c)?.MonsterMsg is { } m && config(m.CfgId));
+
+        /// <summary>The monster's window, its attack button, the final choice's steps and its fight button; the report that the mail brings.</summary>
+        private static MonsterReport Fight(HostGame game, TileCoordinate monster, string choice)
+        {
             var mails = NoObjSingleton<MailManager>.Instance;
-            var home = new TileCoordinate(player.Coord);
-            var monster = new TileCoordinate(home.X + 4, home.Z);
-            Singleton<WorldManager>.Instance.NotifyViewPort(home);
-            Assert.True(StartedGame.RunUntil(() => NoObjSingleton<ViewportData>.Instance.GetPoint(monster) != null));
             var before = mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster);
-            RequestNetManager.StartMarch(monster, MarchAction.Monster, new List<long>(), new Dictionary<int, int> { { 1, 60 } });
-            Assert.True(StartedGame.RunUntil(() => mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) > before, 15000));
-            var report = MonsterReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattleMonster).OrderBy(m => m.Id).Last().Content);
+            for (var i = 0; i < 40 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
+            {
+                game.Do("frames 30"); // the last march on its way home
+            }
+            game.Do($"tapworld {monster.X} {monster.Z}\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30\n"
+                + $"tap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait {Final}SelectHeroes/HeroSlot1 50\n{choice}\nframes 5\n"
+                + $"tap {Final}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100");
+            for (var i = 0; i < 40 && mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) == before; i++)
+            {
+                game.Do("frames 30");
+            }
+            return MonsterReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattleMonster).OrderBy(m => m.Id).Last().Content);
+        }
 
-            NoObjSingleton<WorldMapData>.Instance.CurrentPvpData = null;
+        /// <summary>The report's battle in the PVP scene: the HUD's sides, their power at the end, the way back to the world map.</summary>
+        private static void Replay(HostGame game, MonsterReport report, string defenders, int survivors)
+        {
             CommonViewUtil.ReplayBattlePVP(report.BattleId);
-            Assert.True(StartedGame.RunUntil(() => NoObjSingleton<WorldMapData>.Instance.CurrentPvpData?.BattleId == report.BattleId));
-            Assert.Equal(60, NoObjSingleton<WorldMapData>.Instance.CurrentPvpData.AtkTroopInfo.PvpArmy[1]);
-
-            // The scene that the replay loads: its root objects as the host builds them.
-            Assert.True(StartedGame.RunUntil(() => Singleton<SceneLoadManager>.Instance.CurrentSceneName == "PvpScene"));
-            var ui = Job24SettingsTests.UiRoot();
-            // The city window that the battle's end goes back to: the buttons that it shows and
-            // hides by their group each stand in a group, as its prefab holds them.
-            var homeWindow = COD.AssetBundles.CODAssetManager.Load<GameObject>("PveHomeNewView");
-            foreach (var name in new[] { "AllianceBtn", "AllianceBtn2", "BuildListBtn", "BuildListBtn2", "CompensationBtn", "DownLoadBtn", "Mapbtn", "NoticeBindAccountBtn", "PveButton", "QueueBtn", "RadarInfoBtn", "SearchBtn" })
+            game.Do("wait PvpHudView/attackerNameTextGroup 300");
+            Assert.True(game.Shows("\"Alpha7\""));
+            Assert.True(game.Shows("IDS_Monster_Name_"));
+            var loser = Hud + (report.BattleResult ? "defencerHpTextGroup/defencerHpText" : "attackerHpTextGroup/attackerHpText");
+            for (var i = 0; i < 60 && Program.Screen.Capture().GetValueOrDefault(loser) != "\"0\""; i++)
             {
-                var button = homeWindow.transform.Find(name);
-                if (button != null)
-                {
-                    var group = new GameObject(name + "Group");
-                    group.transform.SetParent(homeWindow.transform, false);
-                    button.SetParent(group.transform, false);
-                }
+                game.Do("frames 10");
             }
-            var scene = new GameObject("PvpScene");
-            var view = scene.AddComponent<PVPViewMain>();
-            view.unitRoot = new GameObject("Units").transform;
-            int? defenders = null;
-            System.Action<int, int, float, float> onHp = (a, d, ap, dp) => defenders = d;
-            PvpEvent.OnPvpHpRefresh += onHp;
-            try
+            Assert.Equal("\"0\"", Program.Screen.Capture()[loser]);
+            if (report.BattleResult)
             {
-                Assert.True(StartedGame.RunUntil(() => defenders == 0, 20000));
-                Assert.True(StartedGame.RunUntil(() => Singleton<SceneLoadManager>.Instance.CurrentSceneName != "PvpScene", 10000));
+                var power = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(1).Power;
+                Assert.Equal("\"" + survivors * power + "\"", Program.Screen.Capture()[Hud + "attackerHpTextGroup/attackerHpText"]);
             }
-            finally
+            for (var i = 0; i < 40 && game.Shows("PvpHudView"); i++)
             {
-                PvpEvent.OnPvpHpRefresh -= onHp;
-                Object.Destroy(scene);
-                Object.Destroy(ui);
+                game.Do("frames 10");
             }
+            Assert.Equal("WorldMapScene", Singleton<SceneLoadManager>.Instance.CurrentSceneName);
         }
     }
 }

@@ -13,7 +13,8 @@ namespace Game.Tests
         /// table (the adjutant's two lines, then a line without a speaker), each moved on with a tap
         /// on the guide window. Skip, shown after ten seconds, asks first (the game's own question);
         /// answered Cancel, the guide stays where it was. Each finished group is saved on the
-        /// server, and after the last line the guide window is gone.
+        /// server, and after the last line the guide window is gone and the login's windows
+        /// follow, the server's notice among them.
         /// </summary>
         [Fact]
         public void ANewPlayerIsLedThroughTheFirstGuide()
@@ -39,6 +40,11 @@ namespace Game.Tests
             game.Do(Next);
             Assert.False(game.Shows(Guide + "ClickBtnGroup/ClickBtn"));
             Assert.True(Until(game, () => saved[1] == 2));
+
+            // With the guide over, the login's windows follow: the day's VIP points, then the
+            // server's notice (job 24).
+            game.Do("wait VipDayLoginView 120\nframes 5\ntap UIRoot/Popup/VipDayLoginView/btnOkGroup/btnOk\nwait TxtContent 30");
+            Assert.True(game.Shows("Maintenance on Friday from 02:00 to 04:00 (UTC)."));
         }
 
         /// <summary>Runs frames until the server stand-in's thread has done its part.</summary>

@@ -39,8 +39,6 @@ namespace Game.Tests
             game.Do("tap DebugMenu/DebugMenuChangeSceneItem/CloseButton");
             Assert.True(game.Shows(Menu + "Monkey"));
 
-            // The city scene's camera is its main camera (the monkey's physics scan asks for it).
-            GameObject.Find("CityScene Main Camera").tag = "MainCamera";
             Random.InitState(26);
             var taps = 0;
             foreach (var button in GameObject.Find("DebugMenu").GetComponentsInChildren<Button>(true))
@@ -63,6 +61,8 @@ namespace Game.Tests
             // Five seconds: a round every two seconds, each tapping what its scan found.
             Assert.True(monkeyTaps >= 1, "taps: " + monkeyTaps);
             Assert.DoesNotContain("Exception:", output);
+            // The switch is kept on the device; the next start shows no debug info again.
+            PlayerPrefs.DeleteKey("ShowDebugInfo");
         }
     }
 }
