@@ -90,6 +90,11 @@ namespace Host
             // The scene's canvas, which windows look up by name (the alliance gifts fly across it).
             var canvas = Child(GameObject.Find("UIRoot"), "Canvas");
             canvas.AddComponent<Canvas>();
+            // The alliance's function grid shows or hides each permission button's slot.
+            foreach (var button in new[] { "RequireMentButton", "ApplyButton", "NoticeButton", "NameButton", "AbbrButton", "InviteButton", "ChangeTitleNameButton" })
+            {
+                Wrap("AllianceView", "GridViewGroup/GridView/" + button, button + "Slot");
+            }
             // The alliance's info panel shows its gift level in a block two levels above the text.
             Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");
         }

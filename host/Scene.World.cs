@@ -12,7 +12,6 @@ using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.View.Ui.CollectionCoord;
 using Assets.CustomAssets.Scripts.View.Ui.CoordFindView;
 using Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView;
-using Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView;
 using Assets.CustomAssets.Scripts.View.Ui.World;
 using Assets.CustomAssets.Scripts.View.World;
 using BitBenderGames;
@@ -159,16 +158,16 @@ namespace Host
                 groundPool.PrefabPreloadAmountInfoList.Add(new Pool.PrefabPreloadAmountInfo { Prefab = tile });
             }
             // The selection mark: seven tinted hexes (the tile and its neighbours).
-            var mark = WorldPrefab("SelectedTileFx", typeof(SelectedTileFxModel));
+            var selection = WorldPrefab("SelectedTileFx", typeof(SelectedTileFxModel));
             for (var i = 0; i <= 6; i++)
             {
-                var hex = ((GameObject)Field(mark.GetComponent<SelectedTileFxModel>(), "Ground" + i));
+                var hex = ((GameObject)Field(selection.GetComponent<SelectedTileFxModel>(), "Ground" + i));
                 if (hex.GetComponent<SpriteRenderer>() == null)
                 {
                     hex.AddComponent<SpriteRenderer>();
                 }
             }
-            var selected = Object.Instantiate(mark, mapObject.transform);
+            var selected = Object.Instantiate(selection, mapObject.transform);
             selected.name = "SelectedTileFx";
             selected.SetActive(false);
             view.SelectedTileFx = selected.transform;
@@ -203,21 +202,6 @@ namespace Host
 
             // The speed-up window's cell is a hidden template.
             ((Component)Field(Resources.Load<GameObject>("marchspeedupview").GetComponent<MarchSpeedupView>(), "SpeedUpCell")).gameObject.SetActive(false);
-
-            // The march window's row of commander slots.
-            var select = Resources.Load<GameObject>("pvpfinalselectview").GetComponent<PvpFinalSelectView>();
-            if (((PvpHeroRect[])Field(select, "SelectHeroes")).Length == 0)
-            {
-                var row = Resources.Load<GameObject>("pvpfinalselectview/SelectHeroRow");
-                row.transform.SetParent(select.transform, false);
-                var slots = new PvpHeroRect[3];
-                for (var i = 0; i < slots.Length; i++)
-                {
-                    slots[i] = (PvpHeroRect)Resources.Load("pvpfinalselectview/SelectHero" + i, typeof(PvpHeroRect));
-                    slots[i].transform.SetParent(row.transform, false);
-                }
-                Serialize(select, "SelectHeroes", slots);
-            }
 
             scene.SetActive(true);
         }

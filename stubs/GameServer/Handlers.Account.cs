@@ -19,6 +19,8 @@ namespace GameServer
         public bool ModifyName;
         public readonly List<SatelliteInfo> Satellites = new List<SatelliteInfo>();
         public PlayerHarbour Harbour = new PlayerHarbour();
+        /// <summary>The city boosts in force (start and end times absolute, in ms).</summary>
+        public readonly List<PlayerBuffInfo> Buffs = new List<PlayerBuffInfo>();
         /// <summary>The server's notices, each in force from its start to its end time.</summary>
         public readonly List<Announcement> Announcements = new List<Announcement>
         {
@@ -35,6 +37,7 @@ namespace GameServer
             info.PlayerSetting = a.Setting.Clone();
             info.GuideInfo = a.Guide.Clone();
             info.HarbourInfo = a.Harbour.Clone();
+            info.PlayerBuff.AddRange(CommanderBuffs(state));
             info.Data.NickName = state.Name;
             info.Data.Icon = a.Icon;
             info.Data.CharacterImage = a.CharacterImage;

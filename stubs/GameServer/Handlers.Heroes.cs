@@ -426,6 +426,34 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResWeaponCreate, new ResWeaponCreate { SimulateId = req.SimulateId, WeaponQueue = queue.Clone() });
         }
 
+        /// <summary>
+        /// ReqWeaponCreateSpeed: speed-up items (Speed.Item: the stack's unique id and the count)
+        /// take their time off a weapon queue; answers ResWeaponCreateSpeed with the queue.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponCreateSpeed(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponCreateSpeed.Parser.ParseFrom(request);
+            var state = session.State;
+            var queue = state.WeaponQueues.FirstOrDefault(q => q.Id == req.QueueId);
+            var now = state.Now();
+            var replies = new List<Reply>();
+            var cut = queue == null || req.Speed?.CostType != SpeedCostType.SpeedTypeItem || req.Speed.Item == null ? 0
+                : CitySpeedItem(state, req.Speed.Item.Id, req.Speed.Item.Count, Math.Max(0, queue.EndTime - now), SpeedItemType.Weapon, replies);
+            if (cut <= 0)
+            {
+                yield return Reply.Error(CmdType.ResWeaponCreateSpeed, ResultCode.ItemNotMatch);
+                yield break;
+            }
+            queue.EndTime = Math.Max(now, queue.EndTime - cut);
+            queue.UpdateTime = now;
+            queue.PassTime = queue.TotalTime - (queue.EndTime - now);
+            foreach (var reply in replies)
+            {
+                yield return reply;
+            }
+            yield return Reply.Response(CmdType.ResWeaponCreateSpeed, new ResWeaponCreateSpeed { WeaponQueue = queue.Clone() });
+        }
+
         /// <summary>ReqWeaponGet: a finished queue's weapon goes to the player (its first attribute values).</summary>
         private static IEnumerable<Reply> WeaponGet(byte[] request, StandInServer.Session session)
         {

@@ -90,6 +90,7 @@ namespace GameServer
             Handlers.SocialDefaults(s);
             Handlers.WorldDefaults(s);
             Handlers.BattleDefaults(s);
+            Handlers.CommanderDefaults(s);
             s.Power = 1000;
             return s;
         }

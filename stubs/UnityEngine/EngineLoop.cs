@@ -366,6 +366,12 @@ namespace UnityEngine
 
         internal static object Message(MonoBehaviour b, string name)
         {
+            // OnEnable and OnDisable take turns, as in Unity: an activation that reaches a behaviour already enabled (one a callback has just created and activated) sends nothing.
+            if (name == "OnEnable" || name == "OnDisable")
+            {
+                if (b.m_EnableSent == (name == "OnEnable")) return null;
+                b.m_EnableSent = name == "OnEnable";
+            }
             MethodInfo m = LifecycleMethod(b.GetType(), name);
             return m == null ? null : Call(m, b);
         }

@@ -1,7 +1,8 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.View.UiManager;
+using Assets.CustomAssets.Scripts.View.Building;
 using Com.Albetro.Cod.Protocol;
+using Host;
 using Xunit;
 
 namespace Game.Tests
@@ -10,12 +11,14 @@ namespace Game.Tests
     {
         private const string Centre = "UIRoot/Window/WeaponBuildView";
         private const string Queue = Centre + "/BuildScrollViewGroup/BuildScrollView/Content/BuildCellPrefab(Clone)";
+        private const string FiveMinutes = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn";
 
         /// <summary>
-        /// Job 10 through the weapon centre's window (opened as the city's weapon centre opens it):
-        /// the first queue's add button lists the weapons to make; a field rifle takes a blueprint
-        /// and 100 weapon material, runs its 2 s in the queue, and the get button brings it into the
-        /// player's weapons, on the client and the server alike.
+        /// Job 10 through the windows: the weapon centre in the city, tapped, offers its menu, whose
+        /// button opens the weapon centre's window; the first queue's add button lists the weapons
+        /// to make; a rocket launcher takes a blueprint and 100 weapon material and 10 minutes in
+        /// the queue; two 5-minute speed-ups chosen from the queue's speed-up list finish it, and
+        /// the get button brings it into the player's weapons, on the client and the server alike.
         /// </summary>
         [Fact]
         public void MakeAWeaponInTheWeaponCentre()
@@ -23,26 +26,27 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             var weapons = state.Weapons.Count;
+            int Count(int itemId) => state.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
+            var speedUps = Count(11002);
 
-            CODWindowManager.Instance.Open(UiViewEnum.WeaponBuildView);
-            game.Do($"frames 10\ntap {Queue}/AddWeaponBtn\nframes 5");
+            var centre = UnityEngine.Object.FindObjectsOfType<BuildingBaseView>().First(b => b.ModelView.BuildingTypeId == (int)BuildingType.WeaponryResearchCenter);
+            game.Do($"tap {ScreenPrinter.PathOf(centre.transform)}\nframes 5");
+            Assert.True(game.Shows("Lv.1 Weapon Centre"));
+            game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Queue}/AddWeaponBtn\nframes 5");
             Assert.True(game.Shows("Field Rifle") && game.Shows("Rocket Launcher"));
-            game.Do($"tap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)/BuildBtn\nframes 10");
-            Assert.True(game.Shows($"{Queue}/BuildTimeText"));
-            Assert.Single(state.WeaponQueues);
-            Assert.Equal((1, 400L), (state.Items.Where(i => i.ItemId == 11008).Sum(i => i.Count), state.Resources[ResourceType.MaterialWeapon]));
+            game.Do($"tap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)#2/BuildBtn\nwait 09:5 300");
+            Assert.True(game.Shows("09:5"));
+            Assert.Equal((1, 400L), (Count(11008), state.Resources[ResourceType.MaterialWeapon]));
 
-            var queue = state.WeaponQueues[0];
-            game.Do("wait 00:00 1500");
-            while (state.Now() <= queue.EndTime)
-            {
-                game.Do("frames 10");
-            }
+            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nframes 20\ntap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait 00:00 300");
+            Assert.Equal(speedUps - 2, Count(11002));
+            Assert.True(state.WeaponQueues[0].EndTime <= state.Now());
+
             game.Do($"tap {Queue}/GetBtn\nframes 30");
             Assert.Equal(weapons + 1, state.Weapons.Count);
             Assert.Empty(state.WeaponQueues);
             Assert.Equal(state.Weapons.Count, PlayerModel.PlayerData.WeaponInfos.Count);
-            Assert.Equal(11201, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
+            Assert.Equal(11202, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Game.Tests
 
             var other = Job15MailTests.Cell(game, "ChatItem", "Good morning, commanders!");
             game.Do($"tap {other}/Other/Translate\nwait Translated 300");
-            Assert.True(game.Shows(other + "/Other/TranslateTip"));
+            Assert.True(game.Shows("Translated from English"));
         }
     }
 }

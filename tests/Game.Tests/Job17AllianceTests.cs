@@ -14,7 +14,8 @@ namespace Game.Tests
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
         /// without a name or with a taken name is refused with the game's messages; one is looked
         /// up by name and joined; its members, help (all helped), gifts (one opened), techs,
-        /// store (a stack bought with the member's score) and war records show.
+        /// store (a stack bought with the member's score) and war records show; the player leaves
+        /// it and founds an alliance of their own.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -61,6 +62,15 @@ namespace Game.Tests
             game.Do($"tap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RecordBtnGroup/RecordBtn/OriginalButton\nwait PlayerName 300");
             Assert.True(game.Shows("Ardent"));
             Assert.True(game.Shows("(140,96)"));
+
+            // Leaving it, and founding one's own.
+            game.Do("tap UIRoot/Window/AllianceRecordView/BackBtnGroup/BackBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/BackButtonGroup/BackButton\nframes 2");
+            game.Do("tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.DoesNotContain(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton\nframes 10");
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 5");
+            Assert.True(game.Shows("Steel Pact"));
+            Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
         }
     }
 }

@@ -30,8 +30,8 @@ namespace Game.Tests
         /// player, and its window shows the game's message. Two battles from the monster window's
         /// attack button through the final choice: the level-1 monster next to the city, with the
         /// player's hero picked from the list (its 10 soldiers raise the limit to 110) and the most
-        /// soldiers allowed (100), is won; a level-2 monster, with the hero set by the Auto button
-        /// and 5 soldiers, is lost. The server fights each with the project's battle logic and
+        /// soldiers allowed (100), is won; once the march is home, a level-2 monster (the next level
+        /// open), with the hero set by the Auto button and 5 soldiers, is lost. The server fights each with the project's battle logic and
         /// reports it by mail; each report's battle, asked for again, is fought turn by turn in the
         /// PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
         /// survivors as the report counts them, and its end goes back to the world map.
@@ -49,17 +49,17 @@ namespace Game.Tests
             var won = Fight(game, new TileCoordinate(104, 100), $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}HeroOkBtnGroup/HeroOkBtn\ntap {Soldier}MaxBtn");
             Assert.True(won.BattleResult);
             Assert.Equal(100, won.PlayerLoss.Involved);
-            Replay(game, won, "\"0\"", won.PlayerLoss.Survive);
-
-            var level2 = Monster(m => m == 19002);
-            var lost = Fight(game, level2, $"tap {Final}AutoBtnGroup/AutoBtn\n" + string.Concat(Enumerable.Repeat($"tap {Soldier}PlusBtn\n", 5)));
+            var lost = Fight(game, Monster(m => m == 19002), $"tap {Final}AutoBtnGroup/AutoBtn\n" + string.Concat(Enumerable.Repeat($"tap {Soldier}PlusBtn\n", 5)));
             Assert.False(lost.BattleResult);
             Assert.Equal(5, lost.PlayerLoss.Involved);
-            Replay(game, lost, null, 0);
+
+            Replay(game, won);
+            Replay(game, lost);
         }
 
         private static TileCoordinate Monster(System.Func<int, bool> config) =>
             Enumerable.Range(90, 21).SelectMany(x => Enumerable.Range(90, 21).Select(z => new TileCoordinate(x, z)))
+                .OrderBy(c => System.Math.Abs(c.X - 100) + System.Math.Abs(c.Z - 100))
                 .First(c => NoObjSingleton<ViewportData>.Instance.GetPoint(c)?.MonsterMsg is { } m && config(m.CfgId));
 
         /// <summary>The monster's window, its attack button, the final choice's steps and its fight button; the report that the mail brings.</summary>
@@ -67,22 +67,24 @@ namespace Game.Tests
         {
             var mails = NoObjSingleton<MailManager>.Instance;
             var before = mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster);
-            for (var i = 0; i < 40 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
+            for (var i = 0; i < 100 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
             {
-                game.Do("frames 30"); // the last march on its way home
+                game.Do("frames 10"); // the last march on its way home
+                System.Threading.Thread.Sleep(50);
             }
             game.Do($"tapworld {monster.X} {monster.Z}\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30\n"
                 + $"tap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait {Final}SelectHeroes/HeroSlot1 50\n{choice}\nframes 5\n"
                 + $"tap {Final}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100");
-            for (var i = 0; i < 40 && mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) == before; i++)
+            for (var i = 0; i < 100 && mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) == before; i++)
             {
-                game.Do("frames 30");
+                game.Do("frames 10");
+                System.Threading.Thread.Sleep(50); // the server's marches go by the clock
             }
             return MonsterReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattleMonster).OrderBy(m => m.Id).Last().Content);
         }
 
         /// <summary>The report's battle in the PVP scene: the HUD's sides, their power at the end, the way back to the world map.</summary>
-        private static void Replay(HostGame game, MonsterReport report, string defenders, int survivors)
+        private static void Replay(HostGame game, MonsterReport report)
         {
             CommonViewUtil.ReplayBattlePVP(report.BattleId);
             game.Do("wait PvpHudView/attackerNameTextGroup 300");
@@ -97,7 +99,7 @@ namespace Game.Tests
             if (report.BattleResult)
             {
                 var power = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(1).Power;
-                Assert.Equal("\"" + survivors * power + "\"", Program.Screen.Capture()[Hud + "attackerHpTextGroup/attackerHpText"]);
+                Assert.Equal("\"" + report.PlayerLoss.Survive * power + "\"", Program.Screen.Capture()[Hud + "attackerHpTextGroup/attackerHpText"]);
             }
             for (var i = 0; i < 40 && game.Shows("PvpHudView"); i++)
             {

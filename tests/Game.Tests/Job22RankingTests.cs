@@ -19,15 +19,15 @@ namespace Game.Tests
             game.Do($"tap {Menu}LordPowerButtonGroup/LordPowerButton\nwait Juniper 300");
             Assert.True(game.Shows("LordPowerBoard/TableView/Content/RankingCell"));
             Assert.Equal("\"13\"", Text(game, "LordPowerBoard/SelfRankText"));
-            Assert.Equal("\"900000\"", Text(game, "LordPowerBoard/TableView/Content/RankingCell(Clone)/ForceText"));
+            Assert.Equal("\"900000\"", Text(game, Job15MailTests.Cell(game, "LordPowerBoard/TableView/Content/RankingCell", "Ardent") + "/ForceText"));
 
             game.Do("tap UIRoot/Window/RankingView/LordLevelTogGroup/LordLevelTog/Btn\nframes 5");
             Assert.False(game.Shows("LordPowerBoard"));
-            Assert.Equal("\"30\"", Text(game, "LordLevelBoard/TableView/Content/RankingCell(Clone)/ForceText"));
+            Assert.Equal("\"30\"", Text(game, Job15MailTests.Cell(game, "LordLevelBoard/TableView/Content/RankingCell", "Ardent") + "/ForceText"));
 
             game.Do($"tap UIRoot/Window/RankingView/BackBtnGroup/BackBtn\nframes 2\ntap {Menu}AlliancePowerButtonGroup/AlliancePowerButton\nwait Owls 300");
-            Assert.Equal("\"Iron Wolves\"", Text(game, "PowerBoard/TableView/Content/AllianceRankListCell(Clone)/Item/AllianceNameText"));
-            Assert.Equal("\"Night Owls\"", Text(game, "PowerBoard/TableView/Content/AllianceRankListCell(Clone)#2/Item/AllianceNameText"));
+            Assert.Equal("\"3240000\"", Text(game, Job15MailTests.Cell(game, "AllianceRankListCell", "Iron Wolves") + "/Score"));
+            Assert.Equal("\"1800000\"", Text(game, Job15MailTests.Cell(game, "AllianceRankListCell", "Night Owls") + "/Score"));
         }
 
         /// <summary>What the screen shows at the path ending in END.</summary>
@@ -36,7 +36,7 @@ namespace Game.Tests
             foreach (var line in game.Do("show").Split('\n'))
             {
                 var parts = line.Trim().Split("  ");
-                if (parts[0].EndsWith("/" + end))
+                if (parts[0] == end || parts[0].EndsWith("/" + end))
                 {
                     return parts[1];
                 }

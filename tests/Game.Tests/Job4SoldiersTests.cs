@@ -1,5 +1,4 @@
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
+using System.Linq;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -7,40 +6,56 @@ namespace Game.Tests
 {
     public class Job4SoldiersTests
     {
+        private const string Over = "UIRoot/SceneUI/SceneUIContent/";
+        private const string Detail = "UIRoot/Window/SoldierProductionView/DetailBoxGroup/DetailBox/";
+        private const string Promotion = "UIRoot/Window/SoldierPromotionView/";
+
         /// <summary>
-        /// Job 4: two riflemen trained at the barracks are collected when their order has run (one
-        /// a second) and join the troops; two riflemen then become veterans, collected in turn; the guard, which needs
-        /// a level-3 barracks, is refused by the game's own check and nothing is sent.
+        /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
+        /// collect badge over the barracks brings them to the troops; through the troop list and
+        /// the rifleman's card, two riflemen are promoted to veterans and collected in turn. The
+        /// guard, which needs a level-3 barracks, shows the game's requirement instead of its
+        /// train button.
         /// </summary>
         [Fact]
-        public void TrainAndUpgradeTroops()
+        public void TrainAndPromoteTroopsThroughTheBarracks()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            var barracks = player.GetBuildingInfoByTypeId((int)BuildingType.Barracks);
-            var riflemen = player.GetArmyInfoByArmsId(1).Count;
+            var barracks = "CityView/BuildingRoot/" + Building(state, BuildingType.Barracks);
 
-            PlayerNetManager.RequestTrainArmy(1, 2, barracks.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) != null));
-            StartedGame.RunUntil(() => false, 2100);
-            PlayerNetManager.CollectSolider(barracks.BuildingId);
-            Assert.True(StartedGame.RunUntil(() => player.GetArmyQueueFromBuildingUid(barracks.BuildingId) == null && player.GetArmyInfoByArmsId(1).Count == riflemen + 2));
-            Assert.Equal(riflemen + 2, state.Troops.Find(t => t.ArmyId == 1).Count);
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
+            Assert.True(game.Shows("Rifleman"));
+            game.Do($"tap {Detail}MinBtn\ntap {Detail}AddBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
+            Assert.True(game.Shows("Training 2 Rifleman."));
+            Assert.Single(state.City.ArmyQueues);
+            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
+            Assert.Equal(102, state.Troops.Single(t => t.ArmyId == 1).Count);
+            Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
 
-            PlayerNetManager.RequestUpgradeArmy(1, 2, 2, barracks.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => state.City.ArmyQueues.Count == 1));
-            Assert.Equal(riflemen, state.Troops.Find(t => t.ArmyId == 1).Count);
-            StartedGame.RunUntil(() => false, 2100);
-            PlayerNetManager.CollectSolider(barracks.BuildingId);
-            Assert.True(StartedGame.RunUntil(() => state.City.ArmyQueues.Count == 0 && player.GetArmyInfoByArmsId(2)?.Count == 2));
-            Assert.Equal(2, state.Troops.Find(t => t.ArmyId == 2).Count);
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/SoldierListView/SoldierScrollGroup/SoldierScroll/Content/Rect(Clone)/SolBox/Soldier(Clone)/InfoBtn\nframes 10");
+            game.Do("tap UIRoot/Window/SoldierInfoView/UpgradeBtnGroup/UpgradeBtn\nframes 10");
+            Assert.True(game.Shows("Veteran"));
+            game.Do($"tap {Promotion}AddBtnGroup/AddBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");
+            Assert.Equal(100, state.Troops.Single(t => t.ArmyId == 1).Count);
+            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
+            Assert.Equal(2, state.Troops.Single(t => t.ArmyId == 2).Count);
+            Assert.Empty(state.City.ArmyQueues);
 
-            var queues = state.City.ArmyQueues.Count;
-            PlayerNetManager.RequestTrainArmy(3, 1, barracks.BuildingId, false);
-            StartedGame.RunUntil(() => false, 300);
-            Assert.Equal(queues, state.City.ArmyQueues.Count);
-            Assert.False(state.Troops.Exists(t => t.ArmyId == 3));
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/SoldierProductionView/NextBtnGroup/NextBtn\nframes 5");
+            Assert.True(game.Shows("Requires Barracks Lv.3"));
+            Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
+        }
+
+        /// <summary>The path of a building of TYPE in the city (its footprint's prefab, numbered in the order of the player's buildings).</summary>
+        internal static string Building(GameServer.PlayerState state, BuildingType type)
+        {
+            var same = state.Buildings.Where(b => b.TypeId != 211).ToList();
+            var i = same.FindIndex(b => b.TypeId == (int)type);
+            return i == 0 ? "bldrt_3_3(Clone)" : $"bldrt_3_3(Clone)#{i + 1}";
         }
     }
 }

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -8,35 +5,43 @@ namespace Game.Tests
 {
     public class Job5HospitalTests
     {
+        private const string Hospital = "UIRoot/Window/HospitalNewView/";
+        private const string Rows = Hospital + "RectSoldierWoundedListGroup/RectSoldierWoundedList/RectScrollView/Content/";
+        private const string Heal = Hospital + "RectSoldierTreatResConsumeGroup/RectSoldierTreatResConsume/BtnTreatNormal";
+
         /// <summary>
-        /// Job 5: of 40 wounded riflemen, 2 go to be healed (paying their heal costs) and rejoin
-        /// the troops when their queue has run; 5 of the 20 wounded veterans are dismissed; a
-        /// heal asking for more gold than the player has is refused by the game's own check.
+        /// Job 5 from the start, through the hospital's menu: of the 40 wounded riflemen two are
+        /// healed (paying their costs) and rejoin the troops when their queue has run; two of the
+        /// 20 wounded veterans are dismissed after the game's confirmation. Healing with no
+        /// wounded chosen shows the game's message and sends nothing.
         /// </summary>
         [Fact]
-        public void HealAndDismissWounded()
+        public void HealAndDismissWoundedThroughTheHospital()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            Assert.Equal(40, player.MapHospitalSoldier[1].Count);
-            var riflemen = state.Troops.Find(t => t.ArmyId == 1).Count;
             var cans = state.Resources[ResourceType.Can];
 
-            PlayerNetManager.ReqTreatSoldier(new Dictionary<int, int> { { 1, 2 } }, 0, true,
-                new Dictionary<ResourceType, long> { { ResourceType.Can, 10 }, { ResourceType.Steel, 4 } }, false);
-            Assert.True(StartedGame.RunUntil(() => state.City.Wounded[1] == 38 && player.MapHospitalSoldier[1].Count == 38));
+            game.Do($"tap CityView/BuildingRoot/{Job4SoldiersTests.Building(state, BuildingType.Heal)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            Assert.True(game.Shows("60/200"));
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
+            Assert.True(game.Shows("Healing started."));
+            Assert.True(game.Shows("58/200"));
+            Assert.Equal(38, state.City.Wounded[1]);
             Assert.Equal(cans - 10, state.Resources[ResourceType.Can]);
-            Assert.True(StartedGame.RunUntil(() => player.GetArmyInfoByArmsId(1).Count == riflemen + 2));
 
-            PlayerNetManager.ReqDimissedSoldier(2, 5);
-            Assert.True(StartedGame.RunUntil(() => state.City.Wounded[2] == 15 && player.MapHospitalSoldier[2].Count == 15));
-            Assert.Equal(riflemen + 2, state.Troops.Find(t => t.ArmyId == 1).Count);
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnSendAway\nframes 5");
+            Assert.True(game.Shows("Dismiss these wounded soldiers?"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.Equal(18, state.City.Wounded[2]);
+            Assert.True(game.Shows("56/200"));
 
-            PlayerNetManager.ReqTreatSoldier(new Dictionary<int, int> { { 2, 1 } }, player.CODPoint + 1, false,
-                new Dictionary<ResourceType, long>(), true);
-            StartedGame.RunUntil(() => false, 300);
-            Assert.Equal(15, state.City.Wounded[2]);
+            game.Do("wait \"102\" 3000");
+            Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
+
+            game.Do($"tap {Heal}\nframes 5");
+            Assert.True(game.Shows("Choose the wounded to heal first."));
+            Assert.Equal(38, state.City.Wounded[1]);
         }
     }
 }

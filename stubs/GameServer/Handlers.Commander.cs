@@ -1,0 +1,92 @@
+// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, and the city boosts that boost items start.
+using System.Collections.Generic;
+using System.Linq;
+using Com.Albetro.Cod.Protocol;
+using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
+
+namespace GameServer
+{
+    public static partial class Handlers
+    {
+        /// <summary>The cargoes the harbour's ships bring in turn (dropshow rows), and the time between two ships.</summary>
+        private static readonly int[] HarbourDrops = { 40701, 40702 };
+        private const long HarbourInterval = 8 * 3600 * 1000L;
+
+        /// <summary>A new player's harbour, its first ship already in.</summary>
+        public static void CommanderDefaults(PlayerState s)
+        {
+            s.AddBuilding((int)BuildingType.Port, 1, 32, 14);
+            s.Account.Harbour = new PlayerHarbour { DropId = HarbourDrops[0], RewardTime = s.RegisterTime };
+            // Two shields (item 23201) for the city boosts.
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23201, Count = 2, GainTime = s.RegisterTime });
+        }
+
+        /// <summary>
+        /// ReqRewardHarbour: once the ship is in, its cargo is given and the next ship (the next
+        /// cargo) comes after the interval; before that the claim is refused.
+        /// </summary>
+        private static IEnumerable<Reply> RewardHarbour(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var harbour = state.Account.Harbour;
+            if (harbour.DropId == 0 || state.Now() < harbour.RewardTime)
+            {
+                yield return Reply.Error(CmdType.ResRewardHarbour, CmdWrapper.Types.ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            var pushes = new List<Reply>();
+            ShopsGiveDrop(state, harbour.DropId, 1, pushes);
+            var next = HarbourDrops[(System.Array.IndexOf(HarbourDrops, harbour.DropId) + 1) % HarbourDrops.Length];
+            var res = new ResRewardHarbour { RewardDropId = harbour.DropId };
+            state.Account.Harbour = new PlayerHarbour { DropId = next, RewardTime = state.Now() + HarbourInterval };
+            res.HarbourInfo = state.Account.Harbour.Clone();
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResRewardHarbour, res);
+        }
+
+        /// <summary>
+        /// NotifyUseItem: the item is used as UseItem does; a boost item (BuffItem) then starts
+        /// its buff (Param1) for Param2 seconds an item, or lengthens the one in force, and the
+        /// buff is pushed.
+        /// </summary>
+        private static IEnumerable<Reply> UseItemOrBoost(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUseItem.Parser.ParseFrom(request);
+            var state = session.State;
+            var owned = state.Items.FirstOrDefault(i => i.Id == req.Id);
+            var config = owned == null ? null : ItemConfig(owned.ItemId);
+            var boost = config != null && config.Behavior == nameof(ItemBehavior.BuffItem) && req.Count > 0 && owned.Count >= req.Count;
+            foreach (var reply in UseItem(request, session))
+            {
+                yield return reply;
+            }
+            if (!boost)
+            {
+                yield break;
+            }
+            var now = state.Now();
+            var buff = state.Account.Buffs.FirstOrDefault(b => b.BuffId == config.Param1 && b.EndTime > now);
+            if (buff == null)
+            {
+                state.Account.Buffs.RemoveAll(b => b.BuffId == config.Param1);
+                buff = new PlayerBuffInfo { BuffId = config.Param1, StartTime = now, EndTime = now };
+                state.Account.Buffs.Add(buff);
+            }
+            buff.EndTime += (long)config.Param2 * req.Count * 1000;
+            var push = new PushPlayerBuffs();
+            push.PlayerBuff.AddRange(CommanderBuffs(state).Where(b => b.BuffId == buff.BuffId));
+            yield return Reply.Push(CmdType.PushPlayerBuffs, push);
+        }
+
+        /// <summary>The boosts in force as the client takes them: their whole time and the time passed.</summary>
+        private static IEnumerable<PlayerBuffInfo> CommanderBuffs(PlayerState state)
+        {
+            var now = state.Now();
+            return state.Account.Buffs.Where(b => b.EndTime > now)
+                .Select(b => new PlayerBuffInfo { BuffId = b.BuffId, TotalTime = b.EndTime - b.StartTime, PassTime = now - b.StartTime, StartTime = b.StartTime, EndTime = b.EndTime });
+        }
+    }
+}
