@@ -118,6 +118,9 @@ namespace Host
         {
             var template = Resources.Load<GameObject>(owner.name + "/" + cell.Name);
             var type = FieldType(owner, field);
+            // The blank part that stood for it is no part of the prefab.
+            var old = owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+            (old as GameObject ?? (old as Component)?.gameObject)?.SetActive(false);
             Serialize(owner, field, type == typeof(GameObject) ? template : (object)template.GetComponent(type));
             return template.GetComponent(cell);
         }

@@ -41,9 +41,23 @@ namespace Host
                 Boxed(detail, button);
             }
 
+            // The wall's commander windows: their row of three commander places.
+            foreach (var window in new[] { "citywallassigncommanderview", "selectassigncommanderview" })
+            {
+                var view = Resources.Load<GameObject>(window).GetComponents<MonoBehaviour>().First(c => FieldType(c, "HaveAssignHeros") != null);
+                var places = new AssignCityWallHeroCell[3];
+                for (var i = 0; i < places.Length; i++)
+                {
+                    places[i] = (AssignCityWallHeroCell)Resources.Load(window + "/Place" + i, typeof(AssignCityWallHeroCell));
+                    places[i].transform.SetParent(view.transform, false);
+                }
+                Serialize(view, "HaveAssignHeros", places);
+            }
+
             // List templates stay hidden in their prefab; the lists show copies of them.
             Template<SoldierProductionView>("soldierproductionview", "TranCard");
             Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
         }
 
         /// <summary>Puts the part NAME of OWNER in a box of its own, as the prefab nests it.</summary>

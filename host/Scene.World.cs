@@ -12,6 +12,7 @@ using Assets.CustomAssets.Scripts.View.Ui;
 using Assets.CustomAssets.Scripts.View.Ui.CollectionCoord;
 using Assets.CustomAssets.Scripts.View.Ui.CoordFindView;
 using Assets.CustomAssets.Scripts.View.Ui.MarchSpeedupView;
+using Assets.CustomAssets.Scripts.View.Ui.RadarView;
 using Assets.CustomAssets.Scripts.View.Ui.World;
 using Assets.CustomAssets.Scripts.View.World;
 using BitBenderGames;
@@ -199,6 +200,22 @@ namespace Host
             // The tile menu's model view (its constructor takes the menu's parameter, so the
             // prefab's placeholder has none yet).
             Resources.Load("buildingmenu", typeof(Assets.CustomAssets.Scripts.ModelView.Ui.World.BuildingMenuModelView));
+
+            // The radar window: its table's content, and the hidden cell template of a march coming in.
+            var radar = Resources.Load<GameObject>("radarview").GetComponent<RadarView>();
+            var table = (Assets.CustomAssets.Scripts.Foundation.UI.TableView.TableView)Field(radar, "RadarTableView");
+            if (table.content == null)
+            {
+                table.content = Child(table.gameObject, "Content").GetComponent<RectTransform>();
+            }
+            var template = (GameObject)Field(radar, "RadarMarchCell");
+            if (template.GetComponent<RadarMarchCell>() == null)
+            {
+                var cell = (RadarMarchCell)Resources.Load("radarview/RadarMarchCell", typeof(RadarMarchCell));
+                cell.transform.SetParent(template.transform.parent, false);
+                cell.gameObject.SetActive(false);
+                Serialize(radar, "RadarMarchCell", cell.gameObject);
+            }
 
             // The speed-up window's cell is a hidden template.
             ((Component)Field(Resources.Load<GameObject>("marchspeedupview").GetComponent<MarchSpeedupView>(), "SpeedUpCell")).gameObject.SetActive(false);

@@ -991,13 +991,15 @@ namespace GameServer
 
         #endregion
 
-        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation) and gold to move the city.</summary>
+        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city and a radar station.</summary>
         public static void WorldDefaults(PlayerState s)
         {
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19201, Count = 3, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19202, Count = 1, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19203, Count = 1, GainTime = s.RegisterTime });
             s.Resources[ResourceType.Gold] = CityResource(s, ResourceType.Gold) + 1000;
+            // The radar station (level 1: scouting, and marches coming in).
+            s.AddBuilding((int)BuildingType.RadarStation, 1, 8, 20);
         }
 
         /// <summary>What the login answer holds of the world: the marks and the marches under way.</summary>

@@ -13,10 +13,11 @@ namespace Game.Tests
         /// finished task "Train 100 soldiers" is claimed (a second tap on it sends nothing, the
         /// game's own check) and the rewards window shows its 1,500 steel and two speed-ups; the
         /// main task "Build the Command Center" gives its 2,000 cans and its next task
-        /// "Command Center level 2" takes its place.
+        /// "Command Center level 2" takes its place. The commander's window leads to the
+        /// achievements, where the reached "First Stone" is claimed and its button goes off.
         /// </summary>
         [Fact]
-        public void ClaimTaskRewardsInTheTaskWindow()
+        public void ClaimTaskAndAchievementRewardsInTheirWindows()
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
@@ -37,6 +38,14 @@ namespace Game.Tests
             Assert.Equal(cans + 2000, state.Resources[ResourceType.Can]);
             Assert.True(game.Shows("MainRect/NameTxt"));
             Assert.True(game.Shows("\"Command Center level 2\""));
+
+            // The commander's window leads to the achievements; the reached "First Stone" is claimed once.
+            game.Do("tap UIRoot/Window/TaskView/BackBtnGroup/BackBtn/OriginalButton\nframes 40\ntap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n"
+                + "tap UIRoot/Window/CommanderView/AchieveBtnGroup/AchieveBtn\nframes 10");
+            Assert.True(game.Shows("\"First Stone\""));
+            var achieved = game.Do("tap UIRoot/Window/AchievementNewView/TableViewGroup/TableView/Content/CellPrefab(Clone)/btnGet\nframes 10");
+            Assert.Contains("CellPrefab(Clone)/btnGet  [button, off]", achieved);
+            Assert.Equal(2, state.Shops.Achievements.First(a => a.ConfigId == 13301).Reward);
         }
     }
 }

@@ -33,7 +33,13 @@ namespace Game.Tests
             Assert.True(game.Shows("\"+120 VIP points\""));
             Assert.True(game.Shows("\"Logged in 3 days in a row\""));
             Assert.Equal(3, state.Shops.VipContinuousDay);
-            game.Do("tap UIRoot/Popup/VipDayLoginView/btnOkGroup/btnOk\nwait GiftPopupView(Clone)/TitleText 100");
+            game.Do("tap UIRoot/Popup/VipDayLoginView/btnOkGroup/btnOk\nframes 10");
+            // The server's notices come next in the login's queue, when it has any.
+            if (game.Shows("ServerNoticeView/BtnCloseGroup"))
+            {
+                game.Do("tap UIRoot/Popup/ServerNoticeView/BtnCloseGroup/BtnClose\nframes 10");
+            }
+            game.Do("wait GiftPopupView(Clone)/TitleText 100");
             Assert.True(game.Shows("\"Starter Pack\""));
             game.Do("tap UIRoot/Popup/PushPopupView/CloseBtnGroup/CloseBtn\nframes 10");
             Assert.False(game.Shows("PushPopupView/CloseBtnGroup"));

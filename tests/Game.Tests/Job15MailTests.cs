@@ -12,8 +12,8 @@ namespace Game.Tests
         private const string List = "UIRoot/Window/MailListView/";
 
         /// <summary>
-        /// Job 15 from the start, through the mail window: the pushed mails and the scout report
-        /// show; a reward mail is opened and its rewards taken (the resource bar grows); a mail is
+        /// Job 15 from the start, through the mail window: the pushed mails show; a reward mail is
+        /// opened and its rewards taken (the resource bar grows); the scout report is read; it is
         /// marked, and deleting it is refused with the game's message; another is deleted. The
         /// mails kept in the local file load again as a restart loads them.
         /// </summary>
@@ -35,6 +35,11 @@ namespace Game.Tests
             Assert.True(state.Mails.First(m => m.MailType == MailType.Common).IsRead);
 
             var scout = Cell(game, "MailListCell", "Raider scouted your city.");
+            game.Do($"tap {scout}/TouchButton\nframes 5");
+            Assert.True(game.Shows(" scouted your city."));
+            Assert.True(game.Shows("UIRoot/Popup/ScoutReportView/NameGroup/Name"));
+            game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2");
+            Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsRead);
             game.Do($"tap {scout}/MarkTog\ntap {List}EditToggleGroup/EditToggle\ntap {scout}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
             Assert.True(game.Shows("A favourite mail can't be deleted"));
             game.Do($"tap {scout}/SelectTog\ntap {Cell(game, "MailListCell", "Server maintenance")}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");

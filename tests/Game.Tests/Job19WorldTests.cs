@@ -19,9 +19,10 @@ namespace Game.Tests
         /// plate); the coordinate window moves the view to a typed tile; the level 1 monster next
         /// to the base is marked, then attacked (no troops chosen: the march button stays off; a
         /// commander and all riflemen), the march is sped up with an item, the world battle is won
-        /// and reported by mail, and the survivors come home; scouting the neighbour without a
-        /// radar and searching for a field kind that is nowhere around show the game's messages;
-        /// the base moves to a free tile for 500 gold.
+        /// and reported by mail, and the survivors come home; one rifleman gathers cans and brings
+        /// them home with a report; a scout on the neighbouring city is reported by mail and its
+        /// answer, a march on the base, shows on the radar; a search for a field kind that is
+        /// nowhere around shows the game's message; the base moves to a free tile for 500 gold.
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -91,10 +92,17 @@ namespace Game.Tests
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);
 
-            // Harmless mistakes: a scout with no radar, a search for what is nowhere around.
-            game.Do("tap UIRoot/Popup/MarchSpeedupView/BackButtonGroup/BackButton\ntapworld 108 106\nwait Text_Outline 60\n"
-                + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nframes 2");
-            Assert.True(game.Shows("UI_Radar_Name_Radar_Upgrade_Scout"));
+            // A scout on the neighbouring city: its report by mail, and its answer, a march on the
+            // base, shows on the radar.
+            game.Do("tapworld 108 106\nwait Text_Outline 60\n"
+                + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nwait DetectBtn 20\n"
+                + "tap UIRoot/Popup/DetectView/DetectBtnGroup/DetectBtn\nwait RadarInfoBtn 3000\n"
+                + $"tap {Home}RadarInfoBtnGroup/RadarInfoBtn\nframes 5");
+            Assert.Equal(MailType.Scout, state.Mails.Last().MailType);
+            Assert.Equal("\"Raider\"", Program.Screen.Capture()["UIRoot/Window/RadarView/RadarTableViewGroup/RadarTableView/Content/RadarMarchCell(Clone)/PlayerNameTxt"]);
+            game.Do("tap UIRoot/Window/RadarView/BackButtonGroup/BackButton\nframes 5");
+
+            // A harmless mistake: a search for a field kind that is nowhere around.
             game.Do($"tap {Home}SearchBtnGroup/SearchBtn\nwait MaxLevelText 50\n"
                 + "tap UIRoot/Popup/WorldSearchView/MetalButtonGroup/MetalButton/Btn\n"
                 + "tap UIRoot/Popup/WorldSearchView/SearchButtonGroup/SearchButton\nframes 5");

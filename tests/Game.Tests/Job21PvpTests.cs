@@ -2,14 +2,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Assets.CustomAssets.Scripts.Model.World;
 using Assets.CustomAssets.Scripts.View;
 using Com.Albetro.Cod.Protocol;
-using Xunit;
-using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
-using Assets.CustomAssets.Scripts.Model.Gds;
 using UFramework;
+using Xunit;
 using Program = Host.Program;
 
 namespace Game.Tests
@@ -31,8 +31,9 @@ namespace Game.Tests
         /// attack button through the final choice: the level-1 monster next to the city, with the
         /// player's hero picked from the list (its 10 soldiers raise the limit to 110) and the most
         /// soldiers allowed (100), is won; once the march is home, a level-2 monster (the next level
-        /// open), with the hero set by the Auto button and 5 soldiers, is lost. The server fights each with the project's battle logic and
-        /// reports it by mail; each report's battle, asked for again, is fought turn by turn in the
+        /// open), with the hero set by the Auto button and 5 soldiers, is lost. The server fights
+        /// each with the project's battle logic and reports it by mail; each report's battle, asked
+        /// for again (the game's replay call, which no window of these sources makes), is fought turn by turn in the
         /// PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
         /// survivors as the report counts them, and its end goes back to the world map.
         /// </summary>
@@ -43,7 +44,7 @@ namespace Game.Tests
             game.Do(World);
             var strong = Monster(m => m >= 19003);
             game.Do($"tapworld {strong.X} {strong.Z}\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30");
-            Assert.True(game.Shows("IDS_Error_Monster_Level_Too_High"));
+            Assert.True(game.Shows("Defeat lower-level enemies first."));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnCloseBtnGroup/OnCloseBtn\nframes 30");
 
             var won = Fight(game, new TileCoordinate(104, 100), $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}HeroOkBtnGroup/HeroOkBtn\ntap {Soldier}MaxBtn");
@@ -52,6 +53,7 @@ namespace Game.Tests
             var lost = Fight(game, Monster(m => m == 19002), $"tap {Final}AutoBtnGroup/AutoBtn\n" + string.Concat(Enumerable.Repeat($"tap {Soldier}PlusBtn\n", 5)));
             Assert.False(lost.BattleResult);
             Assert.Equal(5, lost.PlayerLoss.Involved);
+            Assert.Equal(2, game.Server.State.Battle.PvpBattles.Count);
 
             Replay(game, won);
             Replay(game, lost);

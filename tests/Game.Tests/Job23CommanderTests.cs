@@ -1,3 +1,4 @@
+using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Xunit;
 
@@ -7,6 +8,7 @@ namespace Game.Tests
     {
         private const string Rename = "UIRoot/Popup/RenameView/";
         private const string Cards = "UIRoot/Popup/ChangeCharacterViewNew/ScrollGroup/Scroll/Content/";
+        private const string Boosts = "UIRoot/Popup/CityToneUpView/ScrollContentGroup/ScrollContent/";
 
         /// <summary>
         /// Job 23, from the start: the home window's portrait opens the commander window, whose
@@ -14,12 +16,27 @@ namespace Game.Tests
         /// too short gets the game's own message and leaves Confirm off; a good name is free the
         /// first time, and Confirm renames the commander on the screen and on the server. The
         /// figure button opens the portraits: a locked one answers with what opens it, an open one
-        /// becomes the commander's portrait.
+        /// becomes the commander's portrait. The harbour's ship is in: its icon over the city
+        /// opens the cargo, which is taken (the rewards window) and the next ship is timed. On
+        /// the world map, the own city's boost button lists the city boosts: one with no item
+        /// left can't be used, a shield is used after the game's question and its time runs.
         /// </summary>
         [Fact]
-        public void TheCommanderIsRenamedAndChangesPortrait()
+        public void TheCommanderIsRenamedTakesTheHarbourCargoAndBoostsTheCity()
         {
             using var game = HostGame.Start();
+            var state = game.Server.State;
+
+            game.Do("tap UIRoot/SceneUI/SceneUIContent/InnerCityHarbourIcon(Clone)/btnIcon\nframes 10");
+            Assert.Contains("HarbourUiView/txtNameGroup/txtName  \"5-Minute Speed-up\"", game.Do("show"));
+            var speedUps = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
+            game.Do("tap UIRoot/Popup/HarbourUiView/btnOkGroup/btnOk\nwait GetRewardsView 60");
+            Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)/NumBox/NumText  \"3\"", game.Do("show"));
+            Assert.Equal(speedUps + 3, state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count));
+            Assert.Contains("InnerCityHarbourTimer(Clone)/txtTimer  \"07:59:5", game.Do("frames 3\nwait txtTimer 300\nshow"));
+            Assert.False(game.Shows("InnerCityHarbourIcon(Clone)/btnIcon"));
+            Assert.Equal(40702, state.Account.Harbour.DropId);
+
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
                     "tap UIRoot/Window/CommanderView/NameBtnGroup/NameBtn\nframes 10");
             Assert.True(game.Shows("Free"));
@@ -44,7 +61,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/CommanderView/FigureChangeBtnGroup/FigureChangeBtn\nframes 10\n" +
                     "tap " + Cards + "CharacterCard(Clone)#2/UseBtn\nframes 5");
             Assert.True(game.Shows("Opens with Command Centre level 5."));
-            game.Do("tap " + Cards + "CharacterCard(Clone)/UseBtn\nframes 5");
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Portrait changed"));
             Assert.False(game.Shows(Cards));
             for (var i = 0; i < 100 && game.Server.State.Account.CharacterImage != "commander_field"; i++)
@@ -53,6 +70,17 @@ namespace Game.Tests
             }
             Assert.Equal("commander_field", game.Server.State.Account.CharacterImage);
             Assert.Equal("commander_field", PlayerModel.PlayerData.CharacterImage);
+
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +
+                    "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait Boosts 30");
+            Assert.Contains(Boosts + "Cell(Clone)#2/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
+            game.Do("tap " + Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn\nframes 5");
+            Assert.True(game.Shows("Use 8-Hour Shield now?"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait TimeText 60");
+            Assert.True(game.Shows("Used: 8-Hour Shield"));
+            Assert.Contains(Boosts + "Cell(Clone)/TimeText  \"07:59:5", game.Do("show"));
+            Assert.Equal(1, state.Items.Single(i => i.ItemId == 23201).Count);
+            Assert.Contains(state.Account.Buffs, b => b.BuffId == 2301);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.View.Building;
 using Com.Albetro.Cod.Protocol;
+using Host;
 using Xunit;
 
 namespace Game.Tests
@@ -7,7 +9,6 @@ namespace Game.Tests
     public class Job2CityTests
     {
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
-        private const string Mill = "CityView/BuildingRoot/bldrt_3_3(Clone)#11";
         private const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/";
         private const string Upgrade = "UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn";
 
@@ -30,27 +31,34 @@ namespace Game.Tests
             game.Do($"tap {Over}RoadConfirmView(Clone)/YesButton\nframes 30");
             var mill = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Steel);
             Assert.True(mill.IsUpgrade);
+            var millView = Building(BuildingType.Steel);
 
-            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("5-Minute Build Speed-up"));
             game.Do($"tap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
             Assert.Equal(1, mill.Level);
             Assert.True(game.Shows("Building completed."));
 
-            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 30");
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 30");
             Assert.True(mill.IsUpgrade);
             Assert.True(game.Shows("Lv.1 Steel Mill"));
 
-            game.Do($"tap CityView/BuildingRoot/bldrt_3_3(Clone)#7\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 10");
+            game.Do($"tap {Building(BuildingType.Can)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 10");
             Assert.True(game.Shows("The build queue is busy."));
             Assert.False(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).IsUpgrade);
             game.Do("tap UIRoot/Popup/BuildSecondQueueTipView/CancleBtnGroup/CancleBtn\nframes 5\ntap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
-            game.Do($"tap {Mill}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)#4/UseBtn\nframes 30");
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)#4/UseBtn\nframes 30");
             Assert.Equal(2, mill.Level);
             Assert.False(mill.IsUpgrade);
-            game.Do($"tap {Mill}\nframes 5");
+            game.Do($"tap {millView}\nframes 5");
             Assert.True(game.Shows("Lv.2 Steel Mill"));
+        }
+
+        /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
+        internal static string Building(BuildingType type)
+        {
+            return ScreenPrinter.PathOf(UnityEngine.Object.FindObjectsOfType<BuildingBaseView>().Single(b => b.ModelView.BuildingTypeId == (int)type).transform);
         }
     }
 }

@@ -6,7 +6,6 @@ namespace Game.Tests
 {
     public class Job3ResourcesTests
     {
-        private const string City = "CityView/BuildingRoot/bldrt_3_3(Clone)";
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
         private const string Workers = "UIRoot/Popup/PopulationSettingView/";
         private const string CanneryCell = Workers + "Scroll_ViewGroup/Scroll_View/Content/Rect(Clone)#3/";
@@ -36,14 +35,14 @@ namespace Game.Tests
             Assert.True(game.Shows("0W"));
             game.Do("tap UIRoot/Popup/CityPowerView/CancelGroup/Cancel\nframes 10");
 
-            game.Do($"tap {City}#7\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.Can)}\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
             Assert.True(game.Shows("Cannery"));
             game.Do($"tap {CanneryCell}Btn_Add\ntap {CanneryCell}Btn_Add\nframes 2");
             Assert.Equal("\"1\"", Host.Program.Screen.Capture()[CanneryCell + "CurNum_txt"]);
             game.Do($"tap {Workers}Btn_DispatchGroup/Btn_Dispatch\nframes 30");
             Assert.Equal(1, state.Buildings.First(b => b.TypeId == (int)BuildingType.Can).WorkerNum);
 
-            game.Do($"tap {City}#7\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.Can)}\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
             var screen = Host.Program.Screen.Capture();
             Assert.Equal("\"1\"", screen[CanneryCell + "CurNum_txt"]);
             Assert.Equal("\"1\"", screen[Workers + "peopleNum_txtGroup/peopleNum_txt"]);

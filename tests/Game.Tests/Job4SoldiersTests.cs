@@ -22,7 +22,7 @@ namespace Game.Tests
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
-            var barracks = "CityView/BuildingRoot/" + Building(state, BuildingType.Barracks);
+            var barracks = Building(BuildingType.Barracks);
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
@@ -50,12 +50,21 @@ namespace Game.Tests
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
         }
 
-        /// <summary>The path of a building of TYPE in the city (its footprint's prefab, numbered in the order of the player's buildings).</summary>
-        internal static string Building(GameServer.PlayerState state, BuildingType type)
+        /// <summary>The path of the player's building of TYPE in the city, as the screen names it (NAME#N for the N-th of a name).</summary>
+        internal static string Building(BuildingType type)
         {
-            var same = state.Buildings.Where(b => b.TypeId != 211).ToList();
-            var i = same.FindIndex(b => b.TypeId == (int)type);
-            return i == 0 ? "bldrt_3_3(Clone)" : $"bldrt_3_3(Clone)#{i + 1}";
+            var root = UnityEngine.GameObject.Find("CityView/BuildingRoot").transform;
+            for (var i = 0; i < root.childCount; i++)
+            {
+                var child = root.GetChild(i);
+                var view = child.GetComponent<Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView>();
+                if (view != null && view.BuildingTypeId == (int)type)
+                {
+                    var n = Enumerable.Range(0, i).Count(j => root.GetChild(j).name == child.name) + 1;
+                    return "CityView/BuildingRoot/" + child.name + (n == 1 ? "" : "#" + n);
+                }
+            }
+            return null;
         }
     }
 }

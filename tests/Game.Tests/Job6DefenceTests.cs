@@ -1,7 +1,4 @@
-using System.Collections.Generic;
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
-using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -9,35 +6,46 @@ namespace Game.Tests
 {
     public class Job6DefenceTests
     {
+        private const string Over = "UIRoot/SceneUI/SceneUIContent/";
+        private const string Trap = "UIRoot/Window/TrapView/";
+
         /// <summary>
-        /// Job 6: two mines built at the wall are ready when their order has run and are
-        /// collected into the player's traps; a commander assigned to the wall stands in its
-        /// garrison on the client and the server; the locked flame trap is refused by the
-        /// game's own check.
+        /// Job 6 from the start, through the city: at the trap factory two mines are built and
+        /// collected from its badge into the player's traps; the flame trap, which needs a level-4
+        /// wall, shows the game's requirement. Through the wall's menu a commander is assigned to
+        /// the wall, and the wall's window shows its defence.
         /// </summary>
         [Fact]
-        public void BuildTrapsAndAssignACommanderToTheWall()
+        public void BuildTrapsAssignACommanderAndSeeTheWall()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
-            var wall = player.GetBuildingInfoByTypeId((int)BuildingType.Wall);
+            var factory = Job4SoldiersTests.Building((BuildingType)211);
 
-            PlayerNetManager.ReqCreateTrap(1, 2, wall.BuildingId, false);
-            Assert.True(StartedGame.RunUntil(() => state.City.TrapQueues.Count == 1));
-            Assert.True(StartedGame.RunUntil(() => player.GetTrapQueueFromBuildingUid(wall.BuildingId)?.LeftCount == 0));
-            PlayerNetManager.ReqGainTrap(wall.BuildingId);
-            Assert.True(StartedGame.RunUntil(() => player.GetCurrTrapCount(1) == 2 && state.City.TrapQueues.Count == 0));
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
+            Assert.True(game.Shows("Mine"));
+            game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/AddBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateBtn\nframes 5");
+            Assert.Single(state.City.TrapQueues);
+            game.Do($"tap {Trap}BackButtonGroup/BackButton\nwait InnerCityTrapIcon(Clone)/Root/Frame/Btn 3000\ntap {Over}InnerCityTrapIcon(Clone)/Root/Frame/Btn\nframes 30");
+            Assert.True(game.Shows("UI_Message_Text_TrainFinish") || game.Shows("Traps are ready."));
+            game.Do("frames 300");
             Assert.Equal(2, state.City.Traps.Single(t => t.TrapId == 1).Count);
-
-            var hero = state.Heroes.First().KeyId;
-            PlayerNetManager.CityWallAssignCommander(new List<long> { hero });
-            Assert.True(StartedGame.RunUntil(() => state.City.Garrison.Contains(hero)));
-            Assert.Contains(hero, player.GetGarrisonHero());
-
-            PlayerNetManager.ReqCreateTrap(3, 1, wall.BuildingId, false);
-            StartedGame.RunUntil(() => false, 300);
             Assert.Empty(state.City.TrapQueues);
+
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}NextBtnGroup/NextBtn\nframes 5");
+            Assert.True(game.Shows("Requires City Wall Lv.4"));
+            game.Do($"tap {Trap}BackButtonGroup/BackButton\nframes 5");
+
+            var wall = Job4SoldiersTests.Building(BuildingType.Wall);
+            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/CityWallAssignCommanderView/Place0/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/SelectAssignCommanderView/HomeHeroRectGroup/HomeHeroRect/Rect(Clone)/Btn\nframes 5\ntap UIRoot/Window/SelectAssignCommanderView/AssignBtnGroup/AssignBtn\nframes 20");
+            var hero = state.Heroes.First().KeyId;
+            Assert.Equal(new[] { hero }, state.City.Garrison.ToArray());
+
+            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
+            Assert.True(game.Shows("UIRoot/Window/CityWallView"));
+            Assert.True(game.Shows("1000"));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using Assets.CustomAssets.Scripts.Model.NetManager;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
@@ -8,36 +7,48 @@ namespace Game.Tests
 {
     public class Job7ResearchTests
     {
+        private const string Over = "UIRoot/SceneUI/SceneUIContent/";
+        private const string Mystery = "UIRoot/Window/MysteryTechnologyView/";
+
         /// <summary>
-        /// Job 7: researching canning pays its costs and queues it; the 1-hour speed-up item
-        /// finishes it, so the client shows level 1 and the cannery-yield effect of the level;
-        /// smelting, which needs canning, could then be researched. The harvester drone of mystery
-        /// technology then runs its skill, adding its cannery yield to the effects.
+        /// Job 7 from the start, through the research centre's menu: canning is researched (its
+        /// costs paid) and the 1-hour speed-up item finishes it, so the research window shows
+        /// level 1 and the player's cannery yield grows by its effect. The harvester machine of mystery
+        /// technology then runs its skill, adding its yield; using it again while it runs shows the game's tip.
         /// </summary>
         [Fact]
-        public void ResearchAScienceAndSpeedItUp()
+        public void ResearchAScienceAndUseAMachine()
         {
-            using var game = StartedGame.Start();
+            using var game = HostGame.Start();
             var state = game.Server.State;
-            var player = PlayerModel.PlayerData;
             var cans = state.Resources[ResourceType.Can];
+            var centre = Job4SoldiersTests.Building(BuildingType.ScientificResearchCenter);
 
-            PlayerNetManager.ReqUpgradeScience(101);
-            Assert.True(StartedGame.RunUntil(() => player.GetTechQueue(101) != null));
+            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
+            Assert.True(game.Shows("Canning"));
+            game.Do("tap UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton\nframes 10");
             Assert.Equal(cans - 1000, state.Resources[ResourceType.Can]);
+            Assert.Single(state.City.TechQueues);
 
-            var queue = player.GetTechQueue(101);
-            PlayerNetManager.ReqSpeedScienceQueue(queue.Id, 23002, 1, false);
-            Assert.True(StartedGame.RunUntil(() => player.GetScienceInfoLvById(101) == 1));
+            game.Do("tap UIRoot/Window/ScienceView/SpeedUpButtonGroup/SpeedUpButton\nframes 10");
+            Assert.True(game.Shows("1-Hour Speed-up"));
+            game.Do("tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nframes 30");
             Assert.Equal(1, state.City.Tech.TechLevelMap[101]);
-            Assert.Equal(60, player.GetEffectValue(EffectType.EtYieldCan));
+            Assert.True(game.Shows("Lv.1"));
+            Assert.Equal(60, PlayerModel.PlayerData.GetEffectValue(EffectType.EtYieldCan));
+            game.Do("tap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
 
-            PlayerNetManager.ReqUpgradeScience(102);
-            Assert.True(StartedGame.RunUntil(() => state.City.TechQueues.Any(q => q.TechId == 102)));
+            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
+            Assert.True(game.Shows("Cannery yield +300"));
+            game.Do($"tap {Mystery}ConfirmButtonGroup/ConfirmButton\nframes 20");
+            Assert.Equal(MachineStatus.MachineUsing, state.City.Machines.First(m => m.ConfigId == 1).Status);
+            Assert.True(game.Shows("In use"));
+            Assert.Equal(60 + 300, PlayerModel.PlayerData.GetEffectValue(EffectType.EtYieldCan));
 
-            PlayerNetManager.NotifyUseMachineSkill(1);
-            Assert.True(StartedGame.RunUntil(() => player.GetMachineInfos().First(m => m.ConfigId == 1).Status == MachineStatus.MachineUsing));
-            Assert.Equal(60 + 300, player.GetEffectValue(EffectType.EtYieldCan));
+            game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5\ntap {Mystery}ConfirmButtonGroup/ConfirmButton\nframes 5");
+            Assert.Contains("FloatTipText  \"In use\"", game.Do("show"));
         }
     }
 }

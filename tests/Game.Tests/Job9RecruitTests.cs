@@ -37,7 +37,7 @@ namespace Game.Tests
             var drawn = state.Heroes.Select(h => h.TypeId).ToList();
             Assert.Equal(drawn.OrderBy(t => t), PlayerModel.PlayerData.HeroData.Select(h => h.TypeId).OrderBy(t => t));
 
-            game.Do($"tap {back}\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600\ntap {Result}/AgainBtnGroup/AgainBtn");
+            game.Do($"tap {back}\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600\nframes 20\ntap {Result}/AgainBtnGroup/AgainBtn");
             Assert.Equal(1, Tickets());
             Assert.True(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
             Assert.Equal(state.Heroes.Count, PlayerModel.PlayerData.HeroData.Count);
