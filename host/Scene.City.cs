@@ -52,20 +52,7 @@ namespace Host
                 }
             }
 
-            // The scene's UI over the city: labels and buttons that follow the buildings (built as
-            // the world map scene builds it, whichever scene comes first).
-            if (SceneUIManager.Instance == null)
-            {
-                var sceneUi = Inactive("SceneUI");
-                sceneUi.transform.SetParent(GameObject.Find("UIRoot").transform, false);
-                sceneUi.AddComponent<RectTransform>();
-                var manager = sceneUi.AddComponent<SceneUIManager>();
-                Serialize(manager, "SceneUITrans", Child(sceneUi, "SceneUIContent").transform);
-                var worldUi = Child(sceneUi, "WorldUI");
-                Child(worldUi, "HideContent").SetActive(false);
-                Serialize(manager, "WorldUITrans", worldUi.transform);
-                sceneUi.SetActive(true);
-            }
+            BuildSceneUi();
 
             // (Bundle loads ask by lower-cased asset name.)
             // A building's model (by footprint, when its level names none) holds its effect node first.

@@ -72,18 +72,7 @@ namespace Host
                 }
             }
 
-            if (SceneUIManager.Instance == null)
-            {
-                var sceneUi = Inactive("SceneUI");
-                sceneUi.transform.SetParent(GameObject.Find("UIRoot").transform, false);
-                sceneUi.AddComponent<RectTransform>();
-                var manager = sceneUi.AddComponent<SceneUIManager>();
-                Serialize(manager, "SceneUITrans", Child(sceneUi, "SceneUIContent").transform);
-                var worldUi = Child(sceneUi, "WorldUI");
-                Child(worldUi, "HideContent").SetActive(false);
-                Serialize(manager, "WorldUITrans", worldUi.transform);
-                sceneUi.SetActive(true);
-            }
+            BuildSceneUi();
 
             if (Object.FindObjectOfType<WorldMapTileMapData>() == null)
             {

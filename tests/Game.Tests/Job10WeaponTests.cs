@@ -29,8 +29,7 @@ namespace Game.Tests
             int Count(int itemId) => state.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
             var speedUps = Count(11002);
 
-            var centre = UnityEngine.Object.FindObjectsOfType<BuildingBaseView>().First(b => b.ModelView.BuildingTypeId == (int)BuildingType.WeaponryResearchCenter);
-            game.Do($"tap {ScreenPrinter.PathOf(centre.transform)}\nframes 5");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.WeaponryResearchCenter)}\nframes 5");
             Assert.True(game.Shows("Lv.1 Weapon Centre"));
             game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Queue}/AddWeaponBtn\nframes 5");
             Assert.True(game.Shows("Field Rifle") && game.Shows("Rocket Launcher"));

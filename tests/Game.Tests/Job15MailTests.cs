@@ -40,6 +40,8 @@ namespace Game.Tests
             Assert.True(game.Shows("UIRoot/Popup/ScoutReportView/NameGroup/Name"));
             game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2");
             Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsRead);
+            // The list was laid out again while the report was open: its rows may stand elsewhere now.
+            scout = Cell(game, "MailListCell", "Raider scouted your city.");
             game.Do($"tap {scout}/MarkTog\ntap {List}EditToggleGroup/EditToggle\ntap {scout}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
             Assert.True(game.Shows("A favourite mail can't be deleted"));
             game.Do($"tap {scout}/SelectTog\ntap {Cell(game, "MailListCell", "Server maintenance")}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");

@@ -58,7 +58,7 @@ namespace Game.Tests
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
         internal static string Building(BuildingType type)
         {
-            return ScreenPrinter.PathOf(UnityEngine.Object.FindObjectsOfType<BuildingBaseView>().Single(b => b.ModelView.BuildingTypeId == (int)type).transform);
+            return ScreenPrinter.PathOf(UnityEngine.Object.FindObjectsOfType<BuildingBaseView>().First(b => b.ModelView.BuildingTypeId == (int)type).transform);
         }
     }
 }

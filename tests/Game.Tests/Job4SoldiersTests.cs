@@ -22,7 +22,7 @@ namespace Game.Tests
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
-            var barracks = Building(BuildingType.Barracks);
+            var barracks = Job2CityTests.Building(BuildingType.Barracks);
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
@@ -48,23 +48,6 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/SoldierProductionView/NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires Barracks Lv.3"));
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
-        }
-
-        /// <summary>The path of the player's building of TYPE in the city, as the screen names it (NAME#N for the N-th of a name).</summary>
-        internal static string Building(BuildingType type)
-        {
-            var root = UnityEngine.GameObject.Find("CityView/BuildingRoot").transform;
-            for (var i = 0; i < root.childCount; i++)
-            {
-                var child = root.GetChild(i);
-                var view = child.GetComponent<Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView>();
-                if (view != null && view.BuildingTypeId == (int)type)
-                {
-                    var n = Enumerable.Range(0, i).Count(j => root.GetChild(j).name == child.name) + 1;
-                    return "CityView/BuildingRoot/" + child.name + (n == 1 ? "" : "#" + n);
-                }
-            }
-            return null;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Game.Tests
             var state = game.Server.State;
             var cans = state.Resources[ResourceType.Can];
 
-            game.Do($"tap {Job4SoldiersTests.Building(BuildingType.Heal)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.Heal)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("60/200"));
             game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
             Assert.True(game.Shows("Healing started."));

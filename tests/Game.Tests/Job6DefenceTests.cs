@@ -20,7 +20,7 @@ namespace Game.Tests
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
-            var factory = Job4SoldiersTests.Building((BuildingType)211);
+            var factory = Job2CityTests.Building((BuildingType)211);
 
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Mine"));
@@ -36,7 +36,7 @@ namespace Game.Tests
             Assert.True(game.Shows("Requires City Wall Lv.4"));
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nframes 5");
 
-            var wall = Job4SoldiersTests.Building(BuildingType.Wall);
+            var wall = Job2CityTests.Building(BuildingType.Wall);
             game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             game.Do("tap UIRoot/Window/CityWallAssignCommanderView/Place0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SelectAssignCommanderView/HomeHeroRectGroup/HomeHeroRect/Rect(Clone)/Btn\nframes 5\ntap UIRoot/Window/SelectAssignCommanderView/AssignBtnGroup/AssignBtn\nframes 20");

@@ -22,7 +22,7 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             var cans = state.Resources[ResourceType.Can];
-            var centre = Job4SoldiersTests.Building(BuildingType.ScientificResearchCenter);
+            var centre = Job2CityTests.Building(BuildingType.ScientificResearchCenter);
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
