@@ -246,39 +246,17 @@ namespace GameServer
     /// userName), POST .../login/ signs one in (email, password). Answers in the service's JSON:
     /// the account's unoID and userName, or an error with its message.
     /// </summary>
-    public sealed class SignInStandIn : System.IDisposable
+    public sealed class SignInStandIn : HttpStandIn
     {
-        private readonly System.Net.HttpListener _listener = new System.Net.HttpListener();
         private readonly List<(long Id, string Email, string Password, string UserName)> _accounts = new List<(long, string, string, string)>();
 
         public SignInStandIn(int port)
+            : base(port, "/v1.0/")
         {
-            Url = "http://127.0.0.1:" + port + "/v1.0/";
-            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            _listener.Start();
-            _listener.BeginGetContext(OnRequest, null);
         }
 
-        /// <summary>The service's address, to give the client's setting.</summary>
-        public string Url { get; }
-
-        private void OnRequest(System.IAsyncResult ar)
+        protected override string Answer(System.Net.HttpListenerRequest request, string body)
         {
-            System.Net.HttpListenerContext context;
-            try
-            {
-                context = _listener.EndGetContext(ar);
-                _listener.BeginGetContext(OnRequest, null);
-            }
-            catch (System.Exception)
-            {
-                return;
-            }
-            string body;
-            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
-            {
-                body = reader.ReadToEnd();
-            }
             Newtonsoft.Json.Linq.JObject req;
             try
             {
@@ -293,13 +271,9 @@ namespace GameServer
             Newtonsoft.Json.Linq.JObject res;
             lock (_accounts)
             {
-                res = context.Request.Url.AbsolutePath.Contains("/users") ? Register(email, password, (string)req["userName"]) : Login(email, password);
+                res = request.Url.AbsolutePath.Contains("/users") ? Register(email, password, (string)req["userName"]) : Login(email, password);
             }
-            var bytes = System.Text.Encoding.UTF8.GetBytes(res.ToString(Newtonsoft.Json.Formatting.Indented));
-            context.Response.StatusCode = 200;
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            return res.ToString(Newtonsoft.Json.Formatting.Indented);
         }
 
         private Newtonsoft.Json.Linq.JObject Register(string email, string password, string userName)
@@ -338,11 +312,6 @@ namespace GameServer
                     ["context"] = new Newtonsoft.Json.Linq.JArray { new Newtonsoft.Json.Linq.JObject { ["msg"] = message, ["code"] = code } },
                 },
             };
-        }
-
-        public void Dispose()
-        {
-            _listener.Close();
         }
     }
 }

@@ -1127,52 +1127,25 @@ namespace GameServer
     /// form's text (sc) unchanged, in the service's JSON, with the source language given (sf), or
     /// "en" for "auto".
     /// </summary>
-    public sealed class TranslateStandIn : System.IDisposable
+    public sealed class TranslateStandIn : HttpStandIn
     {
-        private readonly System.Net.HttpListener _listener = new System.Net.HttpListener();
-
         public TranslateStandIn(int port)
+            : base(port, "/api/v2")
         {
-            Url = "http://127.0.0.1:" + port + "/api/v2";
-            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            _listener.Start();
-            _listener.BeginGetContext(OnRequest, null);
         }
 
-        /// <summary>The address to give the client's setting.</summary>
-        public string Url { get; }
-
-        private void OnRequest(System.IAsyncResult ar)
+        protected override string Answer(System.Net.HttpListenerRequest request, string body)
         {
-            System.Net.HttpListenerContext context;
-            try
-            {
-                context = _listener.EndGetContext(ar);
-                _listener.BeginGetContext(OnRequest, null);
-            }
-            catch (System.Exception)
-            {
-                return;
-            }
-            string body;
-            using (var reader = new System.IO.StreamReader(context.Request.InputStream))
-            {
-                body = reader.ReadToEnd();
-            }
-            var form = ParseForm(body, context.Request.ContentType ?? "");
+            var form = ParseForm(body, request.ContentType ?? "");
             form.TryGetValue("sc", out var text);
             form.TryGetValue("sf", out var from);
             // The client escaped each quote as two backslashes and a quote before sending.
             text = (text ?? "").Replace("\\\\\"", "\"");
-            var json = new Newtonsoft.Json.Linq.JObject
+            return new Newtonsoft.Json.Linq.JObject
             {
                 ["originalLang"] = string.IsNullOrEmpty(from) || from == "auto" ? "en" : from,
                 ["translateMsg"] = text,
             }.ToString(Newtonsoft.Json.Formatting.None);
-            var bytes = System.Text.Encoding.UTF8.GetBytes(json);
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
         }
 
         /// <summary>The fields of a url-encoded or multipart form.</summary>
@@ -1206,11 +1179,6 @@ namespace GameServer
                 }
             }
             return form;
-        }
-
-        public void Dispose()
-        {
-            _listener.Close();
         }
     }
 }

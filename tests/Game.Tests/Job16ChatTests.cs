@@ -18,8 +18,6 @@ namespace Game.Tests
         public void ChatLinesAreSentReceivedAndTranslated()
         {
             using var game = HostGame.Start();
-            // What the scene's Processor does once the loading is done (the host does not add it yet: see the report).
-            Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork.RequestAllHistory();
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "Cell", "Falcon")}/HeadBtn\nwait PlayerPanelView 300\nframes 5\ntap UIRoot/Window/PlayerPanelView/MessageButtonGroup/MessageButton\nframes 10");
             Assert.Equal("\"Falcon\"", game.Do("show").Split('\n').First(l => l.Contains(Chat + "TitleGroup/Title")).Split("  ").Last());
