@@ -59,6 +59,12 @@ namespace Host
             // The scene canvas in the UI root, whose size the 3D views (recruit effects, hero models) take.
             var sceneCanvas = Child(ui, "SceneCanvas");
             Child(sceneCanvas, "PVESceneCanvas").AddComponent<PVESceneCanvas>();
+
+            // The home window's present icon (GiveHeroEnter) carries its script, as in its prefab.
+            var homeView = Resources.Load<GameObject>("pvehomenewview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView.PveHomeNewView>();
+            var enterGroup = homeView.transform.Find("GiveHeroEnterGroup");
+            Object.DestroyImmediate(enterGroup.Find("GiveHeroEnter").gameObject);
+            Serialize(homeView, "GiveHeroEnter", Part<Assets.CustomAssets.Scripts.View.Ui.GiveHeroView.GiveHeroEnterView>(enterGroup, "GiveHeroEnter").gameObject);
         }
 
         /// <summary>

@@ -81,6 +81,13 @@ namespace GameServer
             }
         }
 
+        /// <summary>The power the player's power stations give: each one's electric number (effect type 255) at its level.</summary>
+        internal static long CityElectric(PlayerState state)
+        {
+            return state.Buildings.Where(b => b.TypeId == (int)BuildingType.PowerStation)
+                .Sum(b => (long)CityEffect(CityBuildingLevel(b.TypeId, b.Level)?.BasicEffect, (int)EffectType.EtElectricNum));
+        }
+
         private static Reply CityResourcePush(PlayerState state, PushResourceType type = PushResourceType.Common)
         {
             var push = new PushResource { PushResourceType = type };
@@ -1125,6 +1132,7 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.Wall, 1, 20, 14);
             s.AddBuilding((int)BuildingType.ScientificResearchCenter, 1, 26, 14);
             s.AddBuilding(211, 1, 14, 14); // the trap factory
+            s.AddBuilding((int)BuildingType.TaskCenter, 1, 8, 14); // its menu opens the commission tasks
             CitySetOutput(s, cannery);
             if (!cannery.BuildingFunction.IsEmpty)
             {

@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
+using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 
 namespace GameServer
@@ -16,9 +17,42 @@ namespace GameServer
         public static void CommanderDefaults(PlayerState s)
         {
             s.AddBuilding((int)BuildingType.Port, 1, 32, 14);
+            s.AddBuilding(412, 1, 8, 26); // the satellite centre
             s.Account.Harbour = new PlayerHarbour { DropId = HarbourDrops[0], RewardTime = s.RegisterTime };
             // Two shields (item 23201) for the city boosts.
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23201, Count = 2, GainTime = s.RegisterTime });
+        }
+
+        /// <summary>
+        /// ReqSatelliteActivate: a satellite of the satellite table is activated (at level 1)
+        /// once its unlock conditions hold (1: buildings of a type, 2: another satellite's level,
+        /// 3: items); an active one or unmet conditions are refused.
+        /// </summary>
+        private static IEnumerable<Reply> SatelliteActivate(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSatelliteActivate.Parser.ParseFrom(request);
+            var state = session.State;
+            var config = CityTable("satellitelist", SatelliteList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
+            if (state.Account.Satellites.Any(x => x.ConfigId == req.ConfigId))
+            {
+                yield return Reply.Error(CmdType.ResSatelliteInfo, CmdWrapper.Types.ResultCode.SatelliteHasExist);
+                yield break;
+            }
+            var met = config != null && config.ConditionValue.Split('|').Select(c => c.Split(';')).Where(c => c.Length >= 2).All(c =>
+            {
+                int id = int.Parse(c[0]), need = int.Parse(c[1]);
+                return config.UnlockCondition == 1 ? state.Buildings.Count(b => b.TypeId == id) >= need
+                    : config.UnlockCondition == 2 ? state.Account.Satellites.Any(x => x.ConfigId == id && x.Level >= need)
+                    : config.UnlockCondition != 3 || state.Items.Where(i => i.ItemId == id).Sum(i => i.Count) >= need;
+            });
+            if (!met)
+            {
+                yield return Reply.Error(CmdType.ResSatelliteInfo, CmdWrapper.Types.ResultCode.SatelliteUnlockConditionErr);
+                yield break;
+            }
+            var satellite = new SatelliteInfo { Id = state.NextId(), PlayerId = state.PlayerId, ConfigId = req.ConfigId, Level = 1 };
+            state.Account.Satellites.Add(satellite);
+            yield return Reply.Response(CmdType.ResSatelliteInfo, new ResSatelliteInfo { SatelliteInfo = satellite.Clone() });
         }
 
         /// <summary>

@@ -463,6 +463,8 @@ namespace GameServer
                 EntityId = state.NextId(),
                 ConfId = CommissionConditions[n % CommissionConditions.Length],
                 Quality = CommissionQualities[n % CommissionQualities.Length],
+                HeroQualityCfId = CommissionQualities[n % CommissionQualities.Length],
+                HeroStarCfId = CommissionQualities[n % CommissionQualities.Length],
                 CenterLv = Math.Max(1, state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(1).Max()),
                 State = 0,
             };
@@ -573,7 +575,7 @@ namespace GameServer
                 pushes.Add(CityResourcePush(state));
             }
             related.RefreshCount++;
-            var fresh = CommissionNew(state, related.RefreshCount + index);
+            var fresh = CommissionNew(state, Array.IndexOf(CommissionConditions, state.Shops.Commissions[index].ConfId) + 1);
             state.Shops.Commissions[index] = fresh;
             yield return Reply.Response(CmdType.ResRefreshCommissionTask, new ResRefreshCommissionTask { CommissionInfo = fresh.Clone() });
             foreach (var push in pushes)

@@ -83,8 +83,8 @@ namespace GameServer
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }
             s.Troops.Add(new ArmyInfo { ArmyId = 1, Count = 100 });
-            // The new player's hero present (activitysetting row 11001): it can be taken a minute after the start.
-            s.HeroPresent = new PushHero2NewPlayerInfo { ActivityId = 11001, StartTime = s.RegisterTime, EndTime = s.RegisterTime + 60000, RemainTime = 60000 };
+            // The new player's hero present (activitysetting row 1): it can be taken a minute after the start.
+            s.HeroPresent = new PushHero2NewPlayerInfo { ActivityId = 1, StartTime = s.RegisterTime, EndTime = s.RegisterTime + 60000, RemainTime = 60000 };
             Handlers.CityDefaults(s);
             Handlers.ShopsDefaults(s);
             Handlers.SocialDefaults(s);
@@ -116,6 +116,8 @@ namespace GameServer
 
         public IEnumerable<ResourceMsg> ResourceMessages()
         {
+            // Electricity is not stored: it is what the power stations give at their levels now.
+            Resources[ResourceType.Electric] = Handlers.CityElectric(this);
             return Resources.Select(r => new ResourceMsg { Type = r.Key, Count = r.Value });
         }
 

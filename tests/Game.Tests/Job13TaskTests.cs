@@ -7,6 +7,7 @@ namespace Game.Tests
     public class Job13TaskTests
     {
         private const string Board = "UIRoot/Window/TaskView/MainBoardGroup/MainBoard/";
+        private const string Commissions = "UIRoot/Window/CommanderTaskView/";
 
         /// <summary>
         /// Job 13, through the windows: the home window's task widget opens the task window; the
@@ -15,12 +16,31 @@ namespace Game.Tests
         /// main task "Build the Command Center" gives its 2,000 cans and its next task
         /// "Command Center level 2" takes its place. The commander's window leads to the
         /// achievements, where the reached "First Stone" is claimed and its button goes off.
+        /// First, the task centre's commissions: one started, sped up, its reward claimed, one refreshed.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
+
+            // The task centre's menu opens the commissions: the first is started with the hero,
+            // a 5-minute speed-up finishes it, its reward is claimed; the next is refreshed for free.
+            game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
+                + $"tap {Commissions}StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
+                + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
+            var commission = state.Shops.Commissions[0];
+            Assert.Equal((1, 13401), (commission.State, commission.ConfId));
+            Assert.True(game.Shows("\"Today: 1/5\""));
+            game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nwait CommissionStatus_Completed 100");
+            var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
+            Assert.Contains("ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", reward);
+            Assert.DoesNotContain(commission, state.Shops.Commissions);
+            game.Do($"frames 40\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\ntap UIRoot/Popup/CommanderTaskRefreshView/FreeFreshBtnGroup/FreeFreshBtn\nframes 20");
+            Assert.Equal(13403, state.Shops.Commissions[0].ConfId);
+            Assert.False(game.Shows("\"Scout the ridge\""));
+            game.Do($"tap {Commissions}BackBtnGroup/BackBtn\nframes 40");
+
             var steel = state.Resources[ResourceType.Steel];
             var cans = state.Resources[ResourceType.Can];
             var speedUps = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);

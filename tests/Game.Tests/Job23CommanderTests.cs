@@ -1,5 +1,6 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Player;
+using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
@@ -8,6 +9,7 @@ namespace Game.Tests
     {
         private const string Rename = "UIRoot/Popup/RenameView/";
         private const string Cards = "UIRoot/Popup/ChangeCharacterViewNew/ScrollGroup/Scroll/Content/";
+        private const string Satellites = "UIRoot/Window/SatelliteNewView/";
         private const string Boosts = "UIRoot/Popup/CityToneUpView/ScrollContentGroup/ScrollContent/";
 
         /// <summary>
@@ -36,6 +38,18 @@ namespace Game.Tests
             Assert.Contains("InnerCityHarbourTimer(Clone)/txtTimer  \"07:59:5", game.Do("frames 3\nwait txtTimer 300\nshow"));
             Assert.False(game.Shows("InnerCityHarbourIcon(Clone)/btnIcon"));
             Assert.Equal(40702, state.Account.Harbour.DropId);
+
+            // The satellite centre's menu opens the satellites: the second needs the first at
+            // level 5 and can't be activated; the first is activated.
+            game.Do("tap " + Job2CityTests.Building(BuildingType.GeneralEquipmentForce) + "\nframes 5\n" +
+                    "tap UIRoot/SceneUI/SceneUIContent/innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap " + Satellites + "RectSelectSatelliteGroup/RectSelectSatellite/Box1/BtnSelect\nframes 5");
+            Assert.Contains("TxtConditionValue  \"<color=#ff0000>Scout Satellite Level:0/5", game.Do("show"));
+            Assert.Contains(Satellites + "RectUnlockInfoGroup/RectUnlockInfo/BtnUnLock  [button, off]", game.Do("show"));
+            game.Do("tap " + Satellites + "RectSelectSatelliteGroup/RectSelectSatellite/Box0/BtnSelect\nframes 5\n" +
+                    "tap " + Satellites + "RectUnlockInfoGroup/RectUnlockInfo/BtnUnLock\nwait activated! 60");
+            Assert.True(game.Shows("Satellite activated!"));
+            Assert.Equal(1, state.Account.Satellites.Single().ConfigId);
+            game.Do("tap " + Satellites + "BackButtonGroup/BackButton\nframes 10");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
                     "tap UIRoot/Window/CommanderView/NameBtnGroup/NameBtn\nframes 10");
@@ -76,7 +90,7 @@ namespace Game.Tests
             Assert.Contains(Boosts + "Cell(Clone)#2/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
             game.Do("tap " + Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Use 8-Hour Shield now?"));
-            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait TimeText 60");
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Cell(Clone)/TimeText 60");
             Assert.True(game.Shows("Used: 8-Hour Shield"));
             Assert.Contains(Boosts + "Cell(Clone)/TimeText  \"07:59:5", game.Do("show"));
             Assert.Equal(1, state.Items.Single(i => i.ItemId == 23201).Count);

@@ -13,7 +13,8 @@ namespace Game.Tests
         /// <summary>
         /// Job 3 from the start, through the city: the cannery's collect button takes its hour of
         /// cans (600) into the resource bar and the server's state; the resource bar's power button
-        /// opens the power view with the city's power and use; the cannery's menu opens the workers
+        /// opens the power view with the power that the level 1 power station gives (50 W) and
+        /// nothing used (no powered roads in the city); the cannery's menu opens the workers
         /// view, where a second worker is refused by the building's limit (1 at level 1) and one
         /// worker is sent: the cannery holds it on the server and the view shows it, one worker
         /// fewer free.
@@ -31,8 +32,11 @@ namespace Game.Tests
             Assert.False(game.Shows(Over + "InnerCityResourceBar(Clone)/RecButton"));
 
             game.Do("tap UIRoot/GameGui/ResourceUiView/ElectricButtonGroup/ElectricButton\nframes 10");
-            Assert.True(game.Shows("UIRoot/Popup/CityPowerView/PowerGroup/Power"));
-            Assert.True(game.Shows("0W"));
+            var power = Host.Program.Screen.Capture();
+            Assert.Equal("\"50W\"", power["UIRoot/Popup/CityPowerView/PowerGroup/Power"]);
+            Assert.Equal("\"Power to spare\"", power["UIRoot/Popup/CityPowerView/DesTextGroup/DesText"]);
+            Assert.Equal("\"50\"", power["UIRoot/Popup/CityPowerView/PowerCellGroup/PowerCell/NumText"]);
+            Assert.Equal(50, state.Resources[ResourceType.Electric]);
             game.Do("tap UIRoot/Popup/CityPowerView/CancelGroup/Cancel\nframes 10");
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.Can)}\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");

@@ -1,4 +1,7 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Model.Player;
+using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
@@ -12,7 +15,8 @@ namespace Game.Tests
         /// detail button the hero; a rank-up at level 1 shows the game's "level too low" tip; a
         /// training manual (1,000 experience) from the level-up window raises the hero to level 4
         /// with 100 left over; the rank-up then makes it a corporal for one insignia; learning
-        /// its first talent takes 5 of its 20 shards — on the screen and in the server's state.
+        /// its first talent takes 5 of its 20 shards; the home window's present icon shows the hero
+        /// to come and, when its time is over, gives her — on the screen and in the server's state.
         /// </summary>
         [Fact]
         public void LevelRankAndTalentThroughTheHeroWindows()
@@ -44,6 +48,18 @@ namespace Game.Tests
             Assert.True(game.Shows("15/10"));
             Assert.Contains(1, hero.TalentPositions);
             Assert.Equal(15, Count(11101));
+
+            // The present: its icon on the home window shows Cora Vale and the time left; once the
+            // minute is over (moved on here), a tap on it brings her to the hero list.
+            const string Present = "UIRoot/GameGui/PveHomeNewView/GiveHeroEnterGroup/GiveHeroEnter/DetailBtn";
+            game.Do($"tap {Present}\nframes 5");
+            Assert.True(game.Shows("Cora Vale") && game.Shows("UIRoot/Popup/GiveHeroView"));
+            game.Server.State.HeroPresent.EndTime = game.Server.State.Now();
+            PlayerModel.PlayerData.RefreshMorrowHeroInfo(new PushHero2NewPlayerInfo(), Utility.GetServerTime());
+            game.Do($"tap UIRoot/Popup/GiveHeroView/CloseBtnGroup/CloseBtn\ntap {Present}\nwait GachaCheckHeroInfoView 300");
+            Assert.True(game.Shows("GachaCheckHeroInfoView") && game.Shows("Cora Vale"));
+            Assert.Contains(game.Server.State.Heroes, h => h.TypeId == 3);
+            Assert.Null(game.Server.State.HeroPresent);
         }
     }
 }

@@ -199,7 +199,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                     armyType = ModelView.CurrentData.HeroArmyType[i];
                 }
 
-                HeroCells[i].SetData(HeroCells[i].GetHero(), armyType);
+                HeroCells[i].SetData(PlayerModel.PlayerData.GetHeroDataByKeyId(heroId), armyType);
             }
 
             // Start can only be pressed once at least one nonzero hero id is selected.
@@ -330,14 +330,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
         }
 
         /// <summary>
-        /// Only closes when at least one slot holds a hero; nothing is sent from here.
+        /// Only sends the start and closes when at least one slot holds a hero.
         /// </summary>
         private void OnStartClick()
         {
             var selectHeros = new List<long>();
             foreach (var cell in HeroCells)
             {
-                if (cell.GetHero().KeyId != 0)
+                if (cell.GetHero() != null && cell.GetHero().KeyId != 0)
                 {
                     selectHeros.Add(cell.GetHero().KeyId);
                 }
@@ -348,6 +348,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                 return;
             }
 
+            PlayerNetManager.StartCommissionTask(ModelView.CurrentData.EntityId, selectHeros);
             Close();
         }
 
@@ -383,6 +384,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                     {
                         PvpHeroRect pvpHeroRect = Utility.AddChildAsLastSibling(HeroCell, HeroBox.content);
                         pvpHeroRect.SetData(hero);
+                        pvpHeroRect.SetClickAction(OnHeroSelectAction);
                         _herolist.Add(pvpHeroRect);
                     }
                 }
@@ -390,6 +392,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                 {
                     PvpHeroRect pvpHeroRect = Utility.AddChildAsLastSibling(HeroCell, HeroBox.content);
                     pvpHeroRect.SetData(hero);
+                    pvpHeroRect.SetClickAction(OnHeroSelectAction);
                     _herolist.Add(pvpHeroRect);
                 }
             }
