@@ -13,7 +13,7 @@ namespace Host
     /// <summary>
     /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
     /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
-    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | quit.
+    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit.
     /// </summary>
     public static class Program
     {
@@ -151,8 +151,20 @@ namespace Host
                     }
                     Input(parts[1], parts[2], screen);
                     return true;
+                case "pick":
+                    // A tap on option INDEX of the dropdown at PATH.
+                    var dropdown = parts.Length < 3 ? null : ScreenPrinter.Find(parts[1])?.GetComponent<UnityEngine.UI.Dropdown>();
+                    if (dropdown == null)
+                    {
+                        Console.WriteLine("[host] usage: pick PATH INDEX (a dropdown that shows)");
+                        return true;
+                    }
+                    dropdown.value = int.Parse(parts[2]);
+                    Run(2, screen);
+                    screen.PrintChanges();
+                    return true;
                 default:
-                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | quit");
+                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit");
                     return true;
             }
         }

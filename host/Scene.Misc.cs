@@ -4,6 +4,7 @@ using Assets.CustomAssets.Scripts.Foundation.DebugMenu;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
 using Assets.CustomAssets.Scripts.Test;
 using Assets.CustomAssets.Scripts.View;
+using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.DebugMenuCls;
 using GameServer;
 using UnityEngine;
@@ -45,6 +46,7 @@ namespace Host
             platforms.SetActive(true);
 
             BuildDebugMenu();
+            PrepareDropdowns("accountunoregistedview");
 
             // The city scene's camera is its main camera, as the scene file tags it (the monkey
             // tester's physics scan asks for Camera.main).
@@ -56,6 +58,33 @@ namespace Host
                     camera.tag = "MainCamera";
                 }
             };
+        }
+
+        /// <summary>
+        /// The window's dropdown parts as its prefab holds them: each with its Dropdown (the
+        /// caption in its Label) and the Dropdown's change handed to the part, as wired there.
+        /// </summary>
+        private static void PrepareDropdowns(string window)
+        {
+            foreach (var part in Resources.Load<GameObject>(window).GetComponentsInChildren<CodDropDown>(true))
+            {
+                if (part.GetComponent<Dropdown>() != null)
+                {
+                    continue;
+                }
+                part.showText = new string[0];
+                part.gameObject.AddComponent<Dropdown>().captionText = Child(part.gameObject, "Label").AddComponent<Text>();
+                part.gameObject.AddComponent<DropdownEvents>();
+            }
+        }
+
+        /// <summary>Unity's part for the prefab's wiring: the Dropdown's change reaches the part's OnSelectOption.</summary>
+        private sealed class DropdownEvents : MonoBehaviour
+        {
+            private void Awake()
+            {
+                GetComponent<Dropdown>().onValueChanged.AddListener(GetComponent<CodDropDown>().OnSelectOption);
+            }
         }
 
         private static T Platform<T>(GameObject parent, PlatformType id) where T : PlatformLogin

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Assets.CustomAssets.Scripts.Foundation.PlatformLogin;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using UnityEngine;
@@ -13,6 +14,7 @@ namespace Game.Tests
     {
         private const string Account = "UIRoot/Popup/AccountUnoLoginView/";
         private const string Box = "UIRoot/MessageBoxViewContent/BoxView/";
+        private const string Register = "UIRoot/Popup/AccountUnoRegistedView/";
 
         /// <summary>
         /// Job 24, from the start through the commander window's settings: music and effects are
@@ -21,7 +23,8 @@ namespace Game.Tests
         /// own-account sign-in, against the sign-in stand-in, refuses a wrong password with the
         /// service's message and with the right one links the account on the server. Sound and
         /// language are still so when the device's saved settings are read again, as after a
-        /// restart.
+        /// restart. The own account is first registered through the register window, which
+        /// refuses a birth date under 18 with its own message.
         /// </summary>
         [Fact]
         public void SettingsAreKeptAfterARestartAndAnOwnAccountIsLinked()
@@ -33,13 +36,6 @@ namespace Game.Tests
             {
                 using (var game = HostGame.Start())
                 {
-                    // An own account registered with the service, as its register window sends it.
-                    PlatformRegisteredInfo registered = null;
-                    PlatformLoginController.Instance.UnoRegisteredParams = new UnoCreatUserJson { email = "ann@example.com", password = "secret77", userName = "Ann" };
-                    PlatformLoginController.Instance.Registered(PlatformType.Uno, r => registered = r);
-                    Assert.True(Until(game, () => registered != null));
-                    Assert.Equal(PlatformRegisteredActionType.Success, registered.RegisteredAction);
-
                     game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
                             "tap UIRoot/Window/CommanderView/SettingBtnGroup/SettingBtn\nframes 10\n" +
                             "tap UIRoot/Window/SettingView/OptionButtonGroup/OptionButton/Btn\nframes 10\n" +
@@ -58,7 +54,29 @@ namespace Game.Tests
                             "tap UIRoot/Window/AccountLinkView/btnSwitchGroup/btnSwitch\nframes 2");
                     Assert.True(game.Shows("Liez un compte avant de changer."));
 
-                    game.Do("tap UIRoot/Window/AccountLinkView/btnBindGroup/btnBind\nframes 10\n" + SignIn("wrong1"));
+                    // An own account registered through the sign-in window's register window; a birth
+                    // year under 18 is refused with the window's own message.
+                    game.Do("tap UIRoot/Window/AccountLinkView/btnBindGroup/btnBind\nframes 10\n" +
+                            "tap UIRoot/Popup/AccountLinkBindView/UnoButtonGroup/UnoButton\nframes 5\n" +
+                            "tap " + Account + "RegisteredTextGroup/RegisteredText\nframes 5");
+                    foreach (var (cell, text) in new[] { ("Email", "ann@example.com"), ("Password", "secret77"), ("PasswardRepeat", "secret77"), ("FirstName", "Ann"), ("LastName", "Lee"), ("CommunityName", "Ann") })
+                    {
+                        game.Do("type " + Register + cell + "CellGroup/" + cell + "Cell/InputBar " + text);
+                    }
+                    game.Do("pick " + Register + "LocationCellGroup/LocationCell/LoactiondDropdown 1\n" +
+                            "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/YearDropdown 1\n" +
+                            "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/MonthDropdown 3\n" +
+                            "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/DayDropdown 7\n" +
+                            "tap " + Register + "PrivacyPolicyToggleGroup/PrivacyPolicyToggle/Btn\n" +
+                            "tap " + Register + "RegisteredButtonGroup/RegisteredButton\nframes 2");
+                    Assert.True(game.Shows(LangUtil.GetString("UI_Uno_CommunityName_Content")));
+                    game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 2\n" +
+                            "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/YearDropdown 30\n" +
+                            "tap " + Register + "RegisteredButtonGroup/RegisteredButton");
+                    Assert.True(Until(game, () => game.Shows(LangUtil.GetString("UI_Account_UnoRegisted_RegistedSuccess"))));
+                    Assert.False(game.Shows("AccountUnoRegistedView"));
+
+                    game.Do(SignIn("wrong1"));
                     Assert.True(game.Shows("Échec de la connexion : Wrong email address or password."));
                     game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 5\n" + SignIn("secret77"));
                     var binds = game.Server.State.Account.Binds;
