@@ -1,7 +1,8 @@
-// The host example: the satellite window's parts that its prefab holds (the selector's boxes, one per satellite).
+// The host example: the satellite window's parts that its prefab holds (the selector's boxes, one per satellite; the training cost groups' icons).
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui.Satellite;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Host
 {
@@ -19,6 +20,22 @@ namespace Host
                 boxes[i].transform.SetParent(select.transform, false);
             }
             select.SatelliteSelectBoxs = boxes;
+            // The training panel: its cost groups each hold the alloy's icon, and the free and the
+            // normal training buttons each stand in a box of their own (shown with the button).
+            var detail = Resources.Load<GameObject>("satellitenewview").GetComponentInChildren<SatelliteDetailRect>(true);
+            foreach (var part in detail.GetComponentsInChildren<Transform>(true))
+            {
+                if (part.name.EndsWith("TrainComsumeGroup"))
+                {
+                    new GameObject("Icon", typeof(Image)).transform.SetParent(part, false);
+                }
+                else if (part.name == "BtnFreeTrain" || part.name == "ItemTrainButton")
+                {
+                    var box = new GameObject(part.name + "Box").transform;
+                    box.SetParent(part.parent, false);
+                    part.SetParent(box, false);
+                }
+            }
         }
     }
 }

@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, and the city boosts that boost items start.
+// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained, shown) and the city boosts that boost items start.
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -53,6 +53,90 @@ namespace GameServer
             var satellite = new SatelliteInfo { Id = state.NextId(), PlayerId = state.PlayerId, ConfigId = req.ConfigId, Level = 1 };
             state.Account.Satellites.Add(satellite);
             yield return Reply.Response(CmdType.ResSatelliteInfo, new ResSatelliteInfo { SatelliteInfo = satellite.Clone() });
+        }
+
+        /// <summary>
+        /// ReqSatelliteTrain: a normal training (type 1) is free while the setting's free ones last,
+        /// else it costs the culturevalue row of step 0; a rare one (2) or ten (3) cost the rows of
+        /// the next rare steps, within the setting's rare trainings. Each training gives 1 exp, or the
+        /// breachrate's rate at a breach (then listed as a crit point); full exp raises the level.
+        /// </summary>
+        private static IEnumerable<Reply> SatelliteTrain(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSatelliteTrain.Parser.ParseFrom(request);
+            var state = session.State;
+            var satellite = state.Account.Satellites.FirstOrDefault(x => x.Id == req.Id);
+            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            var costs = CityTable("culturevalue", CultureValue_ARRAY.Parser).Items;
+            var rareDone = satellite == null ? 0 : satellite.TotalTrainNum - satellite.NarmalTrainNum;
+            var times = req.Type == 3 ? System.Math.Min(10, setting.SatelliteHighTime - rareDone) : 1;
+            var steps = req.Type == 1 ? new[] { 0 } : Enumerable.Range(rareDone + 1, System.Math.Max(times, 0)).ToArray();
+            var free = req.Type == 1 && satellite != null && satellite.NarmalTrainNum < setting.NormalFreeTime;
+            var need = free ? new List<CultureValue>() : costs.Where(c => steps.Contains(c.CultivateTime)).ToList();
+            if (satellite == null || steps.Length == 0 || (req.Type != 1 && rareDone + steps.Length > setting.SatelliteHighTime))
+            {
+                yield return Reply.Error(CmdType.ResSatelliteInfo, CmdWrapper.Types.ResultCode.SatelliteTrainNumberRunOut);
+                yield break;
+            }
+            if (need.GroupBy(c => c.NeedItemId).Any(g => state.Items.Where(i => i.ItemId == g.Key).Sum(i => i.Count) < g.Sum(c => c.NeedItemValue)))
+            {
+                yield return Reply.Error(CmdType.ResSatelliteInfo, CmdWrapper.Types.ResultCode.ItemNotEnough);
+                yield break;
+            }
+            foreach (var cost in need)
+            {
+                var left = cost.NeedItemValue;
+                foreach (var item in state.Items.Where(i => i.ItemId == cost.NeedItemId && i.Count > 0).ToList())
+                {
+                    var take = System.Math.Min(left, item.Count);
+                    CityTakeItem(state, item.Id, take, out _);
+                    left -= take;
+                    yield return CityItemPush(item);
+                }
+            }
+            var breaches = CityTable("breachrate", BreachRate_ARRAY.Parser).Items.OrderBy(b => b.Breachtime).ToList();
+            var res = new ResSatelliteInfo();
+            foreach (var _ in steps)
+            {
+                satellite.TotalTrainNum++;
+                if (req.Type == 1)
+                {
+                    satellite.NarmalTrainNum++;
+                }
+                var last = breaches.LastOrDefault();
+                var breach = breaches.FirstOrDefault(b => b.Breachtime == satellite.TotalTrainNum)
+                    ?? (last != null && setting.BreachTimes > 0 && satellite.TotalTrainNum > last.Breachtime && (satellite.TotalTrainNum - last.Breachtime) % setting.BreachTimes == 0 ? last : null);
+                var points = breach == null ? 1 : breach.BreachRate_;
+                if (breach != null)
+                {
+                    res.CritPoints.Add(points);
+                }
+                satellite.Exp += points;
+                var level = CityTable("satellitedata", SatelliteData_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == satellite.ConfigId * 100 + satellite.Level);
+                while (level != null && level.NextId != 0 && level.Exp > 0 && satellite.Exp >= level.Exp)
+                {
+                    satellite.Exp -= level.Exp;
+                    satellite.Level++;
+                    level = CityTable("satellitedata", SatelliteData_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == level.NextId);
+                }
+            }
+            res.SatelliteInfo = satellite.Clone();
+            yield return Reply.Response(CmdType.ResSatelliteInfo, res);
+        }
+
+        /// <summary>ReqSatelliteShow: the satellite becomes the one shown over the city (the others no longer).</summary>
+        private static IEnumerable<Reply> SatelliteShow(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSatelliteShow.Parser.ParseFrom(request);
+            var satellites = session.State.Account.Satellites;
+            var shown = satellites.FirstOrDefault(x => x.Id == req.Id);
+            if (shown == null)
+            {
+                yield return Reply.Error(CmdType.ResSatelliteInfo, CmdWrapper.Types.ResultCode.SatelliteUnlockConditionErr);
+                yield break;
+            }
+            satellites.ForEach(x => x.IsShow = x == shown);
+            yield return Reply.Response(CmdType.ResSatelliteInfo, new ResSatelliteInfo { SatelliteInfo = shown.Clone() });
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ namespace Game.Tests
         private const string Rename = "UIRoot/Popup/RenameView/";
         private const string Cards = "UIRoot/Popup/ChangeCharacterViewNew/ScrollGroup/Scroll/Content/";
         private const string Satellites = "UIRoot/Window/SatelliteNewView/";
+        private const string Train = Satellites + "RectDetailTrainGroup/RectDetailTrain/";
         private const string Boosts = "UIRoot/Popup/CityToneUpView/ScrollContentGroup/ScrollContent/";
 
         /// <summary>
@@ -19,7 +20,8 @@ namespace Game.Tests
         /// first time, and Confirm renames the commander on the screen and on the server. The
         /// figure button opens the portraits: a locked one answers with what opens it, an open one
         /// becomes the commander's portrait. The harbour's ship is in: its icon over the city
-        /// opens the cargo, which is taken (the rewards window) and the next ship is timed. On
+        /// opens the cargo, which is taken (the rewards window) and the next ship is timed. The
+        /// satellite centre activates a satellite, whose free training gives it exp. On
         /// the world map, the own city's boost button lists the city boosts: one with no item
         /// left can't be used, a shield is used after the game's question and its time runs.
         /// </summary>
@@ -49,7 +51,18 @@ namespace Game.Tests
                     "tap " + Satellites + "RectUnlockInfoGroup/RectUnlockInfo/BtnUnLock\nwait activated! 60");
             Assert.True(game.Shows("Satellite activated!"));
             Assert.Equal(1, state.Account.Satellites.Single().ConfigId);
-            game.Do("tap " + Satellites + "BackButtonGroup/BackButton\nframes 10");
+
+            // Its Train button opens the training: the free training gives exp, then the normal
+            // training needs an alloy the commander hasn't got and is off. Back twice closes.
+            game.Do("tap " + Satellites + "RectSimpleInfoGroup/RectSimpleInfo/BtnTrain\nframes 10");
+            Assert.Contains(Train + "TxtFreeTimes  \"Free: 1\"", game.Do("show"));
+            game.Do("tap " + Train + "BtnFreeTrainBox/BtnFreeTrain\nwait succeeded 60");
+            Assert.True(game.Shows("Training succeeded"));
+            Assert.Contains(Train + "RectBaseInfo/TxtExp  \"Exp:1/3\"", game.Do("show"));
+            Assert.Contains(Train + "ItemTrainButtonBox/ItemTrainButton  [button, off]", game.Do("show"));
+            Assert.Equal(1, state.Account.Satellites.Single().Exp);
+            Assert.Equal(1, state.Account.Satellites.Single().NarmalTrainNum);
+            game.Do("tap " + Satellites + "BackButtonGroup/BackButton\nframes 5\ntap " + Satellites + "BackButtonGroup/BackButton\nframes 10");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
                     "tap UIRoot/Window/CommanderView/NameBtnGroup/NameBtn\nframes 10");

@@ -202,8 +202,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Satellite
 	            {
 	                // Training uses the last selected config, which may be null if nothing was
 	                // selected.
-	                this.RectDetailTrain.SetData(this._currentSeleSatelliteList);
 	                this.RectDetailTrain.gameObject.SetActive(true);
+	                this.RectDetailTrain.SetData(this._currentSeleSatelliteList);
 	            }
 	        }
 	    }
