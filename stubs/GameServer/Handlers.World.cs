@@ -954,6 +954,8 @@ namespace GameServer
                     MarchAction = MarchAction.Player,
                     AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value)),
                     DefTroopInfo = WorldTroops(home),
+                    AtkEntityInfo = new PvpEntityInfo { Id = WorldState.RaiderId, Name = "Raider", Level = 3, EntityType = BattleEntityType.Player },
+                    DefEntityInfo = new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player },
                 };
                 ResPvpBattle result;
                 lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)

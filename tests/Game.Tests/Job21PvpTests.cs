@@ -6,7 +6,6 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Mail;
 using Assets.CustomAssets.Scripts.Model.World;
-using Assets.CustomAssets.Scripts.View;
 using Com.Albetro.Cod.Protocol;
 using UFramework;
 using Xunit;
@@ -32,9 +31,10 @@ namespace Game.Tests
         /// player's hero picked from the list (its 10 soldiers raise the limit to 110) and the most
         /// soldiers allowed (100), is won; once the march is home, a level-2 monster (the next level
         /// open), with the hero set by the Auto button and 5 soldiers, is lost. The server fights
-        /// each with the project's battle logic and reports it by mail; each report's battle, asked
-        /// for again (the game's replay call, which no window of these sources makes), is fought turn by turn in the
-        /// PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
+        /// each with the project's battle logic and reports it by mail. A scout on the raider's city
+        /// brings its march on the player's city; that player battle's report mail, opened from the
+        /// mail window, replays it with its replay button: it is fought turn by turn in the PVP
+        /// scene, its HUD showing both sides' power down to the loser's 0 and the winner's
         /// survivors as the report counts them, and its end goes back to the world map.
         /// </summary>
         [Fact]
@@ -55,8 +55,26 @@ namespace Game.Tests
             Assert.Equal(5, lost.PlayerLoss.Involved);
             Assert.Equal(2, game.Server.State.Battle.PvpBattles.Count);
 
-            Replay(game, won);
-            Replay(game, lost);
+            // The raider answers a scout on its city with a march on the player's: that battle, a
+            // player's, comes as a battle report mail, whose window replays it.
+            for (var i = 0; i < 100 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
+            {
+                game.Do("frames 10"); // the last march on its way home
+                System.Threading.Thread.Sleep(50);
+            }
+            game.Do("tapworld 108 106\nwait Text_Outline 60\n"
+                + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nwait DetectBtn 20\n"
+                + "tap UIRoot/Popup/DetectView/DetectBtnGroup/DetectBtn\nframes 5");
+            var mails = NoObjSingleton<MailManager>.Instance;
+            for (var i = 0; i < 300 && !mails.GetMailList().Any(m => m.MailType == MailType.BattlePlayer); i++)
+            {
+                game.Do("frames 10");
+                System.Threading.Thread.Sleep(50);
+            }
+            var mail = mails.GetMailList().Single(m => m.MailType == MailType.BattlePlayer);
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            var line = game.Do("show").Split('\n').First(l => l.Contains("/MailListCell") && l.Contains("UI_Mail_List_Title_Defense_")).Trim().Split("  ")[0];
+            Replay(game, FightReport.Parser.ParseFrom(mail.Content), line.Substring(0, line.IndexOf('/', line.IndexOf("/MailListCell") + 13)));
         }
 
         private static TileCoordinate Monster(System.Func<int, bool> config) =>
@@ -85,23 +103,26 @@ namespace Game.Tests
             return MonsterReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattleMonster).OrderBy(m => m.Id).Last().Content);
         }
 
-        /// <summary>The report's battle in the PVP scene: the HUD's sides, their power at the end, the way back to the world map.</summary>
-        private static void Replay(HostGame game, MonsterReport report)
+        /// <summary>The report's battle, replayed from its mail row's window in the PVP scene: the HUD's sides, their power at the end, the way back to the world map.</summary>
+        private static void Replay(HostGame game, FightReport report, string row)
         {
-            CommonViewUtil.ReplayBattlePVP(report.BattleId);
+            game.Do($"tap {row}/TouchButton\nwait BattleReportView/ResultTextGroup 30");
+            Assert.Equal(report.DefPlayer[0].IsWin ? "\"UI_Mail_List_Title_Defense_Win\"" : "\"UI_Mail_List_Title_Defense_Defeated\"", Program.Screen.Capture()["UIRoot/Popup/BattleReportView/ResultTextGroup/ResultText"]);
+            game.Do("tap UIRoot/Popup/BattleReportView/ReplayButtonGroup/ReplayButton");
             game.Do("wait PvpHudView/attackerNameTextGroup 300");
             Assert.True(game.Shows("\"Alpha7\""));
-            Assert.True(game.Shows("IDS_Monster_Name_"));
-            var loser = Hud + (report.BattleResult ? "defencerHpTextGroup/defencerHpText" : "attackerHpTextGroup/attackerHpText");
-            for (var i = 0; i < 60 && Program.Screen.Capture().GetValueOrDefault(loser) != "\"0\""; i++)
+            Assert.True(game.Shows("\"Raider\""));
+            var defenderWon = report.DefPlayer[0].IsWin;
+            var loser = Hud + (defenderWon ? "attackerHpTextGroup/attackerHpText" : "defencerHpTextGroup/defencerHpText");
+            for (var i = 0; i < 300 && Program.Screen.Capture().GetValueOrDefault(loser) != "\"0\""; i++)
             {
                 game.Do("frames 10");
             }
             Assert.Equal("\"0\"", Program.Screen.Capture()[loser]);
-            if (report.BattleResult)
+            if (defenderWon)
             {
                 var power = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(1).Power;
-                Assert.Equal("\"" + report.PlayerLoss.Survive * power + "\"", Program.Screen.Capture()[Hud + "attackerHpTextGroup/attackerHpText"]);
+                Assert.Equal("\"" + report.DefPlayer[0].TroopInfo.Sum(t => t.Survive) * power + "\"", Program.Screen.Capture()[Hud + "defencerHpTextGroup/defencerHpText"]);
             }
             for (var i = 0; i < 40 && game.Shows("PvpHudView"); i++)
             {
