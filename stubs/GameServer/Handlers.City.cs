@@ -107,13 +107,6 @@ namespace GameServer
             return true;
         }
 
-        private static Reply CityItemPush(ProtoItem item)
-        {
-            var push = new PushUserItems();
-            push.Items.Add(item.Clone());
-            return Reply.Push(CmdType.PushUserItems, push);
-        }
-
         #endregion
 
         #region Buildings (job 2)
@@ -347,7 +340,7 @@ namespace GameServer
             {
                 return 0;
             }
-            replies.Add(CityItemPush(item));
+            replies.Add(ItemsPush(new[] { item }));
             if (config.Param2 == 1)
             {
                 return (long)num * config.Param3 * 1000;

@@ -91,7 +91,7 @@ namespace GameServer
                     var take = System.Math.Min(left, item.Count);
                     CityTakeItem(state, item.Id, take, out _);
                     left -= take;
-                    yield return CityItemPush(item);
+                    yield return ItemsPush(new[] { item });
                 }
             }
             var breaches = CityTable("breachrate", BreachRate_ARRAY.Parser).Items.OrderBy(b => b.Breachtime).ToList();

@@ -561,7 +561,7 @@ namespace GameServer
                     yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.ItemNotEnough);
                     yield break;
                 }
-                pushes.Add(CityItemPush(used));
+                pushes.Add(ItemsPush(new[] { used }));
             }
             if (req.RefreshType == 2)
             {

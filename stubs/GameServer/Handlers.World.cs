@@ -348,7 +348,7 @@ namespace GameServer
                     yield return Reply.Error(type, ResultCode.ItemNotEnough);
                     yield break;
                 }
-                replies.Add(CityItemPush(item));
+                replies.Add(ItemsPush(new[] { item }));
             }
             // The client moves its own city on the map when the answer comes; the view keeps the new tile.
             w.Sent.Remove(state.Coord);
@@ -861,7 +861,7 @@ namespace GameServer
                 yield break;
             }
             item.Count--;
-            yield return CityItemPush(item);
+            yield return ItemsPush(new[] { item });
             var now = state.Now();
             var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
             var here = new TileCoordinate
