@@ -52,6 +52,23 @@ namespace Game.Tests
             return output.ToString();
         }
 
+        /// <summary>
+        /// Runs FRAMES frames at a time (pausing SLEEPMS between, for the server's clock) until DONE
+        /// holds or TRIES runs have passed; whether it holds.
+        /// </summary>
+        public bool Until(Func<bool> done, int tries = 100, int frames = 3, int sleepMs = 0)
+        {
+            for (var i = 0; i < tries && !done(); i++)
+            {
+                Do("frames " + frames);
+                if (sleepMs > 0)
+                {
+                    System.Threading.Thread.Sleep(sleepMs);
+                }
+            }
+            return done();
+        }
+
         /// <summary>Whether TEXT shows on the screen now (a shown text or an active object's path).</summary>
         public bool Shows(string text) => Program.Screen.Shows(text);
 

@@ -70,10 +70,7 @@ namespace Game.Tests
             Assert.Equal(MailType.BattleMonster, state.Mails.Last().MailType);
             var report = MonsterReport.Parser.ParseFrom(state.Mails.Last().Content);
             Assert.True(report.BattleResult);
-            for (var i = 0; i < 100 && state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) != soldiers - report.PlayerLoss.Dead; i++)
-            {
-                game.Do("frames 10");
-            }
+            game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == soldiers - report.PlayerLoss.Dead, 100, 10);
             Assert.Equal(soldiers - report.PlayerLoss.Dead, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
             game.Do("frames 30");
             Assert.False(game.Shows("MarchQueueCell(Clone)"));
@@ -85,10 +82,7 @@ namespace Game.Tests
                 + $"tap {Select}HeroListListGroup/HeroListList{Cell}Btn\nframes 3\ntap {Select}SelectHeroOkBtnGroup/SelectHeroOkBtn\nframes 3\n"
                 + $"tap {Select}HeroOkBtnGroup/HeroOkBtn\nframes 5\ntap {Select}SoldierListListGroup/SoldierListList{Cell}PlusBtn\nframes 5\n"
                 + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait UI_World_Info_Moving 100");
-            for (var i = 0; i < 300 && state.Resources[ResourceType.Can] == cans; i++)
-            {
-                game.Do("frames 10");
-            }
+            game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);
 

@@ -57,20 +57,13 @@ namespace Game.Tests
 
             // The raider answers a scout on its city with a march on the player's: that battle, a
             // player's, comes as a battle report mail, whose window replays it.
-            for (var i = 0; i < 100 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
-            {
-                game.Do("frames 10"); // the last march on its way home
-                System.Threading.Thread.Sleep(50);
-            }
+            // The last march on its way home.
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)/PosText"), 100, 10, 50);
             game.Do("tapworld 108 106\nwait Text_Outline 60\n"
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nwait DetectBtn 20\n"
                 + "tap UIRoot/Popup/DetectView/DetectBtnGroup/DetectBtn\nframes 5");
             var mails = NoObjSingleton<MailManager>.Instance;
-            for (var i = 0; i < 300 && !mails.GetMailList().Any(m => m.MailType == MailType.BattlePlayer); i++)
-            {
-                game.Do("frames 10");
-                System.Threading.Thread.Sleep(50);
-            }
+            game.Until(() => mails.GetMailList().Any(m => m.MailType == MailType.BattlePlayer), 300, 10, 50);
             var mail = mails.GetMailList().Single(m => m.MailType == MailType.BattlePlayer);
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             var line = game.Do("show").Split('\n').First(l => l.Contains("/MailListCell") && l.Contains("UI_Mail_List_Title_Defense_")).Trim().Split("  ")[0];
@@ -87,19 +80,13 @@ namespace Game.Tests
         {
             var mails = NoObjSingleton<MailManager>.Instance;
             var before = mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster);
-            for (var i = 0; i < 100 && game.Shows("MarchQueueCell(Clone)/PosText"); i++)
-            {
-                game.Do("frames 10"); // the last march on its way home
-                System.Threading.Thread.Sleep(50);
-            }
+            // The last march on its way home.
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)/PosText"), 100, 10, 50);
             game.Do($"tapworld {monster.X} {monster.Z}\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30\n"
                 + $"tap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait {Final}SelectHeroes/HeroSlot1 50\n{choice}\nframes 5\n"
                 + $"tap {Final}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100");
-            for (var i = 0; i < 100 && mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) == before; i++)
-            {
-                game.Do("frames 10");
-                System.Threading.Thread.Sleep(50); // the server's marches go by the clock
-            }
+            // The server's marches go by the clock.
+            game.Until(() => mails.GetMailList().Count(m => m.MailType == MailType.BattleMonster) != before, 100, 10, 50);
             return MonsterReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattleMonster).OrderBy(m => m.Id).Last().Content);
         }
 
@@ -114,20 +101,14 @@ namespace Game.Tests
             Assert.True(game.Shows("\"Raider\""));
             var defenderWon = report.DefPlayer[0].IsWin;
             var loser = Hud + (defenderWon ? "attackerHpTextGroup/attackerHpText" : "defencerHpTextGroup/defencerHpText");
-            for (var i = 0; i < 300 && Program.Screen.Capture().GetValueOrDefault(loser) != "\"0\""; i++)
-            {
-                game.Do("frames 10");
-            }
+            game.Until(() => Program.Screen.Capture().GetValueOrDefault(loser) == "\"0\"", 300, 10);
             Assert.Equal("\"0\"", Program.Screen.Capture()[loser]);
             if (defenderWon)
             {
                 var power = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(1).Power;
                 Assert.Equal("\"" + report.DefPlayer[0].TroopInfo.Sum(t => t.Survive) * power + "\"", Program.Screen.Capture()[Hud + "defencerHpTextGroup/defencerHpText"]);
             }
-            for (var i = 0; i < 40 && game.Shows("PvpHudView"); i++)
-            {
-                game.Do("frames 10");
-            }
+            game.Until(() => !game.Shows("PvpHudView"), 40, 10);
             Assert.Equal("WorldMapScene", Singleton<SceneLoadManager>.Instance.CurrentSceneName);
         }
     }

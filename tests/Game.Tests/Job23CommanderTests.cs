@@ -75,10 +75,7 @@ namespace Game.Tests
             game.Do("type " + Rename + "InputBarGroup/InputBar Marshal7\nwait free. 60");
             Assert.True(game.Shows("This name is free."));
             game.Do("tap " + Rename + "SureBtnGroup/SureBtn\nframes 5");
-            for (var i = 0; i < 100 && PlayerModel.PlayerData.Name != "Marshal7"; i++)
-            {
-                game.Do("frames 3");
-            }
+            game.Until(() => PlayerModel.PlayerData.Name == "Marshal7");
             Assert.Contains("NameText  \"Marshal7\"", game.Do("show"));
             Assert.Equal("Marshal7", game.Server.State.Name);
             Assert.False(game.Shows(Rename + "SureBtnGroup/SureBtn"));
@@ -91,10 +88,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Portrait changed"));
             Assert.False(game.Shows(Cards));
-            for (var i = 0; i < 100 && game.Server.State.Account.CharacterImage != "commander_field"; i++)
-            {
-                game.Do("frames 3");
-            }
+            game.Until(() => game.Server.State.Account.CharacterImage == "commander_field");
             Assert.Equal("commander_field", game.Server.State.Account.CharacterImage);
             Assert.Equal("commander_field", PlayerModel.PlayerData.CharacterImage);
 

@@ -73,16 +73,16 @@ namespace Game.Tests
                     game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 2\n" +
                             "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/YearDropdown 30\n" +
                             "tap " + Register + "RegisteredButtonGroup/RegisteredButton");
-                    Assert.True(Until(game, () => game.Shows(LangUtil.GetString("UI_Account_UnoRegisted_RegistedSuccess"))));
+                    Assert.True(game.Until(() => game.Shows(LangUtil.GetString("UI_Account_UnoRegisted_RegistedSuccess"))));
                     Assert.False(game.Shows("AccountUnoRegistedView"));
 
                     game.Do(SignIn("wrong1"));
                     Assert.True(game.Shows("Échec de la connexion : Wrong email address or password."));
                     game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 5\n" + SignIn("secret77"));
                     var binds = game.Server.State.Account.Binds;
-                    Assert.True(Until(game, () => binds.ContainsKey(ReqLogin.Types.PlatformType.Uno)));
+                    Assert.True(game.Until(() => binds.ContainsKey(ReqLogin.Types.PlatformType.Uno)));
                     Assert.Equal(PlatformLoginController.Instance.GetInfo(PlatformType.Uno).ID, binds[ReqLogin.Types.PlatformType.Uno]);
-                    Assert.True(Until(game, () => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Uno) == true));
+                    Assert.True(game.Until(() => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Uno) == true));
                     game.Do("frames 2");
                     Assert.True(game.Shows("Compte lié"));
                 }
@@ -134,15 +134,6 @@ namespace Game.Tests
             }
             ui.SetActive(true);
             return ui;
-        }
-
-        private static bool Until(HostGame game, Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-            {
-                game.Do("frames 3");
-            }
-            return done();
         }
     }
 }

@@ -35,26 +35,16 @@ namespace Game.Tests
             game.Do(Next);
             Assert.True(game.Shows("Tap your portrait at any time to see your profile and settings."));
             Assert.False(game.Shows("Adjutant"));
-            Assert.True(Until(game, () => saved.ContainsKey(1) && saved[1] == 1));
+            Assert.True(game.Until(() => saved.ContainsKey(1) && saved[1] == 1));
 
             game.Do(Next);
             Assert.False(game.Shows(Guide + "ClickBtnGroup/ClickBtn"));
-            Assert.True(Until(game, () => saved[1] == 2));
+            Assert.True(game.Until(() => saved[1] == 2));
 
             // With the guide over, the login's windows follow: the day's VIP points, then the
             // server's notice (job 24).
             game.Do("wait VipDayLoginView 120\nframes 5\ntap UIRoot/Popup/VipDayLoginView/btnOkGroup/btnOk\nwait TxtContent 30");
             Assert.True(game.Shows("Maintenance on Friday from 02:00 to 04:00 (UTC)."));
-        }
-
-        /// <summary>Runs frames until the server stand-in's thread has done its part.</summary>
-        private static bool Until(HostGame game, Func<bool> done)
-        {
-            for (var i = 0; i < 100 && !done(); i++)
-            {
-                game.Do("frames 3");
-            }
-            return done();
         }
     }
 }
