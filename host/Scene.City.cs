@@ -154,16 +154,11 @@ namespace Host
         /// <summary>Gives the window's scroll view (field FIELD) the content object that its prefab holds.</summary>
         private static void ScrollContent(Component window, string field)
         {
-            for (var t = window.GetType(); t != null; t = t.BaseType)
+            if (FieldOf(window, field)?.GetValue(window) is ScrollRect scroll && scroll.content == null)
             {
-                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
-                if (f != null && f.GetValue(window) is ScrollRect scroll && scroll.content == null)
-                {
-                    var content = Resources.Load<GameObject>(window.name + "/" + field + "/Content");
-                    content.transform.SetParent(scroll.transform, false);
-                    scroll.content = content.GetComponent<RectTransform>();
-                    return;
-                }
+                var content = Resources.Load<GameObject>(window.name + "/" + field + "/Content");
+                content.transform.SetParent(scroll.transform, false);
+                scroll.content = content.GetComponent<RectTransform>();
             }
         }
     }

@@ -144,16 +144,10 @@ namespace Host
         {
             foreach (var name in names)
             {
-                var child = p.Find(name);
-                if (child == null)
+                if (p.Find(name) != null)
                 {
-                    continue;
+                    Boxed(p.gameObject, name, "Row");
                 }
-                var row = new GameObject(name + "Row");
-                row.AddComponent<RectTransform>();
-                row.transform.SetParent(p, false);
-                row.transform.SetSiblingIndex(child.GetSiblingIndex());
-                child.SetParent(row.transform, false);
             }
         }
     }

@@ -157,13 +157,11 @@ namespace Host
         /// <summary>Tabs of a tab bar: CodToggles named NAMES under ROOT, in order.</summary>
         private static void Tabs(Transform root, params string[] names)
         {
-            var group = root.gameObject.AddComponent<CodToggleGroup>();
             foreach (var name in names)
             {
-                var tab = Part<CodToggle>(root, name);
-                Object.DestroyImmediate(tab.transform.Find("Group").gameObject);
-                Serialize(tab, "Group", group);
+                Part<CodToggle>(root, name);
             }
+            Group(root, names);
         }
 
         /// <summary>The toggles at PATHS under ROOT as one group (a tab bar): turning one on turns the others off.</summary>

@@ -70,7 +70,7 @@ namespace Host
             OneGroup("AllianceView", "InfoToggle", "GridToggle", "MemberToggle");
             OneGroup("FriendView", "MyFriendToggle", "AddFriendToggle", "BlockFriendToggle");
             var friendView = Resources.Load<GameObject>("friendview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Friend.FriendView>();
-            Serialize(friendView.GetType().GetField("MyFriendToggle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(friendView), "_isOn", true);
+            Serialize(Field(friendView, "MyFriendToggle"), "_isOn", true);
             // The chat's message list: its scroll view and the item prefab, one message part per kind.
             var chat = Find<ChatScroll>("ChatView");
             var scroll = chat.gameObject.AddComponent<ScrollRect>();
@@ -119,7 +119,7 @@ namespace Host
             var template = Resources.Load<GameObject>(owner.name + "/" + cell.Name);
             var type = FieldType(owner, field);
             // The blank part that stood for it is no part of the prefab.
-            var old = owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+            var old = Field(owner, field);
             (old as GameObject ?? (old as Component)?.gameObject)?.SetActive(false);
             Serialize(owner, field, type == typeof(GameObject) ? template : (object)template.GetComponent(type));
             return template.GetComponent(cell);
@@ -130,7 +130,7 @@ namespace Host
         {
             var prefab = Resources.Load<GameObject>(window.ToLowerInvariant());
             var view = prefab.GetComponents<MonoBehaviour>().First(c => FieldType(c, field) != null);
-            var old = (Transform)view.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(view);
+            var old = (Transform)Field(view, field);
             var board = Resources.Load<GameObject>(window + "/" + field + "/" + typeof(T).Name);
             board.name = field;
             board.transform.SetParent(old.parent, false);
@@ -145,12 +145,11 @@ namespace Host
         private static void OneGroup(string window, params string[] fields)
         {
             var view = Resources.Load<GameObject>(window.ToLowerInvariant()).GetComponents<MonoBehaviour>().First(c => FieldType(c, fields[0]) != null);
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
             object group = null;
             foreach (var field in fields)
             {
-                var toggle = view.GetType().GetField(field, flags).GetValue(view);
-                group = group ?? toggle.GetType().GetField("Group", flags).GetValue(toggle);
+                var toggle = Field(view, field);
+                group = group ?? Field(toggle, "Group");
                 Serialize(toggle, "Group", group);
             }
         }
@@ -174,15 +173,7 @@ namespace Host
 
         private static Type FieldType(object component, string field)
         {
-            for (var t = component.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return f.FieldType;
-                }
-            }
-            return null;
+            return FieldOf(component, field)?.FieldType;
         }
     }
 }

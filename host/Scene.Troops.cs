@@ -60,11 +60,11 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
         }
 
-        /// <summary>Puts the part NAME of OWNER in a box of its own, as the prefab nests it.</summary>
-        private static void Boxed(GameObject owner, string name)
+        /// <summary>Puts the part NAME of OWNER in a box of its own (NAME + SUFFIX), in its place, as the prefab nests it.</summary>
+        private static void Boxed(GameObject owner, string name, string suffix = "Box")
         {
             var part = owner.transform.Find(name);
-            var box = Child(owner, name + "Box");
+            var box = Child(owner, name + suffix);
             box.transform.SetSiblingIndex(part.GetSiblingIndex());
             part.SetParent(box.transform, false);
         }
@@ -73,15 +73,10 @@ namespace Host
         private static void Template<T>(string window, string field) where T : Component
         {
             var view = Resources.Load<GameObject>(window).GetComponentInChildren<T>(true);
-            for (var t = view.GetType(); t != null; t = t.BaseType)
+            var value = FieldOf(view, field)?.GetValue(view);
+            if (value != null)
             {
-                var f = t.GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    var value = f.GetValue(view);
-                    (value as GameObject ?? ((Component)value).gameObject).SetActive(false);
-                    return;
-                }
+                (value as GameObject ?? ((Component)value).gameObject).SetActive(false);
             }
         }
     }

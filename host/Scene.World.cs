@@ -212,19 +212,6 @@ namespace Host
             scene.SetActive(true);
         }
 
-        private static object Field(object component, string name)
-        {
-            for (var t = component.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return f.GetValue(component);
-                }
-            }
-            throw new MissingFieldException(component.GetType().Name, name);
-        }
-
         /// <summary>
         /// A finger taps the world map where tile X,Z shows: down for a frame, lifted the next (the
         /// lifted touch still counts that frame, as in Unity), then gone.
