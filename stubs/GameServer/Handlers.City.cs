@@ -1126,6 +1126,8 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.ScientificResearchCenter, 1, 26, 14);
             s.AddBuilding(211, 1, 14, 14); // the trap factory
             s.AddBuilding((int)BuildingType.TaskCenter, 1, 8, 14); // its menu opens the commission tasks
+            s.AddBuilding((int)BuildingType.MercenaryAssociation, 1, 26, 32); // its menu opens the recruit window
+            AcademyOpenSlots(s, s.AddBuilding((int)BuildingType.Academy, 1, 14, 32)); // its menu opens the hero academy
             CitySetOutput(s, cannery);
             if (!cannery.BuildingFunction.IsEmpty)
             {

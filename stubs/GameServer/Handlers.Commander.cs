@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained, shown) and the city boosts that boost items start.
+// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained, shown) and the city boosts that boost items start; the commander's talent pages (job 8).
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -205,6 +205,144 @@ namespace GameServer
             var now = state.Now();
             return state.Account.Buffs.Where(b => b.EndTime > now)
                 .Select(b => new PlayerBuffInfo { BuffId = b.BuffId, TotalTime = b.EndTime - b.StartTime, PassTime = now - b.StartTime, StartTime = b.StartTime, EndTime = b.EndTime });
+        }
+
+        /// <summary>The talent pages and the page in use, as the login answer carries them.</summary>
+        public static void CommanderLogin(PlayerState s, ResPlayerInfo info)
+        {
+            info.Data.CurrentTalentSheet = s.TalentSheet;
+            info.GeneralTalent.AddRange(s.Talents.Select(t => t.Clone()));
+            info.EffectMap.TalentEffectInfo = TalentEffects(s);
+        }
+
+        /// <summary>The effects of the page in use: each learnt talent's talentlevel row, as a value or a percent (effectfunction Type 1/2).</summary>
+        private static EffectDataInfo TalentEffects(PlayerState s)
+        {
+            var info = new EffectDataInfo();
+            var functions = CityTable("effectfunction", EffectFunction_ARRAY.Parser).Items;
+            var levels = CityTable("talentlevel", TalentLevel_ARRAY.Parser).Items;
+            foreach (var learnt in s.Talents.Where(t => t.Sheet == s.TalentSheet).SelectMany(t => t.TalentLevelMap))
+            {
+                var row = levels.FirstOrDefault(r => r.TalentId == learnt.Key && r.Level == learnt.Value);
+                var function = row == null ? null : functions.FirstOrDefault(f => f.Id == row.EffectId);
+                var map = function?.Type == 1 ? info.EffectMap : function?.Type == 2 ? info.EffectPercentMap : null;
+                if (map != null)
+                {
+                    map[function.EffectId] = (map.TryGetValue(function.EffectId, out var v) ? v : 0) + row.EffectValue;
+                }
+            }
+            return info;
+        }
+
+        private static GeneralTalentInfo TalentPage(PlayerState s, int sheet)
+        {
+            var page = s.Talents.FirstOrDefault(t => t.Sheet == sheet);
+            if (page == null)
+            {
+                s.Talents.Add(page = new GeneralTalentInfo { Sheet = sheet });
+            }
+            return page;
+        }
+
+        /// <summary>A page of the talentsheet table whose unlock ("building type;level") the city meets.</summary>
+        private static bool TalentPageOpen(PlayerState s, int sheet)
+        {
+            var row = CityTable("talentsheet", TalentSheet_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == sheet);
+            var unlock = row?.TalentPlanUnlock.Split(';');
+            return row != null && (unlock.Length != 2 || s.Buildings.Any(b => b.TypeId == int.Parse(unlock[0]) && b.Level >= int.Parse(unlock[1])));
+        }
+
+        /// <summary>The commander's talent points (playerleveldata at his level) less those spent on the page, one a level.</summary>
+        private static int TalentPointsLeft(PlayerState s, GeneralTalentInfo page)
+        {
+            return CityTable("playerleveldata", PlayerLevelData_ARRAY.Parser).Items.Where(r => r.Id == s.Level).Select(r => r.TalentPoint).FirstOrDefault() - page.TalentLevelMap.Values.Sum();
+        }
+
+        private static IEnumerable<Reply> UpgradeGeneralTalent(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeGeneralTalent.Parser.ParseFrom(request);
+            return TalentUpgrade(session.State, CmdType.ResUpgradeGeneralTalent, req.TalentSheet, req.TalentId, false);
+        }
+
+        private static IEnumerable<Reply> UpgradeGeneralTalentMax(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeGeneralTalentMax.Parser.ParseFrom(request);
+            return TalentUpgrade(session.State, CmdType.ResUpgradeGeneralTalentMax, req.TalentSheet, req.TalentId, true);
+        }
+
+        /// <summary>
+        /// ReqUpgradeGeneralTalent(Max): a talent on an open page gains one level, or all up to its last talentlevel row,
+        /// a talent point each. An unlearnt one needs one of its level-0 conditions (talent*100+level) met.
+        /// </summary>
+        private static IEnumerable<Reply> TalentUpgrade(PlayerState s, CmdType type, int sheet, int talentId, bool toMax)
+        {
+            var levels = CityTable("talentlevel", TalentLevel_ARRAY.Parser).Items.Where(r => r.TalentId == talentId).ToList();
+            var page = TalentPage(s, sheet);
+            page.TalentLevelMap.TryGetValue(talentId, out var level);
+            var first = levels.FirstOrDefault(r => r.Level == 0);
+            var open = level > 0 || first != null && (first.TalentCondition.Count == 0
+                || first.TalentCondition.Any(c => (page.TalentLevelMap.TryGetValue(c / 100, out var lv) ? lv : 0) == c % 100));
+            var steps = toMax ? levels.Count - 1 - level : 1;
+            if (!open || !TalentPageOpen(s, sheet) || level >= levels.Count - 1)
+            {
+                yield return Reply.Error(type, CmdWrapper.Types.ResultCode.PreConditionLimit);
+                yield break;
+            }
+            if (steps > TalentPointsLeft(s, page))
+            {
+                yield return Reply.Error(type, CmdWrapper.Types.ResultCode.GeneralTalentPointNotEnough);
+                yield break;
+            }
+            page.TalentLevelMap[talentId] = level + steps;
+            yield return Reply.Push(CmdType.PushTalentEffect, new PushTalentEffect { EffectInfo = TalentEffects(s) });
+            yield return Reply.Response(type, null);
+        }
+
+        /// <summary>ReqResetGeneralTalent: the page's talents are unlearnt for the setting's reset item, else for its gold cost.</summary>
+        private static IEnumerable<Reply> ResetGeneralTalent(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqResetGeneralTalent.Parser.ParseFrom(request);
+            var s = session.State;
+            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            var item = s.Items.FirstOrDefault(i => i.ItemId == setting.TalentResertItem && i.Count > 0);
+            s.Resources.TryGetValue(ResourceType.Gold, out var gold);
+            if (item == null && gold < setting.TalentResertCost)
+            {
+                yield return Reply.Error(CmdType.ResResetGeneralTalent, CmdWrapper.Types.ResultCode.ResourceNotEnough);
+                yield break;
+            }
+            if (item != null)
+            {
+                item.Count--;
+                yield return ItemsPush(new[] { item });
+            }
+            else
+            {
+                s.Resources[ResourceType.Gold] = gold - setting.TalentResertCost;
+                yield return CityResourcePush(s);
+            }
+            TalentPage(s, req.Sheet).TalentLevelMap.Clear();
+            yield return Reply.Push(CmdType.PushTalentEffect, new PushTalentEffect { EffectInfo = TalentEffects(s) });
+            yield return Reply.Response(CmdType.ResResetGeneralTalent, null);
+        }
+
+        /// <summary>ReqActiveGeneralTalent: another open page comes into use for the setting's switch cost in gold.</summary>
+        private static IEnumerable<Reply> ActiveGeneralTalent(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqActiveGeneralTalent.Parser.ParseFrom(request);
+            var s = session.State;
+            var cost = (CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting()).TalentSwitchCost;
+            s.Resources.TryGetValue(ResourceType.Gold, out var gold);
+            if (req.Sheet == s.TalentSheet || !TalentPageOpen(s, req.Sheet) || gold < cost)
+            {
+                yield return Reply.Error(CmdType.ResActiveGeneralTalent, gold < cost ? CmdWrapper.Types.ResultCode.ResourceNotEnough : CmdWrapper.Types.ResultCode.PreConditionLimit);
+                yield break;
+            }
+            s.Resources[ResourceType.Gold] = gold - cost;
+            s.TalentSheet = req.Sheet;
+            yield return CityResourcePush(s);
+            yield return Reply.Push(CmdType.PushTalentEffect, new PushTalentEffect { EffectInfo = TalentEffects(s) });
+            yield return Reply.Response(CmdType.ResActiveGeneralTalent, new ResActiveGeneralTalent { CurrentSheet = s.TalentSheet });
         }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
 using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
@@ -139,8 +140,17 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResHeroLevelUp, ResultCode.ItemNotEnough);
                 yield break;
             }
+            HeroAddExp(state, hero, config.Param2 * req.Num);
+            yield return ItemsPush(new[] { used });
+            yield return Reply.Response(CmdType.ResHeroLevelUp, new ResHeroLevelUp { Hero = hero.Clone() });
+        }
+
+        /// <summary>Adds EXP to the hero; each heroleveldata row (level L: HeroExp from L-1 to L) passed raises the level, up to the player's cap.</summary>
+        private static void HeroAddExp(PlayerState state, ProtoHero hero, int exp)
+        {
+            var cap = HeroLevelCap(state);
             var levels = CityTable("heroleveldata", HeroLevelData_ARRAY.Parser).Items;
-            hero.Exp += config.Param2 * req.Num;
+            hero.Exp += exp;
             while (hero.Level < cap)
             {
                 var next = levels.FirstOrDefault(r => r.Id == hero.Level + 1);
@@ -151,8 +161,6 @@ namespace GameServer
                 hero.Exp -= next.HeroExp;
                 hero.Level++;
             }
-            yield return ItemsPush(new[] { used });
-            yield return Reply.Response(CmdType.ResHeroLevelUp, new ResHeroLevelUp { Hero = hero.Clone() });
         }
 
         /// <summary>
@@ -272,6 +280,159 @@ namespace GameServer
             {
                 RewardInfo = new RewardInfo { RewardType = RewardType.Hero, Id = setting.SecondDayReceivedHero, Value = 1 },
             });
+        }
+
+        #endregion
+
+        #region Hero academy (job 8)
+
+        /// <summary>A new player's academy: each positionsetting slot that costs nothing and whose buildings (type;level|...) and VIP level the player has is open.</summary>
+        public static void AcademyOpenSlots(PlayerState state, BuildingInfo academy)
+        {
+            var slots = BuildingHeroCollegeInfo.Parser.ParseFrom(academy.BuildingFunction);
+            foreach (var row in CityTable("positionsetting", PositionSetting_ARRAY.Parser).Items.Where(r => r.CostCondition == 0 && AcademyCanOpen(state, r)))
+            {
+                slots.HeroColleges.Add(new HeroCollegeInfo { BuildingId = academy.BuildingId, Position = row.Id, Quality = row.Quality, HeroCollegeStatus = HeroCollegeStatus.Idle });
+            }
+            academy.BuildingFunction = slots.ToByteString();
+        }
+
+        private static bool AcademyCanOpen(PlayerState state, PositionSetting row)
+        {
+            var buildings = string.IsNullOrEmpty(row.BuildingCondition) ? new string[0] : row.BuildingCondition.Split('|');
+            return state.VipLevel >= row.VipCondition && buildings.Select(c => c.Split(';').Select(int.Parse).ToArray())
+                .All(c => state.Buildings.Any(b => b.TypeId == c[0] && b.Level >= c[1]));
+        }
+
+        /// <summary>
+        /// The academy BUILDINGID's slots brought up to now: a Busy slot whose time is over is Complete
+        /// with all its experience, and is pushed (PUSHES). Null when the player has no such academy.
+        /// </summary>
+        private static BuildingHeroCollegeInfo AcademyNow(PlayerState state, long buildingId, List<Reply> pushes)
+        {
+            var academy = state.FindBuilding(buildingId);
+            if (academy == null || academy.TypeId != (int)BuildingType.Academy)
+            {
+                return null;
+            }
+            var slots = BuildingHeroCollegeInfo.Parser.ParseFrom(academy.BuildingFunction);
+            var now = state.Now();
+            foreach (var done in slots.HeroColleges.Where(c => c.HeroCollegeStatus == HeroCollegeStatus.Busy && c.UpdateTime + (long)((c.TotalExp - c.Exp) / c.OutputSpeed) <= now))
+            {
+                done.HeroCollegeStatus = HeroCollegeStatus.Complete;
+                done.Exp = done.TotalExp;
+                done.UpdateTime = now;
+                pushes.Add(Reply.Push(CmdType.PushHeroCollegeInfo, new PushHeroCollegeInfo { HeroCollegeInfo = done.Clone() }));
+            }
+            academy.BuildingFunction = slots.ToByteString();
+            return slots;
+        }
+
+        /// <summary>Answers an academy request: the pushes, then the slot as it now stands (kept in the academy's function bytes) or the error.</summary>
+        private static IEnumerable<Reply> AcademyAnswer(PlayerState state, BuildingHeroCollegeInfo slots, HeroCollegeInfo slot, ResultCode code, List<Reply> pushes)
+        {
+            if (code == ResultCode.Success)
+            {
+                state.FindBuilding(slot.BuildingId).BuildingFunction = slots.ToByteString();
+            }
+            return pushes.Append(code == ResultCode.Success
+                ? Reply.Response(CmdType.ResHeroCollegeInfo, new ResHeroCollegeInfo { HeroCollegeInfo = slot.Clone() })
+                : Reply.Error(CmdType.ResHeroCollegeInfo, code));
+        }
+
+        /// <summary>ReqHeroCollegeOpen: a closed slot whose conditions the player meets opens for its CostCondition diamonds (Gold).</summary>
+        private static IEnumerable<Reply> HeroCollegeOpen(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroCollegeOpen.Parser.ParseFrom(request);
+            var state = session.State;
+            var pushes = new List<Reply>();
+            var slots = AcademyNow(state, req.BuildingId, pushes);
+            var row = CityTable("positionsetting", PositionSetting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.Position);
+            var slot = new HeroCollegeInfo { BuildingId = req.BuildingId, Position = req.Position, Quality = row?.Quality ?? 0, HeroCollegeStatus = HeroCollegeStatus.Idle };
+            var code = slots == null ? ResultCode.BuildingNotFound
+                : row == null || !AcademyCanOpen(state, row) ? ResultCode.WarningIllegalParam
+                : slots.HeroColleges.Any(c => c.Position == req.Position) ? ResultCode.HeroCollegePositionHasOpen
+                : CityResource(state, ResourceType.Gold) < row.CostCondition ? ResultCode.ResourceNotEnough
+                : ResultCode.Success;
+            if (code == ResultCode.Success)
+            {
+                state.Resources[ResourceType.Gold] = CityResource(state, ResourceType.Gold) - row.CostCondition;
+                slots.HeroColleges.Add(slot);
+                pushes.Add(CityResourcePush(state));
+            }
+            return AcademyAnswer(state, slots, slot, code, pushes);
+        }
+
+        /// <summary>
+        /// ReqHeroCollegeTrain: the hero trains in the open, idle slot; its positioneffect row (slot,
+        /// quality) gives the experience (TotalExp) earned over Countdown seconds (OutputSpeed per ms).
+        /// </summary>
+        private static IEnumerable<Reply> HeroCollegeTrain(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroCollegeTrain.Parser.ParseFrom(request);
+            var state = session.State;
+            var pushes = new List<Reply>();
+            var slots = AcademyNow(state, req.BuildingId, pushes);
+            var slot = slots?.HeroColleges.FirstOrDefault(c => c.Position == req.Position);
+            var effect = slot == null ? null : CityTable("positioneffect", PositionEffect_ARRAY.Parser).Items.FirstOrDefault(r => r.PositionId == slot.Position && r.QualityType == slot.Quality);
+            var hero = HeroByKey(state, req.HeroId);
+            var code = slots == null ? ResultCode.BuildingNotFound
+                : slot == null ? ResultCode.HeroCollegePositionNotOpen
+                : slot.HeroCollegeStatus != HeroCollegeStatus.Idle || effect == null ? ResultCode.HeroCollegePositionNotIdle
+                : hero == null ? ResultCode.HeroNotHasOwn
+                : hero.College ? ResultCode.HeroStateError
+                : ResultCode.Success;
+            if (code == ResultCode.Success)
+            {
+                slot.HeroCollegeStatus = HeroCollegeStatus.Busy;
+                slot.HeroId = hero.KeyId;
+                slot.Exp = 0;
+                slot.TotalExp = effect.Experience;
+                slot.OutputSpeed = effect.Experience / (effect.Countdown * 1000f);
+                slot.UpdateTime = state.Now();
+                hero.College = true;
+                pushes.Add(Reply.Push(CmdType.PushHerosMsg, new PushHerosMsg { Heros = { hero.Clone() } }));
+            }
+            return AcademyAnswer(state, slots, slot, code, pushes);
+        }
+
+        /// <summary>ReqHeroCollegeStop: a training slot stops; its hero takes the experience earned until now.</summary>
+        private static IEnumerable<Reply> HeroCollegeStop(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroCollegeStop.Parser.ParseFrom(request);
+            return AcademyEnd(session.State, req.BuildingId, req.Position, false);
+        }
+
+        /// <summary>ReqHeroCollegeRec: a finished slot's hero takes all its experience.</summary>
+        private static IEnumerable<Reply> HeroCollegeRec(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroCollegeRec.Parser.ParseFrom(request);
+            return AcademyEnd(session.State, req.BuildingId, req.Position, true);
+        }
+
+        /// <summary>Ends the training in slot POSITION (only a finished one when FINISHED): the hero gains the slot's experience until now and is free; the slot is idle again.</summary>
+        private static IEnumerable<Reply> AcademyEnd(PlayerState state, long buildingId, int position, bool finished)
+        {
+            var pushes = new List<Reply>();
+            var slots = AcademyNow(state, buildingId, pushes);
+            var slot = slots?.HeroColleges.FirstOrDefault(c => c.Position == position);
+            var code = slots == null ? ResultCode.BuildingNotFound
+                : slot == null ? ResultCode.HeroCollegePositionNotOpen
+                : slot.HeroCollegeStatus != HeroCollegeStatus.Complete && (finished || slot.HeroCollegeStatus != HeroCollegeStatus.Busy) ? ResultCode.QueueNotFinished
+                : ResultCode.Success;
+            if (code == ResultCode.Success)
+            {
+                var now = state.Now();
+                var hero = HeroByKey(state, slot.HeroId);
+                if (hero != null)
+                {
+                    HeroAddExp(state, hero, (int)Math.Min(slot.TotalExp, slot.Exp + (now - slot.UpdateTime) * slot.OutputSpeed));
+                    hero.College = false;
+                    pushes.Add(Reply.Push(CmdType.PushHerosMsg, new PushHerosMsg { Heros = { hero.Clone() } }));
+                }
+                slots.HeroColleges[slots.HeroColleges.IndexOf(slot)] = slot = new HeroCollegeInfo { BuildingId = buildingId, Position = position, Quality = slot.Quality, HeroCollegeStatus = HeroCollegeStatus.Idle, UpdateTime = now };
+            }
+            return AcademyAnswer(state, slots, slot, code, pushes);
         }
 
         #endregion

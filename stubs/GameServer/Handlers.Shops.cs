@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the item shop, black market and store offers, tasks, achievements, commission tasks and activities (jobs 12-14), answered from the player state and the Gds tables.
+// Part of the stand-in for the game server: the item shop, black market and store offers, tasks, achievements, commission tasks and activities (jobs 12-14), the chapters (job 24), answered from the player state and the Gds tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +24,7 @@ namespace GameServer
                 shops.Tasks.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = id, CurrentProgress = progress });
             }
             shops.TaskActivity.DailyActivity = 10;
+            ChapterOpen(s, 1);
             // Achievements (achievementdetail rows 13301-13302): Reward 1 reached and not taken, 0 under way.
             shops.Achievements.Add(new AchievementInfo { Id = s.NextId(), ConfigId = 13301, Amount = 1, Reward = 1, Time = s.Now() });
             shops.Achievements.Add(new AchievementInfo { Id = s.NextId(), ConfigId = 13302, Amount = 1, Reward = 0 });
@@ -86,6 +87,7 @@ namespace GameServer
         public static IEnumerable<Reply> ShopsLoginPushes(PlayerState state)
         {
             yield return TasksPush(state.Shops.Tasks);
+            yield return ChapterPush(state);
             yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
             yield return VipGiftsPush(state);
             var daily = VipDailyLogin(state);
@@ -214,7 +216,8 @@ namespace GameServer
         {
             var req = ReqReceiveTaskReward.Parser.ParseFrom(request);
             var state = session.State;
-            var task = state.Shops.Tasks.FirstOrDefault(t => t.TaskConfigId == req.TaskConfigId);
+            var chapterTask = state.Shops.Chapter.TaskInfos.FirstOrDefault(t => t.TaskConfigId == req.TaskConfigId);
+            var task = chapterTask ?? state.Shops.Tasks.FirstOrDefault(t => t.TaskConfigId == req.TaskConfigId);
             var config = TaskConfig(req.TaskConfigId);
             if (task == null || config == null)
             {
@@ -250,13 +253,94 @@ namespace GameServer
             {
                 yield return push;
             }
-            yield return TasksPush(changed);
+            if (chapterTask == null)
+            {
+                yield return TasksPush(changed);
+            }
+            yield return ChapterPush(state);
             if (config.Activity > 0)
             {
                 state.Shops.TaskActivity.DailyActivity += config.Activity;
                 state.Shops.TaskActivity.WeeklyActivity += config.Activity;
                 yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
             }
+        }
+
+        /// <summary>Opens chapter ID (chapterquest row) with its tasks (tasklist rows of TaskType 4 and TaskGroup ID); past the last chapter, the last one's reward is taken (state 2).</summary>
+        private static void ChapterOpen(PlayerState s, int id)
+        {
+            var chapter = s.Shops.Chapter;
+            if (CityTable("chapterquest", ChapterQuest_ARRAY.Parser).Items.All(r => r.Id != id))
+            {
+                chapter.ChapterState = 2;
+                return;
+            }
+            chapter.ChapterId = id;
+            chapter.ChapterState = 0;
+            chapter.TaskInfos.Clear();
+            foreach (var row in CityTable("tasklist", TaskList_ARRAY.Parser).Items.Where(r => r.TaskType == 4 && r.TaskGroup == id))
+            {
+                chapter.TaskInfos.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = row.Id });
+            }
+        }
+
+        /// <summary>
+        /// The chapter as the player stands: each task's progress (AimType Building: the level of
+        /// the building type Param1; Hero: the heroes owned; Task: the task rewards taken), state 1
+        /// once every task is finished.
+        /// </summary>
+        private static Reply ChapterPush(PlayerState s)
+        {
+            var chapter = s.Shops.Chapter;
+            foreach (var task in chapter.TaskInfos)
+            {
+                var config = TaskConfig(task.TaskConfigId);
+                task.CurrentProgress = config.AimType == "Hero" ? s.Heroes.Count : config.AimType == "Task" ? s.Shops.Tasks.Concat(chapter.TaskInfos).Count(t => t.IsReward)
+                    : s.Buildings.Where(b => b.TypeId == config.Param1).Select(b => b.Level).DefaultIfEmpty(0).Max();
+            }
+            if (chapter.ChapterState == 0 && chapter.TaskInfos.All(t => t.CurrentProgress >= TaskConfig(t.TaskConfigId).AimCount))
+            {
+                chapter.ChapterState = 1;
+            }
+            return Reply.Push(CmdType.PushChapterTaskInfo, chapter.Clone());
+        }
+
+        /// <summary>
+        /// ReqReceiveChapterReward: the current chapter with every task finished (state 1) gives
+        /// the rewards of its RewardShow dropshow row and the next chapter opens. Answers
+        /// ResReceiveChapterReward with the rewards; pushes what was given and the chapter.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveChapterReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveChapterReward.Parser.ParseFrom(request);
+            var state = session.State;
+            var chapter = state.Shops.Chapter;
+            var config = CityTable("chapterquest", ChapterQuest_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ChapterId);
+            if (config == null || req.ChapterId > chapter.ChapterId)
+            {
+                yield return Reply.Error(CmdType.ResReceiveChapterReward, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (req.ChapterId < chapter.ChapterId || chapter.ChapterState == 2)
+            {
+                yield return Reply.Error(CmdType.ResReceiveChapterReward, ResultCode.RewardAlreadyReceived);
+                yield break;
+            }
+            if (chapter.ChapterState != 1)
+            {
+                yield return Reply.Error(CmdType.ResReceiveChapterReward, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            var pushes = new List<Reply>();
+            var res = new ResReceiveChapterReward();
+            res.Rewards.AddRange(ShopsGiveDrop(state, config.RewardShow, 1, pushes));
+            ChapterOpen(state, chapter.ChapterId + 1);
+            yield return Reply.Response(CmdType.ResReceiveChapterReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return ChapterPush(state);
         }
 
         /// <summary>
@@ -843,6 +927,7 @@ namespace GameServer
     public sealed class ShopsState
     {
         public readonly List<TaskInfo> Tasks = new List<TaskInfo>();
+        public readonly PushChapterTaskInfo Chapter = new PushChapterTaskInfo();
         public readonly PlayerTaskActivityInfo TaskActivity = new PlayerTaskActivityInfo();
         public readonly List<StoreItemInfo> Store = new List<StoreItemInfo>();
         public readonly List<IapInfo> Iaps = new List<IapInfo>();

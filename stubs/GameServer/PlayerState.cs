@@ -31,6 +31,7 @@ namespace GameServer
         public readonly List<WeaponInfo> Weapons = new List<WeaponInfo>();
         public readonly List<WeaponPartInfo> WeaponParts = new List<WeaponPartInfo>();
         public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
+        public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
         public int WorkerCapacity = 2;
@@ -42,6 +43,9 @@ namespace GameServer
         public readonly AccountState Account = new AccountState();
         public readonly ShopsState Shops = new ShopsState();
         public readonly BattleState Battle = new BattleState();
+        /// <summary>The commander's talent pages (levels by talent) and the page in use.</summary>
+        public readonly List<GeneralTalentInfo> Talents = new List<GeneralTalentInfo>();
+        public int TalentSheet = 1;
         // Above 999: the client names a building it builds by the clock's milliseconds until the real one arrives.
         private long _nextId = 1000;
 
@@ -70,11 +74,11 @@ namespace GameServer
             s.AddBuilding((int)BuildingType.Residence, 1, 20, 26);
             s.AddBuilding((int)BuildingType.Barracks, 1, 26, 26);
             s.AddBuilding((int)BuildingType.MilitaryIntelligence, 1, 32, 26);
-            // The weapon centre, weapon material, a weapon and parts (Gds weaponbasic 11201-11202, weaponparts 11301-11302).
+            // The weapon centre, weapon material, a weapon and parts (Gds weaponbasic 11201-11202, weaponparts 11301-11308).
             s.AddBuilding((int)BuildingType.WeaponryResearchCenter, 1, 32, 20);
             s.Resources[ResourceType.MaterialWeapon] = 500;
             s.Weapons.Add(new WeaponInfo { WeaponId = s.NextId(), WeaponConfigId = 11201, InitRare = 1, WeaponLevel = 1, GainTime = s.RegisterTime, Strength = 10 });
-            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11301, WeaponPartNum = 7 });
+            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11301, WeaponPartNum = 10 });
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
             // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101).
@@ -91,6 +95,9 @@ namespace GameServer
             Handlers.WorldDefaults(s);
             Handlers.BattleDefaults(s);
             Handlers.CommanderDefaults(s);
+            Handlers.EquipmentDefaults(s);
+            // Two plain barrels (weaponparts 11303), fewer than a fine one takes.
+            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 2 });
             s.Power = 1000;
             return s;
         }
@@ -165,6 +172,7 @@ namespace GameServer
             Handlers.AccountLogin(this, info);
             Handlers.ShopsLogin(this, info);
             Handlers.BattleLogin(this, info);
+            Handlers.CommanderLogin(this, info);
             return info;
         }
     }

@@ -10,7 +10,8 @@ namespace Game.Tests
         private const string Commissions = "UIRoot/Window/CommanderTaskView/";
 
         /// <summary>
-        /// Job 13, through the windows: the home window's task widget opens the task window; the
+        /// Job 13, through the windows: the home window's task widget opens the chapter under way,
+        /// whose task "Claim a task reward" leads to the task window; the
         /// finished task "Train 100 soldiers" is claimed (a second tap on it sends nothing, the
         /// game's own check) and the rewards window shows its 1,500 steel and two speed-ups; the
         /// main task "Build the Command Center" gives its 2,000 cans and its next task
@@ -45,7 +46,8 @@ namespace Game.Tests
             var cans = state.Resources[ResourceType.Can];
             var speedUps = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
 
-            game.Do("tap UIRoot/GameGui/PveHomeNewView/TaskTipsView/GotoTaskView\nframes 10");
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/TaskTipsView/StoryBtn\nframes 20\n"
+                + "tap UIRoot/Window/ChapterTaskGuideRewardsView/TaskRootGroup/TaskRoot/TaskPrefab(Clone)#2/GoObj/Go\nframes 10");
             Assert.True(game.Shows("\"Train 100 soldiers\""));
             var claimed = game.Do($"tap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\ntap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\nwait GetRewardsView 30");
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqReceiveTaskReward")));

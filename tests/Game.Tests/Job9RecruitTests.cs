@@ -1,7 +1,7 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
-using Assets.CustomAssets.Scripts.View.UiManager;
+using Com.Albetro.Cod.Protocol;
 using Xunit;
 
 namespace Game.Tests
@@ -12,7 +12,7 @@ namespace Game.Tests
         private const string Result = "UIRoot/Window/GaChaShowResultView";
 
         /// <summary>
-        /// Job 9 through the recruit windows (opened as the city's recruit building opens them): one
+        /// Job 9 through the recruit windows, opened by the recruit hall's menu in the city: one
         /// draw of the hero pool takes 2 of the 10 tickets, five draws of the common pool take 5;
         /// the result window shows each draw's card (a new hero, or a held hero's 10 shards); with
         /// one ticket left, "again" after a hero-pool draw shows the game's "not enough" message;
@@ -26,8 +26,9 @@ namespace Game.Tests
             int Tickets() => state.Items.Where(i => i.ItemId == 11006).Sum(i => i.Count);
             const string back = Result + "/BackBtnGroup/BackBtn/OriginalButton\nframes 5";
 
-            CODWindowManager.Instance.Open(UiViewEnum.GaChaView);
-            game.Do($"frames 10\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.MercenaryAssociation)}\nframes 5");
+            Assert.True(game.Shows("Lv.1 Recruit Hall"));
+            game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600");
             Assert.True(game.Shows("GaChaShowResultScene/Card0/Ten0/Face0"));
             Assert.Equal(8, Tickets());
 

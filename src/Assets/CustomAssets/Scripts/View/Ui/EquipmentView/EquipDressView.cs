@@ -243,6 +243,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView
 
         private void RefreshUI()
         {
+            // The selection is looked up again: a change replaces the player's pieces with new ones.
+            _currentInfo = _currentInfo == null ? null : PlayerModel.PlayerData.GetEquipmentByUid(_currentInfo.Id);
             RefreshEquips();
             RefreshCurEquip();
             RefreshBuffs();

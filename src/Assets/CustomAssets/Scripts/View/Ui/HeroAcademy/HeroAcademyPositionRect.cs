@@ -118,11 +118,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
         #region Event
 
         /// <summary>
-        /// Caches the mask's editor color so Update can restore it when the slot is scaled down.
+        /// Caches the mask's editor color so Update can restore it when the slot is scaled down, and
+        /// follows the hero and slot choices until OnDestroy.
         /// </summary>
         private void Start()
         {
             _originalColor = Mask.color;
+            HeroAcademySelectView.HeroSelectAction += OnHeroSelectAction;
+            PositionSelectAction += OnPositionSelectAction;
         }
 
         private void Update()
@@ -137,6 +140,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
 
         private void OnDestroy()
         {
+            HeroAcademySelectView.HeroSelectAction -= OnHeroSelectAction;
+            PositionSelectAction -= OnPositionSelectAction;
             if (_countEvent != null)
             {
                 Foundation.Common.Utility.UtilityStopCoroutine(_countEvent);
@@ -515,16 +520,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
         #region UnityMethod
 
         /// <summary>
-        /// Listeners are added here and removed in OnDisable, so a disabled slot never reacts to
-        /// the static events.
+        /// Button listeners are added here and removed in OnDisable. The static events are
+        /// followed from Start to OnDestroy: the hero choice hides the academy window while it
+        /// shows, and the slot still takes the choice.
         /// </summary>
         private void OnEnable()
         {
             UnlockBtn.onClick.AddListener(OnUnlock);
             CompleteBtn.onClick.AddListener(OnStop);
             AddBtn.onClick.AddListener(OnAddHero);
-            HeroAcademySelectView.HeroSelectAction += OnHeroSelectAction;
-            PositionSelectAction += OnPositionSelectAction;
         }
 
         private void OnDisable()
@@ -532,8 +536,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
             UnlockBtn.onClick.RemoveListener(OnUnlock);
             CompleteBtn.onClick.RemoveListener(OnStop);
             AddBtn.onClick.RemoveListener(OnAddHero);
-            HeroAcademySelectView.HeroSelectAction -= OnHeroSelectAction;
-            PositionSelectAction -= OnPositionSelectAction;
         }
 
         #endregion

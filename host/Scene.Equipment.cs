@@ -1,0 +1,41 @@
+// The host example: the commander's equipment (job 10) as the prefabs hold it: the feature switch's channel lists, the commander window's slots, the slot window's list cell.
+using System.Collections.Generic;
+using Assets.CustomAssets.Scripts.Model.FeatureSwitch;
+using Assets.CustomAssets.Scripts.View.Ui.CommanderView;
+using Assets.CustomAssets.Scripts.View.Ui.EquipmentView;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The feature switch (both channels open the commander's equipment); the commander
+        /// window's three slots (equipmentgrid rows 1-3, slot N for equipment type N), each
+        /// showing its piece in the normal overlay and its lock button in the lock overlay; the
+        /// slot window's piece cell and effect row stay templates.
+        /// </summary>
+        public static void PrepareEquipment()
+        {
+            var switches = Inactive("FeatureSwitchManager");
+            switches.AddComponent<Assets.CustomAssets.Scripts.Foundation.Common.DontDestroyOnLoad>();
+            var manager = switches.AddComponent<FeatureSwitchManager>();
+            Serialize(manager, "DevelopFeatureList", new List<Feature> { Feature.Enum_GeneralEquipment });
+            Serialize(manager, "ProductFeatureList", new List<Feature> { Feature.Enum_GeneralEquipment });
+            switches.SetActive(true);
+
+            var slots = (Transform)Field(Resources.Load<GameObject>("commanderview").GetComponent<CommanderViewNew>(), "EquipTrans");
+            for (var id = 1; id <= 3; id++)
+            {
+                var cell = Part<EquipGridCell>(slots, "Slot" + id);
+                cell.GridID = id;
+                cell.TypeId = id;
+                var statu = Field(cell, "EquipStatu");
+                ((Component)Field(cell, "EquipCell")).transform.SetParent((Transform)Field(statu, "CommonStatu"), false);
+                ((Component)Field(cell, "LockBtn")).transform.SetParent((Transform)Field(statu, "LockStatu"), false);
+            }
+            Template<EquipDressView>("equipdressview", "EquipCell");
+            Template<EquipBuffBoard>("equipdressview", "BuffCell");
+        }
+    }
+}

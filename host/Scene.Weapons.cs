@@ -1,0 +1,58 @@
+// The host example: the parts of the weapon detail and part synthesis windows (job 10) that their prefab files would hold, prepared on the blank prefabs.
+using System.Linq;
+using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
+using Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView;
+using UFramework;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The backpack's weapon card holds its stats rect with its texts; the detail and synthesis
+        /// windows nest their parts as their prefabs do; each weapon's model (weaponbasic
+        /// ModelName) holds the "root" part that the detail window turns.
+        /// </summary>
+        public static void PrepareWeapons()
+        {
+            var card = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/Detail/WeaponRect");
+            Object.DestroyImmediate(card.Find("WeaponPropertyRect").gameObject);
+            Serialize(card.GetComponent<WeaponPropPartView>(), "WeaponPropertyRect", Part<WeaponPropertyRect>(card, "WeaponPropertyRect"));
+
+            // The detail window's button labels in their buttons.
+            var detail = Resources.Load<GameObject>("weaponselectview");
+            Nest(detail, "UpGradeBtnGroup/UpGradeBtn", "UpGradeBtnTextGroup");
+            Nest(detail, "DismantlingBtnGroup/DismantlingBtn", "DismantlingBtnTextGroup");
+
+            // The synthesis window: labels in their buttons, the chosen grade's part in the exchange
+            // panel, the sources list in its panel; the line's cell and the source row are templates;
+            // its part cells have their count badges and show their reward tips on a long press only.
+            var synthesis = Resources.Load<GameObject>("partsynthesisview");
+            foreach (var (parent, names) in new[]
+            {
+                ("ExchangeButton", "ExchangeButtonText"), ("ExchangeBackButton", "ExchangeBackButtonText"), ("CancelButton", "CancelBtnText"),
+                ("ExchangeViewButton", "ExchangeViewBtnText"), ("CurrPartFromBackButton", "CurrPartFromButtonText"), ("SelectedFromContent", "SelectedFromContentText"),
+                ("SelectedExchangeContent", "SelectedPartNameText SelectedOwnedText SelectedOwnedValueText SelectedPartDesText SelectedTipsText SelectedLeftItemRect SelectedRightItemRect SelectedLeftCurrNumText SelectedLeftNeedNumText SelectedRightNumText"),
+                ("ExchangeContent", "ScrollView SelectedExchangeContent ExchangeButton ExchangeBackButton SelectedFromContent"),
+                ("FromContent", "FromContentText FromScrollView CurrPartFromBackButton"), ("AddContent", "AddButton"),
+            })
+            {
+                Nest(synthesis, parent + "Group/" + parent, names.Split(' ').Select(n => n + "Group").ToArray());
+            }
+            foreach (var rect in synthesis.GetComponentsInChildren<ItemRect>(true))
+            {
+                rect.transform.Find("RewardTip")?.gameObject.SetActive(false);
+                Rows(rect.transform, "NumText");
+            }
+            synthesis.transform.Find("PartSynthesisPrtfabGroup/PartSynthesisPrtfab").gameObject.SetActive(false);
+            synthesis.transform.Find("PartsFromPrefabGroup/PartsFromPrefab").gameObject.SetActive(false);
+
+            foreach (var weapon in WeaponBasic_ARRAY.Parser.ParseFrom(Resources.Load<TextAsset>("Gds/weaponbasic").bytes).Items)
+            {
+                Resources.Load<GameObject>(weapon.ModelName + "/root").transform.SetParent(Resources.Load<GameObject>(weapon.ModelName).transform, false);
+            }
+        }
+    }
+}

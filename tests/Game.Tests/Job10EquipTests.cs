@@ -1,0 +1,51 @@
+using System.Linq;
+using Assets.CustomAssets.Scripts.Model.Player;
+using Com.Albetro.Cod.Protocol;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class Job10EquipTests
+    {
+        private const string Slot = "UIRoot/Window/CommanderView/EquipTransGroup/EquipTrans/Slot1/";
+        private const string Dress = "UIRoot/Window/EquipDressView/";
+        private const string Cell = Dress + "EquipListContentGroup/EquipListContent/EquipCell(Clone)";
+
+        /// <summary>
+        /// Job 10, the commander's equipment, from the start: the home window's portrait opens the
+        /// commander window, whose first slot lists the commander's helmets. The first is put on
+        /// and shows in the slot; the second replaces it; the third needs commander level 5 (the
+        /// game's own message) and stays off; the worn one is taken off and the slot is empty.
+        /// </summary>
+        [Fact]
+        public void TheCommanderPutsOnSwapsAndTakesOffAHelmet()
+        {
+            using var game = HostGame.Start();
+            var state = game.Server.State;
+            int Worn() => PlayerModel.PlayerData.GetEquipmentInfobyPosId(1)?.ConfigId ?? 0;
+            int[] ServerWorn() => state.Equipment.Where(e => e.State == GeneralEquipmentState.Dressing).Select(e => e.ConfigId).ToArray();
+
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\ntap {Slot}DetailBtn\nframes 10");
+            Assert.Contains(Cell + "#3/EquipUI/Name  \"Marshal's Helmet\"", game.Do("show"));
+            game.Do($"tap {Dress}DressBtnGroup/DressBtn\nframes 2");
+            Assert.True(game.Until(() => Worn() == 1101));
+            Assert.Contains(Slot + "EquipStatu/CommonStatu/EquipCell/Name  \"Field Cap\"", game.Do("frames 2\nshow"));
+
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}#2/SelectBtn\nframes 2\ntap {Dress}DressBtnGroup/DressBtn\nframes 2");
+            Assert.True(game.Until(() => Worn() == 1102));
+            Assert.Contains(Slot + "EquipStatu/CommonStatu/EquipCell/Name  \"Steel Helmet\"", game.Do("frames 2\nshow"));
+            Assert.Equal(new[] { 1102 }, ServerWorn());
+
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}#3/SelectBtn\nframes 2\ntap {Dress}DressBtnGroup/DressBtn\nframes 5");
+            Assert.True(game.Shows("Needs commander level 5."));
+            Assert.Equal(new[] { 1102 }, ServerWorn());
+
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}#2/SelectBtn\nframes 2\ntap {Dress}DressOffBtnGroup/DressOffBtn\nframes 2");
+            Assert.True(game.Until(() => Worn() == 0));
+            Assert.True(game.Shows(Dress + "DressBtnGroup/DressBtn"));
+            game.Do($"tap {Dress}BackBtnGroup/BackBtn\nframes 5");
+            Assert.False(game.Shows(Slot + "EquipStatu/CommonStatu/EquipCell/Name"));
+            Assert.Empty(ServerWorn());
+        }
+    }
+}
