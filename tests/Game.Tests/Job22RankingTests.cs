@@ -21,7 +21,7 @@ namespace Game.Tests
             Assert.Equal("\"13\"", Text(game, "LordPowerBoard/SelfRankText"));
             Assert.Equal("\"900000\"", Text(game, Job15MailTests.Cell(game, "LordPowerBoard/TableView/Content/RankingCell", "Ardent") + "/ForceText"));
 
-            game.Do("tap UIRoot/Window/RankingView/LordLevelTogGroup/LordLevelTog/Btn\nframes 5");
+            game.Do("tap UIRoot/Window/RankingView/LordLevelTogGroup/LordLevelTog/Btn\nwait LordLevelBoard/TableView/Content/RankingCell 300");
             Assert.False(game.Shows("LordPowerBoard"));
             Assert.Equal("\"30\"", Text(game, Job15MailTests.Cell(game, "LordLevelBoard/TableView/Content/RankingCell", "Ardent") + "/ForceText"));
 
