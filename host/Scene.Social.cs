@@ -48,15 +48,29 @@ namespace Host
             _socialPrepared = true;
             ListCell("MailListView", "CellObj", typeof(MailListCell));
             ListCell("AllianceBattleStateView", "CellObj", typeof(AllianceBattleStateCell));
-            // The member list's rank groups: an icon per title, and member rows with their parts.
-            var ranks = (AllianceMemberTitleCell)Template(Find<AllianceMemberView>("AllianceView"), "RankCell", typeof(AllianceMemberTitleCell));
-            var icons = new GameObject[Enum.GetValues(typeof(Com.Albetro.Cod.Protocol.AllianceTitleType)).Length];
-            for (var i = 0; i < icons.Length; i++)
+            // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and
+            // member rows, a prefab of their own with the chat button in a slot of the row.
+            foreach (var owner in new Component[] { Find<AllianceMemberView>("AllianceView"), Find<AllianceCheckMemberListView>("AllianceCheckMemberListView") })
             {
-                icons[i] = Child(ranks.gameObject, "MemberIcon" + i);
-                icons[i].SetActive(false);
+                var ranks = (AllianceMemberTitleCell)Template(owner, "RankCell", typeof(AllianceMemberTitleCell));
+                var icons = new GameObject[Enum.GetValues(typeof(Com.Albetro.Cod.Protocol.AllianceTitleType)).Length];
+                for (var i = 0; i < icons.Length; i++)
+                {
+                    icons[i] = Child(ranks.gameObject, "MemberIcon" + i);
+                    icons[i].SetActive(false);
+                }
+                Serialize(ranks, "MemberIcons", icons);
+                var msg = ((Component)Field(Template(ranks, "Cell", typeof(AllianceMemberCellNew)), "MsgBtn")).transform;
+                if (msg.parent.name != "MsgSlot")
+                {
+                    msg.SetParent(Child(msg.parent.gameObject, "MsgSlot").transform, false);
+                }
             }
-            Serialize(ranks, "MemberIcons", icons);
+            // A member's actions that need a permission start hidden.
+            foreach (var action in new[] { "EvevateBtn", "ReduceBtn", "RemoveBtn", "TranferBtn" })
+            {
+                Resources.Load<GameObject>("alliancememberoperateview").transform.Find(action + "Group").gameObject.SetActive(false);
+            }
             // The ranking windows' boards: each carries its board script, named for its ranking, and its cell.
             foreach (var board in new[] { "LordPower", "LordKill", "LordLevel", "CommandLevel" })
             {

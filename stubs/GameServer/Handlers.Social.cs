@@ -360,6 +360,7 @@ namespace GameServer
                 yield return CityResourcePush(s);
             }
             yield return Reply.Response(CmdType.ResCreateAlliance, new ResCreateAlliance { AllianceInfo = alliance.Clone() });
+            yield return ChatUnionPush(s);
         }
 
         /// <summary>
@@ -389,6 +390,7 @@ namespace GameServer
             SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeLevel1, s.Now());
             yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
             yield return Reply.Response(CmdType.ResJoinApplyAlliance, new ResJoinApplyAlliance { AllianceId = (int)alliance.AllianceId });
+            yield return ChatUnionPush(s);
         }
 
         private static ResultCode SocialJoinError(PlayerState s, AllianceInfo alliance)
@@ -426,6 +428,7 @@ namespace GameServer
             SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeLevel1, s.Now());
             yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
             yield return Reply.Response(CmdType.ResAutoJoinAlliance, null);
+            yield return ChatUnionPush(s);
         }
 
         private static IEnumerable<Reply> GainAlliance(byte[] request, StandInServer.Session session)
@@ -890,6 +893,24 @@ namespace GameServer
             var msg = ChatAdd(s, room, req.Uid, req.ContentType, req.Content, req.ClientExt, req.ServerExt);
             msg.AtUids.AddRange(req.AtUids);
             yield return Reply.Push(CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = msg.Clone() });
+        }
+
+        /// <summary>The room of the alliance that the player has just joined, pushed as the chat server pushes new rooms.</summary>
+        private static Reply ChatUnionPush(PlayerState s)
+        {
+            var room = ChatRoom(s, "union_" + SocialAllianceOf(s).AllianceId);
+            var down = new GainChatMessageDown();
+            down.ChatRoomMessage.Add(ChatPage(room, room.ChatMessage, s.PlayerId.ToString()));
+            return Reply.Push(CmdType.GainChatMessageDown, down);
+        }
+
+        /// <summary>ReqFightReportInChat: the report mail that a chat message shares, by its id.</summary>
+        private static IEnumerable<Reply> FightReportInChat(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqFightReportInChat.Parser.ParseFrom(request);
+            var mail = session.State.Mails.FirstOrDefault(m => (ulong)m.Id == req.MailId);
+            yield return mail == null ? Reply.Error(CmdType.ResFightReportInChat, ResultCode.ErrFightReportNotfound)
+                : Reply.Response(CmdType.ResFightReportInChat, new ResFightReportInChat { Report = mail.Clone() });
         }
 
         #endregion

@@ -970,7 +970,7 @@ namespace GameServer
                 {
                     CityAddTroops(state, d.ArmyConfigId, Math.Max(0, d.Remain) - d.Total);
                 }
-                WorldFightReport(report, battleId, !result.Win, result);
+                WorldFightReport(state, report, battleId, !result.Win, result);
             }
             var del = new PushOtherMarchDel();
             del.MarchId.Add(m.Info.MarchId);
@@ -980,12 +980,12 @@ namespace GameServer
             WorldMail(state, w, MailType.BattlePlayer, report);
         }
 
-        private static void WorldFightReport(FightReport report, long battleId, bool defenderWon, ResPvpBattle result)
+        private static void WorldFightReport(PlayerState state, FightReport report, long battleId, bool defenderWon, ResPvpBattle result)
         {
             report.BattleId = battleId;
             var att = new FightReport.Types.FightPlayer { Uid = WorldState.RaiderId, Name = "Raider", IsWin = !defenderWon };
             att.TroopInfo.AddRange(result.AtkArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
-            var def = new FightReport.Types.FightPlayer { IsWin = defenderWon };
+            var def = new FightReport.Types.FightPlayer { Uid = state.PlayerId, Name = state.Name, IsWin = defenderWon };
             def.TroopInfo.AddRange(result.DefArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
             report.AttPlayer.Add(att);
             report.DefPlayer.Add(def);

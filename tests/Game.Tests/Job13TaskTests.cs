@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -33,7 +34,7 @@ namespace Game.Tests
             var commission = state.Shops.Commissions[0];
             Assert.Equal((1, 13401), (commission.State, commission.ConfId));
             Assert.True(game.Shows("\"Today: 1/5\""));
-            game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nwait CommissionStatus_Completed 100");
+            game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
             var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
             Assert.Contains("ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);

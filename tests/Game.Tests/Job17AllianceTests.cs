@@ -9,13 +9,14 @@ namespace Game.Tests
         private const string List = "UIRoot/Window/AllianceRecommendList/";
         private const string Create = "UIRoot/Popup/AllianceCreateView/";
         private const string Info = "UIRoot/Window/AllianceView/InfoViewGroup/InfoView/";
+        private const string Panel = "UIRoot/Window/PlayerPanelView/";
 
         /// <summary>
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
         /// without a name or with a taken name is refused with the game's messages; one is looked
-        /// up by name and joined; its members, help (all helped), gifts (one opened), techs,
-        /// store (a stack bought with the member's score) and war records show; the player leaves
-        /// it and founds an alliance of their own.
+        /// up by name and joined; its members (rows by rank, a member's panel), help (all helped),
+        /// gifts (one opened), techs, store (a stack bought with the member's score) and war
+        /// records show; the player leaves it and founds an alliance of their own.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -40,6 +41,17 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn\nframes 5");
             Assert.True(game.Shows("Rank 1"));
+            // Member rows under their rank groups; a member's panel; adding them twice is refused.
+            game.Do($"tap {Job15MailTests.Cell(game, "AllianceMemberTitleCell", "Rank 1")}/OpenBtn\nframes 5");
+            Assert.Contains("AllianceMemberTitleCell(Clone)/MemberContent/", Job15MailTests.Cell(game, "AllianceMemberCellNew", "Ardent"));
+            game.Do($"tap {Job15MailTests.Cell(game, "AllianceMemberCellNew", "Bastion")}/TouchBtn\nframes 5");
+            Assert.False(game.Shows("RemoveBtn"));
+            game.Do($"tap UIRoot/Popup/AllianceMemberOperateView/InfoBtnGroup/InfoBtn\nwait PlayerPanelView 300\nframes 5\ntap {Panel}AddFirendButtonGroup/AddFirendButton\nframes 5");
+            Assert.True(game.Shows("840000"));
+            game.Do($"tap {Panel}AddFirendButtonGroup/AddFirendButton\nframes 5");
+            Assert.True(game.Shows("That player is already your friend."));
+            Assert.Contains(wolves.MemberInfo.Single(m => m.PlayerExposeData.NickName == "Bastion").PlayerId, state.Social.Friends);
+            game.Do($"tap {Panel}BackBtnGroup/BackBtn\nframes 2");
             game.Do("tap UIRoot/Window/AllianceView/InfoToggleGroup/InfoToggle/Btn\nframes 5");
 
             game.Do($"tap {Info}HelpBtn/OriginalButton\nframes 5");

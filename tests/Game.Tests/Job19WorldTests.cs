@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
@@ -61,10 +62,10 @@ namespace Game.Tests
             var speedUps = state.Items.Single(i => i.ItemId == 19201).Count;
             game.Do($"tap {Select}HeroListListGroup/HeroListList{Cell}Btn\nframes 3\ntap {Select}SelectHeroOkBtnGroup/SelectHeroOkBtn\nframes 3\n"
                 + $"tap {Select}HeroOkBtnGroup/HeroOkBtn\nframes 5\ntap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\n"
-                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait UI_World_Info_Moving 100\n"
+                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100\n"
                 + $"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/SpeedUpButton\nwait UseBtn 10\n"
                 + "tap UIRoot/Popup/MarchSpeedupView/ScrollContentGroup/ScrollContent/SpeedUpCell(Clone)/UseBtn\n"
-                + "wait IDS_Mail_Notice_Title_Attack_Win 1500");
+                + $"wait {LangUtil.GetString("IDS_Mail_Notice_Title_Attack_Win")} 1500");
             Assert.Equal(speedUps - 1, state.Items.Single(i => i.ItemId == 19201).Count);
             Assert.Equal(mails + 1, state.Mails.Count);
             Assert.Equal(MailType.BattleMonster, state.Mails.Last().MailType);
@@ -81,7 +82,7 @@ namespace Game.Tests
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_2(Clone)/Btn1/Btn\nwait Rifleman 60\n"
                 + $"tap {Select}HeroListListGroup/HeroListList{Cell}Btn\nframes 3\ntap {Select}SelectHeroOkBtnGroup/SelectHeroOkBtn\nframes 3\n"
                 + $"tap {Select}HeroOkBtnGroup/HeroOkBtn\nframes 5\ntap {Select}SoldierListListGroup/SoldierListList{Cell}PlusBtn\nframes 5\n"
-                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait UI_World_Info_Moving 100");
+                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100");
             game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);
@@ -100,7 +101,7 @@ namespace Game.Tests
             game.Do($"tap {Home}SearchBtnGroup/SearchBtn\nwait MaxLevelText 50\n"
                 + "tap UIRoot/Popup/WorldSearchView/MetalButtonGroup/MetalButton/Btn\n"
                 + "tap UIRoot/Popup/WorldSearchView/SearchButtonGroup/SearchButton\nframes 5");
-            Assert.True(game.Shows("UI_World_Error_No_Result"));
+            Assert.True(game.Shows(LangUtil.GetString("UI_World_Error_No_Result")));
 
             // The base moves to a free tile.
             var gold = state.Resources[ResourceType.Gold];

@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Xunit;
 
 namespace Game.Tests
@@ -26,7 +27,7 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var battle = game.Server.State.Battle;
             game.Do(Enter);
-            Assert.True(game.Shows("IDS_Checkpoint_Desc_1701"));
+            Assert.True(game.Shows(LangUtil.GetString("IDS_Checkpoint_Desc_1701")));
             game.Do(Battle + "\n" + Hero + "\n" + Fight);
             var first = battle.Campaigns.Single(c => c.CampaignId == 1701);
             Assert.True(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + first.Star));
@@ -35,12 +36,12 @@ namespace Game.Tests
             Assert.True(game.Shows("RewardCell1/NameTxt"));
 
             game.Do(Exit + "\n" + Enter);
-            Assert.True(game.Shows("IDS_Checkpoint_Desc_1702"));
+            Assert.True(game.Shows(LangUtil.GetString("IDS_Checkpoint_Desc_1702")));
             // The formation window sets out the formation last fought with.
             game.Do(Battle);
             Assert.True(game.Shows("\"1/3\""));
             game.Do(Fight);
-            Assert.True(game.Shows("UI_Campaign_Text_Combatfail"));
+            Assert.True(game.Shows(LangUtil.GetString("UI_Campaign_Text_Combatfail")));
             Assert.DoesNotContain(battle.Campaigns, c => c.CampaignId == 1702);
 
             var steel = game.Server.State.Resources[Com.Albetro.Cod.Protocol.ResourceType.Steel];

@@ -66,7 +66,7 @@ namespace Game.Tests
             game.Until(() => mails.GetMailList().Any(m => m.MailType == MailType.BattlePlayer), 300, 10, 50);
             var mail = mails.GetMailList().Single(m => m.MailType == MailType.BattlePlayer);
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
-            var line = game.Do("show").Split('\n').First(l => l.Contains("/MailListCell") && l.Contains("UI_Mail_List_Title_Defense_")).Trim().Split("  ")[0];
+            var line = game.Do("show").Split('\n').First(l => l.Contains("/MailListCell") && (l.Contains(LangUtil.GetString("UI_Mail_List_Title_Defense_Win")) || l.Contains(LangUtil.GetString("UI_Mail_List_Title_Defense_Defeated")))).Trim().Split("  ")[0];
             Replay(game, FightReport.Parser.ParseFrom(mail.Content), line.Substring(0, line.IndexOf('/', line.IndexOf("/MailListCell") + 13)));
         }
 
@@ -94,7 +94,7 @@ namespace Game.Tests
         private static void Replay(HostGame game, FightReport report, string row)
         {
             game.Do($"tap {row}/TouchButton\nwait BattleReportView/ResultTextGroup 30");
-            Assert.Equal(report.DefPlayer[0].IsWin ? "\"UI_Mail_List_Title_Defense_Win\"" : "\"UI_Mail_List_Title_Defense_Defeated\"", Program.Screen.Capture()["UIRoot/Popup/BattleReportView/ResultTextGroup/ResultText"]);
+            Assert.Equal("\"" + LangUtil.GetString(report.DefPlayer[0].IsWin ? "UI_Mail_List_Title_Defense_Win" : "UI_Mail_List_Title_Defense_Defeated") + "\"", Program.Screen.Capture()["UIRoot/Popup/BattleReportView/ResultTextGroup/ResultText"]);
             game.Do("tap UIRoot/Popup/BattleReportView/ReplayButtonGroup/ReplayButton");
             game.Do("wait PvpHudView/attackerNameTextGroup 300");
             Assert.True(game.Shows("\"Alpha7\""));

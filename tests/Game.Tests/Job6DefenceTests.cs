@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -27,7 +28,7 @@ namespace Game.Tests
             game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/AddBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateBtn\nframes 5");
             Assert.Single(state.City.TrapQueues);
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nwait InnerCityTrapIcon(Clone)/Root/Frame/Btn 3000\ntap {Over}InnerCityTrapIcon(Clone)/Root/Frame/Btn\nframes 30");
-            Assert.True(game.Shows("UI_Message_Text_TrainFinish") || game.Shows("Traps are ready."));
+            Assert.True(game.Shows(LangUtil.GetString("UI_Message_Text_TrainFinish", "Mine", "2")));
             game.Do("frames 300");
             Assert.Equal(2, state.City.Traps.Single(t => t.TrapId == 1).Count);
             Assert.Empty(state.City.TrapQueues);

@@ -18,6 +18,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
         protected Button ReplayButton;
         [SerializeField]
         protected Text ResultText;
+        [SerializeField]
+        protected MailOperateBar Operatebar;
 
         /// <summary>
         /// Shows the result as the mail list names it: attack or defense, won or lost, by the win
@@ -25,6 +27,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
         /// </summary>
         protected override void Refresh(object dataChangedInfos = null)
         {
+            Operatebar.SetData(ModelView.CurrentMailInfo, OnBackClick);
             var report = ModelView.CurrentMailInfo.BattleContent;
             var selfAttack = ModelView.CurrentMailInfo.SelfAttackSide();
             var side = selfAttack ? report.AttPlayer : report.DefPlayer;
