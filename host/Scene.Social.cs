@@ -103,12 +103,15 @@ namespace Host
             Serialize(chat, "_Params", chatParams);
             // The scene's canvas, which windows look up by name (the alliance gifts fly across it).
             var canvas = Child(GameObject.Find("UIRoot"), "Canvas");
-            canvas.AddComponent<Canvas>();
+            canvas.AddComponent<Canvas>().worldCamera = GameObject.Find("UIRoot").GetComponent<Canvas>().worldCamera;
             // The alliance's function grid shows or hides each permission button's slot.
             foreach (var button in new[] { "RequireMentButton", "ApplyButton", "NoticeButton", "NameButton", "AbbrButton", "InviteButton", "ChangeTitleNameButton" })
             {
                 Wrap("AllianceView", "GridViewGroup/GridView/" + button, button + "Slot");
             }
+            // The alliance store's and gifts' row templates are hidden parts of their prefabs.
+            ((Component)Field(Find<AllianceShopView>("AllianceShopView"), "Rect")).gameObject.SetActive(false);
+            ((Component)Field(Find<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftView>("AllianceGiftView"), "SmallGiftCell")).gameObject.SetActive(false);
             // The alliance's info panel shows its gift level in a block two levels above the text.
             Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");
         }

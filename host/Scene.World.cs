@@ -102,7 +102,6 @@ namespace Host
 
             // The camera: high over the ground, looking down at 50 degrees.
             var cameraObject = new GameObject("World Main Camera");
-            cameraObject.transform.SetParent(mapObject.transform, false);
             cameraObject.transform.position = new Vector3(0, 20, 0);
             cameraObject.transform.rotation = Quaternion.Euler(50, 0, 0);
             cameraObject.AddComponent<Camera>().fieldOfView = 35;
@@ -110,6 +109,8 @@ namespace Host
             cameraObject.AddComponent<MobileTouchCamera>();
             cameraObject.AddComponent<FocusCameraOnItem>();
             var behavior = cameraObject.AddComponent<CameraBehavior>();
+            // The camera's scripts wake before the map view, whose OnEnable moves the camera.
+            cameraObject.transform.SetParent(mapObject.transform, false);
             Serialize(behavior, "SmoothMoveDelta", new Vector3(2, 0, 2));
 
             // The ground plane under the whole map, for the viewport's raycasts.

@@ -408,7 +408,11 @@ namespace GameServer
                 return ResultCode.AllianceMaxMember;
             }
             var self = SocialSelf(s);
-            if (self.CityLevel < alliance.CityLimit || self.Power < alliance.PowerLimit)
+            if (self.CityLevel < alliance.CityLimit)
+            {
+                return ResultCode.AllianceNotEnoughUserLevel;
+            }
+            if (self.Power < alliance.PowerLimit)
             {
                 return ResultCode.AllianceNotEnoughUserPower;
             }
@@ -847,7 +851,7 @@ namespace GameServer
 
         private static ChatRoomMessageInfo ChatPage(ChatRoomMessageInfo room, IEnumerable<ChatMessageInfo> messages, string selfUid)
         {
-            var page = new ChatRoomMessageInfo { ChatRoom = room.ChatRoom.Clone(), LastOrder = room.LastOrder, RoomType = room.RoomType, Self = new ChatRoomMemberInfo { Uid = selfUid, RoomId = room.ChatRoom.RoomId } };
+            var page = new ChatRoomMessageInfo { ChatRoom = room.ChatRoom.Clone(), LastOrder = room.LastOrder, RoomType = room.RoomType, Self = room.Self?.Clone() ?? new ChatRoomMemberInfo { Uid = selfUid, RoomId = room.ChatRoom.RoomId } };
             page.Users.AddRange(room.Users.Select(u => u.Clone()));
             page.ChatMessage.AddRange(messages.Select(m => m.Clone()));
             return page;
@@ -893,6 +897,21 @@ namespace GameServer
             var msg = ChatAdd(s, room, req.Uid, req.ContentType, req.Content, req.ClientExt, req.ServerExt);
             msg.AtUids.AddRange(req.AtUids);
             yield return Reply.Push(CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = msg.Clone() });
+        }
+
+        /// <summary>NotifyLastMessageOrderInChat (no answer): the newest message order the player has seen in each of its rooms, given back with the rooms.</summary>
+        private static IEnumerable<Reply> LastMessageOrderInChat(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            foreach (var member in NotifyLastMessageOrderInChat.Parser.ParseFrom(request).Members.Where(m => m.Uid == s.PlayerId.ToString()))
+            {
+                var room = ChatRoom(s, member.RoomId);
+                if (room != null)
+                {
+                    room.Self = new ChatRoomMemberInfo { Uid = member.Uid, RoomId = member.RoomId, LastOrder = System.Math.Min(member.LastOrder, room.LastOrder) };
+                }
+            }
+            yield break;
         }
 
         /// <summary>The room of the alliance that the player has just joined, pushed as the chat server pushes new rooms.</summary>

@@ -21,9 +21,11 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
                     GameObject singletonGo = new GameObject("Singleton_" + (typeof(T)).ToString());
                     DontDestroyOnLoad(singletonGo);
                     instance = singletonGo.AddComponent<T>();
-                    // SingletonRoot reads its own Instance here while its instance is still unset,
-                    // so its creation calls this again without end.
-                    singletonGo.transform.SetParent(SingletonRoot.Instance.transform);
+                    // Every other singleton goes under SingletonRoot; the root itself has no parent.
+                    if (!(instance is SingletonRoot))
+                    {
+                        singletonGo.transform.SetParent(SingletonRoot.Instance.transform);
+                    }
                 }
 
                 return instance;

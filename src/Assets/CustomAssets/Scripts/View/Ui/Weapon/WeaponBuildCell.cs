@@ -265,7 +265,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Weapon
                 // Server time and EndTime are compared in the same millisecond units. A build that
                 // has already passed its end is treated as complete even if the server still says
                 // Building.
-                if (buildQueue.EndTime < Utility.GetServerTime())
+                if (buildQueue.Status == WeaponBuildQueue.Types.WeaponBuildQueueStatus.Building && buildQueue.EndTime < Utility.GetServerTime())
                 {
                     buildQueue.Status = WeaponBuildQueue.Types.WeaponBuildQueueStatus.BuildComplete;
                 }
