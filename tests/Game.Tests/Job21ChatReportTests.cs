@@ -26,8 +26,7 @@ namespace Game.Tests
         public void ABattleReportSharedToTheAllianceChatShowsAndReplaysFromIt()
         {
             using var game = HostGame.Start();
-            game.Do($"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\ntype UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\n"
-                + $"tap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\ntap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\n"
+            game.Do(Job21PvpTests.World + "\n"
                 + "tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nwait DetectBtn 20\n"
                 + "tap UIRoot/Popup/DetectView/DetectBtnGroup/DetectBtn\nframes 5");
             var mails = NoObjSingleton<MailManager>.Instance;

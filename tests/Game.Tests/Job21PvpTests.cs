@@ -17,7 +17,7 @@ namespace Game.Tests
     {
         private const string Home = "UIRoot/GameGui/PveHomeNewView/";
         private const string Final = "UIRoot/Window/PvpFinalSelectView/";
-        private const string World = "tap " + Home + "CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\n"
+        internal const string World = "tap " + Home + "CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\n"
             + "type UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\ntap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\n"
             + "tap " + Home + "CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600";
         private const string Hud = "UIRoot/Window/PvpHudView/";
