@@ -171,6 +171,8 @@ namespace Host
 
         private static void Input(string path, string text, ScreenPrinter screen)
         {
+            // The event system's input comes in a frame, after the Start calls due.
+            EngineLoop.RunStarts();
             var target = ScreenPrinter.Find(path);
             if (target == null)
             {

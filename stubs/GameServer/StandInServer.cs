@@ -103,6 +103,8 @@ namespace GameServer
             {
                 _server = server;
                 _socket = socket;
+                // Each reply goes out at once, not held back until the client acknowledges the one before.
+                _socket.NoDelay = true;
                 _stream = new NetworkStream(socket, true);
             }
 

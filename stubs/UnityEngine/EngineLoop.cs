@@ -269,7 +269,8 @@ namespace UnityEngine
             else if (mb.m_Awoken) Message(mb, "OnDisable");
         }
 
-        static void RunStarts()
+        /// <summary>Calls Start on the behaviours enabled since the last frame's, as a frame does before the event system's input.</summary>
+        public static void RunStarts()
         {
             for (int pass = 0; pass < 100; pass++)
             {

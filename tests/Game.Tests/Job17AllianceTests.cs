@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -32,15 +33,15 @@ namespace Game.Tests
             Assert.True(game.Shows("That alliance name is taken."));
             Assert.Equal(2, state.Social.Alliances.Count);
 
-            game.Do($"tap {Create}BackButtonGroup/BackButton\ntype {List}SearchAllianceTextGroup/SearchAllianceText wolves\ntap {List}SearchButtonGroup/SearchButton\nframes 10");
-            Assert.False(game.Shows("Night Owls"));
+            game.Do($"tap {Create}BackButtonGroup/BackButton\ntype {List}SearchAllianceTextGroup/SearchAllianceText wolves\ntap {List}SearchButtonGroup/SearchButton");
+            Assert.True(game.Until(() => game.Shows("[IWF] Iron Wolves") && !game.Shows("Night Owls")));
             game.Do($"tap {Job15MailTests.Cell(game, "RecommendCell", "[IWF] Iron Wolves")}/JoinButton\nwait InfoView 300");
-            Assert.True(game.Shows("You joined Iron Wolves."));
+            Assert.True(game.Until(() => game.Shows("You joined Iron Wolves.")));
             var wolves = state.Social.Alliances.Single(a => a.Name == "Iron Wolves");
             Assert.Contains(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
 
-            game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn\nframes 5");
-            Assert.True(game.Shows("Rank 1"));
+            game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn");
+            Assert.True(game.Until(() => game.Shows("Rank 1")));
             // Member rows under their rank groups; a member's panel; adding them twice is refused.
             game.Do($"tap {Job15MailTests.Cell(game, "AllianceMemberTitleCell", "Rank 1")}/OpenBtn\nframes 5");
             Assert.Contains("AllianceMemberTitleCell(Clone)/MemberContent/", Job15MailTests.Cell(game, "AllianceMemberCellNew", "Ardent"));
@@ -48,7 +49,7 @@ namespace Game.Tests
             Assert.False(game.Shows("RemoveBtn"));
             game.Do($"tap UIRoot/Popup/AllianceMemberOperateView/InfoBtnGroup/InfoBtn\nwait PlayerPanelView 300\nframes 5\ntap {Panel}AddFirendButtonGroup/AddFirendButton\nframes 5");
             Assert.True(game.Shows("840000"));
-            game.Do($"tap {Panel}AddFirendButtonGroup/AddFirendButton\nframes 5");
+            game.Do($"tap {Panel}AddFirendButtonGroup/AddFirendButton\nwait already 300");
             Assert.True(game.Shows("That player is already your friend."));
             Assert.Contains(wolves.MemberInfo.Single(m => m.PlayerExposeData.NickName == "Bastion").PlayerId, state.Social.Friends);
             game.Do($"tap {Panel}BackBtnGroup/BackBtn\nframes 2");
@@ -56,18 +57,20 @@ namespace Game.Tests
 
             game.Do($"tap {Info}HelpBtn/OriginalButton\nframes 5");
             Assert.True(game.Shows("Bastion"));
-            game.Do("tap UIRoot/Window/AllianceHelpView/HelpAllBtnGroup/HelpAllBtn\nframes 5\ntap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
-            Assert.Equal(1, wolves.HelpInfo.Single().Count);
+            game.Do("tap UIRoot/Window/AllianceHelpView/HelpAllBtnGroup/HelpAllBtn");
+            Assert.True(game.Until(() => wolves.HelpInfo.Single().Count == 1));
+            game.Do("tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
 
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\nframes 10");
-            game.Do($"tap {Job15MailTests.Cell(game, "GridList/Rect", "100")}/ExchangeButton\nwait UseBtn 30\nframes 5\ntap UIRoot/Window/AllianceShopSelectNumView/UseBtnGroup/UseBtn\nframes 20");
+            game.Do($"tap {Job15MailTests.Cell(game, "GridList/Rect", "100")}/ExchangeButton\nwait UseBtn 30\nframes 5\ntap UIRoot/Window/AllianceShopSelectNumView/UseBtnGroup/UseBtn");
+            Assert.True(game.Until(() => game.Do("show").Contains("SelfCoinText  \"0\"")));
             Assert.Equal(0, state.Social.AllianceScore);
-            Assert.Equal("\"0\"", game.Do("show").Split('\n').First(l => l.Contains("SelfCoinText")).Split("  ").Last());
             game.Do("tap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
 
             game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300");
-            game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn\nframes 5\ntap UIRoot/Window/AllianceGiftView/BackBtnGroup/BackBtn\nframes 2");
-            Assert.Equal(PBAllianceGiftState.Open, state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState);
+            game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn");
+            Assert.True(game.Until(() => state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState == PBAllianceGiftState.Open));
+            game.Do("tap UIRoot/Window/AllianceGiftView/BackBtnGroup/BackBtn\nframes 2");
 
             game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
 
@@ -77,11 +80,13 @@ namespace Game.Tests
 
             // Leaving it, and founding one's own.
             game.Do("tap UIRoot/Window/AllianceRecordView/BackBtnGroup/BackBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/BackButtonGroup/BackButton\nframes 2");
-            game.Do("tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            game.Do("tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             Assert.DoesNotContain(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
-            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton\nframes 10");
-            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 5");
-            Assert.True(game.Shows("Steel Pact"));
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton");
+            Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
+            Assert.True(game.Until(() => game.Shows("Steel Pact")));
             Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
         }
     }
