@@ -153,6 +153,7 @@ namespace Host
                     return true;
                 case "pick":
                     // A tap on option INDEX of the dropdown at PATH.
+                    EngineLoop.RunStarts();
                     var dropdown = parts.Length < 3 ? null : ScreenPrinter.Find(parts[1])?.GetComponent<UnityEngine.UI.Dropdown>();
                     if (dropdown == null)
                     {
