@@ -38,7 +38,7 @@ namespace Game.Tests
 
             // The attack: its menu shows as it sets out; recall, and the recall item.
             game.Do("tapworld 110 88\nwait AttackBtnText 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30\n"
-                + March() + "wait 50512 30\n"
+                + March() + "wait Recall 30\n"
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_2(Clone)/Btn0/Btn\nwait UseBtn 10\n"
                 + "wait \"00:05\" 1500\ntap UIRoot/Popup/MarchSpeedupView/ScrollContentGroup/ScrollContent/SpeedUpCell(Clone)/UseBtn\n"
                 + "wait Returning 30");

@@ -93,7 +93,7 @@ namespace Game.Tests
             Assert.Equal("commander_field", PlayerModel.PlayerData.CharacterImage);
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +
-                    "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait Boosts 30");
+                    "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait CityToneUpView/ScrollContentGroup/ScrollContent/Cell(Clone)#2 30");
             Assert.Contains(Boosts + "Cell(Clone)#2/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
             game.Do("tap " + Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Use 8-Hour Shield now?"));
