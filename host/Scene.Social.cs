@@ -110,8 +110,8 @@ namespace Host
                 Wrap("AllianceView", "GridViewGroup/GridView/" + button, button + "Slot");
             }
             // The alliance store's and gifts' row templates are hidden parts of their prefabs.
-            ((Component)Field(Find<AllianceShopView>("AllianceShopView"), "Rect")).gameObject.SetActive(false);
-            ((Component)Field(Find<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftView>("AllianceGiftView"), "SmallGiftCell")).gameObject.SetActive(false);
+            Template<AllianceShopView>("allianceshopview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftView>("alliancegiftview", "SmallGiftCell");
             // The alliance's info panel shows its gift level in a block two levels above the text.
             Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");
         }

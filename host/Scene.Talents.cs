@@ -32,8 +32,7 @@ namespace Host
                 Serialize(board, "CellHeight", 120f);
                 ((Component)Field(board, "Item")).gameObject.SetActive(false);
             }
-            var detail = Resources.Load<GameObject>("generaltalentdetailview").GetComponent<GeneralTalentDetailView>();
-            ((Component)Field(detail, "Item")).gameObject.SetActive(false);
+            Template<GeneralTalentDetailView>("generaltalentdetailview", "Item");
         }
     }
 }

@@ -305,7 +305,7 @@ namespace GameServer
             var s = session.State;
             var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
             var item = s.Items.FirstOrDefault(i => i.ItemId == setting.TalentResertItem && i.Count > 0);
-            s.Resources.TryGetValue(ResourceType.Gold, out var gold);
+            var gold = CityResource(s, ResourceType.Gold);
             if (item == null && gold < setting.TalentResertCost)
             {
                 yield return Reply.Error(CmdType.ResResetGeneralTalent, CmdWrapper.Types.ResultCode.ResourceNotEnough);
@@ -332,7 +332,7 @@ namespace GameServer
             var req = ReqActiveGeneralTalent.Parser.ParseFrom(request);
             var s = session.State;
             var cost = (CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting()).TalentSwitchCost;
-            s.Resources.TryGetValue(ResourceType.Gold, out var gold);
+            var gold = CityResource(s, ResourceType.Gold);
             if (req.Sheet == s.TalentSheet || !TalentPageOpen(s, req.Sheet) || gold < cost)
             {
                 yield return Reply.Error(CmdType.ResActiveGeneralTalent, gold < cost ? CmdWrapper.Types.ResultCode.ResourceNotEnough : CmdWrapper.Types.ResultCode.PreConditionLimit);

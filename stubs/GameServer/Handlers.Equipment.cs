@@ -27,7 +27,7 @@ namespace GameServer
 
         /// <summary>
         /// ReqDressOrDownGeneralEquipment: each operation puts a piece on in a slot of its type
-        /// that the satellite centre's level has opened, if the commander's level reaches the
+        /// that the equipment building's (GeneralEquipmentForce) level has opened, if the commander's level reaches the
         /// piece's (the piece worn there before is taken off), or takes a worn piece off. Any
         /// operation that can't be done refuses the whole request.
         /// </summary>
@@ -37,7 +37,7 @@ namespace GameServer
             var state = session.State;
             var grids = CityTable("equipmentgrid", EquipmentGrid_ARRAY.Parser).Items;
             var configs = CityTable("generalequipment", GeneralEquipment_ARRAY.Parser).Items;
-            var opened = state.Buildings.Where(b => b.TypeId == 412).Select(b => b.Level).DefaultIfEmpty(0).Max();
+            var opened = state.Buildings.Where(b => b.TypeId == (int)BuildingType.GeneralEquipmentForce).Select(b => b.Level).DefaultIfEmpty(0).Max();
             foreach (var op in req.OpEquipments)
             {
                 var piece = state.Equipment.FirstOrDefault(e => e.Id == op.EquipmentId);
