@@ -112,28 +112,5 @@ namespace Game.Tests
                    "type " + Account + "PasswordCellGroup/PasswordCell/InputBar " + password + "\n" +
                    "tap " + Account + "LoginButtonGroup/LoginButton\nframes 5";
         }
-
-        /// <summary>The UI root of the first scene: the window manager and its layers (used by other test classes).</summary>
-        internal static GameObject UiRoot()
-        {
-            var ui = new GameObject("UIRoot");
-            ui.SetActive(false);
-            var windows = ui.AddComponent<Assets.CustomAssets.Scripts.View.UiManager.CODWindowManager>();
-            foreach (var layer in new[] { "SinglePVEUI", "GameGui", "Window", "Overlay", "Popup", "Guide", "Tip", "Error", "Effect", "Broadcast", "MaskLayer", "MaskUiLayer" })
-            {
-                var go = new GameObject(layer);
-                go.transform.SetParent(ui.transform, false);
-                var field = typeof(Assets.CustomAssets.Scripts.Foundation.UI.WinManager).GetField(layer, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                // The mask layer carries an Image, whose raycast flag the manager sets when a window opens.
-                if (layer == "MaskLayer")
-                {
-                    go.AddComponent<UnityEngine.UI.Image>();
-                }
-                field.SetValue(windows, field.FieldType == typeof(GameObject) ? go : (object)go.AddComponent<UnityEngine.UI.Image>());
-                go.SetActive(layer.StartsWith("Mask") == false);
-            }
-            ui.SetActive(true);
-            return ui;
-        }
     }
 }
