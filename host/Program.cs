@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Threading;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Account;
 using GameServer;
 using UnityEngine;
@@ -36,8 +37,9 @@ namespace Host
         public static ScreenPrinter Screen { get; private set; }
 
         /// <summary>
-        /// The start: the server stand-in (unless a port is given), the ticket server setting, the
-        /// first scene and its first frames. Returns the stand-in run in this process, if any.
+        /// The start: the server stand-in (unless a port is given), the translation stand-in, the
+        /// server settings, the first scene and its first frames. Returns the stand-in run in this
+        /// process, if any.
         /// </summary>
         public static StandInServer Start(string[] args)
         {
@@ -59,12 +61,14 @@ namespace Host
                 server.Start();
                 port = server.Port;
                 Console.WriteLine($"[host] server stand-in started on 127.0.0.1:{port}");
-                Scene.StartTranslation();
             }
+            Scene.StartTranslation();
 
-            // The ticket server setting: this machine, the given port.
+            // The ticket server setting: this machine, the given port; the log servers': this machine.
             UnityNet.Data.TicketServer = IPLoopback;
             TicketServerLogin.ServerPort = port;
+            CommonUtils.DebugLogUrl = CommonUtils.ReleaseLogUrl = "http://" + IPLoopback + ":8080/adjust-api/index";
+            CommonUtils.BILogUrl = "http://" + IPLoopback + ":8080/client/loading";
 
             SceneManager.sceneLoaded += (scene, mode) =>
             {

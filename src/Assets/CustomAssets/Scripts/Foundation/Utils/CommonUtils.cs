@@ -43,11 +43,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
 
             return false;
         }
-        static string DebugLogUrl = "http://127.0.0.1:8080/adjust-api/index";
+        public static string DebugLogUrl = "http://203.0.113.10:8080/adjust-api/index";
 
-        static string ReleaseLogUrl = "http://127.0.0.1:8080/adjust-api/index";
+        public static string ReleaseLogUrl = "http://203.0.113.10:8080/adjust-api/index";
 
-        static string BILogUrl = @"http://127.0.0.1:8080/client/loading";
+        public static string BILogUrl = @"http://bi.example/client/loading";
 
         public static string BILogType = "ActionType";
 

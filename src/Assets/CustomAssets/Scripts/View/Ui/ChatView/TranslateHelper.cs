@@ -17,8 +17,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
     /// </summary>
     public class TranslateHelper
     {
-        /// <summary>The translation service's address: a setting, pointed at this machine until a host or test sets it.</summary>
-        public static string TranslateUrl = "http://127.0.0.1:8080/api/v2";
+        /// <summary>The translation service's address.</summary>
+        public static string TranslateUrl = "https://translate.example/api/v2";
 
         public enum TranslateCodeType
         {
