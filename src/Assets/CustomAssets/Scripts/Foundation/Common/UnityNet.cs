@@ -6,7 +6,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
     /// <summary>
     /// The addresses of the servers the client talks to: the ticket server (a host name; its port
     /// is TicketServerLogin.ServerPort) and the HTTP servers for Gds and bundle downloads. Data is a
-    /// static setting, so a host or test points it at its own servers before the first connect.
+    /// static setting, shared by every instance.
     /// </summary>
     public class UnityNet : Singleton<UnityNet>
     {

@@ -15,7 +15,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
     {   
         private const string AuthorizedID = "YOUR_CLIENT_ID";
 
-        // debug (settings: the host points them at the sign-in stand-in)
+        // debug
         public static string DebugLoginUrl = "https://dev.uno.example/v1.0/login/?client=" + AuthorizedID;
         public static string DebugCreatUrl = "https://dev.uno.example/v1.0/users/?client=" + AuthorizedID;
 

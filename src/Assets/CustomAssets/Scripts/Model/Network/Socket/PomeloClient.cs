@@ -233,8 +233,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
         {
             if (_timeoutThread != null)
             {
-                // Interrupt cancels a previous wait that may still be pending (Thread.Abort is not
-                // supported on this runtime).
+                // Interrupt cancels a previous wait that may still be pending.
                 _timeoutThread.Interrupt();
                 _timeoutThread = null;
             }

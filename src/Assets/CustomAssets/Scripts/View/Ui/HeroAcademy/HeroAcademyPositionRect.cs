@@ -520,9 +520,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
         #region UnityMethod
 
         /// <summary>
-        /// Button listeners are added here and removed in OnDisable. The static events are
-        /// followed from Start to OnDestroy: the hero choice hides the academy window while it
-        /// shows, and the slot still takes the choice.
+        /// Button listeners are added here and removed in OnDisable.
         /// </summary>
         private void OnEnable()
         {
