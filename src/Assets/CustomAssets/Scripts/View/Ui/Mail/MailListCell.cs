@@ -331,6 +331,21 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             NameText.text = LangUtil.GetString(titleString);
         }
         /// <summary>
+        /// This fills the row for a battle against a monster: won or lost, and the monster's name
+        /// from its config item. When no config item matches ConfigId, the row's text is left
+        /// unchanged.
+        /// </summary>
+        void MonsterBattleHandle()
+        {
+            var report = MonsterReport.Parser.ParseFrom(_mailInfo.Content);
+            UFramework.EnemyField gds = GdsManager.Instance.GetGds<GdsEnemyField>().GetItemById(report.ConfigId);
+            if (gds != null)
+            {
+                NameText.text = LangUtil.GetString(report.BattleResult ? "UI_Mail_List_Title_Assault_Win" : "UI_Mail_List_Title_Assault_Defeated");
+                InfoText.text = LangUtil.GetString(report.BattleResult ? "UI_Mail_List_Desc_Assault_Win" : "UI_Mail_List_Desc_Assault_Defeated", LangUtil.GetString(gds.Name));
+            }
+        }
+        /// <summary>
         /// This fills the row from the world boss config item. When no config item matches
         /// ConfigId, the row's text and icon are left unchanged. A RemainHP of zero or below picks
         /// the defeat wording, and any value above zero picks the attack wording.
@@ -370,12 +385,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             {
                 Gift.SetActive(_mailInfo.HaveReward());
             }
-            // Collection, monster and other unlisted mail types leave the title and summary texts
-            // unchanged from the row's previous use.
+            // Unlisted mail types leave the title and summary texts unchanged from the row's
+            // previous use.
             switch (mailInfo.MailType)
             {
                 case MailType.Scout:
                     ScoutHandle();
+                    break;
+                case MailType.BattleMonster:
+                    MonsterBattleHandle();
+                    break;
+                case MailType.CollectResource:
+                    var collect = CollectReport.Parser.ParseFrom(_mailInfo.Content);
+                    NameText.text = LangUtil.GetString("UI_Mail_List_Title_Gather_Win");
+                    InfoText.text = LangUtil.GetString("UI_Mail_Detail_Position", collect.TileCoordinate.X.ToString(), collect.TileCoordinate.Z.ToString());
                     break;
                 case MailType.BattlePlayer:
                     PlayerBattleHandle();

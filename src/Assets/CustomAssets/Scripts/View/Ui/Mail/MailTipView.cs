@@ -74,6 +74,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 				case MailType.Scout:
 					ScoutHandle();
 					break;
+				case MailType.CollectResource:
+					CollectReport collectReport = CollectReport.Parser.ParseFrom(_currentMailInfo.Content);
+					TitleText.text = LangUtil.GetString("UI_Mail_Detail_Title_Gather_Win");
+					DescText.text = LangUtil.GetString("UI_Mail_Detail_Position", collectReport.TileCoordinate.X.ToString(), collectReport.TileCoordinate.Z.ToString());
+					break;
 				// Other mail types leave the title, text and sound as the base view left them.
 				default:
 					break;
