@@ -1,9 +1,11 @@
 // The host example: what the (missing) prefab files of the mail, chat, alliance, friends and ranking windows hold: their lists' content and cell templates.
 using System;
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.UI.TableView;
 using Assets.CustomAssets.Scripts.View.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.Ui.ChatView;
 using Assets.CustomAssets.Scripts.View.Ui.Mail;
+using Assets.CustomAssets.Scripts.View.Ui.MailBoxView;
 using Assets.CustomAssets.Scripts.View.Ui.Ranking;
 using Object = UnityEngine.Object;
 using UnityEngine;
@@ -47,6 +49,16 @@ namespace Host
             }
             _socialPrepared = true;
             ListCell("MailListView", "CellObj", typeof(MailListCell));
+            ListCell("MonsterReportView", "CellObj", typeof(MonsterReportCell));
+            ListCell("CollectionReportView", "CellObj", typeof(CollectionReportCell));
+            // The report rows' reward templates are hidden parts of the row; the dead-troop tip holds its
+            // text and shows while its button is pressed.
+            Template<TableViewItem>("MonsterReportView/MonsterReportCell", "RewardItem");
+            Template<TableViewItem>("CollectionReportView/CollectionReportCell", "RewardResPrefab");
+            Template<TableViewItem>("CollectionReportView/CollectionReportCell", "RewardItemPrefab");
+            var monsterRow = Resources.Load<GameObject>("MonsterReportView/MonsterReportCell").transform;
+            monsterRow.Find("DeadTipText").SetParent(monsterRow.Find("DeadTipTran"), false);
+            monsterRow.Find("DeadTipTran").gameObject.SetActive(false);
             ListCell("AllianceBattleStateView", "CellObj", typeof(AllianceBattleStateCell));
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and
             // member rows, a prefab of their own with the chat button in a slot of the row.

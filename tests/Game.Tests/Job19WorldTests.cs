@@ -12,6 +12,7 @@ namespace Game.Tests
         private const string Home = "UIRoot/GameGui/PveHomeNewView/";
         private const string Select = "UIRoot/Window/PvpFinalSelectView/";
         private const string Cell = "/Scroll/Content/Rect(Clone)/";
+        private const string MonsterRow = "UIRoot/Popup/MonsterReportView/TableViewGroup/TableView/Content/MonsterReportCell(Clone)/";
 
         /// <summary>
         /// Job 19 through the windows. The world button asks a new player to name the commander
@@ -20,8 +21,9 @@ namespace Game.Tests
         /// plate); the coordinate window moves the view to a typed tile; the level 1 monster next
         /// to the base is marked, then attacked (no troops chosen: the march button stays off; a
         /// commander and all riflemen), the march is sped up with an item, the world battle is won
-        /// and reported by mail, and the survivors come home; one rifleman gathers cans and brings
-        /// them home with a report; a scout on the neighbouring city is reported by mail and its
+        /// and reported by mail (the report opens from its row, its loot named), and the survivors
+        /// come home; one rifleman gathers cans and brings them home with a report (opened from its
+        /// row); a scout on the neighbouring city is reported by mail and its
         /// answer, a march on the base, shows on the radar; a search for a field kind that is
         /// nowhere around shows the game's message; the base moves to a free tile for 500 gold.
         /// </summary>
@@ -76,6 +78,13 @@ namespace Game.Tests
             game.Do("frames 30");
             Assert.False(game.Shows("MarchQueueCell(Clone)"));
 
+            // The battle's report, from its row in the mail list: its figures, and its loot by name.
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", "Attack won")}/TouchButton\nframes 10");
+            Assert.Equal($"\"{report.PlayerLoss.Dead}\"", Program.Screen.Capture()[$"{MonsterRow}DeadValueText"]);
+            Assert.Equal("\"Food\"", Program.Screen.Capture()[$"{MonsterRow}Scroll/Content/RewardItem(Clone)/NameText"]);
+            game.Do("tap UIRoot/Popup/MonsterReportView/BackButtonGroup/BackButton\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
+
             // A gather march of one rifleman on the can field: its load comes home, its report by mail.
             var cans = state.Resources[ResourceType.Can];
             game.Do("tapworld 100 104\nwait Text_Outline 60\n"
@@ -86,6 +95,10 @@ namespace Game.Tests
             game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", "Gathering report")}/TouchButton\nframes 10");
+            Assert.Equal("\"Can Field Lv.1\"", Program.Screen.Capture()["UIRoot/Popup/CollectionReportView/TableViewGroup/TableView/Content/CollectionReportCell(Clone)/NameText"]);
+            game.Do("tap UIRoot/Popup/CollectionReportView/BackButtonGroup/BackButton\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A scout on the neighbouring city: its report by mail, and its answer, a march on the
             // base, shows on the radar.
