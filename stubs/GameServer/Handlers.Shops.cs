@@ -307,7 +307,7 @@ namespace GameServer
 
         /// <summary>
         /// ReqReceiveChapterReward: the current chapter with every task finished (state 1) gives
-        /// the rewards of its RewardShow dropshow row and the next chapter opens. Answers
+        /// the rewards of its tasks not yet taken and of its RewardShow dropshow row, and the next chapter opens. Answers
         /// ResReceiveChapterReward with the rewards; pushes what was given and the chapter.
         /// </summary>
         private static IEnumerable<Reply> ReceiveChapterReward(byte[] request, StandInServer.Session session)
@@ -333,6 +333,11 @@ namespace GameServer
             }
             var pushes = new List<Reply>();
             var res = new ResReceiveChapterReward();
+            foreach (var task in chapter.TaskInfos.Where(t => !t.IsReward))
+            {
+                task.IsReward = true;
+                res.Rewards.AddRange(ShopsGiveDrop(state, TaskConfig(task.TaskConfigId).DropShowId, 1, pushes));
+            }
             res.Rewards.AddRange(ShopsGiveDrop(state, config.RewardShow, 1, pushes));
             ChapterOpen(state, chapter.ChapterId + 1);
             yield return Reply.Response(CmdType.ResReceiveChapterReward, res);

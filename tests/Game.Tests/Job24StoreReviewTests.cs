@@ -11,9 +11,10 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 24, the store review: the home window's story button opens chapter 1, half done; its
-        /// finished task's reward makes it whole, and its reward opens chapter 2. The chapter
-        /// animation, skipped, gives way to the store review prompt, put off. Chapter 2's reward
-        /// brings the prompt again: rating (the store stand-in) leaves it open, closing shuts it.
+        /// finished task's reward makes it whole, and Collect all (its reward and the other task's,
+        /// not yet taken) opens chapter 2. The chapter animation, skipped, gives way to the store
+        /// review prompt, put off. Chapter 2's Collect all (with its two tasks' rewards) brings the
+        /// prompt again: rating (the store stand-in) leaves it open, closing shuts it.
         /// Chapter 3 is not done: its claim button stays off and a tap sends nothing.
         /// </summary>
         [Fact]
@@ -23,6 +24,7 @@ namespace Game.Tests
             var state = game.Server.State;
             var can = state.Resources[ResourceType.Can];
             var steel = state.Resources[ResourceType.Steel];
+            var oil = state.Resources[ResourceType.Oil];
 
             var opened = game.Do($"tap {Story}\nframes 20");
             Assert.Contains("\"Progress: 50%\"", opened);
@@ -33,7 +35,7 @@ namespace Game.Tests
             Assert.Contains("LastChapterTitle  \"Chapter 1\"", shown);
             Assert.Contains("ChapterTitle  \"Chapter 2\"", shown);
             Assert.Equal(2, state.Shops.Chapter.ChapterId);
-            Assert.Equal(can + 500 + 5000, state.Resources[ResourceType.Can]);
+            Assert.Equal((can + 500 + 5000, steel + 500), (state.Resources[ResourceType.Can], state.Resources[ResourceType.Steel]));
             game.Do("tap UIRoot/Window/ChapterTaskView/SkipBtn\nwait StoreReviewView 60");
             Assert.True(game.Shows("\"Enjoying the game?\""));
             game.Do($"tap {Review}CancelButtonGroup/CancelButton\nframes 10");
@@ -43,7 +45,7 @@ namespace Game.Tests
                 + "tap UIRoot/Window/ChapterTaskView/SkipBtn\nwait StoreReviewView 60\n"
                 + $"tap {Review}ConfirmButtonGroup/ConfirmButton\nframes 5");
             Assert.Equal(3, state.Shops.Chapter.ChapterId);
-            Assert.Equal(steel + 4000, state.Resources[ResourceType.Steel]);
+            Assert.Equal((can + 500 + 5000 + 800, steel + 500 + 4000, oil + 500), (state.Resources[ResourceType.Can], state.Resources[ResourceType.Steel], state.Resources[ResourceType.Oil]));
             Assert.True(game.Shows("\"Would you rate it in the store?\""));
             game.Do($"tap {Review}CloseButtonGroup/CloseButton\nframes 10");
             Assert.False(game.Shows("StoreReviewView"));
