@@ -162,7 +162,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityToneUpView
         {
             if (RequestNetManager.UseItem(_item.Id, 1))
             {
-                string content = LangUtil.GetString("IDS_UseItem_Popup_Successful", LangUtil.GetString(GdsManager.Instance.GetGds<GdsItem>().GetItemById(_item.ItemId).Name));
+                string content = LangUtil.GetString("IDS_UseItem_Popup_Successful", LangUtil.GetString(GdsManager.Instance.GetGds<GdsItem>().GetItemById(_itemId).Name));
                 Singleton<MessageBoxManager>.Instance.ShowFloatTip(content);
             }
         }
