@@ -71,7 +71,7 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResSavePlayerSettings, null);
         }
 
-        /// <summary>Binds a signed-in platform account to the player; one account per platform.</summary>
+        /// <summary>Binds a signed-in platform account to the player; one account per platform. The first bind's diamonds are pushed.</summary>
         private static IEnumerable<Reply> PlatformBind(byte[] request, StandInServer.Session session)
         {
             var req = ReqPlatformBind.Parser.ParseFrom(request);
@@ -89,6 +89,7 @@ namespace GameServer
                 long gold;
                 session.State.Resources.TryGetValue(ResourceType.Gold, out gold);
                 session.State.Resources[ResourceType.Gold] = gold + FirstBindReward;
+                yield return CityResourcePush(session.State);
             }
             binds[req.Platform] = req.PlatformUserId;
             yield return Reply.Response(CmdType.ResPlatformBind, null);
@@ -173,7 +174,7 @@ namespace GameServer
             yield return Reply.Push(CmdType.PushNameValidate, new PushNameValidate { Result = CheckName(session.State, req.Name) });
         }
 
-        /// <summary>The first rename is free; a later one costs the item that the client names, or diamonds.</summary>
+        /// <summary>The first rename is free; a later one costs the item that the client names, or the setting's RenameCost in diamonds (Gold), pushed.</summary>
         private static IEnumerable<Reply> ConfirmRename(byte[] request, StandInServer.Session session)
         {
             var req = ReqConfirmRename.Parser.ParseFrom(request);
@@ -189,13 +190,15 @@ namespace GameServer
                 else
                 {
                     long gold;
-                    if (!state.Resources.TryGetValue(ResourceType.Gold, out gold) || gold < RenameCost)
+                    var cost = (CityTable("setting", UFramework.Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new UFramework.Setting()).RenameCost;
+                    if (!state.Resources.TryGetValue(ResourceType.Gold, out gold) || gold < cost)
                     {
                         result = RenameCheckResult.NameCodpointNotEnough;
                     }
                     else
                     {
-                        state.Resources[ResourceType.Gold] = gold - RenameCost;
+                        state.Resources[ResourceType.Gold] = gold - cost;
+                        yield return CityResourcePush(state);
                     }
                 }
             }
@@ -206,8 +209,6 @@ namespace GameServer
             }
             yield return Reply.Response(CmdType.ResConfirmRename, new ResConfirmRename { Result = result });
         }
-
-        private const long RenameCost = 200;
 
         private static IEnumerable<Reply> ChangeIntroduction(byte[] request, StandInServer.Session session)
         {

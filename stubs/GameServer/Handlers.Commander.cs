@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained, shown) and the city boosts that boost items start; the commander's talent pages (job 8).
+// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained with items bought for diamonds, shown) and the city boosts that boost items start; the commander's talent pages (job 8).
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -122,6 +122,28 @@ namespace GameServer
             }
             res.SatelliteInfo = satellite.Clone();
             yield return Reply.Response(CmdType.ResSatelliteInfo, res);
+        }
+
+        /// <summary>
+        /// ReqResExchangeItem: the items that the request names are bought with its resource (the
+        /// diamonds of the satellite training), each at the ExchangeValue of the culturevalue row
+        /// that needs that item; too few diamonds, or an item no row needs, is refused.
+        /// </summary>
+        private static IEnumerable<Reply> ResExchangeItem(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqResExchangeItem.Parser.ParseFrom(request);
+            var state = session.State;
+            var row = req.Item == null ? null : CityTable("culturevalue", CultureValue_ARRAY.Parser).Items.FirstOrDefault(c => c.NeedItemId == req.Item.ItemId);
+            var cost = row == null ? 0 : (long)row.ExchangeValue * req.Item.Count;
+            if (row == null || req.Item.Count <= 0 || CityResource(state, req.ResourceType) < cost)
+            {
+                yield return Reply.Error(CmdType.ResResExchangeItem, row == null || req.Item.Count <= 0 ? CmdWrapper.Types.ResultCode.WarningIllegalParam : CmdWrapper.Types.ResultCode.ResourceNotEnough);
+                yield break;
+            }
+            state.Resources[req.ResourceType] = CityResource(state, req.ResourceType) - cost;
+            yield return CityResourcePush(state);
+            yield return ItemsPush(new[] { ItemGive(state, req.Item.ItemId, req.Item.Count) });
+            yield return Reply.Response(CmdType.ResResExchangeItem, new ResResExchangeItem());
         }
 
         /// <summary>ReqSatelliteShow: the satellite becomes the one shown over the city (the others no longer).</summary>

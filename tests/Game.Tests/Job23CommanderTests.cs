@@ -11,6 +11,8 @@ namespace Game.Tests
         private const string Cards = "UIRoot/Popup/ChangeCharacterViewNew/ScrollGroup/Scroll/Content/";
         private const string Satellites = "UIRoot/Window/SatelliteNewView/";
         private const string Train = Satellites + "RectDetailTrainGroup/RectDetailTrain/";
+        private const string Heads = "UIRoot/Popup/CommanderSelectHeaderView/";
+        private const string Icons = Heads + "ListContentGroup/ListContent/";
         private const string Boosts = "UIRoot/Popup/CityToneUpView/ScrollContentGroup/ScrollContent/";
 
         /// <summary>
@@ -19,11 +21,13 @@ namespace Game.Tests
         /// too short gets the game's own message and leaves Confirm off; a good name is free the
         /// first time, and Confirm renames the commander on the screen and on the server. The
         /// figure button opens the portraits: a locked one answers with what opens it, an open one
-        /// becomes the commander's portrait. The harbour's ship is in: its icon over the city
+        /// becomes the commander's portrait; the head icons likewise, and a second rename costs the
+        /// diamonds the window shows. The harbour's ship is in: its icon over the city
         /// opens the cargo, which is taken (the rewards window) and the next ship is timed. The
-        /// satellite centre activates a satellite, whose free training gives it exp. On
-        /// the world map, the own city's boost button lists the city boosts: one with no item
-        /// left can't be used, a shield is used after the game's question and its time runs.
+        /// satellite centre activates a satellite, whose free training gives it exp, and a special
+        /// training buys its missing alloy for diamonds. On the world map, the own city's boost
+        /// button lists the city boosts: one with no item left can't be used, a shield is used
+        /// after the game's question and its time runs; the last shield is used as well.
         /// </summary>
         [Fact]
         public void TheCommanderIsRenamedTakesTheHarbourCargoAndBoostsTheCity()
@@ -62,6 +66,14 @@ namespace Game.Tests
             Assert.Contains(Train + "ItemTrainButtonBox/ItemTrainButton  [button, off]", game.Do("show"));
             Assert.Equal(1, state.Account.Satellites.Single().Exp);
             Assert.Equal(1, state.Account.Satellites.Single().NarmalTrainNum);
+            // A special training without the alloy offers it for diamonds: Confirm buys it and trains.
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do("tap " + Train + "RareOneTrainButton\nframes 5");
+            Assert.True(game.Shows("Spend 1 diamonds for 1 items?"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Exp:2/3 60");
+            Assert.Contains(Train + "RareOneTrainButton  [button]", game.Do("show"));
+            Assert.Equal(diamonds - 1, state.Resources[ResourceType.Gold]);
+            Assert.Equal(2, state.Account.Satellites.Single().TotalTrainNum);
             game.Do("tap " + Satellites + "BackButtonGroup/BackButton\nframes 5\ntap " + Satellites + "BackButtonGroup/BackButton\nframes 10");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
@@ -92,6 +104,24 @@ namespace Game.Tests
             Assert.Equal("commander_field", game.Server.State.Account.CharacterImage);
             Assert.Equal("commander_field", PlayerModel.PlayerData.CharacterImage);
 
+            // The head button's icons (LordIcon table), checked as the portraits; then a second
+            // rename costs the diamonds that the window shows, and the bar shows what is left.
+            game.Do("tap UIRoot/Window/CommanderView/HeadBtnGroup/HeadBtn\nframes 10\ntap " + Icons + "item(Clone)#2/Content/Item(Clone)/IconBtn\n" +
+                    "tap " + Heads + "ChangeIconBtnGroup/ChangeIconBtn\nframes 5");
+            Assert.True(game.Shows("Opens with Command Centre level 5."));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Icons + "item(Clone)/Content/Item(Clone)/IconBtn\n" +
+                    "tap " + Heads + "ChangeIconBtnGroup/ChangeIconBtn\nframes 5");
+            Assert.False(game.Shows(Heads));
+            game.Until(() => state.Account.Icon == "Final_Icon_Player_1");
+            Assert.Equal("Final_Icon_Player_1", PlayerModel.PlayerData.Icon);
+            diamonds = state.Resources[ResourceType.Gold];
+            game.Do("tap UIRoot/Window/CommanderView/NameBtnGroup/NameBtn\nframes 10\ntype " + Rename + "InputBarGroup/InputBar Marshal8\nwait free. 60");
+            Assert.Contains(Rename + "DiamondNumTxtGroup/DiamondNumTxt  \"200\"", game.Do("show"));
+            game.Do("tap " + Rename + "SureBtnGroup/SureBtn\nframes 5");
+            game.Until(() => PlayerModel.PlayerData.Name == "Marshal8");
+            Assert.Equal(diamonds - 200, state.Resources[ResourceType.Gold]);
+            Assert.Contains("DiamondTxt  \"1,799\"", game.Do("show"));
+
             game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +
                     "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait CityToneUpView/ScrollContentGroup/ScrollContent/Cell(Clone)#2 30");
             Assert.Contains(Boosts + "Cell(Clone)#2/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
@@ -102,6 +132,13 @@ namespace Game.Tests
             Assert.Contains(Boosts + "Cell(Clone)/TimeText  \"07:59:5", game.Do("show"));
             Assert.Equal(1, state.Items.Single(i => i.ItemId == 23201).Count);
             Assert.Contains(state.Account.Buffs, b => b.BuffId == 2301);
+            // The last shield is used too: the tip shows again and its Use button is off.
+            game.Until(() => !game.Shows("Used: 8-Hour Shield"));
+            game.Do("tap " + Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn\nframes 5\n" +
+                    "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Used: 60");
+            Assert.True(game.Shows("Used: 8-Hour Shield"));
+            Assert.Contains(Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
+            Assert.Equal(0, state.Items.Where(i => i.ItemId == 23201).Sum(i => i.Count));
         }
     }
 }
