@@ -70,7 +70,7 @@ namespace Game.Tests
             var diamonds = state.Resources[ResourceType.Gold];
             game.Do("tap " + Train + "RareOneTrainButton\nframes 5");
             Assert.True(game.Shows("Spend 1 diamonds for 1 items?"));
-            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Exp:2/3 60");
+            Assert.DoesNotContain("Exception", game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Exp:2/3 60"));
             Assert.Contains(Train + "RareOneTrainButton  [button]", game.Do("show"));
             Assert.Equal(diamonds - 1, state.Resources[ResourceType.Gold]);
             Assert.Equal(2, state.Account.Satellites.Single().TotalTrainNum);
