@@ -177,7 +177,7 @@ namespace Host
                 back.AddComponent<UnityEngine.UI.Image>();
             }
 
-            // The mark window's three kinds of mark (preference, ally, enemy), one toggle each.
+            // The mark window's three kinds of mark (preference, ally, enemy), one toggle each, as one group.
             var mark = Resources.Load<GameObject>("collectionmarkview").GetComponent<CollectionCoordMarkView>();
             var kinds = (List<CodToggle>)Field(mark, "MarkToggleGroup");
             for (var i = kinds.Count; i < 3; i++)
@@ -185,6 +185,10 @@ namespace Host
                 var toggle = (CodToggle)Resources.Load("collectionmarkview/MarkToggle" + i, typeof(CodToggle));
                 toggle.transform.SetParent(mark.transform, false);
                 kinds.Add(toggle);
+            }
+            if (mark.GetComponent<CodToggleGroup>() == null)
+            {
+                Group(mark.transform, "MarkToggle0", "MarkToggle1", "MarkToggle2");
             }
 
             // The tile menu's model view (its constructor takes the menu's parameter, so the

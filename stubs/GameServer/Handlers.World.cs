@@ -267,7 +267,7 @@ namespace GameServer
 
         #region Marks and moving the city
 
-        /// <summary>ReqTileCoordMark: keeps a mark (one per tile); answers with the mark as kept.</summary>
+        /// <summary>ReqTileCoordMark: keeps a mark (one per tile, its PositionId the tile's position on the map); answers with the mark as kept.</summary>
         private static IEnumerable<Reply> TileCoordMark(byte[] request, StandInServer.Session session)
         {
             var req = ReqTileCoordMark.Parser.ParseFrom(request);
@@ -277,9 +277,11 @@ namespace GameServer
                 yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), ResultCode.WarningIllegalParam);
                 yield break;
             }
-            w.Marks.RemoveAll(m => m.Coord.Equals(req.Coord.Coord));
-            w.Marks.Add(req.Coord.Clone());
-            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), new ReqTileCoordMark { Coord = req.Coord.Clone() });
+            var mark = req.Coord.Clone();
+            mark.PositionId = mark.Coord.X * w.Side + mark.Coord.Z;
+            w.Marks.RemoveAll(m => m.Coord.Equals(mark.Coord));
+            w.Marks.Add(mark);
+            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), new ReqTileCoordMark { Coord = mark.Clone() });
         }
 
         /// <summary>ReqTileCoordChange: the mark of the tile takes the new name and kind.</summary>

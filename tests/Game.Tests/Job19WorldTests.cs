@@ -18,7 +18,8 @@ namespace Game.Tests
         /// first (the game's own check); the world map shows the tiles that the stand-in sends for
         /// the viewport (the base, the neighbouring city, monsters and fields, each with its
         /// plate); the coordinate window moves the view to a typed tile; the level 1 monster next
-        /// to the base is marked, then attacked (no troops chosen: the march button stays off; a
+        /// to the base is marked as an enemy and the neighbouring city as a preference (both kept),
+        /// then the monster is attacked (no troops chosen: the march button stays off; a
         /// commander and all riflemen), the march is sped up with an item, the world battle is won
         /// and reported by mail, and the survivors come home; one rifleman gathers cans and brings
         /// them home with a report; a scout on the neighbouring city is reported by mail and its
@@ -46,13 +47,17 @@ namespace Game.Tests
             GoTo(game, 100, 100);
             Assert.True(game.Shows("Raider"));
 
-            // A mark on the monster's tile.
+            // A mark on the monster's tile (the third kind: enemy), and one on the neighbouring city.
             game.Do("tapworld 104 100\nwait AttackBtnText 30");
             Assert.True(game.Shows("Wild Rovers Lv.1"));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnFavoriteBtnGroup/OnFavoriteBtn\nwait PointX 10\n"
+                + "tap UIRoot/Popup/CollectionMarkView/MarkToggle2/Btn\n"
                 + "type UIRoot/Popup/CollectionMarkView/InputMarkGroup/InputMark Rovers\n"
+                + "tap UIRoot/Popup/CollectionMarkView/ComfirmBtnGroup/ComfirmBtn\nframes 20\n"
+                + "tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/BtnCoordinateBGGroup/BtnCoordinateBG\nwait PointX 10\n"
                 + "tap UIRoot/Popup/CollectionMarkView/ComfirmBtnGroup/ComfirmBtn\nframes 20");
-            Assert.True(PlayerModel.PlayerData.CollectionMarkContains(new CollectionMarkInfo { Coord = new TileCoordinate(104, 100) }));
+            Assert.Equal(new[] { (104, CollectionMarkInfo.Types.CollectionMarkType.Enemy), (108, CollectionMarkInfo.Types.CollectionMarkType.Preference) },
+                PlayerModel.PlayerData.CollectionCoordMarkList.Select(m => (m.Coord.X, m.Type)));
 
             // The march on the monster.
             game.Do("tapworld 104 100\nwait AttackBtnText 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30");
