@@ -759,7 +759,6 @@ namespace GameServer
         {
             var report = new ScoutReport
             {
-                Scouted = true,
                 ScoutPoint = target.Coord.Clone(),
                 PointType = target.Type,
                 PlayerName = target.PlayerMsg?.NickName ?? "",

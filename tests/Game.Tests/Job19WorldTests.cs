@@ -22,9 +22,10 @@ namespace Game.Tests
         /// then the monster is attacked (no troops chosen: the march button stays off; a
         /// commander and all riflemen), the march is sped up with an item, the world battle is won
         /// and reported by mail, and the survivors come home; one rifleman gathers cans and brings
-        /// them home with a report; a scout on the neighbouring city is reported by mail and its
-        /// answer, a march on the base, shows on the radar; a search for a field kind that is
-        /// nowhere around shows the game's message; the base moves to a free tile for 500 gold.
+        /// them home with a report; a scout on the neighbouring city is reported by mail (its
+        /// window shows what was scouted) and its answer, a march on the base, shows on the radar;
+        /// a search for a field kind that is nowhere around shows the game's message; the base
+        /// moves to a free tile for 500 gold.
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -100,7 +101,11 @@ namespace Game.Tests
                 + $"tap {Home}RadarInfoBtnGroup/RadarInfoBtn\nframes 5");
             Assert.Equal(MailType.Scout, state.Mails.Last().MailType);
             Assert.Equal("\"Raider\"", Program.Screen.Capture()["UIRoot/Window/RadarView/RadarTableViewGroup/RadarTableView/Content/RadarMarchCell(Clone)/PlayerNameTxt"]);
-            game.Do("tap UIRoot/Window/RadarView/BackButtonGroup/BackButton\nframes 5");
+            game.Do("tap UIRoot/Window/RadarView/BackButtonGroup/BackButton\nframes 5\n"
+                + $"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", LangUtil.GetString("IDS_Name_Mail_Combat_Scout_Success"))}/TouchButton\nframes 10");
+            Assert.Equal("\"40\"", Program.Screen.Capture()["UIRoot/Popup/ScoutReportView/TotalDefenseArmyGroup/TotalDefenseArmy"]);
+            game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A harmless mistake: a search for a field kind that is nowhere around.
             game.Do($"tap {Home}SearchBtnGroup/SearchBtn\nwait MaxLevelText 50\n"
