@@ -468,8 +468,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// ReqMarchStart: troops leave the city for a monster (MarchAction.Monster), a resource
-        /// field (Collect) or a city to scout (Scout, no troops). Troops must be chosen and held,
+        /// ReqMarchStart: troops leave the city, with the heroes chosen (HeroId: the player's
+        /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect) or a
+        /// city to scout (Scout, no troops). Troops must be chosen and held,
         /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
         /// Answers with the march id after pushing the march.
         /// </summary>
@@ -528,6 +529,7 @@ namespace GameServer
                 BlackLandSpeed = 10,
             };
             info.FightArmy.Add(req.FightArmy);
+            info.HeroInfo.AddRange(req.HeroId.Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
             info.Speed = WorldSpeed(req.MarchAction, req.FightArmy.Keys, state.Coord, req.To);
             var march = new WorldMarch
             {
@@ -646,9 +648,9 @@ namespace GameServer
 
         /// <summary>
         /// The battle against a monster, computed by the project's world battle logic: the march's
-        /// troops with their armsdata attack, defence and hp against the monster's troops (its Gds
-        /// enemyfield row's enemyset). Survivors go home; a beaten monster leaves its tile, gives
-        /// loot (its level times 500 cans) and opens the next monster level.
+        /// troops with their armsdata attack, defence and hp, and its heroes, against the monster's
+        /// troops (its Gds enemyfield row's enemyset). Survivors go home; a beaten monster leaves
+        /// its tile, gives loot (its level times 500 cans) and opens the next monster level.
         /// </summary>
         private static void WorldFightMonster(PlayerState state, WorldState w, WorldMarch m, WorldPoint monster, long now)
         {
@@ -666,7 +668,7 @@ namespace GameServer
                 BattleId = battleId,
                 RandomSeed = (int)(battleId * 7919 + monster.Coord.X * 31 + monster.Coord.Z),
                 MarchAction = MarchAction.Monster,
-                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value)),
+                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value), m.Info.HeroInfo),
                 DefTroopInfo = WorldTroops(defence),
             };
             ResPvpBattle result;
@@ -685,6 +687,7 @@ namespace GameServer
                 TileCoordinate = monster.Coord.Clone(),
                 BattleId = battleId,
             };
+            report.PlayerHeroInfo.AddRange(req.AtkTroopInfo.Hero.Select(h => h.Clone()));
             foreach (var a in result.AtkArmyInfo)
             {
                 m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
@@ -725,9 +728,15 @@ namespace GameServer
             WorldMail(state, w, MailType.BattleMonster, report);
         }
 
-        private static PvpOneSideTroopInfo WorldTroops(Dictionary<int, int> army)
+        private static PvpOneSideTroopInfo WorldTroops(Dictionary<int, int> army, IEnumerable<ProtoHero> heroes = null)
         {
             var side = new PvpOneSideTroopInfo();
+            foreach (var h in heroes ?? Enumerable.Empty<ProtoHero>())
+            {
+                var hero = new HeroInfoReport { HeroTypeId = h.TypeId, HeroStar = h.Star };
+                hero.HeroSkill.AddRange(h.PvpSkills.Select(k => k.Clone()));
+                side.Hero.Add(hero);
+            }
             foreach (var a in army)
             {
                 var row = CityArms(a.Key);

@@ -29,8 +29,9 @@ namespace Game.Tests
         /// player, and its window shows the game's message. Two battles from the monster window's
         /// attack button through the final choice: the level-1 monster next to the city, with the
         /// player's hero picked from the list (its 10 soldiers raise the limit to 110) and the most
-        /// soldiers allowed (100), is won; once the march is home, a level-2 monster (the next level
-        /// open), with the hero set by the Auto button and 5 soldiers, is lost. The server fights
+        /// soldiers allowed (100), is won, the hero in its report and in its replay's battle; once
+        /// the march is home, a level-2 monster (the next level open), with the hero set by the
+        /// Auto button and 5 soldiers, is lost. The server fights
         /// each with the project's battle logic and reports it by mail. A scout on the raider's city
         /// brings its march on the player's city; that player battle's report mail, opened from the
         /// mail window, replays it with its replay button: it is fought turn by turn in the PVP
@@ -50,6 +51,9 @@ namespace Game.Tests
             var won = Fight(game, new TileCoordinate(104, 100), $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}HeroOkBtnGroup/HeroOkBtn\ntap {Soldier}MaxBtn");
             Assert.True(won.BattleResult);
             Assert.Equal(100, won.PlayerLoss.Involved);
+            var hero = game.Server.State.Heroes.Single();
+            Assert.Equal(new HeroInfoReport { HeroTypeId = hero.TypeId, HeroStar = hero.Star }, won.PlayerHeroInfo.Single());
+            Assert.Equal(won.PlayerHeroInfo, game.Server.State.Battle.PvpBattles[won.BattleId].AtkTroopInfo.Hero);
             var lost = Fight(game, Monster(m => m == 19002), $"tap {Final}AutoBtnGroup/AutoBtn\n" + string.Concat(Enumerable.Repeat($"tap {Soldier}PlusBtn\n", 5)));
             Assert.False(lost.BattleResult);
             Assert.Equal(5, lost.PlayerLoss.Involved);
