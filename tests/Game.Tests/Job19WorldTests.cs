@@ -105,6 +105,7 @@ namespace Game.Tests
                 + $"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", LangUtil.GetString("IDS_Name_Mail_Combat_Scout_Success"))}/TouchButton\nframes 10");
             Assert.Equal("\"40\"", Program.Screen.Capture()["UIRoot/Popup/ScoutReportView/TotalDefenseArmyGroup/TotalDefenseArmy"]);
+            Assert.DoesNotContain("your city", Program.Screen.Capture()["UIRoot/Popup/ScoutReportView/InfoTextGroup/InfoText"]);
             game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A harmless mistake: a search for a field kind that is nowhere around.
