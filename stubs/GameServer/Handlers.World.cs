@@ -267,7 +267,7 @@ namespace GameServer
 
         #region Marks and moving the city
 
-        /// <summary>ReqTileCoordMark: keeps a mark (one per tile); answers with the mark as kept.</summary>
+        /// <summary>ReqTileCoordMark: keeps a mark (one per tile, its PositionId the tile's position on the map); answers with the mark as kept.</summary>
         private static IEnumerable<Reply> TileCoordMark(byte[] request, StandInServer.Session session)
         {
             var req = ReqTileCoordMark.Parser.ParseFrom(request);
@@ -277,9 +277,11 @@ namespace GameServer
                 yield return Reply.Error(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), ResultCode.WarningIllegalParam);
                 yield break;
             }
-            w.Marks.RemoveAll(m => m.Coord.Equals(req.Coord.Coord));
-            w.Marks.Add(req.Coord.Clone());
-            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), new ReqTileCoordMark { Coord = req.Coord.Clone() });
+            var mark = req.Coord.Clone();
+            mark.PositionId = mark.Coord.X * w.Side + mark.Coord.Z;
+            w.Marks.RemoveAll(m => m.Coord.Equals(mark.Coord));
+            w.Marks.Add(mark);
+            yield return Reply.Response(StandInServer.ResponseTypeOf(CmdType.ReqTileCoordMark), new ReqTileCoordMark { Coord = mark.Clone() });
         }
 
         /// <summary>ReqTileCoordChange: the mark of the tile takes the new name and kind.</summary>
@@ -466,8 +468,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// ReqMarchStart: troops leave the city for a monster (MarchAction.Monster), a resource
-        /// field (Collect) or a city to scout (Scout, no troops). Troops must be chosen and held,
+        /// ReqMarchStart: troops leave the city, with the heroes chosen (HeroId: the player's
+        /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect) or a
+        /// city to scout (Scout, no troops). Troops must be chosen and held,
         /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
         /// Answers with the march id after pushing the march.
         /// </summary>
@@ -526,6 +529,7 @@ namespace GameServer
                 BlackLandSpeed = 10,
             };
             info.FightArmy.Add(req.FightArmy);
+            info.HeroInfo.AddRange(req.HeroId.Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
             info.Speed = WorldSpeed(req.MarchAction, req.FightArmy.Keys, state.Coord, req.To);
             var march = new WorldMarch
             {
@@ -644,9 +648,9 @@ namespace GameServer
 
         /// <summary>
         /// The battle against a monster, computed by the project's world battle logic: the march's
-        /// troops with their armsdata attack, defence and hp against the monster's troops (its Gds
-        /// enemyfield row's enemyset). Survivors go home; a beaten monster leaves its tile, gives
-        /// loot (its level times 500 cans) and opens the next monster level.
+        /// troops with their armsdata attack, defence and hp, and its heroes, against the monster's
+        /// troops (its Gds enemyfield row's enemyset). Survivors go home; a beaten monster leaves
+        /// its tile, gives loot (its level times 500 cans) and opens the next monster level.
         /// </summary>
         private static void WorldFightMonster(PlayerState state, WorldState w, WorldMarch m, WorldPoint monster, long now)
         {
@@ -664,7 +668,7 @@ namespace GameServer
                 BattleId = battleId,
                 RandomSeed = (int)(battleId * 7919 + monster.Coord.X * 31 + monster.Coord.Z),
                 MarchAction = MarchAction.Monster,
-                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value)),
+                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value), m.Info.HeroInfo),
                 DefTroopInfo = WorldTroops(defence),
             };
             ResPvpBattle result;
@@ -683,6 +687,7 @@ namespace GameServer
                 TileCoordinate = monster.Coord.Clone(),
                 BattleId = battleId,
             };
+            report.PlayerHeroInfo.AddRange(req.AtkTroopInfo.Hero.Select(h => h.Clone()));
             foreach (var a in result.AtkArmyInfo)
             {
                 m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
@@ -723,9 +728,15 @@ namespace GameServer
             WorldMail(state, w, MailType.BattleMonster, report);
         }
 
-        private static PvpOneSideTroopInfo WorldTroops(Dictionary<int, int> army)
+        private static PvpOneSideTroopInfo WorldTroops(Dictionary<int, int> army, IEnumerable<ProtoHero> heroes = null)
         {
             var side = new PvpOneSideTroopInfo();
+            foreach (var h in heroes ?? Enumerable.Empty<ProtoHero>())
+            {
+                var hero = new HeroInfoReport { HeroTypeId = h.TypeId, HeroStar = h.Star };
+                hero.HeroSkill.AddRange(h.PvpSkills.Select(k => k.Clone()));
+                side.Hero.Add(hero);
+            }
             foreach (var a in army)
             {
                 var row = CityArms(a.Key);
@@ -757,7 +768,6 @@ namespace GameServer
         {
             var report = new ScoutReport
             {
-                Scouted = true,
                 ScoutPoint = target.Coord.Clone(),
                 PointType = target.Type,
                 PlayerName = target.PlayerMsg?.NickName ?? "",
