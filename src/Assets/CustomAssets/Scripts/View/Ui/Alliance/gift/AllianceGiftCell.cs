@@ -74,7 +74,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.gift
             ItemPrefab.gameObject.AddComponent<PointerResponser>();
             ItemPrefab.SetPointerResponser();
             ItemName.text = LangUtil.GetString(_gdsGiftData.GiftName);
-            if (data.GiftState == PBAllianceGiftState.Open)
+            if (data.GiftState == PBAllianceGiftState.NotOpen)
             {
                 ItemPrefab.SetData(data);
                 ItemDes.text = string.Empty;
@@ -85,7 +85,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.gift
                 AddExpObject.SetActive(false);
                 ReceivedStateObject.SetActive(false);
                 ExpiredStateObject.SetActive(false);
-                // The null check keeps a repeated SetData on a Received gift from stacking a
+                // The null check keeps a repeated SetData on an unopened gift from stacking a
                 // second countdown on the same text.
                 if (_cor == null)
                 {
