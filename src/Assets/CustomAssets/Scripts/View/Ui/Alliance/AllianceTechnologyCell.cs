@@ -118,6 +118,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         /// </summary>
         public void SetOpen(bool value)
         {
+            // Sets the open state like SendOpen, but raises no OnTechOpen: the list that calls it
+            // is already opening or closing the category's rows.
+            _currenttype = value;
+            OpenObj.SetActive(_currenttype);
+            CloseObj.SetActive(!_currenttype);
         }
     }
 }
