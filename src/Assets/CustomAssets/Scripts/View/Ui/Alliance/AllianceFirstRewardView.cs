@@ -80,8 +80,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             // an alliance.
             if (PlayerModel.PlayerData.IsInAlliance())
             {
-                // Windows above the home view close before the alliance view opens, so closing it
-                // returns to home and not to this prompt.
+                // This prompt and the windows above the home view close before the alliance view
+                // opens, so closing it returns to home and not to this prompt.
+                Close(WindowAni.CloseAniNone);
                 CODWindowManager.Instance.CloseUntil(UiViewEnum.PveHomeNewView);
 
                 CODWindowManager.Instance.Open(UiViewEnum.AllianceView, null, WindowLayer.Window, WindowAni.DefaultOpen,
