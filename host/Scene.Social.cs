@@ -112,6 +112,16 @@ namespace Host
             // The alliance store's and gifts' row templates are hidden parts of their prefabs.
             Template<AllianceShopView>("allianceshopview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftView>("alliancegiftview", "SmallGiftCell");
+            // An opened gift's row shows the energy and exp it gave in its markers' texts.
+            var gift = Find<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftCell>("AllianceGiftView");
+            foreach (var marker in new[] { "AddEnergyObject", "AddExpObject" })
+            {
+                Child((GameObject)Field(gift, marker), "Text").AddComponent<Text>();
+            }
+            // The alliance techs' header and row templates; a row's upgrade button sits in a slot that the row shows or hides.
+            Template<AllianceTechnologyView>("alliancetechnologyview", "Cell");
+            Template<AllianceTechnologyView>("alliancetechnologyview", "Rect");
+            Wrap("AllianceTechnologyView", "RectGroup/Rect/DonateBtn", "DonateSlot");
             // The alliance's info panel shows its gift level in a block two levels above the text.
             Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");
         }
