@@ -109,8 +109,9 @@ namespace Host
             {
                 Wrap("AllianceView", "GridViewGroup/GridView/" + button, button + "Slot");
             }
-            // The alliance store's and gifts' row templates are hidden parts of their prefabs.
+            // The alliance store's, its restock list's and gifts' row templates are hidden parts of their prefabs.
             Template<AllianceShopView>("allianceshopview", "Rect");
+            Template<AllianceStockView>("allianceshopreplenishmentview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftView>("alliancegiftview", "SmallGiftCell");
             // An opened gift's row shows the energy and exp it gave in its markers' texts.
             var gift = Find<Assets.CustomAssets.Scripts.View.Ui.Alliance.gift.AllianceGiftCell>("AllianceGiftView");
