@@ -16,8 +16,10 @@ namespace Game.Tests
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
         /// without a name or with a taken name is refused with the game's messages; one is looked
         /// up by name and joined; its members (rows by rank, a member's panel), help (all helped),
-        /// gifts (one opened), techs, store (a stack bought with the member's score) and war
-        /// records show; the player leaves it and founds an alliance of their own.
+        /// gifts (one opened, the other still unopened), techs (rows with their levels), store (a
+        /// stack bought with the member's score) and war records show; the player leaves it, joins
+        /// one by Auto-join and leaves again, and founds an alliance of their own, whose store's
+        /// restock list shows (a new alliance has no funds).
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -70,24 +72,41 @@ namespace Game.Tests
             game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300");
             game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn");
             Assert.True(game.Until(() => state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState == PBAllianceGiftState.Open));
+            // The opened gift's row offers Delete, the unopened one still its Open button.
+            Assert.True(game.Until(() => game.Shows(Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift") + "/DeleteBtn")));
+            Assert.False(game.Shows(Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift") + "/OpenBtn"));
+            Assert.True(game.Shows(Job15MailTests.Cell(game, "SmallGiftCell", "Field Gift") + "/OpenBtn"));
             game.Do("tap UIRoot/Window/AllianceGiftView/BackBtnGroup/BackBtn\nframes 2");
 
-            game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
+            // The techs' rows stay under their header once their levels arrive.
+            game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300");
+            Assert.True(game.Until(() => game.Shows("Lv.0") && game.Shows("Shared Drills")));
+            game.Do("tap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
 
             game.Do($"tap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RecordBtnGroup/RecordBtn/OriginalButton\nwait PlayerName 300");
             Assert.True(game.Shows("Ardent"));
             Assert.True(game.Shows("(140,96)"));
 
-            // Leaving it, and founding one's own.
+            // Leaving it, joining one by Auto-join (the prompt is gone), leaving again, and founding one's own.
+            const string quit = "tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton";
             game.Do("tap UIRoot/Window/AllianceRecordView/BackBtnGroup/BackBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/BackButtonGroup/BackButton\nframes 2");
-            game.Do("tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            game.Do(quit);
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             Assert.DoesNotContain(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/AutoBtnGroup/AutoBtn\nwait InfoView 300");
+            Assert.True(PlayerModel.PlayerData.IsInAlliance());
+            Assert.False(game.Shows("AllianceFirstRewardView"));
+            game.Do(quit);
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton");
             Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
             Assert.True(game.Until(() => game.Shows("Steel Pact")));
             Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
+            // The leader's store restock lists the stacks with their restock prices; a new alliance has no funds for them.
+            game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
+            game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 2");
+            Assert.True(game.Shows("Not enough alliance funds."));
         }
     }
 }
