@@ -115,7 +115,7 @@ namespace Assets.CustomAssets.Scripts.Model.Account
                     CommonUtils.AddBILog("NetServer", "ActionType:ConnectTicketServerEnd", true, true);
                     LoginTicketServer();
                 }
-                else if (state == NetWorkState.Disconnected || state == NetWorkState.Timeout || state == NetWorkState.Error)
+                else if (state == NetWorkState.Disconnected || state == NetWorkState.Timeout || state == NetWorkState.Error || state == NetWorkState.SocketError)
                 {
                     // Any loss of the ticket connection hands off to WaitForNetworkToConnect.
                     // There is no retry here.
