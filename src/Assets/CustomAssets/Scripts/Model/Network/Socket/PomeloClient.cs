@@ -141,6 +141,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                     continue;
                 }
                 var info = new SocketInfo(item);
+                _socketsList.Add(info);
                 var socket = GenerateSocket();
                 ConfigureTcpSocket(socket);
                 info.Socket = socket;
