@@ -206,10 +206,14 @@ namespace Assets.CustomAssets.Scripts.View.Loading
                 Utility.SafePostEvent<ResetCityType>(EventHelper.OnResetCityPosition, ResetCityType.BurnReset);
             }
             
-            //如果是播放电影的情况下，什么都不需要做
+            // Without a movie the loading root closes here; a new player's movie starts here and closes it.
             if (!CityMain.ForMoviePlay())
             {
                 Utility.SafePostEvent(EventHelper.OnCloseLoadingRootAction);
+            }
+            else
+            {
+                Utility.SafePostEvent(EventHelper.OnPlayerMoviesAction);
             }
 
             Utility.ShouldStartUnloadUnusedAssets = true;
