@@ -11,6 +11,7 @@ namespace Game.Tests
     /// </summary>
     public sealed class HostGame : IDisposable
     {
+        /// <summary>The server stand-in run in this process; null when GAME_TICKET_PORT names the port.</summary>
         public StandInServer Server { get; }
 
         private HostGame(StandInServer server)
@@ -77,7 +78,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            Server.Dispose();
+            Server?.Dispose();
         }
     }
 }

@@ -1,3 +1,7 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
 using Xunit;
 
 namespace Game.Tests
@@ -5,17 +9,31 @@ namespace Game.Tests
     public class Job1StartTests
     {
         /// <summary>
-        /// Job 1, as the README's start runs it: the server choice, the loading screen and the
-        /// login lead to the city's home window, whose commander panel and resource bar show the
-        /// server stand-in's player.
+        /// Job 1, as the README's start runs it, first with nothing answering on the ticket port: the
+        /// login shows the time-out box with its retry. Once the server stand-in answers on that port,
+        /// the login goes on to the city's home window, whose commander panel and resource bar show
+        /// the stand-in's player, and no loading view is left over a new player's city.
         /// </summary>
         [Fact]
-        public void TheStartReachesTheCityWithThePlayersData()
+        public void TheStartShowsTheTimeOutBoxThenReachesTheCityWithThePlayersData()
         {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            var port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Environment.SetEnvironmentVariable("GAME_TICKET_PORT", port.ToString());
             using var game = HostGame.Start();
-            Assert.True(game.Shows("UIRoot/GameGui/PveHomeNewView"));
-            Assert.True(game.Shows(game.Server.State.Name));
-            Assert.False(game.Shows("LoadingView/PercentText"));
+            Assert.True(game.Shows("The connection timed out. Try again?"));
+            Assert.True(game.Shows("Retry"));
+
+            using var server = new StandInServer(port);
+            server.Start();
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/CancelButtonBox/CancelButton");
+            Assert.True(game.Until(() => game.Shows("UIRoot/GameGui/PveHomeNewView"), 200, 30, 20));
+            game.Do("frames 60");
+            Assert.True(game.Shows(server.State.Name));
+            Assert.False(game.Shows("LoadingView"));
+            Assert.False(game.Shows("MessageContentText"));
         }
     }
 }
