@@ -131,10 +131,14 @@ namespace Host
             }
             Object.Instantiate(prefab).name = "CityView";
 
-            // The building list's scroll view holds its cells in its content; its buttons carry their Button.
+            // The building list's scroll view holds its cells in its content; its buttons carry their Button; its tabs share one group.
             var list = Resources.Load<GameObject>("buildinglistview");
             ScrollContent(list.GetComponent<BuildingListView>(), "Scroll");
             OriginalButtons(list);
+            if (list.GetComponent<Assets.CustomAssets.Scripts.View.Components.CodToggleGroup>() == null)
+            {
+                Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");
+            }
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 
