@@ -81,6 +81,15 @@ namespace Host
                 }
             }
 
+            // The upgrade window's rows: a requirement row carries its view and name, a cost row its add button in a box of its own.
+            var upgradeBox = Resources.Load<GameObject>("buildingdetailview").GetComponentInChildren<BuildingDetailUpgradeBox>(true);
+            if (upgradeBox.transform.Find("ResourceRect/BtnBox") == null)
+            {
+                Template(upgradeBox, "BuildingUpgradeFrontBuildingItemPrefab", typeof(BuildingUpgradeFrontBuildingItemView));
+                Boxed(((Component)Field(upgradeBox, "ResourceRect")).gameObject, "Btn");
+                Boxed(((Component)Field(upgradeBox, "ItemRect")).gameObject, "Btn");
+            }
+
             // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.
             for (var count = 1; count <= 6; count++)
             {
