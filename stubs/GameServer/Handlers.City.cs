@@ -286,7 +286,7 @@ namespace GameServer
         /// NotifyBuildingSpeedup (no answer): a speed-up item for buildings (or for all queues)
         /// takes its seconds (or its share of the time left, per item) off the work; when none is
         /// left the building gets its new level. The free speed-up finishes work that has no more
-        /// left than the free time.
+        /// left than the free time; diamonds finish it at once (refused when the player has too few).
         /// </summary>
         private static IEnumerable<Reply> BuildingSpeedup(byte[] request, StandInServer.Session session)
         {
@@ -313,6 +313,16 @@ namespace GameServer
                         // The free time comes from effects (600); the stand-in's player has none.
                         cut = left <= 0 ? left : 0;
                         break;
+                    case NotifyBuildingSpeedup.Types.SpeedupCostType.TypeRechargecurrency:
+                        if (CityPayDiamonds(state, left))
+                        {
+                            cut = left;
+                        }
+                        else
+                        {
+                            replies.Add(Reply.Error(CmdType.NotifyBuildingSpeedup, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough));
+                        }
+                        break;
                 }
                 if (cut > 0)
                 {
@@ -323,6 +333,21 @@ namespace GameServer
             }
             replies.InsertRange(0, CityBuildingPushes(state, changed, true));
             return replies;
+        }
+
+        /// <summary>
+        /// Pays the diamonds (Gold) that finish work with LEFT milliseconds to go, one a minute left;
+        /// false (nothing paid) when the player has fewer.
+        /// </summary>
+        private static bool CityPayDiamonds(PlayerState state, long left)
+        {
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, Math.Max(1, (left + 59999) / 60000)) };
+            if (!CityHasResources(state, cost))
+            {
+                return false;
+            }
+            CityPay(state, cost);
+            return true;
         }
 
         /// <summary>
