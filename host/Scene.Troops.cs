@@ -54,6 +54,22 @@ namespace Host
                 Serialize(view, "HaveAssignHeros", places);
             }
 
+            // The research window's running research (shown instead of the recommendations) and its
+            // category cells, one a category (techtype row), each with its line.
+            var science = Resources.Load<GameObject>("scienceview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceView>();
+            var categories = UFramework.TechType_ARRAY.Parser.ParseFrom(Resources.Load<TextAsset>("Gds/techtype").bytes).Items.Count;
+            var cells = new Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchCell[categories];
+            var lines = new GameObject[categories];
+            for (var i = 0; i < categories; i++)
+            {
+                cells[i] = (Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchCell)Resources.Load("scienceview/Cell" + i, typeof(Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchCell));
+                cells[i].transform.SetParent(science.transform, false);
+                lines[i] = Child(science.gameObject, "Line" + i);
+            }
+            Serialize(science, "Cells", cells);
+            Serialize(science, "Lines", lines);
+            Nest(science.gameObject, "SearchContentGroup/SearchContent", "SearchIconGroup", "SearchNameGroup", "SearchDescGroup", "SearchTimeGroup", "SpeedUpButtonGroup");
+
             // List templates stay hidden in their prefab; the lists show copies of them.
             Template<SoldierProductionView>("soldierproductionview", "TranCard");
             Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
