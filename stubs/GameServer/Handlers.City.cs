@@ -1025,7 +1025,7 @@ namespace GameServer
             }
         }
 
-        /// <summary>ReqSpeedTechnologyQueue: a speed-up item for research (or all queues) on the running research; done when no time is left.</summary>
+        /// <summary>ReqSpeedTechnologyQueue: a speed-up item for research (or all queues), or diamonds (UseCurrency: all the time left), on the running research; done when no time is left.</summary>
         private static IEnumerable<Reply> SpeedTechnologyQueue(byte[] request, StandInServer.Session session)
         {
             var req = ReqSpeedTechnologyQueue.Parser.ParseFrom(request);
@@ -1038,8 +1038,23 @@ namespace GameServer
                 yield break;
             }
             var replies = new List<Reply>();
-            var uid = state.Items.FirstOrDefault(i => i.ItemId == req.ItemId)?.Id ?? 0;
-            var cut = CitySpeedItem(state, uid, req.Num, queue.StartTime + queue.TotalTime - state.Now(), SpeedItemType.Scientific, replies);
+            var left = queue.StartTime + queue.TotalTime - state.Now();
+            long cut;
+            if (req.UseCurrency)
+            {
+                if (!CityPayDiamonds(state, left))
+                {
+                    yield return Reply.Error(CmdType.ResSpeedTechnologyQueue, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough);
+                    yield break;
+                }
+                replies.Add(CityResourcePush(state));
+                cut = left;
+            }
+            else
+            {
+                var uid = state.Items.FirstOrDefault(i => i.ItemId == req.ItemId)?.Id ?? 0;
+                cut = CitySpeedItem(state, uid, req.Num, left, SpeedItemType.Scientific, replies);
+            }
             if (cut <= 0)
             {
                 yield return Reply.Error(CmdType.ResSpeedTechnologyQueue, CmdWrapper.Types.ResultCode.ItemNotEnough);
