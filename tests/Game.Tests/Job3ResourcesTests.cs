@@ -14,7 +14,7 @@ namespace Game.Tests
         /// Job 3 from the start, through the city: the cannery's collect button takes its hour of
         /// cans (600) into the resource bar and the server's state; the resource bar's power button
         /// opens the power view with the power that the level 1 power station gives (50 W) and
-        /// nothing used (no powered roads in the city); the cannery's menu opens the workers
+        /// nothing used (0 W: no powered roads in the city); the cannery's menu opens the workers
         /// view, where a second worker is refused by the building's limit (1 at level 1) and one
         /// worker is sent: the cannery holds it on the server and the view shows it, one worker
         /// fewer free.
@@ -34,6 +34,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/ResourceUiView/ElectricButtonGroup/ElectricButton\nframes 10");
             var power = Host.Program.Screen.Capture();
             Assert.Equal("\"50W\"", power["UIRoot/Popup/CityPowerView/PowerGroup/Power"]);
+            Assert.Equal("\"0W\"", power["UIRoot/Popup/CityPowerView/PowerConsumeGroup/PowerConsume"]);
             Assert.Equal("\"Power to spare\"", power["UIRoot/Popup/CityPowerView/DesTextGroup/DesText"]);
             Assert.Equal("\"50\"", power["UIRoot/Popup/CityPowerView/PowerCellGroup/PowerCell/NumText"]);
             Assert.Equal(50, state.Resources[ResourceType.Electric]);

@@ -66,7 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
             Power.text = PlayerModel.PlayerData.Electric.Num_K() + "W";
             PowerSlider.maxValue = _maxVal;
             var consume = CalPowerConsume();
-            PowerConsume.text = consume.ToString("##,###") + "W";
+            PowerConsume.text = consume.ToString("#,##0") + "W";
             WarningObj.SetActive(false);
             // Consumption over output; with no output the rate is pinned at the slider maximum
             // instead of dividing by zero.
