@@ -13,9 +13,9 @@ namespace Game.Tests
         /// <summary>
         /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
         /// collect badge over the barracks brings them to the troops; through the troop list and
-        /// the rifleman's card, two riflemen are promoted to veterans and collected in turn. The
-        /// guard, which needs a level-3 barracks, shows the game's requirement instead of its
-        /// train button.
+        /// the rifleman's card, two riflemen are promoted to veterans and collected in turn (the
+        /// tip names the veterans). The guard, which needs a level-3 barracks, shows the game's
+        /// requirement instead of its train button.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -42,6 +42,7 @@ namespace Game.Tests
             Assert.Equal(100, state.Troops.Single(t => t.ArmyId == 1).Count);
             game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
             Assert.Equal(2, state.Troops.Single(t => t.ArmyId == 2).Count);
+            Assert.True(game.Shows("Veteran x2 finished training."));
             Assert.Empty(state.City.ArmyQueues);
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");

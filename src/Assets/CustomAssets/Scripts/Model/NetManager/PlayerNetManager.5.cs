@@ -199,14 +199,15 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
             var res = ResGainArmy.Parser.ParseFrom(obj);
 
             // The reply is used without a null check on ArmyQueue. The gain feedback below reads
-            // ArmyId and TotalCount from that same queue.
+            // the troop (TargetArmyId for a promotion queue, QueueType 1) and TotalCount from that
+            // same queue.
             PlayerData.UpdateArmyQueueInfo(res.ArmyQueue);
             FunUtil.SafePostEvent(EventHelper.ArmyQueueStatusChangedAction, res.ArmyQueue);
 
             // The feedback reports the queue's TotalCount as the number of troops gained.
             var armyType = new ArmyInfo()
             {
-                ArmyId = res.ArmyQueue.ArmyId,
+                ArmyId = res.ArmyQueue.QueueType == 1 ? res.ArmyQueue.TargetArmyId : res.ArmyQueue.ArmyId,
                 Count = res.ArmyQueue.TotalCount
             };
             FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, armyType);

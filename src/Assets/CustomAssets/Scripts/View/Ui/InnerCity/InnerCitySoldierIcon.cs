@@ -78,7 +78,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity {
                 var armyQue = PlayerModel.PlayerData.GetArmyQueueFromBuildingUid(_buildingBaseModelView.Id);
                 // Reads the queue before RemoveAllArmyQueueByBuildingId clears it; reversing these
                 // lines loses the ArmyId and count.
-                Utility.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo{ArmyId = armyQue.ArmyId, Count = armyQue.TotalCount});
+                Utility.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo{ArmyId = armyQue.QueueType == 1 ? armyQue.TargetArmyId : armyQue.ArmyId, Count = armyQue.TotalCount});
                 PlayerModel.PlayerData.RemoveAllArmyQueueByBuildingId(_buildingBaseModelView.Id);
                 // This stop and the yield do not end the method, so CollectSolider below is still
                 // sent after the local collect.
