@@ -13,11 +13,14 @@ namespace Game.Tests
         private const string Upgrade = "UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn";
 
         /// <summary>
-        /// Job 2 from the start, through the city: the build menu's steel mill is placed on a free
+        /// Job 2 from the start, through the city: the build menu's Military tab lists the
+        /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
         /// spot and confirmed; its menu's speed-up opens the items, and the 5-minute item finishes
         /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
-        /// so the cannery's upgrade gets the game's busy-queue tip; the 1-hour item brings the
-        /// mill to level 2, which its name shows, on the client and in the server's state alike.
+        /// so the cannery's upgrade, whose window shows its requirement and costs, gets the game's
+        /// busy-queue tip; the instant finish for diamonds brings the mill to level 2, which its
+        /// name shows, on the client and in the server's state alike, and its next upgrade shows
+        /// the unmet requirement (Command Centre Lv.2) with the button off.
         /// </summary>
         [Fact]
         public void BuildUpgradeAndSpeedUpASteelMill()
@@ -27,6 +30,10 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
+            game.Do("tap UIRoot/Window/BuildingListView/Tog2Group/Tog2/Btn\nframes 5");
+            Assert.True(game.Shows("Barracks"));
+            Assert.False(game.Shows("Steel Mill"));
+            game.Do("tap UIRoot/Window/BuildingListView/Tog3Group/Tog3/Btn\nframes 5");
             game.Do("tap UIRoot/Window/BuildingListView/ScrollGroup/Scroll/Content/Rect(Clone)#2/BuildBtn\nframes 30");
             game.Do($"tap {Over}RoadConfirmView(Clone)/YesButton\nframes 30");
             var mill = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Steel);
@@ -43,16 +50,24 @@ namespace Game.Tests
             Assert.True(mill.IsUpgrade);
             Assert.True(game.Shows("Lv.1 Steel Mill"));
 
-            game.Do($"tap {Building(BuildingType.Can)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade}\nframes 10");
+            game.Do($"tap {Building(BuildingType.Can)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
+            Assert.True(game.Shows("Command Centre  Lv.1"));
+            Assert.True(game.Shows("48,500/1,000"));
+            game.Do($"tap {Upgrade}\nframes 10");
             Assert.True(game.Shows("The build queue is busy."));
             Assert.False(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).IsUpgrade);
             game.Do("tap UIRoot/Popup/BuildSecondQueueTipView/CancleBtnGroup/CancleBtn\nframes 5\ntap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
-            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)#4/UseBtn\nframes 30");
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)/SpeedNowBtn\nframes 30");
             Assert.Equal(2, mill.Level);
             Assert.False(mill.IsUpgrade);
+            Assert.InRange(diamonds - state.Resources[ResourceType.Gold], 1, 2);
             game.Do($"tap {millView}\nframes 5");
             Assert.True(game.Shows("Lv.2 Steel Mill"));
+            game.Do($"tap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
+            Assert.True(game.Shows("Command Centre  Lv.2"));
+            Assert.Contains($"{Upgrade}  [button, off]", game.Do("show"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
