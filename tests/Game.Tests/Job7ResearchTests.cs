@@ -9,11 +9,13 @@ namespace Game.Tests
     {
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
         private const string Mystery = "UIRoot/Window/MysteryTechnologyView/";
+        private const string SpeedUp = "UIRoot/Window/ScienceView/SearchContentGroup/SearchContent/SpeedUpButtonGroup/SpeedUpButton";
 
         /// <summary>
         /// Job 7 from the start, through the research centre's menu: canning is researched (its
-        /// costs paid) and the 1-hour speed-up item finishes it, so the research window shows
-        /// level 1 and the player's cannery yield grows by its effect. The harvester machine of mystery
+        /// costs paid) and the 1-hour speed-up item finishes it, so the player's cannery yield
+        /// grows by its effect and the window offers smelting, which is researched and finished
+        /// for diamonds; the Economy category opens its tree at level 1. The harvester machine of mystery
         /// technology then runs its skill, adding its yield; using it again while it runs shows the game's tip.
         /// </summary>
         [Fact]
@@ -31,13 +33,23 @@ namespace Game.Tests
             Assert.Equal(cans - 1000, state.Resources[ResourceType.Can]);
             Assert.Single(state.City.TechQueues);
 
-            game.Do("tap UIRoot/Window/ScienceView/SpeedUpButtonGroup/SpeedUpButton\nframes 10");
+            game.Do($"tap {SpeedUp}\nframes 10");
             Assert.True(game.Shows("1-Hour Speed-up"));
             game.Do("tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nframes 30");
             Assert.Equal(1, state.City.Tech.TechLevelMap[101]);
-            Assert.True(game.Shows("Lv.1"));
             Assert.Equal(60, PlayerModel.PlayerData.GetEffectValue(EffectType.EtYieldCan));
-            game.Do("tap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
+
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
+            Assert.True(game.Shows("Smelting"));
+            game.Do($"tap UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton\nframes 10\ntap {SpeedUp}\nframes 10");
+            game.Do("tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 30");
+            Assert.Equal(1, state.City.Tech.TechLevelMap[102]);
+            Assert.Equal(diamonds - 1, state.Resources[ResourceType.Gold]);
+            game.Do("tap UIRoot/Window/ScienceView/Cell0/TouchButton\nframes 10");
+            Assert.Contains("ScienceName  \"Smelting\"", game.Do("show"));
+            Assert.True(game.Shows("Lv.1</size></color>/3"));
+            game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
