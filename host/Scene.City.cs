@@ -81,6 +81,15 @@ namespace Host
                 }
             }
 
+            // The upgrade window's rows: a requirement row carries its view and name, a cost row its add button in a box of its own.
+            var upgradeBox = Resources.Load<GameObject>("buildingdetailview").GetComponentInChildren<BuildingDetailUpgradeBox>(true);
+            if (upgradeBox.transform.Find("ResourceRect/BtnBox") == null)
+            {
+                Template(upgradeBox, "BuildingUpgradeFrontBuildingItemPrefab", typeof(BuildingUpgradeFrontBuildingItemView));
+                Boxed(((Component)Field(upgradeBox, "ResourceRect")).gameObject, "Btn");
+                Boxed(((Component)Field(upgradeBox, "ItemRect")).gameObject, "Btn");
+            }
+
             // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.
             for (var count = 1; count <= 6; count++)
             {
@@ -131,10 +140,14 @@ namespace Host
             }
             Object.Instantiate(prefab).name = "CityView";
 
-            // The building list's scroll view holds its cells in its content; its buttons carry their Button.
+            // The building list's scroll view holds its cells in its content; its buttons carry their Button; its tabs share one group.
             var list = Resources.Load<GameObject>("buildinglistview");
             ScrollContent(list.GetComponent<BuildingListView>(), "Scroll");
             OriginalButtons(list);
+            if (list.GetComponent<Assets.CustomAssets.Scripts.View.Components.CodToggleGroup>() == null)
+            {
+                Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");
+            }
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 
