@@ -119,7 +119,7 @@ namespace Assets.CustomAssets.Scripts.Model.Payment
       /// Returns an empty string when the product is not in the loaded catalogue. With isNumber,
       /// the store price text is reduced by CommonUtils.GetPriceNum.
       /// </summary>
-      public static string GetPlatformPrice(string productId,bool isNumber = true)
+      public static string GetPlatformPrice(string productId,bool isNumber = false)
       {
           string platformPriceText = string.Empty;
           if (PaymentPriceInfo != null && PaymentPriceInfo.ItemList != null)
