@@ -94,7 +94,7 @@ namespace Host
             // The rewards' flight to the resource bar and the bag: its targets.
             Object.Instantiate(Resources.Load<GameObject>("FlyUiTransCtrl")).name = "FlyUiTransCtrl";
 
-            // The achievements window: its list row template, and the class tab that it adds per achievement class.
+            // The achievements window: its list row template, and the class tab and sub-class tab that it adds per achievement class.
             var achievements = Resources.Load<GameObject>("achievementnewview").transform;
             Object.DestroyImmediate(achievements.Find("CellPrefabGroup/CellPrefab").gameObject);
             var achievementRow = Part<Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementCellUI>(achievements.Find("CellPrefabGroup"), "CellPrefab");
@@ -102,6 +102,7 @@ namespace Host
             Serialize(achievements.GetComponent<Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementView>(), "CellPrefab", achievementRow.gameObject);
             Cells(achievements.gameObject);
             Resources.Load("achievementtoggletriangleui", typeof(CodToggleTriangle));
+            Resources.Load("achievementsubtoggletriangleui", typeof(CodToggle));
 
             // The home window's task widget and activity center button (home-screen parts with scripts of their own).
             var home = Resources.Load<GameObject>("pvehomenewview").transform;
