@@ -671,7 +671,7 @@ namespace GameServer
 
         /// <summary>
         /// ReqSpeedCommissionTask: a commission under way is sped up with NUM general speed-up items
-        /// (ItemEntityId), or finished at once for diamonds (Type Gold/Diamond: one a minute left).
+        /// (ItemEntityId), or finished at once for diamonds (IsUseCurrency: one a minute left).
         /// </summary>
         private static IEnumerable<Reply> SpeedCommissionTask(byte[] request, StandInServer.Session session)
         {
@@ -687,7 +687,7 @@ namespace GameServer
             var left = task.FinishTime - state.Now();
             var replies = new List<Reply>();
             long cut;
-            if (req.IsUseCurrency == 1 || req.Type == ResourceType.Gold || req.Type == ResourceType.Diamond)
+            if (req.IsUseCurrency == 1)
             {
                 var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, Math.Max(1, (left + 59999) / 60000)) };
                 if (!CityHasResources(state, cost))
