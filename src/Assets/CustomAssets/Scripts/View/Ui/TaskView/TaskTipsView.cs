@@ -185,11 +185,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         }
         
         /// <summary>
-        /// Opens the reward popup for a drop id sent by an event. Since it is subscribed in
-        /// OnEnable, it fires only while this widget is enabled.
+        /// Opens the reward popup for a drop id sent by an event, only while the home shows: the
+        /// home hides only its canvas under a window, and that window shows its rewards itself.
         /// </summary>
         private void GetRewardParamIdAction(int dropId)
         {
+            if (CODWindowManager.Instance.GetCurrentScreen() != null)
+            {
+                return;
+            }
             GetRewardParam param = new GetRewardParam {DropId = dropId};
             CODWindowManager.Instance.Open(UiViewEnum.GetRewardsView, param,
                 WindowLayer.Popup, WindowAni.DefaultOpen, true);
