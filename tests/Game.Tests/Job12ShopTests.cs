@@ -17,7 +17,8 @@ namespace Game.Tests
         /// opens the item shop, whose sale offer (a training manual,
         /// 200 diamonds) and two speed-ups (50 each) are bought, each shown in the shop's rewards
         /// window; the 5,000-diamond chest can't be bought (its button is off). The recharge
-        /// button opens the diamond shop; buying 500 diamonds goes to the store, which answers
+        /// button opens the diamond shop, its packs priced in dollars while the store has given no
+        /// prices; buying 500 diamonds goes to the store, which answers
         /// unpaid, and the game's own message shows; no diamond is given.
         /// </summary>
         [Fact]
@@ -62,6 +63,7 @@ namespace Game.Tests
 
                 var unpaid = game.Do($"tap UIRoot/Window/ShopAndBackView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/GameGui/PveHomeNewView/RechargeButtonGroup/RechargeButton\nframes 10\n"
                     + $"tap {Diamonds}TogGetDiamondGroup/TogGetDiamond/Btn\nframes 5\ntap {Diamonds}PanelGetDiamondGroup/PanelGetDiamond/ContentView/DiamondShopCell(Clone)/BuyBtn\nframes 10");
+                Assert.Contains("DiamondShopCell(Clone)/PriceText  \"US$4.99\"", unpaid);
                 Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", unpaid);
                 Assert.True(game.Shows("The purchase could not be completed."));
                 Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);

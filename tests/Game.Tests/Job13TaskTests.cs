@@ -16,9 +16,10 @@ namespace Game.Tests
         /// finished task "Train 100 soldiers" is claimed (a second tap on it sends nothing, the
         /// game's own check) and the rewards window shows its 1,500 steel and two speed-ups; the
         /// main task "Build the Command Center" gives its 2,000 cans and its next task
-        /// "Command Center level 2" takes its place. The commander's window leads to the
-        /// achievements, where the reached "First Stone" is claimed and its button goes off.
-        /// First, the task centre's commissions: one started, sped up, its reward claimed, one refreshed.
+        /// "Command Center level 2" takes its place; each claim opens one rewards window. The
+        /// commander's window leads to the achievements, where the reached "First Stone" is claimed
+        /// and its button goes off, and the City tab shows its sub-class tab.
+        /// First, the task centre's commissions: one started, sped up with an item (no diamonds), its reward claimed, one refreshed.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
@@ -34,7 +35,10 @@ namespace Game.Tests
             var commission = state.Shops.Commissions[0];
             Assert.Equal((1, 13401), (commission.State, commission.ConfId));
             Assert.True(game.Shows("\"Today: 1/5\""));
+            var diamonds = state.Resources[ResourceType.Gold];
+            var fiveMinutes = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
             game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
+            Assert.Equal((diamonds, fiveMinutes - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count)));
             var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
             Assert.Contains("ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);
@@ -53,6 +57,7 @@ namespace Game.Tests
             var claimed = game.Do($"tap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\ntap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\nwait GetRewardsView 30");
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqReceiveTaskReward")));
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
+            Assert.DoesNotContain("GetRewardsView#2", claimed);
             Assert.Equal(steel + 1500, state.Resources[ResourceType.Steel]);
             Assert.Equal(speedUps + 2, state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count));
             Assert.True(state.Shops.Tasks.First(t => t.TaskConfigId == 13002).IsReward);
@@ -69,6 +74,8 @@ namespace Game.Tests
             var achieved = game.Do("tap UIRoot/Window/AchievementNewView/TableViewGroup/TableView/Content/CellPrefab(Clone)/btnGet\nframes 10");
             Assert.Contains("CellPrefab(Clone)/btnGet  [button, off]", achieved);
             Assert.Equal(2, state.Shops.Achievements.First(a => a.ConfigId == 13301).Reward);
+            var city = game.Do("tap UIRoot/Window/AchievementNewView/leftTogGroupGroup/leftTogGroup/achievementtoggletriangleui(Clone)#2/Btn\nframes 10");
+            Assert.Contains("achievementsubtoggletriangleui(Clone)/Label  \"Builder\"", city);
         }
     }
 }

@@ -16,7 +16,8 @@ namespace Game.Tests
         /// training manual (1,000 experience) from the level-up window raises the hero to level 4
         /// with 100 left over; the rank-up then makes it a corporal for one insignia; learning
         /// its first talent takes 5 of its 20 shards; the home window's present icon shows the hero
-        /// to come and, when its time is over, gives her — on the screen and in the server's state.
+        /// to come and, when its time is over, gives her — on the screen and in the server's state;
+        /// her detail shows her troop type and rank.
         /// </summary>
         [Fact]
         public void LevelRankAndTalentThroughTheHeroWindows()
@@ -60,6 +61,12 @@ namespace Game.Tests
             Assert.True(game.Shows("GachaCheckHeroInfoView") && game.Shows("Cora Vale"));
             Assert.Contains(game.Server.State.Heroes, h => h.TypeId == 3);
             Assert.Null(game.Server.State.HeroPresent);
+            // Her detail shows her troop type (a tank) and her own rank.
+            var cora = game.Do("tap UIRoot/Window/GachaCheckHeroInfoView/CloseBtnGroup/CloseBtn/OriginalButton\nframes 5\ntap UIRoot/GameGui/PveHomeNewView/HeroBtnGroup/HeroBtn/OriginalButton\nframes 10\n"
+                + $"tap UIRoot/Window/HeroNewView/ContentsGroup/Contents/Card(Clone)/DetailBtn\nframes 5\ntap UIRoot/Window/HeroNewView/DetailNewBtnGroup/DetailNewBtn/OriginalButton\nframes 5\n"
+                + $"tap {Detail}/SkillBtnGroup/SkillBtn\ntap {Detail}/RankBtnGroup/RankBtn");
+            Assert.Contains("SkillBox/ArmyTypeTxt  \"Light Tank\"", cora);
+            Assert.Contains("RankBox/OldRank/RankNameTxt  \"PRIVATE\"", cora);
         }
     }
 }
