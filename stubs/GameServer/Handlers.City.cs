@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using UFramework;
@@ -314,7 +315,7 @@ namespace GameServer
                         cut = left <= 0 ? left : 0;
                         break;
                     case NotifyBuildingSpeedup.Types.SpeedupCostType.TypeRechargecurrency:
-                        if (CityPayDiamonds(state, left))
+                        if (CityPayDiamonds(state, left, ExchangeType.ExchangeBuildTime))
                         {
                             cut = left;
                         }
@@ -336,12 +337,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Pays the diamonds (Gold) that finish work with LEFT milliseconds to go, one a minute left;
-        /// false (nothing paid) when the player has fewer.
+        /// Pays the diamonds (Gold) that finish work of the exchange TYPE with LEFT milliseconds to go,
+        /// at the price the client shows (its TimeExchangeToGold on the exchange table); false (nothing
+        /// paid) when the player has fewer.
         /// </summary>
-        private static bool CityPayDiamonds(PlayerState state, long left)
+        private static bool CityPayDiamonds(PlayerState state, long left, ExchangeType type)
         {
-            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, Math.Max(1, (left + 59999) / 60000)) };
+            WorldGds();
+            var price = new PlayerData().TimeExchangeToGold(type, (int)((left + 999) / 1000));
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, price) };
             if (!CityHasResources(state, cost))
             {
                 return false;
@@ -415,6 +419,32 @@ namespace GameServer
                 }
             }
             return CityBuildingPushes(state, changed, true);
+        }
+
+        /// <summary>
+        /// ReqBuyResource: the requested resources for diamonds (Gold), each priced as the client
+        /// prices it (its ResourceExchangeToGoldByType on the exchange table); refused when the
+        /// player has fewer diamonds.
+        /// </summary>
+        private static IEnumerable<Reply> BuyResource(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqBuyResource.Parser.ParseFrom(request);
+            var state = session.State;
+            WorldGds();
+            var prices = new PlayerData();
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, req.Resource.Sum(r => prices.ResourceExchangeToGoldByType(r.Type, r.Count))) };
+            if (!CityHasResources(state, cost))
+            {
+                yield return Reply.Error(CmdType.ResBuyResource, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough);
+                yield break;
+            }
+            CityPay(state, cost);
+            foreach (var r in req.Resource.Where(r => r.Count > 0))
+            {
+                state.Resources[r.Type] = CityResource(state, r.Type) + r.Count;
+            }
+            yield return CityResourcePush(state);
+            yield return Reply.Response(CmdType.ResBuyResource, new ResBuyResource { Result = true });
         }
 
         /// <summary>
@@ -1042,7 +1072,7 @@ namespace GameServer
             long cut;
             if (req.UseCurrency)
             {
-                if (!CityPayDiamonds(state, left))
+                if (!CityPayDiamonds(state, left, ExchangeType.ExchangeResearchTime))
                 {
                     yield return Reply.Error(CmdType.ResSpeedTechnologyQueue, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough);
                     yield break;
