@@ -746,7 +746,7 @@ namespace GameServer
             return side;
         }
 
-        /// <summary>The Gds tables for the battle logic: the client's, or read here when this process has none loaded.</summary>
+        /// <summary>The Gds tables for the battle logic and the diamond prices: the client's, or read here when this process has none loaded.</summary>
         private static GdsManager WorldGds()
         {
             var gds = GdsManager.Instance;
