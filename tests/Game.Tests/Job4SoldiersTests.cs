@@ -15,7 +15,8 @@ namespace Game.Tests
         /// collect badge over the barracks brings them to the troops; through the troop list and
         /// the rifleman's card, two riflemen are promoted to veterans and collected in turn (the
         /// tip names the veterans). The guard, which needs a level-3 barracks, shows the game's
-        /// requirement instead of its train button.
+        /// requirement instead of its train button. A batch of veterans beyond the player's
+        /// resources opens the resource purchase, whose diamonds buy the rest and start it.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -49,6 +50,16 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/SoldierProductionView/NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires Barracks Lv.3"));
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
+
+            // A full batch of veterans needs 1,200 tombarthite, 240 more than the player holds: the
+            // purchase window prices them (2 a diamond) and buying them starts the training.
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5\ntap {Detail}MaxBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
+            Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"120\"", game.Do("show"));
+            game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10");
+            Assert.Equal(diamonds - 120, state.Resources[ResourceType.Gold]);
+            Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
+            Assert.Equal(60, state.City.ArmyQueues.Single(q => q.ArmyId == 2).TotalCount);
         }
     }
 }
