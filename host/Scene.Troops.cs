@@ -75,6 +75,7 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
             Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceSubView>("sciencesubview", "SubCell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.MessageBox.BuyResourceBoxView>("buyresourcesview", "BuyResourceCell");
         }
 
         /// <summary>Puts the part NAME of OWNER in a box of its own (NAME + SUFFIX), in its place, as the prefab nests it.</summary>
