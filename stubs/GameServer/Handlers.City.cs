@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
@@ -74,11 +76,12 @@ namespace GameServer
             return cost.All(c => CityResource(state, (ResourceType)c.Key) >= c.Value * times);
         }
 
+        /// <summary>Takes the cost TIMES over; a resource short of it (its shortfall bought with diamonds) is spent to none.</summary>
         private static void CityPay(PlayerState state, IEnumerable<KeyValuePair<int, long>> cost, int times = 1)
         {
             foreach (var c in cost)
             {
-                state.Resources[(ResourceType)c.Key] = CityResource(state, (ResourceType)c.Key) - c.Value * times;
+                state.Resources[(ResourceType)c.Key] = Math.Max(0, CityResource(state, (ResourceType)c.Key) - c.Value * times);
             }
         }
 
@@ -233,6 +236,7 @@ namespace GameServer
         /// the level-1 costs, in the build queue unless finished at once. The client shows its own
         /// stand-in building meanwhile; the push of the real one replaces it (same position).
         /// A build that the rules refuse gets the player's buildings and resources pushed back.
+        /// Finished at once, it costs the diamonds the client shows (refused when the player has fewer).
         /// </summary>
         private static IEnumerable<Reply> BuildingBuild(byte[] request, StandInServer.Session session)
         {
@@ -242,9 +246,13 @@ namespace GameServer
             var basic = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == req.TypeId);
             var row = CityBuildingLevel(req.TypeId, 1);
             var cost = CityPairs(row?.ResourceCost);
-            if (basic == null || row == null || (!req.IsInstantFinish && !CityQueueFree(state)) || !CityHasResources(state, cost)
-                || state.Buildings.Any(b => b.Position.X == req.Position.X && b.Position.Z == req.Position.Z))
+            var free = basic != null && row != null && !state.Buildings.Any(b => b.Position.X == req.Position.X && b.Position.Z == req.Position.Z);
+            if (!free || (req.IsInstantFinish ? !CityPayDiamonds(state, p => CityBuildNowPrice(p, req.TypeId, 1)) : !CityQueueFree(state) || !CityHasResources(state, cost)))
             {
+                if (free && req.IsInstantFinish)
+                {
+                    yield return Reply.Error(CmdType.NotifyBuildingBuild, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough);
+                }
                 var list = new PushBuildingList();
                 list.BuildingList.AddRange(state.Buildings.Select(b => b.Clone()));
                 yield return Reply.Push(CmdType.PushBuildingList, list);
@@ -262,7 +270,7 @@ namespace GameServer
             }
         }
 
-        /// <summary>NotifyBuildingUpgrade (no answer): the next level's costs paid and its work queued (or done at once).</summary>
+        /// <summary>NotifyBuildingUpgrade (no answer): the next level's costs paid and its work queued (or done at once, for the diamonds the client shows).</summary>
         private static IEnumerable<Reply> BuildingUpgrade(byte[] request, StandInServer.Session session)
         {
             var req = NotifyBuildingUpgrade.Parser.ParseFrom(request);
@@ -271,10 +279,15 @@ namespace GameServer
             var building = state.FindBuilding(req.BuildingId);
             var row = building == null ? null : CityBuildingLevel(building.TypeId, building.Level + 1);
             var cost = CityPairs(row?.ResourceCost);
-            if (row != null && !building.IsUpgrade && (req.IsInstantFinish || CityQueueFree(state)) && CityHasResources(state, cost))
+            if (row != null && !building.IsUpgrade && (req.IsInstantFinish ? CityPayDiamonds(state, p => CityBuildNowPrice(p, building.TypeId, row.Level)) : CityQueueFree(state) && CityHasResources(state, cost)))
             {
                 CityPay(state, cost);
                 CityStartUpgrade(state, building, row, req.IsInstantFinish);
+            }
+            else if (row != null && !building.IsUpgrade && req.IsInstantFinish)
+            {
+                changed.Add(building);
+                return CityBuildingPushes(state, changed, true).Append(Reply.Error(CmdType.NotifyBuildingUpgrade, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough));
             }
             if (building != null)
             {
@@ -343,15 +356,32 @@ namespace GameServer
         /// </summary>
         private static bool CityPayDiamonds(PlayerState state, long left, ExchangeType type)
         {
+            return CityPayDiamonds(state, p => p.TimeExchangeToGold(type, (int)((left + 999) / 1000)));
+        }
+
+        /// <summary>
+        /// Pays the diamonds (Gold) that the client's own price function PRICE asks, given a PlayerData
+        /// that holds the player's resources (so a shortfall the client prices in is priced alike);
+        /// false (nothing paid) when the player has fewer.
+        /// </summary>
+        private static bool CityPayDiamonds(PlayerState state, System.Func<PlayerData, long> price)
+        {
             WorldGds();
-            var price = new PlayerData().TimeExchangeToGold(type, (int)((left + 999) / 1000));
-            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, price) };
+            var player = new PlayerData();
+            typeof(PlayerData).GetField("_playerinfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(player, new ResPlayerInfo { Data = state.PlayerData() });
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, price(player)) };
             if (!CityHasResources(state, cost))
             {
                 return false;
             }
             CityPay(state, cost);
             return true;
+        }
+
+        /// <summary>The client's price of level LEVEL of a building at once (BuildingDetailUpgradeBox's build-now price): the shortfall of resources and items and the build time.</summary>
+        private static long CityBuildNowPrice(PlayerData p, int typeId, int level)
+        {
+            return BuildingManager.GetResourceNeedCodPoint(p, typeId, level) + BuildingManager.GetTimeNeedCodPoint(p, typeId, level) + BuildingManager.GetItemNeedCodPoint(p, typeId, level);
         }
 
         /// <summary>
@@ -567,8 +597,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqTrainArms: the host building must be the arms' own and have no running order, the
-        /// arms unlocked, the count within the building's capacity and the resources there. The
-        /// order's units then finish one every Time seconds.
+        /// arms unlocked, the count within the building's capacity and the resources there (or, at
+        /// once, the diamonds the client shows). The order's units then finish one every Time seconds.
         /// </summary>
         private static IEnumerable<Reply> TrainArms(byte[] request, StandInServer.Session session)
         {
@@ -584,7 +614,8 @@ namespace GameServer
             else if (!CityUnlocked(state, arms.UnlockValue)) code = CmdWrapper.Types.ResultCode.ArmyLocked;
             else if (count <= 0 || count > CityTrainCapacity(host, arms.Type)) code = CmdWrapper.Types.ResultCode.TrainqueueCapcityOverflow;
             else if (state.City.ArmyQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
-            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (!req.IsInstant && !CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (req.IsInstant && !CityPayDiamonds(state, p => ArmyManager.GetCostGold(p, arms.Id, count))) code = CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough;
             else code = CmdWrapper.Types.ResultCode.Success;
             if (code != CmdWrapper.Types.ResultCode.Success)
             {
@@ -632,7 +663,8 @@ namespace GameServer
             else if (count <= 0 || CityTroops(state, from.Id) < count) code = CmdWrapper.Types.ResultCode.ArmyNotEnough;
             else if (count > CityTrainCapacity(host, from.Type)) code = CmdWrapper.Types.ResultCode.TrainqueueCapcityOverflow;
             else if (state.City.ArmyQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
-            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (!req.IsInstant && !CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (req.IsInstant && !CityPayDiamonds(state, p => ArmyManager.GetUpgradeCostGold(p, from.Id, to.Id, count))) code = CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough;
             else code = CmdWrapper.Types.ResultCode.Success;
             if (code != CmdWrapper.Types.ResultCode.Success)
             {
@@ -753,6 +785,7 @@ namespace GameServer
             var state = session.State;
             CityAdvanceHospital(state);
             var total = new Dictionary<int, long>();
+            var seconds = 0;
             foreach (var apply in req.ApplyInfo)
             {
                 var arms = CityArms(apply.ArmyInfos.ArmyId);
@@ -765,10 +798,15 @@ namespace GameServer
                 {
                     total[c.Key] = (total.TryGetValue(c.Key, out var n) ? n : 0) + c.Value * apply.ArmyInfos.Count;
                 }
+                seconds += arms.HealTime * apply.ArmyInfos.Count;
             }
-            if (!CityHasResources(state, total))
+            // Healing at once costs what the hospital's treat-now button shows: the whole healing
+            // time and the shortfall of each resource, priced by the client's exchange functions.
+            if (req.IsInstant ? !CityPayDiamonds(state, p => p.TimeExchangeToGold(ExchangeType.ExchangeRecoverTime, seconds)
+                    + total.Sum(c => p.ResourceExchangeToGoldByType((ResourceType)c.Key, c.Value - p.GetAllResourceByResourceType((ResourceType)c.Key))))
+                : !CityHasResources(state, total))
             {
-                yield return Reply.Error(CmdType.ResCureSoldierApply, CmdWrapper.Types.ResultCode.ResourceNotEnough);
+                yield return Reply.Error(CmdType.ResCureSoldierApply, req.IsInstant ? CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough : CmdWrapper.Types.ResultCode.ResourceNotEnough);
                 yield break;
             }
             CityPay(state, total);
@@ -868,7 +906,8 @@ namespace GameServer
             else if (count <= 0 || count > CityBuildingEffect(host, EffectType.EtTrainCount) + CityBuildingEffect(host, EffectType.EtTrapTrainCount)
                      || held + count > CityBuildingEffect(host, EffectType.EtTrapcapacityNum)) code = CmdWrapper.Types.ResultCode.TrapqueueCapcityOverflow;
             else if (state.City.TrapQueues.Any(q => q.HostBuildingUid == host.BuildingId && q.LeftCount > 0)) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
-            else if (!CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (!req.IsInstant && !CityHasResources(state, cost, count)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
+            else if (req.IsInstant && !CityPayDiamonds(state, p => TrapManager.GetCostGold(p, trap.TrapId, count))) code = CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough;
             else code = CmdWrapper.Types.ResultCode.Success;
             if (code != CmdWrapper.Types.ResultCode.Success)
             {

@@ -676,7 +676,7 @@ namespace GameServer
 
         /// <summary>
         /// ReqSpeedCommissionTask: a commission under way is sped up with NUM general speed-up items
-        /// (ItemEntityId), or finished at once for diamonds (IsUseCurrency: one a minute left).
+        /// (ItemEntityId), or finished at once for the diamonds the client shows (IsUseCurrency).
         /// </summary>
         private static IEnumerable<Reply> SpeedCommissionTask(byte[] request, StandInServer.Session session)
         {
@@ -694,13 +694,11 @@ namespace GameServer
             long cut;
             if (req.IsUseCurrency == 1)
             {
-                var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, Math.Max(1, (left + 59999) / 60000)) };
-                if (!CityHasResources(state, cost))
+                if (!CityPayDiamonds(state, left, ExchangeType.ExchangeCommission))
                 {
                     yield return Reply.Error(CmdType.ResSpeedCommissionTask, ResultCode.RechargeCurrencyNotEnough);
                     yield break;
                 }
-                CityPay(state, cost);
                 replies.Add(CityResourcePush(state));
                 cut = left;
             }
