@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Assets.CustomAssets.Scripts.View.Building;
 using Com.Albetro.Cod.Protocol;
 using Host;
@@ -18,9 +19,9 @@ namespace Game.Tests
         /// spot and confirmed; its menu's speed-up opens the items, and the 5-minute item finishes
         /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
         /// so the cannery's upgrade, whose window shows its requirement and costs, gets the game's
-        /// busy-queue tip; the instant finish for diamonds brings the mill to level 2, which its
-        /// name shows, on the client and in the server's state alike, and its next upgrade shows
-        /// the unmet requirement (Command Centre Lv.2) with the button off.
+        /// busy-queue tip; the instant finish, for the diamonds its button shows, brings the mill
+        /// to level 2, which its name shows, on the client and in the server's state alike, and its
+        /// next upgrade shows the unmet requirement (Command Centre Lv.2) with the button off.
         /// </summary>
         [Fact]
         public void BuildUpgradeAndSpeedUpASteelMill()
@@ -59,10 +60,12 @@ namespace Game.Tests
             game.Do("tap UIRoot/Popup/BuildSecondQueueTipView/CancleBtnGroup/CancleBtn\nframes 5\ntap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
             var diamonds = state.Resources[ResourceType.Gold];
-            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)/SpeedNowBtn\nframes 30");
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            var price = Regex.Match(game.Do("show"), Regex.Escape(Items) + @"ItemCell\(Clone\)/SpeedNowBtnText  ""(\d+)""").Groups[1].Value;
+            game.Do($"tap {Items}ItemCell(Clone)/SpeedNowBtn\nframes 30");
             Assert.Equal(2, mill.Level);
             Assert.False(mill.IsUpgrade);
-            Assert.InRange(diamonds - state.Resources[ResourceType.Gold], 1, 2);
+            Assert.Equal(diamonds - int.Parse(price), state.Resources[ResourceType.Gold]);
             game.Do($"tap {millView}\nframes 5");
             Assert.True(game.Shows("Lv.2 Steel Mill"));
             game.Do($"tap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
