@@ -1050,7 +1050,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqUpgradeTechnology: research of the tech's next level: the current level's row gives
-        /// the costs, time, building and tech conditions; one research at a time.
+        /// the costs, time, building and tech conditions (tech-level row ids, ';'-separated, as the client
+        /// reads them); one research at a time.
         /// </summary>
         private static IEnumerable<Reply> UpgradeTechnology(byte[] request, StandInServer.Session session)
         {
@@ -1063,7 +1064,9 @@ namespace GameServer
             CmdWrapper.Types.ResultCode code;
             if (row == null || CityTechLevel(req.TechId, level + 1) == null) code = CmdWrapper.Types.ResultCode.ReachMaxLevel;
             else if (!CityUnlocked(state, row.BuildingCondition)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
-            else if (CityPairs(row.TechCondition).Any(p => CityTechLevelOf(state, p.Key) < p.Value)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
+            else if (row.TechCondition.Split(';', StringSplitOptions.RemoveEmptyEntries)
+                .Select(id => CityTable("techlevel", TechLevel_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == int.Parse(id)))
+                .Any(c => c != null && CityTechLevelOf(state, c.TechId) < c.Level)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
             else if (state.City.TechQueues.Count > 0) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
             else if (!CityHasResources(state, cost)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
             else code = CmdWrapper.Types.ResultCode.Success;

@@ -10,12 +10,16 @@ namespace Game.Tests
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
         private const string Mystery = "UIRoot/Window/MysteryTechnologyView/";
         private const string SpeedUp = "UIRoot/Window/ScienceView/SearchContentGroup/SearchContent/SpeedUpButtonGroup/SpeedUpButton";
+        private const string Refining = "tap UIRoot/Window/ScienceView/Cell0/TouchButton\nframes 10\ntap UIRoot/Window/ScienceSubView/ScrollTranGroup/ScrollTran/Content/SubCell(Clone)#3/TouchButton\nframes 10";
+        private const string Search = "UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton  [button";
+        private const string Back = "tap UIRoot/Popup/ScienceResearchView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5";
 
         /// <summary>
         /// Job 7 from the start, through the research centre's menu: canning is researched (its
         /// costs paid) and the 1-hour speed-up item finishes it, so the player's cannery yield
         /// grows by its effect and the window offers smelting, which is researched and finished
-        /// for diamonds; the Economy category opens its tree at level 1. The harvester machine of mystery
+        /// for diamonds; the Economy category opens its tree at level 1. Refining names its condition,
+        /// Smelting Lv.1, and stays off until it is met. The harvester machine of mystery
         /// technology then runs its skill, adding its yield; using it again while it runs shows the game's tip.
         /// </summary>
         [Fact]
@@ -26,7 +30,9 @@ namespace Game.Tests
             var cans = state.Resources[ResourceType.Can];
             var centre = Job2CityTests.Building(BuildingType.ScientificResearchCenter);
 
-            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\n{Refining}");
+            Assert.True(game.Shows("<color=#ff0000>Smelting</color>"));
+            Assert.Contains(Search + ", off]", game.Do($"show\n{Back}"));
             game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
             Assert.True(game.Shows("Canning"));
             game.Do("tap UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton\nframes 10");
@@ -49,7 +55,8 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/ScienceView/Cell0/TouchButton\nframes 10");
             Assert.Contains("ScienceName  \"Smelting\"", game.Do("show"));
             Assert.True(game.Shows("Lv.1</size></color>/3"));
-            game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
+            game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\n" + Refining);
+            Assert.Contains(Search + "]", game.Do($"show\n{Back}\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5"));
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
