@@ -52,6 +52,14 @@ namespace PVP
             DefencerName(model.DefEntityInfo.Name);
         }
 
+        /// <summary>
+        /// The window manager hands every window it opens its data through SendMessage "Open";
+        /// the HUD takes none, Start reads the battle from WorldMapData.
+        /// </summary>
+        public void Open(object param)
+        {
+        }
+
         private void OnBack()
         {
             CommonViewUtil.PvpSceneBack();

@@ -34,8 +34,8 @@ namespace Game.Tests
         /// Auto button and 5 soldiers, is lost. The server fights
         /// each with the project's battle logic and reports it by mail. A scout on the raider's city
         /// brings its march on the player's city; that player battle's report mail, opened from the
-        /// mail window, replays it with its replay button: it is fought turn by turn in the PVP
-        /// scene, its HUD showing both sides' power down to the loser's 0 and the winner's
+        /// mail window, replays it with its replay button: its HUD window opens with no error, the
+        /// battle is fought turn by turn in the PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
         /// survivors as the report counts them, and its end goes back to the world map.
         /// </summary>
         [Fact]
@@ -99,8 +99,7 @@ namespace Game.Tests
         {
             game.Do($"tap {row}/TouchButton\nwait BattleReportView/ResultTextGroup 30");
             Assert.Equal("\"" + LangUtil.GetString(report.DefPlayer[0].IsWin ? "UI_Mail_List_Title_Defense_Win" : "UI_Mail_List_Title_Defense_Defeated") + "\"", Program.Screen.Capture()["UIRoot/Popup/BattleReportView/ResultTextGroup/ResultText"]);
-            game.Do("tap UIRoot/Popup/BattleReportView/ReplayButtonGroup/ReplayButton");
-            game.Do("wait PvpHudView/attackerNameTextGroup 300");
+            Assert.DoesNotContain("has no receiver", game.Do("tap UIRoot/Popup/BattleReportView/ReplayButtonGroup/ReplayButton\nwait PvpHudView/attackerNameTextGroup 300"));
             Assert.True(game.Shows("\"Alpha7\""));
             Assert.True(game.Shows("\"Raider\""));
             var defenderWon = report.DefPlayer[0].IsWin;
