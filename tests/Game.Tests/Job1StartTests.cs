@@ -9,8 +9,9 @@ namespace Game.Tests
     public class Job1StartTests
     {
         /// <summary>
-        /// Job 1, as the README's start runs it, first with nothing answering on the ticket port: the
-        /// login shows the time-out box with its retry. Once the server stand-in answers on that port,
+        /// Job 1, as the README's start runs it on iPhone (Game Center sign-in), first with nothing
+        /// answering on the ticket port: the login shows the time-out box with its retry and its
+        /// contact-support button. Once the server stand-in answers on that port,
         /// the login goes on to the city's home window, whose commander panel and resource bar show
         /// the stand-in's player, and no loading view is left over a new player's city.
         /// </summary>
@@ -22,9 +23,11 @@ namespace Game.Tests
             var port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             Environment.SetEnvironmentVariable("GAME_TICKET_PORT", port.ToString());
+            Environment.SetEnvironmentVariable("UNITY_PLATFORM", "IPhonePlayer");
             using var game = HostGame.Start();
             Assert.True(game.Shows("The connection timed out. Try again?"));
             Assert.True(game.Shows("Retry"));
+            Assert.True(game.Shows("Contact support"));
 
             using var server = new StandInServer(port);
             server.Start();

@@ -14,7 +14,8 @@ namespace Game.Tests
         private const string Upgrade = "UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn";
 
         /// <summary>
-        /// Job 2 from the start, through the city: the build menu's Military tab lists the
+        /// Job 2 from the start, through the city: the build menu opens with its decorations hidden;
+        /// its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
         /// spot and confirmed; its menu's speed-up opens the items, and the 5-minute item finishes
         /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
@@ -31,6 +32,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
+            Assert.False(game.Shows("DecorateScroll"));
             game.Do("tap UIRoot/Window/BuildingListView/Tog2Group/Tog2/Btn\nframes 5");
             Assert.True(game.Shows("Barracks"));
             Assert.False(game.Shows("Steel Mill"));

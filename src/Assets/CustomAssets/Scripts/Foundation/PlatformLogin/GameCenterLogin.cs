@@ -18,6 +18,21 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
 
         public override void Login(System.Action<PlatformLoginActionType, PlatformLoginInfo> callback)
         {
+            Social.localUser.Authenticate(delegate (bool success)
+            {
+                PlatformLoginInfo ret = new PlatformLoginInfo();
+                if (success)
+                {
+                    SetRejectAutoLogin(false);
+                    ret.ID = CommonUtils.DesEncrypt(Social.localUser.id);
+                    ret.Name = Social.localUser.userName;
+                    callback(PlatformLoginActionType.Success, ret);
+                }
+                else
+                {
+                    callback(PlatformLoginActionType.Failure, ret);
+                }
+            });
         }
 
 
