@@ -19,7 +19,7 @@ namespace Game.Tests
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
         /// and its button goes off, and the City tab shows its sub-class tab.
-        /// First, the task centre's commissions: one started, sped up with an item (no diamonds), its reward claimed, one refreshed.
+        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with an item (no diamonds), its reward claimed, one refreshed.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
@@ -27,24 +27,26 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
 
-            // The task centre's menu opens the commissions: the first is started with the hero,
-            // a 5-minute speed-up finishes it, its reward is claimed; the next is refreshed for free.
+            // The task centre's menu opens the commissions: the third is started with the hero,
+            // a 1-hour speed-up finishes it, its reward is claimed; the first is refreshed for free.
             game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
-                + $"tap {Commissions}StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
+                + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
                 + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
-            var commission = state.Shops.Commissions[0];
-            Assert.Equal((1, 13401), (commission.State, commission.ConfId));
+            var commission = state.Shops.Commissions[2];
+            Assert.Equal((1, 13403), (commission.State, commission.ConfId));
             Assert.True(game.Shows("\"Today: 1/5\""));
+            Assert.Contains("TaskNameTxt  \"Recover the lost cargo\"", game.Do("show"));
             var diamonds = state.Resources[ResourceType.Gold];
-            var fiveMinutes = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
-            game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
-            Assert.Equal((diamonds, fiveMinutes - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count)));
+            var hours = state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count);
+            Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20"));
+            game.Do($"tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
+            Assert.Equal((diamonds, hours - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count)));
             var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
-            Assert.Contains("ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", reward);
+            Assert.Contains("ItemPrefab(Clone)#2/NameText  \"Supply Chest\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);
             game.Do($"frames 40\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\ntap UIRoot/Popup/CommanderTaskRefreshView/FreeFreshBtnGroup/FreeFreshBtn\nframes 20");
-            Assert.Equal(13403, state.Shops.Commissions[0].ConfId);
-            Assert.False(game.Shows("\"Scout the ridge\""));
+            Assert.Equal(13402, state.Shops.Commissions[0].ConfId);
+            Assert.False(game.Shows("\"Escort the supply convoy\""));
             game.Do($"tap {Commissions}BackBtnGroup/BackBtn\nframes 40");
 
             var steel = state.Resources[ResourceType.Steel];

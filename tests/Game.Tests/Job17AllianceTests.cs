@@ -16,7 +16,7 @@ namespace Game.Tests
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
         /// without a name or with a taken name is refused with the game's messages; one is looked
         /// up by name and joined; its members (rows by rank, a member's panel), help (all helped),
-        /// gifts (one opened, the other still unopened), techs (rows with their levels), store (a
+        /// gifts (2 of the limit 100; one opened, the other still unopened), techs (rows with their levels), store (a
         /// stack bought with the member's score) and war records show; the player leaves it, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own, whose store's
         /// restock list shows (a new alliance has no funds).
@@ -70,6 +70,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
 
             game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300");
+            Assert.True(game.Shows("\"Gifts: 2/100\""));
             game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn");
             Assert.True(game.Until(() => state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState == PBAllianceGiftState.Open));
             // The opened gift's row offers Delete, the unopened one still its Open button.

@@ -135,8 +135,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
 
             for (int i = 0, max = PlayerModel.PlayerData.GetCommanderTaskList().Count; i < max; i++)
             {
-                // Records the position of the chosen task so that FillData can reselect the same
-                // row after the list is rebuilt.
+                // Records the position of the chosen task; FillData keeps it when the task is gone.
                 if (PlayerModel.PlayerData.GetCommanderTaskList()[i].EntityId == _currentTaskInfo.EntityId)
                 {
                     _selectIndex = i;
@@ -268,6 +267,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                 _list.Add(t);
             }
 
+            // The list is sorted again by state, so the chosen task is found again by its id.
+            int chosen = _currentTaskInfo == null ? -1 : list.FindIndex(t => t.EntityId == _currentTaskInfo.EntityId);
+            if (chosen >= 0) _selectIndex = chosen;
             // Selection goes through the click event rather than a direct call, so the cells and
             // this view react the same way they do to a user click.
             if (_selectIndex < list.Count)
