@@ -13,10 +13,11 @@ namespace Game.Tests
         /// <summary>
         /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
         /// collect badge over the barracks brings them to the troops; through the troop list and
-        /// the rifleman's card, two riflemen are promoted to veterans and collected in turn (the
-        /// tip names the veterans). The guard, which needs a level-3 barracks, shows the game's
-        /// requirement instead of its train button. A batch of veterans beyond the player's
-        /// resources opens the resource purchase, whose diamonds buy the rest and start it.
+        /// the rifleman's card, a full promotion beyond the player's tombarthite buys the rest and
+        /// starts, and the veterans are collected in turn (the tip names them). The guard, which
+        /// needs a level-3 barracks, shows the game's requirement instead of its train button. A
+        /// batch of veterans beyond the player's resources opens the resource purchase; cancelled
+        /// and asked again, its diamonds buy the rest and start that batch.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -39,11 +40,16 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/SoldierListView/SoldierScrollGroup/SoldierScroll/Content/Rect(Clone)/SolBox/Soldier(Clone)/InfoBtn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierInfoView/UpgradeBtnGroup/UpgradeBtn\nframes 10");
             Assert.True(game.Shows("Veteran"));
-            game.Do($"tap {Promotion}AddBtnGroup/AddBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");
-            Assert.Equal(100, state.Troops.Single(t => t.ArmyId == 1).Count);
-            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
-            Assert.Equal(2, state.Troops.Single(t => t.ArmyId == 2).Count);
-            Assert.True(game.Shows("Veteran x2 finished training."));
+            // Promoting 60 riflemen takes 1,200 tombarthite, 200 more than the player holds (2 a diamond).
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {Promotion}MaxBtnGroup/MaxBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");
+            Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"100\"", game.Do("show"));
+            game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10");
+            Assert.Equal(diamonds - 100, state.Resources[ResourceType.Gold]);
+            Assert.Equal(42, state.Troops.Single(t => t.ArmyId == 1).Count);
+            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 40000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
+            Assert.Equal(60, state.Troops.Single(t => t.ArmyId == 2).Count);
+            Assert.True(game.Shows("Veteran x60 finished training."));
             Assert.Empty(state.City.ArmyQueues);
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
@@ -51,15 +57,17 @@ namespace Game.Tests
             Assert.True(game.Shows("Requires Barracks Lv.3"));
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
 
-            // A full batch of veterans needs 1,200 tombarthite, 240 more than the player holds: the
-            // purchase window prices them (2 a diamond) and buying them starts the training.
-            var diamonds = state.Resources[ResourceType.Gold];
-            game.Do($"tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5\ntap {Detail}MaxBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
-            Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"120\"", game.Do("show"));
-            game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10");
-            Assert.Equal(diamonds - 120, state.Resources[ResourceType.Gold]);
+            // A batch of 59 veterans needs 1,180 tombarthite, all bought (2 a diamond); the purchase
+            // cancelled once, buying them starts the batch once.
+            diamonds = state.Resources[ResourceType.Gold];
+            var train = $"tap {Detail}TrainBtnBox/TrainBtn\nframes 5\n";
+            game.Do($"tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5\ntap {Detail}MaxBtn\ntap {Detail}JianBtn\n{train}"
+                + $"tap UIRoot/Popup/BuyResourcesView/BtnCancelGroup/BtnCancel\nframes 5\n{train}");
+            Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"590\"", game.Do("show"));
+            Assert.Contains("FloatTipText  \"Training 59 Veteran.\"", game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10"));
+            Assert.Equal(diamonds - 590, state.Resources[ResourceType.Gold]);
             Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
-            Assert.Equal(60, state.City.ArmyQueues.Single(q => q.ArmyId == 2).TotalCount);
+            Assert.Equal(59, state.City.ArmyQueues.Single(q => q.ArmyId == 2).TotalCount);
         }
     }
 }

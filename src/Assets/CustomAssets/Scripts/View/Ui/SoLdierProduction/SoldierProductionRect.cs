@@ -229,8 +229,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             {
                 if (!isfast)
                 {
-                    // Subscribed here and removed in OnBuyResourceSuccess and OnDisable, so a
-                    // purchase made after the panel is hidden does not start training.
+                    // Added once (a cancelled purchase leaves it on) and removed in OnBuyResourceSuccess
+                    // and OnDisable, so a purchase made after the panel is hidden does not start training.
+                    BuyResourceBoxView.BuyResouceSuccessAction -= OnBuyResourceSuccess;
                     BuyResourceBoxView.BuyResouceSuccessAction+= OnBuyResourceSuccess;
                     CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, ArmyManager.GetNotEnoughResourceDic(PlayerModel.PlayerData, _ad.Id, (int)Bar.value), WindowLayer.Popup);
                 }
