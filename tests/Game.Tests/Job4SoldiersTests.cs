@@ -13,11 +13,12 @@ namespace Game.Tests
         /// <summary>
         /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
         /// collect badge over the barracks brings them to the troops; through the troop list and
-        /// the rifleman's card, a full promotion beyond the player's tombarthite buys the rest and
-        /// starts, and the veterans are collected in turn (the tip names them). The guard, which
-        /// needs a level-3 barracks, shows the game's requirement instead of its train button. A
-        /// batch of veterans beyond the player's resources opens the resource purchase; cancelled
-        /// and asked again, its diamonds buy the rest and start that batch.
+        /// the rifleman's card, a full promotion beyond the player's tombarthite (its purchase
+        /// cancelled once) buys the rest and starts once, and the veterans are collected in turn
+        /// (the tip names them). The guard, which needs a level-3 barracks, shows the game's
+        /// requirement instead of its train button. A batch of veterans beyond the player's
+        /// resources opens the resource purchase; cancelled and asked again, its diamonds buy the
+        /// rest and start that batch.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -42,9 +43,9 @@ namespace Game.Tests
             Assert.True(game.Shows("Veteran"));
             // Promoting 60 riflemen takes 1,200 tombarthite, 200 more than the player holds (2 a diamond).
             var diamonds = state.Resources[ResourceType.Gold];
-            game.Do($"tap {Promotion}MaxBtnGroup/MaxBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");
+            game.Do($"tap {Promotion}MaxBtnGroup/MaxBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10\ntap UIRoot/Popup/BuyResourcesView/BtnCancelGroup/BtnCancel\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");
             Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"100\"", game.Do("show"));
-            game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10");
+            Assert.DoesNotContain("FloatTipText", game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10"));
             Assert.Equal(diamonds - 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(42, state.Troops.Single(t => t.ArmyId == 1).Count);
             game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 40000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");

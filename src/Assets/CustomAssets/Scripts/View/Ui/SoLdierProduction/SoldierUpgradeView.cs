@@ -261,8 +261,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             {
                 if (!isfast)
                 {
-                    // The handler unsubscribes itself in OnBuyResourceSuccess, so it stays
-                    // attached only until a purchase succeeds.
+                    // Added once (a cancelled purchase leaves it on) and removed in
+                    // OnBuyResourceSuccess, so one purchase sends one upgrade.
+                    BuyResourceBoxView.BuyResouceSuccessAction -= OnBuyResourceSuccess;
                     BuyResourceBoxView.BuyResouceSuccessAction += OnBuyResourceSuccess;
                     CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, ArmyManager.GetNotEnoughUpgradeResourceDic(PlayerModel.PlayerData, ModelView.CurrentArmyData.Id, ModelView.TargetArmyData.Id, (int)Bar.value), WindowLayer.Popup);
                 }
