@@ -712,6 +712,30 @@ namespace GameServer
             yield return Reply.Push(CmdType.PushArms, push);
         }
 
+        /// <summary>
+        /// NotifySpeedQueue for an army queue (no answer): diamonds (IsUseCurrency) finish it at once
+        /// for the price the client shows; a speed-up item for troops (or all queues) takes its time
+        /// off. The troops and queues are pushed, with what was paid.
+        /// </summary>
+        private static IEnumerable<Reply> ArmySpeedQueue(NotifySpeedQueue req, PlayerState state)
+        {
+            CityAdvanceArmies(state);
+            var queue = state.City.ArmyQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
+            var replies = new List<Reply>();
+            if (queue == null)
+            {
+                return replies;
+            }
+            var left = queue.TotalTime - (state.Now() - queue.MarkTime);
+            var cut = req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Army, replies)
+                : CityPayDiamonds(state, left, ExchangeType.ExchangeProductTime) ? left : 0;
+            queue.MarkTime -= cut;
+            CityAdvanceArmies(state);
+            replies.Add(Reply.Push(CmdType.PushArms, WorldArmsPush(state)));
+            replies.Add(CityResourcePush(state));
+            return replies;
+        }
+
         /// <summary>ReqArmsDimissed: troops sent home; answers with what is left of the arms.</summary>
         private static IEnumerable<Reply> ArmsDimissed(byte[] request, StandInServer.Session session)
         {

@@ -821,11 +821,16 @@ namespace GameServer
 
         /// <summary>
         /// NotifySpeedQueue for a march queue: a march speed item (Gds item SpeedItem for the march
-        /// queue) shortens what is left of the way; the march's speed grows to match.
+        /// queue) shortens what is left of the way; the march's speed grows to match. An army
+        /// queue's goes to ArmySpeedQueue.
         /// </summary>
         private static IEnumerable<Reply> MarchSpeedQueue(byte[] request, StandInServer.Session session)
         {
             var req = NotifySpeedQueue.Parser.ParseFrom(request);
+            if (req.QueueType == (int)QueueType.ArmsBuild)
+            {
+                return ArmySpeedQueue(req, session.State);
+            }
             var state = session.State;
             WorldAttach(session);
             var w = World(state);

@@ -14,11 +14,11 @@ namespace Game.Tests
         /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
         /// collect badge over the barracks brings them to the troops; through the troop list and
         /// the rifleman's card, a full promotion beyond the player's tombarthite (its purchase
-        /// cancelled once) buys the rest and starts once, and the veterans are collected in turn
-        /// (the tip names them). The guard, which needs a level-3 barracks, shows the game's
-        /// requirement instead of its train button. A batch of veterans beyond the player's
-        /// resources opens the resource purchase; cancelled and asked again, its diamonds buy the
-        /// rest and start that batch.
+        /// cancelled once) buys the rest and starts once; the work list's instant finish makes the
+        /// veterans (the tip names them) and they are collected in turn. The guard, which needs a
+        /// level-3 barracks, shows the game's requirement instead of its train button. A batch of
+        /// veterans beyond the player's resources opens the resource purchase; cancelled and asked
+        /// again, its diamonds buy the rest and start that batch.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -48,7 +48,11 @@ namespace Game.Tests
             Assert.DoesNotContain("FloatTipText", game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10"));
             Assert.Equal(diamonds - 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(42, state.Troops.Single(t => t.ArmyId == 1).Count);
-            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 40000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
+            // The work list's instant finish: a diamond for the minute left gives the veterans at once.
+            game.Do($"tap {Over}InnerCityWorkList(Clone)/ContentBuild/Bar(Clone)/ActionBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 30");
+            Assert.True(game.Shows("Veteran x60 finished training."));
+            Assert.Equal(diamonds - 101, state.Resources[ResourceType.Gold]);
+            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 300\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
             Assert.Equal(60, state.Troops.Single(t => t.ArmyId == 2).Count);
             Assert.True(game.Shows("Veteran x60 finished training."));
             Assert.Empty(state.City.ArmyQueues);

@@ -882,14 +882,16 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         {
             ArmyQueueInfo armyQueueInfo = playerData.GetArmyQueueByQueueId(nqueue.QueueId);
             // armyQueueInfo is used without a null check, so the queue id must exist.
+            // A promotion queue (QueueType 1) gives its target troop, as its collect does.
+            int armyId = armyQueueInfo.QueueType == 1 ? armyQueueInfo.TargetArmyId : armyQueueInfo.ArmyId;
             if (nqueue.IsFree == 1 || nqueue.IsUseCurrency == 1)
             {
                 // Free or currency speed-ups finish the queue at once: the whole remaining count
                 // goes to the army and LeftCount becomes 0.
                 armyQueueInfo.PassTime = armyQueueInfo.TotalTime;
-                playerData.AddArmy(armyQueueInfo.ArmyId, armyQueueInfo.LeftCount);
+                playerData.AddArmy(armyId, armyQueueInfo.LeftCount);
                 //产生积分 
-                FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo() { ArmyId = armyQueueInfo.ArmyId, Count = armyQueueInfo.LeftCount });
+                FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo() { ArmyId = armyId, Count = armyQueueInfo.LeftCount });
                 armyQueueInfo.LeftCount = 0;
             }
             else
@@ -925,7 +927,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                             {
                                 addCount = armyQueueInfo.LeftCount;
                                 //产生积分 
-                                FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo() { ArmyId = armyQueueInfo.ArmyId, Count = armyQueueInfo.LeftCount });
+                                FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo() { ArmyId = armyId, Count = armyQueueInfo.LeftCount });
                             }
                             armyQueueInfo.LeftCount -= addCount;
                         }
