@@ -32,7 +32,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
-            Assert.False(game.Shows("DecorateScroll"));
+            Assert.False(game.Shows("DecorateScroll") || game.Shows("BuildingListView/RectGroup"));
             game.Do("tap UIRoot/Window/BuildingListView/Tog2Group/Tog2/Btn\nframes 5");
             Assert.True(game.Shows("Barracks"));
             Assert.False(game.Shows("Steel Mill"));
