@@ -19,7 +19,7 @@ namespace Game.Tests
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
         /// and its button goes off, and the City tab shows its sub-class tab.
-        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with an item (no diamonds), its reward claimed, one refreshed.
+        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with an item (no diamonds), its result shown and its reward claimed (the task selected next, not started, shows no time left and no result), one refreshed.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
@@ -41,9 +41,16 @@ namespace Game.Tests
             Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20"));
             game.Do($"tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
             Assert.Equal((diamonds, hours - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count)));
+            Assert.True(game.Shows($"\"{LangUtil.GetString("UI_CommissionQuests_Text_Congratulations_Content")}\""));
+            Assert.False(game.Shows("OneTaskRemainTimeTxt"));
             var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
             Assert.Contains("ItemPrefab(Clone)#2/NameText  \"Supply Chest\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);
+            // The task selected next is not started: no time left, no result.
+            var next = game.Do("show");
+            Assert.Contains("TaskNameTxt  \"Escort the supply convoy\"", next);
+            Assert.DoesNotContain("OneTaskRemainTimeTxt", next);
+            Assert.DoesNotContain("CompleteTxt", next);
             game.Do($"frames 40\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\ntap UIRoot/Popup/CommanderTaskRefreshView/FreeFreshBtnGroup/FreeFreshBtn\nframes 20");
             Assert.Equal(13402, state.Shops.Commissions[0].ConfId);
             Assert.False(game.Shows("\"Escort the supply convoy\""));
