@@ -7,7 +7,7 @@ namespace Host
 {
     public static partial class Scene
     {
-        /// <summary>The commission task window's task row template (inactive, as the view copies and activates it), with all its parts; the time left and the result in the parts of their states; the hero choice's slots.</summary>
+        /// <summary>The commission task window's task row template (inactive, as the view copies and activates it), with all its parts; each state's fields in the part of its state; the hero choice's slots.</summary>
         public static void PrepareCommissions()
         {
             var view = Resources.Load<GameObject>("commandertaskview").transform;
@@ -15,9 +15,13 @@ namespace Host
             var row = Part<CommanderTaskCell>(view.Find("ItemGroup"), "Item");
             row.gameObject.SetActive(false);
             Serialize(view.GetComponent<CommanderTaskView>(), "Item", row);
-            // The time left shows only in the running task's part, the result only in the done task's part.
-            Nest(view.gameObject, "SpeedTranGroup/SpeedTran", "OneTaskRemainTimeTxtGroup", "RemainTimeSliderGroup");
-            Nest(view.gameObject, "CompleteTranGroup/CompleteTran", "CompleteTxtGroup");
+            // Each state's fields in its own part (the view shows one part per state): Start before the start, the time
+            // left, Speed up and the heroes while it runs, the result and its claim once done.
+            Nest(view.gameObject, "StartTranGroup/StartTran", "StartBtnGroup");
+            Nest(view.gameObject, "SpeedTranGroup/SpeedTran", "SpeedBtnGroup", "OneTaskRemainTimeTxtGroup", "RemainTimeSliderGroup", "HeroBoxGroup");
+            Nest(view.gameObject, "SuccessTranGroup/SuccessTran", "GetSuccessBtnGroup");
+            Nest(view.gameObject, "FailTranGroup/FailTran", "GetFailBtnGroup");
+            Nest(view.gameObject, "CompleteTranGroup/CompleteTran", "CompleteTxtGroup", "SuccessTranGroup", "FailTranGroup");
 
             // The hero choice's three slots for the commission's heroes.
             var select = Resources.Load<GameObject>("commandertaskheroselectview").transform;

@@ -30,7 +30,7 @@ namespace Game.Tests
             // The task centre's menu opens the commissions: the third is started with the hero,
             // a 1-hour speed-up finishes it, its reward is claimed; the first is refreshed for free.
             game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
-                + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
+                + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartTranGroup/StartTran/StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
                 + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
             var commission = state.Shops.Commissions[2];
             Assert.Equal((1, 13403), (commission.State, commission.ConfId));
@@ -38,12 +38,12 @@ namespace Game.Tests
             Assert.Contains("TaskNameTxt  \"Recover the lost cargo\"", game.Do("show"));
             var diamonds = state.Resources[ResourceType.Gold];
             var hours = state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count);
-            Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20"));
+            Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedTranGroup/SpeedTran/SpeedBtnGroup/SpeedBtn\nframes 20"));
             game.Do($"tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
             Assert.Equal((diamonds, hours - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count)));
             Assert.True(game.Shows($"\"{LangUtil.GetString("UI_CommissionQuests_Text_Congratulations_Content")}\""));
             Assert.False(game.Shows("OneTaskRemainTimeTxt"));
-            var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
+            var reward = game.Do($"tap {Commissions}CompleteTranGroup/CompleteTran/SuccessTranGroup/SuccessTran/GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
             Assert.Contains("ItemPrefab(Clone)#2/NameText  \"Supply Chest\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);
             // The task selected next is not started: no time left, no result.
@@ -51,6 +51,7 @@ namespace Game.Tests
             Assert.Contains("TaskNameTxt  \"Escort the supply convoy\"", next);
             Assert.DoesNotContain("OneTaskRemainTimeTxt", next);
             Assert.DoesNotContain("CompleteTxt", next);
+            Assert.DoesNotContain("SpeedBtn", next);
             game.Do($"frames 40\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\ntap UIRoot/Popup/CommanderTaskRefreshView/FreeFreshBtnGroup/FreeFreshBtn\nframes 20");
             Assert.Equal(13402, state.Shops.Commissions[0].ConfId);
             Assert.False(game.Shows("\"Escort the supply convoy\""));
