@@ -23,12 +23,21 @@ namespace Host
             shop.Find("ItemShopCellPrefab").gameObject.SetActive(false);
             Cells(shop.gameObject);
 
-            // The diamond shop: its four tabs are one group; each panel's cell template.
+            // The diamond shop: its four tabs are one group; each panel's cell template (the monthly card's buy, subscribe and claim rows in their parts).
             var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
             Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
             diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
             diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
             diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
+            diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
+            diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
+            var card = diamonds.Find("PanelMonthCardGroup/PanelMonthCard/MonthCardViewCell").gameObject;
+            Nest(card, "BuyObj", "BuyBtn", "BuyButtonText", "BuyButtonPriceText");
+            Nest(card, "SubscritionBtnContent", "SubscritionBtn", "SubscritionBtnText", "SubscritionPriceText");
+            Nest(card, "ReceiveObj", "ReceiveBtn", "ReceiveRedPointObj", "ReceiveBtnText", "ReceiveBtnTimeText", "RemaingDayNumberText", "RemaingTimeText");
+            Nest(card, "DiscountObj", "DiscountText");
+            card.transform.Find("ItemRectPrefab").gameObject.SetActive(false);
+            card.SetActive(false);
             Cells(diamonds.gameObject);
 
             // The black market: its goods group and goods cell templates.

@@ -61,15 +61,18 @@ namespace GameServer
             // A gift pack sold for real money (Type 2), offered by the login pop-up (popup row 14301).
             shops.Iaps.Add(new IapInfo { Id = 1301, StartTime = now - 86400000L, EndTime = now + 7 * 86400000L, Item = new IapItemGds { Id = 1301, Type = 2, IapType = (int)IapType.IapItemGiftPackage, ProductId = "local.gift.starter", Name = "IDS_Iap_Name_1301", Icon = "iap_1301", PopupImage = "iap_1301", DropId = 14301, Diamond = 300, IsAvailable = 1, Dollar = 1.99f, IsShowTime = 1 } });
             shops.LoginPopups.Add(14301);
+            // A week package (IapType 5) and a monthly card (IapType 2), sold for real money (Type 2) as the starter pack.
+            shops.Iaps.Add(new IapInfo { Id = 1501, StartTime = now - 86400000L, EndTime = now + 7 * 86400000L, Item = new IapItemGds { Id = 1501, Type = 2, IapType = (int)IapType.WeekPackage, ProductId = "local.gift.week", Name = "IDS_Iap_Name_1501", Icon = "iap_1501", PopupImage = "iap_1501", DropId = 14501, Diamond = 500, IsAvailable = 1, Dollar = 2.99f, IsShowTime = 1 } });
+            shops.Iaps.Add(new IapInfo { Id = 1601, Item = new IapItemGds { Id = 1601, Type = 2, IapType = (int)IapType.IapItemMonthCard, ProductId = "local.monthcard", Name = "IDS_Iap_Name_1601", Icon = "iap_1601", PopupImage = "iap_1601", DropId = 14601, Diamond = 300, IsAvailable = 1, Dollar = 4.99f } });
             // Activity center: a login reward to take once.
             shops.Activities.Add(new ActivityInfo
             {
                 ActivityConfigId = 14001, Type = ActivityType.LoginRewardActivity, Status = ActivityStatus.Processing, StartTime = now - 86400000L, EndTime = now + 6 * 86400000L,
                 CloseTime = now + 7 * 86400000L, RewardNum = 1, ShowType = ActivityShowType.Login, Icon = "activity_14001", Name = "IDS_Activity_Name_14001", Description = "IDS_Activity_Desc_14001", RewardId = 14001,
             });
-            // Diamond offers bought with real money (IapType 3: the diamond shop's own list).
-            shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
-            shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 1, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
+            // Diamond offers bought with real money (IapType 3: the diamond shop's own list; Type 2, sold for the store's price).
+            shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
+            shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
         }
 
         /// <summary>The parts of the login answer that jobs 12-14 read.</summary>

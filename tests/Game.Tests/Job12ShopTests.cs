@@ -19,7 +19,8 @@ namespace Game.Tests
         /// window; the 5,000-diamond chest can't be bought (its button is off). The recharge
         /// button opens the diamond shop, its packs priced in dollars while the store has given no
         /// prices; buying 500 diamonds goes to the store, which answers
-        /// unpaid, and the game's own message shows; no diamond is given.
+        /// unpaid, and the game's own message shows; no diamond is given. The packs, monthly card and
+        /// weekly packs tabs each list their offer, whose Buy answers the same.
         /// </summary>
         [Fact]
         public void BuyInTheMarketAndTheItemShopAndTheDiamondShopAnswersUnpaid()
@@ -67,6 +68,24 @@ namespace Game.Tests
                 Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", unpaid);
                 Assert.True(game.Shows("The purchase could not be completed."));
                 Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
+
+                // The other tabs list their offer (their templates stay hidden), and Buy answers as the diamonds' does.
+                foreach (var (tab, panel, cell, title, buy) in new[]
+                {
+                    ("TogGetDiamondPackageGroup/TogGetDiamondPackage", "PanelGetDiamondPackageGroup/PanelGetDiamondPackage/", "DiamondGiftPackageCell", "Starter Pack", "BuyBtn"),
+                    ("TogGetMonthCardGroup/TogGetMonthCard", "PanelMonthCardGroup/PanelMonthCard/", "MonthCardViewCell", "Monthly Card", "BuyObj/BuyBtn"),
+                    ("TogGetWeekPackageGroup/TogGetWeekPackage", "PanelGetWeekPackageGroup/PanelGetWeekPackage/", "DiamondGiftPackageCell", "Weekly Pack", "BuyBtn"),
+                })
+                {
+                    var row = $"{panel}ContentView/{cell}(Clone)/";
+                    var listed = game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\nframes 5\ntap {Diamonds}{tab}/Btn\nframes 30");
+                    Assert.Contains($"{row}TitleText  \"{title}\"", listed);
+                    Assert.DoesNotContain($"{panel}{cell}/", listed);
+                    var answer = game.Do($"tap {Diamonds}{row}{buy}\nframes 10");
+                    Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", answer);
+                    Assert.DoesNotContain("Exception:", listed + answer);
+                    Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
+                }
             }
             finally
             {

@@ -10,8 +10,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
     {
         public enum IapType
         {
-            /// <summary>Item type of an offer bought with real money (type 2 is a month card).</summary>
-            Recharge = 1,
+            /// <summary>Item type of an offer sold for the store's price (the cells sell any other type for diamonds).</summary>
+            Recharge = 2,
             /// <summary>Diamond gift packages.</summary>
             Diamond = ProtoIapType.IapItemGiftPackage,
             /// <summary>Plain diamond purchases.</summary>
