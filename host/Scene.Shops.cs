@@ -23,7 +23,7 @@ namespace Host
             shop.Find("ItemShopCellPrefab").gameObject.SetActive(false);
             Cells(shop.gameObject);
 
-            // The diamond shop: its four tabs are one group; each panel's cell template (the monthly card's buy, subscribe and claim rows in their parts).
+            // The diamond shop: its four tabs are one group; each panel's cell template (a gift's hot-sale text in its tag, the monthly card's buy, subscribe and claim rows in their parts).
             var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
             Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
             diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
@@ -31,6 +31,8 @@ namespace Host
             diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
             diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
             diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
+            Nest(diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject, "HotSaleObj", "HotSaleText");
+            Nest(diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell").gameObject, "HotSaleObj", "HotSaleText");
             var card = diamonds.Find("PanelMonthCardGroup/PanelMonthCard/MonthCardViewCell").gameObject;
             Nest(card, "BuyObj", "BuyBtn", "BuyButtonText", "BuyButtonPriceText");
             Nest(card, "SubscritionBtnContent", "SubscritionBtn", "SubscritionBtnText", "SubscritionPriceText");

@@ -81,6 +81,7 @@ namespace Game.Tests
                     var listed = game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\nframes 5\ntap {Diamonds}{tab}/Btn\nframes 30");
                     Assert.Contains($"{row}TitleText  \"{title}\"", listed);
                     Assert.DoesNotContain($"{panel}{cell}/", listed);
+                    Assert.DoesNotContain("HotSaleText", listed);
                     var answer = game.Do($"tap {Diamonds}{row}{buy}\nframes 10");
                     Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", answer);
                     Assert.DoesNotContain("Exception:", listed + answer);
