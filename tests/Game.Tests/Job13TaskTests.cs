@@ -19,7 +19,7 @@ namespace Game.Tests
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
         /// and its button goes off, and the City tab shows its sub-class tab.
-        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with an item (no diamonds), its reward claimed, one refreshed.
+        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with two 5-minute items (no diamonds; the row and the price then show the time left), finished for the 5 diamonds offered, its reward claimed, one refreshed.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
@@ -28,7 +28,7 @@ namespace Game.Tests
             var state = game.Server.State;
 
             // The task centre's menu opens the commissions: the third is started with the hero,
-            // a 1-hour speed-up finishes it, its reward is claimed; the first is refreshed for free.
+            // sped up and finished, its reward is claimed; the first is refreshed for free.
             game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
                 + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
                 + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
@@ -37,10 +37,20 @@ namespace Game.Tests
             Assert.True(game.Shows("\"Today: 1/5\""));
             Assert.Contains("TaskNameTxt  \"Recover the lost cargo\"", game.Do("show"));
             var diamonds = state.Resources[ResourceType.Gold];
-            var hours = state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count);
+            var minutes = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
             Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20"));
-            game.Do($"tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
-            Assert.Equal((diamonds, hours - 1), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 23002).Sum(i => i.Count)));
+            // Two 5-minute items take part of its time: back in the list, the row and the panel show
+            // the time left, and Speed up offers the price that the server charges.
+            var use = "tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nframes 20\n";
+            var back = game.Do(use + use + "tap UIRoot/Window/SelectItemView/CloseBtnGroup/CloseBtn\nframes 20");
+            Assert.Equal((diamonds, minutes - 2), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count)));
+            Assert.Contains("Item(Clone)/StatusTxt  \"00:04:5", back);
+            Assert.Contains("OneTaskRemainTimeTxt  \"00:04:5", game.Do($"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)/TouchButton\nframes 10\nshow"));
+            var offer = game.Do($"tap {Commissions}SpeedBtnGroup/SpeedBtn\nframes 20");
+            Assert.Contains("SpeedNowBtnText  \"5\"", offer);
+            Assert.Contains("TimeTxt  \"00:04:5", offer);
+            game.Do($"tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nwait {LangUtil.GetString("UI_CommissionQuests_Text_CommissionStatus_Completed")} 100");
+            Assert.Equal(diamonds - 5, state.Resources[ResourceType.Gold]);
             var reward = game.Do($"tap {Commissions}GetSuccessBtnGroup/GetSuccessBtn\nwait GetRewardsView 100");
             Assert.Contains("ItemPrefab(Clone)#2/NameText  \"Supply Chest\"", reward);
             Assert.DoesNotContain(commission, state.Shops.Commissions);

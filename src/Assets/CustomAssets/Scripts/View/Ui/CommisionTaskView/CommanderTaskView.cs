@@ -100,12 +100,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
         protected void OnEnable()
         {
             // Handlers are added on enable and removed on disable in matching pairs, so a hidden
-            // window receives no commission events and reopening does not subscribe twice.
+            // window receives no commission events and reopening does not subscribe twice; so the
+            // list is rebuilt from PlayerData on every enable, as the missed update would have done.
             EventHelper.CommissionUpdate += CommissionUpdate;
             EventHelper.CommissionRateUpdate += CommissionRateUpdate;
             EventHelper.OnCommanderClickEvent += OnSelectEvent;
             EventHelper.OnRemoveSelectHeroEvent += OnRemoveSelectHero;
-            UpdateSelectTask();
+            FillData();
         }
 
         protected void OnDisable()
@@ -162,7 +163,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             SpeedBtn.onClick.AddListener(OnSpeedClick);
             GetSuccessBtn.onClick.AddListener(OnSuccessClick);
             GetFailBtn.onClick.AddListener(OnFailClick);
-            FillData();
         }
 
         void OnStartClick()
