@@ -144,9 +144,10 @@ namespace Host
             var list = Resources.Load<GameObject>("buildinglistview");
             ScrollContent(list.GetComponent<BuildingListView>(), "Scroll");
             OriginalButtons(list);
-            // The decorations part shows only on its tab, the row template not at all (the prefab starts them hidden).
+            // The decorations part shows only on its tab, the row templates not at all (the prefab starts them hidden).
             list.transform.Find("DecorateScrollGroup/DecorateScroll").gameObject.SetActive(false);
             list.transform.Find("RectGroup/Rect").gameObject.SetActive(false);
+            list.transform.Find("DecorateScrollGroup/DecorateScroll/Rect").gameObject.SetActive(false);
             if (list.GetComponent<Assets.CustomAssets.Scripts.View.Components.CodToggleGroup>() == null)
             {
                 Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");

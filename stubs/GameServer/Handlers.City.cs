@@ -270,6 +270,30 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// NotifyPickUpDecorationBuilding (no answer): a decoration of the player's (buildingbasic
+        /// Decoration not 0) goes into storage, picked up and off the map as the client puts it
+        /// (BuildingManager.PickupDecorationBuilding); any other building is pushed back unchanged.
+        /// </summary>
+        private static IEnumerable<Reply> DecorationPickUp(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyPickUpDecorationBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var changed = CityAdvance(state);
+            var building = state.FindBuilding(req.BuildingId);
+            var basic = building == null ? null : CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == building.TypeId);
+            if (basic != null && basic.Decoration != 0)
+            {
+                building.IsPickup = true;
+                building.Position = new TileCoordinate { X = -10000, Z = -10000 };
+            }
+            if (building != null)
+            {
+                changed.Add(building);
+            }
+            return CityBuildingPushes(state, changed, false);
+        }
+
         /// <summary>NotifyBuildingUpgrade (no answer): the next level's costs paid and its work queued (or done at once, for the diamonds the client shows).</summary>
         private static IEnumerable<Reply> BuildingUpgrade(byte[] request, StandInServer.Session session)
         {

@@ -12,6 +12,7 @@ namespace Game.Tests
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
         private const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/";
         private const string Upgrade = "UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn";
+        private const string Decorations = "UIRoot/Window/BuildingListView/DecorateScrollGroup/DecorateScroll/";
 
         /// <summary>
         /// Job 2 from the start, through the city: the build menu opens with its decorations hidden;
@@ -23,6 +24,8 @@ namespace Game.Tests
         /// busy-queue tip; the instant finish, for the diamonds its button shows, brings the mill
         /// to level 2, which its name shows, on the client and in the server's state alike, and its
         /// next upgrade shows the unmet requirement (Command Centre Lv.2) with the button off.
+        /// The build menu's Decorations tab lists the sandbag wall (not its row template), under
+        /// its category's toggle and not another's; Build and Yes start it in the server's state.
         /// </summary>
         [Fact]
         public void BuildUpgradeAndSpeedUpASteelMill()
@@ -73,6 +76,18 @@ namespace Game.Tests
             game.Do($"tap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("Command Centre  Lv.2"));
             Assert.Contains($"{Upgrade}  [button, off]", game.Do("show"));
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10\ntap UIRoot/Window/BuildingListView/Tog5Group/Tog5/Btn\nframes 10");
+            Assert.Contains($"{Decorations}Scroll/Content/Rect(Clone)/NameTxt  \"Sandbag Wall\"", game.Do("show"));
+            Assert.False(game.Shows($"{Decorations}Rect/"));
+            game.Do($"tap {Decorations}Type1Tog/Btn\nframes 5");
+            Assert.False(game.Shows("Sandbag Wall"));
+            game.Do($"tap {Decorations}Type2Tog/Btn\nframes 5");
+            Assert.True(game.Shows("Sandbag Wall"));
+            game.Do($"tap {Decorations}Scroll/Content/Rect(Clone)/BuildBtn\nframes 30\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 30");
+            Assert.True(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Decoration2).IsUpgrade);
+            Assert.Contains("InnerCityWorkList(Clone)/ContentBuild/Bar(Clone)/NameTxt  \"Sandbag Wall\"", game.Do("show"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
