@@ -174,10 +174,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             CommissionTimes commissionTimes = GdsManager.Instance.GetGds<GdsCommissionTimes>().GetItemById(_currentTaskInfo.Quality);
             ItemSpeedOpen open = new ItemSpeedOpen();
             // FinishTime is in milliseconds and the speed-up window works in seconds. StartTime is
-            // taken as the finish time minus the full task duration for this quality.
+            // taken as the finish time minus the full task duration for this quality, the bar's total.
             open.EndTime = (int)(_currentTaskInfo.FinishTime / Utility.MlSecondsPerSecond);
             open.StartTime = (int) (_currentTaskInfo.FinishTime / Utility.MlSecondsPerSecond) - commissionTimes.Times;
-            open.TotalTime = (int)(_currentTaskInfo.FinishTime / Utility.MlSecondsPerSecond);
+            open.TotalTime = commissionTimes.Times;
             open.ExchangeType = ExchangeType.ExchangeCommission;
             open.CommisionSendMsg = SendSpeed;
             open.Sender = SpeedUpSender.Commision;
