@@ -294,6 +294,30 @@ namespace GameServer
             return CityBuildingPushes(state, changed, false);
         }
 
+        /// <summary>
+        /// NotifyPlaceDecorationBuilding (no answer): a stored decoration of the player's stands again,
+        /// no longer picked up, at the position and direction sent (BuildingManager.PlaceDecorationBuilding);
+        /// any other building is pushed back unchanged.
+        /// </summary>
+        private static IEnumerable<Reply> DecorationPlace(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyPlaceDecorationBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var changed = CityAdvance(state);
+            var building = state.FindBuilding(req.BuildingId);
+            if (building != null && building.IsPickup)
+            {
+                building.IsPickup = false;
+                building.Position = new TileCoordinate { X = req.TargetPosition.X, Z = req.TargetPosition.Z };
+                building.Direction = req.Direction;
+            }
+            if (building != null)
+            {
+                changed.Add(building);
+            }
+            return CityBuildingPushes(state, changed, false);
+        }
+
         /// <summary>NotifyBuildingUpgrade (no answer): the next level's costs paid and its work queued (or done at once, for the diamonds the client shows).</summary>
         private static IEnumerable<Reply> BuildingUpgrade(byte[] request, StandInServer.Session session)
         {

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.Building;
 using Com.Albetro.Cod.Protocol;
 using Host;
@@ -26,6 +27,8 @@ namespace Game.Tests
         /// next upgrade shows the unmet requirement (Command Centre Lv.2) with the button off.
         /// The build menu's Decorations tab lists the sandbag wall (not its row template), under
         /// its category's toggle and not another's; Build and Yes start it in the server's state.
+        /// Finished and stored from its menu, it is listed under Backpack; the row's button and its
+        /// menu's Place put it back on the map, on the client and in the server's state alike.
         /// </summary>
         [Fact]
         public void BuildUpgradeAndSpeedUpASteelMill()
@@ -88,6 +91,19 @@ namespace Game.Tests
             game.Do($"tap {Decorations}Scroll/Content/Rect(Clone)/BuildBtn\nframes 30\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 30");
             Assert.True(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Decoration2).IsUpgrade);
             Assert.Contains("InnerCityWorkList(Clone)/ContentBuild/Bar(Clone)/NameTxt  \"Sandbag Wall\"", game.Do("show"));
+            var wall = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Decoration2);
+            var wallView = Building(BuildingType.Decoration2);
+            game.Do($"tap {wallView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
+            game.Do($"tap {wallView}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            Assert.True(wall.IsPickup);
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10\ntap UIRoot/Window/BuildingListView/Tog5Group/Tog5/Btn\nframes 10\ntap {Decorations}BackpackTog/Btn\nframes 10");
+            Assert.Contains($"{Decorations}Scroll/Content/Rect(Clone)/InventoryTxt  \"1\"", game.Do("show"));
+            game.Do($"tap {Decorations}Scroll/Content/Rect(Clone)/BuildBtn\nframes 30\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 30");
+            Assert.False(wall.IsPickup);
+            Assert.True(wall.Position.X >= 0 && wall.Position.Z >= 0);
+            Assert.Equal(wall.Position, PlayerModel.PlayerData.GetBuildingInfoById(wall.BuildingId).Position);
+            game.Do($"tap {wallView}\nframes 5");
+            Assert.True(game.Shows("Lv.1 Sandbag Wall"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>

@@ -285,11 +285,11 @@ namespace Assets.CustomAssets.Scripts.View.Building
                 40, 40,
                 typeId, modelView.Id,
                 (x, y, id, uid) => CityMap.CanPlace(PlayerModel.PlayerData, x, y, id, uid));
-            // In-city decorations become a moving preview at the found tile. Out-of-city ones snap
-            // straight to targetPos's slot; targetPos must be set for them.
+            // In-city decorations wait to be placed at the found tile (selecting resets the moving
+            // preview to it). Out-of-city ones snap straight to targetPos's slot; targetPos must be set for them.
             if (!modelView.IsOutSideOfCity)
             {
-                modelView.SetMovingCoord(coord.X, coord.Z);
+                modelView.SetCoord(coord.X, coord.Z);
                 modelView.WaitToPlace = true;
             }
             else

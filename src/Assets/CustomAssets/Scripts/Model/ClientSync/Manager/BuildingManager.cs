@@ -1083,6 +1083,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         {
             var old = playerData.GetBuildingInfoById(buildingId);
             var cur = new BuildingInfo(old);
+            cur.IsPickup = false;
             cur.Position.X = x;
             cur.Position.Z = y;
             cur.Direction = direction;

@@ -62,7 +62,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
         private void Start()
         {
-            BuildBtn.onClick.AddListener(OnBuildClick);
+            // A stored decoration (DecorateObj shown) is placed again rather than built.
+            BuildBtn.onClick.AddListener(() => { if (DecorateObj.activeSelf) OnPlaceClick(); else OnBuildClick(); });
         }
 
         private void OnPlaceClick()
