@@ -273,46 +273,38 @@ namespace GameServer
         /// <summary>
         /// NotifyPickUpDecorationBuilding (no answer): a decoration of the player's (buildingbasic
         /// Decoration not 0) goes into storage, picked up and off the map as the client puts it
-        /// (BuildingManager.PickupDecorationBuilding); any other building is pushed back unchanged.
+        /// (BuildingManager.PickupDecorationBuilding).
         /// </summary>
         private static IEnumerable<Reply> DecorationPickUp(byte[] request, StandInServer.Session session)
         {
             var req = NotifyPickUpDecorationBuilding.Parser.ParseFrom(request);
-            var state = session.State;
-            var changed = CityAdvance(state);
-            var building = state.FindBuilding(req.BuildingId);
-            var basic = building == null ? null : CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == building.TypeId);
-            if (basic != null && basic.Decoration != 0)
-            {
-                building.IsPickup = true;
-                building.Position = new TileCoordinate { X = -10000, Z = -10000 };
-            }
-            if (building != null)
-            {
-                changed.Add(building);
-            }
-            return CityBuildingPushes(state, changed, false);
+            return DecorationMove(session.State, req.BuildingId,
+                b => CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Any(r => r.TypeId == b.TypeId && r.Decoration != 0),
+                b => { b.IsPickup = true; b.Position = new TileCoordinate { X = -10000, Z = -10000 }; });
         }
 
         /// <summary>
         /// NotifyPlaceDecorationBuilding (no answer): a stored decoration of the player's stands again,
-        /// no longer picked up, at the position and direction sent (BuildingManager.PlaceDecorationBuilding);
-        /// any other building is pushed back unchanged.
+        /// no longer picked up, at the position and direction sent (BuildingManager.PlaceDecorationBuilding).
         /// </summary>
         private static IEnumerable<Reply> DecorationPlace(byte[] request, StandInServer.Session session)
         {
             var req = NotifyPlaceDecorationBuilding.Parser.ParseFrom(request);
-            var state = session.State;
+            return DecorationMove(session.State, req.BuildingId, b => b.IsPickup,
+                b => { b.IsPickup = false; b.Position = new TileCoordinate { X = req.TargetPosition.X, Z = req.TargetPosition.Z }; b.Direction = req.Direction; });
+        }
+
+        /// <summary>The player's building BUILDINGID changed by MOVE where it MAY be, then pushed back (any other building unchanged).</summary>
+        private static IEnumerable<Reply> DecorationMove(PlayerState state, long buildingId, System.Func<BuildingInfo, bool> may, Action<BuildingInfo> move)
+        {
             var changed = CityAdvance(state);
-            var building = state.FindBuilding(req.BuildingId);
-            if (building != null && building.IsPickup)
-            {
-                building.IsPickup = false;
-                building.Position = new TileCoordinate { X = req.TargetPosition.X, Z = req.TargetPosition.Z };
-                building.Direction = req.Direction;
-            }
+            var building = state.FindBuilding(buildingId);
             if (building != null)
             {
+                if (may(building))
+                {
+                    move(building);
+                }
                 changed.Add(building);
             }
             return CityBuildingPushes(state, changed, false);
