@@ -500,15 +500,11 @@ namespace GameServer
         {
             var req = ReqBuyResource.Parser.ParseFrom(request);
             var state = session.State;
-            WorldGds();
-            var prices = new PlayerData();
-            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, req.Resource.Sum(r => prices.ResourceExchangeToGoldByType(r.Type, r.Count))) };
-            if (!CityHasResources(state, cost))
+            if (!CityPayDiamonds(state, p => req.Resource.Sum(r => p.ResourceExchangeToGoldByType(r.Type, r.Count))))
             {
                 yield return Reply.Error(CmdType.ResBuyResource, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough);
                 yield break;
             }
-            CityPay(state, cost);
             foreach (var r in req.Resource.Where(r => r.Count > 0))
             {
                 state.Resources[r.Type] = CityResource(state, r.Type) + r.Count;
