@@ -27,12 +27,13 @@ namespace Host
             var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
             Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
             diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
-            diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
-            diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
-            diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell").gameObject.SetActive(false);
-            diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell/ItemRectPrefab").gameObject.SetActive(false);
-            Nest(diamonds.Find("PanelGetDiamondPackageGroup/PanelGetDiamondPackage/DiamondGiftPackageCell").gameObject, "HotSaleObj", "HotSaleText");
-            Nest(diamonds.Find("PanelGetWeekPackageGroup/PanelGetWeekPackage/DiamondGiftPackageCell").gameObject, "HotSaleObj", "HotSaleText");
+            foreach (var panel in new[] { "PanelGetDiamondPackageGroup/PanelGetDiamondPackage", "PanelGetWeekPackageGroup/PanelGetWeekPackage" })
+            {
+                var gift = diamonds.Find(panel + "/DiamondGiftPackageCell").gameObject;
+                gift.transform.Find("ItemRectPrefab").gameObject.SetActive(false);
+                Nest(gift, "HotSaleObj", "HotSaleText");
+                gift.SetActive(false);
+            }
             var card = diamonds.Find("PanelMonthCardGroup/PanelMonthCard/MonthCardViewCell").gameObject;
             Nest(card, "BuyObj", "BuyBtn", "BuyButtonText", "BuyButtonPriceText");
             Nest(card, "SubscritionBtnContent", "SubscritionBtn", "SubscritionBtnText", "SubscritionPriceText");

@@ -100,8 +100,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
         protected void OnEnable()
         {
             // Handlers are added on enable and removed on disable in matching pairs, so a hidden
-            // window receives no commission events and reopening does not subscribe twice; so the
-            // list is rebuilt from PlayerData on every enable, as the missed update would have done.
+            // window receives no commission events and reopening does not subscribe twice; the list
+            // is rebuilt from PlayerData on every enable, as the updates missed while hidden would have.
             EventHelper.CommissionUpdate += CommissionUpdate;
             EventHelper.CommissionRateUpdate += CommissionRateUpdate;
             EventHelper.OnCommanderClickEvent += OnSelectEvent;
