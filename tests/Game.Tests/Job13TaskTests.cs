@@ -36,6 +36,9 @@ namespace Game.Tests
             Assert.Equal((1, 13403), (commission.State, commission.ConfId));
             Assert.True(game.Shows("\"Today: 1/5\""));
             Assert.Contains("TaskNameTxt  \"Recover the lost cargo\"", game.Do("show"));
+            // A second of it runs, so the windows that count whole seconds from the finish time no
+            // longer round the time left up to a whole minute.
+            System.Threading.Thread.Sleep(1000);
             var diamonds = state.Resources[ResourceType.Gold];
             var minutes = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
             Assert.Contains("SpeedNowBtnText  \"15\"", game.Do($"tap {Commissions}SpeedTranGroup/SpeedTran/SpeedBtnGroup/SpeedBtn\nframes 20"));
