@@ -81,7 +81,7 @@ namespace Host
 
         /// <summary>
         /// The campaign windows as their prefabs hold them: the chapter map's chapter cells, the
-        /// checkpoint list's cell template and scroll content, the star boxes' template.
+        /// checkpoint list's cell template and scroll content, the star boxes' template and their contents' row.
         /// </summary>
         private static void PrepareCampaignWindows()
         {
@@ -146,6 +146,8 @@ namespace Host
                 boxes.gameObject.SetActive(false);
                 Child(boxes.Find("StarWithNum").gameObject, "StarNum").AddComponent<Text>();
             }
+            // A box's contents window: its item row template.
+            Template<Assets.CustomAssets.Scripts.View.Ui.CommonRewardView>("commonrewardview", "Item");
         }
     }
 }

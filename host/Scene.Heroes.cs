@@ -37,9 +37,14 @@ namespace Host
             var bag = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/BagScroll");
             Serialize(bag.GetComponent<BackPackController>(), "CellPrefab", bar);
 
-            // The item cell that flies rewards to the bag: its reward tip (with a hero card, which
-            // follows the hero list's selection) shows on a long press only.
+            // The item cell that flies rewards to the bag: it shows once a flight has its reward, and its
+            // reward tip (with a hero card, which follows the hero list's selection) on a long press only.
+            Template<Assets.CustomAssets.Scripts.View.Ui.InnerCity.FlyingItems>("FlyUiTransCtrl", "Item");
             Resources.Load<GameObject>("FlyUiTransCtrl").transform.Find("FlyingItem/Item/RewardTip")?.gameObject.SetActive(false);
+
+            // The hero list's card and the level-up window's item row: templates, as list cells are in their prefabs.
+            Template<Assets.CustomAssets.Scripts.View.Ui.HeroView.HeroView>("heronewview", "Card");
+            Template<Assets.CustomAssets.Scripts.View.Ui.HeroSelect.HeroLevelUpView>("herolevelupview", "ItemCell");
 
             // The weapon centre's queue cell: a template, as list cells are in their prefabs.
             var weapons = Resources.Load<GameObject>("weaponbuildview").transform;

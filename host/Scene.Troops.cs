@@ -1,4 +1,4 @@
-// The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), for jobs 4-7.
+// The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), for jobs 4-7, and the workers window's row template (job 3).
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.SoldierProduction;
 using UnityEngine;
@@ -76,6 +76,18 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceSubView>("sciencesubview", "SubCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.MessageBox.BuyResourceBoxView>("buyresourcesview", "BuyResourceCell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>("populationsettingview", "Rect");
+            Template<SoldierProductionRect>("soldierproductionview", "Item");
+            Template<SoldierListView>("soldierlistview", "Rect");
+            Template<SoldierListView>("soldierlistview", "MarchRect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.SoldierTypeBox>("soldierlistview", "Soldier");
+            Template<Assets.CustomAssets.Scripts.View.Ui.MarchTypeBox>("soldierlistview", "Card");
+            Template<SoldierUpgradeView>("soldierpromotionview", "Item");
+            Template<Assets.CustomAssets.Scripts.View.Ui.TrapView.TrapView>("trapview", "TrapSelectCard");
+            Template<Assets.CustomAssets.Scripts.View.TrapView.TrapProductionRect>("trapview", "Item");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "BuildingCell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "ResCell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MysteryTechnologyView>("mysterytechnologyview", "MysteryTechnologyCell");
         }
 
         /// <summary>Puts the part NAME of OWNER in a box of its own (NAME + SUFFIX), in its place, as the prefab nests it.</summary>
