@@ -42,6 +42,7 @@ namespace Game.Tests
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.Can)}\nframes 10\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
             Assert.True(game.Shows("Cannery"));
+            Assert.False(game.Shows(Workers + "RectGroup/Rect/"));
             game.Do($"tap {CanneryCell}Btn_Add\ntap {CanneryCell}Btn_Add\nframes 2");
             Assert.Equal("\"1\"", Host.Program.Screen.Capture()[CanneryCell + "CurNum_txt"]);
             game.Do($"tap {Workers}Btn_DispatchGroup/Btn_Dispatch\nframes 30");

@@ -30,6 +30,7 @@ namespace Game.Tests
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Rifleman"));
+            Assert.False(game.Shows(Detail + "Item/"));
             game.Do($"tap {Detail}MinBtn\ntap {Detail}AddBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
             Assert.True(game.Shows("Training 2 Rifleman."));
             Assert.Single(state.City.ArmyQueues);
@@ -38,9 +39,11 @@ namespace Game.Tests
             Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            Assert.False(game.Shows("SoldierListView/RectGroup/Rect/") || game.Shows("SoldierListView/MarchRectGroup/MarchRect/") || game.Shows("Rect(Clone)/Soldier/"));
             game.Do("tap UIRoot/Window/SoldierListView/SoldierScrollGroup/SoldierScroll/Content/Rect(Clone)/SolBox/Soldier(Clone)/InfoBtn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierInfoView/UpgradeBtnGroup/UpgradeBtn\nframes 10");
             Assert.True(game.Shows("Veteran"));
+            Assert.False(game.Shows(Promotion + "ItemGroup/Item/"));
             // Promoting 60 riflemen takes 1,200 tombarthite, 200 more than the player holds (2 a diamond).
             var diamonds = state.Resources[ResourceType.Gold];
             game.Do($"tap {Promotion}MaxBtnGroup/MaxBtn\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10\ntap UIRoot/Popup/BuyResourcesView/BtnCancelGroup/BtnCancel\ntap {Promotion}UpgradeBtnGroup/UpgradeBtn\nframes 10");

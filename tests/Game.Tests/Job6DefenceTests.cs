@@ -25,6 +25,7 @@ namespace Game.Tests
 
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Mine"));
+            Assert.False(game.Shows(Trap + "TrapSelectCardGroup/") || game.Shows(Trap + "DetailBoxGroup/DetailBox/Item/"));
             game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/AddBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateBtn\nframes 5");
             Assert.Single(state.City.TrapQueues);
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nwait InnerCityTrapIcon(Clone)/Root/Frame/Btn 3000\ntap {Over}InnerCityTrapIcon(Clone)/Root/Frame/Btn\nframes 30");

@@ -32,6 +32,7 @@ namespace Game.Tests
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\n{Refining}");
             Assert.True(game.Shows("<color=#ff0000>Smelting</color>"));
+            Assert.False(game.Shows("ScienceResearchView/BuildingCellGroup/") || game.Shows("ScienceResearchView/ResCellGroup/"));
             Assert.Contains(Search + ", off]", game.Do($"show\n{Back}"));
             game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
             Assert.True(game.Shows("Canning"));
@@ -61,6 +62,7 @@ namespace Game.Tests
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
             Assert.True(game.Shows("Cannery yield +300"));
+            Assert.False(game.Shows(Mystery + "MysteryTechnologyCellGroup/"));
             game.Do($"tap {Mystery}ConfirmButtonGroup/ConfirmButton\nframes 20");
             Assert.Equal(MachineStatus.MachineUsing, state.City.Machines.First(m => m.ConfigId == 1).Status);
             Assert.True(game.Shows("In use"));

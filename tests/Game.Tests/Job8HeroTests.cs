@@ -29,6 +29,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeroBtnGroup/HeroBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Ada Steel"));
+            Assert.False(game.Shows("HeroNewView/CardGroup/") || game.Shows("FlyingItem/Item/"));
             game.Do($"tap UIRoot/Window/HeroNewView/DetailNewBtnGroup/DetailNewBtn/OriginalButton\nframes 5\n"
                 + $"tap {Detail}/RankBtnGroup/RankBtn\ntap {Detail}/RankBoxGroup/RankBox/RankUpGradeBtn/OriginalButton");
             Assert.True(game.Shows("The hero's level is too low for the next rank."));
@@ -37,6 +38,7 @@ namespace Game.Tests
             game.Do($"tap {Detail}/DetailBtnGroup/DetailBtn\ntap {Detail}/DetailBoxGroup/DetailBox/LevelUpGradeBtn\nframes 5\n"
                 + "tap UIRoot/Popup/HeroLevelUpView/ItemContentGroup/ItemContent/ItemCell(Clone)/UseBtn\nwait 100/500 100");
             Assert.True(game.Shows("100/500"));
+            Assert.False(game.Shows("HeroLevelUpView/ItemCellGroup/"));
             Assert.Equal((4, 100), (hero.Level, hero.Exp));
 
             game.Do($"tap UIRoot/Popup/HeroLevelUpView/BackBtnGroup/BackBtn/OriginalButton\n"
