@@ -1,7 +1,6 @@
 // The host example: the contents of the shop, task and activity windows that their prefab files would hold (tabs, list cell templates), for jobs 12-14.
 using System.Reflection;
 using Assets.CustomAssets.Scripts.View.Components;
-using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
@@ -124,23 +123,11 @@ namespace Host
 
         /// <summary>
         /// A prefab's item cells and strings as the prefab file holds them: an item cell's count
-        /// sits in a badge of its own (the cell hides the badge, not itself), and a serialized
-        /// string is never null.
+        /// sits in a badge of its own (Badges), and a serialized string is never null.
         /// </summary>
         private static void Cells(GameObject prefab)
         {
-            var numText = typeof(ItemRect).GetField("NumText", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (var cell in prefab.GetComponentsInChildren<ItemRect>(true))
-            {
-                var text = (Component)numText.GetValue(cell);
-                if (text != null && text.transform.parent == cell.transform)
-                {
-                    var badge = new GameObject("NumBox");
-                    badge.AddComponent<RectTransform>();
-                    badge.transform.SetParent(cell.transform, false);
-                    text.transform.SetParent(badge.transform, false);
-                }
-            }
+            Badges(prefab);
             // A button of the project's own carries the engine's button it wraps.
             foreach (var button in prefab.GetComponentsInChildren<Assets.CustomAssets.Scripts.Foundation.Components.CodOriginalButton>(true))
             {

@@ -28,7 +28,7 @@ namespace Host
 
             // The synthesis window: labels in their buttons, the chosen grade's part in the exchange
             // panel, the sources list in its panel; the line's cell and the source row are templates;
-            // its part cells have their count badges and show their reward tips on a long press only.
+            // its part cells show their reward tips on a long press only.
             var synthesis = Resources.Load<GameObject>("partsynthesisview");
             foreach (var (parent, names) in new[]
             {
@@ -44,7 +44,6 @@ namespace Host
             foreach (var rect in synthesis.GetComponentsInChildren<ItemRect>(true))
             {
                 rect.transform.Find("RewardTip")?.gameObject.SetActive(false);
-                Rows(rect.transform, "NumText");
             }
             synthesis.transform.Find("PartSynthesisPrtfabGroup/PartSynthesisPrtfab").gameObject.SetActive(false);
             synthesis.transform.Find("PartsFromPrefabGroup/PartsFromPrefab").gameObject.SetActive(false);
