@@ -81,13 +81,14 @@ namespace Host
                 }
             }
 
-            // The upgrade window's rows: a requirement row carries its view and name, a cost row its add button in a box of its own.
+            // The upgrade window's rows: a requirement row carries its view and name, a cost row its add button in a box of its own;
+            // the cost rows are prefabs of their own too (the window copies them as they are, so they can't stand hidden in it).
             var upgradeBox = Resources.Load<GameObject>("buildingdetailview").GetComponentInChildren<BuildingDetailUpgradeBox>(true);
-            if (upgradeBox.transform.Find("ResourceRect/BtnBox") == null)
+            if (upgradeBox.transform.Find("ResourceRect").gameObject.activeSelf)
             {
                 Template(upgradeBox, "BuildingUpgradeFrontBuildingItemPrefab", typeof(BuildingUpgradeFrontBuildingItemView));
-                Boxed(((Component)Field(upgradeBox, "ResourceRect")).gameObject, "Btn");
-                Boxed(((Component)Field(upgradeBox, "ItemRect")).gameObject, "Btn");
+                Boxed(Template(upgradeBox, "ResourceRect", typeof(UpgradeBoxResourceRect)).gameObject, "Btn");
+                Boxed(Template(upgradeBox, "ItemRect", typeof(UpgradeBoxItemRect)).gameObject, "Btn");
             }
 
             // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.
@@ -105,6 +106,8 @@ namespace Host
                     var button = (InnerCityCircleBtn)Resources.Load(name + "/Btn" + i, typeof(InnerCityCircleBtn));
                     button.transform.SetParent(ring.transform, false);
                     Serialize(button, "Index", i);
+                    // The count shows in its badge, which the button shows and hides.
+                    Nest(button.gameObject, "RedPointNum", "RedPointNumText");
                     var label = Resources.Load<GameObject>(name + "/Btn" + i + "/Text_Outline(Clone)");
                     label.AddComponent<Text>();
                     label.transform.SetParent(button.transform, false);
@@ -144,14 +147,20 @@ namespace Host
             var list = Resources.Load<GameObject>("buildinglistview");
             ScrollContent(list.GetComponent<BuildingListView>(), "Scroll");
             OriginalButtons(list);
-            // The decorations part shows only on its tab, the row templates not at all (the prefab starts them hidden).
+            // The decorations part shows only on its tab, the row templates and their cost templates not at all (the prefab starts them hidden).
             list.transform.Find("DecorateScrollGroup/DecorateScroll").gameObject.SetActive(false);
             list.transform.Find("RectGroup/Rect").gameObject.SetActive(false);
             list.transform.Find("DecorateScrollGroup/DecorateScroll/Rect").gameObject.SetActive(false);
+            foreach (var row in list.GetComponentsInChildren<BuildingRect>(true))
+            {
+                ((Component)Field(row, "Res")).gameObject.SetActive(false);
+            }
             if (list.GetComponent<Assets.CustomAssets.Scripts.View.Components.CodToggleGroup>() == null)
             {
                 Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");
             }
+            // The speed-up window's item cell is a template: its list shows copies of it.
+            Template<Assets.CustomAssets.Scripts.View.Ui.BackPackView.SelectItemView>("selectitemview", "ItemCell");
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 
