@@ -17,7 +17,8 @@ namespace Game.Tests
         /// Job 10 through the windows: the weapon centre in the city, tapped, offers its menu, whose
         /// button opens the weapon centre's window; the first queue's add button lists the weapons
         /// to make; a rocket launcher takes a blueprint and 100 weapon material and 10 minutes in
-        /// the queue; two 5-minute speed-ups chosen from the queue's speed-up list finish it, and
+        /// the queue; two 5-minute speed-ups chosen from the queue's speed-up list finish it (down
+        /// to one, the item's cell keeps its name and drops its count), and
         /// the get button brings it into the player's weapons, on the client and the server alike.
         /// </summary>
         [Fact]
@@ -37,7 +38,11 @@ namespace Game.Tests
             Assert.True(game.Shows("09:5"));
             Assert.Equal((1, 400L), (Count(11008), state.Resources[ResourceType.MaterialWeapon]));
 
-            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nframes 20\ntap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait 00:00 300");
+            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nframes 20");
+            var one = game.Do("show");
+            Assert.Contains("ItemCell(Clone)#2/Rect/NameText  \"5-Minute Speed-up\"", one);
+            Assert.DoesNotContain("ItemCell(Clone)#2/Rect/NumBox/NumText", one);
+            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait 00:00 300");
             Assert.Equal(speedUps - 2, Count(11002));
             Assert.True(state.WeaponQueues[0].EndTime <= state.Now());
 

@@ -16,12 +16,14 @@ namespace Game.Tests
         private const string Decorations = "UIRoot/Window/BuildingListView/DecorateScrollGroup/DecorateScroll/";
 
         /// <summary>
-        /// Job 2 from the start, through the city: the build menu opens with its decorations hidden;
-        /// its Military tab lists the
+        /// Job 2 from the start, through the city: the build menu opens with its decorations and
+        /// its rows' cost template hidden; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
-        /// spot and confirmed; its menu's speed-up opens the items, and the 5-minute item finishes
+        /// spot and confirmed; its menu (no count badge shown) has Speed up, which lists the items
+        /// (not their template), and the 5-minute item finishes
         /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
-        /// so the cannery's upgrade, whose window shows its requirement and costs, gets the game's
+        /// so the cannery's upgrade, whose window shows its requirement and costs (not the cost
+        /// rows' templates), gets the game's
         /// busy-queue tip; the instant finish, for the diamonds its button shows, brings the mill
         /// to level 2, which its name shows, on the client and in the server's state alike, and its
         /// next upgrade shows the unmet requirement (Command Centre Lv.2) with the button off.
@@ -38,7 +40,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
-            Assert.False(game.Shows("DecorateScroll") || game.Shows("BuildingListView/RectGroup"));
+            Assert.False(game.Shows("DecorateScroll") || game.Shows("BuildingListView/RectGroup") || game.Shows("/Res/"));
             game.Do("tap UIRoot/Window/BuildingListView/Tog2Group/Tog2/Btn\nframes 5");
             Assert.True(game.Shows("Barracks"));
             Assert.False(game.Shows("Steel Mill"));
@@ -49,8 +51,11 @@ namespace Game.Tests
             Assert.True(mill.IsUpgrade);
             var millView = Building(BuildingType.Steel);
 
-            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {millView}\nframes 5");
+            Assert.False(game.Shows("RedPointNumText"));
+            game.Do($"tap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("5-Minute Build Speed-up"));
+            Assert.False(game.Shows("SelectItemView/ItemCellGroup"));
             game.Do($"tap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
             Assert.Equal(1, mill.Level);
             Assert.True(game.Shows("Building completed."));
@@ -62,6 +67,7 @@ namespace Game.Tests
             game.Do($"tap {Building(BuildingType.Can)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("Command Centre  Lv.1"));
             Assert.True(game.Shows("48,500/1,000"));
+            Assert.False(game.Shows("UpgradeBox/ResourceRect/") || game.Shows("UpgradeBox/ItemRect/"));
             game.Do($"tap {Upgrade}\nframes 10");
             Assert.True(game.Shows("The build queue is busy."));
             Assert.False(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).IsUpgrade);
