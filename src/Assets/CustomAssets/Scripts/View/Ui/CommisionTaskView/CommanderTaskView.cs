@@ -283,7 +283,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             _refleshTime =
             (int)((PlayerModel.PlayerData.CommisionTaskRelate.NextRefreshTime - Utility.GetServerTime()) /
                   Utility.MlSecondsPerSecond);
-            _refleshTotalTime = _refleshTime;
             StartCountDown();
 
             var setting = GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1);
@@ -449,9 +448,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             ShowReward(specalId, SpecialScroll.content);
 
 
-            // This overwrites the refresh-countdown total set in UpdateTitleTxt with the task
-            // duration. From here on, the remaining-time slider is scaled by the task length, not
-            // by the list refresh interval.
+            // The task duration is the remaining-time slider's total, not the list refresh interval.
             _refleshTotalTime = times.Times;
             OneTaskTimeTxt.text = Utility.FormatTimeFromSeconds(_refleshTotalTime);
             TaskNameTxt.text = LangUtil.GetString(condition.Name);
