@@ -7,7 +7,7 @@ namespace Host
 {
     public static partial class Scene
     {
-        /// <summary>The commission task window's task row template (inactive, as the view copies and activates it), with all its parts; each state's fields in the part of its state; the hero choice's slots.</summary>
+        /// <summary>The commission task window's task row template (inactive, as the view copies and activates it), with all its parts; its other list templates and the hero choice's hero cell hidden; each state's fields in the part of its state; the hero choice's slots.</summary>
         public static void PrepareCommissions()
         {
             var view = Resources.Load<GameObject>("commandertaskview").transform;
@@ -31,6 +31,12 @@ namespace Host
                 slots[i] = Part<CommisionHeroRect>(select, "HeroSlot" + (i + 1));
             }
             Serialize(select.GetComponent<CommanderTaskHeroSelectView>(), "HeroCells", slots);
+
+            // The lists' templates stay hidden in their prefabs; the lists show copies of them.
+            Template<CommanderTaskView>("commandertaskview", "HeroCell");
+            Template<CommanderTaskView>("commandertaskview", "Rect");
+            Template<CommanderTaskView>("commandertaskview", "ArmyTypeCell");
+            Template<CommanderTaskHeroSelectView>("commandertaskheroselectview", "HeroCell");
         }
     }
 }
