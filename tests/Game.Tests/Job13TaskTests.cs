@@ -19,7 +19,7 @@ namespace Game.Tests
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
         /// and its button goes off, and the City tab shows its sub-class tab.
-        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with two 5-minute items (no diamonds; the row and the price then show the time left), finished for the 5 diamonds offered, its result shown and its reward claimed (the task selected next, not started, shows no time left and no result), one refreshed.
+        /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with two 5-minute items (no diamonds; the row and the price then show the time left), finished for the 5 diamonds offered, its result shown and its reward claimed (the task selected next, not started, shows no time left and no result), one refreshed for free, another for the 10 diamonds offered (no refresh item held). The time bar starts empty; the lists' templates stay hidden.
         /// </summary>
         [Fact]
         public void ClaimTaskAndAchievementRewardsInTheirWindows()
@@ -28,13 +28,16 @@ namespace Game.Tests
             var state = game.Server.State;
 
             // The task centre's menu opens the commissions: the third is started with the hero,
-            // sped up and finished, its reward is claimed; the first is refreshed for free.
-            game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
+            // sped up and finished, its reward is claimed; the first is refreshed for free, the second for diamonds.
+            var start = game.Do($"tap {Job2CityTests.Building(BuildingType.TaskCenter)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 20\n"
                 + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartTranGroup/StartTran/StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
                 + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
             var commission = state.Shops.Commissions[2];
             Assert.Equal((1, 13403), (commission.State, commission.ConfId));
             Assert.True(game.Shows("\"Today: 1/5\""));
+            Assert.Contains("RemainTimeSlider  [slider 0.00]", start);
+            Assert.DoesNotContain("HeroCellGroup/HeroCell/", start);
+            Assert.DoesNotContain("RectGroup/Rect/", start);
             Assert.Contains("TaskNameTxt  \"Recover the lost cargo\"", game.Do("show"));
             // A second of it runs, so the windows that count whole seconds from the finish time no
             // longer round the time left up to a whole minute.
@@ -48,7 +51,9 @@ namespace Game.Tests
             var back = game.Do(use + use + "tap UIRoot/Window/SelectItemView/CloseBtnGroup/CloseBtn\nframes 20");
             Assert.Equal((diamonds, minutes - 2), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count)));
             Assert.Contains("Item(Clone)/StatusTxt  \"00:04:5", back);
-            Assert.Contains("OneTaskRemainTimeTxt  \"00:04:5", game.Do($"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)/TouchButton\nframes 10\nshow"));
+            var panel = game.Do($"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)/TouchButton\nframes 10\nshow");
+            Assert.Contains("OneTaskRemainTimeTxt  \"00:04:5", panel);
+            Assert.Contains("RemainTimeSlider  [slider 0.6", panel);
             var offer = game.Do($"tap {Commissions}SpeedTranGroup/SpeedTran/SpeedBtnGroup/SpeedBtn\nframes 20");
             Assert.Contains("SpeedNowBtnText  \"5\"", offer);
             Assert.Contains("TimeTxt  \"00:04:5", offer);
@@ -68,6 +73,15 @@ namespace Game.Tests
             game.Do($"frames 40\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\ntap UIRoot/Popup/CommanderTaskRefreshView/FreeFreshBtnGroup/FreeFreshBtn\nframes 20");
             Assert.Equal(13402, state.Shops.Commissions[0].ConfId);
             Assert.False(game.Shows("\"Escort the supply convoy\""));
+            // The free refresh used, another task's refresh shows the refresh item (none held) and offers its diamond price.
+            const string Refresh = "UIRoot/Popup/CommanderTaskRefreshView/";
+            var paid = game.Do($"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#2/TouchButton\nframes 10\ntap {Commissions}FreshBtnGroup/FreshBtn\nframes 10\nshow");
+            Assert.Contains("ItemNameText  \"Commission Refresh Order\"", paid);
+            Assert.Contains($"{Refresh}ItemGroup/Item/NumText  \"0\"", paid);
+            Assert.Contains($"{Refresh}GlodBtnTextGroup/GlodBtnText  \"10\"", paid);
+            diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {Refresh}GlodBtnGroup/GlodBtn\nframes 20");
+            Assert.Equal((diamonds - 10, 13403), (state.Resources[ResourceType.Gold], state.Shops.Commissions[1].ConfId));
             game.Do($"tap {Commissions}BackBtnGroup/BackBtn\nframes 40");
 
             var steel = state.Resources[ResourceType.Steel];
