@@ -43,10 +43,12 @@ namespace Host
             card.SetActive(false);
             Cells(diamonds.gameObject);
 
-            // The black market: its goods group and goods cell templates.
+            // The black market: its goods group and goods cell templates, and the item cell templates of a goods cell and of the buy window.
             var market = Resources.Load<GameObject>("blackmarketview").transform;
             market.Find("GroupCellPrefabGroup/GroupCellPrefab/ItemCellPrefab").gameObject.SetActive(false);
             market.Find("GroupCellPrefabGroup/GroupCellPrefab").gameObject.SetActive(false);
+            Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketItemCell>("blackmarketview", "ItemRect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketBuyItemView>("blackmarketbuyitemview", "ItemRect");
             Cells(market.gameObject);
 
             // The shop's rewards window.
@@ -103,8 +105,11 @@ namespace Host
                 tips.transform.Find("TipViewEffect/" + tip).gameObject.SetActive(false);
             }
 
-            // The rewards' flight to the resource bar and the bag: its targets.
-            Object.Instantiate(Resources.Load<GameObject>("FlyUiTransCtrl")).name = "FlyUiTransCtrl";
+            // The rewards' flight to the resource bar and the bag: its targets. The flying reward's template stays active (its
+            // copies are not activated); its item cell shows once a copy has its reward (FlyingItems.SetData).
+            var fly = Resources.Load<GameObject>("FlyUiTransCtrl");
+            fly.transform.Find("FlyingItem/Item").gameObject.SetActive(false);
+            Object.Instantiate(fly).name = "FlyUiTransCtrl";
 
             // The achievements window: its list row template, and the class tab and sub-class tab that it adds per achievement class.
             var achievements = Resources.Load<GameObject>("achievementnewview").transform;

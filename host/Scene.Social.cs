@@ -4,6 +4,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.UI.TableView;
 using Assets.CustomAssets.Scripts.View.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.Ui.ChatView;
+using Assets.CustomAssets.Scripts.View.Ui.Friend;
 using Assets.CustomAssets.Scripts.View.Ui.Mail;
 using Assets.CustomAssets.Scripts.View.Ui.MailBoxView;
 using Assets.CustomAssets.Scripts.View.Ui.Ranking;
@@ -60,6 +61,15 @@ namespace Host
             monsterRow.Find("DeadTipText").SetParent(monsterRow.Find("DeadTipTran"), false);
             monsterRow.Find("DeadTipTran").gameObject.SetActive(false);
             ListCell("AllianceBattleStateView", "CellObj", typeof(AllianceBattleStateCell));
+            // The rows that the windows copy (and activate) from a template part of theirs: the template is hidden.
+            Template<MailRewardView>("mailrewardview", "RewardCell");
+            Template<ScoutReportView>("scoutreportview", "HeroHeadCell");
+            Template<FriendView>("friendview", "Cell");
+            Template<FriendView>("friendview", "AddFriedCell");
+            Template<FriendView>("friendview", "BlackFriedCell");
+            Template<AllianceRecommendList>("alliancerecommendlist", "RecommendCell");
+            Template<AllianceHelpView>("alliancehelpview", "Cell");
+            Template<AllianceRecordView>("alliancerecordview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and
             // member rows, a prefab of their own with the chat button in a slot of the row.
             foreach (var owner in new Component[] { Find<AllianceMemberView>("AllianceView"), Find<AllianceCheckMemberListView>("AllianceCheckMemberListView") })
@@ -109,6 +119,11 @@ namespace Host
                 part.name = kind.ToString();
                 part.transform.SetParent(item.transform, false);
                 Serialize(part.GetComponent<ChatMsg>(), "Kind", kind);
+            }
+            // A message's options (on a long press) are a copy of its template.
+            foreach (var message in item.GetComponentsInChildren<CommonMsg>(true))
+            {
+                ((Component)Field(message, "OptPrefab")).gameObject.SetActive(false);
             }
             var chatParams = chat.Params ?? new Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView.ChatModelView.ChatScrollParams();
             chatParams.itemPrefab = (RectTransform)item.transform;
