@@ -39,8 +39,12 @@ namespace Game.Tests
                 var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
 
                 // The black market has opened: its tip leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
-                game.Do($"tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30\ntap {Market}GroupCellPrefab(Clone)/GroupContent/ItemCellPrefab(Clone)/ExchangeButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30\n"
-                    + "tap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait SoldButton 60\n"
+                // The goods and the buy window show copies of their item cell templates, not the templates.
+                game.Do("tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30");
+                Assert.True(game.Shows("ItemRectContent/ItemRect(Clone)/") && !game.Shows("/ItemRect/"));
+                game.Do($"tap {Market}GroupCellPrefab(Clone)/GroupContent/ItemCellPrefab(Clone)/ExchangeButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30");
+                Assert.True(game.Shows("BlackMarketBuyItemView/ItemRectContentGroup/ItemRectContent/") && !game.Shows("/ItemRect/"));
+                game.Do("tap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait SoldButton 60\n"
                     + $"tap {Market}GroupCellPrefab(Clone)#2/GroupContent/ItemCellPrefab(Clone)/CostButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30\ntap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait ItemCellPrefab(Clone)#2/SoldButton 60");
                 Assert.Equal(cans - 2000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
                 Assert.Equal(steelCrates + 5, Count(11001));

@@ -29,6 +29,7 @@ namespace Game.Tests
 
             game.Do($"tap {Cell(game, "MailListCell", "Welcome, Commander")}/TouchButton\nframes 10");
             Assert.True(game.Shows("UIRoot/Popup/MailRewardView/SenderTextGroup/SenderText"));
+            Assert.True(game.Shows("RewardTran/RewardCell(Clone)/NameText") && !game.Shows("MailRewardView/RewardCellGroup/RewardCell/"));
             game.Do("tap UIRoot/Popup/MailRewardView/GetButtonGroup/GetButton\nwait 51K 300");
             Assert.True(game.Shows("51K"));
             Assert.Equal(can + 1000, state.Resources[ResourceType.Can]);
@@ -38,6 +39,7 @@ namespace Game.Tests
             game.Do($"tap {scout}/TouchButton\nframes 5");
             Assert.True(game.Shows(" scouted your city."));
             Assert.True(game.Shows("UIRoot/Popup/ScoutReportView/NameGroup/Name"));
+            Assert.False(game.Shows("ScoutReportView/HeroHeadCellGroup/HeroHeadCell/"));
             game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2");
             Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsRead);
             // The list was laid out again while the report was open: its rows may stand elsewhere now.

@@ -24,6 +24,7 @@ namespace Game.Tests
 
             game.Do($"tap {Chat}WorldToggleGroup/WorldToggle/Btn\nframes 5");
             Assert.True(game.Shows("Good morning, commanders!"));
+            Assert.False(game.Shows("/OptPrefab/"));
             game.Do($"type {Chat}InputGroup/Input Hello, world room\ntap {Chat}SendBtnGroup/SendBtn\nwait Hello 300");
             game.Do($"type {Chat}InputGroup/Input Second line\ntap {Chat}SendBtnGroup/SendBtn\nwait Second 300");
             var room = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Second line")));

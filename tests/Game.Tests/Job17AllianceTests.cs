@@ -28,6 +28,7 @@ namespace Game.Tests
             var state = game.Server.State;
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 5\ntap UIRoot/Popup/AllianceFirstRewardView/ListBtnGroup/ListBtn\nwait Owls 300");
             Assert.True(game.Shows("[IWF] Iron Wolves"));
+            Assert.False(game.Shows("RecommendCellGroup/RecommendCell/"));
 
             game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
             Assert.True(game.Shows("Enter a name for the alliance."));
@@ -59,6 +60,7 @@ namespace Game.Tests
 
             game.Do($"tap {Info}HelpBtn/OriginalButton\nframes 5");
             Assert.True(game.Shows("Bastion"));
+            Assert.False(game.Shows("AllianceHelpView/CellGroup/Cell/"));
             game.Do("tap UIRoot/Window/AllianceHelpView/HelpAllBtnGroup/HelpAllBtn");
             Assert.True(game.Until(() => wolves.HelpInfo.Single().Count == 1));
             game.Do("tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
@@ -87,6 +89,7 @@ namespace Game.Tests
             game.Do($"tap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RecordBtnGroup/RecordBtn/OriginalButton\nwait PlayerName 300");
             Assert.True(game.Shows("Ardent"));
             Assert.True(game.Shows("(140,96)"));
+            Assert.False(game.Shows("AllianceRecordView/RectGroup/Rect/"));
 
             // Leaving it, joining one by Auto-join (the prompt is gone), leaving again, and founding one's own.
             const string quit = "tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap UIRoot/Window/AllianceView/GridViewGroup/GridView/QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton";

@@ -10,7 +10,8 @@ namespace Game.Tests
         /// <summary>
         /// Job 18 from the start, through the commander's window and the friends window: the
         /// friend list shows; a suggested player is added; adding a friend again is refused with
-        /// the game's message; a friend's panel blocks them.
+        /// the game's message; a friend's panel blocks them, and the block list shows them. The
+        /// lists' row templates stay hidden.
         /// </summary>
         [Fact]
         public void FriendsAreSeenAddedAndBlocked()
@@ -20,6 +21,8 @@ namespace Game.Tests
             long Id(string name) => social.Players.Single(p => p.NickName == name).PlayerId;
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300");
             Assert.True(game.Shows("ScrollTran/Cell(Clone)/PlayerName"));
+            // The three lists' rows are copies of their templates, which stay hidden.
+            Assert.DoesNotContain(new[] { "FriendView/CellGroup/Cell/", "AddFriedCellGroup/AddFriedCell/", "BlackFriedCellGroup/BlackFriedCell/" }, game.Shows);
 
             game.Do($"tap {Friends}AddFriendToggleGroup/AddFriendToggle/Btn\nwait Ardent 300\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AddFriedCell", "Ardent")}/AddFriendBtn\nframes 5");
@@ -36,6 +39,8 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/PlayerPanelView/ShieldButtonGroup/ShieldButton\nframes 5");
             Assert.Contains(Id("Falcon"), social.Blocked);
             Assert.DoesNotContain(Id("Falcon"), social.Friends);
+            game.Do($"tap UIRoot/Window/PlayerPanelView/BackBtnGroup/BackBtn\nframes 2\ntap {Friends}BlockFriendToggleGroup/BlockFriendToggle/Btn\nframes 10");
+            Assert.EndsWith("BlackScrollTran/BlackFriedCell(Clone)", Job15MailTests.Cell(game, "BlackFriedCell", "Falcon"));
         }
     }
 }
