@@ -105,11 +105,8 @@ namespace Host
                 tips.transform.Find("TipViewEffect/" + tip).gameObject.SetActive(false);
             }
 
-            // The rewards' flight to the resource bar and the bag: its targets. The flying reward's template stays active (its
-            // copies are not activated); its item cell shows once a copy has its reward (FlyingItems.SetData).
-            var fly = Resources.Load<GameObject>("FlyUiTransCtrl");
-            fly.transform.Find("FlyingItem/Item").gameObject.SetActive(false);
-            Object.Instantiate(fly).name = "FlyUiTransCtrl";
+            // The rewards' flight to the resource bar and the bag: its targets.
+            Object.Instantiate(Resources.Load<GameObject>("FlyUiTransCtrl")).name = "FlyUiTransCtrl";
 
             // The achievements window: its list row template, and the class tab and sub-class tab that it adds per achievement class.
             var achievements = Resources.Load<GameObject>("achievementnewview").transform;

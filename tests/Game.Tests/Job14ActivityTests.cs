@@ -50,8 +50,6 @@ namespace Game.Tests
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqAwardLoginActivity")));
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
             Assert.Contains("EnterButton  [button, off]", claimed);
-            // The rewards fly as copies of the flying reward, whose template shows no item cell.
-            Assert.False(game.Shows("FlyUiTransCtrl/FlyingItem/"));
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(speedUps + 3, SpeedUps());
             Assert.Equal(0, state.Shops.Activities.First(a => a.ActivityConfigId == 14001).RewardNum);
