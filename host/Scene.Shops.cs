@@ -42,10 +42,12 @@ namespace Host
             card.SetActive(false);
             Cells(diamonds.gameObject);
 
-            // The black market: its goods group and goods cell templates.
+            // The black market: its goods group and goods cell templates, and the item cell templates of a goods cell and of the buy window.
             var market = Resources.Load<GameObject>("blackmarketview").transform;
             market.Find("GroupCellPrefabGroup/GroupCellPrefab/ItemCellPrefab").gameObject.SetActive(false);
             market.Find("GroupCellPrefabGroup/GroupCellPrefab").gameObject.SetActive(false);
+            Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketItemCell>("blackmarketview", "ItemRect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketBuyItemView>("blackmarketbuyitemview", "ItemRect");
             Cells(market.gameObject);
 
             // The shop's rewards window.
