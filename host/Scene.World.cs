@@ -1,4 +1,4 @@
-// The host example: the world map scene that Unity would load from the (missing) scene file and prefabs: the world map view with its camera, layers, pools and tile prefabs, the Tiled map data, and the plates over the world's buildings.
+// The host example: the world map scene that Unity would load from the (missing) scene file and prefabs: the world map view with its camera, layers, pools and tile prefabs, the Tiled map data, and the plates over the world's buildings; the world windows' cell templates.
 using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
@@ -215,6 +215,24 @@ namespace Host
             ((Component)Field(Resources.Load<GameObject>("marchspeedupview").GetComponent<MarchSpeedupView>(), "SpeedUpCell")).gameObject.SetActive(false);
 
             scene.SetActive(true);
+        }
+
+        /// <summary>
+        /// The world job's windows as their prefabs hold them: their list cell templates hidden (the
+        /// views copy and activate them); the monster window's reward cell a prefab of its own (the
+        /// window copies it as it is), its count in a badge.
+        /// </summary>
+        public static void PrepareWorldWindows()
+        {
+            Template<Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView.PveHomeNewView>("pvehomenewview", "MarchQueueCell");
+            Template<CollectionListView>("collectionlistview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroListRect>("pvpfinalselectview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroList2Detail>("pvpfinalselectview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalSoldierListRect>("pvpfinalselectview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Mail.ScoutReportView>("scoutreportview", "HeroHeadCell");
+            var reward = ((Component)Field(Resources.Load<GameObject>("monsterinfo").GetComponent<MonsterInfoView>(), "ItemPrefab")).transform;
+            reward.SetParent(null, false);
+            Cells(reward.gameObject);
         }
 
         /// <summary>
