@@ -47,6 +47,8 @@ namespace Host
 
             BuildDebugMenu();
             PrepareDropdowns("accountunoregistedview");
+            // The language window's row is a hidden template (the window copies and activates it).
+            Template<Assets.CustomAssets.Scripts.View.Ui.SettingView.UserLanguageSetView>("userlanguage", "Prefab");
 
             // The city scene's camera is its main camera, as the scene file tags it (the monkey
             // tester's physics scan asks for Camera.main).
@@ -123,6 +125,8 @@ namespace Host
             var open = MenuButton(menu, "DebugMenuButton", "Debug", new Vector2(UnityEngine.Screen.width / 2f - 60, UnityEngine.Screen.height / 2f - 30));
             open.onClick.AddListener(() => main.SetActive(!main.activeSelf));
             var row = 0;
+            // The change-scene item's button is a prefab of its own (the item copies it as it is), not a part of the item.
+            ((Component)Field(Resources.Load<GameObject>(nameof(DebugMenuChangeSceneItem)).GetComponent<DebugMenuChangeSceneItem>(), "DebugMenuItemButton")).transform.SetParent(null, false);
             foreach (var item in new DebugMenuItemBase[] { Item<DebugMenuElvaItem>(menu, "Customer service"), Item<DebugMenuChangeSceneItem>(menu, "Change scene") })
             {
                 var panel = item;

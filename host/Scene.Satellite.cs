@@ -1,4 +1,4 @@
-// The host example: the satellite window's parts that its prefab holds (the selector's boxes, one per satellite; the training cost groups' icons), and the head icon window's hidden templates.
+// The host example: the satellite window's parts that its prefab holds (the selector's boxes, one per satellite; the training cost groups' icons), and the commander windows' hidden templates (head icons, portraits, city boosts).
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui.Satellite;
 using UnityEngine;
@@ -8,7 +8,7 @@ namespace Host
 {
     public static partial class Scene
     {
-        /// <summary>The satellite selector's boxes (each a toggle with its select button and title), as the prefab holds two; the head icon window's templates.</summary>
+        /// <summary>The satellite selector's boxes (each a toggle with its select button and title), as the prefab holds two; the commander windows' templates.</summary>
         public static void PrepareSatellite()
         {
             var select = Resources.Load<GameObject>("satellitenewview").GetComponentInChildren<SatelliteSelectRect>(true);
@@ -36,9 +36,13 @@ namespace Host
                     part.SetParent(box, false);
                 }
             }
-            // The head icon window's group row and its icon cell are hidden templates of the prefab.
+            // The head icon window's group row and its icon cell, the portrait card, and the city boost row
+            // with its item row are hidden templates of the prefabs.
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeHeadIconView>("commanderselectheaderview", "item");
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.LordHeadContentCell>("commanderselectheaderview", "Item");
+            Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeCharacterViewNew>("changecharacterviewnew", "CharacterCard");
+            Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpView>("citytoneupview", "Cell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpCell>("citytoneupview", "ItemRect");
         }
     }
 }
