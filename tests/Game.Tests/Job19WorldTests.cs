@@ -52,6 +52,8 @@ namespace Game.Tests
             // A mark on the monster's tile (the third kind: enemy), and one on the neighbouring city.
             game.Do("tapworld 104 100\nwait AttackBtnText 30");
             Assert.True(game.Shows("Wild Rovers Lv.1"));
+            Assert.Equal("\"Steel Crate\"", Program.Screen.Capture()["UIRoot/Popup/MonsterInfo/ScrollGroup/Scroll/Content/ItemPrefab(Clone)/NameText"]);
+            Assert.False(game.Shows("MonsterInfo/ItemPrefabGroup/ItemPrefab/"));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnFavoriteBtnGroup/OnFavoriteBtn\nwait PointX 10\n"
                 + "tap UIRoot/Popup/CollectionMarkView/MarkToggle2/Btn\n"
                 + "type UIRoot/Popup/CollectionMarkView/InputMarkGroup/InputMark Rovers\n"
@@ -64,6 +66,7 @@ namespace Game.Tests
             // The march on the monster.
             game.Do("tapworld 104 100\nwait AttackBtnText 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30");
             Assert.Equal("[button, off]", Program.Screen.Capture()[$"{Select}FightBtnGroup/FightBtn/OriginalButton"]);
+            Assert.False(game.Shows("HeroListList/Rect/") || game.Shows("SoldierListList/Rect/"));
             var mails = state.Mails.Count;
             var soldiers = state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count);
             var speedUps = state.Items.Single(i => i.ItemId == 19201).Count;
@@ -118,6 +121,7 @@ namespace Game.Tests
             game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", LangUtil.GetString("IDS_Name_Mail_Combat_Scout_Success"))}/TouchButton\nframes 10");
             Assert.Equal("\"40\"", Program.Screen.Capture()["UIRoot/Popup/ScoutReportView/TotalDefenseArmyGroup/TotalDefenseArmy"]);
             Assert.DoesNotContain("your city", Program.Screen.Capture()["UIRoot/Popup/ScoutReportView/InfoTextGroup/InfoText"]);
+            Assert.False(game.Shows("ScoutReportView/HeroHeadCellGroup/HeroHeadCell/"));
             game.Do("tap UIRoot/Popup/ScoutReportView/BackBtnGroup/BackBtn\nframes 2\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A harmless mistake: a search for a field kind that is nowhere around.

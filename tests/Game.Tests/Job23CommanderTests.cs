@@ -97,6 +97,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/CommanderView/FigureChangeBtnGroup/FigureChangeBtn\nframes 10\n" +
                     "tap " + Cards + "CharacterCard(Clone)#2/UseBtn\nframes 5");
             Assert.True(game.Shows("Opens with Command Centre level 5."));
+            Assert.False(game.Shows("ChangeCharacterViewNew/CharacterCardGroup/CharacterCard/"));
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Portrait changed"));
             Assert.False(game.Shows(Cards));
@@ -125,6 +126,7 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +
                     "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait CityToneUpView/ScrollContentGroup/ScrollContent/Cell(Clone)#2 30");
             Assert.Contains(Boosts + "Cell(Clone)#2/ScrollContent/ItemRect(Clone)/UseBtn  [button, off]", game.Do("show"));
+            Assert.False(game.Shows("CityToneUpView/CellGroup/Cell/") || game.Shows("Cell(Clone)/ItemRect/"));
             game.Do("tap " + Boosts + "Cell(Clone)/ScrollContent/ItemRect(Clone)/UseBtn\nframes 5");
             Assert.True(game.Shows("Use 8-Hour Shield now?"));
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Cell(Clone)/TimeText 60");

@@ -41,8 +41,9 @@ namespace Game.Tests
                             "tap UIRoot/Window/SettingView/OptionButtonGroup/OptionButton/Btn\nframes 10\n" +
                             "tap UIRoot/Window/UserOPTIONS/MusicGroup/Music/Btn\ntap UIRoot/Window/UserOPTIONS/EffectGroup/Effect/Btn\n" +
                             "tap UIRoot/Window/UserOPTIONS/ConfirmBtnGroup/ConfirmBtn\nframes 5\n" +
-                            "tap UIRoot/Window/SettingView/LanguageButtonGroup/LanguageButton/Btn\nframes 10\n" +
-                            "tap UIRoot/Window/UserLANGUAGE/RootRectGroup/RootRect/Prefab(Clone)#2/Btn\n" +
+                            "tap UIRoot/Window/SettingView/LanguageButtonGroup/LanguageButton/Btn\nframes 10");
+                    Assert.False(game.Shows("UserLANGUAGE/PrefabGroup/Prefab/"));
+                    game.Do("tap UIRoot/Window/UserLANGUAGE/RootRectGroup/RootRect/Prefab(Clone)#2/Btn\n" +
                             "tap UIRoot/Window/UserLANGUAGE/ConfirmBtnGroup/ConfirmBtn\nframes 5");
                     Assert.False(AudioUtil.BGMisON() || AudioUtil.SFXisON());
                     Assert.True(game.Shows("Change the game language?"));

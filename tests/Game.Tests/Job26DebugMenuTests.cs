@@ -36,6 +36,7 @@ namespace Game.Tests
             game.Do("tap DebugMenu/DebugMenuElvaItem/CloseButton\ntap " + Menu + "Change scene");
             Assert.True(game.Shows("SplashScene.unity"));
             Assert.True(game.Shows("CityScene.unity"));
+            Assert.False(game.Shows("DebugMenuChangeSceneItem/DebugMenuItemButton/"));
             game.Do("tap DebugMenu/DebugMenuChangeSceneItem/CloseButton");
             Assert.True(game.Shows(Menu + "Monkey"));
 
