@@ -229,7 +229,6 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroListRect>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroList2Detail>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalSoldierListRect>("pvpfinalselectview", "Rect");
-            Template<Assets.CustomAssets.Scripts.View.Ui.Mail.ScoutReportView>("scoutreportview", "HeroHeadCell");
             var reward = ((Component)Field(Resources.Load<GameObject>("monsterinfo").GetComponent<MonsterInfoView>(), "ItemPrefab")).transform;
             reward.SetParent(null, false);
             Cells(reward.gameObject);

@@ -41,6 +41,8 @@ namespace Game.Tests
             game.Do("tap UIRoot/Popup/HarbourUiView/btnOkGroup/btnOk\nwait GetRewardsView 60");
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)/NumBox/NumText  \"3\"", game.Do("show"));
             Assert.Equal(speedUps + 3, state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count));
+            // A second of the next cargo's time runs, so its whole-second count no longer reads 08:00:00.
+            System.Threading.Thread.Sleep(1000);
             Assert.Contains("InnerCityHarbourTimer(Clone)/txtTimer  \"07:59:5", game.Do("frames 3\nwait txtTimer 300\nshow"));
             Assert.False(game.Shows("InnerCityHarbourIcon(Clone)/btnIcon"));
             Assert.Equal(40702, state.Account.Harbour.DropId);
