@@ -27,8 +27,8 @@ namespace Host
                 var cell = Resources.Load<ItemRect>("ItemBar/Item" + i + "/ItemRect");
                 cell.name = "Item" + i;
                 cell.transform.SetParent(bar.transform, false);
-                // The count badge: NumText with its background (the cell shows and hides NumText's parent).
-                Rows(cell.transform, "NumText");
+                // The count badge (the cell shows and hides NumText's parent).
+                Badges(cell.gameObject);
                 // The reward tip shows on a long press only.
                 cell.transform.Find("RewardTip").gameObject.SetActive(false);
                 return cell;
