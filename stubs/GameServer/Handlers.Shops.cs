@@ -580,7 +580,6 @@ namespace GameServer
             foreach (var c in state.Shops.Commissions.Where(c => c.State == 1 && c.FinishTime <= state.Now()))
             {
                 c.State = 2;
-                c.Success = 1;
             }
         }
 
@@ -592,7 +591,8 @@ namespace GameServer
         /// <summary>
         /// ReqStartCommissionTask: an offered commission starts with the player's heroes (owned, not
         /// on another commission), for its quality's time (commissiontimes Times, seconds), while
-        /// the day's count (setting CommissionCountPerDay) is not used up.
+        /// the day's count (setting CommissionCountPerDay) is not used up. Its result (a success) is
+        /// decided here, as the client reads it when the time runs out.
         /// </summary>
         private static IEnumerable<Reply> StartCommissionTask(byte[] request, StandInServer.Session session)
         {
@@ -617,6 +617,7 @@ namespace GameServer
             task.HeroEntityId.Clear();
             task.HeroEntityId.AddRange(req.HeroEntityId);
             task.FinishTime = state.Now() + times.Times * 1000L;
+            task.Success = 1;
             state.Shops.CommissionRelated.CommissionCount++;
             yield return Reply.Response(CmdType.ResStartCommissionTask, new ResStartCommissionTask { CommissionInfo = task.Clone() });
             yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, state.Shops.CommissionRelated.Clone());

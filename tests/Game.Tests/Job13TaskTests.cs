@@ -33,7 +33,8 @@ namespace Game.Tests
                 + $"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)#3/TouchButton\nframes 10\ntap {Commissions}StartTranGroup/StartTran/StartBtnGroup/StartBtn\nframes 20\ntap UIRoot/Window/CommanderTaskHeroSelectView/HeroBoxGroup/HeroBox/Content/HeroCell(Clone)/Btn\nframes 5\n"
                 + "tap UIRoot/Window/CommanderTaskHeroSelectView/StartBtnGroup/StartBtn\nwait OneTaskRemainTimeTxt 100");
             var commission = state.Shops.Commissions[2];
-            Assert.Equal((1, 13403), (commission.State, commission.ConfId));
+            // Its result is decided as it starts, so the row, the panel and the reward agree once its time runs out.
+            Assert.Equal((1, 13403, 1), (commission.State, commission.ConfId, commission.Success));
             Assert.True(game.Shows("\"Today: 1/5\""));
             Assert.Contains("RemainTimeSlider  [slider 0.00]", start);
             Assert.DoesNotContain("HeroCellGroup/HeroCell/", start);
