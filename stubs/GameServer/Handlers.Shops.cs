@@ -92,12 +92,13 @@ namespace GameServer
             yield return TasksPush(state.Shops.Tasks);
             yield return ChapterPush(state);
             yield return Reply.Push(CmdType.PushPlayerTaskActivityInfo, new PushPlayerTaskActivityInfo { PlayerTaskActivityInfo = state.Shops.TaskActivity.Clone() });
-            yield return VipGiftsPush(state);
             var daily = VipDailyLogin(state);
             if (daily != null)
             {
                 yield return daily;
             }
+            // The gifts of the levels reached, the day's points counted.
+            yield return VipGiftsPush(state);
             yield return CommissionsPush(state);
             yield return Reply.Push(CmdType.PushCommissionTaskRelatedInfo, state.Shops.CommissionRelated.Clone());
             // A black market that opened since the last login is announced as new, once.
@@ -142,7 +143,7 @@ namespace GameServer
         private static Reply VipGiftsPush(PlayerState state)
         {
             var push = new PushVipLevelNeedBuy();
-            push.NeedBuyLevel.AddRange(state.Shops.VipGiftLevels);
+            push.NeedBuyLevel.AddRange(state.Shops.VipGiftLevels.Where(l => l <= state.VipLevel));
             return Reply.Push(CmdType.PushVipLevelNeedBuy, push);
         }
 

@@ -16,7 +16,7 @@ namespace Game.Tests
         /// and three speed-ups in the rewards window, and its button goes off (a second tap sends
         /// nothing). The commander panel's VIP button opens the VIP window; its level-1 gift is
         /// first declined in the game's own confirmation (nothing bought), then bought for 100
-        /// diamonds.
+        /// diamonds; the level-2 gift is not offered at level 1.
         /// </summary>
         [Fact]
         public void DailyLoginPopUpOfferLoginRewardAndVipGift()
@@ -62,6 +62,8 @@ namespace Game.Tests
             Assert.True(game.Shows("\"Bought\""));
             Assert.Equal(diamonds, state.Resources[ResourceType.Gold]);
             Assert.DoesNotContain(1, state.Shops.VipGiftLevels);
+            // The VIP 2 gift is not offered at VIP 1.
+            Assert.Contains("VipView/BuyPackageButtonGroup/BuyPackageButton  [button, off]", game.Do("tap UIRoot/Window/VipView/RightButtonGroup/RightButton\nframes 5\nshow"));
         }
     }
 }
