@@ -12,7 +12,7 @@ namespace Game.Tests
         /// the server's messages; two lines sent show in the order sent and reach the server's
         /// room; a loudspeaker line without a loudspeaker is refused with the game's message; an
         /// other player's line is translated through the translation service at the setting's
-        /// address on this machine.
+        /// address on this machine; the private tab lists the friend's room, which holds no message.
         /// </summary>
         [Fact]
         public void ChatLinesAreSentReceivedAndTranslated()
@@ -38,6 +38,11 @@ namespace Game.Tests
             var other = Job15MailTests.Cell(game, "ChatItem", "Good morning, commanders!");
             game.Do($"tap {other}/Other/Translate\nwait Translated 300");
             Assert.True(game.Shows("Translated from English"));
+
+            // The private tab lists Falcon's room, where nothing was sent.
+            var rooms = game.Do($"tap {Chat}PrivateToggleGroup/PrivateToggle/Btn\nframes 5");
+            Assert.DoesNotContain("Exception:", rooms);
+            Assert.Contains("Room/NameTxt  \"Falcon\"", rooms);
         }
     }
 }

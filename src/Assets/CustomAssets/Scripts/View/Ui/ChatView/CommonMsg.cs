@@ -408,8 +408,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
 
             if (TranslateTip != null)
             {
-                // This reads _messageModel without the null check used above.
-                if (string.IsNullOrEmpty(_messageModel.Message.SourceLanguage))
+                if (_messageModel == null || string.IsNullOrEmpty(_messageModel.Message.SourceLanguage))
                 {
                     TranslateTip.text = string.Empty;
                 }
