@@ -48,6 +48,13 @@ namespace Host
             synthesis.transform.Find("PartSynthesisPrtfabGroup/PartSynthesisPrtfab").gameObject.SetActive(false);
             synthesis.transform.Find("PartsFromPrefabGroup/PartsFromPrefab").gameObject.SetActive(false);
 
+            // The weapon centre's queue cell: each state's group holds the parts of its state (the cell shows one group).
+            var cell = Resources.Load<GameObject>("weaponbuildview").transform.Find("BuildCellPrefabGroup/BuildCellPrefab").gameObject;
+            Nest(cell, "LockedGroup", "LockedTipsText");
+            Nest(cell, "EnableGroup", "AddWeaponBtn", "AddWeaponTipsText");
+            Nest(cell, "WorkingGroup", "SpeedBtn", "SpeedBtnText", "BuildTimeText", "TimeBarSlider");
+            Nest(cell, "GetWeaponGroup", "GetBtn", "GetBtnText", "GetTipsText");
+
             foreach (var weapon in WeaponBasic_ARRAY.Parser.ParseFrom(Resources.Load<TextAsset>("Gds/weaponbasic").bytes).Items)
             {
                 Resources.Load<GameObject>(weapon.ModelName + "/root").transform.SetParent(Resources.Load<GameObject>(weapon.ModelName).transform, false);

@@ -29,24 +29,32 @@ namespace Game.Tests
             var weapons = state.Weapons.Count;
             int Count(int itemId) => state.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
             var speedUps = Count(11002);
+            // The lines of the first queue's cell on the screen.
+            string Cell() => string.Join("\n", game.Do("show").Split('\n').Where(l => l.Contains(Queue + "/")));
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.WeaponryResearchCenter)}\nframes 5");
             Assert.True(game.Shows("Lv.1 Weapon Centre"));
-            game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Queue}/AddWeaponBtn\nframes 5");
+            game.Do("tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            // The empty queues show their add state only.
+            Assert.False(game.Shows("/SpeedBtn") || game.Shows("/GetBtn") || game.Shows("\"The weapon is ready.\""));
+            game.Do($"tap {Queue}/EnableGroup/AddWeaponBtn\nframes 5");
             Assert.True(game.Shows("Field Rifle") && game.Shows("Rocket Launcher"));
             game.Do($"tap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)#2/BuildBtn\nwait 09:5 300");
             Assert.True(game.Shows("09:5"));
+            // The building queue shows its working state only, the finished one its collect state only.
+            Assert.DoesNotMatch("AddWeapon|GetBtn|GetTips", Cell());
             Assert.Equal((1, 400L), (Count(11008), state.Resources[ResourceType.MaterialWeapon]));
 
-            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nframes 20");
+            game.Do($"tap {Queue}/WorkingGroup/SpeedBtn\nframes 10\ntap {FiveMinutes}\nframes 20");
             var one = game.Do("show");
             Assert.Contains("ItemCell(Clone)#2/Rect/NameText  \"5-Minute Speed-up\"", one);
             Assert.DoesNotContain("ItemCell(Clone)#2/Rect/NumBox/NumText", one);
-            game.Do($"tap {Queue}/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait 00:00 300");
+            game.Do($"tap {Queue}/WorkingGroup/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait GetWeaponGroup/GetBtn 300");
             Assert.Equal(speedUps - 2, Count(11002));
             Assert.True(state.WeaponQueues[0].EndTime <= state.Now());
 
-            game.Do($"tap {Queue}/GetBtn\nframes 30");
+            Assert.DoesNotMatch("AddWeapon|SpeedBtn|BuildTime", Cell());
+            game.Do($"tap {Queue}/GetWeaponGroup/GetBtn\nframes 30");
             Assert.Equal(weapons + 1, state.Weapons.Count);
             Assert.Empty(state.WeaponQueues);
             Assert.Equal(state.Weapons.Count, PlayerModel.PlayerData.WeaponInfos.Count);
