@@ -54,6 +54,12 @@ namespace Host
                 Serialize(view, "HaveAssignHeros", places);
             }
 
+            // The wall window's danger board (shown while the wall burns or is below its maximum): the fire
+            // and fire-out texts, the put-out button with its price, the repair button with its labels.
+            Nest(Resources.Load<GameObject>("citywallview"), "DangerInfoBoardGroup/DangerInfoBoard", "FireOnForAddDefenseTextGroup", "FireOffForAddDefenseTextGroup",
+                "FireOnForPutOutFireTextGroup", "FireOffForPutOutFireTextGroup", "PutOutFireBtnGroup", "GoldNumGroup", "AddDefenseTitleTextGroup",
+                "AddDefenseValBtnGroup", "NormalStateForAddDefenseBtnGroup", "UsedStateForAddDefenseBtnGroup", "ResetTimeTextGroup", "RepairValueGroup");
+
             // The research window's running research (shown instead of the recommendations) and its
             // category cells, one a category (techtype row), each with its line.
             var science = Resources.Load<GameObject>("scienceview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceView>();

@@ -48,6 +48,9 @@ namespace Game.Tests
             game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
             Assert.True(game.Shows("UIRoot/Window/CityWallView"));
             Assert.True(game.Shows("1000"));
+
+            // Without fire, the wall window shows no burning text and no put-out button (they sit on its danger board).
+            Assert.False(game.Shows("The wall is burning") || game.Shows("PutOutFireBtn"));
         }
     }
 }
