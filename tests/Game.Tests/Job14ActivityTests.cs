@@ -56,6 +56,8 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/Window/ActivityCenterView/BackBtnGroup/BackBtn\nframes 40\ntap UIRoot/GameGui/LordUiView/VipButtonGroup/VipButton\nframes 10\ntap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5");
             Assert.True(game.Shows("\"Buy this gift for 100 diamonds?\""));
+            // The VIP bar (0-100) is a little over half full at 270 of 500 points.
+            Assert.Contains("ExpBarSlider  [slider 54.00]", game.Do("show"));
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/CancelButtonBox/CancelButton\nframes 5");
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             game.Do("tap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Bought 30");
