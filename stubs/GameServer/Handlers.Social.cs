@@ -306,14 +306,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// ReqCreateAlliance: a player outside any alliance founds one with a free name and short
-        /// name, paying the founding cost (settings row 1) in diamonds; they are its boss.
+        /// ReqCreateAlliance: a player outside any alliance founds one with a free name (of the
+        /// length that settings row 1 allows) and short name, paying the founding cost (settings
+        /// row 1) in diamonds; they are its boss.
         /// </summary>
         private static IEnumerable<Reply> CreateAlliance(byte[] request, StandInServer.Session session)
         {
             var req = ReqCreateAlliance.Parser.ParseFrom(request);
             var s = session.State;
             var cost = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => (long)r.DefaultLeagueCost).FirstOrDefault();
+            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';'); // "min;max", as the create window reads it
             ResultCode error = ResultCode.Success;
             if (SocialAllianceOf(s) != null)
             {
@@ -323,7 +325,7 @@ namespace GameServer
             {
                 error = ResultCode.AllianceNameIllegal;
             }
-            else if (req.Name.Length > 20)
+            else if (req.Name.Length < int.Parse(length[0]) || req.Name.Length > int.Parse(length[1]))
             {
                 error = ResultCode.AllianceLengthError;
             }

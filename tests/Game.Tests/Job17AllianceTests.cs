@@ -14,8 +14,8 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
-        /// without a name or with a taken name is refused with the game's messages; one is looked
-        /// up by name and joined; its members (rows by rank, a member's panel), help (all helped),
+        /// without a name, with a taken name or with one too short or too long is refused with the
+        /// game's messages; one is looked up by name and joined; its members (rows by rank, a member's panel), help (all helped),
         /// gifts (2 of the limit 100; one opened, the other still unopened), techs (rows with their levels), store (a
         /// stack bought with the member's score) and war records show; the player leaves it, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own, whose store's
@@ -34,6 +34,11 @@ namespace Game.Tests
             Assert.True(game.Shows("Enter a name for the alliance."));
             game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves\ntap {Create}CreateButtonGroup/CreateButton\nwait taken 300");
             Assert.True(game.Shows("That alliance name is taken."));
+            Assert.Equal(2, state.Social.Alliances.Count);
+            // Names shorter or longer than the setting's limits ("min;max") are refused with the game's message.
+            game.Do($"type {Create}AllianceNameTxtGroup/AllianceNameTxt Ab\ntap {Create}CreateButtonGroup/CreateButton\nwait short 300");
+            Assert.True(game.Shows("The alliance name is too short or too long."));
+            game.Do($"type {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves Legion\ntap {Create}CreateButtonGroup/CreateButton\nframes 20");
             Assert.Equal(2, state.Social.Alliances.Count);
 
             game.Do($"tap {Create}BackButtonGroup/BackButton\ntype {List}SearchAllianceTextGroup/SearchAllianceText wolves\ntap {List}SearchButtonGroup/SearchButton");
