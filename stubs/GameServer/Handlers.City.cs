@@ -1288,13 +1288,14 @@ namespace GameServer
 
         /// <summary>
         /// The city part of a new player: a cannery holding an hour's output, a hospital with
-        /// wounded, the wall, a research centre, speed-up items, and two machines of mystery technology.
+        /// wounded, the wall (its defence at its level's maximum, effect 701), a research centre,
+        /// speed-up items, and two machines of mystery technology.
         /// </summary>
         public static void CityDefaults(PlayerState s)
         {
             var cannery = s.AddBuilding((int)BuildingType.Can, 1, 14, 20);
             s.AddBuilding((int)BuildingType.Heal, 1, 14, 26);
-            s.AddBuilding((int)BuildingType.Wall, 1, 20, 14);
+            s.CityWall.DefenseVal = CityBuildingEffect(s.AddBuilding((int)BuildingType.Wall, 1, 20, 14), EffectType.EtCityDefenceValue);
             s.AddBuilding((int)BuildingType.ScientificResearchCenter, 1, 26, 14);
             s.AddBuilding(211, 1, 14, 14); // the trap factory
             s.AddBuilding((int)BuildingType.TaskCenter, 1, 8, 14); // its menu opens the commission tasks

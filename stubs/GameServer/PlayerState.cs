@@ -33,7 +33,7 @@ namespace GameServer
         public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
         public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
         public readonly SocialState Social = new SocialState();
-        public CityWallDefenseInfo CityWall = new CityWallDefenseInfo { DefenseVal = 1000 };
+        public CityWallDefenseInfo CityWall = new CityWallDefenseInfo();
         public int WorkerCapacity = 2;
         /// <summary>The hero present waiting for the player (activitysetting row, time it can be taken); null once taken.</summary>
         public PushHero2NewPlayerInfo HeroPresent;

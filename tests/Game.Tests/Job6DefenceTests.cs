@@ -14,7 +14,7 @@ namespace Game.Tests
         /// Job 6 from the start, through the city: at the trap factory two mines are built and
         /// collected from its badge into the player's traps; the flame trap, which needs a level-4
         /// wall, shows the game's requirement. Through the wall's menu a commander is assigned to
-        /// the wall, and the wall's window shows its defence.
+        /// the wall, and the wall's window shows its defence, at its level's maximum.
         /// </summary>
         [Fact]
         public void BuildTrapsAssignACommanderAndSeeTheWall()
@@ -48,6 +48,9 @@ namespace Game.Tests
             game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
             Assert.True(game.Shows("UIRoot/Window/CityWallView"));
             Assert.True(game.Shows("1000"));
+
+            // The wall's defence stands at its level's maximum, the level row's effect 70101.
+            Assert.True(game.Shows("1000</color></size>/1000"));
         }
     }
 }
