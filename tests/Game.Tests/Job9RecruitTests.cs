@@ -42,6 +42,8 @@ namespace Game.Tests
             Assert.Equal(1, Tickets());
             Assert.True(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
             Assert.Equal(state.Heroes.Count, PlayerModel.PlayerData.HeroData.Count);
+            // A hero drawn again came as its shards, not as a second card.
+            Assert.Equal(state.Heroes.Count, state.Heroes.Select(h => h.TypeId).Distinct().Count());
         }
     }
 }
