@@ -27,10 +27,8 @@ namespace Host
                 var cell = Resources.Load<ItemRect>("ItemBar/Item" + i + "/ItemRect");
                 cell.name = "Item" + i;
                 cell.transform.SetParent(bar.transform, false);
-                // The count badge (the cell shows and hides NumText's parent).
+                // The count badge (the cell shows and hides NumText's parent) and the reward tip, shown on a long press only.
                 Badges(cell.gameObject);
-                // The reward tip shows on a long press only.
-                cell.transform.Find("RewardTip").gameObject.SetActive(false);
                 return cell;
             }).ToArray();
             Serialize(bar, "Items", cells);

@@ -168,10 +168,11 @@ namespace Host
             Template(prefab.GetComponents<MonoBehaviour>().First(c => FieldType(c, field) != null), field, cell);
         }
 
-        /// <summary>The OWNER's template FIELD becomes a prefab of its own carrying CELL, with all its parts; returns the CELL.</summary>
+        /// <summary>The OWNER's template FIELD becomes a prefab of its own carrying CELL, with all its parts (its item cells as Badges holds them); returns the CELL.</summary>
         private static Component Template(Component owner, string field, Type cell)
         {
             var template = Resources.Load<GameObject>(owner.name + "/" + cell.Name);
+            Badges(template);
             var type = FieldType(owner, field);
             // The blank part that stood for it is no part of the prefab.
             var old = Field(owner, field);

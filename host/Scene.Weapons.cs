@@ -1,6 +1,5 @@
 // The host example: the parts of the weapon detail and part synthesis windows (job 10) that their prefab files would hold, prepared on the blank prefabs.
 using System.Linq;
-using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView;
 using UFramework;
 using UnityEngine;
@@ -27,8 +26,7 @@ namespace Host
             Nest(detail, "DismantlingBtnGroup/DismantlingBtn", "DismantlingBtnTextGroup");
 
             // The synthesis window: labels in their buttons, the chosen grade's part in the exchange
-            // panel, the sources list in its panel; the line's cell and the source row are templates;
-            // its part cells show their reward tips on a long press only.
+            // panel, the sources list in its panel; the line's cell and the source row are templates.
             var synthesis = Resources.Load<GameObject>("partsynthesisview");
             foreach (var (parent, names) in new[]
             {
@@ -40,10 +38,6 @@ namespace Host
             })
             {
                 Nest(synthesis, parent + "Group/" + parent, names.Split(' ').Select(n => n + "Group").ToArray());
-            }
-            foreach (var rect in synthesis.GetComponentsInChildren<ItemRect>(true))
-            {
-                rect.transform.Find("RewardTip")?.gameObject.SetActive(false);
             }
             synthesis.transform.Find("PartSynthesisPrtfabGroup/PartSynthesisPrtfab").gameObject.SetActive(false);
             synthesis.transform.Find("PartsFromPrefabGroup/PartsFromPrefab").gameObject.SetActive(false);

@@ -39,11 +39,11 @@ namespace Game.Tests
                 var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
 
                 // The black market has opened: its tip leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
-                // The goods and the buy window show copies of their item cell templates, not the templates.
+                // The goods and the buy window show copies of their item cell templates, not the templates, and no reward tip (a long press shows it).
                 game.Do("tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30");
                 Assert.True(game.Shows("ItemRectContent/ItemRect(Clone)/") && !game.Shows("/ItemRect/"));
                 game.Do($"tap {Market}GroupCellPrefab(Clone)/GroupContent/ItemCellPrefab(Clone)/ExchangeButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30");
-                Assert.True(game.Shows("BlackMarketBuyItemView/ItemRectContentGroup/ItemRectContent/") && !game.Shows("/ItemRect/"));
+                Assert.True(game.Shows("BlackMarketBuyItemView/ItemRectContentGroup/ItemRectContent/") && !game.Shows("/ItemRect/") && !game.Shows("RewardTip/"));
                 game.Do("tap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait SoldButton 60\n"
                     + $"tap {Market}GroupCellPrefab(Clone)#2/GroupContent/ItemCellPrefab(Clone)/CostButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30\ntap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait ItemCellPrefab(Clone)#2/SoldButton 60");
                 Assert.Equal(cans - 2000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
@@ -60,6 +60,7 @@ namespace Game.Tests
                 var bought = game.Do($"tap {Shop}ToggleRoot/NormalTog/Btn\nframes 5\ntap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)/Btn\nframes 2\ntap {Shop}Panel/Bar/AddBtn\nframes 2\n"
                     + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60");
                 Assert.Contains("+ UIRoot/Popup/StoreGetItemView/ItemPrefabGroup/ItemPrefab", bought);
+                Assert.DoesNotContain("RewardTip/", bought);
                 Assert.Equal(speedUps + 2, Count(11002));
                 Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
                 var chest = game.Do($"frames 60\ntap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)#3/Btn\nframes 2");

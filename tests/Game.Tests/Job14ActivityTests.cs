@@ -1,5 +1,6 @@
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
+using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests
@@ -50,12 +51,19 @@ namespace Game.Tests
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqAwardLoginActivity")));
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
             Assert.Contains("EnterButton  [button, off]", claimed);
+            Assert.DoesNotContain("RewardTip/", claimed);
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(speedUps + 3, SpeedUps());
             Assert.Equal(0, state.Shops.Activities.First(a => a.ActivityConfigId == 14001).RewardNum);
 
             game.Do("tap UIRoot/Window/ActivityCenterView/BackBtnGroup/BackBtn\nframes 40\ntap UIRoot/GameGui/LordUiView/VipButtonGroup/VipButton\nframes 10\ntap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5");
             Assert.True(game.Shows("\"Buy this gift for 100 diamonds?\""));
+            // The gift's item cell shows its reward tip while pressed only.
+            var gift = Host.ScreenPrinter.Find("UIRoot/Window/VipView/GiftPackageContentGroup/GiftPackageContent/ItemRectPrefab(Clone)");
+            Assert.False(game.Shows("ItemRectPrefab(Clone)/RewardTip/"));
+            ExecuteEvents.Execute(gift, new PointerEventData(null), ExecuteEvents.pointerDownHandler);
+            Assert.True(game.Shows("ItemRectPrefab(Clone)/RewardTip/ItemNameTxt"));
+            ExecuteEvents.Execute(gift, new PointerEventData(null), ExecuteEvents.pointerUpHandler);
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/CancelButtonBox/CancelButton\nframes 5");
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             game.Do("tap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait Bought 30");

@@ -29,7 +29,7 @@ namespace Game.Tests
 
             game.Do($"tap {Cell(game, "MailListCell", "Welcome, Commander")}/TouchButton\nframes 10");
             Assert.True(game.Shows("UIRoot/Popup/MailRewardView/SenderTextGroup/SenderText"));
-            Assert.True(game.Shows("RewardTran/RewardCell(Clone)/NameText") && !game.Shows("MailRewardView/RewardCellGroup/RewardCell/"));
+            Assert.True(game.Shows("RewardTran/RewardCell(Clone)/NameText") && !game.Shows("MailRewardView/RewardCellGroup/RewardCell/") && !game.Shows("RewardTip/"));
             game.Do("tap UIRoot/Popup/MailRewardView/GetButtonGroup/GetButton\nwait 51K 300");
             Assert.True(game.Shows("51K"));
             Assert.Equal(can + 1000, state.Resources[ResourceType.Can]);

@@ -53,7 +53,7 @@ namespace Game.Tests
             game.Do("tapworld 104 100\nwait AttackBtnText 30");
             Assert.True(game.Shows("Wild Rovers Lv.1"));
             Assert.Equal("\"Steel Crate\"", Program.Screen.Capture()["UIRoot/Popup/MonsterInfo/ScrollGroup/Scroll/Content/ItemPrefab(Clone)/NameText"]);
-            Assert.False(game.Shows("MonsterInfo/ItemPrefabGroup/ItemPrefab/"));
+            Assert.False(game.Shows("MonsterInfo/ItemPrefabGroup/ItemPrefab/") || game.Shows("RewardTip/"));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnFavoriteBtnGroup/OnFavoriteBtn\nwait PointX 10\n"
                 + "tap UIRoot/Popup/CollectionMarkView/MarkToggle2/Btn\n"
                 + "type UIRoot/Popup/CollectionMarkView/InputMarkGroup/InputMark Rovers\n"
@@ -91,6 +91,7 @@ namespace Game.Tests
             game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", "Attack won")}/TouchButton\nframes 10");
             Assert.Equal($"\"{report.PlayerLoss.Dead}\"", Program.Screen.Capture()[$"{MonsterRow}DeadValueText"]);
             Assert.Equal("\"Food\"", Program.Screen.Capture()[$"{MonsterRow}Scroll/Content/RewardItem(Clone)/NameText"]);
+            Assert.False(game.Shows("RewardTip/"));
             game.Do("tap UIRoot/Popup/MonsterReportView/BackButtonGroup/BackButton\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A gather march of one rifleman on the can field: its load comes home, its report by mail.

@@ -51,7 +51,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/Window/CampaignCheckPointView/BoxGroupGroup/BoxGroup/Boxes/SingleBox(Clone)#3/RewardBtn\nwait CommonRewardView 100\nframes 30");
             Assert.True(game.Shows("CommonRewardView"));
-            Assert.False(game.Shows("CommonRewardView/ItemGroup/"));
+            Assert.False(game.Shows("CommonRewardView/ItemGroup/") || game.Shows("RewardTip/"));
             Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
         }
     }
