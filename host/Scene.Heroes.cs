@@ -13,13 +13,19 @@ namespace Host
     {
         /// <summary>
         /// The hero windows' prefabs as their files nest them: in the detail window's rank box,
-        /// each gain text stands in a row of its own (the box hides a row when a rank gains nothing);
+        /// each gain text stands in a row of its own (the box hides a row when a rank gains nothing),
+        /// and only the detail tab's box shows on opening (a tab's button shows its box);
         /// the backpack's list has its row template, a bar of four item cells.
         /// </summary>
         public static void PrepareHeroes(GameObject ui)
         {
-            Rows(Resources.Load<GameObject>("herodetailnewview").transform.Find("RankBoxGroup/RankBox"),
+            var detail = Resources.Load<GameObject>("herodetailnewview").transform;
+            Rows(detail.Find("RankBoxGroup/RankBox"),
                 "StrenthUpTxt", "TenacityUpTxt", "AlertnessUpTxt", "GuideUpTxt", "UnlockPveSkillsTxt", "UnlockPvpSkillsTxt");
+            foreach (var box in new[] { "RankBox", "SkillBox", "TalentBox" })
+            {
+                detail.Find(box + "Group/" + box).gameObject.SetActive(false);
+            }
 
             var bar = Resources.Load<ItemBar>("BagScroll/ItemBar");
             var cells = Enumerable.Range(0, ItemBar.NumLineBackPackView).Select(i =>

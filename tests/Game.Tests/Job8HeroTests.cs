@@ -30,8 +30,9 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeroBtnGroup/HeroBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Ada Steel"));
             Assert.False(game.Shows("HeroNewView/CardGroup/") || game.Shows("FlyingItem/Item/"));
-            game.Do($"tap UIRoot/Window/HeroNewView/DetailNewBtnGroup/DetailNewBtn/OriginalButton\nframes 5\n"
-                + $"tap {Detail}/RankBtnGroup/RankBtn\ntap {Detail}/RankBoxGroup/RankBox/RankUpGradeBtn/OriginalButton");
+            game.Do("tap UIRoot/Window/HeroNewView/DetailNewBtnGroup/DetailNewBtn/OriginalButton\nframes 5");
+            Assert.False(game.Shows("RankBox/") || game.Shows("SkillBox/") || game.Shows("TalentBox/"));
+            game.Do($"tap {Detail}/RankBtnGroup/RankBtn\ntap {Detail}/RankBoxGroup/RankBox/RankUpGradeBtn/OriginalButton");
             Assert.True(game.Shows("The hero's level is too low for the next rank."));
             Assert.Equal(1, hero.Rank);
 
