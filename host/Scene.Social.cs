@@ -70,6 +70,8 @@ namespace Host
             Template<AllianceRecommendList>("alliancerecommendlist", "RecommendCell");
             Template<AllianceHelpView>("alliancehelpview", "Cell");
             Template<AllianceRecordView>("alliancerecordview", "Rect");
+            // The create window's input panel opens from its name, short name and description buttons only.
+            Template<AllianceCreateView>("alliancecreateview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and
             // member rows, a prefab of their own with the chat button in a slot of the row.
             foreach (var owner in new Component[] { Find<AllianceMemberView>("AllianceView"), Find<AllianceCheckMemberListView>("AllianceCheckMemberListView") })

@@ -30,7 +30,12 @@ namespace Game.Tests
             Assert.True(game.Shows("[IWF] Iron Wolves"));
             Assert.False(game.Shows("RecommendCellGroup/RecommendCell/"));
 
-            game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
+            // The form shows no input panel until its Name button opens it.
+            game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5");
+            Assert.False(game.Shows($"{Create}RectGroup/Rect/"));
+            game.Do($"tap {Create}AllianceNameBtnGroup/AllianceNameBtn\nframes 2");
+            Assert.True(game.Shows($"{Create}RectGroup/Rect/OkBtn"));
+            game.Do($"tap {Create}RectGroup/Rect/BackBtn\nframes 2\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
             Assert.True(game.Shows("Enter a name for the alliance."));
             game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves\ntap {Create}CreateButtonGroup/CreateButton\nwait taken 300");
             Assert.True(game.Shows("That alliance name is taken."));
