@@ -226,6 +226,8 @@ namespace Host
         {
             Template<Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView.PveHomeNewView>("pvehomenewview", "MarchQueueCell");
             Template<CollectionListView>("collectionlistview", "Rect");
+            // The bookmark list's three tabs (preference, ally, enemy) are one group.
+            OneGroup("CollectionListView", "Tog1", "Tog2", "Tog3");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroListRect>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroList2Detail>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalSoldierListRect>("pvpfinalselectview", "Rect");

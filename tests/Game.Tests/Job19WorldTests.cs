@@ -11,6 +11,7 @@ namespace Game.Tests
     {
         private const string Home = "UIRoot/GameGui/PveHomeNewView/";
         private const string Select = "UIRoot/Window/PvpFinalSelectView/";
+        private const string Marks = "UIRoot/Popup/CollectionListView/";
         private const string Cell = "/Scroll/Content/Rect(Clone)/";
         private const string MonsterRow = "UIRoot/Popup/MonsterReportView/TableViewGroup/TableView/Content/MonsterReportCell(Clone)/";
 
@@ -62,6 +63,11 @@ namespace Game.Tests
                 + "tap UIRoot/Popup/CollectionMarkView/ComfirmBtnGroup/ComfirmBtn\nframes 20");
             Assert.Equal(new[] { (104, CollectionMarkInfo.Types.CollectionMarkType.Enemy), (108, CollectionMarkInfo.Types.CollectionMarkType.Preference) },
                 PlayerModel.PlayerData.CollectionCoordMarkList.Select(m => (m.Coord.X, m.Type)));
+            // The bookmark list's tabs each list their own marks: after the enemy tab, the preference tab lists the city's only.
+            game.Do($"tap {Home}PerfrenceBtnGroup/PerfrenceBtn\nframes 10\ntap {Marks}Tog3Group/Tog3/Btn\nframes 5\ntap {Marks}Tog1Group/Tog1/Btn\nframes 5");
+            Assert.Equal("\"(108,106)\"", Program.Screen.Capture()[$"{Marks}ScrollGroup/Scroll/Content/Rect(Clone)/PointX"]);
+            Assert.False(game.Shows("(104,100)"));
+            game.Do($"tap {Marks}CloseBtnGroup/CloseBtn\nframes 5");
 
             // The march on the monster.
             game.Do("tapworld 104 100\nwait AttackBtnText 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30");
