@@ -41,6 +41,11 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeHeadIconView>("commanderselectheaderview", "item");
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.LordHeadContentCell>("commanderselectheaderview", "Item");
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeCharacterViewNew>("changecharacterviewnew", "CharacterCard");
+            // The portrait card offers Use in its open state and its locked button in its unopened state, hidden until the card is one.
+            var portrait = Resources.Load<GameObject>("changecharacterviewnew").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeCharacterCellNew>(true).gameObject;
+            Nest(portrait, "OpenState", "UseBtn");
+            Nest(portrait, "UnOpenState", "UnOpenBtn");
+            portrait.transform.Find("UnOpenState").gameObject.SetActive(false);
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpView>("citytoneupview", "Cell");
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpCell>("citytoneupview", "ItemRect");
         }

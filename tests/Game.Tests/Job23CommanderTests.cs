@@ -97,10 +97,10 @@ namespace Game.Tests
             // The portraits of the LordAvatar table: the second opens with the Command Centre's
             // level 5 (the game's own message), the first is open and becomes the commander's.
             game.Do("tap UIRoot/Window/CommanderView/FigureChangeBtnGroup/FigureChangeBtn\nframes 10\n" +
-                    "tap " + Cards + "CharacterCard(Clone)#2/UseBtn\nframes 5");
+                    "tap " + Cards + "CharacterCard(Clone)#2/OpenState/UseBtn\nframes 5");
             Assert.True(game.Shows("Opens with Command Centre level 5."));
-            Assert.False(game.Shows("ChangeCharacterViewNew/CharacterCardGroup/CharacterCard/"));
-            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/UseBtn\nframes 5");
+            Assert.False(game.Shows("ChangeCharacterViewNew/CharacterCardGroup/CharacterCard/") || game.Shows("CharacterCard(Clone)/UnOpen"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/OpenState/UseBtn\nframes 5");
             Assert.True(game.Shows("Portrait changed"));
             Assert.False(game.Shows(Cards));
             game.Until(() => game.Server.State.Account.CharacterImage == "commander_field");
