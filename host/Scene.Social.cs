@@ -70,6 +70,8 @@ namespace Host
             Template<AllianceRecommendList>("alliancerecommendlist", "RecommendCell");
             Template<AllianceHelpView>("alliancehelpview", "Cell");
             Template<AllianceRecordView>("alliancerecordview", "Rect");
+            // The create window's input panel opens from its name, short name and description buttons only.
+            Template<AllianceCreateView>("alliancecreateview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and
             // member rows, a prefab of their own with the chat button in a slot of the row.
             foreach (var owner in new Component[] { Find<AllianceMemberView>("AllianceView"), Find<AllianceCheckMemberListView>("AllianceCheckMemberListView") })
@@ -168,10 +170,11 @@ namespace Host
             Template(prefab.GetComponents<MonoBehaviour>().First(c => FieldType(c, field) != null), field, cell);
         }
 
-        /// <summary>The OWNER's template FIELD becomes a prefab of its own carrying CELL, with all its parts; returns the CELL.</summary>
+        /// <summary>The OWNER's template FIELD becomes a prefab of its own carrying CELL, with all its parts (its item cells as Badges holds them); returns the CELL.</summary>
         private static Component Template(Component owner, string field, Type cell)
         {
             var template = Resources.Load<GameObject>(owner.name + "/" + cell.Name);
+            Badges(template);
             var type = FieldType(owner, field);
             // The blank part that stood for it is no part of the prefab.
             var old = Field(owner, field);

@@ -11,6 +11,7 @@ namespace Game.Tests
     {
         private const string Home = "UIRoot/GameGui/PveHomeNewView/";
         private const string Select = "UIRoot/Window/PvpFinalSelectView/";
+        private const string Marks = "UIRoot/Popup/CollectionListView/";
         private const string Cell = "/Scroll/Content/Rect(Clone)/";
         private const string MonsterRow = "UIRoot/Popup/MonsterReportView/TableViewGroup/TableView/Content/MonsterReportCell(Clone)/";
 
@@ -53,7 +54,7 @@ namespace Game.Tests
             game.Do("tapworld 104 100\nwait AttackBtnText 30");
             Assert.True(game.Shows("Wild Rovers Lv.1"));
             Assert.Equal("\"Steel Crate\"", Program.Screen.Capture()["UIRoot/Popup/MonsterInfo/ScrollGroup/Scroll/Content/ItemPrefab(Clone)/NameText"]);
-            Assert.False(game.Shows("MonsterInfo/ItemPrefabGroup/ItemPrefab/"));
+            Assert.False(game.Shows("MonsterInfo/ItemPrefabGroup/ItemPrefab/") || game.Shows("RewardTip/"));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnFavoriteBtnGroup/OnFavoriteBtn\nwait PointX 10\n"
                 + "tap UIRoot/Popup/CollectionMarkView/MarkToggle2/Btn\n"
                 + "type UIRoot/Popup/CollectionMarkView/InputMarkGroup/InputMark Rovers\n"
@@ -62,6 +63,11 @@ namespace Game.Tests
                 + "tap UIRoot/Popup/CollectionMarkView/ComfirmBtnGroup/ComfirmBtn\nframes 20");
             Assert.Equal(new[] { (104, CollectionMarkInfo.Types.CollectionMarkType.Enemy), (108, CollectionMarkInfo.Types.CollectionMarkType.Preference) },
                 PlayerModel.PlayerData.CollectionCoordMarkList.Select(m => (m.Coord.X, m.Type)));
+            // The bookmark list's tabs each list their own marks: after the enemy tab, the preference tab lists the city's only.
+            game.Do($"tap {Home}PerfrenceBtnGroup/PerfrenceBtn\nframes 10\ntap {Marks}Tog3Group/Tog3/Btn\nframes 5\ntap {Marks}Tog1Group/Tog1/Btn\nframes 5");
+            Assert.Equal("\"(108,106)\"", Program.Screen.Capture()[$"{Marks}ScrollGroup/Scroll/Content/Rect(Clone)/PointX"]);
+            Assert.False(game.Shows("(104,100)"));
+            game.Do($"tap {Marks}CloseBtnGroup/CloseBtn\nframes 5");
 
             // The march on the monster.
             game.Do("tapworld 104 100\nwait AttackBtnText 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait Rifleman 30");
@@ -91,6 +97,7 @@ namespace Game.Tests
             game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", "Attack won")}/TouchButton\nframes 10");
             Assert.Equal($"\"{report.PlayerLoss.Dead}\"", Program.Screen.Capture()[$"{MonsterRow}DeadValueText"]);
             Assert.Equal("\"Food\"", Program.Screen.Capture()[$"{MonsterRow}Scroll/Content/RewardItem(Clone)/NameText"]);
+            Assert.False(game.Shows("RewardTip/"));
             game.Do("tap UIRoot/Popup/MonsterReportView/BackButtonGroup/BackButton\ntap UIRoot/Window/MailListView/CloseButtonGroup/CloseButton\nframes 5");
 
             // A gather march of one rifleman on the can field: its load comes home, its report by mail.
