@@ -1,5 +1,7 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
@@ -44,6 +46,9 @@ namespace Game.Tests
             Assert.Equal(state.Heroes.Count, PlayerModel.PlayerData.HeroData.Count);
             // A hero drawn again came as its shards, not as a second card.
             Assert.Equal(state.Heroes.Count, state.Heroes.Select(h => h.TypeId).Distinct().Count());
+            // Every hero that a draw can give has its shard item, so a repeat always comes as shards.
+            var shards = GdsManager.Instance.GetGds<GdsItem>().GetAllItem().Values.Where(i => i.Behavior == nameof(ItemBehavior.HeroShardItem)).Select(i => i.Param1);
+            Assert.Empty(GdsManager.Instance.GetGds<GdsHeroList>().GetAllItem().Keys.Except(shards));
         }
     }
 }
