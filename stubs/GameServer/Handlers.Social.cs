@@ -306,6 +306,27 @@ namespace GameServer
         }
 
         /// <summary>
+        /// ReqCheckAllianceName: the create window's check of a typed name, by the founding rules: 1 where
+        /// it is of the length that settings row 1 allows and no alliance holds it, 0 where not.
+        /// </summary>
+        private static IEnumerable<Reply> CheckAllianceName(byte[] request, StandInServer.Session session)
+        {
+            var name = ReqCheckAllianceName.Parser.ParseFrom(request).Name;
+            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';');
+            var free = name.Length >= int.Parse(length[0]) && name.Length <= int.Parse(length[1])
+                && !session.State.Social.Alliances.Any(a => string.Equals(a.Name, name, System.StringComparison.OrdinalIgnoreCase));
+            yield return Reply.Response(CmdType.ResCheckAllianceName, new ResCheckAllianceName { Result = free ? 1 : 0 });
+        }
+
+        /// <summary>ReqCheckAllianceNickName: the same check of a typed short name: 1 where no alliance holds it.</summary>
+        private static IEnumerable<Reply> CheckAllianceNickName(byte[] request, StandInServer.Session session)
+        {
+            var name = ReqCheckAllianceNickName.Parser.ParseFrom(request).Name;
+            var free = !session.State.Social.Alliances.Any(a => string.Equals(a.Nickname, name, System.StringComparison.OrdinalIgnoreCase));
+            yield return Reply.Response(CmdType.ResCheckAllianceNickName, new ResCheckAllianceNickName { Result = free ? 1 : 0 });
+        }
+
+        /// <summary>
         /// ReqCreateAlliance: a player outside any alliance founds one with a free name (of the
         /// length that settings row 1 allows) and short name, paying the founding cost (settings
         /// row 1) in diamonds; they are its boss.

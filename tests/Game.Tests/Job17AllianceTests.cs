@@ -35,6 +35,8 @@ namespace Game.Tests
             Assert.False(game.Shows($"{Create}RectGroup/Rect/"));
             game.Do($"tap {Create}AllianceNameBtnGroup/AllianceNameBtn\nframes 2");
             Assert.True(game.Shows($"{Create}RectGroup/Rect/OkBtn"));
+            // A taken name typed there is refused by the server's check: its OK goes off.
+            Assert.Contains("Rect/OkBtn  [button, off]", game.Do($"type {Create}RectGroup/Rect/InputTxt Iron Wolves\nframes 10\nshow"));
             game.Do($"tap {Create}RectGroup/Rect/BackBtn\nframes 2\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
             Assert.True(game.Shows("Enter a name for the alliance."));
             game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves\ntap {Create}CreateButtonGroup/CreateButton\nwait taken 300");
