@@ -89,6 +89,12 @@ namespace Host
                 Template(upgradeBox, "BuildingUpgradeFrontBuildingItemPrefab", typeof(BuildingUpgradeFrontBuildingItemView));
                 Boxed(Template(upgradeBox, "ResourceRect", typeof(UpgradeBoxResourceRect)).gameObject, "Btn");
                 Boxed(Template(upgradeBox, "ItemRect", typeof(UpgradeBoxItemRect)).gameObject, "Btn");
+                // An upgrade's progress, speed-up and gold finish each in its root (the view shows and hides the roots;
+                // at the top level it hides the speed-up button's parent and the gold button's parent's parent).
+                Nest(upgradeBox.gameObject, "BuildingLevelUpRoot", "CurrentLevelText", "NextLevelText", "BuildingLevelUpTimeSlider", "LevelUpNumText");
+                Nest(upgradeBox.gameObject, "BuildingSpeedUpRoot", "BuildingSpeedUpButton");
+                Nest(upgradeBox.gameObject, "BuildingUpgradeGoldRoot", "BuildingUpgradeGoldButton", "BuildingUpgradeGoldNumText");
+                Boxed(upgradeBox.transform.Find("BuildingUpgradeGoldRoot").gameObject, "BuildingUpgradeGoldButton");
             }
 
             // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.
@@ -114,6 +120,7 @@ namespace Host
                     ring.Btns[i] = button;
                 }
                 OriginalButtons(ring.gameObject);
+                GuideButtons(ring.gameObject);
             }
 
             // A building's name label.
@@ -159,8 +166,15 @@ namespace Host
             {
                 Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");
             }
+            // A tab's count shows in its badge, which the tab hides at 0.
+            foreach (var tab in list.GetComponentsInChildren<Assets.CustomAssets.Scripts.View.Components.CodToggle>(true))
+            {
+                Nest(tab.gameObject, "RedPointObj", "RedLabel");
+            }
             // The speed-up window's item cell is a template: its list shows copies of it.
+            // Its "Use several" label is on its button, which the cell hides.
             Template<Assets.CustomAssets.Scripts.View.Ui.BackPackView.SelectItemView>("selectitemview", "ItemCell");
+            Nest(Resources.Load<GameObject>("selectitemview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceRect>(true).gameObject, "BatchUseBtn", "BatchUseBtnText");
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 

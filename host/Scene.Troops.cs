@@ -68,6 +68,7 @@ namespace Host
             }
             Serialize(science, "Cells", cells);
             Serialize(science, "Lines", lines);
+            GuideButtons(science.gameObject);
             Nest(science.gameObject, "SearchContentGroup/SearchContent", "SearchIconGroup", "SearchNameGroup", "SearchDescGroup", "SearchTimeGroup", "SpeedUpButtonGroup");
 
             // List templates stay hidden in their prefab; the lists show copies of them.

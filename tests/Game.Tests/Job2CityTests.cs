@@ -17,13 +17,14 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 2 from the start, through the city: the build menu opens with its decorations and
-        /// its rows' cost template hidden; its Military tab lists the
+        /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
+        /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
-        /// spot and confirmed; its menu (no count badge shown) has Speed up, which lists the items
-        /// (not their template), and the 5-minute item finishes
+        /// spot and confirmed; its menu (no count badge or guide button shown) has Speed up, which lists the items
+        /// (not their template), "Use several" only on its button, and the 5-minute item finishes
         /// its minute of work (level 1). Its upgrade (menu, upgrade window) takes the build queue,
         /// so the cannery's upgrade, whose window shows its requirement and costs (not the cost
-        /// rows' templates), gets the game's
+        /// rows' templates, nor a running upgrade's timer, Speed up and gold buttons), gets the game's
         /// busy-queue tip; the instant finish, for the diamonds its button shows, brings the mill
         /// to level 2, which its name shows, on the client and in the server's state alike, and its
         /// next upgrade shows the unmet requirement (Command Centre Lv.2) with the button off.
@@ -41,6 +42,10 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
             Assert.False(game.Shows("DecorateScroll") || game.Shows("BuildingListView/RectGroup") || game.Shows("/Res/"));
+            var tabs = game.Do("show");
+            Assert.Contains("Tog3/RedPointObj/RedLabel  \"2\"", tabs);
+            Assert.DoesNotContain("RedLabel  \"0\"", tabs);
+            Assert.DoesNotContain("Rect(Clone)/GuideBtn", tabs);
             game.Do("tap UIRoot/Window/BuildingListView/Tog2Group/Tog2/Btn\nframes 5");
             Assert.True(game.Shows("Barracks"));
             Assert.False(game.Shows("Steel Mill"));
@@ -52,10 +57,10 @@ namespace Game.Tests
             var millView = Building(BuildingType.Steel);
 
             game.Do($"tap {millView}\nframes 5");
-            Assert.False(game.Shows("RedPointNumText"));
+            Assert.False(game.Shows("RedPointNumText") || game.Shows("GuideBtn"));
             game.Do($"tap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("5-Minute Build Speed-up"));
-            Assert.False(game.Shows("SelectItemView/ItemCellGroup"));
+            Assert.False(game.Shows("SelectItemView/ItemCellGroup") || game.Shows("GuideBtn"));
             game.Do($"tap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
             Assert.Equal(1, mill.Level);
             Assert.True(game.Shows("Building completed."));
@@ -68,6 +73,7 @@ namespace Game.Tests
             Assert.True(game.Shows("Command Centre  Lv.1"));
             Assert.True(game.Shows("48,500/1,000"));
             Assert.False(game.Shows("UpgradeBox/ResourceRect/") || game.Shows("UpgradeBox/ItemRect/"));
+            Assert.False(game.Shows("BuildingLevelUpTimeSlider") || game.Shows("BuildingSpeedUpButton") || game.Shows("BuildingUpgradeGoldButton"));
             game.Do($"tap {Upgrade}\nframes 10");
             Assert.True(game.Shows("The build queue is busy."));
             Assert.False(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).IsUpgrade);
@@ -75,7 +81,9 @@ namespace Game.Tests
 
             var diamonds = state.Resources[ResourceType.Gold];
             game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10");
-            var price = Regex.Match(game.Do("show"), Regex.Escape(Items) + @"ItemCell\(Clone\)/SpeedNowBtnText  ""(\d+)""").Groups[1].Value;
+            var speedUp = game.Do("show");
+            var price = Regex.Match(speedUp, Regex.Escape(Items) + @"ItemCell\(Clone\)/SpeedNowBtnText  ""(\d+)""").Groups[1].Value;
+            Assert.DoesNotMatch(@"ItemCell\(Clone\)(#\d)?/BatchUseBtnText", speedUp);
             game.Do($"tap {Items}ItemCell(Clone)/SpeedNowBtn\nframes 30");
             Assert.Equal(2, mill.Level);
             Assert.False(mill.IsUpgrade);

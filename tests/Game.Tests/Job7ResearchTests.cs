@@ -15,7 +15,7 @@ namespace Game.Tests
         private const string Back = "tap UIRoot/Popup/ScienceResearchView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5";
 
         /// <summary>
-        /// Job 7 from the start, through the research centre's menu: canning is researched (its
+        /// Job 7 from the start, through the research centre's menu (its cells show no guide button): canning is researched (its
         /// costs paid) and the 1-hour speed-up item finishes it, so the player's cannery yield
         /// grows by its effect and the window offers smelting, which is researched and finished
         /// for diamonds; the Economy category opens its tree at level 1. Refining names its condition,
@@ -34,6 +34,7 @@ namespace Game.Tests
             Assert.True(game.Shows("<color=#ff0000>Smelting</color>"));
             Assert.False(game.Shows("ScienceResearchView/BuildingCellGroup/") || game.Shows("ScienceResearchView/ResCellGroup/"));
             Assert.Contains(Search + ", off]", game.Do($"show\n{Back}"));
+            Assert.False(game.Shows("Guide/Btn"));
             game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
             Assert.True(game.Shows("Canning"));
             game.Do("tap UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton\nframes 10");

@@ -11,7 +11,7 @@ namespace Game.Tests
         private const string Detail = "UIRoot/Window/HeroDetailNewView";
 
         /// <summary>
-        /// Job 8 through the windows: the home window's hero button shows the hero list, its
+        /// Job 8 through the windows (no guide button in a card or row): the home window's hero button shows the hero list, its
         /// detail button the hero; a rank-up at level 1 shows the game's "level too low" tip; a
         /// training manual (1,000 experience) from the level-up window raises the hero to level 4
         /// with 100 left over; the rank-up then makes it a corporal for one insignia; learning
@@ -29,7 +29,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeroBtnGroup/HeroBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Ada Steel"));
-            Assert.False(game.Shows("HeroNewView/CardGroup/") || game.Shows("FlyingItem/Item/"));
+            Assert.False(game.Shows("HeroNewView/CardGroup/") || game.Shows("FlyingItem/Item/") || game.Shows("Guidebtn"));
             game.Do($"tap UIRoot/Window/HeroNewView/DetailNewBtnGroup/DetailNewBtn/OriginalButton\nframes 5\n"
                 + $"tap {Detail}/RankBtnGroup/RankBtn\ntap {Detail}/RankBoxGroup/RankBox/RankUpGradeBtn/OriginalButton");
             Assert.True(game.Shows("The hero's level is too low for the next rank."));
@@ -38,7 +38,7 @@ namespace Game.Tests
             game.Do($"tap {Detail}/DetailBtnGroup/DetailBtn\ntap {Detail}/DetailBoxGroup/DetailBox/LevelUpGradeBtn\nframes 5\n"
                 + "tap UIRoot/Popup/HeroLevelUpView/ItemContentGroup/ItemContent/ItemCell(Clone)/UseBtn\nwait 100/500 100");
             Assert.True(game.Shows("100/500"));
-            Assert.False(game.Shows("HeroLevelUpView/ItemCellGroup/"));
+            Assert.False(game.Shows("HeroLevelUpView/ItemCellGroup/") || game.Shows("GuideBtn"));
             Assert.Equal((4, 100), (hero.Level, hero.Exp));
 
             game.Do($"tap UIRoot/Popup/HeroLevelUpView/BackBtnGroup/BackBtn/OriginalButton\n"
