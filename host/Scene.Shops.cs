@@ -71,6 +71,7 @@ namespace Host
             {
                 row.transform.Find("Item").gameObject.SetActive(false);
             }
+            GuideButtons(tasks.gameObject);
             tasks.Find("TaskDetailBoardGroup/TaskDetailBoard").gameObject.SetActive(false);
             tasks.Find("ActivityDetailBoardGroup/ActivityDetailBoard").gameObject.SetActive(false);
             Cells(tasks.gameObject);

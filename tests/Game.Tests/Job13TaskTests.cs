@@ -89,9 +89,11 @@ namespace Game.Tests
             var cans = state.Resources[ResourceType.Can];
             var speedUps = state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count);
 
-            game.Do("tap UIRoot/GameGui/PveHomeNewView/TaskTipsView/StoryBtn\nframes 20\n"
+            var opened = game.Do("tap UIRoot/GameGui/PveHomeNewView/TaskTipsView/StoryBtn\nframes 20\n"
                 + "tap UIRoot/Window/ChapterTaskGuideRewardsView/TaskRootGroup/TaskRoot/TaskPrefab(Clone)#2/GoObj/Go\nframes 10");
             Assert.True(game.Shows("\"Train 100 soldiers\""));
+            // The task rows' guides sit on their Go and claim buttons, not as buttons of their own.
+            Assert.DoesNotContain("/GuideGoBtn/", opened);
             var claimed = game.Do($"tap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\ntap {Board}RectBox/Content/Rect(Clone)/ReceiveBtn\nwait GetRewardsView 30");
             Assert.Single(claimed.Split('\n').Where(l => l.Contains("<- ReqReceiveTaskReward")));
             Assert.Contains("GetRewardsView/ItemsRootGroup/ItemsRoot/ItemPrefab(Clone)#2/NameText  \"5-Minute Speed-up\"", claimed);
