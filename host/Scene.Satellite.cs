@@ -41,11 +41,13 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeHeadIconView>("commanderselectheaderview", "item");
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.LordHeadContentCell>("commanderselectheaderview", "Item");
             Template<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeCharacterViewNew>("changecharacterviewnew", "CharacterCard");
-            // The portrait card offers Use in its open state and its locked button in its unopened state, hidden until the card is one.
+            // The portrait card offers Use in its open state and its locked button in its unopened state, hidden until the card is one;
+            // its selected mark is hidden until the view shows it on the card in use.
             var portrait = Resources.Load<GameObject>("changecharacterviewnew").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.CommanderView.ChangeCharacterCellNew>(true).gameObject;
             Nest(portrait, "OpenState", "UseBtn");
             Nest(portrait, "UnOpenState", "UnOpenBtn");
             portrait.transform.Find("UnOpenState").gameObject.SetActive(false);
+            portrait.transform.Find("SelectObj").gameObject.SetActive(false);
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpView>("citytoneupview", "Cell");
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpCell>("citytoneupview", "ItemRect");
         }

@@ -100,6 +100,8 @@ namespace Game.Tests
                     "tap " + Cards + "CharacterCard(Clone)#2/OpenState/UseBtn\nframes 5");
             Assert.True(game.Shows("Opens with Command Centre level 5."));
             Assert.False(game.Shows("ChangeCharacterViewNew/CharacterCardGroup/CharacterCard/") || game.Shows("CharacterCard(Clone)/UnOpen"));
+            // No portrait is in use yet, so no card (nor the unreleased third) shows the selected mark.
+            Assert.DoesNotContain("SelectObj", game.Do("tree UIRoot/Popup/ChangeCharacterViewNew"));
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\ntap " + Cards + "CharacterCard(Clone)/OpenState/UseBtn\nframes 5");
             Assert.True(game.Shows("Portrait changed"));
             Assert.False(game.Shows(Cards));
