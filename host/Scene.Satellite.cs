@@ -48,6 +48,8 @@ namespace Host
             Nest(portrait, "UnOpenState", "UnOpenBtn");
             portrait.transform.Find("UnOpenState").gameObject.SetActive(false);
             portrait.transform.Find("SelectObj").gameObject.SetActive(false);
+            // The cards' row is laid out by a horizontal layout, whose spacing and padding the view reads to scroll to the card in use.
+            Resources.Load<GameObject>("changecharacterviewnew").transform.Find("ScrollGroup/Scroll/Content").gameObject.AddComponent<HorizontalLayoutGroup>();
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpView>("citytoneupview", "Cell");
             Template<Assets.CustomAssets.Scripts.View.Ui.CityToneUpView.CityToneUpCell>("citytoneupview", "ItemRect");
         }

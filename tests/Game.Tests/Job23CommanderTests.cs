@@ -108,6 +108,11 @@ namespace Game.Tests
             game.Until(() => game.Server.State.Account.CharacterImage == "commander_field");
             Assert.Equal("commander_field", game.Server.State.Account.CharacterImage);
             Assert.Equal("commander_field", PlayerModel.PlayerData.CharacterImage);
+            // Opened again, the window scrolls to the card in use, which shows the selected mark.
+            var reopened = game.Do("tap UIRoot/Window/CommanderView/FigureChangeBtnGroup/FigureChangeBtn\nframes 10\ntree UIRoot/Popup/ChangeCharacterViewNew");
+            Assert.DoesNotContain("Exception:", reopened);
+            Assert.Contains("SelectObj", reopened);
+            game.Do("tap UIRoot/Popup/ChangeCharacterViewNew/BackBtnGroup/BackBtn\nframes 5");
 
             // The head button's icons (LordIcon table), checked as the portraits; then a second
             // rename costs the diamonds that the window shows, and the bar shows what is left.

@@ -77,15 +77,17 @@ namespace Game.Tests
                     Assert.True(game.Until(() => game.Shows(LangUtil.GetString("UI_Account_UnoRegisted_RegistedSuccess"))));
                     Assert.False(game.Shows("AccountUnoRegistedView"));
 
+                    // Registered, the player is back in the sign-in window; a failed sign-in closes it.
                     game.Do(SignIn("wrong1"));
                     Assert.True(game.Shows("Échec de la connexion : Wrong email address or password."));
-                    game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 5\n" + SignIn("secret77"));
+                    game.Do("tap " + Box + "ConfirmButtonBox/ConfirmButton\nframes 5\ntap UIRoot/Popup/AccountLinkBindView/UnoButtonGroup/UnoButton\nframes 5\n" + SignIn("secret77"));
                     var binds = game.Server.State.Account.Binds;
                     Assert.True(game.Until(() => binds.ContainsKey(ReqLogin.Types.PlatformType.Uno)));
                     Assert.Equal(PlatformLoginController.Instance.GetInfo(PlatformType.Uno).ID, binds[ReqLogin.Types.PlatformType.Uno]);
                     Assert.True(game.Until(() => PlayerModel.PlayerData.bindInfos?.ContainsKey((int)PlatformType.Uno) == true));
                     game.Do("frames 2");
                     Assert.True(game.Shows("Compte lié"));
+                    Assert.False(game.Shows("AccountUnoLoginView"));
                 }
 
                 // The restart: the device's saved settings are read again from its file.
@@ -105,11 +107,10 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>The link window's own-account button, the sign-in window, the address and a password.</summary>
+        /// <summary>The sign-in window's address and a password, then its sign-in button.</summary>
         private static string SignIn(string password)
         {
-            return "tap UIRoot/Popup/AccountLinkBindView/UnoButtonGroup/UnoButton\nframes 5\n" +
-                   "type " + Account + "EmailCellGroup/EmailCell/InputBar ann@example.com\n" +
+            return "type " + Account + "EmailCellGroup/EmailCell/InputBar ann@example.com\n" +
                    "type " + Account + "PasswordCellGroup/PasswordCell/InputBar " + password + "\n" +
                    "tap " + Account + "LoginButtonGroup/LoginButton\nframes 5";
         }
