@@ -312,18 +312,28 @@ namespace GameServer
         private static IEnumerable<Reply> CheckAllianceName(byte[] request, StandInServer.Session session)
         {
             var name = ReqCheckAllianceName.Parser.ParseFrom(request).Name;
-            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';');
-            var free = name.Length >= int.Parse(length[0]) && name.Length <= int.Parse(length[1])
-                && !session.State.Social.Alliances.Any(a => string.Equals(a.Name, name, System.StringComparison.OrdinalIgnoreCase));
+            var free = SocialNameFits(name) && !SocialTaken(session.State, a => a.Name, name);
             yield return Reply.Response(CmdType.ResCheckAllianceName, new ResCheckAllianceName { Result = free ? 1 : 0 });
         }
 
         /// <summary>ReqCheckAllianceNickName: the same check of a typed short name: 1 where no alliance holds it.</summary>
         private static IEnumerable<Reply> CheckAllianceNickName(byte[] request, StandInServer.Session session)
         {
-            var name = ReqCheckAllianceNickName.Parser.ParseFrom(request).Name;
-            var free = !session.State.Social.Alliances.Any(a => string.Equals(a.Nickname, name, System.StringComparison.OrdinalIgnoreCase));
+            var free = !SocialTaken(session.State, a => a.Nickname, ReqCheckAllianceNickName.Parser.ParseFrom(request).Name);
             yield return Reply.Response(CmdType.ResCheckAllianceNickName, new ResCheckAllianceNickName { Result = free ? 1 : 0 });
+        }
+
+        /// <summary>Whether an alliance name is of the length that settings row 1 allows ("min;max", as the create window reads it).</summary>
+        private static bool SocialNameFits(string name)
+        {
+            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';');
+            return name.Length >= int.Parse(length[0]) && name.Length <= int.Parse(length[1]);
+        }
+
+        /// <summary>Whether an alliance holds NAME (in any case) as the part of it that PART reads.</summary>
+        private static bool SocialTaken(PlayerState s, System.Func<AllianceInfo, string> part, string name)
+        {
+            return s.Social.Alliances.Any(a => string.Equals(part(a), name, System.StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -336,7 +346,6 @@ namespace GameServer
             var req = ReqCreateAlliance.Parser.ParseFrom(request);
             var s = session.State;
             var cost = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => (long)r.DefaultLeagueCost).FirstOrDefault();
-            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';'); // "min;max", as the create window reads it
             ResultCode error = ResultCode.Success;
             if (SocialAllianceOf(s) != null)
             {
@@ -346,15 +355,15 @@ namespace GameServer
             {
                 error = ResultCode.AllianceNameIllegal;
             }
-            else if (req.Name.Length < int.Parse(length[0]) || req.Name.Length > int.Parse(length[1]))
+            else if (!SocialNameFits(req.Name))
             {
                 error = ResultCode.AllianceLengthError;
             }
-            else if (s.Social.Alliances.Any(a => string.Equals(a.Name, req.Name, System.StringComparison.OrdinalIgnoreCase)))
+            else if (SocialTaken(s, a => a.Name, req.Name))
             {
                 error = ResultCode.AllianceRepeatName;
             }
-            else if (!string.IsNullOrEmpty(req.Nickname) && s.Social.Alliances.Any(a => string.Equals(a.Nickname, req.Nickname, System.StringComparison.OrdinalIgnoreCase)))
+            else if (!string.IsNullOrEmpty(req.Nickname) && SocialTaken(s, a => a.Nickname, req.Nickname))
             {
                 error = ResultCode.AllianceRepeatNickName;
             }
