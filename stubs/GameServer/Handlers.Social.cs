@@ -238,7 +238,7 @@ namespace GameServer
                 AllianceId = alliance.AllianceId,
                 Title = title,
                 JoinTime = now,
-                AvailableTechResourceContribution = 10,
+                AvailableTechResourceContribution = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => r.DonateMaxTime).FirstOrDefault(),
                 InviteCount = 10,
                 PlayerExposeData = player,
             };
@@ -367,7 +367,7 @@ namespace GameServer
             {
                 error = ResultCode.AllianceRepeatNickName;
             }
-            else if (CityResource(s, ResourceType.Diamond) < cost)
+            else if (!CityPayDiamonds(s, p => cost))
             {
                 error = ResultCode.AllianceNotEnoughGold;
             }
@@ -376,7 +376,6 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResCreateAlliance, error);
                 yield break;
             }
-            s.Resources[ResourceType.Diamond] = CityResource(s, ResourceType.Diamond) - cost;
             var alliance = SocialNewAlliance(s, req.Name, req.Nickname, req.FlagId, req.Desc, false, Enumerable.Empty<PlayerExposeData>());
             foreach (var title in req.TitleName)
             {
@@ -722,9 +721,11 @@ namespace GameServer
         }
 
         /// <summary>
-        /// ReqDonateAllianceTech: a resource donation uses one of the member's donations (a gold one
-        /// costs diamonds); the tech gains the next level's DonateTechValue and the member its
-        /// DonateReward as alliance score. No donation left is refused.
+        /// ReqDonateAllianceTech: a resource donation uses one of the member's donations and pays the
+        /// next level's ResourceCost (type, amount); a gold one pays settings row 1's DonateCoin times
+        /// one more than the gold donations made, in diamonds (the donate window's price); the tech
+        /// gains the next level's DonateTechValue and the member its DonateReward as alliance score.
+        /// No donation left, or too little to pay, is refused.
         /// </summary>
         private static IEnumerable<Reply> DonateAllianceTech(byte[] request, StandInServer.Session session)
         {
@@ -741,24 +742,26 @@ namespace GameServer
             var self = alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId);
             if (req.Type == DonationType.ResoureDonation)
             {
-                if (self.AvailableTechResourceContribution <= 0)
+                var cost = new[] { new KeyValuePair<int, long>(detail.ResourceCost[0], detail.ResourceCost[1]) };
+                if (self.AvailableTechResourceContribution <= 0 || !CityHasResources(s, cost))
                 {
-                    yield return Reply.Error(CmdType.ResDonateAllianceTech, ResultCode.AllianceAvailableResourceDonationIsZero);
+                    yield return Reply.Error(CmdType.ResDonateAllianceTech, self.AvailableTechResourceContribution <= 0 ? ResultCode.AllianceAvailableResourceDonationIsZero : ResultCode.ResourceNotEnough);
                     yield break;
                 }
+                CityPay(s, cost);
                 self.AvailableTechResourceContribution--;
             }
             else
             {
-                if (CityResource(s, ResourceType.Diamond) < 10)
+                var coin = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).DonateCoin;
+                if (!CityPayDiamonds(s, p => coin + coin * self.TechGoldContribution))
                 {
                     yield return Reply.Error(CmdType.ResDonateAllianceTech, ResultCode.RechargeCurrencyNotEnough);
                     yield break;
                 }
-                s.Resources[ResourceType.Diamond] -= 10;
                 self.TechGoldContribution++;
-                yield return CityResourcePush(s);
             }
+            yield return CityResourcePush(s);
             tech.LevelInfo.Score += detail.DonateTechValue;
             self.Score += detail.DonateReward;
             s.Social.AllianceScore += detail.DonateReward;

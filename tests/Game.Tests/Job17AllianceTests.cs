@@ -18,8 +18,9 @@ namespace Game.Tests
         /// game's messages; one is looked up by name and joined; its members (rows by rank, a member's panel), help (all helped),
         /// gifts (2 of the limit 100; one opened, the other still unopened), techs (rows with their levels), store (a
         /// stack bought with the member's score) and war records show; the player leaves it, joins
-        /// one by Auto-join and leaves again, and founds an alliance of their own, whose store's
-        /// restock list shows (a new alliance has no funds).
+        /// one by Auto-join and leaves again, and founds an alliance of their own (for the window's
+        /// price), donates to its tech (for the donate window's prices) and sees its store's
+        /// restock list (a new alliance has no funds).
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -33,6 +34,7 @@ namespace Game.Tests
             // The form shows no input panel until its Name button opens it.
             game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5");
             Assert.False(game.Shows($"{Create}RectGroup/Rect/"));
+            Assert.Contains("CreateGoldText  \"200\"", game.Do("show"));
             game.Do($"tap {Create}AllianceNameBtnGroup/AllianceNameBtn\nframes 2");
             Assert.True(game.Shows($"{Create}RectGroup/Rect/OkBtn"));
             // A taken name typed there is refused by the server's check: its OK goes off.
@@ -114,11 +116,23 @@ namespace Game.Tests
             Assert.False(game.Shows("AllianceFirstRewardView"));
             game.Do(quit);
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
+            var diamonds = state.Resources[ResourceType.Gold];
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton");
             Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
             Assert.True(game.Until(() => game.Shows("Steel Pact")));
             Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
+            // Founding paid 200 diamonds; gold donations pay 20, then 40; a resource donation pays 500 food, refused when short.
+            const string donate = "tap UIRoot/Popup/AllianceTechnologyDonateView/";
+            game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300\ntap UIRoot/Window/AllianceTechnologyView/ScrollGroup/Scroll/Content/Rect(Clone)/DetailBtn\nframes 5");
+            Assert.True(game.Shows("Donations: 10/10"));
+            game.Do($"{donate}GoldDonateBtnGroup/GoldDonateBtn\nframes 10\n{donate}GoldDonateBtnGroup/GoldDonateBtn");
+            Assert.True(game.Until(() => state.Resources[ResourceType.Gold] == diamonds - 260));
+            state.Resources[ResourceType.Can] = 900;
+            game.Do($"{donate}ResourceDonateBtnGroup/ResourceDonateBtn\nframes 10\n{donate}ResourceDonateBtnGroup/ResourceDonateBtn\nwait resources 300");
+            Assert.True(game.Shows("Not enough resources."));
+            Assert.Equal(400, state.Resources[ResourceType.Can]);
+            game.Do($"{donate}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
             // The leader's store restock lists the stacks with their restock prices; a new alliance has no funds for them.
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 2");
