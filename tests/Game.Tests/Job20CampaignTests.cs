@@ -19,7 +19,7 @@ namespace Game.Tests
         /// player's hero (PVE logic and views frame by frame) and won; the result window shows the
         /// stars that the server recorded and the rewards. Checkpoint 1-2 (two level-5 heroes) is
         /// fought next and lost: no record. The chapter's 2-star box is claimed (800 steel); the
-        /// 6-star box, not reached, only shows its contents and is not claimed.
+        /// 6-star box, not reached, only shows its contents (diamonds, by name) and is not claimed.
         /// </summary>
         [Fact]
         public void FightTwoCheckpointsAndClaimTheChapterBox()
@@ -51,6 +51,7 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/Window/CampaignCheckPointView/BoxGroupGroup/BoxGroup/Boxes/SingleBox(Clone)#3/RewardBtn\nwait CommonRewardView 100\nframes 30");
             Assert.True(game.Shows("CommonRewardView"));
+            Assert.True(game.Shows("\"" + LangUtil.GetString("IDS_Name_Item_18") + "\""));
             Assert.False(game.Shows("CommonRewardView/ItemGroup/") || game.Shows("RewardTip/"));
             Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
         }

@@ -1,13 +1,13 @@
 namespace Assets.CustomAssets.Scripts.View.Ui
 {
-    /// <summary>The kinds of plain reward that the common reward view shows as items.</summary>
+    /// <summary>The kinds of plain reward that the common reward view shows as items, numbered by ResourceType as the rewardshowtype rows are.</summary>
     public enum ItemTypeEnum
     {
-        Exp = 1,
-        Gold = 2,
-        Food = 3,
-        Steel = 4,
-        OIl = 5,
-        Powder = 6
+        Exp = 11,
+        Gold = 18,
+        Food = 1,
+        Steel = 2,
+        OIl = 3,
+        Powder = 4
     }
 }
