@@ -634,7 +634,8 @@ namespace GameServer
         /// <summary>
         /// ReqTrainArms: the host building must be the arms' own and have no running order, the
         /// arms unlocked, the count within the building's capacity and the resources there (or, at
-        /// once, the diamonds the client shows). The order's units then finish one every Time seconds.
+        /// once, the diamonds the client shows). The order's units then finish one every Time seconds;
+        /// an order at once is finished and closed at once, as the client adds its troops itself.
         /// </summary>
         private static IEnumerable<Reply> TrainArms(byte[] request, StandInServer.Session session)
         {
@@ -664,6 +665,9 @@ namespace GameServer
             {
                 queue.MarkTime -= queue.TotalTime;
                 CityAdvanceArmies(state);
+                queue.AlreadyGain = queue.TotalCount;
+                state.City.ArmyQueues.Remove(queue);
+                host.IsWork = false;
             }
             yield return Reply.Response(CmdType.ResTrainArms, new ResTrainArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
             yield return CityResourcePush(state);
@@ -717,6 +721,9 @@ namespace GameServer
             {
                 queue.MarkTime -= queue.TotalTime;
                 CityAdvanceArmies(state);
+                queue.AlreadyGain = queue.TotalCount;
+                state.City.ArmyQueues.Remove(queue);
+                host.IsWork = false;
             }
             yield return Reply.Response(CmdType.ResUpgradeArms, new ResUpgradeArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
             yield return CityResourcePush(state);
@@ -989,7 +996,7 @@ namespace GameServer
             yield return CityResourcePush(state);
         }
 
-        /// <summary>ReqGainTrap: the finished trap order of the building is collected and closed; the traps held are pushed.</summary>
+        /// <summary>ReqGainTrap: the finished trap order of the building is collected and closed (its removal pushed); the traps held are pushed.</summary>
         private static IEnumerable<Reply> GainTrap(byte[] request, StandInServer.Session session)
         {
             var req = ReqGainTrap.Parser.ParseFrom(request);
@@ -1008,6 +1015,7 @@ namespace GameServer
                 TrapQueueInfo = queue.Clone(),
                 TrapInfo = new TrapInfo { TrapId = queue.TrapId, Count = CityTraps(state, queue.TrapId) },
             });
+            yield return Reply.Push(CmdType.PushTrapQueueDel, new PushTrapQueueDel { QueueId = queue.Id });
             var push = new PushTrap();
             push.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
             push.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));

@@ -11,14 +11,15 @@ namespace Game.Tests
         private const string Promotion = "UIRoot/Window/SoldierPromotionView/";
 
         /// <summary>
-        /// Job 4 from the start, through the barracks' menu: two riflemen are trained, and their
-        /// collect badge over the barracks brings them to the troops; through the troop list and
-        /// the rifleman's card, a full promotion beyond the player's tombarthite (its purchase
-        /// cancelled once) buys the rest and starts once; the work list's instant finish makes the
-        /// veterans (the tip names them) and they are collected in turn. The guard, which needs a
-        /// level-3 barracks, shows the game's requirement instead of its train button. A batch of
-        /// veterans beyond the player's resources opens the resource purchase; cancelled and asked
-        /// again, its diamonds buy the rest and start that batch.
+        /// Job 4 from the start, through the barracks' menu: a rifleman trained at once is not left
+        /// to collect; two are trained, and their collect badge over the barracks brings them to
+        /// the troops; through the troop list and the rifleman's card, a full promotion beyond the
+        /// player's tombarthite (its purchase cancelled once) buys the rest and starts once; the
+        /// work list's instant finish makes the veterans (the tip names them) and they are
+        /// collected in turn. The guard, which needs a level-3 barracks, shows the game's
+        /// requirement instead of its train button. A batch of veterans beyond the player's
+        /// resources opens the resource purchase; cancelled and asked again, its diamonds buy the
+        /// rest and start that batch.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -31,12 +32,14 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Rifleman"));
             Assert.False(game.Shows(Detail + "Item/"));
+            // A rifleman trained at once (diamonds) is not left for the badge to collect.
+            game.Do($"tap {Detail}MinBtn\ntap {Detail}TrainNowBtnBox/TrainNowBtn\nframes 5");
             game.Do($"tap {Detail}MinBtn\ntap {Detail}AddBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
             Assert.True(game.Shows("Training 2 Rifleman."));
             Assert.Single(state.City.ArmyQueues);
             game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
-            Assert.Equal(102, state.Troops.Single(t => t.ArmyId == 1).Count);
-            Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
+            Assert.Equal(103, state.Troops.Single(t => t.ArmyId == 1).Count);
+            Assert.Contains("TotalArmyNumValueText  \"103\"", game.Do("show"));
 
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             Assert.False(game.Shows("SoldierListView/RectGroup/Rect/") || game.Shows("SoldierListView/MarchRectGroup/MarchRect/") || game.Shows("Rect(Clone)/Soldier/"));
@@ -50,7 +53,7 @@ namespace Game.Tests
             Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"100\"", game.Do("show"));
             Assert.DoesNotContain("FloatTipText", game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10"));
             Assert.Equal(diamonds - 100, state.Resources[ResourceType.Gold]);
-            Assert.Equal(42, state.Troops.Single(t => t.ArmyId == 1).Count);
+            Assert.Equal(43, state.Troops.Single(t => t.ArmyId == 1).Count);
             // The work list's instant finish: a diamond for the minute left gives the veterans at once.
             game.Do($"tap {Over}InnerCityWorkList(Clone)/ContentBuild/Bar(Clone)/ActionBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 30");
             Assert.True(game.Shows("Veteran x60 finished training."));

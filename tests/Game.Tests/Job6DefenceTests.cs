@@ -33,6 +33,8 @@ namespace Game.Tests
             game.Do("frames 300");
             Assert.Equal(2, state.City.Traps.Single(t => t.TrapId == 1).Count);
             Assert.Empty(state.City.TrapQueues);
+            // The collected order is gone on the client too: its badge no longer shows.
+            Assert.False(game.Shows(Over + "InnerCityTrapIcon(Clone)/Root/Frame/Btn"));
 
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires City Wall Lv.4"));
