@@ -1109,9 +1109,23 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Whether the tech's next level may be researched (Success), from the current level's ROW:
+        /// its building and tech conditions (tech-level row ids, ';'-separated, as the client reads
+        /// them); one research at a time.
+        /// </summary>
+        private static CmdWrapper.Types.ResultCode CityResearchCode(PlayerState state, int techId, int level, TechLevel row)
+        {
+            if (row == null || CityTechLevel(techId, level + 1) == null) return CmdWrapper.Types.ResultCode.ReachMaxLevel;
+            if (!CityUnlocked(state, row.BuildingCondition)) return CmdWrapper.Types.ResultCode.PreConditionLimit;
+            if (row.TechCondition.Split(';', StringSplitOptions.RemoveEmptyEntries)
+                .Select(id => CityTable("techlevel", TechLevel_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == int.Parse(id)))
+                .Any(c => c != null && CityTechLevelOf(state, c.TechId) < c.Level)) return CmdWrapper.Types.ResultCode.PreConditionLimit;
+            return state.City.TechQueues.Count > 0 ? CmdWrapper.Types.ResultCode.EnableQueueNotEnough : CmdWrapper.Types.ResultCode.Success;
+        }
+
+        /// <summary>
         /// ReqUpgradeTechnology: research of the tech's next level: the current level's row gives
-        /// the costs, time, building and tech conditions (tech-level row ids, ';'-separated, as the client
-        /// reads them); one research at a time.
+        /// the costs, time and conditions (CityResearchCode).
         /// </summary>
         private static IEnumerable<Reply> UpgradeTechnology(byte[] request, StandInServer.Session session)
         {
@@ -1121,15 +1135,8 @@ namespace GameServer
             var level = CityTechLevelOf(state, req.TechId);
             var row = CityTechLevel(req.TechId, level);
             var cost = CityPairs(row?.ResCost);
-            CmdWrapper.Types.ResultCode code;
-            if (row == null || CityTechLevel(req.TechId, level + 1) == null) code = CmdWrapper.Types.ResultCode.ReachMaxLevel;
-            else if (!CityUnlocked(state, row.BuildingCondition)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
-            else if (row.TechCondition.Split(';', StringSplitOptions.RemoveEmptyEntries)
-                .Select(id => CityTable("techlevel", TechLevel_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == int.Parse(id)))
-                .Any(c => c != null && CityTechLevelOf(state, c.TechId) < c.Level)) code = CmdWrapper.Types.ResultCode.PreConditionLimit;
-            else if (state.City.TechQueues.Count > 0) code = CmdWrapper.Types.ResultCode.EnableQueueNotEnough;
-            else if (!CityHasResources(state, cost)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
-            else code = CmdWrapper.Types.ResultCode.Success;
+            var code = CityResearchCode(state, req.TechId, level, row);
+            if (code == CmdWrapper.Types.ResultCode.Success && !CityHasResources(state, cost)) code = CmdWrapper.Types.ResultCode.ResourceNotEnough;
             if (code != CmdWrapper.Types.ResultCode.Success)
             {
                 yield return Reply.Error(CmdType.ResUpgradeTechnology, code);
@@ -1154,6 +1161,37 @@ namespace GameServer
                 {
                     yield return reply;
                 }
+            }
+        }
+
+        /// <summary>
+        /// ReqUpgradeTechnologyInstant: the tech's next level at once, under the same conditions, for
+        /// the diamonds the research window shows (ScienceResearchView: the costs' shortfall, and the
+        /// research time's price counted twice); the costs held are spent.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeTechnologyInstant(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeTechnologyInstant.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceResearch(state);
+            var level = CityTechLevelOf(state, req.TechId);
+            var row = CityTechLevel(req.TechId, level);
+            var cost = CityPairs(row?.ResCost);
+            var code = CityResearchCode(state, req.TechId, level, row);
+            if (code == CmdWrapper.Types.ResultCode.Success && !CityPayDiamonds(state, p => 2 * p.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, p.GetResearchTime(row.Time))
+                + cost.Sum(c => p.ResourceExchangeToGoldByType((ResourceType)c.Key, c.Value - p.GetAllResourceByResourceType((ResourceType)c.Key))))) code = CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResUpgradeTechnologyInstant, code);
+                yield break;
+            }
+            CityPay(state, cost);
+            state.City.Tech.TechLevelMap[req.TechId] = level + 1;
+            yield return Reply.Response(CmdType.ResUpgradeTechnologyInstant, new ResUpgradeTechnologyInstant { TechId = req.TechId, Level = level + 1 });
+            yield return CityResourcePush(state);
+            foreach (var reply in CityResearchPushes(state))
+            {
+                yield return reply;
             }
         }
 

@@ -589,7 +589,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqWeaponCreateSpeed: speed-up items (Speed.Item: the stack's unique id and the count)
-        /// take their time off a weapon queue; answers ResWeaponCreateSpeed with the queue.
+        /// take their time off a weapon queue, or diamonds (a resource cost) all the time left, for the
+        /// price the speed-up window shows; answers ResWeaponCreateSpeed with the queue.
         /// </summary>
         private static IEnumerable<Reply> WeaponCreateSpeed(byte[] request, StandInServer.Session session)
         {
@@ -598,12 +599,19 @@ namespace GameServer
             var queue = state.WeaponQueues.FirstOrDefault(q => q.Id == req.QueueId);
             var now = state.Now();
             var replies = new List<Reply>();
-            var cut = queue == null || req.Speed?.CostType != SpeedCostType.SpeedTypeItem || req.Speed.Item == null ? 0
-                : CitySpeedItem(state, req.Speed.Item.Id, req.Speed.Item.Count, Math.Max(0, queue.EndTime - now), SpeedItemType.Weapon, replies);
+            var left = queue == null ? 0 : Math.Max(0, queue.EndTime - now);
+            var diamonds = queue != null && req.Speed?.CostType == SpeedCostType.SpeedTypeResource;
+            var cut = diamonds ? (CityPayDiamonds(state, left, ExchangeType.ExchangeWeaponBuildTime) ? left : 0)
+                : queue == null || req.Speed?.CostType != SpeedCostType.SpeedTypeItem || req.Speed.Item == null ? 0
+                : CitySpeedItem(state, req.Speed.Item.Id, req.Speed.Item.Count, left, SpeedItemType.Weapon, replies);
             if (cut <= 0)
             {
-                yield return Reply.Error(CmdType.ResWeaponCreateSpeed, ResultCode.ItemNotMatch);
+                yield return Reply.Error(CmdType.ResWeaponCreateSpeed, diamonds ? ResultCode.RechargeCurrencyNotEnough : ResultCode.ItemNotMatch);
                 yield break;
+            }
+            if (diamonds)
+            {
+                replies.Add(CityResourcePush(state));
             }
             queue.EndTime = Math.Max(now, queue.EndTime - cut);
             queue.UpdateTime = now;
@@ -615,14 +623,17 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResWeaponCreateSpeed, new ResWeaponCreateSpeed { WeaponQueue = queue.Clone() });
         }
 
-        /// <summary>ReqWeaponGet: a finished queue's weapon goes to the player (its first attribute values).</summary>
+        /// <summary>
+        /// ReqWeaponGet: a finished queue's weapon goes to the player (its first attribute values); finished
+        /// once less than a second is left, as the cell counts whole seconds down to ready.
+        /// </summary>
         private static IEnumerable<Reply> WeaponGet(byte[] request, StandInServer.Session session)
         {
             var req = ReqWeaponGet.Parser.ParseFrom(request);
             var state = session.State;
             var queue = state.WeaponQueues.FirstOrDefault(q => q.Id == req.QueueId);
             var weapon = queue == null ? null : WeaponConfig(queue.WeaponConfigId);
-            if (weapon == null || queue.EndTime > state.Now())
+            if (weapon == null || queue.EndTime - state.Now() >= 1000)
             {
                 yield return Reply.Error(CmdType.ResWeaponGet, ResultCode.WeaponBuildSpeedNot);
                 yield break;

@@ -17,8 +17,8 @@ namespace Game.Tests
         /// Job 10 through the windows: the weapon centre in the city, tapped, offers its menu, whose
         /// button opens the weapon centre's window; the first queue's add button lists the weapons
         /// to make; a rocket launcher takes a blueprint and 100 weapon material and 10 minutes in
-        /// the queue; two 5-minute speed-ups chosen from the queue's speed-up list finish it (down
-        /// to one, the item's cell keeps its name and drops its count), and
+        /// the queue; a 5-minute speed-up chosen from the queue's speed-up list (down
+        /// to one, the item's cell keeps its name and drops its count) and its instant finish for diamonds finish it, and
         /// the get button brings it into the player's weapons, on the client and the server alike.
         /// </summary>
         [Fact]
@@ -49,8 +49,9 @@ namespace Game.Tests
             var one = game.Do("show");
             Assert.Contains("ItemCell(Clone)#2/Rect/NameText  \"5-Minute Speed-up\"", one);
             Assert.DoesNotContain("ItemCell(Clone)#2/Rect/NumBox/NumText", one);
-            game.Do($"tap {Queue}/WorkingGroup/SpeedBtn\nframes 10\ntap {FiveMinutes}\nwait GetWeaponGroup/GetBtn 300");
-            Assert.Equal(speedUps - 2, Count(11002));
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {Queue}/WorkingGroup/SpeedBtn\nframes 10\ntap {FiveMinutes.Replace("#2/UseBtn", "/SpeedNowBtn")}\nwait GetWeaponGroup/GetBtn 300");
+            Assert.Equal((speedUps - 1, diamonds - 5), (Count(11002), state.Resources[ResourceType.Gold]));
             Assert.True(state.WeaponQueues[0].EndTime <= state.Now());
 
             Assert.DoesNotMatch("AddWeapon|SpeedBtn|BuildTime", Cell());
@@ -59,6 +60,10 @@ namespace Game.Tests
             Assert.Empty(state.WeaponQueues);
             Assert.Equal(state.Weapons.Count, PlayerModel.PlayerData.WeaponInfos.Count);
             Assert.Equal(11202, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
+
+            // A field rifle (2 seconds) is collected as soon as its cell shows it ready.
+            game.Do($"tap {Queue}/EnableGroup/AddWeaponBtn\nframes 5\ntap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)/BuildBtn\nwait GetWeaponGroup/GetBtn 300\ntap {Queue}/GetWeaponGroup/GetBtn\nframes 30");
+            Assert.Equal(11201, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Game.Tests
         /// costs paid) and the 1-hour speed-up item finishes it, so the player's cannery yield
         /// grows by its effect and the window offers smelting, which is researched and finished
         /// for diamonds; the Economy category opens its tree at level 1. Refining names its condition,
-        /// Smelting Lv.1, and stays off until it is met. The harvester machine of mystery
+        /// Smelting Lv.1, and stays off until it is met; then it is researched now for the diamonds the window shows. The harvester machine of mystery
         /// technology then runs its skill, adding its yield; using it again while it runs shows the game's tip.
         /// </summary>
         [Fact]
@@ -58,7 +58,9 @@ namespace Game.Tests
             Assert.Contains("ScienceName  \"Smelting\"", game.Do("show"));
             Assert.True(game.Shows("Lv.1</size></color>/3"));
             game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\n" + Refining);
-            Assert.Contains(Search + "]", game.Do($"show\n{Back}\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5"));
+            Assert.Contains(Search + "]", game.Do("show\ntap UIRoot/Popup/ScienceResearchView/UseGoldButtonGroup/UseGoldButton\nframes 5\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 30"));
+            Assert.Equal((1, diamonds - 1 - 2), (state.City.Tech.TechLevelMap[103], state.Resources[ResourceType.Gold]));
+            game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
