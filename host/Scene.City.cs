@@ -89,8 +89,9 @@ namespace Host
                 Template(upgradeBox, "BuildingUpgradeFrontBuildingItemPrefab", typeof(BuildingUpgradeFrontBuildingItemView));
                 Boxed(Template(upgradeBox, "ResourceRect", typeof(UpgradeBoxResourceRect)).gameObject, "Btn");
                 Boxed(Template(upgradeBox, "ItemRect", typeof(UpgradeBoxItemRect)).gameObject, "Btn");
-                // An upgrade's progress, speed-up and gold finish each in its root (the view shows and hides the roots;
+                // The conditions (requirement and cost rows), and an upgrade's progress, speed-up and gold finish, each in its root (the view shows and hides the roots;
                 // at the top level it hides the speed-up button's parent and the gold button's parent's parent).
+                Nest(upgradeBox.gameObject, "BuildingContiditionRoot", "ConditionBox", "ResourceConditionParent", "FrontBuildingParent", "FrontProserityParent");
                 Nest(upgradeBox.gameObject, "BuildingLevelUpRoot", "CurrentLevelText", "NextLevelText", "BuildingLevelUpTimeSlider", "LevelUpNumText");
                 Nest(upgradeBox.gameObject, "BuildingSpeedUpRoot", "BuildingSpeedUpButton");
                 Nest(upgradeBox.gameObject, "BuildingUpgradeGoldRoot", "BuildingUpgradeGoldButton", "BuildingUpgradeGoldNumText");

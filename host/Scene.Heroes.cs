@@ -40,6 +40,8 @@ namespace Host
             Serialize(bar, "Items", cells);
             var bag = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/BagScroll");
             Serialize(bag.GetComponent<BackPackController>(), "CellPrefab", bar);
+            // The dismantle button's label is inside it (the view hides the button).
+            Nest(bag.parent.gameObject, "DismantlingBtn", "DismantlingBtnText");
 
             // The item cell that flies rewards to the bag: it shows once a flight has its reward, and its
             // reward tip (with a hero card, which follows the hero list's selection) on a long press only.

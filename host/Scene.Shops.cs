@@ -90,8 +90,9 @@ namespace Host
             var vip = Resources.Load<GameObject>("vipview");
             vip.transform.Find("ItemRectPrefabGroup/ItemRectPrefab").gameObject.SetActive(false);
             Cells(vip);
-            // Its VIP points bar, which the view fills on a 0-100 scale.
+            // Its VIP points bar and the diamond shop's, which the views fill on a 0-100 scale.
             vip.transform.Find("ExpBarSliderGroup/ExpBarSlider").GetComponent<Slider>().maxValue = 100;
+            diamonds.Find("ExpBarSliderGroup/ExpBarSlider").GetComponent<Slider>().maxValue = 100;
 
             // The pop-up offer: its offer page template and the page's reward cell template.
             var popup = Resources.Load<GameObject>("pushpopupview").transform;

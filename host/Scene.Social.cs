@@ -127,6 +127,13 @@ namespace Host
             {
                 ((Component)Field(message, "OptPrefab")).gameObject.SetActive(false);
             }
+            // A row's own button opens its room (or its sender's profile); the input bar's parts sit in Bottom, which the view turns off while no room is chosen;
+            // the emoji panel (shown by the emoji button) holds its tabs and grids.
+            item.AddComponent<Button>();
+            var chatView = Resources.Load<GameObject>("chatview");
+            Nest(chatView, "BottomGroup/Bottom", "InputGroup", "SendBtnGroup", "EmojiBtnGroup", "BigBroadcastToggleGroup");
+            Nest(chatView, "EmojiCanvasGroupGroup/EmojiCanvasGroup", "EmojiToggleGroup", "EmojiBigToggleGroup", "EmojiGroupGroup", "EmojiBigGroupGroup");
+            chatView.transform.Find("EmojiCanvasGroupGroup/EmojiCanvasGroup").gameObject.SetActive(false);
             var chatParams = chat.Params ?? new Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView.ChatModelView.ChatScrollParams();
             chatParams.itemPrefab = (RectTransform)item.transform;
             Serialize(chat, "_Params", chatParams);

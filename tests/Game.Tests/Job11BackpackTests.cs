@@ -25,6 +25,7 @@ namespace Game.Tests
             var (crates, chests, speedUps) = (Count(1), Count(11003), Count(11002));
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10");
+            Assert.False(game.Shows("Dismantle"));
             // A backpack cell is named by the item's id; its row by the list.
             string Cell(int itemId)
             {

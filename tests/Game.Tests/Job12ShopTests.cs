@@ -72,6 +72,8 @@ namespace Game.Tests
                 Assert.Contains("DiamondShopCell(Clone)/PriceText  \"US$4.99\"", unpaid);
                 Assert.Contains("MessageContentText  \"The purchase could not be completed. You have not been charged.\"", unpaid);
                 Assert.True(game.Shows("The purchase could not be completed."));
+                // Its VIP bar (0-100) is a little over half full at 270 of 500 points.
+                Assert.Contains($"{Diamonds}ExpBarSliderGroup/ExpBarSlider  [slider 54.00]", game.Do("show"));
                 Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
 
                 // The other tabs list their offer (their templates stay hidden), and Buy answers as the diamonds' does.

@@ -6,6 +6,7 @@ namespace Game.Tests
     public class Job16ChatTests
     {
         private const string Chat = "UIRoot/Window/ChatView/";
+        private const string Bar = Chat + "BottomGroup/Bottom/";
 
         /// <summary>
         /// Job 16 from the start: a friend's panel opens the chat with them; the world room shows
@@ -25,13 +26,13 @@ namespace Game.Tests
             game.Do($"tap {Chat}WorldToggleGroup/WorldToggle/Btn\nframes 5");
             Assert.True(game.Shows("Good morning, commanders!"));
             Assert.False(game.Shows("/OptPrefab/"));
-            game.Do($"type {Chat}InputGroup/Input Hello, world room\ntap {Chat}SendBtnGroup/SendBtn\nwait Hello 300");
-            game.Do($"type {Chat}InputGroup/Input Second line\ntap {Chat}SendBtnGroup/SendBtn\nwait Second 300");
+            game.Do($"type {Bar}InputGroup/Input Hello, world room\ntap {Bar}SendBtnGroup/SendBtn\nwait Hello 300");
+            game.Do($"type {Bar}InputGroup/Input Second line\ntap {Bar}SendBtnGroup/SendBtn\nwait Second 300");
             var room = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Second line")));
             Assert.Contains("Hello, world room", room.ChatMessage[room.ChatMessage.Count - 2].Content);
             Assert.True(game.Shows("Self/Content"));
 
-            game.Do($"tap {Chat}BigBroadcastToggleGroup/BigBroadcastToggle\ntype {Chat}InputGroup/Input Loud line\ntap {Chat}SendBtnGroup/SendBtn\nframes 2");
+            game.Do($"tap {Bar}BigBroadcastToggleGroup/BigBroadcastToggle\ntype {Bar}InputGroup/Input Loud line\ntap {Bar}SendBtnGroup/SendBtn\nframes 2");
             Assert.True(game.Shows("Not enough Loudspeaker."));
             Assert.DoesNotContain(room.ChatMessage, m => m.Content.Contains("Loud line"));
 
@@ -43,6 +44,10 @@ namespace Game.Tests
             var rooms = game.Do($"tap {Chat}PrivateToggleGroup/PrivateToggle/Btn\nframes 5");
             Assert.DoesNotContain("Exception:", rooms);
             Assert.Contains("Room/NameTxt  \"Falcon\"", rooms);
+            // Send does nothing until a room is chosen; a tap on the room opens it, and a line sent there shows in it.
+            Assert.DoesNotContain("Exception:", game.Do($"type {Bar}InputGroup/Input Hi-Falcon\ntap {Bar}SendBtnGroup/SendBtn\nframes 2"));
+            game.Do($"tap {Chat}ChatScrollGroup/ChatScroll/Content/ChatItem(Clone)\nframes 10\ntap {Bar}SendBtnGroup/SendBtn\nwait Hi-Falcon 300");
+            Assert.Contains("Self/Content  \"Hi-Falcon\"", game.Do("show"));
         }
     }
 }

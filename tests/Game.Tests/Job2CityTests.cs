@@ -118,6 +118,12 @@ namespace Game.Tests
             Assert.Equal(wall.Position, PlayerModel.PlayerData.GetBuildingInfoById(wall.BuildingId).Position);
             game.Do($"tap {wallView}\nframes 5");
             Assert.True(game.Shows("Lv.1 Sandbag Wall"));
+
+            // The Command Centre's upgrade, started from the mill's requirement row, shows there its progress, not its costs.
+            var commandCentre = $"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade.Replace("BuildBtn", "BuildingContiditionRoot/FrontBuildingParent/")}BuildingUpgradeFrontBuildingItemView(Clone)/GotoButton\nframes 10";
+            game.Do($"{commandCentre}\ntap {Upgrade}\nframes 30\n{commandCentre}");
+            Assert.True(game.Shows("BuildingUpgradeGoldButton"));
+            Assert.False(game.Shows("ResourceConditionParent/"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
