@@ -38,10 +38,19 @@ namespace Host
                 return cell;
             }).ToArray();
             Serialize(bar, "Items", cells);
-            var bag = Resources.Load<GameObject>("shopandbackview").transform.Find("BackObjGroup/BackObj/BagScroll");
+            var shopAndBack = Resources.Load<GameObject>("shopandbackview").transform;
+            var bag = shopAndBack.Find("BackObjGroup/BackObj/BagScroll");
             Serialize(bag.GetComponent<BackPackController>(), "CellPrefab", bar);
-            // The dismantle button's label is inside it (the view hides the button).
-            Nest(bag.parent.gameObject, "DismantlingBtn", "DismantlingBtnText");
+            // The dismantle button's label is inside it (the view hides the button); the multi-choose parts are in MutilChooseObj
+            // (shown on the weapons tab only), the rarity toggles in ChooseSubBtns (shown while choosing); the tabs share one group,
+            // the All tab on as the window opens (Start shows All); the window's backpack tab's count is in its badge (hidden at 0).
+            var back = bag.parent.gameObject;
+            Nest(back, "DismantlingBtn", "DismantlingBtnText");
+            Nest(back, "MutilChooseObj", "MutilChooseBtn", "ChooseCompletBtn", "ChooseSubBtns");
+            Nest(back, "MutilChooseObj/ChooseSubBtns", "AllChooseTog", "GreenTog", "BlueTog", "PurpleTog");
+            Group(back.transform, "AllTog", "NewGetTog", "ResTog", "WeaponTog", "SpeedTog", "GainTog", "OthersTog");
+            Serialize(Field(back.GetComponent<BackPackView>(), "AllTog"), "_isOn", true);
+            Nest(shopAndBack.Find("BackpackTogGroup/BackpackTog").gameObject, "RedPointObj", "RedLabel");
 
             // The item cell that flies rewards to the bag: it shows once a flight has its reward, and its
             // reward tip (with a hero card, which follows the hero list's selection) on a long press only.

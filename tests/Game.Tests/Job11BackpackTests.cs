@@ -6,7 +6,7 @@ namespace Game.Tests
 {
     public class Job11BackpackTests
     {
-        private const string Use = "UIRoot/Window/ShopAndBackView/BackObjGroup/BackObj/Detail/ItemRect";
+        private const string Back = "UIRoot/Window/ShopAndBackView/BackObjGroup/BackObj", Use = Back + "/Detail/ItemRect";
 
         /// <summary>
         /// Job 11 through the windows: the home window's shop button opens the backpack; two food
@@ -26,6 +26,9 @@ namespace Game.Tests
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10");
             Assert.False(game.Shows("Dismantle"));
+            // The multi-choose parts leave with the weapons tab; the backpack tab hides its count at 0.
+            game.Do($"tap {Back}/WeaponTog/Btn\ntap {Back}/AllTog/Btn");
+            Assert.False(game.Shows("MutilChooseBtn") || game.Shows("BackpackTog/RedLabel"));
             // A backpack cell is named by the item's id; its row by the list.
             string Cell(int itemId)
             {
