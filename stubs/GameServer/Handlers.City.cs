@@ -955,7 +955,8 @@ namespace GameServer
         /// <summary>
         /// ReqCreateTrap: traps built at the wall: unlocked by their requirement, the order within
         /// the wall's order size (103 + 153), all traps within its capacity (256), resources paid
-        /// per trap, TrapTimeRequirement seconds each.
+        /// per trap, TrapTimeRequirement seconds each; an order at once is finished and closed at once,
+        /// as the client adds its traps itself.
         /// </summary>
         private static IEnumerable<Reply> CreateTrap(byte[] request, StandInServer.Session session)
         {
@@ -992,6 +993,11 @@ namespace GameServer
             };
             state.City.TrapQueues.Add(queue);
             CityAdvanceTraps(state);
+            if (req.IsInstant)
+            {
+                queue.AlreadyGain = queue.TotalCount;
+                state.City.TrapQueues.Remove(queue);
+            }
             yield return Reply.Response(CmdType.ResCreateTrap, new ResCreateTrap { SimulateId = req.SimulateId, TrapQueueInfo = queue.Clone() });
             yield return CityResourcePush(state);
         }

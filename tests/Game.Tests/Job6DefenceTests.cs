@@ -11,8 +11,8 @@ namespace Game.Tests
         private const string Trap = "UIRoot/Window/TrapView/";
 
         /// <summary>
-        /// Job 6 from the start, through the city: at the trap factory two mines are built and
-        /// collected from its badge into the player's traps; the flame trap, which needs a level-4
+        /// Job 6 from the start, through the city: at the trap factory a mine is built at once, then
+        /// two more are built and collected from its badge into the player's traps; the flame trap, which needs a level-4
         /// wall, shows the game's requirement. Through the wall's menu a commander is assigned to
         /// the wall, and the wall's window shows its defence, at its level's maximum.
         /// </summary>
@@ -26,12 +26,13 @@ namespace Game.Tests
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Mine"));
             Assert.False(game.Shows(Trap + "TrapSelectCardGroup/") || game.Shows(Trap + "DetailBoxGroup/DetailBox/Item/"));
+            game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateNowBtn\nframes 30");
             game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/AddBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateBtn\nframes 5");
             Assert.Single(state.City.TrapQueues);
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nwait InnerCityTrapIcon(Clone)/Root/Frame/Btn 3000\ntap {Over}InnerCityTrapIcon(Clone)/Root/Frame/Btn\nframes 30");
-            Assert.True(game.Shows(LangUtil.GetString("UI_Message_Text_TrainFinish", "Mine", "2")));
+            Assert.True(game.Shows(LangUtil.GetString("UI_Message_Text_TrainFinish", "Mine", "3")));
             game.Do("frames 300");
-            Assert.Equal(2, state.City.Traps.Single(t => t.TrapId == 1).Count);
+            Assert.Equal(3, state.City.Traps.Single(t => t.TrapId == 1).Count);
             Assert.Empty(state.City.TrapQueues);
             // The collected order is gone on the client too: its badge no longer shows.
             Assert.False(game.Shows(Over + "InnerCityTrapIcon(Clone)/Root/Frame/Btn"));
