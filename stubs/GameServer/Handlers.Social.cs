@@ -326,8 +326,14 @@ namespace GameServer
         /// <summary>Whether an alliance name is of the length that settings row 1 allows ("min;max", as the create window reads it).</summary>
         private static bool SocialNameFits(string name)
         {
-            var length = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth.Split(';');
-            return name.Length >= int.Parse(length[0]) && name.Length <= int.Parse(length[1]);
+            return SocialFits(name, CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth);
+        }
+
+        /// <summary>Whether TEXT is of the length that LENGTH (a "min;max" of settings row 1) allows.</summary>
+        private static bool SocialFits(string text, string length)
+        {
+            var limits = length.Split(';');
+            return text.Length >= int.Parse(limits[0]) && text.Length <= int.Parse(limits[1]);
         }
 
         /// <summary>Whether an alliance holds NAME (in any case) as the part of it that PART reads.</summary>
@@ -392,6 +398,106 @@ namespace GameServer
             }
             yield return Reply.Response(CmdType.ResCreateAlliance, new ResCreateAlliance { AllianceInfo = alliance.Clone() });
             yield return ChatUnionPush(s);
+        }
+
+        /// <summary>
+        /// ReqModifyAllianceAttr: a member whose rank holds the attribute's permission (as the alliance
+        /// windows check it) sets one attribute of their alliance: its name or short name (free, of the
+        /// length settings row 1 allows, for that row's diamond price), flag (a row of allianceflag),
+        /// description or notice (of the length settings row 1 allows), or join condition
+        /// ("needApply,cityLevel,power"). The alliance is pushed as the client merges each.
+        /// </summary>
+        private static IEnumerable<Reply> ModifyAllianceAttr(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqModifyAllianceAttr.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1);
+            var type = req.AttrType;
+            var text = req.Content;
+            var (permission, length, lengthError) = type switch
+            {
+                AllianceAttrType.AttrTypeName => (AlliancePermissionType.PermissionTypeModifyName, setting.AllianceNameLenth, ResultCode.AllianceLengthError),
+                AllianceAttrType.AttrTypeSimpleName => (AlliancePermissionType.PermissionTypeModifyNickname, setting.AllianceAbbreLenth, ResultCode.AllianceNickLengthError),
+                AllianceAttrType.AttrTypeDesc => (AlliancePermissionType.PermissionTypeModifyDesc, setting.AllianceIntroLenth, ResultCode.AllianceDescIllegal),
+                AllianceAttrType.AttrTypeNotice => (AlliancePermissionType.PermissionTypeModifyNotice, setting.AllianceNoticeLenth, ResultCode.AllianceNoticeIllegal),
+                AllianceAttrType.AttrTypeFlag => (AlliancePermissionType.PermissionTypeModifyFlag, null, ResultCode.Success),
+                AllianceAttrType.AttrTypeCondition => (AlliancePermissionType.PermissionTypeModifyCondition, null, ResultCode.Success),
+                _ => (AlliancePermissionType.PermissionTypeUnUse, null, ResultCode.Success),
+            };
+            var condition = text.Split(',');
+            int flag = 0, city = 0;
+            long power = 0;
+            long cost = type == AllianceAttrType.AttrTypeName ? setting.ChangeAllianceName : type == AllianceAttrType.AttrTypeSimpleName ? setting.ChangeAllianceAbbreName : 0;
+            ResultCode error = ResultCode.Success;
+            if (alliance == null)
+            {
+                error = ResultCode.AllianceNoJoin;
+            }
+            else if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title && p.Permission.Contains((int)permission)))
+            {
+                error = ResultCode.AlliancePermissionError;
+            }
+            else if (length != null && !SocialFits(text, length))
+            {
+                error = lengthError;
+            }
+            else if (type == AllianceAttrType.AttrTypeName && SocialTaken(s, a => a.Name, text) || type == AllianceAttrType.AttrTypeSimpleName && SocialTaken(s, a => a.Nickname, text))
+            {
+                error = type == AllianceAttrType.AttrTypeName ? ResultCode.AllianceRepeatName : ResultCode.AllianceRepeatNickName;
+            }
+            else if (type == AllianceAttrType.AttrTypeFlag && !(int.TryParse(text, out flag) && CityTable("allianceflag", AllianceFlag_ARRAY.Parser).Items.Any(f => f.Id == flag)))
+            {
+                error = ResultCode.AllianceFlagGdsUnExist;
+            }
+            else if (type == AllianceAttrType.AttrTypeCondition && !(condition.Length == 3 && int.TryParse(condition[1], out city) && long.TryParse(condition[2], out power)))
+            {
+                error = ResultCode.WarningIllegalParam;
+            }
+            else if (!CityPayDiamonds(s, p => cost))
+            {
+                error = ResultCode.AllianceNotEnoughGold;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResModifyAllianceAttr, error);
+                yield break;
+            }
+            switch (type)
+            {
+                case AllianceAttrType.AttrTypeName:
+                    alliance.Name = text;
+                    break;
+                case AllianceAttrType.AttrTypeSimpleName:
+                    alliance.Nickname = text;
+                    foreach (var m in alliance.MemberInfo)
+                    {
+                        m.PlayerExposeData.AllianceShortName = text;
+                    }
+                    break;
+                case AllianceAttrType.AttrTypeFlag:
+                    alliance.FlagId = flag;
+                    break;
+                case AllianceAttrType.AttrTypeDesc:
+                    alliance.Desc = text;
+                    break;
+                case AllianceAttrType.AttrTypeNotice:
+                    alliance.Notice = text;
+                    break;
+                default:
+                    alliance.IsNeedApply = condition[0] == "1";
+                    alliance.CityLimit = city;
+                    alliance.PowerLimit = power;
+                    break;
+            }
+            if (cost > 0)
+            {
+                yield return CityResourcePush(s);
+            }
+            yield return type == AllianceAttrType.AttrTypeCondition
+                ? Reply.Push(CmdType.PushAllianceJoinConditionChange, new PushAllianceJoinConditionChange { AllianceInfo = alliance.Clone() })
+                : Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
+            yield return Reply.Response(CmdType.ResModifyAllianceAttr, null);
         }
 
         /// <summary>

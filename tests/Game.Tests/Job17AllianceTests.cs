@@ -19,7 +19,7 @@ namespace Game.Tests
         /// gifts (2 of the limit 100; one opened, the other still unopened), techs (rows with their levels), store (a
         /// stack bought with the member's score) and war records show; the player leaves it, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own (for the window's
-        /// price), donates to its tech (for the donate window's prices) and sees its store's
+        /// price), changes its notice, donates to its tech (for the donate window's prices) and sees its store's
         /// restock list (a new alliance has no funds).
         /// </summary>
         [Fact]
@@ -122,6 +122,9 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
             Assert.True(game.Until(() => game.Shows("Steel Pact")));
             Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
+            // The leader's new notice, saved in its edit window, shows in the alliance window.
+            game.Do($"tap {Info}SetNoticeBtn/OriginalButton\nframes 5\ntype UIRoot/Popup/AllianceAttrChangeView/TextInputGroup/TextInput Rally at dawn.\ntap UIRoot/Popup/AllianceAttrChangeView/SureBtnGroup/SureBtn");
+            Assert.True(game.Until(() => game.Do("show").Contains("AllianceNoticeText  \"Rally at dawn.\"")));
             // Founding paid 200 diamonds; gold donations pay 20, then 40; a resource donation pays 500 food, refused when short.
             const string donate = "tap UIRoot/Popup/AllianceTechnologyDonateView/";
             game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Development 300\ntap UIRoot/Window/AllianceTechnologyView/ScrollGroup/Scroll/Content/Rect(Clone)/DetailBtn\nframes 5");
