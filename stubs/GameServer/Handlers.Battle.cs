@@ -138,6 +138,45 @@ namespace GameServer
             }
         }
 
+        /// <summary>A sweep: a checkpoint won with all its stars, N times at once within its attempts left, for its sweep points; each gives the checkpoint's rewards.</summary>
+        private static IEnumerable<Reply> CampaignSweep(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCampaignSweep.Parser.ParseFrom(request);
+            var state = session.State;
+            var point = CityTable("checkpoint", Checkpoint_ARRAY.Parser).Items.FirstOrDefault(c => c.Id == req.CampaignConfigId);
+            var record = state.Battle.Campaigns.FirstOrDefault(c => c.CampaignId == req.CampaignConfigId);
+            if (point == null)
+            {
+                yield return Reply.Error(CmdType.ResCampaignSweep, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (record == null || record.Star < point.StarConditionType.Count)
+            {
+                yield return Reply.Error(CmdType.ResCampaignSweep, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            if (point.UperLimit > 0 && record.AttackNum + req.SweepNum > point.UperLimit)
+            {
+                yield return Reply.Error(CmdType.ResCampaignSweep, ResultCode.CampaignAttacknumNotEnough);
+                yield break;
+            }
+            if (CityResource(state, ResourceType.CampaignPoint) < point.SweepPoint * req.SweepNum)
+            {
+                yield return Reply.Error(CmdType.ResCampaignSweep, ResultCode.ResourceNotEnough);
+                yield break;
+            }
+            state.Resources[ResourceType.CampaignPoint] = CityResource(state, ResourceType.CampaignPoint) - point.SweepPoint * req.SweepNum;
+            record.AttackNum += req.SweepNum;
+            var pushes = new List<Reply> { CityResourcePush(state) };
+            var res = new ResCampaignSweep { AttackNum = record.AttackNum };
+            res.RewardInfos.AddRange(ShopsGiveDrop(state, point.CheckPointReward, req.SweepNum, pushes));
+            yield return Reply.Response(CmdType.ResCampaignSweep, res);
+            foreach (var p in pushes)
+            {
+                yield return p;
+            }
+        }
+
         /// <summary>A chapter's star box: the stars named must be one of the chapter's three steps, reached and not yet taken.</summary>
         private static IEnumerable<Reply> CampaignReceive(byte[] request, StandInServer.Session session)
         {

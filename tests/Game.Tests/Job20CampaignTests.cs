@@ -54,6 +54,10 @@ namespace Game.Tests
             Assert.True(game.Shows("\"" + LangUtil.GetString("IDS_Name_Item_18") + "\""));
             Assert.False(game.Shows("CommonRewardView/ItemGroup/") || game.Shows("RewardTip/"));
             Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
+
+            // 1-1, won with 3 stars, swept once: its rewards show in the sweep window, an attempt is used.
+            game.Do("tap UIRoot/Window/CampaignCheckPointView/ScrollListGroup/ScrollList/Content/Cell(Clone)/TouchButton\ntap UIRoot/Window/CampaignCheckPointView/SweepButtonGroup/SweepButton\nframes 30");
+            Assert.True(game.Shows("SweepView/RewardTranGroup/RewardTran/RewardCell(Clone)/NumBox/NumText") && first.AttackNum == 2);
         }
     }
 }
