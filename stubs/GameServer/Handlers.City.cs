@@ -1398,6 +1398,28 @@ namespace GameServer
         }
 
         #endregion
+
+        #region Prosperity (job 3)
+
+        /// <summary>
+        /// ReqBuildingProsperity: each built building's prosperity, as the prosperity window reads
+        /// it: the Prosperity of its buildinglevel row at its level.
+        /// </summary>
+        private static IEnumerable<Reply> BuildingProsperity(byte[] request, StandInServer.Session session)
+        {
+            var res = new ResBuildingProsperity();
+            foreach (var b in session.State.Buildings)
+            {
+                var row = CityBuildingLevel(b.TypeId, b.Level);
+                if (row != null)
+                {
+                    res.BuildingProspetity.Add(new BuildingProspetity { BuildingId = b.BuildingId, BuildingTypeId = b.TypeId, Prospetity = row.Prosperity, WorkerNum = b.WorkerNum });
+                }
+            }
+            yield return Reply.Response(CmdType.ResBuildingProsperity, res);
+        }
+
+        #endregion
     }
 
     /// <summary>The city's queues and stores that the player state keeps beside its buildings and troops.</summary>

@@ -38,9 +38,9 @@ namespace GameServer
                 Id = 4, ItemType = 1, ItemId = 11005, StoreType = 1, OriginalPrice = 300, CurrentPrice = 200, CostResType = ResourceType.Gold,
                 StartTime = now - 3600000, EndTime = now + 7 * 86400000L, ResetTime = now + 86400000L, LimitBuytimes = 3, CycleTime = 1440,
             });
-            // Black market: open for a day, three free refreshes, then each costs 20 diamonds.
+            // Black market: open for a day, five refreshes: three free, then each costs 20 diamonds.
             shops.BlackMarket.LeaveTime = now + 86400000L;
-            shops.BlackMarket.RefreshTotalNum = 3;
+            shops.BlackMarket.RefreshTotalNum = 5;
             BlackMarketFill(s);
             // VIP: level 1 with the gift packs of levels 1 and 2 still to buy (vipprimary Gift: iap 1401-1403, paid in diamonds).
             s.VipLevel = 1;
@@ -871,12 +871,12 @@ namespace GameServer
                     Resource = new ResourceMsg { Type = g.cost, Count = g.price },
                 });
             }
-            market.RefreshCost = market.RefreshNum >= market.RefreshTotalNum ? new ResourceMsg { Type = ResourceType.Gold, Count = 20 } : null;
+            market.RefreshCost = market.RefreshNum >= 3 ? new ResourceMsg { Type = ResourceType.Gold, Count = 20 } : null;
         }
 
         /// <summary>
-        /// ReqRefreshBlackMarket (answered by PushBlackMarket): new goods, free while refreshes are
-        /// left, else paid with RefreshCost; nothing changes when the player can't pay.
+        /// ReqRefreshBlackMarket (answered by PushBlackMarket): new goods, the first three free,
+        /// then paid with RefreshCost; nothing changes when the player can't pay.
         /// </summary>
         private static IEnumerable<Reply> RefreshBlackMarket(byte[] request, StandInServer.Session session)
         {

@@ -13,7 +13,8 @@ namespace Game.Tests
         /// <summary>
         /// Job 12, through the windows, on a phone (the purchase path runs on iOS and Android only):
         /// the tip that the black market has opened leads to it, where a steel crate (for food) and
-        /// speed-ups (for diamonds) are bought and show as sold; the home window's shop button
+        /// speed-ups (for diamonds) are bought and show as sold, and after three free refreshes
+        /// a fourth is paid (20 diamonds); the home window's shop button
         /// opens the item shop, whose sale offer (a training manual,
         /// 200 diamonds) and two speed-ups (50 each) are bought, each shown in the shop's rewards
         /// window; the 5,000-diamond chest can't be bought (its button is off). The recharge
@@ -52,6 +53,10 @@ namespace Game.Tests
                 Assert.Equal(diamonds - 48, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
                 diamonds -= 48;
                 speedUps += 3;
+                // Three free refreshes, then a paid one (20 diamonds) while refreshes are left.
+                game.Do(string.Concat(Enumerable.Repeat("tap UIRoot/Window/BlackMarketView/FreeRefreshButtonGroup/FreeRefreshButton\nframes 30\n", 3))
+                    + "tap UIRoot/Window/BlackMarketView/CostRefreshButtonGroup/CostRefreshButton\nframes 10\ntap UIRoot/MessageBoxViewContent/BoxView/CostButtonBox/CostButton\nframes 30");
+                Assert.Equal(diamonds -= 20, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
                 game.Do("tap UIRoot/Window/BlackMarketView/BackButtonGroup/BackButton\nframes 10");
 
                 game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10\ntap UIRoot/Window/ShopAndBackView/ShopTogGroup/ShopTog/Btn\nwait PriceTxt 60\n"

@@ -17,7 +17,7 @@ namespace Game.Tests
         /// nothing used (0 W: no powered roads in the city); the cannery's menu opens the workers
         /// view, where a second worker is refused by the building's limit (1 at level 1) and one
         /// worker is sent: the cannery holds it on the server and the view shows it, one worker
-        /// fewer free.
+        /// fewer free. The prosperity button lists the city's buildings.
         /// </summary>
         [Fact]
         public void CollectTheCanneryThenSeeThePowerAndSendAWorker()
@@ -52,6 +52,9 @@ namespace Game.Tests
             var screen = Host.Program.Screen.Capture();
             Assert.Equal("\"1\"", screen[CanneryCell + "CurNum_txt"]);
             Assert.Equal("\"1\"", screen[Workers + "peopleNum_txtGroup/peopleNum_txt"]);
+
+            game.Do("tap UIRoot/GameGui/ResourceUiView/ProspetityButtonGroup/ProspetityButton\nframes 10");
+            Assert.True(game.Shows("ProsperityView/BuildingsRootGroup/BuildingsRoot/BuildingProsperityItemPrefab(Clone)/NameTxt"));
         }
     }
 }
