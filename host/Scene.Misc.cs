@@ -49,6 +49,18 @@ namespace Host
             PrepareDropdowns("accountunoregistedview");
             // The language window's row is a hidden template (the window copies and activates it).
             Template<Assets.CustomAssets.Scripts.View.Ui.SettingView.UserLanguageSetView>("userlanguage", "Prefab");
+            // So is the flag window's flag cell (its table copies it).
+            Template<Assets.CustomAssets.Scripts.View.Ui.ChooseFlagView>("chooseflagview", "FlagPrefab");
+            // The privacy window's parts sit in the group of their step (the window shows one group
+            // at a time), the texts of the full policy and of the terms in their scroll's content.
+            var privacy = Resources.Load<GameObject>("privacyagreementview");
+            Nest(privacy, "groupPrivacyGroup/groupPrivacy", "groupPrivacy_txtGroup", "groupPrivacy_btn_privacyGroup", "groupPrivacy_tog_privacyGroup", "groupPrivacy_btn_termsGroup", "groupPrivacy_tog_termsGroup", "groupPrivacy_btn_declineGroup");
+            Nest(privacy, "groupPrivacyShortGroup/groupPrivacyShort", "groupPrivacyShort_txtGroup", "groupPrivacyShort_btn_fullGroup", "groupPrivacyShort_btn_logoGroup");
+            Nest(privacy, "groupPrivacyAll_scrollGroup/groupPrivacyAll_scroll/Content", "groupPrivacyAll_TxtUpImgGroup", "groupPrivacyAll_txtGroup");
+            Nest(privacy, "groupPrivacyAllGroup/groupPrivacyAll", "groupPrivacyAll_scrollGroup", "groupPrivacyAll_btn_logoGroup");
+            Nest(privacy, "groupTerms_scrollGroup/groupTerms_scroll/Content", "groupTerms_txtGroup");
+            Nest(privacy, "groupTermsGroup/groupTerms", "groupTerms_scrollGroup");
+            Nest(privacy, "groupDeclineGroup/groupDecline", "btnDeclineCloseGroup", "btnDeclineOkGroup");
 
             // The city scene's camera is its main camera, as the scene file tags it (the monkey
             // tester's physics scan asks for Camera.main).

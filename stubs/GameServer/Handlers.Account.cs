@@ -16,6 +16,7 @@ namespace GameServer
         public string Icon = "";
         public string CharacterImage = "";
         public string Introduction = "";
+        public string Flag = "";
         public bool ModifyName;
         public readonly List<SatelliteInfo> Satellites = new List<SatelliteInfo>();
         public PlayerHarbour Harbour = new PlayerHarbour();
@@ -42,6 +43,7 @@ namespace GameServer
             info.Data.Icon = a.Icon;
             info.Data.CharacterImage = a.CharacterImage;
             info.Data.Introduction = a.Introduction;
+            info.Data.FlagIcon = a.Flag;
             info.Data.ModifyName = a.ModifyName;
             info.Data.FirstBindRewarded = a.Binds.Count > 0;
             info.Data.FirstBindRewardInfo = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Gold, Value = FirstBindReward };
@@ -233,6 +235,16 @@ namespace GameServer
             var req = ReqChangeGeneralHeadIcon.Parser.ParseFrom(request);
             session.State.Account.Icon = req.Imange;
             yield return Reply.Response(CmdType.ResChangeGeneralHeadIcon, null);
+        }
+
+        /// <summary>The fields that the client sends replace the player's own (the flag, named by its icon).</summary>
+        private static IEnumerable<Reply> ModifyPlayerSimpleData(byte[] request, StandInServer.Session session)
+        {
+            foreach (var data in ReqModifyPlayerSimpleData.Parser.ParseFrom(request).PlayerSimpleData.Where(d => d.FieldName == PlayerSimpleData.Types.FieldName.Flag))
+            {
+                session.State.Account.Flag = data.FieldValue;
+            }
+            yield return Reply.Response(CmdType.ResModifyPlayerSimpleData, null);
         }
 
         #endregion

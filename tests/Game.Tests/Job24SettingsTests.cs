@@ -17,7 +17,8 @@ namespace Game.Tests
         private const string Register = "UIRoot/Popup/AccountUnoRegistedView/";
 
         /// <summary>
-        /// Job 24, from the start through the commander window's settings: music and effects are
+        /// Job 24, from the start through the commander window's settings: a flag is chosen (saved
+        /// on the server) and the privacy policy shows its short text alone; music and effects are
         /// switched off and French is picked (saved on the server, the texts reloaded). The
         /// account window refuses a switch while nothing is linked (the game's own message); the
         /// own-account sign-in, against the sign-in stand-in, refuses a wrong password with the
@@ -38,6 +39,15 @@ namespace Game.Tests
                 {
                     game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
                             "tap UIRoot/Window/CommanderView/SettingBtnGroup/SettingBtn\nframes 10\n" +
+                            "tap UIRoot/Window/SettingView/FlagButtonGroup/FlagButton/Btn\nframes 10");
+                    Assert.False(game.Shows("ChooseFlagView/FlagPrefabGroup/FlagPrefab/"));
+                    game.Do("tap UIRoot/Window/ChooseFlagView/TableViewGroup/TableView/Content/FlagPrefab(Clone)#2/Btn\n" +
+                            "tap UIRoot/Window/ChooseFlagView/SureBtnGroup/SureBtn\nframes 10\n" +
+                            "tap UIRoot/Window/SettingView/PrivacyPolicyGroup/PrivacyPolicy/Btn\nframes 10");
+                    Assert.Equal("flag_2", game.Server.State.Account.Flag);
+                    Assert.True(game.Shows("This is the game's privacy policy."));
+                    Assert.False(game.Shows("btnDeclineOk"));
+                    game.Do("tap UIRoot/Popup/PrivacyAgreementView/btnCloseGroup/btnClose\nframes 5\n" +
                             "tap UIRoot/Window/SettingView/OptionButtonGroup/OptionButton/Btn\nframes 10\n" +
                             "tap UIRoot/Window/UserOPTIONS/MusicGroup/Music/Btn\ntap UIRoot/Window/UserOPTIONS/EffectGroup/Effect/Btn\n" +
                             "tap UIRoot/Window/UserOPTIONS/ConfirmBtnGroup/ConfirmBtn\nframes 5\n" +
