@@ -21,6 +21,8 @@ namespace GameServer
     public sealed class WorldState
     {
         public const long RaiderId = 20001;
+        /// <summary>The raider's troops at home (army 1): what its scout report counts and what defends its city.</summary>
+        public const int RaiderGarrison = 40;
         public int Side = 1200;
         public TileCoordinate RaiderCoord;
         /// <summary>Monsters and resource fields by tile; cities are made from the players' coordinates.</summary>
@@ -469,8 +471,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqMarchStart: troops leave the city, with the heroes chosen (HeroId: the player's
-        /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect) or a
-        /// city to scout (Scout, no troops). Troops must be chosen and held,
+        /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect), a
+        /// city to scout (Scout, no troops) or another player's city to attack (Player). Troops must be chosen and held,
         /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
         /// Answers with the march id after pushing the march.
         /// </summary>
@@ -499,8 +501,8 @@ namespace GameServer
             else if (target == null
                 || req.MarchAction == MarchAction.Monster && target.Type != WorldPointType.PointtypeMonster
                 || req.MarchAction == MarchAction.Collect && target.ResourceField == null
-                || req.MarchAction == MarchAction.Scout && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
-                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout)
+                || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player)
             {
                 error = ResultCode.QueueMarchTargetError;
             }
@@ -577,6 +579,10 @@ namespace GameServer
                     else if (info.MarchAction == MarchAction.Scout && target != null)
                     {
                         WorldScout(state, w, m, target, now);
+                    }
+                    else if (info.MarchAction == MarchAction.Player && target?.HostUUID == WorldState.RaiderId)
+                    {
+                        WorldFightRaider(state, w, m);
                     }
                     WorldGoBack(m, now, info.To);
                     break;
@@ -775,7 +781,7 @@ namespace GameServer
             };
             if (target.HostUUID == WorldState.RaiderId)
             {
-                report.DefenseForcesNumber = 40;
+                report.DefenseForcesNumber = WorldState.RaiderGarrison;
                 // Being scouted, the raider answers: a march of its own on the player's city.
                 WorldRaiderMarch(state, w, now);
             }
@@ -985,7 +991,7 @@ namespace GameServer
                 {
                     CityAddTroops(state, d.ArmyConfigId, Math.Max(0, d.Remain) - d.Total);
                 }
-                WorldFightReport(state, report, battleId, !result.Win, result);
+                WorldFightReport(report, req, result);
             }
             var del = new PushOtherMarchDel();
             del.MarchId.Add(m.Info.MarchId);
@@ -995,12 +1001,48 @@ namespace GameServer
             WorldMail(state, w, MailType.BattlePlayer, report);
         }
 
-        private static void WorldFightReport(PlayerState state, FightReport report, long battleId, bool defenderWon, ResPvpBattle result)
+        /// <summary>
+        /// The player's march reaches the raider's city: its troops and heroes fight the raider's
+        /// garrison (world battle logic); the survivors go home, and a battle report comes by mail.
+        /// </summary>
+        private static void WorldFightRaider(PlayerState state, WorldState w, WorldMarch m)
         {
-            report.BattleId = battleId;
-            var att = new FightReport.Types.FightPlayer { Uid = WorldState.RaiderId, Name = "Raider", IsWin = !defenderWon };
+            var battleId = state.Battle.NextBattleId++;
+            var req = new ReqPvpBattle
+            {
+                BattleId = battleId,
+                RandomSeed = (int)(battleId * 104729),
+                MarchAction = MarchAction.Player,
+                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value), m.Info.HeroInfo),
+                DefTroopInfo = WorldTroops(new Dictionary<int, int> { { 1, WorldState.RaiderGarrison } }),
+                AtkEntityInfo = new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player },
+                DefEntityInfo = new PvpEntityInfo { Id = WorldState.RaiderId, Name = "Raider", Level = 3, EntityType = BattleEntityType.Player },
+            };
+            ResPvpBattle result;
+            lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
+            {
+                state.Battle.PvpBattles[req.BattleId] = req;
+                var logic = new WorldBattleModel.Logic(req, WorldGds());
+                logic.Start();
+                result = logic.GetResult();
+                logic.EndAndClean();
+            }
+            foreach (var a in result.AtkArmyInfo)
+            {
+                m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
+            }
+            var report = new FightReport();
+            WorldFightReport(report, req, result);
+            WorldMail(state, w, MailType.BattlePlayer, report);
+        }
+
+        /// <summary>A battle between players in a report: the battle's attacker and defender (its entities) with their troops.</summary>
+        private static void WorldFightReport(FightReport report, ReqPvpBattle req, ResPvpBattle result)
+        {
+            report.BattleId = req.BattleId;
+            var att = new FightReport.Types.FightPlayer { Uid = req.AtkEntityInfo.Id, Name = req.AtkEntityInfo.Name, IsWin = result.Win };
             att.TroopInfo.AddRange(result.AtkArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
-            var def = new FightReport.Types.FightPlayer { Uid = state.PlayerId, Name = state.Name, IsWin = defenderWon };
+            var def = new FightReport.Types.FightPlayer { Uid = req.DefEntityInfo.Id, Name = req.DefEntityInfo.Name, IsWin = !result.Win };
             def.TroopInfo.AddRange(result.DefArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
             report.AttPlayer.Add(att);
             report.DefPlayer.Add(def);

@@ -36,7 +36,8 @@ namespace Game.Tests
         /// brings its march on the player's city; that player battle's report mail, opened from the
         /// mail window, replays it with its replay button: its HUD window opens with no error, the
         /// battle is fought turn by turn in the PVP scene, its HUD showing both sides' power down to the loser's 0 and the winner's
-        /// survivors as the report counts them, and its end goes back to the world map.
+        /// survivors as the report counts them, and its end goes back to the world map. An attack on
+        /// the raider's city from its menu is fought too, its report mail an attack's.
         /// </summary>
         [Fact]
         public void TwoMarchesOfTheFinalChoiceFightAndAreReplayedInThePvpScene()
@@ -72,6 +73,16 @@ namespace Game.Tests
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             var line = game.Do("show").Split('\n').First(l => l.Contains("/MailListCell") && (l.Contains(LangUtil.GetString("UI_Mail_List_Title_Defense_Win")) || l.Contains(LangUtil.GetString("UI_Mail_List_Title_Defense_Defeated")))).Trim().Split("  ")[0];
             Replay(game, FightReport.Parser.ParseFrom(mail.Content), line.Substring(0, line.IndexOf('/', line.IndexOf("/MailListCell") + 13)));
+
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)/PosText"), 100, 10, 50);
+            game.Do("tapworld 108 106\nwait Text_Outline 60\n"
+                + $"tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn1/Btn\nwait {Final}SelectHeroes/HeroSlot1 50\n"
+                + $"tap {Final}AutoBtnGroup/AutoBtn\ntap {Soldier}MaxBtn\nframes 5\ntap {Final}FightBtnGroup/FightBtn/OriginalButton\nframes 5");
+            game.Until(() => mails.GetMailList().Count(m => m.MailType == MailType.BattlePlayer) == 2, 300, 10, 50);
+            var attack = FightReport.Parser.ParseFrom(mails.GetMailList().Where(m => m.MailType == MailType.BattlePlayer).OrderBy(m => m.Id).Last().Content);
+            Assert.Equal(new[] { "Alpha7", "Raider" }, new[] { attack.AttPlayer[0].Name, attack.DefPlayer[0].Name });
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            Assert.True(game.Shows(LangUtil.GetString(attack.AttPlayer[0].IsWin ? "UI_Mail_List_Title_Assault_Win" : "UI_Mail_List_Title_Assault_Defeated")));
         }
 
         private static TileCoordinate Monster(System.Func<int, bool> config) =>
