@@ -677,15 +677,7 @@ namespace GameServer
                 AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value), m.Info.HeroInfo),
                 DefTroopInfo = WorldTroops(defence),
             };
-            ResPvpBattle result;
-            lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
-            {
-                state.Battle.PvpBattles[req.BattleId] = req;
-                var logic = new WorldBattleModel.Logic(req, WorldGds());
-                logic.Start();
-                result = logic.GetResult();
-                logic.EndAndClean();
-            }
+            var result = WorldBattle(state, req);
             var report = new MonsterReport
             {
                 BattleResult = result.Win,
@@ -978,15 +970,7 @@ namespace GameServer
                     AtkEntityInfo = new PvpEntityInfo { Id = WorldState.RaiderId, Name = "Raider", Level = 3, EntityType = BattleEntityType.Player },
                     DefEntityInfo = new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player },
                 };
-                ResPvpBattle result;
-                lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
-                {
-                    state.Battle.PvpBattles[req.BattleId] = req;
-                    var logic = new WorldBattleModel.Logic(req, WorldGds());
-                    logic.Start();
-                    result = logic.GetResult();
-                    logic.EndAndClean();
-                }
+                var result = WorldBattle(state, req);
                 foreach (var d in result.DefArmyInfo)
                 {
                     CityAddTroops(state, d.ArmyConfigId, Math.Max(0, d.Remain) - d.Total);
@@ -1018,15 +1002,7 @@ namespace GameServer
                 AtkEntityInfo = new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player },
                 DefEntityInfo = new PvpEntityInfo { Id = WorldState.RaiderId, Name = "Raider", Level = 3, EntityType = BattleEntityType.Player },
             };
-            ResPvpBattle result;
-            lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
-            {
-                state.Battle.PvpBattles[req.BattleId] = req;
-                var logic = new WorldBattleModel.Logic(req, WorldGds());
-                logic.Start();
-                result = logic.GetResult();
-                logic.EndAndClean();
-            }
+            var result = WorldBattle(state, req);
             foreach (var a in result.AtkArmyInfo)
             {
                 m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
@@ -1034,6 +1010,20 @@ namespace GameServer
             var report = new FightReport();
             WorldFightReport(report, req, result);
             WorldMail(state, w, MailType.BattlePlayer, report);
+        }
+
+        /// <summary>A battle run by the project's world battle logic, kept for its replay.</summary>
+        private static ResPvpBattle WorldBattle(PlayerState state, ReqPvpBattle req)
+        {
+            lock (BattleLock) // the lock of Handlers.Battle.cs: one world battle logic at a time (Logic.Instance is static)
+            {
+                state.Battle.PvpBattles[req.BattleId] = req;
+                var logic = new WorldBattleModel.Logic(req, WorldGds());
+                logic.Start();
+                var result = logic.GetResult();
+                logic.EndAndClean();
+                return result;
+            }
         }
 
         /// <summary>A battle between players in a report: the battle's attacker and defender (its entities) with their troops.</summary>
