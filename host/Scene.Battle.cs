@@ -80,8 +80,8 @@ namespace Host
         }
 
         /// <summary>
-        /// The campaign windows as their prefabs hold them: the chapter map's chapter cells, the
-        /// checkpoint list's cell template and scroll content, the star boxes' template and their contents' row.
+        /// The campaign windows as their prefabs hold them: the chapter map's chapter cells and chosen chapter's parts, the
+        /// checkpoint list's cell template and scroll content, the sweep prices, the star boxes' template and their contents' row.
         /// </summary>
         private static void PrepareCampaignWindows()
         {
@@ -96,9 +96,19 @@ namespace Host
                 cells[i] = cell.GetComponent<ChapterCell>();
             }
             Serialize(campaign, "Cells", cells);
+            // The chosen chapter's texts and its Enter button, in the views that show with a chapter's choice (hidden until then).
+            Nest(campaign.gameObject, "SelectViewGroup/SelectView", "ChapterTextGroup", "ChapterStarTextGroup", "ChapterDescTextGroup");
+            Nest(campaign.gameObject, "OperateViewGroup/OperateView", "EnterButtonGroup");
+            foreach (var view in new[] { "SelectView", "OperateView" })
+            {
+                ((GameObject)Field(campaign, view)).SetActive(false);
+            }
 
             var checkpoints = Resources.Load<GameObject>("campaigncheckpointview").GetComponent<CampaignCheckPointView>();
             checkpoints.transform.Find("CellGroup/Cell").gameObject.SetActive(false);
+            // A sweep's price shows on its button.
+            Nest(checkpoints.gameObject, "SweepButtonGroup/SweepButton", "SweepPointTxt1Group");
+            Nest(checkpoints.gameObject, "SweepFiveButtonGroup/SweepFiveButton", "SweepPointTxt5Group");
             // The formation window: the hero cards' template.
             var formation = Resources.Load<GameObject>("pvpformationview").GetComponent<PvpFormationView>();
             formation.transform.Find("HeroCellGroup/HeroCell").gameObject.SetActive(false);

@@ -172,10 +172,16 @@ namespace Host
             {
                 Nest(tab.gameObject, "RedPointObj", "RedLabel");
             }
-            // The speed-up window's item cell is a template: its list shows copies of it.
-            // Its "Use several" label is on its button, which the cell hides.
+            // The speed-up window's item cell and the resource window's item row are templates: their lists show copies of them.
+            // Their "Use several" label is on its button, which the row hides.
             Template<Assets.CustomAssets.Scripts.View.Ui.BackPackView.SelectItemView>("selectitemview", "ItemCell");
-            Nest(Resources.Load<GameObject>("selectitemview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceRect>(true).gameObject, "BatchUseBtn", "BatchUseBtnText");
+            Template<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceView>("resourceview", "Rect");
+            foreach (var window in new[] { "selectitemview", "resourceview" })
+            {
+                Nest(Resources.Load<GameObject>(window).GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceRect>(true).gameObject, "BatchUseBtn", "BatchUseBtnText");
+            }
+            // The city work list's bar is a template: the list shows copies of it.
+            Template<InnerCityWorkList>("innercityworklist", "Bar");
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 

@@ -80,6 +80,9 @@ namespace Host
             // List templates stay hidden in their prefab; the lists show copies of them.
             Template<SoldierProductionView>("soldierproductionview", "TranCard");
             Template<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierWoundedListRect>("hospitalnewview", "ObjSoldierTreatRect");
+            // The healing queue's waiting card is the card its waiting list shows (hidden with no entry to wait).
+            var healing = Resources.Load<GameObject>("hospitalnewview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierTreatQueRect>(true);
+            Serialize(healing, "WaitSoldierTrainCards", new[] { (SoldierTrainCard)Field(healing, "WaitingCard") });
             Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceSubView>("sciencesubview", "SubCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.MessageBox.BuyResourceBoxView>("buyresourcesview", "BuyResourceCell");
@@ -92,6 +95,13 @@ namespace Host
             Template<SoldierUpgradeView>("soldierpromotionview", "Item");
             Template<Assets.CustomAssets.Scripts.View.Ui.TrapView.TrapView>("trapview", "TrapSelectCard");
             Template<Assets.CustomAssets.Scripts.View.TrapView.TrapProductionRect>("trapview", "Item");
+            // The trap panel's parts each in the group that shows them: the build controls (a trap that can be built),
+            // a running order's progress, and a locked trap's requirement.
+            var trap = Resources.Load<GameObject>("trapview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.TrapView.TrapProductionRect>(true).gameObject;
+            Nest(trap, "OpenNormalGroup", "BarCount", "Bar", "AddBtn", "JianBtn", "MinBtn", "MaxBtn", "Scroll", "CreateBtn", "CreateBtnText", "CreateNowBtn", "CreateNowBtnText",
+                "TrainTimeTxt", "TrainNowGoldTxt", "MinArmyTxt", "MaxArmyTxt");
+            Nest(trap, "OpenCreattingGroup", "ProgressTitleText", "ProgressBar", "ProgressTimeText", "SpeedUpBtn", "SpeedUpBtnText", "CancelCreateBtn", "TotalNumText", "TrainingText");
+            Nest(trap, "LockObj", "TxtLockTip", "LockTipIcon", "GotoBtn", "GotoBtnText");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "BuildingCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "ResCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MysteryTechnologyView>("mysterytechnologyview", "MysteryTechnologyCell");

@@ -7,8 +7,8 @@ namespace Game.Tests
     public class Job20CampaignTests
     {
         private const string Window = "UIRoot/Window/";
-        private const string Enter = "tap UIRoot/GameGui/PveHomeNewView/PveButtonGroup/PveButton/OriginalButton\nwait ChapterCell1/ChapterText 300\n"
-            + "tap UIRoot/Window/CampaignView/ChapterViewGroup/ChapterView/ChapterCell1/TouchButton\ntap UIRoot/Window/CampaignView/EnterButtonGroup/EnterButton\nwait CheckPointNameTxt 100";
+        private const string Enter = "tap UIRoot/GameGui/PveHomeNewView/PveButtonGroup/PveButton/OriginalButton\nwait OperateView/EnterButtonGroup/EnterButton 300\n"
+            + "tap UIRoot/Window/CampaignView/ChapterViewGroup/ChapterView/ChapterCell1/TouchButton\ntap UIRoot/Window/CampaignView/OperateViewGroup/OperateView/EnterButtonGroup/EnterButton\nwait CheckPointNameTxt 100";
         private const string Battle = "tap UIRoot/Window/CampaignCheckPointView/BattleButtonGroup/BattleButton\nwait PvpFormationView/HeroCountTxtGroup 300\nframes 5";
         private const string Hero = "tap UIRoot/Window/PvpFormationView/ScrollGroup/Scroll/Content/HeroCell(Clone)";
         private const string Fight = "tap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\nwait CampaignEndResultView/ExitBtnGroup 1500\nframes 5";
@@ -54,6 +54,12 @@ namespace Game.Tests
             Assert.True(game.Shows("\"" + LangUtil.GetString("IDS_Name_Item_18") + "\""));
             Assert.False(game.Shows("CommonRewardView/ItemGroup/") || game.Shows("RewardTip/"));
             Assert.Equal(new[] { 2 }, battle.Receives.Single().Receives);
+
+            // Checkpoint 1-2, not won, shows no sweep and so no sweep price; the campaign window's Back is not left locked
+            // (its Enter hides during the chapter's first unlock animation, so it was not tapped then).
+            Assert.False(game.Shows("SweepPointTxt"));
+            game.Do("tap UIRoot/Popup/CommonRewardView/CloseBtnGroup/CloseBtn\ntap UIRoot/Window/CampaignCheckPointView/BackButtonGroup/BackButton/OriginalButton\nframes 10");
+            Assert.Equal("[button]", Host.Program.Screen.Capture()[Window + "CampaignView/BackButtonGroup/BackButton"]);
         }
     }
 }

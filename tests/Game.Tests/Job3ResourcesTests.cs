@@ -52,6 +52,11 @@ namespace Game.Tests
             var screen = Host.Program.Screen.Capture();
             Assert.Equal("\"1\"", screen[CanneryCell + "CurNum_txt"]);
             Assert.Equal("\"1\"", screen[Workers + "peopleNum_txtGroup/peopleNum_txt"]);
+
+            // The cans' window lists the player's crates, its row template hidden; a row's "Use several" label sits on its button.
+            game.Do("tap UIRoot/GameGui/ResourceUiView/BuyCanResourceButtonGroup/BuyCanResourceButton\nframes 20");
+            Assert.True(game.Shows("Rect(Clone)/BatchUseBtn/BatchUseBtnText"));
+            Assert.False(game.Shows("ResourceView/RectGroup/"));
         }
     }
 }

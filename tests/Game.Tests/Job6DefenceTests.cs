@@ -9,6 +9,7 @@ namespace Game.Tests
     {
         private const string Over = "UIRoot/SceneUI/SceneUIContent/";
         private const string Trap = "UIRoot/Window/TrapView/";
+        private const string Build = Trap + "DetailBoxGroup/DetailBox/OpenNormalGroup/";
 
         /// <summary>
         /// Job 6 from the start, through the city: at the trap factory a mine is built at once, then
@@ -26,9 +27,14 @@ namespace Game.Tests
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Mine"));
             Assert.False(game.Shows(Trap + "TrapSelectCardGroup/") || game.Shows(Trap + "DetailBoxGroup/DetailBox/Item/"));
-            game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateNowBtn\nframes 30");
-            game.Do($"tap {Trap}DetailBoxGroup/DetailBox/MinBtn\ntap {Trap}DetailBoxGroup/DetailBox/AddBtn\ntap {Trap}DetailBoxGroup/DetailBox/CreateBtn\nframes 5");
+            // Nothing is being built: no order's cancel or speed-up, no locked trap's link.
+            Assert.False(game.Shows("CancelCreateBtn") || game.Shows("SpeedUpBtn") || game.Shows("DetailBox/GotoBtn"));
+            game.Do($"tap {Build}MinBtn\ntap {Build}CreateNowBtn\nframes 30");
+            game.Do($"tap {Build}MinBtn\ntap {Build}AddBtn\ntap {Build}CreateBtn\nframes 5");
             Assert.Single(state.City.TrapQueues);
+            // While the order runs, its progress shows in place of the build controls.
+            Assert.True(game.Shows("CancelCreateBtn"));
+            Assert.False(game.Shows("CreateNowBtn"));
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nwait InnerCityTrapIcon(Clone)/Root/Frame/Btn 3000\ntap {Over}InnerCityTrapIcon(Clone)/Root/Frame/Btn\nframes 30");
             Assert.True(game.Shows(LangUtil.GetString("UI_Message_Text_TrainFinish", "Mine", "3")));
             game.Do("frames 300");
