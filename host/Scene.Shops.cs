@@ -42,9 +42,14 @@ namespace Host
             card.SetActive(false);
             Cells(diamonds.gameObject);
 
-            // The black market: its goods group and goods cell templates, and the item cell templates of a goods cell and of the buy window.
+            // The black market: its goods group and goods cell templates (a goods cell's discount in its sale badge), and the item cell templates of a goods cell and of the buy window;
+            // each refresh button holds its labels (the view shows one button's parent), the paid one its cost.
             var market = Resources.Load<GameObject>("blackmarketview").transform;
-            market.Find("GroupCellPrefabGroup/GroupCellPrefab/ItemCellPrefab").gameObject.SetActive(false);
+            var goods = market.Find("GroupCellPrefabGroup/GroupCellPrefab/ItemCellPrefab").gameObject;
+            Nest(goods, "SaleContent", "SaleTextBgImage", "SaleText");
+            goods.SetActive(false);
+            Nest(market.gameObject, "FreeRefreshButtonGroup/FreeRefreshButton", "FreeRefreshButtonTextGroup", "FreeRefreshButtonValueTextGroup");
+            Nest(market.gameObject, "CostRefreshButtonGroup/CostRefreshButton", "CostRefreshButtonTextGroup", "CostRefreshButtonValueTextGroup", "CostRefreshIconGroup", "CostRefreshValueTextGroup");
             market.Find("GroupCellPrefabGroup/GroupCellPrefab").gameObject.SetActive(false);
             Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketItemCell>("blackmarketview", "ItemRect");
             Template<Assets.CustomAssets.Scripts.View.Ui.BlackMarketView.BlackMarketBuyItemView>("blackmarketbuyitemview", "ItemRect");
@@ -121,9 +126,16 @@ namespace Host
             Resources.Load("achievementtoggletriangleui", typeof(CodToggleTriangle));
             Resources.Load("achievementsubtoggletriangleui", typeof(CodToggle));
 
-            // The home window's task widget and activity center button (home-screen parts with scripts of their own).
+            // The home window's task widget (its claim and go parts in the state objects that it switches) and activity center button (home-screen parts with scripts of their own);
+            // the widget's, the unread mail and the new item counts in their badges (hidden at 0).
             var home = Resources.Load<GameObject>("pvehomenewview").transform;
-            Part<Assets.CustomAssets.Scripts.View.Ui.TaskView.TaskTipsView>(home, "TaskTipsView");
+            var widget = Part<Assets.CustomAssets.Scripts.View.Ui.TaskView.TaskTipsView>(home, "TaskTipsView").gameObject;
+            Nest(widget, "ReceiveStatusObj", "ReceiveBtn", "ReceiveDescribeTxt");
+            Nest(widget, "CommonStatusObj", "GotoBtn", "DescribeTxt");
+            Nest(widget, "TaskUnreceiveFlag", "TaskUnreceiveText");
+            Nest(widget, "StoryUnreceiveFlag", "StoryUnreceiveText");
+            Nest(home.gameObject, "MailUnReadFlagGroup/MailUnReadFlag", "MailUnReadNumTextGroup");
+            Nest(home.gameObject, "ItemUnreceiveFlagGroup/ItemUnreceiveFlag", "ItemUnreceiveTextGroup");
             Part<Assets.CustomAssets.Scripts.View.Ui.ActivityView.ActivityEnterView>(home, "ActivityEnterView");
         }
 

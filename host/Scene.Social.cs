@@ -50,6 +50,8 @@ namespace Host
             }
             _socialPrepared = true;
             ListCell("MailListView", "CellObj", typeof(MailListCell));
+            // The mail list's select-all and delete show in edit mode only, in its edit bar.
+            Nest(Resources.Load<GameObject>("maillistview"), "EditBarGroup/EditBar", "SelectAllToggleGroup", "DeleteButtonGroup");
             ListCell("MonsterReportView", "CellObj", typeof(MonsterReportCell));
             ListCell("CollectionReportView", "CellObj", typeof(CollectionReportCell));
             // The report rows' reward templates are hidden parts of the row; the dead-troop tip holds its
@@ -109,6 +111,10 @@ namespace Host
             OneGroup("FriendView", "MyFriendToggle", "AddFriendToggle", "BlockFriendToggle");
             var friendView = Resources.Load<GameObject>("friendview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.Friend.FriendView>();
             Serialize(Field(friendView, "MyFriendToggle"), "_isOn", true);
+            // Each tab's controls sit in its panel (requests and gifts go with the friend list, search and more suggestions with the add list); the request count in its badge.
+            Nest(friendView.gameObject, "MyFriendViewGroup/MyFriendView", "RequestListButtonGroup", "OneKeySendButtonGroup");
+            Nest(friendView.gameObject, "AddFriendViewGroup/AddFriendView", "SearchTextGroup", "SearchButtonGroup", "NextPageButtonGroup");
+            Nest(friendView.gameObject, "FriendApplyFlagGroup/FriendApplyFlag", "FriendApplyNumTextGroup");
             // The chat's message list: its scroll view and the item prefab, one message part per kind.
             var chat = Find<ChatScroll>("ChatView");
             var scroll = chat.gameObject.AddComponent<ScrollRect>();

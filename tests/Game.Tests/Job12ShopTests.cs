@@ -42,6 +42,8 @@ namespace Game.Tests
                 // The goods and the buy window show copies of their item cell templates, not the templates, and no reward tip (a long press shows it).
                 game.Do("tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30");
                 Assert.True(game.Shows("ItemRectContent/ItemRect(Clone)/") && !game.Shows("/ItemRect/"));
+                // A good without discount shows no sale badge; the paid refresh button's labels are hidden with it.
+                Assert.False(game.Shows("\"-0%\"") || game.Shows("CostRefreshButtonValueText"));
                 game.Do($"tap {Market}GroupCellPrefab(Clone)/GroupContent/ItemCellPrefab(Clone)/ExchangeButton\nwait BlackMarketBuyItemView/ExchangeButtonGroup 30\nframes 30");
                 Assert.True(game.Shows("BlackMarketBuyItemView/ItemRectContentGroup/ItemRectContent/") && !game.Shows("/ItemRect/") && !game.Shows("RewardTip/"));
                 game.Do("tap UIRoot/Window/BlackMarketBuyItemView/ExchangeButtonGroup/ExchangeButton\nwait SoldButton 60\n"

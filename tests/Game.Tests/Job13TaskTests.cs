@@ -26,6 +26,8 @@ namespace Game.Tests
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
+            // The home window's task widget shows its one state: the finished task to claim, not its Go.
+            Assert.True(game.Shows("ReceiveBtn") && !game.Shows("GotoBtn"));
 
             // The task centre's menu opens the commissions: the third is started with the hero,
             // sped up and finished, its reward is claimed; the first is refreshed for free, the second for diamonds.
@@ -52,6 +54,8 @@ namespace Game.Tests
             var back = game.Do(use + use + "tap UIRoot/Window/SelectItemView/CloseBtnGroup/CloseBtn\nframes 20");
             Assert.Equal((diamonds, minutes - 2), (state.Resources[ResourceType.Gold], state.Items.Where(i => i.ItemId == 11002).Sum(i => i.Count)));
             Assert.Contains("Item(Clone)/StatusTxt  \"00:04:5", back);
+            // The home window's new item count is hidden at 0 with its badge.
+            Assert.False(game.Shows("ItemUnreceiveText"));
             var panel = game.Do($"tap {Commissions}ScrollGroup/Scroll/Content/Item(Clone)/TouchButton\nframes 10\nshow");
             Assert.Contains("OneTaskRemainTimeTxt  \"00:04:5", panel);
             Assert.Contains("RemainTimeSlider  [slider 0.6", panel);

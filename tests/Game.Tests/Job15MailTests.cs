@@ -26,6 +26,7 @@ namespace Game.Tests
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             Assert.True(game.Shows("Server maintenance"));
             Assert.True(game.Shows("Raider scouted your city."));
+            Assert.False(game.Shows("DeleteButton") || game.Shows("SelectAllToggle"));
 
             game.Do($"tap {Cell(game, "MailListCell", "Welcome, Commander")}/TouchButton\nframes 10");
             Assert.True(game.Shows("UIRoot/Popup/MailRewardView/SenderTextGroup/SenderText"));
@@ -44,12 +45,15 @@ namespace Game.Tests
             Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsRead);
             // The list was laid out again while the report was open: its rows may stand elsewhere now.
             scout = Cell(game, "MailListCell", "Raider scouted your city.");
-            game.Do($"tap {scout}/MarkTog\ntap {List}EditToggleGroup/EditToggle\ntap {scout}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
+            game.Do($"tap {scout}/MarkTog\ntap {List}EditToggleGroup/EditToggle\ntap {scout}/SelectTog\ntap {List}EditBarGroup/EditBar/DeleteButtonGroup/DeleteButton\nframes 5");
             Assert.True(game.Shows("A favourite mail can't be deleted"));
-            game.Do($"tap {scout}/SelectTog\ntap {Cell(game, "MailListCell", "Server maintenance")}/SelectTog\ntap {List}DeleteButtonGroup/DeleteButton\nframes 5");
+            game.Do($"tap {scout}/SelectTog\ntap {Cell(game, "MailListCell", "Server maintenance")}/SelectTog\ntap {List}EditBarGroup/EditBar/DeleteButtonGroup/DeleteButton\nframes 5");
             Assert.False(game.Shows("Server maintenance"));
             Assert.Equal(2, state.Mails.Count);
             Assert.True(state.Mails.Single(m => m.MailType == MailType.Scout).IsMark);
+            // All read: the home window's unread count is hidden with its badge.
+            game.Do($"tap {List}CloseButtonGroup/CloseButton\nframes 10");
+            Assert.False(game.Shows("MailUnReadNumText"));
 
             // The restart: the mails held in memory go, those kept in the file load again.
             var mails = NoObjSingleton<MailManager>.Instance;

@@ -21,15 +21,18 @@ namespace Game.Tests
             long Id(string name) => social.Players.Single(p => p.NickName == name).PlayerId;
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300");
             Assert.True(game.Shows("ScrollTran/Cell(Clone)/PlayerName"));
+            // Each tab shows its own controls only; the request count is hidden at 0 with its badge.
+            Assert.True(game.Shows("OneKeySendButton") && !game.Shows("SearchButton") && !game.Shows("NextPageButton") && !game.Shows("FriendApplyNumText"));
             // The three lists' rows are copies of their templates, which stay hidden.
             Assert.DoesNotContain(new[] { "FriendView/CellGroup/Cell/", "AddFriedCellGroup/AddFriedCell/", "BlackFriedCellGroup/BlackFriedCell/" }, game.Shows);
 
             game.Do($"tap {Friends}AddFriendToggleGroup/AddFriendToggle/Btn\nwait Ardent 300\nframes 5");
+            Assert.True(game.Shows("NextPageButton") && !game.Shows("OneKeySendButton") && !game.Shows("RequestListButton"));
             game.Do($"tap {Job15MailTests.Cell(game, "AddFriedCell", "Ardent")}/AddFriendBtn\nframes 5");
             Assert.True(game.Shows("Friend request sent."));
             Assert.Contains(Id("Ardent"), social.Friends);
 
-            game.Do($"type {Friends}SearchTextGroup/SearchText Falcon\ntap {Friends}SearchButtonGroup/SearchButton\nframes 5");
+            game.Do($"type {Friends}AddFriendViewGroup/AddFriendView/SearchTextGroup/SearchText Falcon\ntap {Friends}AddFriendViewGroup/AddFriendView/SearchButtonGroup/SearchButton\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AddFriedCell", "Falcon")}/AddFriendBtn\nframes 5");
             Assert.True(game.Shows("That player is already your friend."));
 
@@ -41,6 +44,7 @@ namespace Game.Tests
             Assert.DoesNotContain(Id("Falcon"), social.Friends);
             game.Do($"tap UIRoot/Window/PlayerPanelView/BackBtnGroup/BackBtn\nframes 2\ntap {Friends}BlockFriendToggleGroup/BlockFriendToggle/Btn\nframes 10");
             Assert.EndsWith("BlackScrollTran/BlackFriedCell(Clone)", Job15MailTests.Cell(game, "BlackFriedCell", "Falcon"));
+            Assert.False(game.Shows("SearchButton") || game.Shows("OneKeySendButton"));
         }
     }
 }
