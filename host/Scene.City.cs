@@ -182,6 +182,7 @@ namespace Host
             }
             // The city work list's bar is a template: the list shows copies of it.
             Template<InnerCityWorkList>("innercityworklist", "Bar");
+            Template<ProsperityView>("prosperityview", "BuildingProsperityItemPrefab");
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 

@@ -164,6 +164,7 @@ namespace Host
             // The alliance techs' header and row templates; a row's upgrade button sits in a slot that the row shows or hides.
             Template<AllianceTechnologyView>("alliancetechnologyview", "Cell");
             Template<AllianceTechnologyView>("alliancetechnologyview", "Rect");
+            Template<AllianceIconSelectView>("allianceiconselectview", "Cell");
             Wrap("AllianceTechnologyView", "RectGroup/Rect/DonateBtn", "DonateSlot");
             // The alliance's info panel shows its gift level in a block two levels above the text.
             Wrap("AllianceView", "InfoViewGroup/InfoView/AlliancePresentLevelText", "PresentBlock", "PresentLevel");

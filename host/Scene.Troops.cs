@@ -83,6 +83,12 @@ namespace Host
             // The healing queue's waiting card is the card its waiting list shows (hidden with no entry to wait).
             var healing = Resources.Load<GameObject>("hospitalnewview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.HospitalView.SoldierTreatQueRect>(true);
             Serialize(healing, "WaitSoldierTrainCards", new[] { (SoldierTrainCard)Field(healing, "WaitingCard") });
+            // The healing cards hold no cancel button (SetTreatQueue checks for one): the game has no request to cancel a heal.
+            foreach (var card in new[] { "TrainingCard", "WaitingCard" }.Select(name => Field(healing, name)))
+            {
+                Object.DestroyImmediate(((Component)Field(card, "CancleBtn")).gameObject);
+                Serialize(card, "CancleBtn", null);
+            }
             Template<Assets.CustomAssets.Scripts.View.Ui.CityWallView.SelectAssignCommanderView>("selectassigncommanderview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceSubView>("sciencesubview", "SubCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.MessageBox.BuyResourceBoxView>("buyresourcesview", "BuyResourceCell");

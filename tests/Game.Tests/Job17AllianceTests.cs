@@ -35,6 +35,8 @@ namespace Game.Tests
             game.Do($"tap {List}CreateAllianceButtonGroup/CreateAllianceButton\nframes 5");
             Assert.False(game.Shows($"{Create}RectGroup/Rect/"));
             Assert.Contains("CreateGoldText  \"200\"", game.Do("show"));
+            // Its banner window lists the banners (its template cell hidden) and opens without an exception.
+            Assert.DoesNotContain("Exception:", game.Do($"tap {Create}AddAllianceIconButtonGroup/AddAllianceIconButton\nframes 5\ntap UIRoot/Popup/AllianceIconSelectView/CancelButtonGroup/CancelButton\nframes 5"));
             game.Do($"tap {Create}AllianceNameBtnGroup/AllianceNameBtn\nframes 2");
             Assert.True(game.Shows($"{Create}RectGroup/Rect/OkBtn"));
             // A taken name typed there is refused by the server's check: its OK goes off.

@@ -58,7 +58,7 @@ namespace Game.Tests
             Assert.True(game.Shows("Rect(Clone)/BatchUseBtn/BatchUseBtnText"));
             Assert.False(game.Shows("ResourceView/RectGroup/"));
             game.Do("tap UIRoot/GameGui/ResourceUiView/ProspetityButtonGroup/ProspetityButton\nframes 10");
-            Assert.True(game.Shows("ProsperityView/BuildingsRootGroup/BuildingsRoot/BuildingProsperityItemPrefab(Clone)/NameTxt"));
+            Assert.True(game.Shows("ProsperityView/BuildingsRootGroup/BuildingsRoot/BuildingProsperityItemPrefab(Clone)/NameTxt") && !game.Shows("BuildingProsperityItemPrefabGroup/"));
         }
     }
 }

@@ -27,8 +27,8 @@ namespace Game.Tests
             game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
             Assert.True(game.Shows("Healing started."));
             Assert.True(game.Shows("58/200"));
-            // One order: no waiting card; the work list shows its bar's copy, not the template.
-            Assert.False(game.Shows("WaitingCard/") || game.Shows("InnerCityWorkList(Clone)/Bar/"));
+            // One order: no waiting card, and no cancel on the healing card (a heal can't be cancelled); the work list shows its bar's copy, not the template.
+            Assert.False(game.Shows("WaitingCard/") || game.Shows("TrainingCard/CancleBtn") || game.Shows("InnerCityWorkList(Clone)/Bar/"));
             Assert.Equal(38, state.City.Wounded[1]);
             Assert.Equal(cans - 10, state.Resources[ResourceType.Can]);
 
