@@ -756,6 +756,28 @@ namespace GameServer
         }
 
         /// <summary>
+        /// NotifyArmsQueueCancel (no answer): the running army order is closed as the client closes
+        /// it, returning none of its cost; the units it finished before stay with the troops.
+        /// </summary>
+        private static IEnumerable<Reply> ArmsQueueCancel(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyArmsQueueCancel.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            var queue = state.City.ArmyQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
+            if (queue != null)
+            {
+                state.City.ArmyQueues.Remove(queue);
+                var host = state.FindBuilding(queue.HostBuildingUid);
+                if (host != null)
+                {
+                    host.IsWork = false;
+                }
+            }
+            return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>
         /// NotifySpeedQueue for an army queue (no answer): diamonds (IsUseCurrency) finish it at once
         /// for the price the client shows; a speed-up item for troops (or all queues) takes its time
         /// off. The troops and queues are pushed, with what was paid.

@@ -1,4 +1,5 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -12,7 +13,8 @@ namespace Game.Tests
         /// Job 11 through the windows: the home window's shop button opens the backpack; two food
         /// crates chosen there (1,000 food each) add 2,000 food; a supply chest gives its drop
         /// (2,000 food, 1,000 steel, two 5-minute speed-ups); the game's "used" tip shows each time
-        /// and the counts change on the screen and in the server's state.
+        /// and the counts change on the screen and in the server's state; an 8-hour shield, confirmed,
+        /// starts its buff.
         /// </summary>
         [Fact]
         public void UseResourceCratesAndAChestFromTheBackpack()
@@ -48,6 +50,13 @@ namespace Game.Tests
             Assert.True(game.Shows("31K"));
             Assert.Equal((food + 4000, steel + 1000), (state.Resources[ResourceType.Can], state.Resources[ResourceType.Steel]));
             Assert.Equal((chests - 1, speedUps + 2), (Count(11003), Count(11002)));
+
+            // Once the chest's speed-ups have come (the list is laid anew then), the 8-hour shield, a
+            // boost, is used from its cell; confirmed, its buff starts.
+            game.Until(() => PlayerModel.PlayerData.GetItemNumByCgfId(11002) == speedUps + 2, 100, 3, 10);
+            game.Do($"frames 3\ntap {Cell(23201)}\nframes 3\ntap {Use}/UsdBtn\nframes 3\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.True(game.Shows("Used: 8-Hour Shield"));
+            Assert.Contains(state.Account.Buffs, b => b.BuffId == 2301);
         }
     }
 }

@@ -16,7 +16,8 @@ namespace Game.Tests
         private const string Decorations = "UIRoot/Window/BuildingListView/DecorateScrollGroup/DecorateScroll/";
 
         /// <summary>
-        /// Job 2 from the start, through the city: the build menu opens with its decorations and
+        /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
+        /// window; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -38,6 +39,10 @@ namespace Game.Tests
         {
             using var game = HostGame.Start();
             var state = game.Server.State;
+            // The Command Centre's menu has Details and Upgrade, which opens its upgrade window.
+            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            Assert.True(game.Shows(Upgrade));
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));

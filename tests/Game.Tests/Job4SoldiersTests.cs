@@ -19,7 +19,8 @@ namespace Game.Tests
         /// collected in turn. The guard, which needs a level-3 barracks, shows the game's
         /// requirement instead of its train button. A batch of veterans beyond the player's
         /// resources opens the resource purchase; cancelled and asked again, its diamonds buy the
-        /// rest and start that batch.
+        /// rest and start that batch; while it trains, the barracks' menu opens the training window,
+        /// whose Cancel closes the order without returning its cost.
         /// </summary>
         [Fact]
         public void TrainAndPromoteTroopsThroughTheBarracks()
@@ -28,7 +29,7 @@ namespace Game.Tests
             var state = game.Server.State;
             var barracks = Job2CityTests.Building(BuildingType.Barracks);
 
-            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Rifleman"));
             Assert.False(game.Shows(Detail + "Item/"));
@@ -41,7 +42,7 @@ namespace Game.Tests
             Assert.Equal(103, state.Troops.Single(t => t.ArmyId == 1).Count);
             Assert.Contains("TotalArmyNumValueText  \"103\"", game.Do("show"));
 
-            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn1/Btn\nframes 10");
             Assert.False(game.Shows("SoldierListView/RectGroup/Rect/") || game.Shows("SoldierListView/MarchRectGroup/MarchRect/") || game.Shows("Rect(Clone)/Soldier/"));
             game.Do("tap UIRoot/Window/SoldierListView/SoldierScrollGroup/SoldierScroll/Content/Rect(Clone)/SolBox/Soldier(Clone)/InfoBtn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierInfoView/UpgradeBtnGroup/UpgradeBtn\nframes 10");
@@ -63,7 +64,7 @@ namespace Game.Tests
             Assert.True(game.Shows("Veteran x60 finished training."));
             Assert.Empty(state.City.ArmyQueues);
 
-            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10");
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SoldierProductionView/NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires Barracks Lv.3"));
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
@@ -79,6 +80,10 @@ namespace Game.Tests
             Assert.Equal(diamonds - 590, state.Resources[ResourceType.Gold]);
             Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
             Assert.Equal(59, state.City.ArmyQueues.Single(q => q.ArmyId == 2).TotalCount);
+            // While it trains, the barracks' menu opens the training window again; its Cancel closes the order, returning nothing.
+            game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\ntap UIRoot/Window/SoldierProductionView/TrainListBoxGroup/TrainListBox/CancleBtn\nframes 10");
+            Assert.Empty(state.City.ArmyQueues);
+            Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
         }
     }
 }
