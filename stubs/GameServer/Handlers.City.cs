@@ -756,6 +756,28 @@ namespace GameServer
         }
 
         /// <summary>
+        /// NotifyArmsQueueCancel (no answer): the running army order is closed as the client closes
+        /// it, returning none of its cost; the units it finished before stay with the troops.
+        /// </summary>
+        private static IEnumerable<Reply> ArmsQueueCancel(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyArmsQueueCancel.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceArmies(state);
+            var queue = state.City.ArmyQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
+            if (queue != null)
+            {
+                state.City.ArmyQueues.Remove(queue);
+                var host = state.FindBuilding(queue.HostBuildingUid);
+                if (host != null)
+                {
+                    host.IsWork = false;
+                }
+            }
+            return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>
         /// NotifySpeedQueue for an army queue (no answer): diamonds (IsUseCurrency) finish it at once
         /// for the price the client shows; a speed-up item for troops (or all queues) takes its time
         /// off. The troops and queues are pushed, with what was paid.
@@ -1026,6 +1048,19 @@ namespace GameServer
             push.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
             push.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));
             yield return Reply.Push(CmdType.PushTrap, push);
+        }
+
+        /// <summary>
+        /// NotifyTrapQueueCancel (no answer): the running trap order is closed as the client closes it,
+        /// returning none of its cost; the traps it finished before stay.
+        /// </summary>
+        private static IEnumerable<Reply> TrapQueueCancel(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyTrapQueueCancel.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            state.City.TrapQueues.RemoveAll(q => q.Id == req.QueueId && q.LeftCount > 0);
+            return Enumerable.Empty<Reply>();
         }
 
         /// <summary>ReqTrapDimissed: traps taken down; answers with what is left of the trap.</summary>

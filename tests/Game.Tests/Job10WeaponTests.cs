@@ -34,7 +34,7 @@ namespace Game.Tests
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.WeaponryResearchCenter)}\nframes 5");
             Assert.True(game.Shows("Lv.1 Weapon Centre"));
-            game.Do("tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10");
+            game.Do("tap UIRoot/SceneUI/SceneUIContent/innercircle_2(Clone)/Btn0/Btn\nframes 10");
             // The empty queues show their add state only.
             Assert.False(game.Shows("/SpeedBtn") || game.Shows("/GetBtn") || game.Shows("\"The weapon is ready.\""));
             game.Do($"tap {Queue}/EnableGroup/AddWeaponBtn\nframes 5");

@@ -24,7 +24,7 @@ namespace Game.Tests
             var state = game.Server.State;
             var factory = Job2CityTests.Building((BuildingType)211);
 
-            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5");
             Assert.True(game.Shows("Mine"));
             Assert.False(game.Shows(Trap + "TrapSelectCardGroup/") || game.Shows(Trap + "DetailBoxGroup/DetailBox/Item/"));
             // Nothing is being built: no order's cancel or speed-up, no locked trap's link.
@@ -42,19 +42,23 @@ namespace Game.Tests
             Assert.Empty(state.City.TrapQueues);
             // The collected order is gone on the client too: its badge no longer shows.
             Assert.False(game.Shows(Over + "InnerCityTrapIcon(Clone)/Root/Frame/Btn"));
+            // An order cancelled (no cost returned, as the client counts it) is gone on the server too.
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5\ntap {Build}MaxBtn\ntap {Build}CreateBtn\nframes 5\n"
+                + $"tap {Trap}DetailBoxGroup/DetailBox/OpenCreattingGroup/CancelCreateBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10\ntap {Trap}BackButtonGroup/BackButton\nframes 5");
+            Assert.Empty(state.City.TrapQueues);
 
-            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Trap}NextBtnGroup/NextBtn\nframes 5");
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires City Wall Lv.4"));
             game.Do($"tap {Trap}BackButtonGroup/BackButton\nframes 5");
 
             var wall = Job2CityTests.Building(BuildingType.Wall);
-            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn1/Btn\nframes 10");
             game.Do("tap UIRoot/Window/CityWallAssignCommanderView/Place0/Btn\nframes 10");
             game.Do("tap UIRoot/Window/SelectAssignCommanderView/HomeHeroRectGroup/HomeHeroRect/Rect(Clone)/Btn\nframes 5\ntap UIRoot/Window/SelectAssignCommanderView/AssignBtnGroup/AssignBtn\nframes 20");
             var hero = state.Heroes.First().KeyId;
             Assert.Equal(new[] { hero }, state.City.Garrison.ToArray());
 
-            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
+            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
             Assert.True(game.Shows("UIRoot/Window/CityWallView"));
             Assert.True(game.Shows("1000"));
 

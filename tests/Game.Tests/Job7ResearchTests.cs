@@ -30,7 +30,7 @@ namespace Game.Tests
             var cans = state.Resources[ResourceType.Can];
             var centre = Job2CityTests.Building(BuildingType.ScientificResearchCenter);
 
-            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\n{Refining}");
+            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nframes 10\n{Refining}");
             Assert.True(game.Shows("<color=#ff0000>Smelting</color>"));
             Assert.False(game.Shows("ScienceResearchView/BuildingCellGroup/") || game.Shows("ScienceResearchView/ResCellGroup/"));
             Assert.Contains(Search + ", off]", game.Do($"show\n{Back}"));

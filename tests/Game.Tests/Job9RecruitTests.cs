@@ -30,7 +30,7 @@ namespace Game.Tests
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.MercenaryAssociation)}\nframes 5");
             Assert.True(game.Shows("Lv.1 Recruit Hall"));
-            game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600");
+            game.Do($"tap UIRoot/SceneUI/SceneUIContent/innercircle_2(Clone)/Btn0/Btn\nframes 10\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600");
             Assert.True(game.Shows("GaChaShowResultScene/Card0/Ten0/Face0"));
             Assert.Equal(8, Tickets());
 
