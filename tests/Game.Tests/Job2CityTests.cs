@@ -129,6 +129,9 @@ namespace Game.Tests
             game.Do($"{commandCentre}\ntap {Upgrade}\nframes 30\n{commandCentre}");
             Assert.True(game.Shows("BuildingUpgradeGoldButton"));
             Assert.False(game.Shows("ResourceConditionParent/"));
+            // The upgrading Command Centre's own menu offers its speed-up.
+            game.Do($"tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5\ntap {Building(BuildingType.CommandCenter)}\nframes 5");
+            Assert.True(game.Shows($"{Over}innercircle_1(Clone)/Btn0/GoldTxt"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
