@@ -81,6 +81,9 @@ namespace Host
                 }
             }
 
+            // The level labels (now and next, or the top level) sit in their root, which the view shows on the Upgrade tab only.
+            Nest(Resources.Load<GameObject>("buildingdetailview"), "LevelInfoRootGroup/LevelInfoRoot", "CurLevelTextGroup", "NextLevelTextGroup", "MaxLevelTxtGroup");
+
             // The upgrade window's rows: a requirement row carries its view and name, a cost row its add button in a box of its own;
             // the cost rows are prefabs of their own too (the window copies them as they are, so they can't stand hidden in it).
             var upgradeBox = Resources.Load<GameObject>("buildingdetailview").GetComponentInChildren<BuildingDetailUpgradeBox>(true);

@@ -57,6 +57,9 @@ namespace Game.Tests
             game.Do($"frames 3\ntap {Cell(23201)}\nframes 3\ntap {Use}/UsdBtn\nframes 3\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
             Assert.True(game.Shows("Used: 8-Hour Shield"));
             Assert.Contains(state.Account.Buffs, b => b.BuffId == 2301);
+            // The Speed tab lists the speed-ups held (the hour one too), the Others tab the march recall.
+            Assert.Contains("\"1-Hour Speed-up\"", game.Do($"tap {Back}/SpeedTog/Btn\nframes 5\nshow"));
+            Assert.Contains("\"March Recall\"", game.Do($"tap {Back}/OthersTog/Btn\nframes 5\nshow"));
         }
     }
 }

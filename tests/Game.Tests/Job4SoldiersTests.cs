@@ -84,6 +84,9 @@ namespace Game.Tests
             game.Do($"tap {barracks}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\ntap UIRoot/Window/SoldierProductionView/TrainListBoxGroup/TrainListBox/CancleBtn\nframes 10");
             Assert.Empty(state.City.ArmyQueues);
             Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
+            // The barracks no longer works: its menu is the whole one again (with Details and Upgrade).
+            game.Do($"tap UIRoot/Window/SoldierProductionView/BackButtonGroup/BackButton\nframes 5\ntap {barracks}\nframes 5");
+            Assert.True(game.Shows($"{Over}innercircle_4(Clone)/Btn3/Btn"));
         }
     }
 }

@@ -874,6 +874,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             if (armyQueueInfo != null)
             {
                 playerData.CancelArmyTrainQueue(notifyArmsQueueCancel.QueueId);
+                SetHostBuildingWorkStatus(playerData, armyQueueInfo.HostBuildingUid, false);
             }
         }
 
