@@ -49,6 +49,8 @@ namespace Host
             PrepareDropdowns("accountunoregistedview");
             // The language window's row is a hidden template (the window copies and activates it).
             Template<Assets.CustomAssets.Scripts.View.Ui.SettingView.UserLanguageSetView>("userlanguage", "Prefab");
+            // The notification window's row is a template carrying its cell (the window copies it per category).
+            Template(Resources.Load<GameObject>("usernotificationsetview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.SettingView.UserNotificationSetView>(), "Prefab", typeof(Assets.CustomAssets.Scripts.View.Ui.SettingView.NotificationCell));
             // So is the flag window's flag cell (its table copies it).
             Template<Assets.CustomAssets.Scripts.View.Ui.ChooseFlagView>("chooseflagview", "FlagPrefab");
             // The privacy window's parts sit in the group of their step (the window shows one group

@@ -25,6 +25,11 @@ namespace Host
             // The diamond shop: its four tabs are one group; each panel's cell template (a gift's hot-sale text in its tag, the monthly card's buy, subscribe and claim rows in their parts).
             var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
             Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
+            // A tab's count shows in its badge, which the tab hides at 0.
+            foreach (var tab in diamonds.GetComponentsInChildren<CodToggle>(true))
+            {
+                Nest(tab.gameObject, "RedPointObj", "RedLabel");
+            }
             diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
             foreach (var panel in new[] { "PanelGetDiamondPackageGroup/PanelGetDiamondPackage", "PanelGetWeekPackageGroup/PanelGetWeekPackage" })
             {

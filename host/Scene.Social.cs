@@ -115,6 +115,13 @@ namespace Host
             Nest(friendView.gameObject, "MyFriendViewGroup/MyFriendView", "RequestListButtonGroup", "OneKeySendButtonGroup");
             Nest(friendView.gameObject, "AddFriendViewGroup/AddFriendView", "SearchTextGroup", "SearchButtonGroup", "NextPageButtonGroup");
             Nest(friendView.gameObject, "FriendApplyFlagGroup/FriendApplyFlag", "FriendApplyNumTextGroup");
+            // The request window's controls sit in the parts that it shows per list (search and invite-all for invites, refuse and accept all for friend requests, hidden until then); its row is a template.
+            var apply = Resources.Load<GameObject>("alliancememberapplyview");
+            Nest(apply, "SearchTranGroup/SearchTran", "SearchTextGroup", "SearchButtonGroup");
+            Nest(apply, "bottomTranGroup/bottomTran", "InviteAllButtonGroup", "InvateHaveTipGroup");
+            Nest(apply, "FriendBottomGroup/FriendBottom", "RefuseAllButtonGroup", "AcceptAllButtonGroup");
+            apply.transform.Find("FriendBottomGroup/FriendBottom").gameObject.SetActive(false);
+            Template<AllianceMemberApplyView>("alliancememberapplyview", "ApplyCell");
             // The chat's message list: its scroll view and the item prefab, one message part per kind.
             var chat = Find<ChatScroll>("ChatView");
             var scroll = chat.gameObject.AddComponent<ScrollRect>();

@@ -101,6 +101,8 @@ namespace Game.Tests
                     Assert.DoesNotContain("Exception:", listed + answer);
                     Assert.Equal(diamonds - 300, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
                 }
+                // The monthly card's count of 0 is hidden with its tab's badge.
+                Assert.False(game.Shows("RedLabel"));
             }
             finally
             {

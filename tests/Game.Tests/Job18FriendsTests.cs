@@ -45,6 +45,9 @@ namespace Game.Tests
             game.Do($"tap UIRoot/Window/PlayerPanelView/BackBtnGroup/BackBtn\nframes 2\ntap {Friends}BlockFriendToggleGroup/BlockFriendToggle/Btn\nframes 10");
             Assert.EndsWith("BlackScrollTran/BlackFriedCell(Clone)", Job15MailTests.Cell(game, "BlackFriedCell", "Falcon"));
             Assert.False(game.Shows("SearchButton") || game.Shows("OneKeySendButton"));
+            // The request list shows its own parts only: no invite or search controls, no row template.
+            game.Do($"tap {Friends}MyFriendToggleGroup/MyFriendToggle/Btn\nframes 5\ntap {Friends}MyFriendViewGroup/MyFriendView/RequestListButtonGroup/RequestListButton\nframes 10");
+            Assert.True(game.Shows("AcceptAllButton") && !game.Shows("InviteAllButton") && !game.Shows("SearchButton") && !game.Shows("ApplyCell/"));
         }
     }
 }

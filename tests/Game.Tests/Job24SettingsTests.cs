@@ -98,6 +98,11 @@ namespace Game.Tests
                     game.Do("frames 2");
                     Assert.True(game.Shows("Compte lié"));
                     Assert.False(game.Shows("AccountUnoLoginView"));
+
+                    // The notification window lists its category; its push switched off is saved on the server.
+                    game.Do("tap UIRoot/Window/AccountLinkView/btnCloseGroup/btnClose\nframes 5\ntap UIRoot/Window/SettingView/NotificationButtonGroup/NotificationButton/Btn\nframes 10\n" +
+                            "tap UIRoot/Window/UserNotificationSetView/RootRectGroup/RootRect/NotificationCell(Clone)/TitleCheckBox/Btn\ntap UIRoot/Window/UserNotificationSetView/ConfirmBtnGroup/ConfirmBtn\nframes 5");
+                    Assert.True(game.Server.State.Account.Setting.Notification[1].Disabled);
                 }
 
                 // The restart: the device's saved settings are read again from its file.
