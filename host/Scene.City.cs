@@ -99,6 +99,20 @@ namespace Host
                 Nest(upgradeBox.gameObject, "BuildingSpeedUpRoot", "BuildingSpeedUpButton");
                 Nest(upgradeBox.gameObject, "BuildingUpgradeGoldRoot", "BuildingUpgradeGoldButton", "BuildingUpgradeGoldNumText");
                 Boxed(upgradeBox.transform.Find("BuildingUpgradeGoldRoot").gameObject, "BuildingUpgradeGoldButton");
+                // The window's stat row carries its view, each part in the root that the view shows for the row's type.
+                var row = Template(Resources.Load<GameObject>("buildingdetailview").GetComponent<BuildingDetailView>(), "BuildingLevelUpBuffRectPrefab", typeof(BuildingLevelUpBuffRectView)).gameObject;
+                Nest(row, "UnlockRoot", "UnlockIcon", "UnlockLangText", "UnlockLevelText", "UnlockNameText");
+                Nest(row, "BuffRoot", "BuffIcon", "BuffInfoText", "BuffNumText", "BuffAdditionalText", "ToImage", "BuffUpImage", "BuffDownImage");
+                Nest(row, "NormalInfoRoot", "NormalInfoText");
+                Nest(row, "PowerRoot", "PowerNumText", "PowerAdditionalTxt", "PowerToImage");
+                // The level table's rows hold a text a column: the power, each effect and the unlocks (six at most in the data).
+                foreach (var cell in Resources.Load<GameObject>("buildingdetailview").GetComponentsInChildren<BuildLevelInfoCell>(true))
+                {
+                    for (var i = 0; i < 6; i++)
+                    {
+                        cell.TextList.Add(Child(cell.gameObject, "Text" + i).AddComponent<Text>());
+                    }
+                }
             }
 
             // A selected building's menu: the ring of N buttons (InnerCircle_N), each passing its index.

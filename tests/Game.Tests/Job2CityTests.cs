@@ -132,6 +132,9 @@ namespace Game.Tests
             // The upgrading Command Centre's own menu offers its speed-up.
             game.Do($"tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5\ntap {Building(BuildingType.CommandCenter)}\nframes 5");
             Assert.True(game.Shows($"{Over}innercircle_1(Clone)/Btn0/GoldTxt"));
+            // The mill's upgrade window shows its power now and next, and its level table's power column.
+            game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
+            Assert.True(game.Shows("PowerRoot/PowerAdditionalTxt") && game.Shows("TitleCell/Text0"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
