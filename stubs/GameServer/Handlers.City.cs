@@ -665,9 +665,7 @@ namespace GameServer
             {
                 queue.MarkTime -= queue.TotalTime;
                 CityAdvanceArmies(state);
-                queue.AlreadyGain = queue.TotalCount;
-                state.City.ArmyQueues.Remove(queue);
-                host.IsWork = false;
+                CityCloseArmyQueue(state, queue);
             }
             yield return Reply.Response(CmdType.ResTrainArms, new ResTrainArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
             yield return CityResourcePush(state);
@@ -721,9 +719,7 @@ namespace GameServer
             {
                 queue.MarkTime -= queue.TotalTime;
                 CityAdvanceArmies(state);
-                queue.AlreadyGain = queue.TotalCount;
-                state.City.ArmyQueues.Remove(queue);
-                host.IsWork = false;
+                CityCloseArmyQueue(state, queue);
             }
             yield return Reply.Response(CmdType.ResUpgradeArms, new ResUpgradeArms { ArmyQueueInfo = queue.Clone(), SimulateId = req.SimulateId });
             yield return CityResourcePush(state);
@@ -741,13 +737,7 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResGainArmy, CmdWrapper.Types.ResultCode.QueueNotFinished);
                 yield break;
             }
-            queue.AlreadyGain = queue.TotalCount;
-            state.City.ArmyQueues.Remove(queue);
-            var host = state.FindBuilding(req.HostBuildingId);
-            if (host != null)
-            {
-                host.IsWork = false;
-            }
+            CityCloseArmyQueue(state, queue);
             yield return Reply.Response(CmdType.ResGainArmy, new ResGainArmy { ArmyQueue = queue.Clone() });
             var push = new PushArms();
             push.ArmyInfo.AddRange(state.Troops.Select(t => t.Clone()));
@@ -767,14 +757,21 @@ namespace GameServer
             var queue = state.City.ArmyQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
             if (queue != null)
             {
-                state.City.ArmyQueues.Remove(queue);
-                var host = state.FindBuilding(queue.HostBuildingUid);
-                if (host != null)
-                {
-                    host.IsWork = false;
-                }
+                CityCloseArmyQueue(state, queue);
             }
             return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>An army order closed: its troops counted (AlreadyGain full), it leaves the queues and its building works no more.</summary>
+        private static void CityCloseArmyQueue(PlayerState state, ArmyQueueInfo queue)
+        {
+            queue.AlreadyGain = queue.TotalCount;
+            state.City.ArmyQueues.Remove(queue);
+            var host = state.FindBuilding(queue.HostBuildingUid);
+            if (host != null)
+            {
+                host.IsWork = false;
+            }
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace GameServer
             var req = ReqSatelliteTrain.Parser.ParseFrom(request);
             var state = session.State;
             var satellite = state.Account.Satellites.FirstOrDefault(x => x.Id == req.Id);
-            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            var setting = SettingRow();
             var costs = CityTable("culturevalue", CultureValue_ARRAY.Parser).Items;
             var rareDone = satellite == null ? 0 : satellite.TotalTrainNum - satellite.NarmalTrainNum;
             var times = req.Type == 3 ? System.Math.Min(10, setting.SatelliteHighTime - rareDone) : 1;
@@ -325,7 +325,7 @@ namespace GameServer
         {
             var req = ReqResetGeneralTalent.Parser.ParseFrom(request);
             var s = session.State;
-            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            var setting = SettingRow();
             var item = s.Items.FirstOrDefault(i => i.ItemId == setting.TalentResertItem && i.Count > 0);
             var gold = CityResource(s, ResourceType.Gold);
             if (item == null && gold < setting.TalentResertCost)
@@ -353,7 +353,7 @@ namespace GameServer
         {
             var req = ReqActiveGeneralTalent.Parser.ParseFrom(request);
             var s = session.State;
-            var cost = (CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting()).TalentSwitchCost;
+            var cost = SettingRow().TalentSwitchCost;
             var gold = CityResource(s, ResourceType.Gold);
             if (req.Sheet == s.TalentSheet || !TalentPageOpen(s, req.Sheet) || gold < cost)
             {

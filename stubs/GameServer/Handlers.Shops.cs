@@ -584,7 +584,8 @@ namespace GameServer
             }
         }
 
-        private static Setting CommissionSetting()
+        /// <summary>Settings row 1, the game's settings (a blank row where the table has none).</summary>
+        private static Setting SettingRow()
         {
             return CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
         }
@@ -608,7 +609,7 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResStartCommissionTask, ResultCode.WarningIllegalParam);
                 yield break;
             }
-            var perDay = CommissionSetting().CommissionCountPerDay;
+            var perDay = SettingRow().CommissionCountPerDay;
             if (perDay > 0 && state.Shops.CommissionRelated.CommissionCount >= perDay)
             {
                 yield return Reply.Error(CmdType.ResStartCommissionTask, ResultCode.PreConditionLimit);
@@ -640,7 +641,7 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResRefreshCommissionTask, ResultCode.WarningIllegalParam);
                 yield break;
             }
-            var setting = CommissionSetting();
+            var setting = SettingRow();
             var pushes = new List<Reply>();
             if (req.RefreshType == 0 && related.RefreshCount >= setting.CommissionFreeRefreshTimes)
             {

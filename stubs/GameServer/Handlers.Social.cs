@@ -238,7 +238,7 @@ namespace GameServer
                 AllianceId = alliance.AllianceId,
                 Title = title,
                 JoinTime = now,
-                AvailableTechResourceContribution = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => r.DonateMaxTime).FirstOrDefault(),
+                AvailableTechResourceContribution = SettingRow().DonateMaxTime,
                 InviteCount = 10,
                 PlayerExposeData = player,
             };
@@ -326,7 +326,7 @@ namespace GameServer
         /// <summary>Whether an alliance name is of the length that settings row 1 allows ("min;max", as the create window reads it).</summary>
         private static bool SocialNameFits(string name)
         {
-            return SocialFits(name, CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).AllianceNameLenth);
+            return SocialFits(name, SettingRow().AllianceNameLenth);
         }
 
         /// <summary>Whether TEXT is of the length that LENGTH (a "min;max" of settings row 1) allows.</summary>
@@ -351,7 +351,7 @@ namespace GameServer
         {
             var req = ReqCreateAlliance.Parser.ParseFrom(request);
             var s = session.State;
-            var cost = CityTable("setting", Setting_ARRAY.Parser).Items.Where(r => r.Id == 1).Select(r => (long)r.DefaultLeagueCost).FirstOrDefault();
+            var cost = (long)SettingRow().DefaultLeagueCost;
             ResultCode error = ResultCode.Success;
             if (SocialAllianceOf(s) != null)
             {
@@ -412,7 +412,7 @@ namespace GameServer
             var req = ReqModifyAllianceAttr.Parser.ParseFrom(request);
             var s = session.State;
             var alliance = SocialAllianceOf(s);
-            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1);
+            var setting = SettingRow();
             var type = req.AttrType;
             var text = req.Content;
             var (permission, length, lengthError) = type switch
@@ -859,7 +859,7 @@ namespace GameServer
             }
             else
             {
-                var coin = CityTable("setting", Setting_ARRAY.Parser).Items.First(r => r.Id == 1).DonateCoin;
+                var coin = SettingRow().DonateCoin;
                 if (!CityPayDiamonds(s, p => coin + coin * self.TechGoldContribution))
                 {
                     yield return Reply.Error(CmdType.ResDonateAllianceTech, ResultCode.RechargeCurrencyNotEnough);

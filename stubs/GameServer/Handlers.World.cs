@@ -434,7 +434,7 @@ namespace GameServer
         /// </summary>
         private static float WorldSpeed(MarchAction action, IEnumerable<int> armies, TileCoordinate from, TileCoordinate to)
         {
-            var setting = CityTable("setting", Setting_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == 1) ?? new Setting();
+            var setting = SettingRow();
             float speed;
             if (action == MarchAction.Scout)
             {
