@@ -185,10 +185,7 @@ namespace Host
                 Group(list.transform, "Tog1Group/Tog1", "Tog2Group/Tog2", "Tog3Group/Tog3", "Tog4Group/Tog4", "Tog5Group/Tog5");
             }
             // A tab's count shows in its badge, which the tab hides at 0.
-            foreach (var tab in list.GetComponentsInChildren<Assets.CustomAssets.Scripts.View.Components.CodToggle>(true))
-            {
-                Nest(tab.gameObject, "RedPointObj", "RedLabel");
-            }
+            TabBadges(list.transform);
             // The speed-up window's item cell and the resource window's item row are templates: their lists show copies of them.
             // Their "Use several" label is on its button, which the row hides.
             Template<Assets.CustomAssets.Scripts.View.Ui.BackPackView.SelectItemView>("selectitemview", "ItemCell");

@@ -50,7 +50,7 @@ namespace Host
             Nest(back, "MutilChooseObj/ChooseSubBtns", "AllChooseTog", "GreenTog", "BlueTog", "PurpleTog");
             Group(back.transform, "AllTog", "NewGetTog", "ResTog", "WeaponTog", "SpeedTog", "GainTog", "OthersTog");
             Serialize(Field(back.GetComponent<BackPackView>(), "AllTog"), "_isOn", true);
-            Nest(shopAndBack.Find("BackpackTogGroup/BackpackTog").gameObject, "RedPointObj", "RedLabel");
+            TabBadges(shopAndBack.Find("BackpackTogGroup/BackpackTog"));
 
             // The item cell that flies rewards to the bag: it shows once a flight has its reward, and its
             // reward tip (with a hero card, which follows the hero list's selection) on a long press only.

@@ -26,10 +26,7 @@ namespace Host
             var diamonds = Resources.Load<GameObject>("diamondshopview").transform;
             Group(diamonds, "TogGetDiamondPackageGroup/TogGetDiamondPackage", "TogGetMonthCardGroup/TogGetMonthCard", "TogGetDiamondGroup/TogGetDiamond", "TogGetWeekPackageGroup/TogGetWeekPackage");
             // A tab's count shows in its badge, which the tab hides at 0.
-            foreach (var tab in diamonds.GetComponentsInChildren<CodToggle>(true))
-            {
-                Nest(tab.gameObject, "RedPointObj", "RedLabel");
-            }
+            TabBadges(diamonds);
             diamonds.Find("PanelGetDiamondGroup/PanelGetDiamond/DiamondShopCell").gameObject.SetActive(false);
             foreach (var panel in new[] { "PanelGetDiamondPackageGroup/PanelGetDiamondPackage", "PanelGetWeekPackageGroup/PanelGetWeekPackage" })
             {
