@@ -14,7 +14,7 @@ namespace Host
     /// <summary>
     /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
     /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
-    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit.
+    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | hold PATH SECONDS | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit.
     /// </summary>
     public static class Program
     {
@@ -145,15 +145,27 @@ namespace Host
                     screen.PrintChanges();
                     return true;
                 case "tap":
-                    Input(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "", null, screen);
+                    Input(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "", UnityInput.Tap, screen);
                     return true;
+                case "hold":
+                {
+                    // A press on PATH held for SECONDS, then released (a long press).
+                    var cut = line.LastIndexOf(' ');
+                    if (parts.Length < 3 || !float.TryParse(line.Substring(cut + 1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds))
+                    {
+                        Console.WriteLine("[host] usage: hold PATH SECONDS");
+                        return true;
+                    }
+                    Input(line.Substring(line.IndexOf(' ') + 1, cut - line.IndexOf(' ') - 1), target => UnityInput.Hold(target, seconds, () => Run(1, screen)), screen);
+                    return true;
+                }
                 case "type":
                     if (parts.Length < 3)
                     {
                         Console.WriteLine("[host] usage: type PATH TEXT");
                         return true;
                     }
-                    Input(parts[1], parts[2], screen);
+                    Input(parts[1], target => UnityInput.Type(target, parts[2]), screen);
                     return true;
                 case "pick":
                     // A tap on option INDEX of the dropdown at PATH.
@@ -169,12 +181,12 @@ namespace Host
                     screen.PrintChanges();
                     return true;
                 default:
-                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit");
+                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | hold PATH SECONDS | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit");
                     return true;
             }
         }
 
-        private static void Input(string path, string text, ScreenPrinter screen)
+        private static void Input(string path, Action<GameObject> input, ScreenPrinter screen)
         {
             // The event system's input comes in a frame, after the Start calls due.
             EngineLoop.RunStarts();
@@ -184,14 +196,7 @@ namespace Host
                 Console.WriteLine($"[host] nothing active at '{path}'");
                 return;
             }
-            if (text == null)
-            {
-                UnityInput.Tap(target);
-            }
-            else
-            {
-                UnityInput.Type(target, text);
-            }
+            input(target);
             Run(2, screen);
             screen.PrintChanges();
         }

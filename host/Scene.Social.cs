@@ -97,6 +97,8 @@ namespace Host
             {
                 Resources.Load<GameObject>("alliancememberoperateview").transform.Find(action + "Group").gameObject.SetActive(false);
             }
+            // A building's help badge plays its animation on its first child, the button.
+            Resources.Load<GameObject>("innercityalliancehelpbar").transform.GetChild(0).gameObject.AddComponent<Animator>();
             // The ranking windows' boards: each carries its board script, named for its ranking, and its cell.
             foreach (var board in new[] { "LordPower", "LordKill", "LordLevel", "CommandLevel" })
             {

@@ -219,6 +219,23 @@ namespace Host
             ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerClickHandler);
         }
 
+        /// <summary>
+        /// A press held for SECONDS (FRAME runs one frame meanwhile), as Unity's input gives it: the
+        /// object that took the press gets its release, and a click only where it takes clicks too.
+        /// </summary>
+        public static void Hold(GameObject target, float seconds, Action frame)
+        {
+            var data = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
+            var pressed = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler) ?? target;
+            var end = Time.unscaledTime + seconds;
+            while (Time.unscaledTime < end)
+            {
+                frame();
+            }
+            ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
+            ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
+        }
+
         /// <summary>Typing into a field: the text changes (onValueChanged), then editing ends (onEndEdit).</summary>
         public static void Type(GameObject target, string text)
         {

@@ -193,6 +193,8 @@ namespace GameServer
                 BattleTime = s.Now() - 7200000,
             });
             s.Social.Friends.Add(s.Social.Players[5].PlayerId);
+            // Two players in no alliance ask to be the player's friends.
+            s.Social.FriendApplications.AddRange(s.Social.Players.Skip(10).Select(p => p.PlayerId));
         }
 
         private static AllianceInfo SocialNewAlliance(PlayerState s, string name, string nickname, int flagId, string desc, bool needApply, IEnumerable<PlayerExposeData> members)
@@ -250,6 +252,30 @@ namespace GameServer
                 alliance.BossMemberInfo = member;
             }
             return member;
+        }
+
+        /// <summary>A made-up PLAYER joins ALLIANCE as a rank-1 member; the player's member list gets them by PushAllianceMemberAdd.</summary>
+        private static Reply SocialJoin(PlayerState s, AllianceInfo alliance, PlayerExposeData player)
+        {
+            var member = SocialAddMember(alliance, player.Clone(), AllianceTitleType.TitleTypeLevel1, s.Now());
+            return Reply.Push(CmdType.PushAllianceMemberAdd, new PushAllianceMemberAdd { MemberInfo = member.Clone() });
+        }
+
+        /// <summary>Whether the rank of member PLAYERID of ALLIANCE holds PERMISSION.</summary>
+        private static bool SocialMay(AllianceInfo alliance, long playerId, AlliancePermissionType permission)
+        {
+            return alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == playerId).Title && p.Permission.Contains((int)permission));
+        }
+
+        /// <summary>The alliance as a list or a mail shows it, with POWER as its score.</summary>
+        private static AllianceExposeData SocialExpose(AllianceInfo a, long power)
+        {
+            return new AllianceExposeData
+            {
+                AllianceId = a.AllianceId, Name = a.Name, Nickname = a.Nickname, FlagId = a.FlagId, Desc = a.Desc,
+                MemberCount = a.MemberInfo.Count, MemberMaxCount = a.MemberMaxCount,
+                BossName = a.BossMemberInfo?.PlayerExposeData?.NickName ?? "", Power = power,
+            };
         }
 
         /// <summary>The player as other players see them.</summary>
@@ -398,6 +424,11 @@ namespace GameServer
             }
             yield return Reply.Response(CmdType.ResCreateAlliance, new ResCreateAlliance { AllianceInfo = alliance.Clone() });
             yield return ChatUnionPush(s);
+            // The new alliance is open: the first two players in no alliance join it, as an open alliance takes anyone at once.
+            foreach (var joiner in s.Social.Players.Where(p => s.Social.Alliances.All(a => a.MemberInfo.All(m => m.PlayerId != p.PlayerId))).Take(2).ToList())
+            {
+                yield return SocialJoin(s, alliance, joiner);
+            }
         }
 
         /// <summary>
@@ -434,7 +465,7 @@ namespace GameServer
             {
                 error = ResultCode.AllianceNoJoin;
             }
-            else if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title && p.Permission.Contains((int)permission)))
+            else if (!SocialMay(alliance, s.PlayerId, permission))
             {
                 error = ResultCode.AlliancePermissionError;
             }
@@ -572,6 +603,33 @@ namespace GameServer
             yield return ChatUnionPush(s);
         }
 
+        /// <summary>
+        /// ReqConfirmAllianceInvite: the player takes an invite mail's alliance (joining it without an
+        /// application; the used mail goes) and gets the alliance, or refuses it (no alliance answered).
+        /// </summary>
+        private static IEnumerable<Reply> ConfirmAllianceInvite(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqConfirmAllianceInvite.Parser.ParseFrom(request);
+            var s = session.State;
+            var mail = s.Mails.FirstOrDefault(m => m.Id == req.MailId && m.MailType == MailType.AllianceInvite);
+            var alliance = mail == null ? null : s.Social.Alliances.FirstOrDefault(a => a.AllianceId == AllianceInviteReport.Parser.ParseFrom(mail.Content).Data.AllianceId);
+            var error = mail == null ? ResultCode.WarningIllegalParam : req.Result ? SocialJoinError(s, alliance) : ResultCode.Success;
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResConfirmAllianceInvite, error);
+                yield break;
+            }
+            if (!req.Result)
+            {
+                yield return Reply.Response(CmdType.ResConfirmAllianceInvite, new ResConfirmAllianceInvite());
+                yield break;
+            }
+            SocialAddMember(alliance, SocialSelf(s), AllianceTitleType.TitleTypeLevel1, s.Now());
+            s.Mails.Remove(mail);
+            yield return Reply.Response(CmdType.ResConfirmAllianceInvite, new ResConfirmAllianceInvite { AllianceInfo = alliance.Clone() });
+            yield return ChatUnionPush(s);
+        }
+
         private static IEnumerable<Reply> GainAlliance(byte[] request, StandInServer.Session session)
         {
             var req = ReqGainAlliance.Parser.ParseFrom(request);
@@ -621,6 +679,105 @@ namespace GameServer
                 s.Social.Alliances.Remove(alliance);
             }
             yield return Reply.Response(CmdType.ResLeaveAlliance, null);
+            // In no alliance now, the player gets an invite mail from an alliance that takes applications (one invite at a time).
+            var inviter = s.Social.Alliances.FirstOrDefault(a => a.IsNeedApply);
+            if (inviter != null && s.Mails.All(m => m.MailType != MailType.AllianceInvite))
+            {
+                var mail = new ProtoMailInfo
+                {
+                    Id = s.NextId(),
+                    CreateTime = s.Now(),
+                    MailType = MailType.AllianceInvite,
+                    SenderName = inviter.BossMemberInfo.PlayerExposeData.NickName,
+                    Content = new AllianceInviteReport { Data = SocialExpose(inviter, inviter.Power) }.ToByteString(),
+                };
+                s.Mails.Add(mail);
+                yield return Reply.Push(CmdType.PushMailInfo, new PushMailInfo { MailInfo = { mail.Clone() } });
+            }
+        }
+
+        /// <summary>What refuses the player's action of PERMISSION on member TARGETID of their alliance (as the member panel offers it); TARGET is that member.</summary>
+        private static ResultCode SocialMemberError(PlayerState s, AllianceInfo alliance, long targetId, AlliancePermissionType permission, out AllianceMemberInfo target)
+        {
+            target = alliance?.MemberInfo.FirstOrDefault(m => m.PlayerId == targetId && targetId != s.PlayerId);
+            if (alliance == null)
+            {
+                return ResultCode.AllianceNoJoin;
+            }
+            if (!SocialMay(alliance, s.PlayerId, permission))
+            {
+                return ResultCode.AlliancePermissionError;
+            }
+            return target == null ? ResultCode.AllianceNotInSame : ResultCode.Success;
+        }
+
+        /// <summary>ReqKickAllianceMember: a member with the Kick permission removes another member, whose row goes by PushAllianceMemberDel.</summary>
+        private static IEnumerable<Reply> KickAllianceMember(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqKickAllianceMember.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var error = SocialMemberError(s, alliance, req.TargetId, AlliancePermissionType.PermissionTypeKick, out var target);
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResKickAllianceMember, error);
+                yield break;
+            }
+            alliance.MemberInfo.Remove(target);
+            alliance.MemberCount = alliance.MemberInfo.Count;
+            yield return Reply.Push(CmdType.PushAllianceMemberDel, new PushAllianceMemberDel { PlayerId = target.PlayerId });
+            yield return Reply.Response(CmdType.ResKickAllianceMember, null);
+        }
+
+        /// <summary>
+        /// ReqModifyAllianceMemberTitle: a member with the ModifyTitle permission gives a member below
+        /// them a rank from Rank 1 up to one below their own (the panel's rank up and down); the
+        /// member list gets it by PushAllianceMemberUpdate.
+        /// </summary>
+        private static IEnumerable<Reply> ModifyAllianceMemberTitle(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqModifyAllianceMemberTitle.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var error = SocialMemberError(s, alliance, req.TargetId, AlliancePermissionType.PermissionTypeModifyTitle, out var target);
+            var own = error == ResultCode.Success ? alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title : AllianceTitleType.TitleTypeUnUse;
+            if (error == ResultCode.Success && (target.Title >= own || req.Title < AllianceTitleType.TitleTypeLevel1 || req.Title >= own))
+            {
+                error = ResultCode.AllianceLowTitle;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResModifyAllianceMemberTitle, error);
+                yield break;
+            }
+            target.Title = req.Title;
+            yield return Reply.Push(CmdType.PushAllianceMemberUpdate, new PushAllianceMemberUpdate { MemberInfo = { target.Clone() } });
+            yield return Reply.Response(CmdType.ResModifyAllianceMemberTitle, null);
+        }
+
+        /// <summary>
+        /// ReqTransferAlliance: the leader (Transfer permission) makes another member the leader and
+        /// takes that member's rank; the player's own rank comes by PushAllianceMemberTitleChange,
+        /// both by PushAllianceMemberUpdate, the new leader by PushAllianceInfo.
+        /// </summary>
+        private static IEnumerable<Reply> TransferAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqTransferAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var error = SocialMemberError(s, alliance, req.TargetId, AlliancePermissionType.PermissionTypeTransfer, out var target);
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResTransferAlliance, error);
+                yield break;
+            }
+            var self = alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId);
+            (self.Title, target.Title) = (target.Title, self.Title);
+            alliance.BossMemberInfo = target;
+            yield return Reply.Push(CmdType.PushAllianceMemberTitleChange, new PushAllianceMemberTitleChange { MemberInfo = self.Clone() });
+            yield return Reply.Push(CmdType.PushAllianceMemberUpdate, new PushAllianceMemberUpdate { MemberInfo = { self.Clone(), target.Clone() } });
+            yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
+            yield return Reply.Response(CmdType.ResTransferAlliance, null);
         }
 
         /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
@@ -659,6 +816,36 @@ namespace GameServer
                 yield return Reply.Push(CmdType.PushAllianceHelpDel, new PushAllianceHelpDel { HelpInfo = help.Clone() });
             }
             yield return Reply.Response(CmdType.ResAllianceHelp, null);
+        }
+
+        /// <summary>
+        /// ReqCallAllianceHelp: the player asks the alliance to help a building's upgrade (once per
+        /// upgrade, as the badge offers it): the request, helped settings row 1's DefaultHelpTime times
+        /// at most, is listed by PushAllianceHelpAdd. Only a building's help is kept here.
+        /// </summary>
+        private static IEnumerable<Reply> CallAllianceHelp(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCallAllianceHelp.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var building = req.HelpType == HelpType.Building ? s.FindBuilding(req.Id) : null;
+            if (alliance == null || building == null || !building.IsUpgrade || alliance.HelpInfo.Any(h => h.PlayerData.PlayerId == s.PlayerId && h.HelpType == req.HelpType && h.HelpInfo.Id == req.Id))
+            {
+                yield return Reply.Error(CmdType.ResCallAllianceHelp, alliance == null ? ResultCode.AllianceNoJoin : ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var help = new AllianceHelpInfo
+            {
+                Id = s.NextId(),
+                PlayerData = SocialSelf(s),
+                TotalCount = SettingRow().DefaultHelpTime,
+                HelpType = req.HelpType,
+                Time = s.Now(),
+                HelpInfo = new HelpInfo { Id = building.BuildingId, ConfigId = building.TypeId, Level = building.Level + 1 },
+            };
+            alliance.HelpInfo.Add(help);
+            yield return Reply.Push(CmdType.PushAllianceHelpAdd, new PushAllianceHelpAdd { HelpInfo = help.Clone() });
+            yield return Reply.Response(CmdType.ResCallAllianceHelp, null);
         }
 
         /// <summary>ReqGetAllianceWarRecord: the battles fought by members of the player's alliance.</summary>
@@ -731,6 +918,36 @@ namespace GameServer
             s.Social.AllianceScore -= (long)item.Price * req.Count;
             yield return ItemsPush(new[] { ItemGive(s, item.ItemId, req.Count) });
             yield return Reply.Response(CmdType.ResPurchaseAllianceStore, null);
+        }
+
+        /// <summary>ReqReplenishAllianceStore: a member with the Replenish permission stocks COUNT more of an item for its ReplenishPrice each, from the alliance's funds.</summary>
+        private static IEnumerable<Reply> ReplenishAllianceStore(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReplenishAllianceStore.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var item = alliance == null ? null : SocialStore(s, alliance).FirstOrDefault(i => i.ConfigId == req.ConfigId);
+            ResultCode error = ResultCode.Success;
+            if (item == null || req.Count <= 0)
+            {
+                error = alliance == null ? ResultCode.AllianceNoJoin : ResultCode.WarningIllegalParam;
+            }
+            else if (!SocialMay(alliance, s.PlayerId, AlliancePermissionType.PermissionTypeReplenish))
+            {
+                error = ResultCode.AlliancePermissionError;
+            }
+            else if (alliance.Income < (long)item.ReplenishPrice * req.Count)
+            {
+                error = ResultCode.PointInsufficient;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReplenishAllianceStore, error);
+                yield break;
+            }
+            item.Count += req.Count;
+            alliance.Income -= (long)item.ReplenishPrice * req.Count;
+            yield return Reply.Response(CmdType.ResReplenishAllianceStore, null);
         }
 
         /// <summary>The gifts that the alliance's members' deeds gave the player (one per config row of alliancegiftscommon, made when they join).</summary>
@@ -809,6 +1026,17 @@ namespace GameServer
                 }).ToList();
                 s.Social.Techs[alliance.AllianceId] = techs;
             }
+            // An upgrade whose time is up gives the next level, its milestones to be reached anew.
+            foreach (var tech in techs.Where(t => t.Upgrading != null))
+            {
+                tech.Upgrading.PassTime = tech.Upgrading.Duration - (tech.Upgrading.EndTime - s.Now());
+                if (tech.Upgrading.PassTime >= tech.Upgrading.Duration)
+                {
+                    tech.LevelInfo.Level += 1;
+                    tech.LevelInfo.Milestone = 0;
+                    tech.Upgrading = null;
+                }
+            }
             return techs;
         }
 
@@ -871,6 +1099,7 @@ namespace GameServer
             tech.LevelInfo.Score += detail.DonateTechValue;
             self.Score += detail.DonateReward;
             s.Social.AllianceScore += detail.DonateReward;
+            alliance.Income += detail.DonateReward;
             if (tech.LevelInfo.Score >= detail.TechValue)
             {
                 tech.LevelInfo.Milestone += 1;
@@ -885,6 +1114,86 @@ namespace GameServer
                 AllianceId = alliance.AllianceId,
                 TechId = tech.TechId,
             });
+        }
+
+        /// <summary>The stand-in's time of a tech upgrade (no table gives one).</summary>
+        private const long SocialTechUpgradeTime = 5000;
+
+        /// <summary>
+        /// ReqRecommandAllianceTech: a member of Minister rank or above marks a tech recommended, or
+        /// not, while fewer than settings row 1's RecommendAllianceTechNum are marked (as the donate
+        /// window checks it); all the techs are answered.
+        /// </summary>
+        private static IEnumerable<Reply> RecommandAllianceTech(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRecommandAllianceTech.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var techs = alliance == null ? null : SocialTechs(s, alliance);
+            var tech = techs?.FirstOrDefault(t => t.TechId == req.TechId);
+            ResultCode error = ResultCode.Success;
+            if (tech == null)
+            {
+                error = alliance == null ? ResultCode.AllianceNoJoin : ResultCode.AllianceUnExistAllianceTech;
+            }
+            else if (alliance.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title < AllianceTitleType.TitleTypeMinister)
+            {
+                error = ResultCode.AllianceAllianceTitleIsLow;
+            }
+            else if (techs.Count(t => t.IsRecommended) >= SettingRow().RecommendAllianceTechNum)
+            {
+                error = ResultCode.AllianceExceededAllianceTechRecommandNum;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResRecommandAllianceTech, error);
+                yield break;
+            }
+            tech.IsRecommended = req.Recommand;
+            var res = new ResRecommandAllianceTech();
+            res.TechInfos.AddRange(techs.Select(t => t.Clone()));
+            yield return Reply.Response(CmdType.ResRecommandAllianceTech, res);
+        }
+
+        /// <summary>
+        /// ReqUpgradeAllianceTech: a member with the Research permission starts the upgrade of a tech
+        /// whose milestones are reached, while no other upgrades; its level rises when the
+        /// upgrade's time is up. All the techs are answered.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeAllianceTech(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUpgradeAllianceTech.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            var techs = alliance == null ? null : SocialTechs(s, alliance);
+            var tech = techs?.FirstOrDefault(t => t.TechId == req.TechId);
+            var detail = tech == null ? null : CityTable("alliancetechdetail", AllianceTechDetail_ARRAY.Parser).Items.FirstOrDefault(d => d.TechId == tech.TechId && d.Level == tech.LevelInfo.Level + 1);
+            ResultCode error = ResultCode.Success;
+            if (detail == null)
+            {
+                error = alliance == null ? ResultCode.AllianceNoJoin : ResultCode.AllianceUnExistAllianceTech;
+            }
+            else if (!SocialMay(alliance, s.PlayerId, AlliancePermissionType.PermissionTypeResearch))
+            {
+                error = ResultCode.AlliancePermissionError;
+            }
+            else if (techs.Any(t => t.Upgrading != null))
+            {
+                error = ResultCode.AllianceAllianceTechIsUpgrading;
+            }
+            else if (tech.LevelInfo.Milestone < detail.Milestone)
+            {
+                error = ResultCode.AllianceAllianceTechUpgradeConditionIsNotFullfiled;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResUpgradeAllianceTech, error);
+                yield break;
+            }
+            tech.Upgrading = new AllianceTechUpgradeInfo { Duration = SocialTechUpgradeTime, EndTime = s.Now() + SocialTechUpgradeTime };
+            var res = new ResUpgradeAllianceTech();
+            res.TechInfos.AddRange(techs.Select(t => t.Clone()));
+            yield return Reply.Response(CmdType.ResUpgradeAllianceTech, res);
         }
 
         #endregion
@@ -1073,6 +1382,16 @@ namespace GameServer
                 : Reply.Response(CmdType.ResFightReportInChat, new ResFightReportInChat { Report = mail.Clone() });
         }
 
+        /// <summary>ReqReportChat: the report of another player's text line of a room is taken; the player's own lines or other kinds are refused, as the line's menu offers none.</summary>
+        private static IEnumerable<Reply> ReportChat(byte[] request, StandInServer.Session session)
+        {
+            var line = ReqReportChat.Parser.ParseFrom(request).ChatMessage;
+            var s = session.State;
+            var taken = line != null && s.Social.ChatRooms.SelectMany(r => r.ChatMessage)
+                .Any(m => m.RoomId == line.RoomId && m.Order == line.Order && m.ContentType == 0 && m.Uid != s.PlayerId.ToString());
+            yield return taken ? Reply.Response(CmdType.ResReportChat, new ResReportChat()) : Reply.Error(CmdType.ResReportChat, ResultCode.WarningIllegalParam);
+        }
+
         #endregion
 
         #region Rankings (job 22)
@@ -1131,12 +1450,7 @@ namespace GameServer
                 {
                     Rank = rank,
                     Score = score(a),
-                    AllianceData = new AllianceExposeData
-                    {
-                        AllianceId = a.AllianceId, Name = a.Name, Nickname = a.Nickname, FlagId = a.FlagId, Desc = a.Desc,
-                        MemberCount = a.MemberInfo.Count, MemberMaxCount = a.MemberMaxCount,
-                        BossName = a.BossMemberInfo?.PlayerExposeData?.NickName ?? "", Power = score(a),
-                    },
+                    AllianceData = SocialExpose(a, score(a)),
                 });
                 if (a == mine)
                 {
@@ -1163,6 +1477,7 @@ namespace GameServer
             res.FriendInfos.AddRange(SocialEveryone(s).Where(p => s.Social.Friends.Contains(p.PlayerId)).Select(p => new FriendInfo1
             {
                 PlayerId = p.PlayerId, NickName = p.NickName, Icon = p.Icon ?? "", Power = p.Power, LoginTime = s.Now() - 3600000 * (p.PlayerId % 5), IsOnline = p.PlayerId % 2 == 0,
+                IsSendGift = s.Social.GiftsSent.Contains(p.PlayerId),
             }));
             yield return Reply.Response(CmdType.ResFriendList, res);
         }
@@ -1277,9 +1592,67 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResPlayerPanelData, res);
         }
 
+        /// <summary>ReqApplyList: the players who ask to be the player's friends.</summary>
         private static IEnumerable<Reply> ApplyList(byte[] request, StandInServer.Session session)
         {
-            yield return Reply.Response(CmdType.ResApplyList, new ResApplyList());
+            var s = session.State;
+            var res = new ResApplyList();
+            res.ApplyInfos.AddRange(SocialEveryone(s).Where(p => s.Social.FriendApplications.Contains(p.PlayerId)).Select(p => new ApplyInfo { Uid = p.PlayerId, Info = SocialFriendInfo2(p) }));
+            yield return Reply.Response(CmdType.ResApplyList, res);
+        }
+
+        /// <summary>The friend applications that APPLYUID names: the one of that player, or all for 0.</summary>
+        private static List<long> SocialApplications(PlayerState s, long applyUid)
+        {
+            return s.Social.FriendApplications.Where(id => applyUid == 0 || id == applyUid).ToList();
+        }
+
+        /// <summary>ReqReceiveFriend: the application of a player (or all, for 0) is accepted: they are friends; more than settings row 1's FriendLimit is refused.</summary>
+        private static IEnumerable<Reply> ReceiveFriend(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var ids = SocialApplications(s, ReqReceiveFriend.Parser.ParseFrom(request).ApplyUid);
+            if (ids.Count == 0 || s.Social.Friends.Count + ids.Count > SettingRow().FriendLimit)
+            {
+                yield return Reply.Error(CmdType.ResReceiveFriend, ids.Count == 0 ? ResultCode.WarningIllegalParam : ResultCode.FriendNumLimit);
+                yield break;
+            }
+            s.Social.FriendApplications.RemoveAll(ids.Contains);
+            s.Social.Friends.AddRange(ids.Where(id => !s.Social.Friends.Contains(id)));
+            yield return Reply.Response(CmdType.ResReceiveFriend, new ResReceiveFriend());
+        }
+
+        /// <summary>ReqRefuseFriend: the application of a player (or all, for 0) is refused and goes.</summary>
+        private static IEnumerable<Reply> RefuseFriend(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var ids = SocialApplications(s, ReqRefuseFriend.Parser.ParseFrom(request).ApplyUid);
+            if (ids.Count == 0)
+            {
+                yield return Reply.Error(CmdType.ResRefuseFriend, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            s.Social.FriendApplications.RemoveAll(ids.Contains);
+            yield return Reply.Response(CmdType.ResRefuseFriend, new ResRefuseFriend());
+        }
+
+        /// <summary>
+        /// ReqSendGift2Friend: a gift to a friend (or to every friend not yet given one, for 0), one
+        /// per friend, settings row 1's FriendGiftLimit in all; a friend given one already, or more
+        /// than the limit, is refused.
+        /// </summary>
+        private static IEnumerable<Reply> SendGift2Friend(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqSendGift2Friend.Parser.ParseFrom(request);
+            var s = session.State;
+            var ids = req.PlayerId == 0 ? s.Social.Friends.Where(id => !s.Social.GiftsSent.Contains(id)).ToList() : new List<long> { req.PlayerId };
+            if (ids.Count == 0 || ids.Any(id => !s.Social.Friends.Contains(id) || s.Social.GiftsSent.Contains(id)) || s.Social.GiftsSent.Count + ids.Count > SettingRow().FriendGiftLimit)
+            {
+                yield return Reply.Error(CmdType.ResSendGift2Friend, ids.Count > 0 && s.Social.GiftsSent.Count + ids.Count > SettingRow().FriendGiftLimit ? ResultCode.OutOfMax : ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            s.Social.GiftsSent.AddRange(ids);
+            yield return Reply.Response(CmdType.ResSendGift2Friend, new ResSendGift2Friend { PlayerId = req.PlayerId.ToString() });
         }
 
         #endregion
@@ -1294,6 +1667,8 @@ namespace GameServer
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();
+        public readonly List<long> FriendApplications = new List<long>();
+        public readonly List<long> GiftsSent = new List<long>();
         public readonly Dictionary<long, List<AllianceStoreItemInfo>> Stores = new Dictionary<long, List<AllianceStoreItemInfo>>();
         public readonly Dictionary<long, List<AllianceTechInfo>> Techs = new Dictionary<long, List<AllianceTechInfo>>();
         public readonly List<PBAllianceGiftCommon> Gifts = new List<PBAllianceGiftCommon>();
