@@ -13,7 +13,8 @@ namespace Game.Tests
         /// the server's messages; two lines sent show in the order sent and reach the server's
         /// room; a loudspeaker line without a loudspeaker is refused with the game's message; an
         /// other player's line is translated through the translation service at the setting's
-        /// address on this machine; the private tab lists the friend's room, which holds no message.
+        /// address on this machine, and a long press on it opens its menu, whose Report (confirmed)
+        /// the server takes; the private tab lists the friend's room, which holds no message.
         /// </summary>
         [Fact]
         public void ChatLinesAreSentReceivedAndTranslated()
@@ -39,6 +40,8 @@ namespace Game.Tests
             var other = Job15MailTests.Cell(game, "ChatItem", "Good morning, commanders!");
             game.Do($"tap {other}/Other/Translate\nwait Translated 300");
             Assert.True(game.Shows("Translated from English"));
+            game.Do($"hold {other}/Other/LongClickItem 0.8\ntap {other}/Other/OptFoucs/OptPrefab(Clone)/ReportBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait reported 300");
+            Assert.True(game.Shows("The message was reported."));
 
             // The private tab lists Falcon's room, where nothing was sent.
             var rooms = game.Do($"tap {Chat}PrivateToggleGroup/PrivateToggle/Btn\nframes 5");

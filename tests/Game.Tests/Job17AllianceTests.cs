@@ -17,10 +17,16 @@ namespace Game.Tests
         /// without a name, with a taken name or with one too short or too long is refused with the
         /// game's messages; one is looked up by name and joined; its members (rows by rank, a member's panel), help (all helped),
         /// gifts (2 of the limit 100; one opened, the other still unopened), techs (rows with their levels), store (a
-        /// stack bought with the member's score) and war records show; the player leaves it, joins
+        /// stack bought with the member's score) and war records show; the player leaves it, takes the
+        /// invite mail that then comes (joining Night Owls) and leaves, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own (for the window's
         /// price), changes its notice, donates to its tech (for the donate window's prices) and sees its store's
-        /// restock list (a new alliance has no funds).
+        /// restock list (a new alliance has no funds). While in the first alliance an upgrading
+        /// building's help badge asks for help (the request listed, the badge gone); in their own, the
+        /// donations reach a tech's milestones: it is recommended and upgraded, a level up once its time
+        /// is up; the funds that the donations gave restock the store; of the two players in no
+        /// alliance who joined it, one is ranked up and down and removed, and the alliance handed over
+        /// to the other.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -80,6 +86,15 @@ namespace Game.Tests
             game.Do("tap UIRoot/Window/AllianceHelpView/HelpAllBtnGroup/HelpAllBtn");
             Assert.True(game.Until(() => wolves.HelpInfo.Single().Count == 1));
             game.Do("tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
+            // The cannery's upgrade shows the help badge; its tap lists the request and the badge goes.
+            const string badge = "UIRoot/SceneUI/SceneUIContent/InnerCityAllianceHelpBar(Clone)/HelpBtn";
+            game.Do($"tap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 5\ntap {Job2CityTests.Building(BuildingType.Can)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildBtn\nframes 30");
+            Assert.DoesNotContain("Exception:", game.Do($"tap {badge}\nframes 30"));
+            Assert.True(game.Until(() => !game.Shows(badge)));
+            Assert.Equal((int)BuildingType.Can, wolves.HelpInfo.Single(h => h.PlayerData.PlayerId == state.PlayerId).HelpInfo.ConfigId);
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait InfoView 300\ntap {Info}HelpBtn/OriginalButton\nframes 10");
+            Assert.True(game.Shows("Help build Cannery to level 2"));
+            game.Do("tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
 
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\nframes 10");
             game.Do($"tap {Job15MailTests.Cell(game, "GridList/Rect", "100")}/ExchangeButton\nwait UseBtn 30\nframes 5\ntap UIRoot/Window/AllianceShopSelectNumView/UseBtnGroup/UseBtn");
@@ -113,6 +128,15 @@ namespace Game.Tests
             game.Do(quit);
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             Assert.DoesNotContain(wolves.MemberInfo, m => m.PlayerId == state.PlayerId);
+            // In no alliance, the player gets Night Owls' invite mail; its Join takes them in without an application.
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/MailBtnGroup/MailBtn\nwait invitation 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", "Alliance invitation")}/TouchButton\nframes 10");
+            Assert.True(game.Shows("You are invited to join Night Owls."));
+            game.Do("tap UIRoot/Popup/MailAllianceInviteView/ApplyBtnGroup/ApplyBtn\nwait InfoView 300");
+            Assert.True(game.Until(() => game.Shows("[NOW] Night Owls")));
+            Assert.DoesNotContain(state.Mails, m => m.MailType == MailType.AllianceInvite);
+            game.Do(quit);
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/AutoBtnGroup/AutoBtn\nwait InfoView 300");
             Assert.True(PlayerModel.PlayerData.IsInAlliance());
             Assert.False(game.Shows("AllianceFirstRewardView"));
@@ -123,7 +147,7 @@ namespace Game.Tests
             Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
             Assert.True(game.Until(() => game.Shows("Steel Pact")));
-            Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single().Title);
+            Assert.Equal(AllianceTitleType.TitleTypeBoss, state.Social.Alliances.Single(a => a.Name == "Steel Pact").MemberInfo.Single(m => m.PlayerId == state.PlayerId).Title);
             // The leader's new notice, saved in its edit window, shows in the alliance window.
             game.Do($"tap {Info}SetNoticeBtn/OriginalButton\nframes 5\ntype UIRoot/Popup/AllianceAttrChangeView/TextInputGroup/TextInput Rally at dawn.\ntap UIRoot/Popup/AllianceAttrChangeView/SureBtnGroup/SureBtn");
             Assert.True(game.Until(() => game.Do("show").Contains("AllianceNoticeText  \"Rally at dawn.\"")));
@@ -142,6 +166,52 @@ namespace Game.Tests
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 2");
             Assert.True(game.Shows("Not enough alliance funds."));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 2");
+            game.Do("tap UIRoot/Window/AllianceShopReplenishmentView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
+
+            // Seven more donations reach the tech's two milestones; it is recommended, upgraded, and a level up when its time is up, on the server too.
+            var pact = state.Social.Alliances.Single(a => a.Name == "Steel Pact");
+            game.Do($"tap {Info}DonateBtn/OriginalButton\nwait Lv.0 300\ntap UIRoot/Window/AllianceTechnologyView/ScrollGroup/Scroll/Content/Rect(Clone)/DetailBtn\nframes 5");
+            for (var i = 0; i < 7; i++)
+            {
+                game.Do($"{donate}GoldDonateBtnGroup/GoldDonateBtn\nframes 8");
+            }
+            game.Do($"{donate}RecommandBtnGroup/RecommandBtn\nframes 10\n{donate}UpdateBtnGroup/UpdateBtn\nframes 10");
+            Assert.True(game.Shows("Stop recommending"));
+            Assert.True(game.Until(() => game.Do("show").Contains("LevelTxt  \"Lv.1\""), 100, 3, 100));
+            game.Do($"{donate}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2\ntap {Info}DonateBtn/OriginalButton\nwait Lv.1 300");
+            Assert.Equal(1, state.Social.Techs[pact.AllianceId].Single(t => t.IsRecommended).LevelInfo.Level);
+            game.Do("tap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
+
+            // The ten donations gave the alliance 100 in funds: a restock of two stacks at 50 takes them.
+            game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
+            Assert.Contains("AllianceCoinText  \"100\"", game.Do("show"));
+            game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 5\ntap UIRoot/Popup/AllianceShopSelectNumView/UseBtnGroup/UseBtn");
+            Assert.True(game.Until(() => game.Do("show").Contains("AllianceCoinText  \"0\"")));
+            Assert.Equal(12, state.Social.Stores[pact.AllianceId].Single(i => i.ReplenishPrice == 50).Count);
+            game.Do("tap UIRoot/Window/AllianceShopReplenishmentView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
+
+            // The two players in no alliance joined it: Harbor is ranked up and down, then removed; the alliance is handed over to Ion.
+            const string operate = "UIRoot/Popup/AllianceMemberOperateView/";
+            long Id(string name) => state.Social.Players.Single(p => p.NickName == name).PlayerId;
+            AllianceTitleType Title(string name) => pact.MemberInfo.Single(m => m.PlayerId == Id(name)).Title;
+            string Member(string rank, string name)
+            {
+                game.Do($"tap {Job15MailTests.Cell(game, "AllianceMemberTitleCell", rank)}/OpenBtn\nframes 5");
+                return Job15MailTests.Cell(game, "AllianceMemberCellNew", name) + "/TouchBtn";
+            }
+            game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn\nframes 10");
+            game.Do($"tap {Member("Rank 1", "Harbor")}\nframes 5\ntap {operate}EvevateBtnGroup/EvevateBtn\nframes 10");
+            Assert.Equal(AllianceTitleType.TitleTypeLevel2, Title("Harbor"));
+            game.Do($"tap {Member("Rank 2", "Harbor")}\nframes 5\ntap {operate}ReduceBtnGroup/ReduceBtn\nframes 10");
+            Assert.Equal(AllianceTitleType.TitleTypeLevel1, Title("Harbor"));
+            game.Do($"tap {Member("Rank 1", "Harbor")}\nframes 5\ntap {operate}RemoveBtnGroup/RemoveBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.DoesNotContain(pact.MemberInfo, m => m.PlayerId == Id("Harbor"));
+            Assert.False(game.Shows("Harbor"));
+            game.Do($"tap {Member("Rank 1", "Ion")}\nframes 5\ntap {operate}TranferBtnGroup/TranferBtn\nframes 10");
+            Assert.Equal(AllianceTitleType.TitleTypeBoss, Title("Ion"));
+            Assert.Equal(AllianceTitleType.TitleTypeLevel1, PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title);
+            Assert.EndsWith("AllianceMemberTitleCell(Clone)/MemberContent/AllianceMemberCellNew(Clone)", Job15MailTests.Cell(game, "AllianceMemberCellNew", "Ion"));
         }
     }
 }

@@ -9,7 +9,9 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 18 from the start, through the commander's window and the friends window: the
-        /// friend list shows; a suggested player is added; adding a friend again is refused with
+        /// friend list shows; of two friend applications (their count in the badge) one is accepted
+        /// from its row and the other refused by Refuse all (the badge goes); a gift goes to a friend,
+        /// Send to all gives the others one (each row's button off); a suggested player is added; adding a friend again is refused with
         /// the game's message; a friend's panel blocks them, and the block list shows them. The
         /// lists' row templates stay hidden.
         /// </summary>
@@ -21,10 +23,24 @@ namespace Game.Tests
             long Id(string name) => social.Players.Single(p => p.NickName == name).PlayerId;
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 5\ntap UIRoot/Window/CommanderView/FriendBtnGroup/FriendBtn\nwait Falcon 300");
             Assert.True(game.Shows("ScrollTran/Cell(Clone)/PlayerName"));
-            // Each tab shows its own controls only; the request count is hidden at 0 with its badge.
-            Assert.True(game.Shows("OneKeySendButton") && !game.Shows("SearchButton") && !game.Shows("NextPageButton") && !game.Shows("FriendApplyNumText"));
+            // Each tab shows its own controls only; the request count shows in its badge.
+            Assert.True(game.Shows("OneKeySendButton") && !game.Shows("SearchButton") && !game.Shows("NextPageButton"));
+            Assert.Contains("FriendApplyNumText  \"2\"", game.Do("show"));
             // The three lists' rows are copies of their templates, which stay hidden.
             Assert.DoesNotContain(new[] { "FriendView/CellGroup/Cell/", "AddFriedCellGroup/AddFriedCell/", "BlackFriedCellGroup/BlackFriedCell/" }, game.Shows);
+
+            const string apply = "UIRoot/Popup/AllianceMemberApplyView/";
+            game.Do($"tap {Friends}MyFriendViewGroup/MyFriendView/RequestListButtonGroup/RequestListButton\nwait Kestrel 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Kestrel")}/AgreeButton\nframes 20\ntap {apply}FriendBottomGroup/FriendBottom/RefuseAllButtonGroup/RefuseAllButton\nframes 20\ntap {apply}BackButtonGroup/BackButton\nframes 10");
+            Assert.Contains(Id("Kestrel"), social.Friends);
+            Assert.DoesNotContain(Id("Lumen"), social.Friends);
+            Assert.Empty(social.FriendApplications);
+            Assert.False(game.Shows("FriendApplyNumText"));
+            game.Do($"tap {Job15MailTests.Cell(game, "Cell", "Falcon")}/RewardBtn\nframes 10\ntap {Friends}MyFriendViewGroup/MyFriendView/OneKeySendButtonGroup/OneKeySendButton\nframes 10");
+            var rows = game.Do("show");
+            Assert.Contains(Job15MailTests.Cell(game, "Cell", "Kestrel") + "/RewardBtn  [button, off]", rows);
+            Assert.Contains(Job15MailTests.Cell(game, "Cell", "Falcon") + "/RewardBtn  [button, off]", rows);
+            Assert.Equal(new[] { Id("Falcon"), Id("Kestrel") }, social.GiftsSent);
 
             game.Do($"tap {Friends}AddFriendToggleGroup/AddFriendToggle/Btn\nwait Ardent 300\nframes 5");
             Assert.True(game.Shows("NextPageButton") && !game.Shows("OneKeySendButton") && !game.Shows("RequestListButton"));
