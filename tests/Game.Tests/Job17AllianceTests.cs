@@ -158,8 +158,8 @@ namespace Game.Tests
             game.Do($"{donate}GoldDonateBtnGroup/GoldDonateBtn\nframes 10\n{donate}GoldDonateBtnGroup/GoldDonateBtn");
             Assert.True(game.Until(() => state.Resources[ResourceType.Gold] == diamonds - 260));
             state.Resources[ResourceType.Can] = 900;
-            game.Do($"{donate}ResourceDonateBtnGroup/ResourceDonateBtn\nframes 10\n{donate}ResourceDonateBtnGroup/ResourceDonateBtn\nwait resources 300");
-            Assert.True(game.Shows("Not enough resources."));
+            game.Do($"{donate}ResourceDonateBtnGroup/ResourceDonateBtn\nframes 10\n{donate}ResourceDonateBtnGroup/ResourceDonateBtn");
+            Assert.True(game.Until(() => game.Shows("Not enough resources.")));
             Assert.Equal(400, state.Resources[ResourceType.Can]);
             game.Do($"{donate}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceTechnologyView/CloseBtnGroup/CloseBtn\nframes 2");
             // The leader's store restock lists the stacks with their restock prices; a new alliance has no funds for them.
