@@ -679,8 +679,8 @@ namespace GameServer
                 s.Social.Alliances.Remove(alliance);
             }
             yield return Reply.Response(CmdType.ResLeaveAlliance, null);
-            // In no alliance now, the player gets an invite mail from an alliance that takes applications (one invite at a time).
-            var inviter = s.Social.Alliances.FirstOrDefault(a => a.IsNeedApply);
+            // In no alliance now, the player gets an invite mail from another alliance that takes applications (one invite at a time).
+            var inviter = s.Social.Alliances.FirstOrDefault(a => a.IsNeedApply && a != alliance);
             if (inviter != null && s.Mails.All(m => m.MailType != MailType.AllianceInvite))
             {
                 var mail = new ProtoMailInfo
