@@ -72,6 +72,7 @@ namespace Host
             Template<AllianceRecommendList>("alliancerecommendlist", "RecommendCell");
             Template<AllianceHelpView>("alliancehelpview", "Cell");
             Template<AllianceRecordView>("alliancerecordview", "Rect");
+            Template<AllianceRenameTitleView>("alliancerenametitleview", "Cell");
             // The create window's input panel opens from its name, short name and description buttons only.
             Template<AllianceCreateView>("alliancecreateview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and

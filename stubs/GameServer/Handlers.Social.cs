@@ -623,6 +623,173 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResLeaveAlliance, null);
         }
 
+        /// <summary>The player's alliance where the player's rank holds PERMISSION; else null, and ERROR says why (in none, or not allowed).</summary>
+        private static AllianceInfo SocialPermitted(PlayerState s, AlliancePermissionType permission, out ResultCode error)
+        {
+            var alliance = SocialAllianceOf(s);
+            var title = alliance?.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title;
+            error = alliance == null ? ResultCode.AllianceNoJoin
+                : alliance.Permissions.Any(p => p.Title == title && p.Permission.Contains((int)permission)) ? ResultCode.Success : ResultCode.AlliancePermissionError;
+            return error == ResultCode.Success ? alliance : null;
+        }
+
+        /// <summary>ReqGainAllianceLog: the alliance's events: each member's joining (the founder's first), oldest first, as the log view lists them last-first.</summary>
+        private static IEnumerable<Reply> GainAllianceLog(byte[] request, StandInServer.Session session)
+        {
+            var alliance = SocialAllianceOf(session.State);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceLog, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResGainAllianceLog();
+            res.Logs.AddRange(alliance.MemberInfo.OrderBy(m => m.JoinTime).Select(m => new AllianceLogInfo
+            {
+                AllianceId = alliance.AllianceId,
+                PlayerId = m.PlayerId,
+                PlayerName = m.PlayerExposeData.NickName,
+                TargetPlayerId = m.PlayerId,
+                TargetPlayerName = m.PlayerExposeData.NickName,
+                LogType = LogOperationType.LogTypeMemberIn,
+                CreateTime = m.JoinTime,
+            }));
+            yield return Reply.Response(CmdType.ResGainAllianceLog, res);
+        }
+
+        /// <summary>The applications to ALLIANCE: made once, by the first two players in no alliance.</summary>
+        private static List<AllianceApplyInfo> SocialApplicants(PlayerState s, AllianceInfo alliance)
+        {
+            if (!s.Social.Applicants.TryGetValue(alliance.AllianceId, out var applicants))
+            {
+                applicants = SocialEveryone(s).Where(p => p.AllianceId == 0).Take(2)
+                    .Select(p => new AllianceApplyInfo { AllianceId = alliance.AllianceId, PlayerId = p.PlayerId, CreateTime = s.Now(), PlayerExposeData = p }).ToList();
+                s.Social.Applicants[alliance.AllianceId] = applicants;
+            }
+            return applicants;
+        }
+
+        /// <summary>A made-up PLAYER joins ALLIANCE at the lowest rank; returns the push that brings the new member to the client.</summary>
+        private static Reply SocialAdmit(PlayerState s, AllianceInfo alliance, PlayerExposeData player)
+        {
+            var member = SocialAddMember(alliance, player.Clone(), AllianceTitleType.TitleTypeLevel1, s.Now());
+            return Reply.Push(CmdType.PushAllianceMemberAdd, new PushAllianceMemberAdd { MemberInfo = member.Clone() });
+        }
+
+        /// <summary>ReqGainAllianceApply: the applications to the player's alliance, for a rank that may answer them.</summary>
+        private static IEnumerable<Reply> GainAllianceApply(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeReplyApply, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceApply, error);
+                yield break;
+            }
+            var res = new ResGainAllianceApply();
+            res.Applys.AddRange(SocialApplicants(s, alliance).Select(a => a.Clone()));
+            yield return Reply.Response(CmdType.ResGainAllianceApply, res);
+        }
+
+        /// <summary>ReqReplyApplyAlliance: the application is answered and dropped; agreed, the applicant joins (a full alliance refuses).</summary>
+        private static IEnumerable<Reply> ReplyApplyAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReplyApplyAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeReplyApply, out var error);
+            var apply = alliance == null ? null : SocialApplicants(s, alliance).FirstOrDefault(a => a.PlayerId == req.TargetId);
+            if (alliance != null && apply == null)
+            {
+                error = ResultCode.AllianceUnExistApply;
+            }
+            else if (req.IsAgree && alliance != null && alliance.MemberInfo.Count >= alliance.MemberMaxCount)
+            {
+                error = ResultCode.AllianceMaxMember;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReplyApplyAlliance, error);
+                yield break;
+            }
+            SocialApplicants(s, alliance).Remove(apply);
+            if (req.IsAgree)
+            {
+                yield return SocialAdmit(s, alliance, apply.PlayerExposeData);
+            }
+            yield return Reply.Response(CmdType.ResReplyApplyAlliance, new ResReplyApplyAlliance { TargetId = req.TargetId.ToString() });
+        }
+
+        /// <summary>ReqRefreshInvitePlayer: the players in no alliance whose name holds the typed text, for a rank that may invite.</summary>
+        private static IEnumerable<Reply> RefreshInvitePlayer(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRefreshInvitePlayer.Parser.ParseFrom(request);
+            var s = session.State;
+            if (SocialPermitted(s, AlliancePermissionType.PermissionTypePermissionTypeInvitation, out var error) == null)
+            {
+                yield return Reply.Error(CmdType.ResRefreshInvitePlayer, error);
+                yield break;
+            }
+            var res = new ResRefreshInvitePlayer();
+            res.PlayerData.AddRange(SocialEveryone(s).Where(p => p.AllianceId == 0 && p.NickName.IndexOf(req.Name, System.StringComparison.OrdinalIgnoreCase) >= 0));
+            yield return Reply.Response(CmdType.ResRefreshInvitePlayer, res);
+        }
+
+        /// <summary>ReqInviteAlliance: each invitation takes one of the member's invitations left (more than are left is refused); the count left is answered.</summary>
+        private static IEnumerable<Reply> InviteAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqInviteAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypePermissionTypeInvitation, out var error);
+            var self = alliance?.MemberInfo.First(m => m.PlayerId == s.PlayerId);
+            if (self != null && req.InvitedPlayerId.Count > self.InviteCount)
+            {
+                error = ResultCode.AllianceInviteCountLimit;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResInviteAlliance, error);
+                yield break;
+            }
+            self.InviteCount -= req.InvitedPlayerId.Count;
+            yield return Reply.Response(CmdType.ResInviteAlliance, new ResInviteAlliance { RemainCount = self.InviteCount });
+        }
+
+        /// <summary>ReqModifyAlliancePermissionName: the ranks get their new names, pushed with the alliance's permissions (the client takes names from the push only).</summary>
+        private static IEnumerable<Reply> ModifyAlliancePermissionName(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqModifyAlliancePermissionName.Parser.ParseFrom(request);
+            var alliance = SocialPermitted(session.State, AlliancePermissionType.PermissionTypeModifyTitleName, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResModifyAlliancePermissionName, error);
+                yield break;
+            }
+            foreach (var name in req.ModifyPermission)
+            {
+                foreach (var permission in alliance.Permissions.Where(p => p.Title == name.Title))
+                {
+                    permission.Name = name.Name;
+                }
+            }
+            var push = new PushAlliancePermissionChange();
+            push.Permissions.AddRange(alliance.Permissions.Select(p => p.Clone()));
+            yield return Reply.Push(CmdType.PushAlliancePermissionChange, push);
+            yield return Reply.Response(CmdType.ResModifyAlliancePermissionName, null);
+        }
+
+        /// <summary>NotifyDismissAlliance: the leader disbands the alliance (a leader can't leave it) and it is gone; the client waits for an answer.</summary>
+        private static IEnumerable<Reply> DismissAlliance(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeDismiss, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.NotifyDismissAlliance, error);
+                yield break;
+            }
+            s.Social.Alliances.Remove(alliance);
+            yield return Reply.Response(CmdType.NotifyDismissAlliance, null);
+        }
+
         /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
         private static IEnumerable<Reply> AllianceHelp(byte[] request, StandInServer.Session session)
         {
@@ -1291,6 +1458,8 @@ namespace GameServer
         public readonly List<PlayerExposeData> Players = new List<PlayerExposeData>();
         public readonly List<AllianceInfo> Alliances = new List<AllianceInfo>();
         public readonly List<long> Applications = new List<long>();
+        /// <summary>The applications to each alliance (by its id) that the player may answer.</summary>
+        public readonly Dictionary<long, List<AllianceApplyInfo>> Applicants = new Dictionary<long, List<AllianceApplyInfo>>();
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();
