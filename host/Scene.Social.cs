@@ -73,6 +73,20 @@ namespace Host
             Template<AllianceHelpView>("alliancehelpview", "Cell");
             Template<AllianceRecordView>("alliancerecordview", "Rect");
             Template<AllianceRenameTitleView>("alliancerenametitleview", "Cell");
+            // The chest window's boards sit in their tabs' parts, each listing copies of its row (the window's Rect or HelpRect, hidden, with its reward template; its claim button's label tells the chest's state); its first tab is on, and its tabs share one group.
+            var treasure = Find<AllianceTreasureView>("AllianceTreasureView");
+            foreach (var (board, tab, row) in new[] { ("UNOpenBoard", "MyTreasureBoard", "Rect"), ("WaitOpenBoard", "OpeningBoard", "Rect"), ("CanHelpBoard", "HelpBoard", "HelpRect") })
+            {
+                var part = (Component)Field(treasure, board);
+                part.transform.SetParent((Transform)Field(treasure, tab), false);
+                var cell = (Component)Field(treasure, row);
+                Serialize(part, "CellObj", cell.gameObject);
+                cell.gameObject.SetActive(false);
+                ((Component)Field(cell, "ItemRect")).gameObject.SetActive(false);
+                Nest(cell.gameObject, "GainBtn", "OpeningTxt");
+            }
+            OneGroup("AllianceTreasureView", "MyTreasureTog", "OpeningTog", "HelpTog");
+            Serialize(Field(treasure, "MyTreasureTog"), "_isOn", true);
             // The create window's input panel opens from its name, short name and description buttons only.
             Template<AllianceCreateView>("alliancecreateview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and

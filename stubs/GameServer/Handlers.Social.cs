@@ -790,6 +790,256 @@ namespace GameServer
             yield return Reply.Response(CmdType.NotifyDismissAlliance, null);
         }
 
+        /// <summary>The rows of the chest table (treasure).</summary>
+        private static List<Treasure> SocialTreasureRows()
+        {
+            return CityTable("treasure", Treasure_ARRAY.Parser).Items.ToList();
+        }
+
+        /// <summary>A new chest held of each chest row, unopened, made now.</summary>
+        private static void SocialNewTreasures(PlayerState s)
+        {
+            s.Social.Treasures.RemoveAll(t => !t.Open);
+            s.Social.Treasures.AddRange(SocialTreasureRows().Select(t => new AllianceTreasureInfo { Id = s.NextId(), TreasureConfigId = t.ID }));
+            s.Social.TreasureTime = s.Now();
+        }
+
+        /// <summary>
+        /// The player's alliance chests, or null (ERROR) outside an alliance: the first time a chest of each row;
+        /// each other member asks help with a chest of the first row once.
+        /// </summary>
+        private static SocialState SocialTreasures(PlayerState s, out ResultCode error)
+        {
+            var alliance = SocialAllianceOf(s);
+            error = alliance == null ? ResultCode.AllianceNoJoin : ResultCode.Success;
+            if (alliance == null)
+            {
+                return null;
+            }
+            if (s.Social.TreasureTime == 0)
+            {
+                SocialNewTreasures(s);
+            }
+            foreach (var m in alliance.MemberInfo.Where(m => m.PlayerId != s.PlayerId && !s.Social.TreasureAsked.Contains(m.PlayerId)))
+            {
+                s.Social.TreasureAsked.Add(m.PlayerId);
+                s.Social.TreasureHelps.Add(new AllianceTreasureHelpInfo
+                {
+                    Id = s.NextId(), TreasureConfigId = SocialTreasureRows()[0].ID, PlayerId = m.PlayerId, PlayerName = m.PlayerExposeData.NickName, Icon = m.PlayerExposeData.Icon ?? "",
+                });
+            }
+            return s.Social;
+        }
+
+        /// <summary>A chest as the client takes it: the time left to its end (from the server's end time).</summary>
+        private static AllianceTreasureInfo SocialTreasureOut(PlayerState s, AllianceTreasureInfo t)
+        {
+            var copy = t.Clone();
+            copy.RemainTime = System.Math.Max(0, t.EndTime - s.Now());
+            return copy;
+        }
+
+        /// <summary>A chest asking help as the client takes it: the time left to its end (from the server's end time).</summary>
+        private static AllianceTreasureHelpInfo SocialTreasureOut(PlayerState s, AllianceTreasureHelpInfo h)
+        {
+            var copy = h.Clone();
+            copy.RemainTime = System.Math.Max(0, h.EndTime - s.Now());
+            return copy;
+        }
+
+        /// <summary>ReqAllianceTreasure: the chests held, the members' chests asking help, the openings and helps left today (settings row 1) and the refreshes done.</summary>
+        private static IEnumerable<Reply> AllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            if (chests == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceTreasure, error);
+                yield break;
+            }
+            var setting = SettingRow();
+            var res = new ResAllianceTreasure
+            {
+                LastRefreshTime = chests.TreasureTime,
+                RefreshTimes = chests.TreasureRefreshes,
+                RemainOpenTimes = setting.AllianceTreasureOpenTimes - chests.TreasureOpens,
+                RemainHelpTimes = setting.AllianceTreasureHelpTimes - chests.TreasureHelped,
+            };
+            res.Treasure.AddRange(chests.Treasures.Select(t => SocialTreasureOut(s, t)));
+            res.TreasureHelpInfo.AddRange(chests.TreasureHelps.Select(h => SocialTreasureOut(s, h)));
+            yield return Reply.Response(CmdType.ResAllianceTreasure, res);
+        }
+
+        /// <summary>
+        /// ReqRefreshTreasureActive: the unopened chests are replaced by new ones; beyond the free refreshes of
+        /// settings row 1 a refresh costs its AllianceTreasureRefreshCost times the paid refreshes before it, in
+        /// diamonds (the window's price).
+        /// </summary>
+        private static IEnumerable<Reply> RefreshTreasureActive(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var setting = SettingRow();
+            if (chests != null && !CityPayDiamonds(s, p => (long)setting.AllianceTreasureRefreshCost * System.Math.Max(0, chests.TreasureRefreshes - setting.AllianceTreasureFreeRefresh)))
+            {
+                error = ResultCode.RechargeCurrencyNotEnough;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResRefreshTreasureActive, error);
+                yield break;
+            }
+            chests.TreasureRefreshes++;
+            SocialNewTreasures(s);
+            yield return CityResourcePush(s);
+            var res = new ResRefreshTreasureActive { Times = chests.TreasureRefreshes };
+            res.Treasure.AddRange(chests.Treasures.Select(t => SocialTreasureOut(s, t)));
+            yield return Reply.Response(CmdType.ResRefreshTreasureActive, res);
+        }
+
+        /// <summary>
+        /// ReqOpenAllianceTreasure: a chest held starts opening (its CD); free while no other chest opens free, else
+        /// for its Price in diamonds. No openings left today is refused.
+        /// </summary>
+        private static IEnumerable<Reply> OpenAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOpenAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var chest = chests?.Treasures.FirstOrDefault(t => t.Id == req.Id && !t.Open);
+            var row = chest == null ? null : SocialTreasureRows().FirstOrDefault(t => t.ID == chest.TreasureConfigId);
+            var free = chests != null && !chests.Treasures.Any(t => t.Open && t.Free);
+            if (chests != null && row == null)
+            {
+                error = ResultCode.AllianceTreasureNotExist;
+            }
+            else if (chests != null && chests.TreasureOpens >= SettingRow().AllianceTreasureOpenTimes)
+            {
+                error = ResultCode.AllianceTreasureOpentimesLimit;
+            }
+            else if (chests != null && !free && !CityPayDiamonds(s, p => row.Price))
+            {
+                error = ResultCode.RechargeCurrencyNotEnough;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResOpenAllianceTreasure, error);
+                yield break;
+            }
+            chests.TreasureOpens++;
+            chest.Open = true;
+            chest.Free = free;
+            chest.EndTime = s.Now() + row.CD * 1000L;
+            if (!free)
+            {
+                yield return CityResourcePush(s);
+            }
+            yield return Reply.Response(CmdType.ResOpenAllianceTreasure, new ResOpenAllianceTreasure
+            {
+                Treasure = SocialTreasureOut(s, chest),
+                RemainOpenTimes = SettingRow().AllianceTreasureOpenTimes - chests.TreasureOpens,
+            });
+        }
+
+        /// <summary>The rewards of chest row CONFIG (its dropshow row), given; the pushes of what changed go to PUSHES.</summary>
+        private static List<RewardInfo> SocialTreasureRewards(PlayerState s, int config, List<Reply> pushes)
+        {
+            return ShopsGiveDrop(s, SocialTreasureRows().First(t => t.ID == config).DropID, 1, pushes);
+        }
+
+        /// <summary>ReqReceiveAllianceTreasure: an opened chest whose time is over gives its rewards and is gone; one still opening is refused.</summary>
+        private static IEnumerable<Reply> ReceiveAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var chest = chests?.Treasures.FirstOrDefault(t => t.Id == req.Id && t.Open);
+            if (chests != null)
+            {
+                error = chest == null ? ResultCode.AllianceTreasureNotExist : chest.EndTime > s.Now() ? ResultCode.AllianceTreasureNotFinish : ResultCode.Success;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReceiveAllianceTreasure, error);
+                yield break;
+            }
+            chests.Treasures.Remove(chest);
+            var pushes = new List<Reply>();
+            var res = new ResReceiveAllianceTreasure();
+            res.Reward.AddRange(SocialTreasureRewards(s, chest.TreasureConfigId, pushes));
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Push(CmdType.PushAllianceTreasureInfoDel, new PushAllianceTreasureInfoDel { Id = chest.Id });
+            yield return Reply.Response(CmdType.ResReceiveAllianceTreasure, res);
+        }
+
+        /// <summary>
+        /// ReqHelpAllianceTreasure: the player helps a member's chest, which opens for its CD; one helped chest at a
+        /// time (until its reward is taken), and no more than settings row 1's helps a day.
+        /// </summary>
+        private static IEnumerable<Reply> HelpAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHelpAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var help = chests?.TreasureHelps.FirstOrDefault(h => h.Id == req.TreasureHelpId && h.HelpPlayerId == 0);
+            if (chests != null && help == null)
+            {
+                error = ResultCode.AllianceTreasureNotExist;
+            }
+            else if (chests != null && chests.TreasureHelps.Any(h => h.HelpPlayerId > 0))
+            {
+                error = ResultCode.AllianceTreasureHelpExist;
+            }
+            else if (chests != null && chests.TreasureHelped >= SettingRow().AllianceTreasureHelpTimes)
+            {
+                error = ResultCode.AllianceTreasureHelptimesLimit;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResHelpAllianceTreasure, error);
+                yield break;
+            }
+            chests.TreasureHelped++;
+            help.HelpPlayerId = s.PlayerId;
+            help.EndTime = s.Now() + SocialTreasureRows().First(t => t.ID == help.TreasureConfigId).CD * 1000L;
+            yield return Reply.Response(CmdType.ResHelpAllianceTreasure, new ResHelpAllianceTreasure
+            {
+                TreasureHelpInfo = SocialTreasureOut(s, help),
+                RemainHelpTimes = SettingRow().AllianceTreasureHelpTimes - chests.TreasureHelped,
+            });
+        }
+
+        /// <summary>ReqReceiveHelpReward: a chest the player helped, whose time is over, gives the helper its rewards and is gone.</summary>
+        private static IEnumerable<Reply> ReceiveHelpReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveHelpReward.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var help = chests?.TreasureHelps.FirstOrDefault(h => h.Id == req.TreasureHelpId && h.HelpPlayerId == s.PlayerId);
+            if (chests != null)
+            {
+                error = help == null ? ResultCode.AllianceTreasureNotExist : help.EndTime > s.Now() ? ResultCode.AllianceTreasureNotFinish : ResultCode.Success;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReceiveHelpReward, error);
+                yield break;
+            }
+            chests.TreasureHelps.Remove(help);
+            var pushes = new List<Reply>();
+            var res = new ResReceiveHelpReward();
+            res.Reward.AddRange(SocialTreasureRewards(s, help.TreasureConfigId, pushes));
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Push(CmdType.PushAllianceTreasureHelpInfoDel, new PushAllianceTreasureHelpInfoDel { Id = help.Id });
+            yield return Reply.Response(CmdType.ResReceiveHelpReward, res);
+        }
+
         /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
         private static IEnumerable<Reply> AllianceHelp(byte[] request, StandInServer.Session session)
         {
@@ -1460,6 +1710,12 @@ namespace GameServer
         public readonly List<long> Applications = new List<long>();
         /// <summary>The applications to each alliance (by its id) that the player may answer.</summary>
         public readonly Dictionary<long, List<AllianceApplyInfo>> Applicants = new Dictionary<long, List<AllianceApplyInfo>>();
+        /// <summary>The player's alliance chests: those held, the members' chests asking help (and who asked), the openings, helps and refreshes done, and when the chests came (0: none yet).</summary>
+        public readonly List<AllianceTreasureInfo> Treasures = new List<AllianceTreasureInfo>();
+        public readonly List<AllianceTreasureHelpInfo> TreasureHelps = new List<AllianceTreasureHelpInfo>();
+        public readonly List<long> TreasureAsked = new List<long>();
+        public int TreasureOpens, TreasureHelped, TreasureRefreshes;
+        public long TreasureTime;
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();
