@@ -87,6 +87,8 @@ namespace Host
             }
             OneGroup("AllianceTreasureView", "MyTreasureTog", "OpeningTog", "HelpTog");
             Serialize(Field(treasure, "MyTreasureTog"), "_isOn", true);
+            Template<AllianceCounterattackView>("alliancecounterattackview", "Rect");
+            Template<AllianceCounterattackRewardsView>("alliancecounterattackrewardsview", "Rect");
             // The create window's input panel opens from its name, short name and description buttons only.
             Template<AllianceCreateView>("alliancecreateview", "Rect");
             // The member lists' rank groups (the alliance's own, one looked up): an icon per title, and

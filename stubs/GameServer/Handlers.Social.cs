@@ -1040,6 +1040,69 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResReceiveHelpReward, res);
         }
 
+        /// <summary>The attacks on the player that the alliance may answer: the raider's on the player's city, made at the first ask.</summary>
+        private static List<AllianceCounterattackInfo> SocialCounterattacks(PlayerState s)
+        {
+            if (s.Social.Counterattacks.Count == 0)
+            {
+                var attack = new AllianceCounterattackInfo
+                {
+                    Id = s.NextId(),
+                    AtkPlayer = new PlayerExposeData { PlayerId = WorldState.RaiderId, NickName = "Raider", Level = 3, Icon = "head_1" },
+                    AtkPlayerPower = 3000,
+                    AtkPlayerPostion = World(s).RaiderCoord.Clone(),
+                };
+                attack.DefPlayer.Add(SocialSelf(s));
+                s.Social.Counterattacks.Add(attack);
+            }
+            return s.Social.Counterattacks;
+        }
+
+        /// <summary>ReqAllianceCounterattackList: the attacks on members of the player's alliance.</summary>
+        private static IEnumerable<Reply> AllianceCounterattackList(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceCounterattackList, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResAllianceCounterattackList();
+            res.Info.AddRange(SocialCounterattacks(s).Where(a => a.DefPlayer.Any(d => alliance.MemberInfo.Any(m => m.PlayerId == d.PlayerId))).Select(a => a.Clone()));
+            yield return Reply.Response(CmdType.ResAllianceCounterattackList, res);
+        }
+
+        /// <summary>ReqAllianceAvenge: where the attacker's city stands, for the client to go there on the world map.</summary>
+        private static IEnumerable<Reply> AllianceAvenge(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAllianceAvenge.Parser.ParseFrom(request);
+            var attack = SocialCounterattacks(session.State).FirstOrDefault(a => a.Id == req.Id);
+            yield return attack == null ? Reply.Error(CmdType.ResAllianceAvenge, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResAllianceAvenge, new ResAllianceAvenge { AtkPlayerPosition = attack.AtkPlayerPostion.Clone(), Loacte = true });
+        }
+
+        /// <summary>
+        /// ReqOfferGold2AllianceCounterattack: the player adds diamonds to the attack's reward, one more than the
+        /// offers made so far (the price its window shows); too few diamonds is refused.
+        /// </summary>
+        private static IEnumerable<Reply> OfferGold2AllianceCounterattack(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOfferGold2AllianceCounterattack.Parser.ParseFrom(request);
+            var s = session.State;
+            var attack = SocialCounterattacks(s).FirstOrDefault(a => a.Id == req.Id);
+            var gold = attack == null ? 0 : attack.RewardTimes.Values.Sum() + 1;
+            if (attack == null || !CityPayDiamonds(s, p => gold))
+            {
+                yield return Reply.Error(CmdType.ResOfferGold2AllianceCounterattack, attack == null ? ResultCode.WarningIllegalParam : ResultCode.RechargeCurrencyNotEnough);
+                yield break;
+            }
+            attack.RewardGold += gold;
+            attack.RewardTimes[s.PlayerId] = (attack.RewardTimes.TryGetValue(s.PlayerId, out var times) ? times : 0) + 1;
+            yield return CityResourcePush(s);
+            yield return Reply.Response(CmdType.ResOfferGold2AllianceCounterattack, new ResOfferGold2AllianceCounterattack { Info = attack.Clone() });
+        }
+
         /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
         private static IEnumerable<Reply> AllianceHelp(byte[] request, StandInServer.Session session)
         {
@@ -1716,6 +1779,8 @@ namespace GameServer
         public readonly List<long> TreasureAsked = new List<long>();
         public int TreasureOpens, TreasureHelped, TreasureRefreshes;
         public long TreasureTime;
+        /// <summary>The attacks on the player that the alliance may answer (revenge).</summary>
+        public readonly List<AllianceCounterattackInfo> Counterattacks = new List<AllianceCounterattackInfo>();
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();
