@@ -806,7 +806,7 @@ namespace GameServer
 
         /// <summary>
         /// The player's alliance chests, or null (ERROR) outside an alliance: the first time a chest of each row;
-        /// each other member asks help with a chest of the first row once.
+        /// each other member asks help with a chest of the first row once (those of former members are gone).
         /// </summary>
         private static SocialState SocialTreasures(PlayerState s, out ResultCode error)
         {
@@ -820,6 +820,7 @@ namespace GameServer
             {
                 SocialNewTreasures(s);
             }
+            s.Social.TreasureHelps.RemoveAll(h => alliance.MemberInfo.All(m => m.PlayerId != h.PlayerId));
             foreach (var m in alliance.MemberInfo.Where(m => m.PlayerId != s.PlayerId && !s.Social.TreasureAsked.Contains(m.PlayerId)))
             {
                 s.Social.TreasureAsked.Add(m.PlayerId);

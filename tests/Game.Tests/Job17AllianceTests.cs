@@ -20,7 +20,9 @@ namespace Game.Tests
         /// stack bought with the member's score) and war records show; the player leaves it, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own (for the window's
         /// price), changes its notice, donates to its tech (for the donate window's prices) and sees its store's
-        /// restock list (a new alliance has no funds).
+        /// restock list (a new alliance has no funds); as its leader takes in an applicant (the other refused), sees
+        /// the joining in its log, invites a player (one invitation fewer), renames a rank, opens and collects a chest
+        /// and helps the new member's, offers diamonds to the revenge on the raider and goes to its city, and disbands it.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -142,6 +144,72 @@ namespace Game.Tests
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 2");
             Assert.True(game.Shows("Not enough alliance funds."));
+
+            // The leader's grid: two players in no alliance apply (Harbor is taken in, Ion refused), the log
+            // lists the joining, an invitation takes one of those left, a rank gets a new name.
+            const string grid = "UIRoot/Window/AllianceView/GridViewGroup/GridView/";
+            const string apply = "UIRoot/Popup/AllianceMemberApplyView/";
+            var pact = state.Social.Alliances.Single(a => a.Name == "Steel Pact");
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 2\ntap UIRoot/Window/AllianceShopReplenishmentView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2");
+            game.Do($"tap {grid}ApplyButtonSlot/ApplyButton/OriginalButton\nwait Ion 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Harbor")}/AgreeButton\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Ion")}/RefuseButton\nframes 10\ntap {apply}BackButtonGroup/BackButton\nframes 2");
+            Assert.Contains(PlayerModel.PlayerData.GetAllianceInfo().MemberInfo, m => m.PlayerExposeData.NickName == "Harbor");
+            Assert.Equal(new[] { "Commander", "Harbor" }, pact.MemberInfo.Select(m => m.PlayerExposeData.NickName));
+            Assert.Empty(state.Social.Applicants[pact.AllianceId]);
+            game.Do($"tap {grid}LogButton/OriginalButton\nwait Harbor 300");
+            Assert.True(game.Shows("Harbor joined the alliance."));
+            game.Do($"tap UIRoot/Popup/AllianceLogView/BackBtnGroup/BackBtn\nframes 2\ntap {grid}InviteButtonSlot/InviteButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("\"10/10\"") && game.Shows("Ion") && !game.Shows("Harbor"));
+            game.Do($"type {apply}SearchTranGroup/SearchTran/SearchTextGroup/SearchText Kest\ntap {apply}SearchTranGroup/SearchTran/SearchButtonGroup/SearchButton\nframes 5");
+            Assert.False(game.Shows("Ion"));
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Kestrel")}/InviteButton\nframes 5\ntap {apply}BackButtonGroup/BackButton\nframes 2\ntap {grid}InviteButtonSlot/InviteButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("\"9/10\""));
+            const string rename = "UIRoot/Popup/AllianceRenameTitleView/";
+            game.Do($"tap {apply}BackButtonGroup/BackButton\nframes 2\ntap {grid}ChangeTitleNameButtonSlot/ChangeTitleNameButton/OriginalButton\nframes 5");
+            game.Do($"type {Job15MailTests.Cell(game, "Cell", "Rank 1")}/NewNameTxt Recruit\ntap {rename}SureBtnGroup/SureBtn\nframes 5");
+            Assert.Equal("Recruit", pact.Permissions.Single(p => p.Title == AllianceTitleType.TitleTypeLevel1).Name);
+            Assert.True(game.Shows("\"Recruit\""));
+            game.Do($"tap {rename}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceView/InfoToggleGroup/InfoToggle/Btn\nframes 2");
+
+            // Chests: one held opens free and is collected once its time is over; Harbor's chest is helped and its reward taken.
+            const string chest = "UIRoot/Window/AllianceTreasureView/";
+            game.Do($"tap {Info}BoxBtn/OriginalButton\nwait Bronze 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "UNOpenBoard/TableView/Content/Rect", "Bronze Chest")}/StartOpenBtn\nframes 5\ntap {chest}OpeningTogGroup/OpeningTog/Btn\nframes 2");
+            Assert.True(state.Social.Treasures.Single(t => t.Open).Free);
+            Assert.True(game.Until(() => game.Shows("\"Ready to claim\""), 500, 3, 10));
+            var can = state.Resources[ResourceType.Can];
+            game.Do($"tap {chest}OpeningBoardGroup/OpeningBoard/WaitOpenBoard/TableView/Content/Rect(Clone)/GainBtn\nframes 10");
+            Assert.Equal(can + 500, state.Resources[ResourceType.Can]);
+            Assert.DoesNotContain(state.Social.Treasures, t => t.Open);
+            game.Do($"tap {chest}HelpTogGroup/HelpTog/Btn\nframes 2");
+            Assert.True(game.Shows("Opened by Harbor"));
+            game.Do($"tap {chest}HelpBoardGroup/HelpBoard/CanHelpBoard/TableView/Content/HelpRect(Clone)/HelpBtn\nframes 5");
+            Assert.Equal(state.PlayerId, state.Social.TreasureHelps.Single().HelpPlayerId);
+            Assert.True(game.Until(() => game.Shows("\"Ready to claim\""), 500, 3, 10));
+            game.Do($"tap {chest}HelpBoardGroup/HelpBoard/CanHelpBoard/TableView/Content/HelpRect(Clone)/GainBtn\nframes 10");
+            Assert.Equal(can + 1000, state.Resources[ResourceType.Can]);
+            Assert.Empty(state.Social.TreasureHelps);
+
+            // Revenge: the raider's attack on the player is listed; Gold adds 1, then 2 diamonds; Revenge goes to the raider's city.
+            const string revenge = "UIRoot/Window/AllianceCounterattackRewardsView/";
+            Assert.True(game.Until(() => game.Shows(chest + "CloseBtnGroup/CloseBtn")));
+            game.Do($"tap {chest}CloseBtnGroup/CloseBtn\nframes 2\ntap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RevengeBtnGroup/RevengeBtn/OriginalButton\nwait counter-attack 300");
+            game.Do("tap UIRoot/Window/AllianceCounterattackView/ScrollGroup/Scroll/Content/Rect(Clone)/Btn/OriginalButton\nframes 5");
+            Assert.True(game.Shows("\"Raider\""));
+            diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {revenge}GoldBtnGroup/GoldBtn\nframes 5\ntap {revenge}GoldBtnGroup/GoldBtn\nframes 5");
+            Assert.Equal(diamonds - 3, state.Resources[ResourceType.Gold]);
+            Assert.True(game.Shows("GoldTxt") && game.Do("show").Contains("GoldTxt  \"3\""));
+            game.Do($"tap {revenge}RevengeBtnGroup/RevengeBtn/OriginalButton\nwait WorldChangeCityBtn 1500");
+            Assert.True(game.Until(() => game.Do("show").Contains($"CoordX  \"{state.Coord.X + 8}\"")));
+
+            // The leader disbands the alliance (a leader can't leave it): it is gone.
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait GridToggle 300\ntap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}QuitButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("Disband the alliance?"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
+            Assert.DoesNotContain(state.Social.Alliances, a => a.Name == "Steel Pact");
         }
     }
 }
