@@ -170,6 +170,7 @@ namespace Game.Tests
             game.Do($"type {Job15MailTests.Cell(game, "Cell", "Rank 1")}/NewNameTxt Recruit\ntap {rename}SureBtnGroup/SureBtn\nframes 5");
             Assert.Equal("Recruit", pact.Permissions.Single(p => p.Title == AllianceTitleType.TitleTypeLevel1).Name);
             Assert.True(game.Shows("\"Recruit\""));
+            Assert.False(game.Shows("AllianceRenameTitleView/CellGroup/Cell/"));
             game.Do($"tap {rename}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceView/InfoToggleGroup/InfoToggle/Btn\nframes 2");
 
             // Chests: one held opens free and is collected once its time is over; Harbor's chest is helped and its reward taken.
@@ -184,6 +185,7 @@ namespace Game.Tests
             Assert.DoesNotContain(state.Social.Treasures, t => t.Open);
             game.Do($"tap {chest}HelpTogGroup/HelpTog/Btn\nframes 2");
             Assert.True(game.Shows("Opened by Harbor"));
+            Assert.False(game.Shows("AllianceTreasureView/HelpRectGroup/HelpRect/"));
             game.Do($"tap {chest}HelpBoardGroup/HelpBoard/CanHelpBoard/TableView/Content/HelpRect(Clone)/HelpBtn\nframes 5");
             Assert.Equal(state.PlayerId, state.Social.TreasureHelps.Single().HelpPlayerId);
             Assert.True(game.Until(() => game.Shows("\"Ready to claim\""), 500, 3, 10));
@@ -195,8 +197,10 @@ namespace Game.Tests
             const string revenge = "UIRoot/Window/AllianceCounterattackRewardsView/";
             Assert.True(game.Until(() => game.Shows(chest + "CloseBtnGroup/CloseBtn")));
             game.Do($"tap {chest}CloseBtnGroup/CloseBtn\nframes 2\ntap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RevengeBtnGroup/RevengeBtn/OriginalButton\nwait counter-attack 300");
+            Assert.False(game.Shows("AllianceCounterattackView/RectGroup/Rect/"));
             game.Do("tap UIRoot/Window/AllianceCounterattackView/ScrollGroup/Scroll/Content/Rect(Clone)/Btn/OriginalButton\nframes 5");
             Assert.True(game.Shows("\"Raider\""));
+            Assert.False(game.Shows("AllianceCounterattackRewardsView/RectGroup/Rect/"));
             diamonds = state.Resources[ResourceType.Gold];
             game.Do($"tap {revenge}GoldBtnGroup/GoldBtn\nframes 5\ntap {revenge}GoldBtnGroup/GoldBtn\nframes 5");
             Assert.Equal(diamonds - 3, state.Resources[ResourceType.Gold]);
