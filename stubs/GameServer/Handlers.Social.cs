@@ -942,10 +942,14 @@ namespace GameServer
             });
         }
 
-        /// <summary>The rewards of chest row CONFIG (its dropshow row), given; the pushes of what changed go to PUSHES.</summary>
-        private static List<RewardInfo> SocialTreasureRewards(PlayerState s, int config, List<Reply> pushes)
+        /// <summary>A chest of row CONFIG collected: its rewards (its dropshow row) given and added to REWARDS; the pushes of what changed, DROPPED (the push that takes the chest off) and the answer ANSWER.</summary>
+        private static List<Reply> SocialCollect(PlayerState s, int config, Google.Protobuf.Collections.RepeatedField<RewardInfo> rewards, Reply dropped, Reply answer)
         {
-            return ShopsGiveDrop(s, SocialTreasureRows().First(t => t.ID == config).DropID, 1, pushes);
+            var replies = new List<Reply>();
+            rewards.AddRange(ShopsGiveDrop(s, SocialTreasureRows().First(t => t.ID == config).DropID, 1, replies));
+            replies.Add(dropped);
+            replies.Add(answer);
+            return replies;
         }
 
         /// <summary>ReqReceiveAllianceTreasure: an opened chest whose time is over gives its rewards and is gone; one still opening is refused.</summary>
@@ -965,15 +969,11 @@ namespace GameServer
                 yield break;
             }
             chests.Treasures.Remove(chest);
-            var pushes = new List<Reply>();
             var res = new ResReceiveAllianceTreasure();
-            res.Reward.AddRange(SocialTreasureRewards(s, chest.TreasureConfigId, pushes));
-            foreach (var push in pushes)
+            foreach (var reply in SocialCollect(s, chest.TreasureConfigId, res.Reward, Reply.Push(CmdType.PushAllianceTreasureInfoDel, new PushAllianceTreasureInfoDel { Id = chest.Id }), Reply.Response(CmdType.ResReceiveAllianceTreasure, res)))
             {
-                yield return push;
+                yield return reply;
             }
-            yield return Reply.Push(CmdType.PushAllianceTreasureInfoDel, new PushAllianceTreasureInfoDel { Id = chest.Id });
-            yield return Reply.Response(CmdType.ResReceiveAllianceTreasure, res);
         }
 
         /// <summary>
@@ -1030,15 +1030,11 @@ namespace GameServer
                 yield break;
             }
             chests.TreasureHelps.Remove(help);
-            var pushes = new List<Reply>();
             var res = new ResReceiveHelpReward();
-            res.Reward.AddRange(SocialTreasureRewards(s, help.TreasureConfigId, pushes));
-            foreach (var push in pushes)
+            foreach (var reply in SocialCollect(s, help.TreasureConfigId, res.Reward, Reply.Push(CmdType.PushAllianceTreasureHelpInfoDel, new PushAllianceTreasureHelpInfoDel { Id = help.Id }), Reply.Response(CmdType.ResReceiveHelpReward, res)))
             {
-                yield return push;
+                yield return reply;
             }
-            yield return Reply.Push(CmdType.PushAllianceTreasureHelpInfoDel, new PushAllianceTreasureHelpInfoDel { Id = help.Id });
-            yield return Reply.Response(CmdType.ResReceiveHelpReward, res);
         }
 
         /// <summary>The attacks on the player that the alliance may answer: the raider's on the player's city, made at the first ask.</summary>
