@@ -787,6 +787,10 @@ namespace GameServer
                 yield break;
             }
             s.Social.Alliances.Remove(alliance);
+            // Its id is given to the next alliance founded, which starts with none of its store, techs or applications.
+            s.Social.Stores.Remove(alliance.AllianceId);
+            s.Social.Techs.Remove(alliance.AllianceId);
+            s.Social.Applicants.Remove(alliance.AllianceId);
             yield return Reply.Response(CmdType.NotifyDismissAlliance, null);
         }
 

@@ -214,6 +214,8 @@ namespace Game.Tests
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             Assert.DoesNotContain(state.Social.Alliances, a => a.Name == "Steel Pact");
+            // The next alliance founded is given its id: it starts with none of its tech donations.
+            Assert.False(state.Social.Techs.ContainsKey(pact.AllianceId));
         }
     }
 }
