@@ -254,13 +254,6 @@ namespace GameServer
             return member;
         }
 
-        /// <summary>A made-up PLAYER joins ALLIANCE as a rank-1 member; the player's member list gets them by PushAllianceMemberAdd.</summary>
-        private static Reply SocialJoin(PlayerState s, AllianceInfo alliance, PlayerExposeData player)
-        {
-            var member = SocialAddMember(alliance, player.Clone(), AllianceTitleType.TitleTypeLevel1, s.Now());
-            return Reply.Push(CmdType.PushAllianceMemberAdd, new PushAllianceMemberAdd { MemberInfo = member.Clone() });
-        }
-
         /// <summary>Whether the rank of member PLAYERID of ALLIANCE holds PERMISSION.</summary>
         private static bool SocialMay(AllianceInfo alliance, long playerId, AlliancePermissionType permission)
         {
@@ -424,11 +417,6 @@ namespace GameServer
             }
             yield return Reply.Response(CmdType.ResCreateAlliance, new ResCreateAlliance { AllianceInfo = alliance.Clone() });
             yield return ChatUnionPush(s);
-            // The new alliance is open: the first two players in no alliance join it, as an open alliance takes anyone at once.
-            foreach (var joiner in s.Social.Players.Where(p => s.Social.Alliances.All(a => a.MemberInfo.All(m => m.PlayerId != p.PlayerId))).Take(2).ToList())
-            {
-                yield return SocialJoin(s, alliance, joiner);
-            }
         }
 
         /// <summary>
@@ -778,6 +766,487 @@ namespace GameServer
             yield return Reply.Push(CmdType.PushAllianceMemberUpdate, new PushAllianceMemberUpdate { MemberInfo = { self.Clone(), target.Clone() } });
             yield return Reply.Push(CmdType.PushAllianceInfo, new PushAllianceInfo { AllianceInfo = alliance.Clone() });
             yield return Reply.Response(CmdType.ResTransferAlliance, null);
+        }
+
+        /// <summary>The player's alliance where the player's rank holds PERMISSION; else null, and ERROR says why (in none, or not allowed).</summary>
+        private static AllianceInfo SocialPermitted(PlayerState s, AlliancePermissionType permission, out ResultCode error)
+        {
+            var alliance = SocialAllianceOf(s);
+            var title = alliance?.MemberInfo.First(m => m.PlayerId == s.PlayerId).Title;
+            error = alliance == null ? ResultCode.AllianceNoJoin
+                : alliance.Permissions.Any(p => p.Title == title && p.Permission.Contains((int)permission)) ? ResultCode.Success : ResultCode.AlliancePermissionError;
+            return error == ResultCode.Success ? alliance : null;
+        }
+
+        /// <summary>ReqGainAllianceLog: the alliance's events: each member's joining (the founder's first), oldest first, as the log view lists them last-first.</summary>
+        private static IEnumerable<Reply> GainAllianceLog(byte[] request, StandInServer.Session session)
+        {
+            var alliance = SocialAllianceOf(session.State);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceLog, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResGainAllianceLog();
+            res.Logs.AddRange(alliance.MemberInfo.OrderBy(m => m.JoinTime).Select(m => new AllianceLogInfo
+            {
+                AllianceId = alliance.AllianceId,
+                PlayerId = m.PlayerId,
+                PlayerName = m.PlayerExposeData.NickName,
+                TargetPlayerId = m.PlayerId,
+                TargetPlayerName = m.PlayerExposeData.NickName,
+                LogType = LogOperationType.LogTypeMemberIn,
+                CreateTime = m.JoinTime,
+            }));
+            yield return Reply.Response(CmdType.ResGainAllianceLog, res);
+        }
+
+        /// <summary>The applications to ALLIANCE: made once, by the first three players in no alliance.</summary>
+        private static List<AllianceApplyInfo> SocialApplicants(PlayerState s, AllianceInfo alliance)
+        {
+            if (!s.Social.Applicants.TryGetValue(alliance.AllianceId, out var applicants))
+            {
+                applicants = SocialEveryone(s).Where(p => p.AllianceId == 0).Take(3)
+                    .Select(p => new AllianceApplyInfo { AllianceId = alliance.AllianceId, PlayerId = p.PlayerId, CreateTime = s.Now(), PlayerExposeData = p }).ToList();
+                s.Social.Applicants[alliance.AllianceId] = applicants;
+            }
+            return applicants;
+        }
+
+        /// <summary>A made-up PLAYER joins ALLIANCE at the lowest rank; returns the push that brings the new member to the client.</summary>
+        private static Reply SocialAdmit(PlayerState s, AllianceInfo alliance, PlayerExposeData player)
+        {
+            var member = SocialAddMember(alliance, player.Clone(), AllianceTitleType.TitleTypeLevel1, s.Now());
+            return Reply.Push(CmdType.PushAllianceMemberAdd, new PushAllianceMemberAdd { MemberInfo = member.Clone() });
+        }
+
+        /// <summary>ReqGainAllianceApply: the applications to the player's alliance, for a rank that may answer them.</summary>
+        private static IEnumerable<Reply> GainAllianceApply(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeReplyApply, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResGainAllianceApply, error);
+                yield break;
+            }
+            var res = new ResGainAllianceApply();
+            res.Applys.AddRange(SocialApplicants(s, alliance).Select(a => a.Clone()));
+            yield return Reply.Response(CmdType.ResGainAllianceApply, res);
+        }
+
+        /// <summary>ReqReplyApplyAlliance: the application is answered and dropped; agreed, the applicant joins (a full alliance refuses).</summary>
+        private static IEnumerable<Reply> ReplyApplyAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReplyApplyAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeReplyApply, out var error);
+            var apply = alliance == null ? null : SocialApplicants(s, alliance).FirstOrDefault(a => a.PlayerId == req.TargetId);
+            if (alliance != null && apply == null)
+            {
+                error = ResultCode.AllianceUnExistApply;
+            }
+            else if (req.IsAgree && alliance != null && alliance.MemberInfo.Count >= alliance.MemberMaxCount)
+            {
+                error = ResultCode.AllianceMaxMember;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReplyApplyAlliance, error);
+                yield break;
+            }
+            SocialApplicants(s, alliance).Remove(apply);
+            if (req.IsAgree)
+            {
+                yield return SocialAdmit(s, alliance, apply.PlayerExposeData);
+            }
+            yield return Reply.Response(CmdType.ResReplyApplyAlliance, new ResReplyApplyAlliance { TargetId = req.TargetId.ToString() });
+        }
+
+        /// <summary>ReqRefreshInvitePlayer: the players in no alliance whose name holds the typed text, for a rank that may invite.</summary>
+        private static IEnumerable<Reply> RefreshInvitePlayer(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRefreshInvitePlayer.Parser.ParseFrom(request);
+            var s = session.State;
+            if (SocialPermitted(s, AlliancePermissionType.PermissionTypePermissionTypeInvitation, out var error) == null)
+            {
+                yield return Reply.Error(CmdType.ResRefreshInvitePlayer, error);
+                yield break;
+            }
+            var res = new ResRefreshInvitePlayer();
+            res.PlayerData.AddRange(SocialEveryone(s).Where(p => p.AllianceId == 0 && p.NickName.IndexOf(req.Name, System.StringComparison.OrdinalIgnoreCase) >= 0));
+            yield return Reply.Response(CmdType.ResRefreshInvitePlayer, res);
+        }
+
+        /// <summary>ReqInviteAlliance: each invitation takes one of the member's invitations left (more than are left is refused); the count left is answered.</summary>
+        private static IEnumerable<Reply> InviteAlliance(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqInviteAlliance.Parser.ParseFrom(request);
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypePermissionTypeInvitation, out var error);
+            var self = alliance?.MemberInfo.First(m => m.PlayerId == s.PlayerId);
+            if (self != null && req.InvitedPlayerId.Count > self.InviteCount)
+            {
+                error = ResultCode.AllianceInviteCountLimit;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResInviteAlliance, error);
+                yield break;
+            }
+            self.InviteCount -= req.InvitedPlayerId.Count;
+            yield return Reply.Response(CmdType.ResInviteAlliance, new ResInviteAlliance { RemainCount = self.InviteCount });
+        }
+
+        /// <summary>ReqModifyAlliancePermissionName: the ranks get their new names, pushed with the alliance's permissions (the client takes names from the push only).</summary>
+        private static IEnumerable<Reply> ModifyAlliancePermissionName(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqModifyAlliancePermissionName.Parser.ParseFrom(request);
+            var alliance = SocialPermitted(session.State, AlliancePermissionType.PermissionTypeModifyTitleName, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResModifyAlliancePermissionName, error);
+                yield break;
+            }
+            foreach (var name in req.ModifyPermission)
+            {
+                foreach (var permission in alliance.Permissions.Where(p => p.Title == name.Title))
+                {
+                    permission.Name = name.Name;
+                }
+            }
+            var push = new PushAlliancePermissionChange();
+            push.Permissions.AddRange(alliance.Permissions.Select(p => p.Clone()));
+            yield return Reply.Push(CmdType.PushAlliancePermissionChange, push);
+            yield return Reply.Response(CmdType.ResModifyAlliancePermissionName, null);
+        }
+
+        /// <summary>NotifyDismissAlliance: the leader disbands the alliance (a leader can't leave it) and it is gone; the client waits for an answer.</summary>
+        private static IEnumerable<Reply> DismissAlliance(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialPermitted(s, AlliancePermissionType.PermissionTypeDismiss, out var error);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.NotifyDismissAlliance, error);
+                yield break;
+            }
+            s.Social.Alliances.Remove(alliance);
+            // Its id is given to the next alliance founded, which starts with none of its store, techs or applications.
+            s.Social.Stores.Remove(alliance.AllianceId);
+            s.Social.Techs.Remove(alliance.AllianceId);
+            s.Social.Applicants.Remove(alliance.AllianceId);
+            yield return Reply.Response(CmdType.NotifyDismissAlliance, null);
+        }
+
+        /// <summary>The rows of the chest table (treasure).</summary>
+        private static List<Treasure> SocialTreasureRows()
+        {
+            return CityTable("treasure", Treasure_ARRAY.Parser).Items.ToList();
+        }
+
+        /// <summary>A new chest held of each chest row, unopened, made now.</summary>
+        private static void SocialNewTreasures(PlayerState s)
+        {
+            s.Social.Treasures.RemoveAll(t => !t.Open);
+            s.Social.Treasures.AddRange(SocialTreasureRows().Select(t => new AllianceTreasureInfo { Id = s.NextId(), TreasureConfigId = t.ID }));
+            s.Social.TreasureTime = s.Now();
+        }
+
+        /// <summary>
+        /// The player's alliance chests, or null (ERROR) outside an alliance: the first time a chest of each row;
+        /// each other member asks help with a chest of the first row once (those of former members are gone).
+        /// </summary>
+        private static SocialState SocialTreasures(PlayerState s, out ResultCode error)
+        {
+            var alliance = SocialAllianceOf(s);
+            error = alliance == null ? ResultCode.AllianceNoJoin : ResultCode.Success;
+            if (alliance == null)
+            {
+                return null;
+            }
+            if (s.Social.TreasureTime == 0)
+            {
+                SocialNewTreasures(s);
+            }
+            s.Social.TreasureHelps.RemoveAll(h => alliance.MemberInfo.All(m => m.PlayerId != h.PlayerId));
+            foreach (var m in alliance.MemberInfo.Where(m => m.PlayerId != s.PlayerId && !s.Social.TreasureAsked.Contains(m.PlayerId)))
+            {
+                s.Social.TreasureAsked.Add(m.PlayerId);
+                s.Social.TreasureHelps.Add(new AllianceTreasureHelpInfo
+                {
+                    Id = s.NextId(), TreasureConfigId = SocialTreasureRows()[0].ID, PlayerId = m.PlayerId, PlayerName = m.PlayerExposeData.NickName, Icon = m.PlayerExposeData.Icon ?? "",
+                });
+            }
+            return s.Social;
+        }
+
+        /// <summary>A chest as the client takes it: the time left to its end (from the server's end time).</summary>
+        private static AllianceTreasureInfo SocialTreasureOut(PlayerState s, AllianceTreasureInfo t)
+        {
+            var copy = t.Clone();
+            copy.RemainTime = System.Math.Max(0, t.EndTime - s.Now());
+            return copy;
+        }
+
+        /// <summary>A chest asking help as the client takes it: the time left to its end (from the server's end time).</summary>
+        private static AllianceTreasureHelpInfo SocialTreasureOut(PlayerState s, AllianceTreasureHelpInfo h)
+        {
+            var copy = h.Clone();
+            copy.RemainTime = System.Math.Max(0, h.EndTime - s.Now());
+            return copy;
+        }
+
+        /// <summary>ReqAllianceTreasure: the chests held, the members' chests asking help, the openings and helps left today (settings row 1) and the refreshes done.</summary>
+        private static IEnumerable<Reply> AllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            if (chests == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceTreasure, error);
+                yield break;
+            }
+            var setting = SettingRow();
+            var res = new ResAllianceTreasure
+            {
+                LastRefreshTime = chests.TreasureTime,
+                RefreshTimes = chests.TreasureRefreshes,
+                RemainOpenTimes = setting.AllianceTreasureOpenTimes - chests.TreasureOpens,
+                RemainHelpTimes = setting.AllianceTreasureHelpTimes - chests.TreasureHelped,
+            };
+            res.Treasure.AddRange(chests.Treasures.Select(t => SocialTreasureOut(s, t)));
+            res.TreasureHelpInfo.AddRange(chests.TreasureHelps.Select(h => SocialTreasureOut(s, h)));
+            yield return Reply.Response(CmdType.ResAllianceTreasure, res);
+        }
+
+        /// <summary>
+        /// ReqRefreshTreasureActive: the unopened chests are replaced by new ones; beyond the free refreshes of
+        /// settings row 1 a refresh costs its AllianceTreasureRefreshCost times the paid refreshes before it, in
+        /// diamonds (the window's price).
+        /// </summary>
+        private static IEnumerable<Reply> RefreshTreasureActive(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var setting = SettingRow();
+            if (chests != null && !CityPayDiamonds(s, p => (long)setting.AllianceTreasureRefreshCost * System.Math.Max(0, chests.TreasureRefreshes - setting.AllianceTreasureFreeRefresh)))
+            {
+                error = ResultCode.RechargeCurrencyNotEnough;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResRefreshTreasureActive, error);
+                yield break;
+            }
+            chests.TreasureRefreshes++;
+            SocialNewTreasures(s);
+            yield return CityResourcePush(s);
+            var res = new ResRefreshTreasureActive { Times = chests.TreasureRefreshes };
+            res.Treasure.AddRange(chests.Treasures.Select(t => SocialTreasureOut(s, t)));
+            yield return Reply.Response(CmdType.ResRefreshTreasureActive, res);
+        }
+
+        /// <summary>
+        /// ReqOpenAllianceTreasure: a chest held starts opening (its CD); free while no other chest opens free, else
+        /// for its Price in diamonds. No openings left today is refused.
+        /// </summary>
+        private static IEnumerable<Reply> OpenAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOpenAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var chest = chests?.Treasures.FirstOrDefault(t => t.Id == req.Id && !t.Open);
+            var row = chest == null ? null : SocialTreasureRows().FirstOrDefault(t => t.ID == chest.TreasureConfigId);
+            var free = chests != null && !chests.Treasures.Any(t => t.Open && t.Free);
+            if (chests != null && row == null)
+            {
+                error = ResultCode.AllianceTreasureNotExist;
+            }
+            else if (chests != null && chests.TreasureOpens >= SettingRow().AllianceTreasureOpenTimes)
+            {
+                error = ResultCode.AllianceTreasureOpentimesLimit;
+            }
+            else if (chests != null && !free && !CityPayDiamonds(s, p => row.Price))
+            {
+                error = ResultCode.RechargeCurrencyNotEnough;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResOpenAllianceTreasure, error);
+                yield break;
+            }
+            chests.TreasureOpens++;
+            chest.Open = true;
+            chest.Free = free;
+            chest.EndTime = s.Now() + row.CD * 1000L;
+            if (!free)
+            {
+                yield return CityResourcePush(s);
+            }
+            yield return Reply.Response(CmdType.ResOpenAllianceTreasure, new ResOpenAllianceTreasure
+            {
+                Treasure = SocialTreasureOut(s, chest),
+                RemainOpenTimes = SettingRow().AllianceTreasureOpenTimes - chests.TreasureOpens,
+            });
+        }
+
+        /// <summary>A chest of row CONFIG collected: its rewards (its dropshow row) given and added to REWARDS; the pushes of what changed, DROPPED (the push that takes the chest off) and the answer ANSWER.</summary>
+        private static List<Reply> SocialCollect(PlayerState s, int config, Google.Protobuf.Collections.RepeatedField<RewardInfo> rewards, Reply dropped, Reply answer)
+        {
+            var replies = new List<Reply>();
+            rewards.AddRange(ShopsGiveDrop(s, SocialTreasureRows().First(t => t.ID == config).DropID, 1, replies));
+            replies.Add(dropped);
+            replies.Add(answer);
+            return replies;
+        }
+
+        /// <summary>ReqReceiveAllianceTreasure: an opened chest whose time is over gives its rewards and is gone; one still opening is refused.</summary>
+        private static IEnumerable<Reply> ReceiveAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var chest = chests?.Treasures.FirstOrDefault(t => t.Id == req.Id && t.Open);
+            if (chests != null)
+            {
+                error = chest == null ? ResultCode.AllianceTreasureNotExist : chest.EndTime > s.Now() ? ResultCode.AllianceTreasureNotFinish : ResultCode.Success;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReceiveAllianceTreasure, error);
+                yield break;
+            }
+            chests.Treasures.Remove(chest);
+            var res = new ResReceiveAllianceTreasure();
+            foreach (var reply in SocialCollect(s, chest.TreasureConfigId, res.Reward, Reply.Push(CmdType.PushAllianceTreasureInfoDel, new PushAllianceTreasureInfoDel { Id = chest.Id }), Reply.Response(CmdType.ResReceiveAllianceTreasure, res)))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>
+        /// ReqHelpAllianceTreasure: the player helps a member's chest, which opens for its CD; one helped chest at a
+        /// time (until its reward is taken), and no more than settings row 1's helps a day.
+        /// </summary>
+        private static IEnumerable<Reply> HelpAllianceTreasure(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHelpAllianceTreasure.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var help = chests?.TreasureHelps.FirstOrDefault(h => h.Id == req.TreasureHelpId && h.HelpPlayerId == 0);
+            if (chests != null && help == null)
+            {
+                error = ResultCode.AllianceTreasureNotExist;
+            }
+            else if (chests != null && chests.TreasureHelps.Any(h => h.HelpPlayerId > 0))
+            {
+                error = ResultCode.AllianceTreasureHelpExist;
+            }
+            else if (chests != null && chests.TreasureHelped >= SettingRow().AllianceTreasureHelpTimes)
+            {
+                error = ResultCode.AllianceTreasureHelptimesLimit;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResHelpAllianceTreasure, error);
+                yield break;
+            }
+            chests.TreasureHelped++;
+            help.HelpPlayerId = s.PlayerId;
+            help.EndTime = s.Now() + SocialTreasureRows().First(t => t.ID == help.TreasureConfigId).CD * 1000L;
+            yield return Reply.Response(CmdType.ResHelpAllianceTreasure, new ResHelpAllianceTreasure
+            {
+                TreasureHelpInfo = SocialTreasureOut(s, help),
+                RemainHelpTimes = SettingRow().AllianceTreasureHelpTimes - chests.TreasureHelped,
+            });
+        }
+
+        /// <summary>ReqReceiveHelpReward: a chest the player helped, whose time is over, gives the helper its rewards and is gone.</summary>
+        private static IEnumerable<Reply> ReceiveHelpReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqReceiveHelpReward.Parser.ParseFrom(request);
+            var s = session.State;
+            var chests = SocialTreasures(s, out var error);
+            var help = chests?.TreasureHelps.FirstOrDefault(h => h.Id == req.TreasureHelpId && h.HelpPlayerId == s.PlayerId);
+            if (chests != null)
+            {
+                error = help == null ? ResultCode.AllianceTreasureNotExist : help.EndTime > s.Now() ? ResultCode.AllianceTreasureNotFinish : ResultCode.Success;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResReceiveHelpReward, error);
+                yield break;
+            }
+            chests.TreasureHelps.Remove(help);
+            var res = new ResReceiveHelpReward();
+            foreach (var reply in SocialCollect(s, help.TreasureConfigId, res.Reward, Reply.Push(CmdType.PushAllianceTreasureHelpInfoDel, new PushAllianceTreasureHelpInfoDel { Id = help.Id }), Reply.Response(CmdType.ResReceiveHelpReward, res)))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>The attacks on the player that the alliance may answer: the raider's on the player's city, made at the first ask.</summary>
+        private static List<AllianceCounterattackInfo> SocialCounterattacks(PlayerState s)
+        {
+            if (s.Social.Counterattacks.Count == 0)
+            {
+                var attack = new AllianceCounterattackInfo
+                {
+                    Id = s.NextId(),
+                    AtkPlayer = new PlayerExposeData { PlayerId = WorldState.RaiderId, NickName = "Raider", Level = 3, Icon = "head_1" },
+                    AtkPlayerPower = 3000,
+                    AtkPlayerPostion = World(s).RaiderCoord.Clone(),
+                };
+                attack.DefPlayer.Add(SocialSelf(s));
+                s.Social.Counterattacks.Add(attack);
+            }
+            return s.Social.Counterattacks;
+        }
+
+        /// <summary>ReqAllianceCounterattackList: the attacks on members of the player's alliance.</summary>
+        private static IEnumerable<Reply> AllianceCounterattackList(byte[] request, StandInServer.Session session)
+        {
+            var s = session.State;
+            var alliance = SocialAllianceOf(s);
+            if (alliance == null)
+            {
+                yield return Reply.Error(CmdType.ResAllianceCounterattackList, ResultCode.AllianceNoJoin);
+                yield break;
+            }
+            var res = new ResAllianceCounterattackList();
+            res.Info.AddRange(SocialCounterattacks(s).Where(a => a.DefPlayer.Any(d => alliance.MemberInfo.Any(m => m.PlayerId == d.PlayerId))).Select(a => a.Clone()));
+            yield return Reply.Response(CmdType.ResAllianceCounterattackList, res);
+        }
+
+        /// <summary>ReqAllianceAvenge: where the attacker's city stands, for the client to go there on the world map.</summary>
+        private static IEnumerable<Reply> AllianceAvenge(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAllianceAvenge.Parser.ParseFrom(request);
+            var attack = SocialCounterattacks(session.State).FirstOrDefault(a => a.Id == req.Id);
+            yield return attack == null ? Reply.Error(CmdType.ResAllianceAvenge, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResAllianceAvenge, new ResAllianceAvenge { AtkPlayerPosition = attack.AtkPlayerPostion.Clone(), Loacte = true });
+        }
+
+        /// <summary>
+        /// ReqOfferGold2AllianceCounterattack: the player adds diamonds to the attack's reward, one more than the
+        /// offers made so far (the price its window shows); too few diamonds is refused.
+        /// </summary>
+        private static IEnumerable<Reply> OfferGold2AllianceCounterattack(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOfferGold2AllianceCounterattack.Parser.ParseFrom(request);
+            var s = session.State;
+            var attack = SocialCounterattacks(s).FirstOrDefault(a => a.Id == req.Id);
+            var gold = attack == null ? 0 : attack.RewardTimes.Values.Sum() + 1;
+            if (attack == null || !CityPayDiamonds(s, p => gold))
+            {
+                yield return Reply.Error(CmdType.ResOfferGold2AllianceCounterattack, attack == null ? ResultCode.WarningIllegalParam : ResultCode.RechargeCurrencyNotEnough);
+                yield break;
+            }
+            attack.RewardGold += gold;
+            attack.RewardTimes[s.PlayerId] = (attack.RewardTimes.TryGetValue(s.PlayerId, out var times) ? times : 0) + 1;
+            yield return CityResourcePush(s);
+            yield return Reply.Response(CmdType.ResOfferGold2AllianceCounterattack, new ResOfferGold2AllianceCounterattack { Info = attack.Clone() });
         }
 
         /// <summary>ReqAllianceHelp: the player helps the named requests of other members; a request helped enough times is done.</summary>
@@ -1664,6 +2133,16 @@ namespace GameServer
         public readonly List<PlayerExposeData> Players = new List<PlayerExposeData>();
         public readonly List<AllianceInfo> Alliances = new List<AllianceInfo>();
         public readonly List<long> Applications = new List<long>();
+        /// <summary>The applications to each alliance (by its id) that the player may answer.</summary>
+        public readonly Dictionary<long, List<AllianceApplyInfo>> Applicants = new Dictionary<long, List<AllianceApplyInfo>>();
+        /// <summary>The player's alliance chests: those held, the members' chests asking help (and who asked), the openings, helps and refreshes done, and when the chests came (0: none yet).</summary>
+        public readonly List<AllianceTreasureInfo> Treasures = new List<AllianceTreasureInfo>();
+        public readonly List<AllianceTreasureHelpInfo> TreasureHelps = new List<AllianceTreasureHelpInfo>();
+        public readonly List<long> TreasureAsked = new List<long>();
+        public int TreasureOpens, TreasureHelped, TreasureRefreshes;
+        public long TreasureTime;
+        /// <summary>The attacks on the player that the alliance may answer (revenge).</summary>
+        public readonly List<AllianceCounterattackInfo> Counterattacks = new List<AllianceCounterattackInfo>();
         public readonly List<AllianceWarRecordInfo> WarRecords = new List<AllianceWarRecordInfo>();
         public readonly List<long> Friends = new List<long>();
         public readonly List<long> Blocked = new List<long>();

@@ -24,9 +24,12 @@ namespace Game.Tests
         /// restock list (a new alliance has no funds). While in the first alliance an upgrading
         /// building's help badge asks for help (the request listed, the badge gone); in their own, the
         /// donations reach a tech's milestones: it is recommended and upgraded, a level up once its time
-        /// is up; the funds that the donations gave restock the store; of the two players in no
-        /// alliance who joined it, one is ranked up and down and removed, and the alliance handed over
-        /// to the other.
+        /// is up; the funds that the donations gave restock the store; as its leader they take in an
+        /// applicant (another refused), see the joining in its log, invite a player (one invitation fewer),
+        /// rename a rank, open and collect a chest and help the new member's, offer diamonds to the revenge
+        /// on the raider and go to its city; a second applicant taken in, one member is ranked up and down
+        /// and removed, and the alliance handed over to the other; the player leaves it, founds another
+        /// and disbands it.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -191,7 +194,70 @@ namespace Game.Tests
             Assert.Equal(12, state.Social.Stores[pact.AllianceId].Single(i => i.ReplenishPrice == 50).Count);
             game.Do("tap UIRoot/Window/AllianceShopReplenishmentView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
 
-            // The two players in no alliance joined it: Harbor is ranked up and down, then removed; the alliance is handed over to Ion.
+
+            // The leader's grid: three players in no alliance apply (Harbor is taken in, Ion refused), the log
+            // lists the joining, an invitation takes one of those left, a rank gets a new name.
+            const string grid = "UIRoot/Window/AllianceView/GridViewGroup/GridView/";
+            const string apply = "UIRoot/Popup/AllianceMemberApplyView/";
+            game.Do("tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2");
+            game.Do($"tap {grid}ApplyButtonSlot/ApplyButton/OriginalButton\nwait Ion 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Harbor")}/AgreeButton\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Ion")}/RefuseButton\nframes 10\ntap {apply}BackButtonGroup/BackButton\nframes 2");
+            Assert.Contains(PlayerModel.PlayerData.GetAllianceInfo().MemberInfo, m => m.PlayerExposeData.NickName == "Harbor");
+            Assert.Equal(new[] { "Commander", "Harbor" }, pact.MemberInfo.Select(m => m.PlayerExposeData.NickName));
+            Assert.Equal(new[] { "Juniper" }, state.Social.Applicants[pact.AllianceId].Select(a => a.PlayerExposeData.NickName));
+            game.Do($"tap {grid}LogButton/OriginalButton\nwait Harbor 300");
+            Assert.True(game.Shows("Harbor joined the alliance."));
+            game.Do($"tap UIRoot/Popup/AllianceLogView/BackBtnGroup/BackBtn\nframes 2\ntap {grid}InviteButtonSlot/InviteButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("\"10/10\"") && game.Shows("Ion") && !game.Shows("Harbor"));
+            game.Do($"type {apply}SearchTranGroup/SearchTran/SearchTextGroup/SearchText Kest\ntap {apply}SearchTranGroup/SearchTran/SearchButtonGroup/SearchButton\nframes 5");
+            Assert.False(game.Shows("Ion"));
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Kestrel")}/InviteButton\nframes 5\ntap {apply}BackButtonGroup/BackButton\nframes 2\ntap {grid}InviteButtonSlot/InviteButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("\"9/10\""));
+            const string rename = "UIRoot/Popup/AllianceRenameTitleView/";
+            game.Do($"tap {apply}BackButtonGroup/BackButton\nframes 2\ntap {grid}ChangeTitleNameButtonSlot/ChangeTitleNameButton/OriginalButton\nframes 5");
+            game.Do($"type {Job15MailTests.Cell(game, "Cell", "Rank 1")}/NewNameTxt Recruit\ntap {rename}SureBtnGroup/SureBtn\nframes 5");
+            Assert.Equal("Recruit", pact.Permissions.Single(p => p.Title == AllianceTitleType.TitleTypeLevel1).Name);
+            Assert.True(game.Shows("\"Recruit\""));
+            Assert.False(game.Shows("AllianceRenameTitleView/CellGroup/Cell/"));
+            game.Do($"tap {rename}CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceView/InfoToggleGroup/InfoToggle/Btn\nframes 2");
+
+            // Chests: one held opens free and is collected once its time is over; Harbor's chest is helped and its reward taken.
+            const string chest = "UIRoot/Window/AllianceTreasureView/";
+            game.Do($"tap {Info}BoxBtn/OriginalButton\nwait Bronze 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "UNOpenBoard/TableView/Content/Rect", "Bronze Chest")}/StartOpenBtn\nframes 5\ntap {chest}OpeningTogGroup/OpeningTog/Btn\nframes 2");
+            Assert.True(state.Social.Treasures.Single(t => t.Open).Free);
+            Assert.True(game.Until(() => game.Shows("\"Ready to claim\""), 500, 3, 10));
+            var can = state.Resources[ResourceType.Can];
+            game.Do($"tap {chest}OpeningBoardGroup/OpeningBoard/WaitOpenBoard/TableView/Content/Rect(Clone)/GainBtn\nframes 10");
+            Assert.Equal(can + 500, state.Resources[ResourceType.Can]);
+            Assert.DoesNotContain(state.Social.Treasures, t => t.Open);
+            game.Do($"tap {chest}HelpTogGroup/HelpTog/Btn\nframes 2");
+            Assert.True(game.Shows("Opened by Harbor"));
+            Assert.False(game.Shows("AllianceTreasureView/HelpRectGroup/HelpRect/"));
+            game.Do($"tap {chest}HelpBoardGroup/HelpBoard/CanHelpBoard/TableView/Content/HelpRect(Clone)/HelpBtn\nframes 5");
+            Assert.Equal(state.PlayerId, state.Social.TreasureHelps.Single().HelpPlayerId);
+            Assert.True(game.Until(() => game.Shows("\"Ready to claim\""), 500, 3, 10));
+            game.Do($"tap {chest}HelpBoardGroup/HelpBoard/CanHelpBoard/TableView/Content/HelpRect(Clone)/GainBtn\nframes 10");
+            Assert.Equal(can + 1000, state.Resources[ResourceType.Can]);
+            Assert.Empty(state.Social.TreasureHelps);
+
+            // Revenge: the raider's attack on the player is listed; Gold adds 1, then 2 diamonds; Revenge goes to the raider's city.
+            const string revenge = "UIRoot/Window/AllianceCounterattackRewardsView/";
+            Assert.True(game.Until(() => game.Shows(chest + "CloseBtnGroup/CloseBtn")));
+            game.Do($"tap {chest}CloseBtnGroup/CloseBtn\nframes 2\ntap {Info}WarBtn/OriginalButton\nframes 2\ntap UIRoot/Window/AllianceBattleStateView/RevengeBtnGroup/RevengeBtn/OriginalButton\nwait counter-attack 300");
+            Assert.False(game.Shows("AllianceCounterattackView/RectGroup/Rect/"));
+            game.Do("tap UIRoot/Window/AllianceCounterattackView/ScrollGroup/Scroll/Content/Rect(Clone)/Btn/OriginalButton\nframes 5");
+            Assert.True(game.Shows("\"Raider\""));
+            Assert.False(game.Shows("AllianceCounterattackRewardsView/RectGroup/Rect/"));
+            diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {revenge}GoldBtnGroup/GoldBtn\nframes 5\ntap {revenge}GoldBtnGroup/GoldBtn\nframes 5");
+            Assert.Equal(diamonds - 3, state.Resources[ResourceType.Gold]);
+            Assert.True(game.Shows("GoldTxt") && game.Do("show").Contains("GoldTxt  \"3\""));
+            game.Do($"tap {revenge}RevengeBtnGroup/RevengeBtn/OriginalButton\nwait WorldChangeCityBtn 1500");
+            Assert.True(game.Until(() => game.Do("show").Contains($"CoordX  \"{state.Coord.X + 8}\"")));
+
+            // Juniper is taken in too: Harbor is ranked up and down, then removed; the alliance is handed over to Juniper.
             const string operate = "UIRoot/Popup/AllianceMemberOperateView/";
             long Id(string name) => state.Social.Players.Single(p => p.NickName == name).PlayerId;
             AllianceTitleType Title(string name) => pact.MemberInfo.Single(m => m.PlayerId == Id(name)).Title;
@@ -200,18 +266,31 @@ namespace Game.Tests
                 game.Do($"tap {Job15MailTests.Cell(game, "AllianceMemberTitleCell", rank)}/OpenBtn\nframes 5");
                 return Job15MailTests.Cell(game, "AllianceMemberCellNew", name) + "/TouchBtn";
             }
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait GridToggle 300\ntap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}ApplyButtonSlot/ApplyButton/OriginalButton\nwait Juniper 300");
+            game.Do($"tap {Job15MailTests.Cell(game, "ApplyCell", "Juniper")}/AgreeButton\nframes 10\ntap {apply}BackButtonGroup/BackButton\nframes 2");
             game.Do("tap UIRoot/Window/AllianceView/MemberToggleGroup/MemberToggle/Btn\nframes 10");
-            game.Do($"tap {Member("Rank 1", "Harbor")}\nframes 5\ntap {operate}EvevateBtnGroup/EvevateBtn\nframes 10");
+            game.Do($"tap {Member("Recruit", "Harbor")}\nframes 5\ntap {operate}EvevateBtnGroup/EvevateBtn\nframes 10");
             Assert.Equal(AllianceTitleType.TitleTypeLevel2, Title("Harbor"));
             game.Do($"tap {Member("Rank 2", "Harbor")}\nframes 5\ntap {operate}ReduceBtnGroup/ReduceBtn\nframes 10");
             Assert.Equal(AllianceTitleType.TitleTypeLevel1, Title("Harbor"));
-            game.Do($"tap {Member("Rank 1", "Harbor")}\nframes 5\ntap {operate}RemoveBtnGroup/RemoveBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            game.Do($"tap {Member("Recruit", "Harbor")}\nframes 5\ntap {operate}RemoveBtnGroup/RemoveBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
             Assert.DoesNotContain(pact.MemberInfo, m => m.PlayerId == Id("Harbor"));
             Assert.False(game.Shows("Harbor"));
-            game.Do($"tap {Member("Rank 1", "Ion")}\nframes 5\ntap {operate}TranferBtnGroup/TranferBtn\nframes 10");
-            Assert.Equal(AllianceTitleType.TitleTypeBoss, Title("Ion"));
+            game.Do($"tap {Member("Recruit", "Juniper")}\nframes 5\ntap {operate}TranferBtnGroup/TranferBtn\nframes 10");
+            Assert.Equal(AllianceTitleType.TitleTypeBoss, Title("Juniper"));
             Assert.Equal(AllianceTitleType.TitleTypeLevel1, PlayerModel.PlayerData.GetSelfAllianceMemberInfo().Title);
-            Assert.EndsWith("AllianceMemberTitleCell(Clone)/MemberContent/AllianceMemberCellNew(Clone)", Job15MailTests.Cell(game, "AllianceMemberCellNew", "Ion"));
+            Assert.EndsWith("AllianceMemberTitleCell(Clone)/MemberContent/AllianceMemberCellNew(Clone)", Job15MailTests.Cell(game, "AllianceMemberCellNew", "Juniper"));
+
+            // No longer its leader, the player leaves it, founds another and disbands it (a leader can't leave it): it is gone.
+            game.Do($"tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Quartz Order\ntap {Create}CreateButtonGroup/CreateButton");
+            Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait GridToggle 300\ntap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}QuitButton/OriginalButton\nframes 10");
+            Assert.True(game.Shows("Disband the alliance?"));
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
+            Assert.DoesNotContain(state.Social.Alliances, a => a.Name == "Quartz Order");
         }
     }
 }
