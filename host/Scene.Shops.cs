@@ -139,6 +139,8 @@ namespace Host
             Nest(home.gameObject, "MailUnReadFlagGroup/MailUnReadFlag", "MailUnReadNumTextGroup");
             Nest(home.gameObject, "ItemUnreceiveFlagGroup/ItemUnreceiveFlag", "ItemUnreceiveTextGroup");
             Part<Assets.CustomAssets.Scripts.View.Ui.ActivityView.ActivityEnterView>(home, "ActivityEnterView");
+            // The compensation button's group starts hidden; the view shows it for a compensation held (ShowCompensationBtn).
+            home.Find("CompensationBtnGroup").gameObject.SetActive(false);
         }
 
         /// <summary>

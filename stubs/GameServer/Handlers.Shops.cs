@@ -72,6 +72,8 @@ namespace GameServer
             });
             // Diamond offers bought with real money (IapType 3: the diamond shop's own list; Type 2, sold for the store's price).
             shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
+            // A compensation held after a maintenance, pushed at login until it is received (job 12).
+            shops.Compensation = new PlayerCompensation { Can = 5000, Steel = 3000, Oil = 2000, Tombarthite = 100 };
             shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
         }
 
@@ -107,6 +109,7 @@ namespace GameServer
                 state.Shops.BlackMarketAnnounced = true;
                 yield return Reply.Push(CmdType.PushBlackMarket, new PushBlackMarket { IsNew = true, BlackMarketInfo = state.Shops.BlackMarket.Clone() });
             }
+            yield return Reply.Push(CmdType.PushPlayerCompensation, new PushPlayerCompensation { PlayerCompensation = state.Shops.Compensation.Clone() });
             var popups = new PushPopupNotify();
             popups.PopupIds.AddRange(state.Shops.LoginPopups);
             yield return Reply.Push(CmdType.PushPopupNotify, popups);
@@ -845,6 +848,27 @@ namespace GameServer
 
         #endregion
 
+        #region Compensation (job 12)
+
+        /// <summary>
+        /// ReqPlayerCompensation: the resources held as compensation are given; the answer names
+        /// what is left (all 0), which hides the home window's button.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveCompensation(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var held = state.Shops.Compensation;
+            foreach (var (type, amount) in new[] { (ResourceType.Can, held.Can), (ResourceType.Steel, held.Steel), (ResourceType.Oil, held.Oil), (ResourceType.Tombarthite, held.Tombarthite) })
+            {
+                state.Resources[type] = CityResource(state, type) + amount;
+            }
+            state.Shops.Compensation = new PlayerCompensation();
+            yield return Reply.Response(CmdType.ResPlayerCompensation, new ResPlayerCompensation { PlayerCompensation = state.Shops.Compensation.Clone() });
+            yield return CityResourcePush(state);
+        }
+
+        #endregion
+
         #region Black market (job 12)
 
         /// <summary>The goods the market draws from: item, count, cost resource, cost, discount (percent off), group (blackmarkettype GoodsType).</summary>
@@ -951,5 +975,7 @@ namespace GameServer
         public bool BlackMarketAnnounced;
         public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
         public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
+        /// <summary>The resources held as compensation (all 0 once received).</summary>
+        public PlayerCompensation Compensation = new PlayerCompensation();
     }
 }

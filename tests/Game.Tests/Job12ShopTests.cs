@@ -12,7 +12,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 12, through the windows, on a phone (the purchase path runs on iOS and Android only):
-        /// the tip that the black market has opened leads to it, where a steel crate (for food) and
+        /// the compensation held is received from the home window's button, which then hides; the tip that the black market has opened leads to it, where a steel crate (for food) and
         /// speed-ups (for diamonds) are bought and show as sold, and after three free refreshes
         /// a fourth is paid (20 diamonds); the home window's shop button
         /// opens the item shop, whose sale offer (a training manual,
@@ -37,6 +37,12 @@ namespace Game.Tests
                 var manuals = Count(11005);
                 var speedUps = Count(11002);
                 var steelCrates = Count(11001);
+                // The compensation held after a maintenance: its button opens the window with the amounts; Receive gives them, and the answer's zeros hide the button.
+                var held = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
+                Assert.Contains("CompensationView/CanTextGroup/CanText  \"5K\"", game.Do("tap UIRoot/GameGui/PveHomeNewView/CompensationBtnGroup/CompensationBtn\nframes 10"));
+                game.Do("tap UIRoot/Popup/CompensationView/ReceiveBtnGroup/ReceiveBtn\nframes 30");
+                Assert.False(game.Shows("CompensationBtn"));
+                Assert.Equal(held + 5000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
                 var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
 
                 // The black market has opened: its tip leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
