@@ -127,6 +127,8 @@ namespace Host
             Cells(achievements.gameObject);
             Resources.Load("achievementtoggletriangleui", typeof(CodToggleTriangle));
             Resources.Load("achievementsubtoggletriangleui", typeof(CodToggle));
+            // The item cell that the achievement windows add by its name (ItemRect.Create): its count in its badge, as in the other windows' cells.
+            Badges(Resources.Load<GameObject>("itemrect"));
 
             // The home window's task widget (its claim and go parts in the state objects that it switches) and activity center button (home-screen parts with scripts of their own);
             // the widget's, the unread mail and the new item counts in their badges (hidden at 0).

@@ -82,6 +82,8 @@ namespace GameServer
         {
             info.IapList.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
             info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
+            info.Data.Achievement = AchievementPoints(state);
+            info.AchievementReward = state.Shops.AchievementDailyDay == DateTime.UtcNow.Date;
             info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
             info.ActivityInfos.AddRange(state.Shops.Activities.Select(a => a.Clone()));
             info.Data.VipExp = state.Shops.VipExp;
@@ -432,9 +434,7 @@ namespace GameServer
             var pushes = new List<Reply>();
             var res = new ResAchievementReward();
             res.RewardInfo.AddRange(ShopsGiveDrop(state, int.TryParse(config.Reward, out var dropId) ? dropId : 0, 1, pushes));
-            var points = state.Shops.Achievements.Where(a => a.Reward == 2)
-                .Sum(a => CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == a.ConfigId)?.AchievementPoint ?? 0);
-            var push = new PushAchievements { AchievementPoint = points };
+            var push = new PushAchievements { AchievementPoint = AchievementPoints(state) };
             push.AchievementInfo.Add(info.Clone());
             yield return Reply.Response(CmdType.ResAchievementReward, res);
             foreach (var p in pushes)
@@ -442,6 +442,39 @@ namespace GameServer
                 yield return p;
             }
             yield return Reply.Push(CmdType.PushAchievements, push);
+        }
+
+        /// <summary>The player's achievement points: the AchievementPoint of each achievement taken.</summary>
+        private static int AchievementPoints(PlayerState state)
+        {
+            return state.Shops.Achievements.Where(a => a.Reward == 2)
+                .Sum(a => CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == a.ConfigId)?.AchievementPoint ?? 0);
+        }
+
+        /// <summary>
+        /// ReqAchievementEveryDayReward: once a day, the rewards of the dropshow row that the
+        /// achivementlevel row of the player's achievement level (the client's level of the
+        /// points) names. Answers with the rewards; pushes what was given.
+        /// </summary>
+        private static IEnumerable<Reply> AchievementEveryDayReward(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            if (state.Shops.AchievementDailyDay == DateTime.UtcNow.Date)
+            {
+                yield return Reply.Error(CmdType.ResAchievementEveryDayReward, ResultCode.AchievementRewardHasRec);
+                yield break;
+            }
+            var levels = WorldGds().GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsAchivementLevel>();
+            var row = levels.GetItemById(levels.getLevelByExp(AchievementPoints(state)));
+            state.Shops.AchievementDailyDay = DateTime.UtcNow.Date;
+            var pushes = new List<Reply>();
+            var res = new ResAchievementEveryDayReward();
+            res.RewardInfo.AddRange(ShopsGiveDrop(state, row?.Reward ?? 0, 1, pushes));
+            yield return Reply.Response(CmdType.ResAchievementEveryDayReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
         }
 
         #endregion
@@ -975,6 +1008,8 @@ namespace GameServer
         public bool BlackMarketAnnounced;
         public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
         public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
+        /// <summary>The day the achievements' daily reward was last taken.</summary>
+        public DateTime AchievementDailyDay;
         /// <summary>The resources held as compensation (all 0 once received).</summary>
         public PlayerCompensation Compensation = new PlayerCompensation();
     }

@@ -18,7 +18,8 @@ namespace Game.Tests
         /// main task "Build the Command Center" gives its 2,000 cans and its next task
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
-        /// and its button goes off, and the City tab shows its sub-class tab.
+        /// and its button goes off, and the City tab shows its sub-class tab; the achievements' daily
+        /// reward is taken once, and a second tap shows the level's rewards.
         /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with two 5-minute items (no diamonds; the row and the price then show the time left), finished for the 5 diamonds offered, its result shown and its reward claimed (the task selected next, not started, shows no time left and no result), one refreshed for free, another for the 10 diamonds offered (no refresh item held). The time bar starts empty; the lists' templates stay hidden.
         /// </summary>
         [Fact]
@@ -120,6 +121,14 @@ namespace Game.Tests
             Assert.Equal(2, state.Shops.Achievements.First(a => a.ConfigId == 13301).Reward);
             var city = game.Do("tap UIRoot/Window/AchievementNewView/leftTogGroupGroup/leftTogGroup/achievementtoggletriangleui(Clone)#2/Btn\nframes 10");
             Assert.Contains("achievementsubtoggletriangleui(Clone)/Label  \"Builder\"", city);
+
+            // The daily reward of the achievement level (level 0: 1,000 food) is taken once; a second tap sends nothing and shows the level's rewards.
+            var food = state.Resources[ResourceType.Can];
+            game.Do("tap UIRoot/Window/AchievementNewView/btnDailyRewardGroup/btnDailyReward\nframes 10");
+            Assert.Equal(food + 1000, state.Resources[ResourceType.Can]);
+            var daily = game.Do("tap UIRoot/Window/AchievementNewView/btnDailyRewardGroup/btnDailyReward\nframes 10");
+            Assert.DoesNotContain("ReqAchievementEveryDayReward", daily);
+            Assert.Contains("AchievementDailyRewardView/groupItemGroup/groupItem/ItemRect(Clone)/CountText  \"1K\"", daily);
         }
     }
 }
