@@ -52,6 +52,24 @@ namespace Host
                 }
             }
 
+            // The chest (CityView.ChestPath): its model view, its view and the pointer that a tap reaches; the claim button that
+            // follows a chest done, whose first child plays its collect animation.
+            Resources.Load<GameObject>("chest").name = "Chest";
+            Resources.Load("chest", typeof(Assets.CustomAssets.Scripts.ModelView.Building.ChestModelView));
+            Resources.Load("chest", typeof(ChestView));
+            Resources.Load("chest", typeof(PointerResponser));
+            var claim = Resources.Load<GameObject>("innercityclaimchestbtn").transform.GetChild(0).gameObject;
+            if (claim.GetComponent<Animator>() == null)
+            {
+                claim.AddComponent<Animator>();
+            }
+            // The chest window's parts in the objects that it shows by the chest's status: the workers and the time to open it, or the progress and the price.
+            var chestWindow = Resources.Load<GameObject>("chestuiview");
+            Nest(chestWindow, "TipsObjGroup/TipsObj", "WorkerNumGroup", "WorkerNumRedGroup");
+            Nest(chestWindow, "TotalTimeObjGroup/TotalTimeObj", "TotalTimeGroup");
+            Nest(chestWindow, "ProgressObjGroup/ProgressObj", "ProgressGroup", "TimerGroup");
+            Nest(chestWindow, "CostObjGroup/CostObj", "TotalCostGroup");
+
             BuildSceneUi();
 
             // (Bundle loads ask by lower-cased asset name.)

@@ -32,6 +32,7 @@ namespace GameServer
         public readonly List<WeaponPartInfo> WeaponParts = new List<WeaponPartInfo>();
         public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
         public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
+        public readonly List<PlayerChestInfo> Chests = new List<PlayerChestInfo>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo();
         public int WorkerCapacity = 2;
@@ -96,6 +97,7 @@ namespace GameServer
             Handlers.BattleDefaults(s);
             Handlers.CommanderDefaults(s);
             Handlers.EquipmentDefaults(s);
+            Handlers.ChestDefaults(s);
             // Two plain barrels (weaponparts 11303), fewer than a fine one takes.
             s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 2 });
             s.Power = 1000;
@@ -173,6 +175,7 @@ namespace GameServer
             Handlers.ShopsLogin(this, info);
             Handlers.BattleLogin(this, info);
             Handlers.CommanderLogin(this, info);
+            Handlers.ChestLogin(this, info);
             return info;
         }
     }

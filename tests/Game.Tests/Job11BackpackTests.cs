@@ -14,7 +14,7 @@ namespace Game.Tests
         /// crates chosen there (1,000 food each) add 2,000 food; a supply chest gives its drop
         /// (2,000 food, 1,000 steel, two 5-minute speed-ups); the game's "used" tip shows each time
         /// and the counts change on the screen and in the server's state; an 8-hour shield, confirmed,
-        /// starts its buff.
+        /// starts its buff. The city's chest is opened, sped up for diamonds and claimed for its drop.
         /// </summary>
         [Fact]
         public void UseResourceCratesAndAChestFromTheBackpack()
@@ -60,6 +60,21 @@ namespace Game.Tests
             // The Speed tab lists the speed-ups held (the hour one too), the Others tab the march recall.
             Assert.Contains("\"1-Hour Speed-up\"", game.Do($"tap {Back}/SpeedTog/Btn\nframes 5\nshow"));
             Assert.Contains("\"March Recall\"", game.Do($"tap {Back}/OthersTog/Btn\nframes 5\nshow"));
+
+            // The city's chest: its window opens it (one worker, 5 minutes), then speeds it up for the 5 diamonds it shows; done, its
+            // claim button gives its drop (2,000 food) and the chest leaves the city.
+            var (gold, cans) = (state.Resources[ResourceType.Gold], state.Resources[ResourceType.Can]);
+            var chest = game.Do("tap UIRoot/Window/ShopAndBackView/BackBtnGroup/BackBtn\nframes 10\ntap CityView/BuildingRoot/Chest(Clone)\nframes 10");
+            Assert.Contains("TotalTimeObj/TotalTimeGroup/TotalTime  \"00:05:00\"", chest);
+            game.Do("tap UIRoot/Popup/ChestUiView/OkBtnGroup/OkBtn\nframes 20");
+            Assert.Equal(1, state.Chests.Single().ChestStatus);
+            Assert.Contains("CostObj/TotalCostGroup/TotalCost  \"5\"", game.Do("tap CityView/BuildingRoot/Chest(Clone)\nframes 10"));
+            game.Do("tap UIRoot/Popup/ChestUiView/OkBtnGroup/OkBtn\nwait BtnClaim 60");
+            Assert.Equal(gold - 5, state.Resources[ResourceType.Gold]);
+            game.Do("tap UIRoot/SceneUI/SceneUIContent/InnerCityClaimChestBtn(Clone)/BtnClaim\nframes 60");
+            Assert.Equal(cans + 2000, state.Resources[ResourceType.Can]);
+            Assert.Empty(state.Chests);
+            Assert.False(game.Shows("BtnClaim"));
         }
     }
 }

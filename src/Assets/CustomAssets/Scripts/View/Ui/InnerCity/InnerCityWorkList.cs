@@ -268,8 +268,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
         /// <summary>
         /// Resets the upgrade bar's times while keeping the name and level of the building last
-        /// given to SetData(BuildingBaseModelView). That overload must have run first, because
-        /// _bbmv is read here.
+        /// given to SetData(BuildingBaseModelView); a chest's list, which has no building, shows
+        /// no name.
         /// </summary>
         public void SetData(long startTime, long endTime)
         {
@@ -277,7 +277,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             {
                 _upBar = AddBuildBarForType();
             }
-            _upBar.SetData(startTime, endTime, _bbmv.BuildingName, _bbmv.Level);
+            _upBar.SetData(startTime, endTime, _bbmv?.BuildingName ?? "", _bbmv?.Level ?? 0);
         }
 
     
