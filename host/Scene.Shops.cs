@@ -129,6 +129,14 @@ namespace Host
             Resources.Load("achievementsubtoggletriangleui", typeof(CodToggle));
             // The item cell that the achievement windows add by its name (ItemRect.Create): its count in its badge, as in the other windows' cells.
             Badges(Resources.Load<GameObject>("itemrect"));
+            // The commander window's three medal slots, filled by their position (1-3).
+            var commander = Resources.Load<GameObject>("commanderview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.CommanderView.CommanderViewNew>();
+            var slots = new Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementMecalSetupUI[3];
+            for (var i = 0; i < slots.Length; i++)
+            {
+                slots[i] = Part<Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementMecalSetupUI>(commander.transform, "MedalSlot" + (i + 1));
+            }
+            Serialize(commander, "_medalSetupUIs", slots);
 
             // The home window's task widget (its claim and go parts in the state objects that it switches) and activity center button (home-screen parts with scripts of their own);
             // the widget's, the unread mail and the new item counts in their badges (hidden at 0).

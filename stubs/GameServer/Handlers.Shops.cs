@@ -83,6 +83,8 @@ namespace GameServer
             info.IapList.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
             info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
             info.Data.Achievement = AchievementPoints(state);
+            info.AchievementMedalInfo.AddRange(state.Shops.Medals.Select(m => m.Clone()));
+            info.AchievementMedalShowInfo.Add(state.Shops.MedalShow);
             info.AchievementReward = state.Shops.AchievementDailyDay == DateTime.UtcNow.Date;
             info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
             info.ActivityInfos.AddRange(state.Shops.Activities.Select(a => a.Clone()));
@@ -436,12 +438,55 @@ namespace GameServer
             res.RewardInfo.AddRange(ShopsGiveDrop(state, int.TryParse(config.Reward, out var dropId) ? dropId : 0, 1, pushes));
             var push = new PushAchievements { AchievementPoint = AchievementPoints(state) };
             push.AchievementInfo.Add(info.Clone());
+            push.AchievementMedalInfo.AddRange(AchievementMedalsEarned(state));
             yield return Reply.Response(CmdType.ResAchievementReward, res);
             foreach (var p in pushes)
             {
                 yield return p;
             }
             yield return Reply.Push(CmdType.PushAchievements, push);
+        }
+
+        /// <summary>
+        /// The medals (achivementorder rows) that the achievements now give: each not yet held
+        /// whose three achievements (SortAchievement) are reached, as the medal window shows them.
+        /// They are held from now on (Time) and returned as new.
+        /// </summary>
+        private static List<AchievementMedalInfo> AchievementMedalsEarned(PlayerState state)
+        {
+            var earned = new List<AchievementMedalInfo>();
+            foreach (var row in CityTable("achivementorder", AchivementOrder_ARRAY.Parser).Items.Where(r => state.Shops.Medals.All(m => m.Config != r.Id)))
+            {
+                if (row.SortAchievement.Split(';').All(id => state.Shops.Achievements.Any(a => a.ConfigId.ToString() == id && a.Reward >= 1)))
+                {
+                    var medal = new AchievementMedalInfo { Id = state.NextId(), Config = row.Id, Time = state.Now() };
+                    state.Shops.Medals.Add(medal);
+                    earned.Add(new AchievementMedalInfo(medal) { IsNew = true });
+                }
+            }
+            return earned;
+        }
+
+        /// <summary>
+        /// ReqAchievementMedalShow: a medal held is shown in slot Position (1-3), kept for the
+        /// login (AchievementMedalShowInfo); the client has shown it already.
+        /// </summary>
+        private static IEnumerable<Reply> AchievementMedalShow(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAchievementMedalShow.Parser.ParseFrom(request);
+            var state = session.State;
+            if (req.Position < 1 || req.Position > 3)
+            {
+                yield return Reply.Error(CmdType.ResAchievementMedalShow, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (state.Shops.Medals.All(m => m.Config != req.ConfigId))
+            {
+                yield return Reply.Error(CmdType.ResAchievementMedalShow, ResultCode.AchievementMedalNo);
+                yield break;
+            }
+            state.Shops.MedalShow[req.Position] = req.ConfigId;
+            yield return Reply.Response(CmdType.ResAchievementMedalShow, null);
         }
 
         /// <summary>The player's achievement points: the AchievementPoint of each achievement taken.</summary>
@@ -1008,6 +1053,9 @@ namespace GameServer
         public bool BlackMarketAnnounced;
         public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
         public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
+        /// <summary>The medals held, and the medal shown in each slot (1-3) of the commander window.</summary>
+        public readonly List<AchievementMedalInfo> Medals = new List<AchievementMedalInfo>();
+        public readonly Dictionary<int, int> MedalShow = new Dictionary<int, int>();
         /// <summary>The day the achievements' daily reward was last taken.</summary>
         public DateTime AchievementDailyDay;
         /// <summary>The resources held as compensation (all 0 once received).</summary>

@@ -19,7 +19,8 @@ namespace Game.Tests
         /// "Command Center level 2" takes its place; each claim opens one rewards window. The
         /// commander's window leads to the achievements, where the reached "First Stone" is claimed
         /// and its button goes off, and the City tab shows its sub-class tab; the achievements' daily
-        /// reward is taken once, and a second tap shows the level's rewards.
+        /// reward is taken once, and a second tap shows the level's rewards; the medal that "First Stone"
+        /// gives is held and shown in the commander window's first medal slot.
         /// First, the task centre's commissions: the third started (it stays selected, its instant finish priced 15), sped up with two 5-minute items (no diamonds; the row and the price then show the time left), finished for the 5 diamonds offered, its result shown and its reward claimed (the task selected next, not started, shows no time left and no result), one refreshed for free, another for the 10 diamonds offered (no refresh item held). The time bar starts empty; the lists' templates stay hidden.
         /// </summary>
         [Fact]
@@ -129,6 +130,15 @@ namespace Game.Tests
             var daily = game.Do("tap UIRoot/Window/AchievementNewView/btnDailyRewardGroup/btnDailyReward\nframes 10");
             Assert.DoesNotContain("ReqAchievementEveryDayReward", daily);
             Assert.Contains("AchievementDailyRewardView/groupItemGroup/groupItem/ItemRect(Clone)/CountText  \"1K\"", daily);
+
+            // "First Stone" reached gives the medal "Founder", held since (its time shown); shown in the commander window's first slot, it is kept.
+            var medals = game.Do("tap UIRoot/Window/AchievementDailyRewardView/btnCloseGroup/btnClose\nframes 10\ntap UIRoot/Window/AchievementNewView/btnMedalGroup/btnMedal/Btn\nframes 10");
+            Assert.Contains("scrollMedal/Content/AchievementMedalCellUI(Clone)/txtName  \"Founder\"", medals);
+            Assert.DoesNotContain("AchievementMedalCellUI(Clone)/txtTime  \"--------\"", medals);
+            game.Do("tap UIRoot/Window/AchievementNewView/btnCloseGroup/btnClose\nframes 10\ntap UIRoot/Window/CommanderView/MedalSlot1/btnSelf\nframes 10\n"
+                + "tap UIRoot/Popup/AchievementChooseMedalView/scrollGroup/scroll/Content/AchievementMedalCellUI(Clone)/btnSelf\nframes 5\ntap UIRoot/Popup/AchievementChooseMedalView/btnOkGroup/btnOk\nframes 20");
+            Assert.Equal(13601, state.Shops.MedalShow[1]);
+            Assert.Contains("imgIcon  (Image)", game.Do("tree UIRoot/Window/CommanderView/MedalSlot1"));
         }
     }
 }
