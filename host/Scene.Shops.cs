@@ -127,6 +127,16 @@ namespace Host
             Cells(achievements.gameObject);
             Resources.Load("achievementtoggletriangleui", typeof(CodToggleTriangle));
             Resources.Load("achievementsubtoggletriangleui", typeof(CodToggle));
+            // The item cell that the achievement windows add by its name (ItemRect.Create): its count in its badge, as in the other windows' cells.
+            Badges(Resources.Load<GameObject>("itemrect"));
+            // The commander window's three medal slots, filled by their position (1-3).
+            var commander = Resources.Load<GameObject>("commanderview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.CommanderView.CommanderViewNew>();
+            var slots = new Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementMecalSetupUI[3];
+            for (var i = 0; i < slots.Length; i++)
+            {
+                slots[i] = Part<Assets.CustomAssets.Scripts.View.Ui.AchievementUI.AchievementMecalSetupUI>(commander.transform, "MedalSlot" + (i + 1));
+            }
+            Serialize(commander, "_medalSetupUIs", slots);
 
             // The home window's task widget (its claim and go parts in the state objects that it switches) and activity center button (home-screen parts with scripts of their own);
             // the widget's, the unread mail and the new item counts in their badges (hidden at 0).
@@ -139,6 +149,8 @@ namespace Host
             Nest(home.gameObject, "MailUnReadFlagGroup/MailUnReadFlag", "MailUnReadNumTextGroup");
             Nest(home.gameObject, "ItemUnreceiveFlagGroup/ItemUnreceiveFlag", "ItemUnreceiveTextGroup");
             Part<Assets.CustomAssets.Scripts.View.Ui.ActivityView.ActivityEnterView>(home, "ActivityEnterView");
+            // The compensation button's group starts hidden; the view shows it for a compensation held (ShowCompensationBtn).
+            home.Find("CompensationBtnGroup").gameObject.SetActive(false);
         }
 
         /// <summary>

@@ -72,6 +72,8 @@ namespace GameServer
             });
             // Diamond offers bought with real money (IapType 3: the diamond shop's own list; Type 2, sold for the store's price).
             shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
+            // A compensation held after a maintenance, pushed at login until it is received (job 12).
+            shops.Compensation = new PlayerCompensation { Can = 5000, Steel = 3000, Oil = 2000, Tombarthite = 100 };
             shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
         }
 
@@ -80,6 +82,10 @@ namespace GameServer
         {
             info.IapList.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
             info.AchievementInfo.AddRange(state.Shops.Achievements.Select(a => a.Clone()));
+            info.Data.Achievement = AchievementPoints(state);
+            info.AchievementMedalInfo.AddRange(state.Shops.Medals.Select(m => m.Clone()));
+            info.AchievementMedalShowInfo.Add(state.Shops.MedalShow);
+            info.AchievementReward = state.Shops.AchievementDailyDay == DateTime.UtcNow.Date;
             info.BalckMarketInfo = state.Shops.BlackMarket.Clone();
             info.ActivityInfos.AddRange(state.Shops.Activities.Select(a => a.Clone()));
             info.Data.VipExp = state.Shops.VipExp;
@@ -107,6 +113,7 @@ namespace GameServer
                 state.Shops.BlackMarketAnnounced = true;
                 yield return Reply.Push(CmdType.PushBlackMarket, new PushBlackMarket { IsNew = true, BlackMarketInfo = state.Shops.BlackMarket.Clone() });
             }
+            yield return Reply.Push(CmdType.PushPlayerCompensation, new PushPlayerCompensation { PlayerCompensation = state.Shops.Compensation.Clone() });
             var popups = new PushPopupNotify();
             popups.PopupIds.AddRange(state.Shops.LoginPopups);
             yield return Reply.Push(CmdType.PushPopupNotify, popups);
@@ -429,16 +436,90 @@ namespace GameServer
             var pushes = new List<Reply>();
             var res = new ResAchievementReward();
             res.RewardInfo.AddRange(ShopsGiveDrop(state, int.TryParse(config.Reward, out var dropId) ? dropId : 0, 1, pushes));
-            var points = state.Shops.Achievements.Where(a => a.Reward == 2)
-                .Sum(a => CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == a.ConfigId)?.AchievementPoint ?? 0);
-            var push = new PushAchievements { AchievementPoint = points };
+            var push = new PushAchievements { AchievementPoint = AchievementPoints(state) };
             push.AchievementInfo.Add(info.Clone());
+            push.AchievementMedalInfo.AddRange(AchievementMedalsEarned(state));
             yield return Reply.Response(CmdType.ResAchievementReward, res);
             foreach (var p in pushes)
             {
                 yield return p;
             }
             yield return Reply.Push(CmdType.PushAchievements, push);
+        }
+
+        /// <summary>
+        /// The medals (achivementorder rows) that the achievements now give: each not yet held
+        /// whose three achievements (SortAchievement) are reached, as the medal window shows them.
+        /// They are held from now on (Time) and returned as new.
+        /// </summary>
+        private static List<AchievementMedalInfo> AchievementMedalsEarned(PlayerState state)
+        {
+            var earned = new List<AchievementMedalInfo>();
+            foreach (var row in CityTable("achivementorder", AchivementOrder_ARRAY.Parser).Items.Where(r => state.Shops.Medals.All(m => m.Config != r.Id)))
+            {
+                if (row.SortAchievement.Split(';').All(id => state.Shops.Achievements.Any(a => a.ConfigId.ToString() == id && a.Reward >= 1)))
+                {
+                    var medal = new AchievementMedalInfo { Id = state.NextId(), Config = row.Id, Time = state.Now() };
+                    state.Shops.Medals.Add(medal);
+                    earned.Add(new AchievementMedalInfo(medal) { IsNew = true });
+                }
+            }
+            return earned;
+        }
+
+        /// <summary>
+        /// ReqAchievementMedalShow: a medal held is shown in slot Position (1-3), kept for the
+        /// login (AchievementMedalShowInfo); the client has shown it already.
+        /// </summary>
+        private static IEnumerable<Reply> AchievementMedalShow(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAchievementMedalShow.Parser.ParseFrom(request);
+            var state = session.State;
+            if (req.Position < 1 || req.Position > 3)
+            {
+                yield return Reply.Error(CmdType.ResAchievementMedalShow, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (state.Shops.Medals.All(m => m.Config != req.ConfigId))
+            {
+                yield return Reply.Error(CmdType.ResAchievementMedalShow, ResultCode.AchievementMedalNo);
+                yield break;
+            }
+            state.Shops.MedalShow[req.Position] = req.ConfigId;
+            yield return Reply.Response(CmdType.ResAchievementMedalShow, null);
+        }
+
+        /// <summary>The player's achievement points: the AchievementPoint of each achievement taken.</summary>
+        private static int AchievementPoints(PlayerState state)
+        {
+            return state.Shops.Achievements.Where(a => a.Reward == 2)
+                .Sum(a => CityTable("achievementdetail", AchievementDetail_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == a.ConfigId)?.AchievementPoint ?? 0);
+        }
+
+        /// <summary>
+        /// ReqAchievementEveryDayReward: once a day, the rewards of the dropshow row that the
+        /// achivementlevel row of the player's achievement level (the client's level of the
+        /// points) names. Answers with the rewards; pushes what was given.
+        /// </summary>
+        private static IEnumerable<Reply> AchievementEveryDayReward(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            if (state.Shops.AchievementDailyDay == DateTime.UtcNow.Date)
+            {
+                yield return Reply.Error(CmdType.ResAchievementEveryDayReward, ResultCode.AchievementRewardHasRec);
+                yield break;
+            }
+            var levels = WorldGds().GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsAchivementLevel>();
+            var row = levels.GetItemById(levels.getLevelByExp(AchievementPoints(state)));
+            state.Shops.AchievementDailyDay = DateTime.UtcNow.Date;
+            var pushes = new List<Reply>();
+            var res = new ResAchievementEveryDayReward();
+            res.RewardInfo.AddRange(ShopsGiveDrop(state, row?.Reward ?? 0, 1, pushes));
+            yield return Reply.Response(CmdType.ResAchievementEveryDayReward, res);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
         }
 
         #endregion
@@ -845,6 +926,27 @@ namespace GameServer
 
         #endregion
 
+        #region Compensation (job 12)
+
+        /// <summary>
+        /// ReqPlayerCompensation: the resources held as compensation are given; the answer names
+        /// what is left (all 0), which hides the home window's button.
+        /// </summary>
+        private static IEnumerable<Reply> ReceiveCompensation(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var held = state.Shops.Compensation;
+            foreach (var (type, amount) in new[] { (ResourceType.Can, held.Can), (ResourceType.Steel, held.Steel), (ResourceType.Oil, held.Oil), (ResourceType.Tombarthite, held.Tombarthite) })
+            {
+                state.Resources[type] = CityResource(state, type) + amount;
+            }
+            state.Shops.Compensation = new PlayerCompensation();
+            yield return Reply.Response(CmdType.ResPlayerCompensation, new ResPlayerCompensation { PlayerCompensation = state.Shops.Compensation.Clone() });
+            yield return CityResourcePush(state);
+        }
+
+        #endregion
+
         #region Black market (job 12)
 
         /// <summary>The goods the market draws from: item, count, cost resource, cost, discount (percent off), group (blackmarkettype GoodsType).</summary>
@@ -951,5 +1053,12 @@ namespace GameServer
         public bool BlackMarketAnnounced;
         public readonly List<CommissionTaskInfo> Commissions = new List<CommissionTaskInfo>();
         public readonly PushCommissionTaskRelatedInfo CommissionRelated = new PushCommissionTaskRelatedInfo();
+        /// <summary>The medals held, and the medal shown in each slot (1-3) of the commander window.</summary>
+        public readonly List<AchievementMedalInfo> Medals = new List<AchievementMedalInfo>();
+        public readonly Dictionary<int, int> MedalShow = new Dictionary<int, int>();
+        /// <summary>The day the achievements' daily reward was last taken.</summary>
+        public DateTime AchievementDailyDay;
+        /// <summary>The resources held as compensation (all 0 once received).</summary>
+        public PlayerCompensation Compensation = new PlayerCompensation();
     }
 }
