@@ -1033,18 +1033,27 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResGainTrap, CmdWrapper.Types.ResultCode.QueueNotFinished);
                 yield break;
             }
-            queue.AlreadyGain = queue.TotalCount;
-            state.City.TrapQueues.Remove(queue);
+            var pushes = CityCloseTrapQueue(state, queue);
             yield return Reply.Response(CmdType.ResGainTrap, new ResGainTrap
             {
                 TrapQueueInfo = queue.Clone(),
                 TrapInfo = new TrapInfo { TrapId = queue.TrapId, Count = CityTraps(state, queue.TrapId) },
             });
-            yield return Reply.Push(CmdType.PushTrapQueueDel, new PushTrapQueueDel { QueueId = queue.Id });
+            foreach (var reply in pushes)
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>A finished trap order closed (its traps counted, out of the queues): its removal and the traps held, as pushes.</summary>
+        private static List<Reply> CityCloseTrapQueue(PlayerState state, TrapQueueInfo queue)
+        {
+            queue.AlreadyGain = queue.TotalCount;
+            state.City.TrapQueues.Remove(queue);
             var push = new PushTrap();
             push.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
             push.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));
-            yield return Reply.Push(CmdType.PushTrap, push);
+            return new List<Reply> { Reply.Push(CmdType.PushTrapQueueDel, new PushTrapQueueDel { QueueId = queue.Id }), Reply.Push(CmdType.PushTrap, push) };
         }
 
         /// <summary>
@@ -1058,6 +1067,40 @@ namespace GameServer
             CityAdvanceTraps(state);
             state.City.TrapQueues.RemoveAll(q => q.Id == req.QueueId && q.LeftCount > 0);
             return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>
+        /// NotifyTrapQueueSpeedUp (no answer), as TrapManager.SpeedQueue: diamonds (IsUseCurrency) finish the
+        /// running trap order now, for the price of the time left (refused when the player has fewer); a
+        /// speed-up item for traps (or all queues) takes its time off. Finished traps join the player's; a
+        /// finished order is closed (its removal and the traps held pushed), as is what was paid.
+        /// </summary>
+        private static IEnumerable<Reply> TrapQueueSpeedUp(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyTrapQueueSpeedUp.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            var queue = state.City.TrapQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
+            var replies = new List<Reply>();
+            if (queue == null)
+            {
+                return replies;
+            }
+            var left = queue.TotalTime - (state.Now() - queue.MarkTime);
+            var cut = req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Trap, replies)
+                : CityPayDiamonds(state, left, ExchangeType.ExchangeCreatetrapTime) ? left : 0;
+            if (cut <= 0 && req.IsUseCurrency == 1)
+            {
+                replies.Add(Reply.Error(CmdType.NotifyTrapQueueSpeedUp, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough));
+            }
+            queue.MarkTime -= cut;
+            CityAdvanceTraps(state);
+            if (queue.LeftCount <= 0)
+            {
+                replies.AddRange(CityCloseTrapQueue(state, queue));
+            }
+            replies.Add(CityResourcePush(state));
+            return replies;
         }
 
         /// <summary>ReqTrapDimissed: traps taken down; answers with what is left of the trap.</summary>

@@ -2,6 +2,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
+using Program = Host.Program;
 
 namespace Game.Tests
 {
@@ -46,6 +47,15 @@ namespace Game.Tests
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5\ntap {Build}MaxBtn\ntap {Build}CreateBtn\nframes 5\n"
                 + $"tap {Trap}DetailBoxGroup/DetailBox/OpenCreattingGroup/CancelCreateBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10\ntap {Trap}BackButtonGroup/BackButton\nframes 5");
             Assert.Empty(state.City.TrapQueues);
+            // An order sped up by a 5-minute item is done: closed on the server too, its mine held on both sides and the item taken.
+            var speedItem = state.Items.Single(i => i.ItemId == 11002);
+            game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}PreBtnGroup/PreBtn\nframes 5\ntap {Build}MinBtn\ntap {Build}CreateBtn\nframes 5\n"
+                + $"tap {Trap}DetailBoxGroup/DetailBox/OpenCreattingGroup/SpeedUpBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nframes 10");
+            Assert.Empty(state.City.TrapQueues);
+            Assert.Equal(4, state.City.Traps.Single(t => t.TrapId == 1).Count);
+            Assert.Equal(1, speedItem.Count);
+            Assert.Equal("\"4\"", Program.Screen.Capture()[Trap + "DetailBoxGroup/DetailBox/currentTrapNum"]);
+            game.Do($"tap {Trap}BackButtonGroup/BackButton\nframes 5");
 
             game.Do($"tap {factory}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn0/Btn\nframes 10\ntap {Trap}NextBtnGroup/NextBtn\nframes 5");
             Assert.True(game.Shows("Requires City Wall Lv.4"));
