@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
+using Google.Protobuf;
 using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
@@ -538,6 +539,43 @@ namespace GameServer
             yield return CityResourcePush(state);
             yield return ItemsPush(new[] { item });
             yield return Reply.Response(CmdType.ResBuyItem, new ResBuyItem { ResultCode = 0, ItemInfo = offer.Clone() });
+        }
+
+        /// <summary>
+        /// ReqItemBuyAndUse: the item's store offer bought as ReqBuyItem buys it (its price in diamonds;
+        /// not bought: that ResultCode), then used as its own request uses it: a speed-up on the entity
+        /// named (Param1: 2 building, 3 troops, 4 wounded, 5 research, 6 march, 9 traps), hero experience
+        /// on the hero, any other item as NotifyUseItem. Answers ResItemBuyAndUse with the item; the
+        /// changes are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> ItemBuyAndUse(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqItemBuyAndUse.Parser.ParseFrom(request);
+            var state = session.State;
+            var offer = state.Shops.Store.FirstOrDefault(o => o.ItemId == req.ItemConfigId);
+            var config = ItemConfig(req.ItemConfigId);
+            var bought = offer == null || config == null ? new List<Reply>() : BuyItem(new ReqBuyItem { Id = offer.Id, Num = req.ItemNum }.ToByteArray(), session).ToList();
+            var code = bought.Select(r => r.Message).OfType<ResBuyItem>().FirstOrDefault()?.ResultCode ?? 1;
+            if (code != 0)
+            {
+                yield return Reply.Response(CmdType.ResItemBuyAndUse, new ResItemBuyAndUse { ResultCode = code });
+                yield break;
+            }
+            var item = state.Items.First(i => i.ItemId == req.ItemConfigId);
+            var (id, num) = (req.EntityId, req.ItemNum);
+            var use = config.Behavior == nameof(ItemBehavior.ExpItem) ? HeroLevelUp(new ReqHeroLevelUp { HeroKeyId = id, ItemUUid = item.Id, Num = num }.ToByteArray(), session)
+                : config.Behavior != nameof(ItemBehavior.SpeedItem) ? UseItem(new NotifyUseItem { Id = item.Id, Count = num }.ToByteArray(), session)
+                : req.Param1 == 2 ? BuildingSpeedup(new NotifyBuildingSpeedup { BuildingId = id, CostType = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeItem, ItemId = item.Id, Num = num }.ToByteArray(), session)
+                : req.Param1 == 5 ? SpeedTechnologyQueue(new ReqSpeedTechnologyQueue { QueueId = id, ItemId = item.ItemId, Num = num }.ToByteArray(), session)
+                : req.Param1 == 9 ? TrapQueueSpeedUp(new NotifyTrapQueueSpeedUp { QueueId = id, ItemId = item.Id, Num = num }.ToByteArray(), session)
+                : MarchSpeedQueue(new NotifySpeedQueue { QueueId = id, QueueType = (int)(req.Param1 == 3 ? QueueType.ArmsBuild : req.Param1 == 4 ? QueueType.CureSolider : QueueType.March), ItemId = item.Id, Num = num }.ToByteArray(), session);
+            // The use's own answer (a speed-up's, the hero's level-up) is not the client's to wait for here: the hero goes as a push.
+            var pushes = bought.Where(r => r.IsPush).Concat(use.ToList().Select(r => r.Message is ResHeroLevelUp hero ? Reply.Push(CmdType.PushHerosMsg, new PushHerosMsg { Heros = { hero.Hero } }) : r)).Where(r => r.IsPush).ToList();
+            yield return Reply.Response(CmdType.ResItemBuyAndUse, new ResItemBuyAndUse { ItemInfo = item.Clone() });
+            foreach (var reply in pushes)
+            {
+                yield return reply;
+            }
         }
 
         #endregion

@@ -60,6 +60,15 @@ namespace Game.Tests
             // The Speed tab lists the speed-ups held (the hour one too), the Others tab the march recall.
             Assert.Contains("\"1-Hour Speed-up\"", game.Do($"tap {Back}/SpeedTog/Btn\nframes 5\nshow"));
             Assert.Contains("\"March Recall\"", game.Do($"tap {Back}/OthersTog/Btn\nframes 5\nshow"));
+
+            // The resource bar's steel window: with its three crates used, the row's "Buy and use" (confirmed) buys one for its 100 diamonds and uses it.
+            const string Row = "UIRoot/Window/ResourceView/RectTransGroup/RectTrans/Content/Rect(Clone)/";
+            game.Do($"tap UIRoot/Window/ShopAndBackView/BackBtnGroup/BackBtn\nframes 10\ntap UIRoot/GameGui/ResourceUiView/BuySteelResourceButtonGroup/BuySteelResourceButton\nframes 30");
+            game.Do($"tap {Row}UseBtn\nframes 20\ntap {Row}UseBtn\nframes 20\ntap {Row}UseBtn\nframes 20");
+            var (diamonds, steelNow) = (state.Resources[ResourceType.Gold], state.Resources[ResourceType.Steel]);
+            game.Do($"tap {Row}BuyUseBtn\nframes 10\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 20");
+            Assert.Equal((diamonds - 100, steelNow + 500, 0), (state.Resources[ResourceType.Gold], state.Resources[ResourceType.Steel], Count(11001)));
+            Assert.False(game.Shows("The purchase was cancelled.") || game.Shows("UI_DiamodShop_CancelPay"));
         }
     }
 }
