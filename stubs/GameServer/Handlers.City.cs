@@ -1144,6 +1144,99 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResUpdateGarrison, res);
         }
 
+        private static CityDefence CityDefenceRow()
+        {
+            return CityTable("citydefence", CityDefence_ARRAY.Parser).Items.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Brings the wall's fire up to now: while it burns (BurningLeftTime), its defence drops
+        /// BurningSpeed a millisecond, as the wall window counts it; true when it has burnt down to
+        /// none while the fire goes on.
+        /// </summary>
+        internal static bool CityAdvanceWall(PlayerState state)
+        {
+            var wall = state.CityWall;
+            var now = state.Now();
+            var passed = Math.Max(0, Math.Min(now - state.City.WallTime, wall.BurningLeftTime));
+            state.City.WallTime = now;
+            wall.BurningLeftTime -= passed;
+            wall.DefenseVal = Math.Max(0, wall.DefenseVal - passed * wall.BurningSpeed);
+            return wall.DefenseVal <= 0 && wall.BurningLeftTime > 0;
+        }
+
+        /// <summary>The raider has beaten the city: the wall burns for citydefence's BurningTime, losing BurningSpeed defence a second.</summary>
+        internal static PushCityWallDefenseInfo CityWallBurn(PlayerState state)
+        {
+            CityAdvanceWall(state);
+            var row = CityDefenceRow();
+            state.CityWall.BurningSpeed = row.BurningSpeed / 1000f;
+            state.CityWall.BurningLeftTime = row.BurningTime;
+            return new PushCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone() };
+        }
+
+        /// <summary>The wall burnt down: the city stands at TO, the wall's defence is whole again, its fire out, and the move tip waits (MoveState 1).</summary>
+        internal static PushResetCityWallDefenseInfo CityWallReset(PlayerState state, TileCoordinate to)
+        {
+            state.CityWall.DefenseVal = CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall), EffectType.EtCityDefenceValue);
+            state.CityWall.BurningLeftTime = 0;
+            state.CityWall.MoveState = 1;
+            return new PushResetCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone(), NewPosition = to.Clone() };
+        }
+
+        /// <summary>
+        /// ReqAddDefenseVal: the wall's defence repaired by citydefence's RepairOnce, up to its level's
+        /// maximum (effect 701), once every RepairCDTime (refused while the wait runs: ResetTimeNotEnd);
+        /// answered with the wall's info.
+        /// </summary>
+        private static IEnumerable<Reply> AddDefenseVal(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var wall = state.CityWall;
+            CityAdvanceWall(state);
+            if (wall.ResetTime >= state.Now())
+            {
+                yield return Reply.Error(CmdType.ResAddDefenseVal, CmdWrapper.Types.ResultCode.ResetTimeNotEnd);
+                yield break;
+            }
+            var row = CityDefenceRow();
+            wall.DefenseVal = Math.Min(wall.DefenseVal + row.RepairOnce, CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall), EffectType.EtCityDefenceValue));
+            wall.ResetTime = state.Now() + row.RepairCDTime;
+            yield return Reply.Response(CmdType.ResAddDefenseVal, new PushCityWallDefenseInfo { CityWallDefenseInfo = wall.Clone() });
+        }
+
+        /// <summary>
+        /// ReqPutOutFire: the burning wall's fire put out for citydefence's OutfireGold diamonds (refused
+        /// when it doesn't burn, CitywallIsNotOnFire, or the player holds no more than that,
+        /// AllianceNotEnoughGold, as the client checks); its defence stays where the fire left it.
+        /// Answered with the wall's info, the diamonds pushed.
+        /// </summary>
+        private static IEnumerable<Reply> PutOutFire(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            CityAdvanceWall(state);
+            var gold = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, CityDefenceRow().OutfireGold) };
+            var code = state.CityWall.BurningLeftTime <= 0 ? CmdWrapper.Types.ResultCode.CitywallIsNotOnFire
+                : CityResource(state, ResourceType.Gold) <= gold[0].Value ? CmdWrapper.Types.ResultCode.AllianceNotEnoughGold
+                : CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResPutOutFire, code);
+                yield break;
+            }
+            CityPay(state, gold);
+            state.CityWall.BurningLeftTime = 0;
+            yield return Reply.Response(CmdType.ResPutOutFire, new PushCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone() });
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>NotifyMoveCityTip (no answer): the player has seen the burnt-down wall's move tip; the next start shows it no more (MoveState 0).</summary>
+        private static IEnumerable<Reply> MoveCityTip(byte[] request, StandInServer.Session session)
+        {
+            session.State.CityWall.MoveState = 0;
+            return Enumerable.Empty<Reply>();
+        }
+
         #endregion
 
         #region Research (job 7)
@@ -1509,5 +1602,7 @@ namespace GameServer
         public TechnologyInfo Tech = new TechnologyInfo();
         public readonly List<TechnologyQueueInfo> TechQueues = new List<TechnologyQueueInfo>();
         public readonly List<MachineInfo> Machines = new List<MachineInfo>();
+        /// <summary>When the wall's info (its fire, its defence) was last brought up to date.</summary>
+        public long WallTime;
     }
 }

@@ -321,15 +321,7 @@ namespace GameServer
             var w = WorldAttach(session);
             var type = StandInServer.ResponseTypeOf(CmdType.ReqMoveCity);
             var to = req.Position;
-            var cluster = new List<TileCoordinate> { to };
-            if (to != null)
-            {
-                cluster.AddRange(WorldNeighbours(to));
-            }
-            var own = new List<TileCoordinate> { state.Coord };
-            own.AddRange(WorldNeighbours(state.Coord));
-            if (to == null || cluster.Any(c => c.X < 0 || c.Z < 0 || c.X >= w.Side || c.Z >= w.Side
-                || !own.Contains(c) && (WorldPointAt(state, w, c) != null || WorldNeighbours(w.RaiderCoord).Contains(c))))
+            if (to == null || !WorldCityFits(state, w, to))
             {
                 yield return Reply.Error(type, ResultCode.ErrCitiesCannotBePlacedHere);
                 yield break;
@@ -363,6 +355,17 @@ namespace GameServer
                 yield return r;
             }
             yield return Reply.Response(type, null);
+        }
+
+        /// <summary>Whether the city fits at TO: the seven tiles of the city there inside the map, holding nothing but the city itself.</summary>
+        private static bool WorldCityFits(PlayerState state, WorldState w, TileCoordinate to)
+        {
+            var cluster = new List<TileCoordinate> { to };
+            cluster.AddRange(WorldNeighbours(to));
+            var own = new List<TileCoordinate> { state.Coord };
+            own.AddRange(WorldNeighbours(state.Coord));
+            return !cluster.Any(c => c.X < 0 || c.Z < 0 || c.X >= w.Side || c.Z >= w.Side
+                || !own.Contains(c) && (WorldPointAt(state, w, c) != null || WorldNeighbours(w.RaiderCoord).Contains(c)));
         }
 
         private static List<TileCoordinate> WorldNeighbours(TileCoordinate c)
@@ -417,7 +420,25 @@ namespace GameServer
                         WorldAdvance(state, w, m, now);
                     }
                 }
+                if (CityAdvanceWall(state))
+                {
+                    WorldWallBurntDown(state, w);
+                }
             }
+        }
+
+        /// <summary>
+        /// The wall has burnt down: the city moves to the nearest tile at least three away where it
+        /// fits (as ReqMoveCity places it), and the reset of the wall is pushed with it.
+        /// </summary>
+        private static void WorldWallBurntDown(PlayerState state, WorldState w)
+        {
+            var to = Enumerable.Range(-10, 21).SelectMany(dx => Enumerable.Range(-10, 21).Select(dz => new TileCoordinate { X = state.Coord.X + dx, Z = state.Coord.Z + dz }))
+                .Where(c => WorldDistance(c, state.Coord) >= 3).OrderBy(c => WorldDistance(c, state.Coord)).First(c => WorldCityFits(state, w, c));
+            w.Sent.Remove(state.Coord);
+            state.Coord = to.Clone();
+            w.Sent.Add(state.Coord.Clone());
+            WorldPush(w, CmdType.PushResetCityWallDefenseInfo, CityWallReset(state, to));
         }
 
         private static float WorldDistance(TileCoordinate a, TileCoordinate b)
@@ -976,6 +997,11 @@ namespace GameServer
                     CityAddTroops(state, d.ArmyConfigId, Math.Max(0, d.Remain) - d.Total);
                 }
                 WorldFightReport(report, req, result);
+            }
+            // With none at home to stop it, or its battle won, the raider sets the wall on fire.
+            if (home.Count == 0 || report.AttPlayer.Any(p => p.IsWin))
+            {
+                WorldPush(w, CmdType.PushCityWallDefenseInfo, CityWallBurn(state));
             }
             var del = new PushOtherMarchDel();
             del.MarchId.Add(m.Info.MarchId);
