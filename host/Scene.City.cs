@@ -197,6 +197,13 @@ namespace Host
             // The city work list's bar is a template: the list shows copies of it.
             Template<InnerCityWorkList>("innercityworklist", "Bar");
             Template<ProsperityView>("prosperityview", "BuildingProsperityItemPrefab");
+            // The prosperity window's building rows sit in its buildings part and its level effects in its prosperity part,
+            // which its two tabs (one group) show in turn; the buildings tab is on as the window opens.
+            var prosperity = Resources.Load<GameObject>("prosperityview");
+            Nest(prosperity, "BuildingsRectGroup/BuildingsRect", "BuildingsRootGroup");
+            Nest(prosperity, "ProsperityRectGroup/ProsperityRect", "ProsperityRootGroup", "ProsperityLevelEffect1Group", "ProsperityLevelEffect2Group");
+            Group(prosperity.transform, "BuildingTogGroup/BuildingTog", "ProsperityTogGroup/ProsperityTog");
+            Serialize(Field(prosperity.GetComponent<ProsperityView>(), "BuildingTog"), "_isOn", true);
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 

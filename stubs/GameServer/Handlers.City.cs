@@ -1576,15 +1576,26 @@ namespace GameServer
         private static IEnumerable<Reply> BuildingProsperity(byte[] request, StandInServer.Session session)
         {
             var res = new ResBuildingProsperity();
-            foreach (var b in session.State.Buildings)
+            res.BuildingProspetity.AddRange(CityProsperityRows(session.State));
+            yield return Reply.Response(CmdType.ResBuildingProsperity, res);
+        }
+
+        private static IEnumerable<BuildingProspetity> CityProsperityRows(PlayerState state)
+        {
+            foreach (var b in state.Buildings)
             {
                 var row = CityBuildingLevel(b.TypeId, b.Level);
                 if (row != null)
                 {
-                    res.BuildingProspetity.Add(new BuildingProspetity { BuildingId = b.BuildingId, BuildingTypeId = b.TypeId, Prospetity = row.Prosperity, WorkerNum = b.WorkerNum });
+                    yield return new BuildingProspetity { BuildingId = b.BuildingId, BuildingTypeId = b.TypeId, Prospetity = row.Prosperity, WorkerNum = b.WorkerNum };
                 }
             }
-            yield return Reply.Response(CmdType.ResBuildingProsperity, res);
+        }
+
+        /// <summary>The player's prosperity: what ReqBuildingProsperity counts for its buildings, added up.</summary>
+        internal static long CityProsperity(PlayerState state)
+        {
+            return CityProsperityRows(state).Sum(r => (long)r.Prospetity);
         }
 
         #endregion

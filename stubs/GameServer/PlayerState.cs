@@ -125,6 +125,8 @@ namespace GameServer
         {
             // Electricity is not stored: it is what the power stations give at their levels now.
             Resources[ResourceType.Electric] = Handlers.CityElectric(this);
+            // Nor is prosperity: it is what the buildings give at their levels now.
+            Resources[ResourceType.Prospetity] = Handlers.CityProsperity(this);
             return Resources.Select(r => new ResourceMsg { Type = r.Key, Count = r.Value });
         }
 

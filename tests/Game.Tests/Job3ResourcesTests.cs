@@ -57,8 +57,15 @@ namespace Game.Tests
             game.Do("tap UIRoot/GameGui/ResourceUiView/BuyCanResourceButtonGroup/BuyCanResourceButton\nframes 20");
             Assert.True(game.Shows("Rect(Clone)/BatchUseBtn/BatchUseBtnText"));
             Assert.False(game.Shows("ResourceView/RectGroup/"));
+            // Its buildings tab is on as it opens: each row its building's prosperity at its level, the window the player's, which is theirs added up; the other tab hides the rows.
             game.Do("tap UIRoot/GameGui/ResourceUiView/ProspetityButtonGroup/ProspetityButton\nframes 10");
-            Assert.True(game.Shows("ProsperityView/BuildingsRootGroup/BuildingsRoot/BuildingProsperityItemPrefab(Clone)/NameTxt") && !game.Shows("BuildingProsperityItemPrefabGroup/"));
+            const string Rows = "UIRoot/Popup/ProsperityView/BuildingsRectGroup/BuildingsRect/BuildingsRootGroup/BuildingsRoot/";
+            Assert.True(game.Shows(Rows + "BuildingProsperityItemPrefab(Clone)/NameTxt") && !game.Shows("BuildingProsperityItemPrefabGroup/"));
+            var prosperity = Host.Program.Screen.Capture();
+            Assert.Equal("\"<color=#000000>10</color>\"", prosperity[Rows + "BuildingProsperityItemPrefab(Clone)/ProsperityTxt"]);
+            Assert.Equal($"\"{state.Buildings.Count * 10}\"", prosperity["UIRoot/Popup/ProsperityView/ProsperityTxtGroup/ProsperityTxt"]);
+            game.Do("tap UIRoot/Popup/ProsperityView/ProsperityTogGroup/ProsperityTog/Btn\nframes 5");
+            Assert.False(game.Shows(Rows));
         }
     }
 }
