@@ -1502,6 +1502,39 @@ namespace GameServer
             return machine == null ? Enumerable.Empty<Reply>() : CityMachinePushes(state, machine);
         }
 
+        /// <summary>
+        /// NotifyUpgradeMachineComponent (no answer): COUNT of the component experience item (by its
+        /// config id) go to the machine component it names (Param4), Param2 experience each; each
+        /// componentlevel row's Exp passed raises the level, up to the top one. The items and the
+        /// machine are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeMachineComponent(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUpgradeMachineComponent.Parser.ParseFrom(request);
+            var state = session.State;
+            var config = ItemConfig(req.ItemId);
+            var machine = state.City.Machines.FirstOrDefault(m => m.Components.Any(c => c.ConfigId == config?.Param4));
+            var component = machine?.Components.First(c => c.ConfigId == config.Param4);
+            var levels = CityTable("componentlevel", ComponentLevel_ARRAY.Parser).Items.Where(r => r.ComponentId == component?.ConfigId).ToList();
+            var owned = state.Items.FirstOrDefault(i => i.ItemId == req.ItemId);
+            if (config?.Behavior != nameof(ItemBehavior.MachineComponentExpItem) || component == null || levels.All(r => r.Level <= component.Level)
+                || owned == null || !CityTakeItem(state, owned.Id, req.Count, out var item))
+            {
+                return Enumerable.Empty<Reply>();
+            }
+            component.Exp += config.Param2 * req.Count;
+            for (var next = levels.FirstOrDefault(r => r.Level == component.Level + 1); next != null && component.Exp >= next.Exp; next = levels.FirstOrDefault(r => r.Level == component.Level + 1))
+            {
+                component.Exp -= next.Exp;
+                component.Level++;
+            }
+            if (levels.All(r => r.Level <= component.Level))
+            {
+                component.Exp = 0;
+            }
+            return CityMachinePushes(state, machine).Prepend(ItemsPush(new[] { item }));
+        }
+
         #endregion
 
         #region Defaults and login
@@ -1509,7 +1542,7 @@ namespace GameServer
         /// <summary>
         /// The city part of a new player: a cannery holding an hour's output, a hospital with
         /// wounded, the wall (its defence at its level's maximum, effect 701), a research centre,
-        /// speed-up items, and two machines of mystery technology.
+        /// speed-up items, and two machines of mystery technology (the first with its gear).
         /// </summary>
         public static void CityDefaults(PlayerState s)
         {
@@ -1533,6 +1566,9 @@ namespace GameServer
             s.City.Wounded[1] = 40;
             s.City.Wounded[2] = 20;
             s.City.Machines.Add(new MachineInfo { ConfigId = 1, Level = 1, Status = MachineStatus.MachineUnused });
+            // The harvester's gear (componentbasic 101) and two kits of its experience (item 23301).
+            s.City.Machines[0].Components.Add(new MachineComponentInfo { ConfigId = 101, Level = 1 });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23301, Count = 2, GainTime = s.RegisterTime });
             s.City.Machines.Add(new MachineInfo { ConfigId = 2, Level = 1, Status = MachineStatus.MachineUnused });
         }
 
