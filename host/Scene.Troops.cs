@@ -1,4 +1,5 @@
 // The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), for jobs 4-7, and the workers window's row template (job 3).
+using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.SoldierProduction;
 using UnityEngine;
@@ -111,6 +112,13 @@ namespace Host
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "BuildingCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.Science.ScienceResearchView>("scienceresearchview", "ResCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MysteryTechnologyView>("mysterytechnologyview", "MysteryTechnologyCell");
+            // The machine's window shows copies of its component and tips templates in its slots (one of each).
+            var components = Resources.Load<GameObject>("machinecomponentview");
+            var machine = components.GetComponent<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MachineComponentView>();
+            Serialize(machine, "ComponentRectContents", new List<GameObject> { Child(components, "ComponentRectContent") });
+            Serialize(machine, "ComponentTipsRectContents", new List<GameObject> { Child(components, "ComponentTipsRectContent") });
+            Template<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MachineComponentView>("machinecomponentview", "MachineComponentRect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView.MachineComponentView>("machinecomponentview", "MachineComponentTipsRect");
         }
 
         /// <summary>Puts the part NAME of OWNER in a box of its own (NAME + SUFFIX), in its place, as the prefab nests it.</summary>

@@ -73,6 +73,15 @@ namespace Game.Tests
 
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5\ntap {Mystery}ConfirmButtonGroup/ConfirmButton\nframes 5");
             Assert.Contains("FloatTipText  \"In use\"", game.Do("show"));
+
+            // The machine's gear (its Enter): Upgrade offers the two experience kits, whose 200 raise it to level 2 (100 of the 200 that level 3 takes).
+            const string Gear = "UIRoot/Window/MachineComponentView/ComponentRectContent/MachineComponentRect(Clone)/";
+            game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/EnterButton\nframes 10");
+            Assert.Equal("\"1\"", Host.Program.Screen.Capture()[Gear + "LevelText"]);
+            game.Do($"tap {Gear}UpgradeButton\nframes 10\ntap UIRoot/Popup/ResourceUseView/UseBtnGroup/UseBtn\nframes 10");
+            var gear = state.City.Machines.First(m => m.ConfigId == 1).Components.Single();
+            Assert.Equal((2, 100, 0), (gear.Level, gear.Exp, state.Items.Single(i => i.ItemId == 23301).Count));
+            Assert.Equal("\"2\"", Host.Program.Screen.Capture()[Gear + "LevelText"]);
         }
     }
 }
