@@ -76,6 +76,31 @@ namespace Game.Tests
             Assert.False(game.Shows("The wall is burning") || game.Shows("PutOutFireBtn"));
             // The wall's defence stands at its level's maximum, the level row's effect 70101.
             Assert.True(game.Shows("1000</color></size>/1000"));
+
+            // Upgraded at once, the wall's maximum is 2000: its window's "Repair defence" adds citydefence's 100, then waits 30 minutes.
+            const string Wall = "UIRoot/Window/CityWallView/", Board = Wall + "DangerInfoBoardGroup/DangerInfoBoard/";
+            game.Do($"tap {Wall}BackBtnGroup/BackBtn\nframes 5\ntap {wall}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn3/Btn\nframes 20\n"
+                + "tap UIRoot/Window/BuildingDetailView/UpgradeBoxGroup/UpgradeBox/BuildNowBtn\nframes 10\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 30");
+            game.Do($"tap {wall}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10\ntap {Board}AddDefenseValBtnGroup/AddDefenseValBtn\nframes 10");
+            Assert.Equal(1100, state.CityWall.DefenseVal);
+            Assert.True(game.Shows("1100</color></size>/2000") && game.Shows("Repair again in"));
+
+            // With every soldier dismissed, the raider (its answer to a scout) beats the city: the wall burns, and its Put out fire (50 diamonds) puts it out.
+            game.Do($"tap {Wall}BackBtnGroup/BackBtn\nframes 5\ntap {Job2CityTests.Building(BuildingType.Barracks)}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn1/Btn\nframes 10\n"
+                + "tap UIRoot/Window/SoldierListView/SoldierScrollGroup/SoldierScroll/Content/Rect(Clone)/SolBox/Soldier(Clone)/InfoBtn\nframes 10\ntap UIRoot/Window/SoldierInfoView/DismissBtnGroup/DismissBtn\nframes 10\n"
+                + "tap UIRoot/Popup/DestroySoldierView/MaxBtnGroup/MaxBtn\ntap UIRoot/Popup/DestroySoldierView/ConfirmButtonGroup/ConfirmButton\nframes 10\n"
+                + "tap UIRoot/Window/SoldierInfoView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/SoldierListView/BackBtnGroup/BackBtn\nframes 5");
+            Assert.Equal(0, state.Troops.Sum(t => t.Count));
+            game.Do(Job21PvpTests.World + "\ntapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn0/Btn\nwait DetectBtn 20\n"
+                + "tap UIRoot/Popup/DetectView/DetectBtnGroup/DetectBtn\nframes 5");
+            Assert.True(game.Until(() => state.CityWall.BurningLeftTime > 0, 300, 10, 50));
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/WorldChangeCityBtnGroup/WorldChangeCityBtn\nwait CityView 600\nframes 60");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.Wall)}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nwait CityWallView 200\nframes 10");
+            Assert.True(game.Shows("The wall is burning") && game.Shows(Board + "PutOutFireBtnGroup/PutOutFireBtn"));
+            var diamonds = state.Resources[ResourceType.Gold];
+            game.Do($"tap {Board}PutOutFireBtnGroup/PutOutFireBtn\nframes 10");
+            Assert.Equal((0L, diamonds - 50), (state.CityWall.BurningLeftTime, state.Resources[ResourceType.Gold]));
+            Assert.True(game.Shows("The fire is out.") && !game.Shows(Board + "PutOutFireBtnGroup/PutOutFireBtn"));
         }
     }
 }
