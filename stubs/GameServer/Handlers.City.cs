@@ -1033,18 +1033,27 @@ namespace GameServer
                 yield return Reply.Error(CmdType.ResGainTrap, CmdWrapper.Types.ResultCode.QueueNotFinished);
                 yield break;
             }
-            queue.AlreadyGain = queue.TotalCount;
-            state.City.TrapQueues.Remove(queue);
+            var pushes = CityCloseTrapQueue(state, queue);
             yield return Reply.Response(CmdType.ResGainTrap, new ResGainTrap
             {
                 TrapQueueInfo = queue.Clone(),
                 TrapInfo = new TrapInfo { TrapId = queue.TrapId, Count = CityTraps(state, queue.TrapId) },
             });
-            yield return Reply.Push(CmdType.PushTrapQueueDel, new PushTrapQueueDel { QueueId = queue.Id });
+            foreach (var reply in pushes)
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>A finished trap order closed (its traps counted, out of the queues): its removal and the traps held, as pushes.</summary>
+        private static List<Reply> CityCloseTrapQueue(PlayerState state, TrapQueueInfo queue)
+        {
+            queue.AlreadyGain = queue.TotalCount;
+            state.City.TrapQueues.Remove(queue);
             var push = new PushTrap();
             push.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
             push.TrapQueueInfo.AddRange(state.City.TrapQueues.Select(q => q.Clone()));
-            yield return Reply.Push(CmdType.PushTrap, push);
+            return new List<Reply> { Reply.Push(CmdType.PushTrapQueueDel, new PushTrapQueueDel { QueueId = queue.Id }), Reply.Push(CmdType.PushTrap, push) };
         }
 
         /// <summary>
@@ -1058,6 +1067,40 @@ namespace GameServer
             CityAdvanceTraps(state);
             state.City.TrapQueues.RemoveAll(q => q.Id == req.QueueId && q.LeftCount > 0);
             return Enumerable.Empty<Reply>();
+        }
+
+        /// <summary>
+        /// NotifyTrapQueueSpeedUp (no answer), as TrapManager.SpeedQueue: diamonds (IsUseCurrency) finish the
+        /// running trap order now, for the price of the time left (refused when the player has fewer); a
+        /// speed-up item for traps (or all queues) takes its time off. Finished traps join the player's; a
+        /// finished order is closed (its removal and the traps held pushed), as is what was paid.
+        /// </summary>
+        private static IEnumerable<Reply> TrapQueueSpeedUp(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyTrapQueueSpeedUp.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceTraps(state);
+            var queue = state.City.TrapQueues.FirstOrDefault(q => q.Id == req.QueueId && q.LeftCount > 0);
+            var replies = new List<Reply>();
+            if (queue == null)
+            {
+                return replies;
+            }
+            var left = queue.TotalTime - (state.Now() - queue.MarkTime);
+            var cut = req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Trap, replies)
+                : CityPayDiamonds(state, left, ExchangeType.ExchangeCreatetrapTime) ? left : 0;
+            if (cut <= 0 && req.IsUseCurrency == 1)
+            {
+                replies.Add(Reply.Error(CmdType.NotifyTrapQueueSpeedUp, CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough));
+            }
+            queue.MarkTime -= cut;
+            CityAdvanceTraps(state);
+            if (queue.LeftCount <= 0)
+            {
+                replies.AddRange(CityCloseTrapQueue(state, queue));
+            }
+            replies.Add(CityResourcePush(state));
+            return replies;
         }
 
         /// <summary>ReqTrapDimissed: traps taken down; answers with what is left of the trap.</summary>
@@ -1099,6 +1142,99 @@ namespace GameServer
             var res = new ResUpdateGarrison();
             res.HeroId.AddRange(state.City.Garrison);
             yield return Reply.Response(CmdType.ResUpdateGarrison, res);
+        }
+
+        private static CityDefence CityDefenceRow()
+        {
+            return CityTable("citydefence", CityDefence_ARRAY.Parser).Items.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Brings the wall's fire up to now: while it burns (BurningLeftTime), its defence drops
+        /// BurningSpeed a millisecond, as the wall window counts it; true when it has burnt down to
+        /// none while the fire goes on.
+        /// </summary>
+        internal static bool CityAdvanceWall(PlayerState state)
+        {
+            var wall = state.CityWall;
+            var now = state.Now();
+            var passed = Math.Max(0, Math.Min(now - state.City.WallTime, wall.BurningLeftTime));
+            state.City.WallTime = now;
+            wall.BurningLeftTime -= passed;
+            wall.DefenseVal = Math.Max(0, wall.DefenseVal - passed * wall.BurningSpeed);
+            return wall.DefenseVal <= 0 && wall.BurningLeftTime > 0;
+        }
+
+        /// <summary>The raider has beaten the city: the wall burns for citydefence's BurningTime, losing BurningSpeed defence a second.</summary>
+        internal static PushCityWallDefenseInfo CityWallBurn(PlayerState state)
+        {
+            CityAdvanceWall(state);
+            var row = CityDefenceRow();
+            state.CityWall.BurningSpeed = row.BurningSpeed / 1000f;
+            state.CityWall.BurningLeftTime = row.BurningTime;
+            return new PushCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone() };
+        }
+
+        /// <summary>The wall burnt down: the city stands at TO, the wall's defence is whole again, its fire out, and the move tip waits (MoveState 1).</summary>
+        internal static PushResetCityWallDefenseInfo CityWallReset(PlayerState state, TileCoordinate to)
+        {
+            state.CityWall.DefenseVal = CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall), EffectType.EtCityDefenceValue);
+            state.CityWall.BurningLeftTime = 0;
+            state.CityWall.MoveState = 1;
+            return new PushResetCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone(), NewPosition = to.Clone() };
+        }
+
+        /// <summary>
+        /// ReqAddDefenseVal: the wall's defence repaired by citydefence's RepairOnce, up to its level's
+        /// maximum (effect 701), once every RepairCDTime (refused while the wait runs: ResetTimeNotEnd);
+        /// answered with the wall's info.
+        /// </summary>
+        private static IEnumerable<Reply> AddDefenseVal(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            var wall = state.CityWall;
+            CityAdvanceWall(state);
+            if (wall.ResetTime >= state.Now())
+            {
+                yield return Reply.Error(CmdType.ResAddDefenseVal, CmdWrapper.Types.ResultCode.ResetTimeNotEnd);
+                yield break;
+            }
+            var row = CityDefenceRow();
+            wall.DefenseVal = Math.Min(wall.DefenseVal + row.RepairOnce, CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.Wall), EffectType.EtCityDefenceValue));
+            wall.ResetTime = state.Now() + row.RepairCDTime;
+            yield return Reply.Response(CmdType.ResAddDefenseVal, new PushCityWallDefenseInfo { CityWallDefenseInfo = wall.Clone() });
+        }
+
+        /// <summary>
+        /// ReqPutOutFire: the burning wall's fire put out for citydefence's OutfireGold diamonds (refused
+        /// when it doesn't burn, CitywallIsNotOnFire, or the player holds no more than that,
+        /// AllianceNotEnoughGold, as the client checks); its defence stays where the fire left it.
+        /// Answered with the wall's info, the diamonds pushed.
+        /// </summary>
+        private static IEnumerable<Reply> PutOutFire(byte[] request, StandInServer.Session session)
+        {
+            var state = session.State;
+            CityAdvanceWall(state);
+            var gold = new[] { new KeyValuePair<int, long>((int)ResourceType.Gold, CityDefenceRow().OutfireGold) };
+            var code = state.CityWall.BurningLeftTime <= 0 ? CmdWrapper.Types.ResultCode.CitywallIsNotOnFire
+                : CityResource(state, ResourceType.Gold) <= gold[0].Value ? CmdWrapper.Types.ResultCode.AllianceNotEnoughGold
+                : CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResPutOutFire, code);
+                yield break;
+            }
+            CityPay(state, gold);
+            state.CityWall.BurningLeftTime = 0;
+            yield return Reply.Response(CmdType.ResPutOutFire, new PushCityWallDefenseInfo { CityWallDefenseInfo = state.CityWall.Clone() });
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>NotifyMoveCityTip (no answer): the player has seen the burnt-down wall's move tip; the next start shows it no more (MoveState 0).</summary>
+        private static IEnumerable<Reply> MoveCityTip(byte[] request, StandInServer.Session session)
+        {
+            session.State.CityWall.MoveState = 0;
+            return Enumerable.Empty<Reply>();
         }
 
         #endregion
@@ -1366,6 +1502,39 @@ namespace GameServer
             return machine == null ? Enumerable.Empty<Reply>() : CityMachinePushes(state, machine);
         }
 
+        /// <summary>
+        /// NotifyUpgradeMachineComponent (no answer): COUNT of the component experience item (by its
+        /// config id) go to the machine component it names (Param4), Param2 experience each; each
+        /// componentlevel row's Exp passed raises the level, up to the top one. The items and the
+        /// machine are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> UpgradeMachineComponent(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUpgradeMachineComponent.Parser.ParseFrom(request);
+            var state = session.State;
+            var config = ItemConfig(req.ItemId);
+            var machine = state.City.Machines.FirstOrDefault(m => m.Components.Any(c => c.ConfigId == config?.Param4));
+            var component = machine?.Components.First(c => c.ConfigId == config.Param4);
+            var levels = CityTable("componentlevel", ComponentLevel_ARRAY.Parser).Items.Where(r => r.ComponentId == component?.ConfigId).ToList();
+            var owned = state.Items.FirstOrDefault(i => i.ItemId == req.ItemId);
+            if (config?.Behavior != nameof(ItemBehavior.MachineComponentExpItem) || component == null || levels.All(r => r.Level <= component.Level)
+                || owned == null || !CityTakeItem(state, owned.Id, req.Count, out var item))
+            {
+                return Enumerable.Empty<Reply>();
+            }
+            component.Exp += config.Param2 * req.Count;
+            for (var next = levels.FirstOrDefault(r => r.Level == component.Level + 1); next != null && component.Exp >= next.Exp; next = levels.FirstOrDefault(r => r.Level == component.Level + 1))
+            {
+                component.Exp -= next.Exp;
+                component.Level++;
+            }
+            if (levels.All(r => r.Level <= component.Level))
+            {
+                component.Exp = 0;
+            }
+            return CityMachinePushes(state, machine).Prepend(ItemsPush(new[] { item }));
+        }
+
         #endregion
 
         #region Defaults and login
@@ -1373,7 +1542,7 @@ namespace GameServer
         /// <summary>
         /// The city part of a new player: a cannery holding an hour's output, a hospital with
         /// wounded, the wall (its defence at its level's maximum, effect 701), a research centre,
-        /// speed-up items, and two machines of mystery technology.
+        /// speed-up items, and two machines of mystery technology (the first with its gear).
         /// </summary>
         public static void CityDefaults(PlayerState s)
         {
@@ -1397,6 +1566,9 @@ namespace GameServer
             s.City.Wounded[1] = 40;
             s.City.Wounded[2] = 20;
             s.City.Machines.Add(new MachineInfo { ConfigId = 1, Level = 1, Status = MachineStatus.MachineUnused });
+            // The harvester's gear (componentbasic 101) and two kits of its experience (item 23301).
+            s.City.Machines[0].Components.Add(new MachineComponentInfo { ConfigId = 101, Level = 1 });
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23301, Count = 2, GainTime = s.RegisterTime });
             s.City.Machines.Add(new MachineInfo { ConfigId = 2, Level = 1, Status = MachineStatus.MachineUnused });
         }
 
@@ -1440,15 +1612,26 @@ namespace GameServer
         private static IEnumerable<Reply> BuildingProsperity(byte[] request, StandInServer.Session session)
         {
             var res = new ResBuildingProsperity();
-            foreach (var b in session.State.Buildings)
+            res.BuildingProspetity.AddRange(CityProsperityRows(session.State));
+            yield return Reply.Response(CmdType.ResBuildingProsperity, res);
+        }
+
+        private static IEnumerable<BuildingProspetity> CityProsperityRows(PlayerState state)
+        {
+            foreach (var b in state.Buildings)
             {
                 var row = CityBuildingLevel(b.TypeId, b.Level);
                 if (row != null)
                 {
-                    res.BuildingProspetity.Add(new BuildingProspetity { BuildingId = b.BuildingId, BuildingTypeId = b.TypeId, Prospetity = row.Prosperity, WorkerNum = b.WorkerNum });
+                    yield return new BuildingProspetity { BuildingId = b.BuildingId, BuildingTypeId = b.TypeId, Prospetity = row.Prosperity, WorkerNum = b.WorkerNum };
                 }
             }
-            yield return Reply.Response(CmdType.ResBuildingProsperity, res);
+        }
+
+        /// <summary>The player's prosperity: what ReqBuildingProsperity counts for its buildings, added up.</summary>
+        internal static long CityProsperity(PlayerState state)
+        {
+            return CityProsperityRows(state).Sum(r => (long)r.Prospetity);
         }
 
         #endregion
@@ -1466,5 +1649,7 @@ namespace GameServer
         public TechnologyInfo Tech = new TechnologyInfo();
         public readonly List<TechnologyQueueInfo> TechQueues = new List<TechnologyQueueInfo>();
         public readonly List<MachineInfo> Machines = new List<MachineInfo>();
+        /// <summary>When the wall's info (its fire, its defence) was last brought up to date.</summary>
+        public long WallTime;
     }
 }
