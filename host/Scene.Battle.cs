@@ -23,7 +23,7 @@ namespace Host
                 _campaignWindowsPrepared = true;
                 PrepareCampaignWindows();
             }
-            if (sceneName == "FormationScene1" || sceneName == "FormationScene2")
+            if (sceneName == "FormationScene1" || sceneName == "FormationScene2" || sceneName == "WorldBossBattleScene")
             {
                 BuildFormationScene(sceneName);
             }

@@ -40,6 +40,8 @@ namespace Host
             // Prefabs spawned by name carry the views of the world's points and marches.
             WorldPrefab("headquater", typeof(UserBuildingView));
             WorldPrefab("MonsterTile", typeof(MonsterTile));
+            WorldPrefab("WorldBoss", typeof(WorldBossMonsterView));
+            WorldPrefab("WorldBossBuildingName", typeof(WorldBossBuildingName));
             WorldPrefab("ResourceBuildingView", typeof(ResourceBuildingView));
             WorldPrefab("MarchArmy", typeof(MarchArmy));
             WorldPrefab("MarchLine", typeof(MarchLine));
@@ -225,12 +227,35 @@ namespace Host
         public static void PrepareWorldWindows()
         {
             Template<Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView.PveHomeNewView>("pvehomenewview", "MarchQueueCell");
+            // The world boss report's banner holds its replay button and text (the home window shows and hides the banner).
+            Nest(Resources.Load<GameObject>("pvehomenewview"), "WorldBossObjGroup/WorldBossObj", "BattleReplayBtnGroup", "WorldBossBattleTextGroup");
             Template<CollectionListView>("collectionlistview", "Rect");
             // The bookmark list's three tabs (preference, ally, enemy) are one group.
             OneGroup("CollectionListView", "Tog1", "Tog2", "Tog3");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroListRect>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalHeroList2Detail>("pvpfinalselectview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView.PvpFinalSoldierListRect>("pvpfinalselectview", "Rect");
+            // The world boss window: its parts in the groups it shows and hides (all but the boss's own
+            // plate under ShowContent, hidden until the player's attacks are known); the reward part's
+            // first child its title (shown outside an alliance); the reward cell a hidden template.
+            var boss = Resources.Load<GameObject>("worldbossview");
+            Nest(boss, "AddtionalRectGroup/AddtionalRect", "BuffTimeTxtGroup", "AdditionalDamageTxtGroup", "ContinuellyAttackTimeGroup");
+            Nest(boss, "TopInfoPartGroup/TopInfoPart", "AttackDesTxtGroup", "AddtionalRectGroup", "GotoAllianceBtnGroup", "GotoResearchBtnGroup");
+            Nest(boss, "MarchInfoPartGroup/MarchInfoPart", "MarchTimeTxtGroup");
+            Nest(boss, "EnergyInfoPartGroup/EnergyInfoPart", "EnergyBarGroup", "EnergyTxtGroup", "GetEnergySmallBtnGroup");
+            Nest(boss, "SingleAttackBtnGroup/SingleAttackBtn", "SingleAttackTxtGroup");
+            Nest(boss, "MultipleAttackBtnGroup/MultipleAttackBtn", "MultipleAttackTxtGroup", "MultipleAttackDesTxtGroup");
+            Nest(boss, "AttackContentGroup/AttackContent", "SingleAttackBtnGroup", "MultipleAttackBtnGroup", "GetEnergyBigBtnGroup");
+            Child(boss.transform.Find("RewardInfoPartGroup/RewardInfoPart").gameObject, "RewardTitle").transform.SetSiblingIndex(0);
+            Nest(boss, "RewardInfoPartGroup/RewardInfoPart", "ScrollGroup", "RewardContentGroup", "RewardItemGroup");
+            Nest(boss, "ShowContentGroup/ShowContent", "TopInfoPartGroup", "MarchInfoPartGroup", "EnergyInfoPartGroup", "AttackContentGroup", "RewardInfoPartGroup");
+            Template<WorldBossView>("worldbossview", "RewardItem");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Mail.BattleWorldBossReportView>("battleworldbossreportview", "RewardCell");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Mail.BattleWorldBossReportView>("battleworldbossreportview", "HeroCell");
+            // The boss's damage that pops over its tile: its text part.
+            var damage = Resources.Load<GameObject>("pvepophptext/PVEPopText");
+            damage.AddComponent<UnityEngine.UI.Text>();
+            damage.transform.SetParent(Resources.Load<GameObject>("pvepophptext").transform, false);
             var reward = ((Component)Field(Resources.Load<GameObject>("monsterinfo").GetComponent<MonsterInfoView>(), "ItemPrefab")).transform;
             reward.SetParent(null, false);
             Cells(reward.gameObject);

@@ -91,22 +91,8 @@ namespace GameServer
                 yield break;
             }
 
-            var battle = new ReqPveBattle { BattleId = state.Battle.NextBattleId++, RandomSeed = BattleRandom.Next(1, 1000), Multiple = 1, BattleType = PveBattleType.Campaign };
-            var red = new PveEntityInfo { Id = state.PlayerId, Name = state.Name, Level = state.Level, EntityType = BattleEntityType.Player };
-            for (var i = 0; i < heroes.Count; i++)
-            {
-                red.PveHeroInfo.Add(BattleHero(heroes[i], heroes[i].KeyId, req.FormationUnits[i].Position));
-            }
-            var blue = new PveEntityInfo { Id = set.Id, Name = set.Name, Level = set.Level, EntityType = BattleEntityType.Monster };
-            for (var i = 0; i < set.HeroId.Count; i++)
-            {
-                var enemy = new ProtoHero { TypeId = set.HeroId[i], Star = At(set.HeroStar, i, 1), Rank = At(set.HeroRank, i, 1), Level = Math.Max(1, set.Level) };
-                var info = BattleHero(enemy, i + 1, BattleLogicPosition(At(set.PositionX, i, 1), At(set.PositionY, i, 0)));
-                info.ArmyConfigId = At(set.ArmyTypeId, i, info.ArmyConfigId);
-                blue.PveHeroInfo.Add(info);
-            }
-            battle.ActiveConfig.Add(red);
-            battle.PassiveConfig.Add(blue);
+            var battle = BattleAgainst(state, heroes, req.FormationUnits, set, PveBattleType.Campaign);
+            var red = battle.ActiveConfig[0];
 
             var result = FightPve(battle);
             var win = result.WinerInfo.Any(w => w.Id == red.Id);
@@ -136,6 +122,28 @@ namespace GameServer
             {
                 yield return p;
             }
+        }
+
+        /// <summary>A PVE battle of the player's heroes on their formation cells against an enemy set's heroes.</summary>
+        private static ReqPveBattle BattleAgainst(PlayerState state, IList<ProtoHero> heroes, IList<PveFormationUnit> units, EnemySet set, PveBattleType type)
+        {
+            var battle = new ReqPveBattle { BattleId = state.Battle.NextBattleId++, RandomSeed = BattleRandom.Next(1, 1000), Multiple = 1, BattleType = type };
+            var red = new PveEntityInfo { Id = state.PlayerId, Name = state.Name, Level = state.Level, EntityType = BattleEntityType.Player };
+            for (var i = 0; i < heroes.Count; i++)
+            {
+                red.PveHeroInfo.Add(BattleHero(heroes[i], heroes[i].KeyId, units[i].Position));
+            }
+            var blue = new PveEntityInfo { Id = set.Id, Name = set.Name, Level = set.Level, EntityType = BattleEntityType.Monster };
+            for (var i = 0; i < set.HeroId.Count; i++)
+            {
+                var enemy = new ProtoHero { TypeId = set.HeroId[i], Star = At(set.HeroStar, i, 1), Rank = At(set.HeroRank, i, 1), Level = Math.Max(1, set.Level) };
+                var info = BattleHero(enemy, i + 1, BattleLogicPosition(At(set.PositionX, i, 1), At(set.PositionY, i, 0)));
+                info.ArmyConfigId = At(set.ArmyTypeId, i, info.ArmyConfigId);
+                blue.PveHeroInfo.Add(info);
+            }
+            battle.ActiveConfig.Add(red);
+            battle.PassiveConfig.Add(blue);
+            return battle;
         }
 
         /// <summary>A sweep: a checkpoint won with all its stars, N times at once within its attempts left, for its sweep points; each gives the checkpoint's rewards.</summary>

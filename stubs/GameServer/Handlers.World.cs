@@ -38,6 +38,10 @@ namespace GameServer
         public Timer Clock;
         /// <summary>The highest monster level the player may attack: one above the highest beaten.</summary>
         public int MonsterLevel = 1;
+        /// <summary>The player's attacks on the world boss (its count and the last one's time) and the battles fought, kept for their replay.</summary>
+        public int BossAttacks;
+        public long BossLastAttack;
+        public readonly Dictionary<long, ReqPveBattle> BossBattles = new Dictionary<long, ReqPveBattle>();
     }
 
     /// <summary>One march: the protocol's MarchInfo plus the server's timing (in server milliseconds).</summary>
@@ -50,6 +54,9 @@ namespace GameServer
         public bool Own = true;
         public Google.Protobuf.Collections.MapField<int, int> Army => Info.FightArmy;
         public int Load;
+        /// <summary>A march on the world boss: its heroes' formation cells and how many attacks it makes at once.</summary>
+        public readonly List<PveFormationUnit> Formation = new List<PveFormationUnit>();
+        public int Rate = 1;
         public readonly Dictionary<ResourceType, long> Carried = new Dictionary<ResourceType, long>();
     }
 
@@ -158,6 +165,7 @@ namespace GameServer
             w.Generated.Add(field.Clone());
             WorldAddMonster(w, monster, 1);
             WorldAddField(w, field, WorldPointType.PointtypeResourceCan, 1);
+            WorldAddBoss(state, w, new TileCoordinate { X = state.Coord.X - 4, Z = state.Coord.Z });
         }
 
         private static WorldPoint WorldCity(long id, string name, int level, TileCoordinate c)
@@ -440,6 +448,10 @@ namespace GameServer
             {
                 speed = setting.BasicScoutSpeed;
             }
+            else if (action == MarchAction.WorldBoss)
+            {
+                speed = setting.BossMarch;
+            }
             else
             {
                 speed = armies.Select(a => CityArms(a)).Where(a => a != null).Select(a => a.WorldMapSpeed).DefaultIfEmpty(0).Min();
@@ -490,7 +502,8 @@ namespace GameServer
             {
                 error = ResultCode.MarchQueueNumNotEnough;
             }
-            else if (req.MarchAction != MarchAction.Scout && (req.FightArmy.Count == 0 || req.FightArmy.Values.Sum() <= 0))
+            else if (req.MarchAction == MarchAction.WorldBoss ? req.Formation.Count == 0 || req.Formation.Any(u => HeroByKey(state, u.HeroId) == null)
+                : req.MarchAction != MarchAction.Scout && (req.FightArmy.Count == 0 || req.FightArmy.Values.Sum() <= 0))
             {
                 error = ResultCode.MarchNoFormation;
             }
@@ -502,7 +515,8 @@ namespace GameServer
                 || req.MarchAction == MarchAction.Monster && target.Type != WorldPointType.PointtypeMonster
                 || req.MarchAction == MarchAction.Collect && target.ResourceField == null
                 || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
-                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player)
+                || req.MarchAction == MarchAction.WorldBoss && target.WorldBoss == null
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss)
             {
                 error = ResultCode.QueueMarchTargetError;
             }
@@ -510,6 +524,7 @@ namespace GameServer
             {
                 error = ResultCode.ResourcefieldIsNotYours;
             }
+            var bossCost = req.MarchAction == MarchAction.WorldBoss && error == ResultCode.Success ? WorldBossCost(state, w, req, target, ref error) : 0;
             if (error != ResultCode.Success)
             {
                 yield return Reply.Error(CmdType.ResMarchStart, error);
@@ -531,15 +546,22 @@ namespace GameServer
                 BlackLandSpeed = 10,
             };
             info.FightArmy.Add(req.FightArmy);
-            info.HeroInfo.AddRange(req.HeroId.Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
+            info.HeroInfo.AddRange(req.HeroId.Concat(req.Formation.Select(u => u.HeroId)).Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
             info.Speed = WorldSpeed(req.MarchAction, req.FightArmy.Keys, state.Coord, req.To);
             var march = new WorldMarch
             {
                 Info = info,
                 Load = req.FightArmy.Sum(a => (CityArms(a.Key)?.Bear ?? 0) * a.Value),
             };
+            march.Formation.AddRange(req.Formation.Select(u => u.Clone()));
+            march.Rate = Math.Max(1, req.WorldBossDamageRate);
             WorldSetTravel(march, state.Coord, req.To, MarchState.GoOut, now);
             w.Marches.Add(march);
+            if (bossCost > 0)
+            {
+                state.Resources[ResourceType.Point] = CityResource(state, ResourceType.Point) - bossCost;
+                yield return CityResourcePush(state);
+            }
 
             yield return Reply.Push(CmdType.PushArms, WorldArmsPush(state));
             yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = info.Clone() });
@@ -583,6 +605,10 @@ namespace GameServer
                     else if (info.MarchAction == MarchAction.Player && target?.HostUUID == WorldState.RaiderId)
                     {
                         WorldFightRaider(state, w, m);
+                    }
+                    else if (info.MarchAction == MarchAction.WorldBoss && target?.WorldBoss != null)
+                    {
+                        WorldFightBoss(state, w, m, target, now);
                     }
                     WorldGoBack(m, now, info.To);
                     break;
@@ -1040,6 +1066,130 @@ namespace GameServer
 
         #endregion
 
+        #region The world boss (job 19)
+
+        /// <summary>The world boss (Gds worldboss row 19301) on a tile, with the hit points of its enemy set's heroes (their herolist Guide, as the client counts them).</summary>
+        private static void WorldAddBoss(PlayerState state, WorldState w, TileCoordinate c)
+        {
+            w.Generated.Add(c.Clone());
+            w.Points[c.Clone()] = new WorldPoint
+            {
+                UUID = 1920000 + c.X * 10000L + c.Z,
+                Coord = c.Clone(),
+                Type = WorldPointType.PointtypeWorldboss,
+                WorldBoss = new WorldBossMsg { ConfigId = 19301, CurrentHP = WorldBossMaxHp(WorldBossRow(19301)), CreateTime = state.Now() },
+            };
+        }
+
+        private static WorldBoss WorldBossRow(int id)
+        {
+            return CityTable("worldboss", WorldBoss_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        private static EnemySet WorldBossSet(WorldBoss row)
+        {
+            return CityTable("enemyset", EnemySet_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == row?.EnemySet);
+        }
+
+        private static int WorldBossMaxHp(WorldBoss row)
+        {
+            var heroes = CityTable("herolist", HeroList_ARRAY.Parser).Items;
+            return WorldBossSet(row)?.HeroId.Sum(id => heroes.FirstOrDefault(h => h.Id == id)?.Guide ?? 0) ?? 0;
+        }
+
+        /// <summary>
+        /// What a march on the world boss costs in energy (the row's EnergyCost for each attack),
+        /// or the game's refusal: outside an alliance, a boss march already out, too little energy.
+        /// </summary>
+        private static long WorldBossCost(PlayerState state, WorldState w, ReqMarchStart req, WorldPoint target, ref ResultCode error)
+        {
+            var cost = (long)(WorldBossRow(target.WorldBoss.ConfigId)?.EnergyCost ?? 0) * Math.Max(1, req.WorldBossDamageRate);
+            if (SocialAllianceOf(state) == null)
+            {
+                error = ResultCode.WorldBossAttackConditionFilter;
+            }
+            else if (w.Marches.Any(m => m.Own && m.Info.MarchAction == MarchAction.WorldBoss))
+            {
+                error = ResultCode.WorldBossAttackMarchCountLimit;
+            }
+            else if (CityResource(state, ResourceType.Point) < cost)
+            {
+                error = ResultCode.ResourceNotEnough;
+            }
+            return cost;
+        }
+
+        /// <summary>ReqWorldBossInfo: the player's attacks on the boss of the tile (their count, the last one's time).</summary>
+        private static IEnumerable<Reply> WorldBossInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWorldBossInfo.Parser.ParseFrom(request);
+            var w = World(session.State);
+            if (req.WorldBossPosition == null || !w.Points.TryGetValue(req.WorldBossPosition, out var boss) || boss.WorldBoss == null)
+            {
+                yield return Reply.Error(CmdType.ResWorldBossInfo, ResultCode.WorldBossDoseNotExists);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResWorldBossInfo, new ResWorldBossInfo { AttackCount = w.BossAttacks, PreAttackTime = w.BossLastAttack });
+        }
+
+        /// <summary>
+        /// The march's heroes fight the boss's enemy set by the project's PVE battle logic; the
+        /// boss loses the hit points its heroes lost, once for each attack the march makes. A
+        /// boss at 0 dies on its tile; a report comes by mail, its battle kept for the replay.
+        /// </summary>
+        private static void WorldFightBoss(PlayerState state, WorldState w, WorldMarch m, WorldPoint boss, long now)
+        {
+            var row = WorldBossRow(boss.WorldBoss.ConfigId);
+            var heroes = m.Formation.Select(u => HeroByKey(state, u.HeroId)).ToList();
+            var battle = BattleAgainst(state, heroes, m.Formation, WorldBossSet(row), PveBattleType.WorldBoss);
+            battle.Multiple = m.Rate;
+            var result = FightPve(battle);
+            w.BossBattles[battle.BattleId] = battle;
+            var start = battle.PassiveConfig.SelectMany(e => e.PveHeroInfo).Sum(h => h.RemainHp);
+            var left = result.WinerInfo.Concat(result.LoserInfo).Where(r => r.EntityType == BattleEntityType.Monster).SelectMany(r => r.HeroResult).Sum(h => Math.Max(0, h.RemainHp));
+            var damage = Math.Min(boss.WorldBoss.CurrentHP, Math.Max(0, start - left) * m.Rate);
+            boss.WorldBoss.CurrentHP -= damage;
+            w.BossAttacks++;
+            w.BossLastAttack = now;
+            var report = new WorldBossReport
+            {
+                BattleId = battle.BattleId,
+                BattleResult = result.WinerInfo.Any(r => r.Id == state.PlayerId),
+                ConfigId = boss.WorldBoss.ConfigId,
+                TileCoordinate = boss.Coord.Clone(),
+                RemainHP = boss.WorldBoss.CurrentHP,
+                DecreaseHP = damage,
+                Multiple = m.Rate,
+                AttackCounter = w.BossAttacks,
+            };
+            if (boss.WorldBoss.CurrentHP <= 0)
+            {
+                w.Points.Remove(boss.Coord);
+                w.Cleared.Add(boss.Coord.Clone());
+                w.Sent.Remove(boss.Coord);
+                WorldPush(w, CmdType.PushWorldEntityRemove, new PushWorldEntityRemove { Coord = boss.Coord.Clone(), RemoveType = (int)WorldEntityRemoveType.WorldEntityRemoveTypeDeath });
+            }
+            else
+            {
+                WorldTileChanged(state, w, boss.Coord);
+            }
+            WorldMail(state, w, MailType.BattleWorldBoss, report);
+        }
+
+        /// <summary>ReqPveReplay: a world boss battle as it was fought, which the client's boss battle scene plays again.</summary>
+        private static IEnumerable<Reply> PveReplay(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPveReplay.Parser.ParseFrom(request);
+            if (!World(session.State).BossBattles.TryGetValue(req.BattleId, out var battle))
+            {
+                yield return Reply.Error(CmdType.ResPveReplay, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResPveReplay, new ResPveReplay { ReqPveBattle = battle.Clone() });
+        }
+
+        #endregion
+
         /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city and a radar station.</summary>
         public static void WorldDefaults(PlayerState s)
         {
@@ -1047,6 +1197,8 @@ namespace GameServer
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19202, Count = 1, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19203, Count = 1, GainTime = s.RegisterTime });
             s.Resources[ResourceType.Gold] = CityResource(s, ResourceType.Gold) + 1000;
+            // Energy for the world boss, to the level's cap (playerleveldata Energy).
+            s.Resources[ResourceType.Point] = 100;
             // The radar station (level 1: scouting, and marches coming in).
             s.AddBuilding((int)BuildingType.RadarStation, 1, 8, 20);
         }

@@ -27,7 +27,8 @@ namespace Game.Tests
         /// come home; one rifleman gathers cans and brings them home with a report (opened from its
         /// row); a scout on the neighbouring city is reported by mail (its window shows what was
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
-        /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold.
+        /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
+        /// in an alliance, the world boss is attacked (its report by mail, its replay).
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -146,6 +147,28 @@ namespace Game.Tests
             Assert.Equal(new TileCoordinate(102, 98), state.Coord);
             Assert.Equal(gold - 500, state.Resources[ResourceType.Gold]);
             Assert.Equal(new TileCoordinate(102, 98), PlayerModel.PlayerData.Coord);
+
+            // The world boss, attacked from an alliance (outside one its window offers no attack):
+            // the auto formation marches on it, the battle takes part of its health, its report
+            // comes by mail (the home window's replay banner shows only then) and its replay plays.
+            // The scout's march is home first (one march queue).
+            Assert.False(game.Shows("BattleReplayBtn"));
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+            game.Do($"tap {Home}AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/AutoBtnGroup/AutoBtn\nwait InfoView 300\n"
+                + "tap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 10\ntapworld 96 100\nwait SingleAttackBtn 60\n"
+                + "tap UIRoot/Window/WorldBossView/ShowContentGroup/ShowContent/AttackContentGroup/AttackContent/SingleAttackBtnGroup/SingleAttackBtn\nwait PvpFormationView/HeroCountTxtGroup 300\n"
+                + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
+                + "wait WorldBossObj/BattleReplayBtnGroup 900");
+            Assert.True(game.Shows("BattleReplayBtn"));
+            var hit = WorldBossReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattleWorldBoss).Content);
+            Assert.True(hit.DecreaseHP > 0);
+            Assert.Equal(10 - hit.DecreaseHP, hit.RemainHP);
+            Assert.Equal(90, state.Resources[ResourceType.Point]);
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", hit.RemainHP > 0 ? "You attacked the level 1 Iron Colossus." : "You defeated the level 1 Iron Colossus.")}/TouchButton\nframes 10");
+            Assert.StartsWith("\"Iron Colossus  -", Program.Screen.Capture()["UIRoot/Window/BattleWorldBossReportView/MonsterNameGroup/MonsterName"]);
+            game.Do("tap UIRoot/Window/BattleWorldBossReportView/ReplayButtonGroup/ReplayButton\nwait PVEHudView/EnemyNameGroup 300");
+            Assert.Equal("\"Iron Colossus\"", Program.Screen.Capture()["UIRoot/Window/PVEHudView/EnemyNameGroup/EnemyName"]);
         }
 
         private static void GoTo(HostGame game, int x, int z)
