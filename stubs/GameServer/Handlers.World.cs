@@ -20,11 +20,13 @@ namespace GameServer
     /// </summary>
     public sealed class WorldState
     {
-        public const long RaiderId = 20001;
+        public const long RaiderId = 29001;
         /// <summary>The raider's troops at home (army 1): what its scout report counts and what defends its city.</summary>
         public const int RaiderGarrison = 40;
         public int Side = 1200;
         public TileCoordinate RaiderCoord;
+        /// <summary>The cities of the alliances' members (other players) by tile.</summary>
+        public readonly Dictionary<TileCoordinate, long> Cities = new Dictionary<TileCoordinate, long>();
         /// <summary>Monsters and resource fields by tile; cities are made from the players' coordinates.</summary>
         public readonly Dictionary<TileCoordinate, WorldPoint> Points = new Dictionary<TileCoordinate, WorldPoint>();
         /// <summary>Tiles whose monster was beaten or whose field ran dry: nothing grows there again.</summary>
@@ -75,6 +77,12 @@ namespace GameServer
                     w.Side = setting.WorldmapSideLength;
                 }
                 w.RaiderCoord = new TileCoordinate { X = s.Coord.X + 8, Z = s.Coord.Z + 6 };
+                // The alliances' members live to the west of the player, in rows of four.
+                var members = s.Social.Alliances.SelectMany(a => a.MemberInfo).Select(m => m.PlayerId).Where(id => id != s.PlayerId).ToList();
+                for (var i = 0; i < members.Count; i++)
+                {
+                    w.Cities[new TileCoordinate { X = s.Coord.X - 8 - 4 * (i / 4), Z = s.Coord.Z - 6 + 4 * (i % 4) }] = members[i];
+                }
                 return w;
             });
         }
@@ -105,8 +113,7 @@ namespace GameServer
                 return;
             }
             var h = WorldHash(c.X, c.Z);
-            var near = Math.Abs(c.X - state.Coord.X) <= 2 && Math.Abs(c.Z - state.Coord.Z) <= 2
-                || Math.Abs(c.X - w.RaiderCoord.X) <= 2 && Math.Abs(c.Z - w.RaiderCoord.Z) <= 2;
+            var near = new[] { state.Coord, w.RaiderCoord }.Concat(w.Cities.Keys).Any(k => Math.Abs(c.X - k.X) <= 2 && Math.Abs(c.Z - k.Z) <= 2);
             if (near)
             {
                 return;
@@ -195,6 +202,10 @@ namespace GameServer
             if (c.Equals(w.RaiderCoord))
             {
                 return WorldCity(WorldState.RaiderId, "Raider", 3, w.RaiderCoord);
+            }
+            if (w.Cities.TryGetValue(c, out var member))
+            {
+                return WorldMemberCity(state, member, c);
             }
             WorldGenerate(state, w, c);
             return w.Points.TryGetValue(c, out var p) ? p : null;
@@ -516,13 +527,18 @@ namespace GameServer
                 || req.MarchAction == MarchAction.Collect && target.ResourceField == null
                 || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
                 || req.MarchAction == MarchAction.WorldBoss && target.WorldBoss == null
-                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss)
+                || req.MarchAction == MarchAction.SupportPlayer && (target.PlayerMsg == null || target.PlayerMsg.AllianceId == 0 || target.PlayerMsg.AllianceId != SocialAllianceOf(state)?.AllianceId)
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss && req.MarchAction != MarchAction.SupportPlayer)
             {
                 error = ResultCode.QueueMarchTargetError;
             }
             else if (req.MarchAction == MarchAction.Collect && w.Marches.Any(m => m.Info.To.Equals(req.To) && m.Info.MarchState == MarchState.Collect))
             {
                 error = ResultCode.ResourcefieldIsNotYours;
+            }
+            else if (req.MarchAction == MarchAction.SupportPlayer && WorldSupporting(w, target.HostUUID).Sum(m => m.FightArmy.Values.Sum()) + req.FightArmy.Values.Sum() > WorldAssistCapacity(target.HostUUID))
+            {
+                error = ResultCode.MarchTroopsLimit;
             }
             var bossCost = req.MarchAction == MarchAction.WorldBoss && error == ResultCode.Success ? WorldBossCost(state, w, req, target, ref error) : 0;
             if (error != ResultCode.Success)
@@ -609,6 +625,11 @@ namespace GameServer
                     else if (info.MarchAction == MarchAction.WorldBoss && target?.WorldBoss != null)
                     {
                         WorldFightBoss(state, w, m, target, now);
+                    }
+                    else if (info.MarchAction == MarchAction.SupportPlayer && target?.PlayerMsg != null)
+                    {
+                        WorldStation(m, now);
+                        break;
                     }
                     WorldGoBack(m, now, info.To);
                     break;
@@ -1062,6 +1083,108 @@ namespace GameServer
             def.TroopInfo.AddRange(result.DefArmyInfo.Select(a => new TroopInfoReport { ArmyConfigId = a.ArmyConfigId, Invovled = a.Total, Dead = a.Total - a.Remain, Survive = a.Remain, Kill = a.Kill }));
             report.AttPlayer.Add(att);
             report.DefPlayer.Add(def);
+        }
+
+        #endregion
+
+        #region An ally's city (jobs 17, 19)
+
+        /// <summary>A member's city: the player as others see them, in their alliance.</summary>
+        private static WorldPoint WorldMemberCity(PlayerState state, long id, TileCoordinate c)
+        {
+            var p = SocialEveryone(state).First(e => e.PlayerId == id);
+            var city = WorldCity(id, p.NickName, p.CityLevel, c);
+            city.PlayerMsg.Icon = p.Icon;
+            city.PlayerMsg.AllianceId = p.AllianceId;
+            city.PlayerMsg.AllianceNickName = p.AllianceShortName;
+            return city;
+        }
+
+        /// <summary>The buildings of a member's city: a command centre, power station, residence, barracks and embassy, each at level 1.</summary>
+        private static List<BuildingInfo> WorldMemberBuildings(long id)
+        {
+            var types = new[] { BuildingType.CommandCenter, BuildingType.PowerStation, BuildingType.Residence, BuildingType.Barracks, BuildingType.Embassy };
+            var spots = new[] { (20, 20), (26, 20), (20, 26), (26, 26), (32, 20) };
+            return types.Select((t, i) => new BuildingInfo
+            {
+                BuildingId = id * 10 + i,
+                TypeId = (int)t,
+                Level = 1,
+                Position = new TileCoordinate { X = spots[i].Item1, Z = spots[i].Item2 },
+                Power = true,
+            }).ToList();
+        }
+
+        /// <summary>How many troops a member's city takes in as support: its embassy's effect 609 (Gds buildinglevel).</summary>
+        private static int WorldAssistCapacity(long id)
+        {
+            return WorldMemberBuildings(id).Sum(b => CityBuildingEffect(b, EffectType.EtStationTroopsNumber));
+        }
+
+        /// <summary>The player's marches that support a city (on their way there or waiting there).</summary>
+        private static IEnumerable<MarchInfo> WorldSupporting(WorldState w, long id)
+        {
+            return w.Marches.Where(m => m.Own && m.Info.MarchAction == MarchAction.SupportPlayer && m.Info.PassiveId == id && m.Info.MarchState != MarchState.GoBack).Select(m => m.Info);
+        }
+
+        /// <summary>ReqWatchOtherCity: a member's city, its buildings (no areas or roads, as the player's own).</summary>
+        private static IEnumerable<Reply> WatchOtherCity(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWatchOtherCity.Parser.ParseFrom(request);
+            if (!World(session.State).Cities.ContainsValue(req.PlayerId))
+            {
+                yield return Reply.Error(CmdType.ResWatchOtherCity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResWatchOtherCity();
+            res.BuildingList.AddRange(WorldMemberBuildings(req.PlayerId));
+            yield return Reply.Response(CmdType.ResWatchOtherCity, res);
+        }
+
+        /// <summary>ReqMarchAssistInfo for a player: the city's support capacity and the player's marches supporting it.</summary>
+        private static IEnumerable<Reply> MarchAssistInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchAssistInfo.Parser.ParseFrom(request);
+            var w = World(session.State);
+            if (req.IdType != ReqMarchAssistInfo.Types.IdType.Player || !w.Cities.ContainsValue(req.Id))
+            {
+                yield return Reply.Error(CmdType.ResMarchAssistInfo, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResMarchAssistInfo { AssistCapacity = WorldAssistCapacity(req.Id) };
+            res.MarchInfo.AddRange(WorldSupporting(w, req.Id).Select(m => m.Clone()));
+            yield return Reply.Response(CmdType.ResMarchAssistInfo, res);
+        }
+
+        /// <summary>A support march at the ally's city: it waits there until it is called home.</summary>
+        private static void WorldStation(WorldMarch m, long now)
+        {
+            var info = m.Info;
+            info.MarchState = MarchState.SupportWait;
+            info.MarchStateShow = MarchInfo.Types.MarchStateShow.Station;
+            info.CurrentPointX = info.To.X;
+            info.CurrentPointY = info.To.Z;
+            info.TotalTime = 0;
+            info.PassTime = 0;
+            info.StartTime = now;
+            info.EndTime = 0;
+            m.StateStart = now;
+            m.StateEnd = long.MaxValue;
+        }
+
+        /// <summary>NotifyMarchAllianceRecall (no answer): a march waiting at an ally's city goes home.</summary>
+        private static IEnumerable<Reply> MarchAllianceRecall(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyMarchAllianceRecall.Parser.ParseFrom(request);
+            var w = WorldAttach(session);
+            var m = w.Marches.FirstOrDefault(x => x.Own && x.Info.MarchId == req.MainMarchId && x.Info.MarchState == MarchState.SupportWait);
+            if (m == null)
+            {
+                yield break;
+            }
+            m.Info.MarchStateShow = MarchInfo.Types.MarchStateShow.Back;
+            WorldGoBack(m, session.State.Now(), m.Info.To);
+            yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = m.Info.Clone() });
         }
 
         #endregion
