@@ -13,6 +13,7 @@ namespace Game.Tests
         private const string Select = "UIRoot/Window/PvpFinalSelectView/";
         private const string Marks = "UIRoot/Popup/CollectionListView/";
         private const string Cell = "/Scroll/Content/Rect(Clone)/";
+        private const string Ally = "UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/";
         private const string MonsterRow = "UIRoot/Popup/MonsterReportView/TableViewGroup/TableView/Content/MonsterReportCell(Clone)/";
 
         /// <summary>
@@ -28,7 +29,8 @@ namespace Game.Tests
         /// row); a scout on the neighbouring city is reported by mail (its window shows what was
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
         /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
-        /// in an alliance, the world boss is attacked (its report by mail, its replay).
+        /// in an alliance, a member's city is visited and supported (the troops called home), and the
+        /// world boss is attacked (its report by mail, its replay).
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -148,14 +150,30 @@ namespace Game.Tests
             Assert.Equal(gold - 500, state.Resources[ResourceType.Gold]);
             Assert.Equal(new TileCoordinate(102, 98), PlayerModel.PlayerData.Coord);
 
-            // The world boss, attacked from an alliance (outside one its window offers no attack):
-            // the auto formation marches on it, the battle takes part of its health, its report
-            // comes by mail (the home window's replay banner shows only then) and its replay plays.
-            // The scout's march is home first (one march queue).
-            Assert.False(game.Shows("BattleReplayBtn"));
+            // In an alliance (the scout's march home first: one march queue), a member's city:
+            // visited, then supported by all riflemen, who wait there until they are called home.
             game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
             game.Do($"tap {Home}AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/AutoBtnGroup/AutoBtn\nwait InfoView 300\n"
-                + "tap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 10\ntapworld 96 100\nwait SingleAttackBtn 60\n"
+                + "tap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 10\ntapworld 92 94\nwait Text_Outline 60\n"
+                + $"tap {Ally}Btn1/Btn\nwait WatchOtherTipText 300");
+            Assert.Equal("\"You are visiting Ardent's city.\"", Program.Screen.Capture()[$"{Home}WatchOtherTipTextGroup/WatchOtherTipText"]);
+            var riflemen = state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count);
+            game.Do($"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Ardent 600\nframes 20\ntapworld 92 94\nwait Text_Outline 60\n"
+                + $"tap {Ally}Btn2/Btn\nwait MarchAssistInfoView/SureBtnGroup 60\nframes 5");
+            Assert.Equal("\"0/200\"", Program.Screen.Capture()["UIRoot/Window/MarchAssistInfoView/ValueTxtGroup/ValueTxt"]);
+            game.Do($"tap UIRoot/Window/MarchAssistInfoView/SureBtnGroup/SureBtn\nwait Rifleman 60\ntap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\n"
+                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceReturnButton 3000");
+            Assert.Equal("\"Stationed\"", Program.Screen.Capture()[$"{Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/PosText"]);
+            Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
+            game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceReturnButton");
+            Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 300, 10));
+
+            // The world boss, attacked from the alliance (outside one its window offers no attack):
+            // the auto formation marches on it, the battle takes part of its health, its report
+            // comes by mail (the home window's replay banner shows only then) and its replay plays.
+            Assert.False(game.Shows("BattleReplayBtn"));
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+            game.Do("tapworld 96 100\nwait SingleAttackBtn 60\n"
                 + "tap UIRoot/Window/WorldBossView/ShowContentGroup/ShowContent/AttackContentGroup/AttackContent/SingleAttackBtnGroup/SingleAttackBtn\nwait PvpFormationView/HeroCountTxtGroup 300\n"
                 + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
                 + "wait WorldBossObj/BattleReplayBtnGroup 900");
