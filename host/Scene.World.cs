@@ -42,6 +42,7 @@ namespace Host
             WorldPrefab("MonsterTile", typeof(MonsterTile));
             WorldPrefab("WorldBoss", typeof(WorldBossMonsterView));
             WorldPrefab("WorldBossBuildingName", typeof(WorldBossBuildingName));
+            WorldPrefab("AllianceField", typeof(AllianceBuildingView));
             WorldPrefab("ResourceBuildingView", typeof(ResourceBuildingView));
             WorldPrefab("MarchArmy", typeof(MarchArmy));
             WorldPrefab("MarchLine", typeof(MarchLine));
@@ -252,6 +253,15 @@ namespace Host
             Template<WorldBossView>("worldbossview", "RewardItem");
             Template<Assets.CustomAssets.Scripts.View.Ui.Mail.BattleWorldBossReportView>("battleworldbossreportview", "RewardCell");
             Template<Assets.CustomAssets.Scripts.View.Ui.Mail.BattleWorldBossReportView>("battleworldbossreportview", "HeroCell");
+            // The move-city window's confirm buttons each in the part it shows for its way of paying
+            // (a move item, gold, or nothing: an alliance building's placement).
+            var move = Resources.Load<GameObject>("movecityview");
+            Nest(move, "ConfirmBtnItemObjGroup/ConfirmBtnItemObj", "ConfirmBtnItemGroup", "ConfirmBtnItemTextGroup", "ItemImageGroup");
+            Nest(move, "ConfirmBtnResObjGroup/ConfirmBtnResObj", "ConfirmBtnResGroup", "ResBtnTextGroup", "ValueTextGroup");
+            Nest(move, "ConfirmBtnObjGroup/ConfirmBtnObj", "ConfirmBtnGroup");
+            // The alliance building list's row and the tower log's row are hidden templates.
+            Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceBuildingListView>("alliancebuildinglistview", "Rect");
+            Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.building.AllianceBuildingDetailTowerRect>("alliancebuildingdetailview", "Cell");
             // The boss's damage that pops over its tile: its text part.
             var damage = Resources.Load<GameObject>("pvepophptext/PVEPopText");
             damage.AddComponent<UnityEngine.UI.Text>();

@@ -1189,6 +1189,141 @@ namespace GameServer
 
         #endregion
 
+        #region Alliance buildings (job 17)
+
+        private static UFramework.AllianceBuilding WorldAllianceBuildingRow(int id)
+        {
+            return CityTable("alliancebuilding", AllianceBuilding_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        /// <summary>
+        /// ReqPlaceAllianceBuilding: a member whose rank may build places a building of a Gds
+        /// alliancebuilding row on a free tile, once a row (as the list allows); a building other
+        /// than a fortress (tab 1) stands in the alliance's land, so a fortress must stand. It starts
+        /// at the row's InitialBuildValue, complete at its CompleteBuildValue; the alliance and the
+        /// tile (its kind by the row's tab: fortress, resource, tower, depot) are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> PlaceAllianceBuilding(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPlaceAllianceBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var alliance = SocialAllianceOf(state);
+            var row = WorldAllianceBuildingRow(req.BuildingConfigId);
+            ResultCode error = ResultCode.Success;
+            if (alliance == null)
+            {
+                error = ResultCode.AllianceNoJoin;
+            }
+            else if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == state.PlayerId).Title && p.Permission.Contains((int)AlliancePermissionType.PermissionTypeBuilding)))
+            {
+                error = ResultCode.AlliancePermissionError;
+            }
+            else if (row == null)
+            {
+                error = ResultCode.AllianceBuildingNotExist;
+            }
+            else if (alliance.AllianceBuilding.Any(b => b.ConfigId == row.Id))
+            {
+                error = ResultCode.AllianceBuildingNotRepeated;
+            }
+            else if (req.Position == null || WorldPointAt(state, w, req.Position) != null)
+            {
+                error = ResultCode.AllianceBuildingPositionNotAllow;
+            }
+            else if (row.Tab != 1 && !alliance.AllianceBuilding.Any(b => WorldAllianceBuildingRow(b.ConfigId)?.Tab == 1))
+            {
+                error = ResultCode.AllianceBuildingMustInManor;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResPlaceAllianceBuilding, error);
+                yield break;
+            }
+            var building = new AllianceBuildingInfo
+            {
+                Id = state.NextId() + 900000,
+                AllianceId = alliance.AllianceId,
+                ConfigId = row.Id,
+                Position = req.Position.Clone(),
+                BuildValue = row.InitialBuildValue,
+                TotalBuildValue = row.CompleteBuildValue,
+                BuildTime = state.Now(),
+                Complete = row.InitialBuildValue >= row.CompleteBuildValue,
+            };
+            alliance.AllianceBuilding.Add(building);
+            var kinds = new[] { WorldPointType.PointtypeAlliancebuildingCenter, WorldPointType.PointtypeAlliancebuildingResource, WorldPointType.PointtypeAlliancebuildingTower, WorldPointType.PointtypeAlliancebuildingDepot };
+            var point = new WorldPoint { UUID = building.Id, Coord = building.Position.Clone(), Type = kinds[Math.Max(1, Math.Min(4, row.Tab)) - 1], AllianceBuilding = building.Clone() };
+            w.Points[point.Coord.Clone()] = point;
+            w.Sent.Add(point.Coord.Clone());
+            var push = new PushAllianceBuilding();
+            push.AllianceBuildingInfo.Add(building.Clone());
+            yield return Reply.Push(CmdType.PushAllianceBuilding, push);
+            if (row.Tab == 1)
+            {
+                // A fortress is known to everyone on the map: its land is marked around it.
+                yield return Reply.Push(CmdType.PushAllianceCenterAdd, new PushAllianceCenterAdd { AllianceBuildingInfo = building.Clone() });
+            }
+            var add = new PushViewportAdd();
+            add.Point.Add(point.Clone());
+            yield return Reply.Push(CmdType.PushViewportAdd, add);
+            yield return Reply.Response(CmdType.ResPlaceAllianceBuilding, null);
+        }
+
+        /// <summary>The player's alliance's building of an id, or null.</summary>
+        private static AllianceBuildingInfo WorldOwnAllianceBuilding(PlayerState state, long id)
+        {
+            return SocialAllianceOf(state)?.AllianceBuilding.FirstOrDefault(b => b.Id == id);
+        }
+
+        /// <summary>ReqGetAllianceTurrentLog: a tower's log of the marches it fired on (none: no enemy march crosses the alliance's land here).</summary>
+        private static IEnumerable<Reply> GetAllianceTurrentLog(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGetAllianceTurrentLog.Parser.ParseFrom(request);
+            if (WorldOwnAllianceBuilding(session.State, req.AllianceTurrentId) == null)
+            {
+                yield return Reply.Error(CmdType.ResGetAllianceTurrentLog, ResultCode.AllianceBuildingNotExist);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResGetAllianceTurrentLog, new ResGetAllianceTurrentLog());
+        }
+
+        /// <summary>ReqRemoveAllianceBuilding: a member whose rank may build takes down one of the alliance's buildings; the alliance and the tile are pushed.</summary>
+        private static IEnumerable<Reply> RemoveAllianceBuilding(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRemoveAllianceBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var alliance = SocialAllianceOf(state);
+            var building = WorldOwnAllianceBuilding(state, req.Id);
+            if (building == null)
+            {
+                yield return Reply.Error(CmdType.ResRemoveAllianceBuilding, ResultCode.AllianceBuildingNotExist);
+                yield break;
+            }
+            if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == state.PlayerId).Title && p.Permission.Contains((int)AlliancePermissionType.PermissionTypeBuilding)))
+            {
+                yield return Reply.Error(CmdType.ResRemoveAllianceBuilding, ResultCode.AlliancePermissionError);
+                yield break;
+            }
+            alliance.AllianceBuilding.Remove(building);
+            w.Points.Remove(building.Position);
+            w.Sent.Remove(building.Position);
+            var del = new PushAllianceBuildingDel();
+            del.AllianceBuildingId.Add(building.Id);
+            yield return Reply.Push(CmdType.PushAllianceBuildingDel, del);
+            if (WorldAllianceBuildingRow(building.ConfigId)?.Tab == 1)
+            {
+                yield return Reply.Push(CmdType.PushAllianceCenterDel, new PushAllianceCenterDel { AllianceBuildingId = building.Id });
+            }
+            var tile = new PushViewportDel();
+            tile.Coord.Add(building.Position.Clone());
+            yield return Reply.Push(CmdType.PushViewportDel, tile);
+            yield return Reply.Response(CmdType.ResRemoveAllianceBuilding, null);
+        }
+
+        #endregion
+
         #region The world boss (job 19)
 
         /// <summary>The world boss (Gds worldboss row 19301) on a tile, with the hit points of its enemy set's heroes (their herolist Guide, as the client counts them).</summary>
@@ -1331,6 +1466,7 @@ namespace GameServer
         {
             var w = World(state);
             info.CollectionMarkList.AddRange(w.Marks.Select(m => m.Clone()));
+            info.AllianceBuildingCenter.AddRange(state.Social.Alliances.SelectMany(a => a.AllianceBuilding).Where(b => WorldAllianceBuildingRow(b.ConfigId)?.Tab == 1).Select(b => b.Clone()));
             info.Data.CurrentMonsterLevel = w.MonsterLevel;
         }
     }

@@ -144,7 +144,7 @@ namespace Game.Tests
             var gold = state.Resources[ResourceType.Gold];
             game.Do("tapworld 102 98\nwait Text_Outline 60\n"
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_1(Clone)/Btn0/Btn\nwait MoveCityView 60\nframes 2\n"
-                + "tap UIRoot/Window/MoveCityView/ConfirmBtnResGroup/ConfirmBtnRes\nwait MessageContentText 10\n"
+                + "tap UIRoot/Window/MoveCityView/ConfirmBtnResObjGroup/ConfirmBtnResObj/ConfirmBtnResGroup/ConfirmBtnRes\nwait MessageContentText 10\n"
                 + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 30");
             Assert.Equal(new TileCoordinate(102, 98), state.Coord);
             Assert.Equal(gold - 500, state.Resources[ResourceType.Gold]);
