@@ -2,6 +2,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
+using Program = Host.Program;
 
 namespace Game.Tests
 {
@@ -20,7 +21,8 @@ namespace Game.Tests
         /// stack bought with the member's score) and war records show; the player leaves it, joins
         /// one by Auto-join and leaves again, and founds an alliance of their own (for the window's
         /// price), changes its notice, donates to its tech (for the donate window's prices) and sees its store's
-        /// restock list (a new alliance has no funds).
+        /// restock list (a new alliance has no funds); on the world map they build a fortress and a
+        /// defence tower in its land, see the tower's log and take it down.
         /// </summary>
         [Fact]
         public void AnAllianceIsLookedUpJoinedAndItsWindowsUsed()
@@ -142,6 +144,26 @@ namespace Game.Tests
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\ntap UIRoot/Window/AllianceShopView/StockBtnGroup/StockBtn\nframes 5");
             game.Do($"tap {Job15MailTests.Cell(game, "AllianceShopReplenishmentView/GridListGroup/GridList/Rect", "50")}/ExchangeButton\nframes 2");
             Assert.True(game.Shows("Not enough alliance funds."));
+
+            // The leader builds on the world map (once the commander is named): a fortress on a
+            // free tile, then a defence tower in its land, whose details show its log and take it down.
+            const string menu = "UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_2(Clone)/Btn1/Btn";
+            const string place = "tap UIRoot/Window/AllianceBuildingListView/ScrollGroup/Scroll/Content/Rect(Clone)/BuildBtn/OriginalButton\nframes 30\n"
+                + "tap UIRoot/Window/MoveCityView/ConfirmBtnObjGroup/ConfirmBtnObj/ConfirmBtnGroup/ConfirmBtn/OriginalButton\nframes 60";
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/CancelButtonBox/CancelButton\nframes 5\n"
+                + "tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\ntype UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\n"
+                + "tap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\ntap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\n"
+                + $"tapworld 102 98\nwait Text_Outline 60\ntap {menu}\nwait AllianceBuildingListView 30\n{place}");
+            var pact = state.Social.Alliances.Single(a => a.Name == "Steel Pact");
+            Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
+            game.Do($"tapworld 103 97\nwait Text_Outline 60\ntap {menu}\nwait AllianceBuildingListView 30\ntap UIRoot/Window/AllianceBuildingListView/Tog3Group/Tog3/Btn\nframes 10\n{place}\n"
+                + $"tapworld 103 97\nwait Text_Outline 60\ntap {menu}\nwait TearDownBtn 60");
+            Assert.Equal("\"Defence Tower\"", Program.Screen.Capture()["UIRoot/Window/AllianceBuildingDetailView/TitleTxtGroup/TitleTxt"]);
+            Assert.Equal(2, pact.AllianceBuilding.Count);
+            game.Do("tap UIRoot/Window/AllianceBuildingDetailView/TowerObjGroup/TowerObj/TearDownBtn/OriginalButton\nwait Remove 10\n"
+                + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
+            Assert.Equal(new[] { 19401 }, PlayerModel.PlayerData.GetAllianceInfo().AllianceBuilding.Select(b => b.ConfigId));
         }
     }
 }
