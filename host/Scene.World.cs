@@ -259,6 +259,8 @@ namespace Host
             Nest(move, "ConfirmBtnItemObjGroup/ConfirmBtnItemObj", "ConfirmBtnItemGroup", "ConfirmBtnItemTextGroup", "ItemImageGroup");
             Nest(move, "ConfirmBtnResObjGroup/ConfirmBtnResObj", "ConfirmBtnResGroup", "ResBtnTextGroup", "ValueTextGroup");
             Nest(move, "ConfirmBtnObjGroup/ConfirmBtnObj", "ConfirmBtnGroup");
+            // The rally window's row of a joined march is a hidden template.
+            Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceAggregationView>("allianceaggregationview", "Cell");
             // The alliance building list's row and the tower log's row are hidden templates.
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceBuildingListView>("alliancebuildinglistview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.building.AllianceBuildingDetailTowerRect>("alliancebuildingdetailview", "Cell");

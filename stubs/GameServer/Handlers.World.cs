@@ -525,10 +525,10 @@ namespace GameServer
             else if (target == null
                 || req.MarchAction == MarchAction.Monster && target.Type != WorldPointType.PointtypeMonster
                 || req.MarchAction == MarchAction.Collect && target.ResourceField == null
-                || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
+                || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player || req.MarchAction == MarchAction.MassAttackPlayer) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
                 || req.MarchAction == MarchAction.WorldBoss && target.WorldBoss == null
                 || req.MarchAction == MarchAction.SupportPlayer && (target.PlayerMsg == null || target.PlayerMsg.AllianceId == 0 || target.PlayerMsg.AllianceId != SocialAllianceOf(state)?.AllianceId)
-                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss && req.MarchAction != MarchAction.SupportPlayer)
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss && req.MarchAction != MarchAction.SupportPlayer && req.MarchAction != MarchAction.MassAttackPlayer)
             {
                 error = ResultCode.QueueMarchTargetError;
             }
@@ -539,6 +539,10 @@ namespace GameServer
             else if (req.MarchAction == MarchAction.SupportPlayer && WorldSupporting(w, target.HostUUID).Sum(m => m.FightArmy.Values.Sum()) + req.FightArmy.Values.Sum() > WorldAssistCapacity(target.HostUUID))
             {
                 error = ResultCode.MarchTroopsLimit;
+            }
+            else if (req.MarchAction == MarchAction.MassAttackPlayer && (SocialAllianceOf(state) == null || req.FightArmy.Values.Sum() > WorldMassCapacity(state)))
+            {
+                error = SocialAllianceOf(state) == null ? ResultCode.AllianceNoJoin : ResultCode.MarchTroopsLimit;
             }
             var bossCost = req.MarchAction == MarchAction.WorldBoss && error == ResultCode.Success ? WorldBossCost(state, w, req, target, ref error) : 0;
             if (error != ResultCode.Success)
@@ -572,6 +576,10 @@ namespace GameServer
             march.Formation.AddRange(req.Formation.Select(u => u.Clone()));
             march.Rate = Math.Max(1, req.WorldBossDamageRate);
             WorldSetTravel(march, state.Coord, req.To, MarchState.GoOut, now);
+            if (req.MarchAction == MarchAction.MassAttackPlayer)
+            {
+                WorldMassWait(state, march, req.MassTime, now);
+            }
             w.Marches.Add(march);
             if (bossCost > 0)
             {
@@ -618,7 +626,7 @@ namespace GameServer
                     {
                         WorldScout(state, w, m, target, now);
                     }
-                    else if (info.MarchAction == MarchAction.Player && target?.HostUUID == WorldState.RaiderId)
+                    else if ((info.MarchAction == MarchAction.Player || info.MarchAction == MarchAction.MassAttackPlayer) && target?.HostUUID == WorldState.RaiderId)
                     {
                         WorldFightRaider(state, w, m);
                     }
@@ -632,6 +640,10 @@ namespace GameServer
                         break;
                     }
                     WorldGoBack(m, now, info.To);
+                    break;
+                case MarchState.MassWait:
+                    WorldSetTravel(m, info.From, info.To, MarchState.GoOut, now);
+                    info.MarchStateShow = MarchInfo.Types.MarchStateShow.MassGoOut;
                     break;
                 case MarchState.Collect:
                     WorldEndGathering(state, w, m, now);
@@ -1189,6 +1201,97 @@ namespace GameServer
 
         #endregion
 
+        #region Rallies (job 17)
+
+        /// <summary>How many troops a rally of the player's may take: the effect 603 of their buildings (the embassy's, Gds buildinglevel).</summary>
+        private static int WorldMassCapacity(PlayerState state)
+        {
+            return state.Buildings.Sum(b => CityBuildingEffect(b, EffectType.EtTroopsMassLimit));
+        }
+
+        /// <summary>
+        /// A rally waits at home for the time its leader chose (in seconds), then marches as an attack
+        /// does; while it waits, the first other member of the alliance joins it with 20 of army 1.
+        /// </summary>
+        private static void WorldMassWait(PlayerState state, WorldMarch m, int seconds, long now)
+        {
+            var info = m.Info;
+            info.MarchState = MarchState.MassWait;
+            info.MarchStateShow = MarchInfo.Types.MarchStateShow.Mass;
+            info.TotalTime = seconds * 1000L;
+            info.EndTime = now + info.TotalTime;
+            m.StateEnd = info.EndTime;
+            var member = SocialAllianceOf(state)?.MemberInfo.FirstOrDefault(x => x.PlayerId != state.PlayerId);
+            if (member != null)
+            {
+                var joined = new MarchInfo
+                {
+                    MarchId = state.NextId() + 700000,
+                    ActiveId = member.PlayerId,
+                    ActiveName = member.PlayerExposeData.NickName,
+                    MarchAction = MarchAction.MassJoin,
+                    MarchState = MarchState.MassJoinWait,
+                    MassMainMarchId = info.MarchId,
+                };
+                joined.FightArmy.Add(1, 20);
+                info.MassJoinMarchInfo.Add(joined);
+            }
+        }
+
+        private static WorldMarch WorldOwnMass(WorldState w, long marchId)
+        {
+            return w.Marches.FirstOrDefault(x => x.Own && x.Info.MarchId == marchId && x.Info.MarchState == MarchState.MassWait);
+        }
+
+        /// <summary>ReqMarchMassInfo: the rally (its march with the marches that joined it), its troop capacity and how many members may join (the alliance's).</summary>
+        private static IEnumerable<Reply> MarchMassInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchMassInfo.Parser.ParseFrom(request);
+            var state = session.State;
+            var m = WorldOwnMass(World(state), req.MarchId);
+            var res = new ResMarchMassInfo();
+            if (m != null)
+            {
+                res.MarchInfo = m.Info.Clone();
+                res.MassCapacity = WorldMassCapacity(state);
+                res.MassMaxJoinMemberNum = SocialAllianceOf(state)?.MemberMaxCount ?? 0;
+            }
+            yield return Reply.Response(CmdType.ResMarchMassInfo, res);
+        }
+
+        /// <summary>ReqMarchMassRepatriate: the leader sends a joined march home; the rally as it is then.</summary>
+        private static IEnumerable<Reply> MarchMassRepatriate(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchMassRepatriate.Parser.ParseFrom(request);
+            var state = session.State;
+            var m = WorldOwnMass(World(state), req.MainMarchId);
+            var joined = m?.Info.MassJoinMarchInfo.FirstOrDefault(j => j.MarchId == req.MassMarchId);
+            if (joined == null)
+            {
+                yield return Reply.Error(CmdType.ResMarchMassRepatriate, ResultCode.MarchQueueNull);
+                yield break;
+            }
+            m.Info.MassJoinMarchInfo.Remove(joined);
+            var res = new ResMarchMassRepatriate { MarchInfo = m.Info.Clone(), MassCapacity = WorldMassCapacity(state), MassMaxJoinMemberNum = SocialAllianceOf(state)?.MemberMaxCount ?? 0 };
+            res.MarchInfo.PassTime = state.Now() - m.StateStart;
+            yield return Reply.Response(CmdType.ResMarchMassRepatriate, res);
+        }
+
+        /// <summary>NotifyMarchMassDismiss (sent as a request with no callback): the leader calls the rally off; its troops stay home.</summary>
+        private static IEnumerable<Reply> MarchMassDismiss(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyMarchMassDismiss.Parser.ParseFrom(request);
+            var w = WorldAttach(session);
+            var m = WorldOwnMass(w, req.MarchId);
+            if (m != null)
+            {
+                WorldHome(session.State, w, m);
+            }
+            yield return Reply.Response(CmdType.NotifyMarchMassDismiss, null);
+        }
+
+        #endregion
+
         #region Alliance buildings (job 17)
 
         private static UFramework.AllianceBuilding WorldAllianceBuildingRow(int id)
@@ -1448,7 +1551,7 @@ namespace GameServer
 
         #endregion
 
-        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city and a radar station.</summary>
+        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city, energy, a radar station and an embassy.</summary>
         public static void WorldDefaults(PlayerState s)
         {
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19201, Count = 3, GainTime = s.RegisterTime });
@@ -1459,6 +1562,8 @@ namespace GameServer
             s.Resources[ResourceType.Point] = 100;
             // The radar station (level 1: scouting, and marches coming in).
             s.AddBuilding((int)BuildingType.RadarStation, 1, 8, 20);
+            // The embassy (level 1: the rally's troop limit, effect 603).
+            s.AddBuilding((int)BuildingType.Embassy, 1, 8, 32);
         }
 
         /// <summary>What the login answer holds of the world: the marks and the marches under way.</summary>
