@@ -29,7 +29,8 @@ namespace Game.Tests
         /// row); a scout on the neighbouring city is reported by mail (its window shows what was
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
         /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
-        /// in an alliance, a member's city is visited and supported (the troops called home), and the
+        /// in an alliance, a member's city is visited and supported (the troops called home), a rally on
+        /// the neighbouring city is joined by a member, who is sent home, and called off, and the
         /// world boss is attacked (its report by mail, its replay).
         /// </summary>
         [Fact]
@@ -167,6 +168,21 @@ namespace Game.Tests
             Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
             game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceReturnButton");
             Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 300, 10));
+
+            // A rally on the raider's city (five minutes), joined by a member: the rally window lists
+            // the joined march, the leader sends it home, then calls the rally off (the troops stay home).
+            game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
+                + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
+                + $"tap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\ntap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300\n"
+                + $"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
+            const string rally = "UIRoot/Window/AllianceAggregationView/";
+            Assert.Equal("\"Ardent\"", Program.Screen.Capture()[$"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/Hero/NameTxt"]);
+            Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
+            game.Do($"tap {rally}ScrollGroup/Scroll/Content/Cell(Clone)/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.False(game.Shows($"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/"));
+            Assert.Equal("\"1\"", Program.Screen.Capture()[$"{rally}PlayerNumTxtGroup/PlayerNumTxt"]);
+            game.Do($"tap {rally}ActionBtnGroup/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 100, 5));
 
             // The world boss, attacked from the alliance (outside one its window offers no attack):
             // the auto formation marches on it, the battle takes part of its health, its report
