@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, and the radar.
+// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, the radar and the world boss — and the alliance's war on it (job 17): its members' cities, support, rallies and alliance buildings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -495,7 +495,9 @@ namespace GameServer
         /// <summary>
         /// ReqMarchStart: troops leave the city, with the heroes chosen (HeroId: the player's
         /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect), a
-        /// city to scout (Scout, no troops) or another player's city to attack (Player). Troops must be chosen and held,
+        /// city to scout (Scout, no troops) or another player's city to attack (Player) or rally on
+        /// (MassAttackPlayer), an ally's city to support (SupportPlayer), or the world boss (WorldBoss:
+        /// heroes in formation, no troops). Troops must be chosen and held,
         /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
         /// Answers with the march id after pushing the march.
         /// </summary>
