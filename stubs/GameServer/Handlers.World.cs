@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, and the radar.
+// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, the radar and the world boss — and the alliance's war on it (job 17): its members' cities, support, rallies and alliance buildings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,11 +20,13 @@ namespace GameServer
     /// </summary>
     public sealed class WorldState
     {
-        public const long RaiderId = 20001;
+        public const long RaiderId = 29001;
         /// <summary>The raider's troops at home (army 1): what its scout report counts and what defends its city.</summary>
         public const int RaiderGarrison = 40;
         public int Side = 1200;
         public TileCoordinate RaiderCoord;
+        /// <summary>The cities of the alliances' members (other players) by tile.</summary>
+        public readonly Dictionary<TileCoordinate, long> Cities = new Dictionary<TileCoordinate, long>();
         /// <summary>Monsters and resource fields by tile; cities are made from the players' coordinates.</summary>
         public readonly Dictionary<TileCoordinate, WorldPoint> Points = new Dictionary<TileCoordinate, WorldPoint>();
         /// <summary>Tiles whose monster was beaten or whose field ran dry: nothing grows there again.</summary>
@@ -38,6 +40,10 @@ namespace GameServer
         public Timer Clock;
         /// <summary>The highest monster level the player may attack: one above the highest beaten.</summary>
         public int MonsterLevel = 1;
+        /// <summary>The player's attacks on the world boss (its count and the last one's time) and the battles fought, kept for their replay.</summary>
+        public int BossAttacks;
+        public long BossLastAttack;
+        public readonly Dictionary<long, ReqPveBattle> BossBattles = new Dictionary<long, ReqPveBattle>();
     }
 
     /// <summary>One march: the protocol's MarchInfo plus the server's timing (in server milliseconds).</summary>
@@ -50,6 +56,9 @@ namespace GameServer
         public bool Own = true;
         public Google.Protobuf.Collections.MapField<int, int> Army => Info.FightArmy;
         public int Load;
+        /// <summary>A march on the world boss: its heroes' formation cells and how many attacks it makes at once.</summary>
+        public readonly List<PveFormationUnit> Formation = new List<PveFormationUnit>();
+        public int Rate = 1;
         public readonly Dictionary<ResourceType, long> Carried = new Dictionary<ResourceType, long>();
     }
 
@@ -68,6 +77,12 @@ namespace GameServer
                     w.Side = setting.WorldmapSideLength;
                 }
                 w.RaiderCoord = new TileCoordinate { X = s.Coord.X + 8, Z = s.Coord.Z + 6 };
+                // The alliances' members live to the west of the player, in rows of four.
+                var members = s.Social.Alliances.SelectMany(a => a.MemberInfo).Select(m => m.PlayerId).Where(id => id != s.PlayerId).ToList();
+                for (var i = 0; i < members.Count; i++)
+                {
+                    w.Cities[new TileCoordinate { X = s.Coord.X - 8 - 4 * (i / 4), Z = s.Coord.Z - 6 + 4 * (i % 4) }] = members[i];
+                }
                 return w;
             });
         }
@@ -98,8 +113,7 @@ namespace GameServer
                 return;
             }
             var h = WorldHash(c.X, c.Z);
-            var near = Math.Abs(c.X - state.Coord.X) <= 2 && Math.Abs(c.Z - state.Coord.Z) <= 2
-                || Math.Abs(c.X - w.RaiderCoord.X) <= 2 && Math.Abs(c.Z - w.RaiderCoord.Z) <= 2;
+            var near = new[] { state.Coord, w.RaiderCoord }.Concat(w.Cities.Keys).Any(k => Math.Abs(c.X - k.X) <= 2 && Math.Abs(c.Z - k.Z) <= 2);
             if (near)
             {
                 return;
@@ -158,6 +172,7 @@ namespace GameServer
             w.Generated.Add(field.Clone());
             WorldAddMonster(w, monster, 1);
             WorldAddField(w, field, WorldPointType.PointtypeResourceCan, 1);
+            WorldAddBoss(state, w, new TileCoordinate { X = state.Coord.X - 4, Z = state.Coord.Z });
         }
 
         private static WorldPoint WorldCity(long id, string name, int level, TileCoordinate c)
@@ -187,6 +202,10 @@ namespace GameServer
             if (c.Equals(w.RaiderCoord))
             {
                 return WorldCity(WorldState.RaiderId, "Raider", 3, w.RaiderCoord);
+            }
+            if (w.Cities.TryGetValue(c, out var member))
+            {
+                return WorldMemberCity(state, member, c);
             }
             WorldGenerate(state, w, c);
             return w.Points.TryGetValue(c, out var p) ? p : null;
@@ -461,6 +480,10 @@ namespace GameServer
             {
                 speed = setting.BasicScoutSpeed;
             }
+            else if (action == MarchAction.WorldBoss)
+            {
+                speed = setting.BossMarch;
+            }
             else
             {
                 speed = armies.Select(a => CityArms(a)).Where(a => a != null).Select(a => a.WorldMapSpeed).DefaultIfEmpty(0).Min();
@@ -493,7 +516,9 @@ namespace GameServer
         /// <summary>
         /// ReqMarchStart: troops leave the city, with the heroes chosen (HeroId: the player's
         /// heroes by key), for a monster (MarchAction.Monster), a resource field (Collect), a
-        /// city to scout (Scout, no troops) or another player's city to attack (Player). Troops must be chosen and held,
+        /// city to scout (Scout, no troops) or another player's city to attack (Player) or rally on
+        /// (MassAttackPlayer), an ally's city to support (SupportPlayer), or the world boss (WorldBoss:
+        /// heroes in formation, no troops). Troops must be chosen and held,
         /// the target must be there, and a march queue free (Gds setting InitMarchQueueNum).
         /// Answers with the march id after pushing the march.
         /// </summary>
@@ -511,7 +536,8 @@ namespace GameServer
             {
                 error = ResultCode.MarchQueueNumNotEnough;
             }
-            else if (req.MarchAction != MarchAction.Scout && (req.FightArmy.Count == 0 || req.FightArmy.Values.Sum() <= 0))
+            else if (req.MarchAction == MarchAction.WorldBoss ? req.Formation.Count == 0 || req.Formation.Any(u => HeroByKey(state, u.HeroId) == null)
+                : req.MarchAction != MarchAction.Scout && (req.FightArmy.Count == 0 || req.FightArmy.Values.Sum() <= 0))
             {
                 error = ResultCode.MarchNoFormation;
             }
@@ -522,8 +548,10 @@ namespace GameServer
             else if (target == null
                 || req.MarchAction == MarchAction.Monster && target.Type != WorldPointType.PointtypeMonster
                 || req.MarchAction == MarchAction.Collect && target.ResourceField == null
-                || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
-                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player)
+                || (req.MarchAction == MarchAction.Scout || req.MarchAction == MarchAction.Player || req.MarchAction == MarchAction.MassAttackPlayer) && (target.Type != WorldPointType.PointtypeUser || target.HostUUID == state.PlayerId)
+                || req.MarchAction == MarchAction.WorldBoss && target.WorldBoss == null
+                || req.MarchAction == MarchAction.SupportPlayer && (target.PlayerMsg == null || target.PlayerMsg.AllianceId == 0 || target.PlayerMsg.AllianceId != SocialAllianceOf(state)?.AllianceId)
+                || req.MarchAction != MarchAction.Monster && req.MarchAction != MarchAction.Collect && req.MarchAction != MarchAction.Scout && req.MarchAction != MarchAction.Player && req.MarchAction != MarchAction.WorldBoss && req.MarchAction != MarchAction.SupportPlayer && req.MarchAction != MarchAction.MassAttackPlayer)
             {
                 error = ResultCode.QueueMarchTargetError;
             }
@@ -531,6 +559,15 @@ namespace GameServer
             {
                 error = ResultCode.ResourcefieldIsNotYours;
             }
+            else if (req.MarchAction == MarchAction.SupportPlayer && WorldSupporting(w, target.HostUUID).Sum(m => m.FightArmy.Values.Sum()) + req.FightArmy.Values.Sum() > WorldAssistCapacity(target.HostUUID))
+            {
+                error = ResultCode.MarchTroopsLimit;
+            }
+            else if (req.MarchAction == MarchAction.MassAttackPlayer && (SocialAllianceOf(state) == null || req.FightArmy.Values.Sum() > WorldMassCapacity(state)))
+            {
+                error = SocialAllianceOf(state) == null ? ResultCode.AllianceNoJoin : ResultCode.MarchTroopsLimit;
+            }
+            var bossCost = req.MarchAction == MarchAction.WorldBoss && error == ResultCode.Success ? WorldBossCost(state, w, req, target, ref error) : 0;
             if (error != ResultCode.Success)
             {
                 yield return Reply.Error(CmdType.ResMarchStart, error);
@@ -552,15 +589,26 @@ namespace GameServer
                 BlackLandSpeed = 10,
             };
             info.FightArmy.Add(req.FightArmy);
-            info.HeroInfo.AddRange(req.HeroId.Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
+            info.HeroInfo.AddRange(req.HeroId.Concat(req.Formation.Select(u => u.HeroId)).Select(id => HeroByKey(state, id)).Where(h => h != null).Select(h => h.Clone()));
             info.Speed = WorldSpeed(req.MarchAction, req.FightArmy.Keys, state.Coord, req.To);
             var march = new WorldMarch
             {
                 Info = info,
                 Load = req.FightArmy.Sum(a => (CityArms(a.Key)?.Bear ?? 0) * a.Value),
             };
+            march.Formation.AddRange(req.Formation.Select(u => u.Clone()));
+            march.Rate = Math.Max(1, req.WorldBossDamageRate);
             WorldSetTravel(march, state.Coord, req.To, MarchState.GoOut, now);
+            if (req.MarchAction == MarchAction.MassAttackPlayer)
+            {
+                WorldMassWait(state, march, req.MassTime, now);
+            }
             w.Marches.Add(march);
+            if (bossCost > 0)
+            {
+                state.Resources[ResourceType.Point] = CityResource(state, ResourceType.Point) - bossCost;
+                yield return CityResourcePush(state);
+            }
 
             yield return Reply.Push(CmdType.PushArms, WorldArmsPush(state));
             yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = info.Clone() });
@@ -601,11 +649,24 @@ namespace GameServer
                     {
                         WorldScout(state, w, m, target, now);
                     }
-                    else if (info.MarchAction == MarchAction.Player && target?.HostUUID == WorldState.RaiderId)
+                    else if ((info.MarchAction == MarchAction.Player || info.MarchAction == MarchAction.MassAttackPlayer) && target?.HostUUID == WorldState.RaiderId)
                     {
                         WorldFightRaider(state, w, m);
                     }
+                    else if (info.MarchAction == MarchAction.WorldBoss && target?.WorldBoss != null)
+                    {
+                        WorldFightBoss(state, w, m, target, now);
+                    }
+                    else if (info.MarchAction == MarchAction.SupportPlayer && target?.PlayerMsg != null)
+                    {
+                        WorldStation(m, now);
+                        break;
+                    }
                     WorldGoBack(m, now, info.To);
+                    break;
+                case MarchState.MassWait:
+                    WorldSetTravel(m, info.From, info.To, MarchState.GoOut, now);
+                    info.MarchStateShow = MarchInfo.Types.MarchStateShow.MassGoOut;
                     break;
                 case MarchState.Collect:
                     WorldEndGathering(state, w, m, now);
@@ -1066,15 +1127,471 @@ namespace GameServer
 
         #endregion
 
-        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city and a radar station.</summary>
+        #region An ally's city (jobs 17, 19)
+
+        /// <summary>A member's city: the player as others see them, in their alliance.</summary>
+        private static WorldPoint WorldMemberCity(PlayerState state, long id, TileCoordinate c)
+        {
+            var p = SocialEveryone(state).First(e => e.PlayerId == id);
+            var city = WorldCity(id, p.NickName, p.CityLevel, c);
+            city.PlayerMsg.Icon = p.Icon;
+            city.PlayerMsg.AllianceId = p.AllianceId;
+            city.PlayerMsg.AllianceNickName = p.AllianceShortName;
+            return city;
+        }
+
+        /// <summary>The buildings of a member's city: a command centre, power station, residence, barracks and embassy, each at level 1.</summary>
+        private static List<BuildingInfo> WorldMemberBuildings(long id)
+        {
+            var types = new[] { BuildingType.CommandCenter, BuildingType.PowerStation, BuildingType.Residence, BuildingType.Barracks, BuildingType.Embassy };
+            var spots = new[] { (20, 20), (26, 20), (20, 26), (26, 26), (32, 20) };
+            return types.Select((t, i) => new BuildingInfo
+            {
+                BuildingId = id * 10 + i,
+                TypeId = (int)t,
+                Level = 1,
+                Position = new TileCoordinate { X = spots[i].Item1, Z = spots[i].Item2 },
+                Power = true,
+            }).ToList();
+        }
+
+        /// <summary>How many troops a member's city takes in as support: its embassy's effect 609 (Gds buildinglevel).</summary>
+        private static int WorldAssistCapacity(long id)
+        {
+            return WorldMemberBuildings(id).Sum(b => CityBuildingEffect(b, EffectType.EtStationTroopsNumber));
+        }
+
+        /// <summary>The player's marches that support a city (on their way there or waiting there).</summary>
+        private static IEnumerable<MarchInfo> WorldSupporting(WorldState w, long id)
+        {
+            return w.Marches.Where(m => m.Own && m.Info.MarchAction == MarchAction.SupportPlayer && m.Info.PassiveId == id && m.Info.MarchState != MarchState.GoBack).Select(m => m.Info);
+        }
+
+        /// <summary>ReqWatchOtherCity: a member's city, its buildings (no areas or roads, as the player's own).</summary>
+        private static IEnumerable<Reply> WatchOtherCity(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWatchOtherCity.Parser.ParseFrom(request);
+            if (!World(session.State).Cities.ContainsValue(req.PlayerId))
+            {
+                yield return Reply.Error(CmdType.ResWatchOtherCity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResWatchOtherCity();
+            res.BuildingList.AddRange(WorldMemberBuildings(req.PlayerId));
+            yield return Reply.Response(CmdType.ResWatchOtherCity, res);
+        }
+
+        /// <summary>ReqMarchAssistInfo for a player: the city's support capacity and the player's marches supporting it.</summary>
+        private static IEnumerable<Reply> MarchAssistInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchAssistInfo.Parser.ParseFrom(request);
+            var w = World(session.State);
+            if (req.IdType != ReqMarchAssistInfo.Types.IdType.Player || !w.Cities.ContainsValue(req.Id))
+            {
+                yield return Reply.Error(CmdType.ResMarchAssistInfo, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResMarchAssistInfo { AssistCapacity = WorldAssistCapacity(req.Id) };
+            res.MarchInfo.AddRange(WorldSupporting(w, req.Id).Select(m => m.Clone()));
+            yield return Reply.Response(CmdType.ResMarchAssistInfo, res);
+        }
+
+        /// <summary>A support march at the ally's city: it waits there until it is called home.</summary>
+        private static void WorldStation(WorldMarch m, long now)
+        {
+            var info = m.Info;
+            info.MarchState = MarchState.SupportWait;
+            info.MarchStateShow = MarchInfo.Types.MarchStateShow.Station;
+            info.CurrentPointX = info.To.X;
+            info.CurrentPointY = info.To.Z;
+            info.TotalTime = 0;
+            info.PassTime = 0;
+            info.StartTime = now;
+            info.EndTime = 0;
+            m.StateStart = now;
+            m.StateEnd = long.MaxValue;
+        }
+
+        /// <summary>NotifyMarchAllianceRecall (no answer): a march waiting at an ally's city goes home.</summary>
+        private static IEnumerable<Reply> MarchAllianceRecall(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyMarchAllianceRecall.Parser.ParseFrom(request);
+            var w = WorldAttach(session);
+            var m = w.Marches.FirstOrDefault(x => x.Own && x.Info.MarchId == req.MainMarchId && x.Info.MarchState == MarchState.SupportWait);
+            if (m == null)
+            {
+                yield break;
+            }
+            m.Info.MarchStateShow = MarchInfo.Types.MarchStateShow.Back;
+            WorldGoBack(m, session.State.Now(), m.Info.To);
+            yield return Reply.Push(CmdType.PushMyMarchInfo, new PushMyMarchInfo { MarchInfo = m.Info.Clone() });
+        }
+
+        #endregion
+
+        #region Rallies (job 17)
+
+        /// <summary>How many troops a rally of the player's may take: the effect 603 of their buildings (the embassy's, Gds buildinglevel).</summary>
+        private static int WorldMassCapacity(PlayerState state)
+        {
+            return state.Buildings.Sum(b => CityBuildingEffect(b, EffectType.EtTroopsMassLimit));
+        }
+
+        /// <summary>
+        /// A rally waits at home for the time its leader chose (in seconds), then marches as an attack
+        /// does; while it waits, the first other member of the alliance joins it with 20 of army 1.
+        /// </summary>
+        private static void WorldMassWait(PlayerState state, WorldMarch m, int seconds, long now)
+        {
+            var info = m.Info;
+            info.MarchState = MarchState.MassWait;
+            info.MarchStateShow = MarchInfo.Types.MarchStateShow.Mass;
+            info.TotalTime = seconds * 1000L;
+            info.EndTime = now + info.TotalTime;
+            m.StateEnd = info.EndTime;
+            var member = SocialAllianceOf(state)?.MemberInfo.FirstOrDefault(x => x.PlayerId != state.PlayerId);
+            if (member != null)
+            {
+                var joined = new MarchInfo
+                {
+                    MarchId = state.NextId() + 700000,
+                    ActiveId = member.PlayerId,
+                    ActiveName = member.PlayerExposeData.NickName,
+                    MarchAction = MarchAction.MassJoin,
+                    MarchState = MarchState.MassJoinWait,
+                    MassMainMarchId = info.MarchId,
+                };
+                joined.FightArmy.Add(1, 20);
+                info.MassJoinMarchInfo.Add(joined);
+            }
+        }
+
+        private static WorldMarch WorldOwnMass(WorldState w, long marchId)
+        {
+            return w.Marches.FirstOrDefault(x => x.Own && x.Info.MarchId == marchId && x.Info.MarchState == MarchState.MassWait);
+        }
+
+        /// <summary>ReqMarchMassInfo: the rally (its march with the marches that joined it), its troop capacity and how many members may join (the alliance's).</summary>
+        private static IEnumerable<Reply> MarchMassInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchMassInfo.Parser.ParseFrom(request);
+            var state = session.State;
+            var m = WorldOwnMass(World(state), req.MarchId);
+            var res = new ResMarchMassInfo();
+            if (m != null)
+            {
+                res.MarchInfo = m.Info.Clone();
+                res.MassCapacity = WorldMassCapacity(state);
+                res.MassMaxJoinMemberNum = SocialAllianceOf(state)?.MemberMaxCount ?? 0;
+            }
+            yield return Reply.Response(CmdType.ResMarchMassInfo, res);
+        }
+
+        /// <summary>ReqMarchMassRepatriate: the leader sends a joined march home; the rally as it is then.</summary>
+        private static IEnumerable<Reply> MarchMassRepatriate(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMarchMassRepatriate.Parser.ParseFrom(request);
+            var state = session.State;
+            var m = WorldOwnMass(World(state), req.MainMarchId);
+            var joined = m?.Info.MassJoinMarchInfo.FirstOrDefault(j => j.MarchId == req.MassMarchId);
+            if (joined == null)
+            {
+                yield return Reply.Error(CmdType.ResMarchMassRepatriate, ResultCode.MarchQueueNull);
+                yield break;
+            }
+            m.Info.MassJoinMarchInfo.Remove(joined);
+            var res = new ResMarchMassRepatriate { MarchInfo = m.Info.Clone(), MassCapacity = WorldMassCapacity(state), MassMaxJoinMemberNum = SocialAllianceOf(state)?.MemberMaxCount ?? 0 };
+            res.MarchInfo.PassTime = state.Now() - m.StateStart;
+            yield return Reply.Response(CmdType.ResMarchMassRepatriate, res);
+        }
+
+        /// <summary>NotifyMarchMassDismiss (sent as a request with no callback): the leader calls the rally off; its troops stay home.</summary>
+        private static IEnumerable<Reply> MarchMassDismiss(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyMarchMassDismiss.Parser.ParseFrom(request);
+            var w = WorldAttach(session);
+            var m = WorldOwnMass(w, req.MarchId);
+            if (m != null)
+            {
+                WorldHome(session.State, w, m);
+            }
+            yield return Reply.Response(CmdType.NotifyMarchMassDismiss, null);
+        }
+
+        #endregion
+
+        #region Alliance buildings (job 17)
+
+        private static UFramework.AllianceBuilding WorldAllianceBuildingRow(int id)
+        {
+            return CityTable("alliancebuilding", AllianceBuilding_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        /// <summary>
+        /// ReqPlaceAllianceBuilding: a member whose rank may build places a building of a Gds
+        /// alliancebuilding row on a free tile, once a row (as the list allows); a building other
+        /// than a fortress (tab 1) stands in the alliance's land, so a fortress must stand. It starts
+        /// at the row's InitialBuildValue, complete at its CompleteBuildValue; the alliance and the
+        /// tile (its kind by the row's tab: fortress, resource, tower, depot) are pushed.
+        /// </summary>
+        private static IEnumerable<Reply> PlaceAllianceBuilding(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPlaceAllianceBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var alliance = SocialAllianceOf(state);
+            var row = WorldAllianceBuildingRow(req.BuildingConfigId);
+            ResultCode error = ResultCode.Success;
+            if (alliance == null)
+            {
+                error = ResultCode.AllianceNoJoin;
+            }
+            else if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == state.PlayerId).Title && p.Permission.Contains((int)AlliancePermissionType.PermissionTypeBuilding)))
+            {
+                error = ResultCode.AlliancePermissionError;
+            }
+            else if (row == null)
+            {
+                error = ResultCode.AllianceBuildingNotExist;
+            }
+            else if (alliance.AllianceBuilding.Any(b => b.ConfigId == row.Id))
+            {
+                error = ResultCode.AllianceBuildingNotRepeated;
+            }
+            else if (req.Position == null || WorldPointAt(state, w, req.Position) != null)
+            {
+                error = ResultCode.AllianceBuildingPositionNotAllow;
+            }
+            else if (row.Tab != 1 && !alliance.AllianceBuilding.Any(b => WorldAllianceBuildingRow(b.ConfigId)?.Tab == 1))
+            {
+                error = ResultCode.AllianceBuildingMustInManor;
+            }
+            if (error != ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResPlaceAllianceBuilding, error);
+                yield break;
+            }
+            var building = new AllianceBuildingInfo
+            {
+                Id = state.NextId() + 900000,
+                AllianceId = alliance.AllianceId,
+                ConfigId = row.Id,
+                Position = req.Position.Clone(),
+                BuildValue = row.InitialBuildValue,
+                TotalBuildValue = row.CompleteBuildValue,
+                BuildTime = state.Now(),
+                Complete = row.InitialBuildValue >= row.CompleteBuildValue,
+            };
+            alliance.AllianceBuilding.Add(building);
+            var kinds = new[] { WorldPointType.PointtypeAlliancebuildingCenter, WorldPointType.PointtypeAlliancebuildingResource, WorldPointType.PointtypeAlliancebuildingTower, WorldPointType.PointtypeAlliancebuildingDepot };
+            var point = new WorldPoint { UUID = building.Id, Coord = building.Position.Clone(), Type = kinds[Math.Max(1, Math.Min(4, row.Tab)) - 1], AllianceBuilding = building.Clone() };
+            w.Points[point.Coord.Clone()] = point;
+            w.Sent.Add(point.Coord.Clone());
+            var push = new PushAllianceBuilding();
+            push.AllianceBuildingInfo.Add(building.Clone());
+            yield return Reply.Push(CmdType.PushAllianceBuilding, push);
+            if (row.Tab == 1)
+            {
+                // A fortress is known to everyone on the map: its land is marked around it.
+                yield return Reply.Push(CmdType.PushAllianceCenterAdd, new PushAllianceCenterAdd { AllianceBuildingInfo = building.Clone() });
+            }
+            var add = new PushViewportAdd();
+            add.Point.Add(point.Clone());
+            yield return Reply.Push(CmdType.PushViewportAdd, add);
+            yield return Reply.Response(CmdType.ResPlaceAllianceBuilding, null);
+        }
+
+        /// <summary>The player's alliance's building of an id, or null.</summary>
+        private static AllianceBuildingInfo WorldOwnAllianceBuilding(PlayerState state, long id)
+        {
+            return SocialAllianceOf(state)?.AllianceBuilding.FirstOrDefault(b => b.Id == id);
+        }
+
+        /// <summary>ReqGetAllianceTurrentLog: a tower's log of the marches it fired on (none: no enemy march crosses the alliance's land here).</summary>
+        private static IEnumerable<Reply> GetAllianceTurrentLog(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGetAllianceTurrentLog.Parser.ParseFrom(request);
+            if (WorldOwnAllianceBuilding(session.State, req.AllianceTurrentId) == null)
+            {
+                yield return Reply.Error(CmdType.ResGetAllianceTurrentLog, ResultCode.AllianceBuildingNotExist);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResGetAllianceTurrentLog, new ResGetAllianceTurrentLog());
+        }
+
+        /// <summary>ReqRemoveAllianceBuilding: a member whose rank may build takes down one of the alliance's buildings; the alliance and the tile are pushed.</summary>
+        private static IEnumerable<Reply> RemoveAllianceBuilding(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRemoveAllianceBuilding.Parser.ParseFrom(request);
+            var state = session.State;
+            var w = WorldAttach(session);
+            var alliance = SocialAllianceOf(state);
+            var building = WorldOwnAllianceBuilding(state, req.Id);
+            if (building == null)
+            {
+                yield return Reply.Error(CmdType.ResRemoveAllianceBuilding, ResultCode.AllianceBuildingNotExist);
+                yield break;
+            }
+            if (!alliance.Permissions.Any(p => p.Title == alliance.MemberInfo.First(m => m.PlayerId == state.PlayerId).Title && p.Permission.Contains((int)AlliancePermissionType.PermissionTypeBuilding)))
+            {
+                yield return Reply.Error(CmdType.ResRemoveAllianceBuilding, ResultCode.AlliancePermissionError);
+                yield break;
+            }
+            alliance.AllianceBuilding.Remove(building);
+            w.Points.Remove(building.Position);
+            w.Sent.Remove(building.Position);
+            var del = new PushAllianceBuildingDel();
+            del.AllianceBuildingId.Add(building.Id);
+            yield return Reply.Push(CmdType.PushAllianceBuildingDel, del);
+            if (WorldAllianceBuildingRow(building.ConfigId)?.Tab == 1)
+            {
+                yield return Reply.Push(CmdType.PushAllianceCenterDel, new PushAllianceCenterDel { AllianceBuildingId = building.Id });
+            }
+            var tile = new PushViewportDel();
+            tile.Coord.Add(building.Position.Clone());
+            yield return Reply.Push(CmdType.PushViewportDel, tile);
+            yield return Reply.Response(CmdType.ResRemoveAllianceBuilding, null);
+        }
+
+        #endregion
+
+        #region The world boss (job 19)
+
+        /// <summary>The world boss (Gds worldboss row 19301) on a tile, with the hit points of its enemy set's heroes (their herolist Guide, as the client counts them).</summary>
+        private static void WorldAddBoss(PlayerState state, WorldState w, TileCoordinate c)
+        {
+            w.Generated.Add(c.Clone());
+            w.Points[c.Clone()] = new WorldPoint
+            {
+                UUID = 1920000 + c.X * 10000L + c.Z,
+                Coord = c.Clone(),
+                Type = WorldPointType.PointtypeWorldboss,
+                WorldBoss = new WorldBossMsg { ConfigId = 19301, CurrentHP = WorldBossMaxHp(WorldBossRow(19301)), CreateTime = state.Now() },
+            };
+        }
+
+        private static WorldBoss WorldBossRow(int id)
+        {
+            return CityTable("worldboss", WorldBoss_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == id);
+        }
+
+        private static EnemySet WorldBossSet(WorldBoss row)
+        {
+            return CityTable("enemyset", EnemySet_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == row?.EnemySet);
+        }
+
+        private static int WorldBossMaxHp(WorldBoss row)
+        {
+            var heroes = CityTable("herolist", HeroList_ARRAY.Parser).Items;
+            return WorldBossSet(row)?.HeroId.Sum(id => heroes.FirstOrDefault(h => h.Id == id)?.Guide ?? 0) ?? 0;
+        }
+
+        /// <summary>
+        /// What a march on the world boss costs in energy (the row's EnergyCost for each attack),
+        /// or the game's refusal: outside an alliance, a boss march already out, too little energy.
+        /// </summary>
+        private static long WorldBossCost(PlayerState state, WorldState w, ReqMarchStart req, WorldPoint target, ref ResultCode error)
+        {
+            var cost = (long)(WorldBossRow(target.WorldBoss.ConfigId)?.EnergyCost ?? 0) * Math.Max(1, req.WorldBossDamageRate);
+            if (SocialAllianceOf(state) == null)
+            {
+                error = ResultCode.WorldBossAttackConditionFilter;
+            }
+            else if (w.Marches.Any(m => m.Own && m.Info.MarchAction == MarchAction.WorldBoss))
+            {
+                error = ResultCode.WorldBossAttackMarchCountLimit;
+            }
+            else if (CityResource(state, ResourceType.Point) < cost)
+            {
+                error = ResultCode.ResourceNotEnough;
+            }
+            return cost;
+        }
+
+        /// <summary>ReqWorldBossInfo: the player's attacks on the boss of the tile (their count, the last one's time).</summary>
+        private static IEnumerable<Reply> WorldBossInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWorldBossInfo.Parser.ParseFrom(request);
+            var w = World(session.State);
+            if (req.WorldBossPosition == null || !w.Points.TryGetValue(req.WorldBossPosition, out var boss) || boss.WorldBoss == null)
+            {
+                yield return Reply.Error(CmdType.ResWorldBossInfo, ResultCode.WorldBossDoseNotExists);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResWorldBossInfo, new ResWorldBossInfo { AttackCount = w.BossAttacks, PreAttackTime = w.BossLastAttack });
+        }
+
+        /// <summary>
+        /// The march's heroes fight the boss's enemy set by the project's PVE battle logic; the
+        /// boss loses the hit points its heroes lost, once for each attack the march makes. A
+        /// boss at 0 dies on its tile; a report comes by mail, its battle kept for the replay.
+        /// </summary>
+        private static void WorldFightBoss(PlayerState state, WorldState w, WorldMarch m, WorldPoint boss, long now)
+        {
+            var row = WorldBossRow(boss.WorldBoss.ConfigId);
+            var heroes = m.Formation.Select(u => HeroByKey(state, u.HeroId)).ToList();
+            var battle = BattleAgainst(state, heroes, m.Formation, WorldBossSet(row), PveBattleType.WorldBoss);
+            battle.Multiple = m.Rate;
+            var result = FightPve(battle);
+            w.BossBattles[battle.BattleId] = battle;
+            var start = battle.PassiveConfig.SelectMany(e => e.PveHeroInfo).Sum(h => h.RemainHp);
+            var left = result.WinerInfo.Concat(result.LoserInfo).Where(r => r.EntityType == BattleEntityType.Monster).SelectMany(r => r.HeroResult).Sum(h => Math.Max(0, h.RemainHp));
+            var damage = Math.Min(boss.WorldBoss.CurrentHP, Math.Max(0, start - left) * m.Rate);
+            boss.WorldBoss.CurrentHP -= damage;
+            w.BossAttacks++;
+            w.BossLastAttack = now;
+            var report = new WorldBossReport
+            {
+                BattleId = battle.BattleId,
+                BattleResult = result.WinerInfo.Any(r => r.Id == state.PlayerId),
+                ConfigId = boss.WorldBoss.ConfigId,
+                TileCoordinate = boss.Coord.Clone(),
+                RemainHP = boss.WorldBoss.CurrentHP,
+                DecreaseHP = damage,
+                Multiple = m.Rate,
+                AttackCounter = w.BossAttacks,
+            };
+            if (boss.WorldBoss.CurrentHP <= 0)
+            {
+                w.Points.Remove(boss.Coord);
+                w.Cleared.Add(boss.Coord.Clone());
+                w.Sent.Remove(boss.Coord);
+                WorldPush(w, CmdType.PushWorldEntityRemove, new PushWorldEntityRemove { Coord = boss.Coord.Clone(), RemoveType = (int)WorldEntityRemoveType.WorldEntityRemoveTypeDeath });
+            }
+            else
+            {
+                WorldTileChanged(state, w, boss.Coord);
+            }
+            WorldMail(state, w, MailType.BattleWorldBoss, report);
+        }
+
+        /// <summary>ReqPveReplay: a world boss battle as it was fought, which the client's boss battle scene plays again.</summary>
+        private static IEnumerable<Reply> PveReplay(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqPveReplay.Parser.ParseFrom(request);
+            if (!World(session.State).BossBattles.TryGetValue(req.BattleId, out var battle))
+            {
+                yield return Reply.Error(CmdType.ResPveReplay, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            yield return Reply.Response(CmdType.ResPveReplay, new ResPveReplay { ReqPveBattle = battle.Clone() });
+        }
+
+        #endregion
+
+        /// <summary>A new player's march items (Gds item rows 19201-19203: speed-up, recall, relocation), gold to move the city, energy, a radar station and an embassy.</summary>
         public static void WorldDefaults(PlayerState s)
         {
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19201, Count = 3, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19202, Count = 1, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 19203, Count = 1, GainTime = s.RegisterTime });
             s.Resources[ResourceType.Gold] = CityResource(s, ResourceType.Gold) + 1000;
+            // Energy for the world boss, to the level's cap (playerleveldata Energy).
+            s.Resources[ResourceType.Point] = 100;
             // The radar station (level 1: scouting, and marches coming in).
             s.AddBuilding((int)BuildingType.RadarStation, 1, 8, 20);
+            // The embassy (level 1: the rally's troop limit, effect 603).
+            s.AddBuilding((int)BuildingType.Embassy, 1, 8, 32);
         }
 
         /// <summary>What the login answer holds of the world: the marks and the marches under way.</summary>
@@ -1082,6 +1599,7 @@ namespace GameServer
         {
             var w = World(state);
             info.CollectionMarkList.AddRange(w.Marks.Select(m => m.Clone()));
+            info.AllianceBuildingCenter.AddRange(state.Social.Alliances.SelectMany(a => a.AllianceBuilding).Where(b => WorldAllianceBuildingRow(b.ConfigId)?.Tab == 1).Select(b => b.Clone()));
             info.Data.CurrentMonsterLevel = w.MonsterLevel;
         }
     }

@@ -2,6 +2,7 @@ using System.Linq;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
+using Program = Host.Program;
 
 namespace Game.Tests
 {
@@ -27,7 +28,8 @@ namespace Game.Tests
         /// is up; the funds that the donations gave restock the store; as its leader they take in an
         /// applicant (another refused), see the joining in its log, invite a player (one invitation fewer),
         /// rename a rank, open and collect a chest and help the new member's, offer diamonds to the revenge
-        /// on the raider and go to its city; a second applicant taken in, one member is ranked up and down
+        /// on the raider and go to its city, where they build a fortress and a defence tower in its land, see
+        /// the tower's log and take it down; a second applicant taken in, one member is ranked up and down
         /// and removed, and the alliance handed over to the other; the player leaves it, founds another
         /// and disbands it.
         /// </summary>
@@ -256,6 +258,25 @@ namespace Game.Tests
             Assert.True(game.Shows("GoldTxt") && game.Do("show").Contains("GoldTxt  \"3\""));
             game.Do($"tap {revenge}RevengeBtnGroup/RevengeBtn/OriginalButton\nwait WorldChangeCityBtn 1500");
             Assert.True(game.Until(() => game.Do("show").Contains($"CoordX  \"{state.Coord.X + 8}\"")));
+
+            // Back in the city and out again, the leader builds on the world map (once the commander is named): a fortress on a
+            // free tile, then a defence tower in its land, whose details show its log and take it down.
+            const string menu = "UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_2(Clone)/Btn1/Btn";
+            const string place = "tap UIRoot/Window/AllianceBuildingListView/ScrollGroup/Scroll/Content/Rect(Clone)/BuildBtn/OriginalButton\nframes 30\n"
+                + "tap UIRoot/Window/MoveCityView/ConfirmBtnObjGroup/ConfirmBtnObj/ConfirmBtnGroup/ConfirmBtn/OriginalButton\nframes 60";
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nframes 120\n"
+                + "tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Tips1 100\ntype UIRoot/Popup/RenameView/InputBarGroup/InputBar Alpha7\nwait Tips2 200\n"
+                + "tap UIRoot/Popup/RenameView/SureBtnGroup/SureBtn\nframes 30\ntap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\n"
+                + $"tapworld 102 98\nwait Text_Outline 60\ntap {menu}\nwait AllianceBuildingListView 30\n{place}");
+            Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
+            game.Do($"tapworld 103 97\nwait Text_Outline 60\ntap {menu}\nwait AllianceBuildingListView 30\ntap UIRoot/Window/AllianceBuildingListView/Tog3Group/Tog3/Btn\nframes 10\n{place}\n"
+                + $"tapworld 103 97\nwait Text_Outline 60\ntap {menu}\nwait TearDownBtn 60");
+            Assert.Equal("\"Defence Tower\"", Program.Screen.Capture()["UIRoot/Window/AllianceBuildingDetailView/TitleTxtGroup/TitleTxt"]);
+            Assert.Equal(2, pact.AllianceBuilding.Count);
+            game.Do("tap UIRoot/Window/AllianceBuildingDetailView/TowerObjGroup/TowerObj/TearDownBtn/OriginalButton\nwait Remove 10\n"
+                + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
+            Assert.Equal(new[] { 19401 }, PlayerModel.PlayerData.GetAllianceInfo().AllianceBuilding.Select(b => b.ConfigId));
 
             // Juniper is taken in too: Harbor is ranked up and down, then removed; the alliance is handed over to Juniper.
             const string operate = "UIRoot/Popup/AllianceMemberOperateView/";

@@ -13,6 +13,7 @@ namespace Game.Tests
         private const string Select = "UIRoot/Window/PvpFinalSelectView/";
         private const string Marks = "UIRoot/Popup/CollectionListView/";
         private const string Cell = "/Scroll/Content/Rect(Clone)/";
+        private const string Ally = "UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/";
         private const string MonsterRow = "UIRoot/Popup/MonsterReportView/TableViewGroup/TableView/Content/MonsterReportCell(Clone)/";
 
         /// <summary>
@@ -27,7 +28,10 @@ namespace Game.Tests
         /// come home; one rifleman gathers cans and brings them home with a report (opened from its
         /// row); a scout on the neighbouring city is reported by mail (its window shows what was
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
-        /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold.
+        /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
+        /// in an alliance, a member's city is visited and supported (the troops called home), a rally on
+        /// the neighbouring city is joined by a member, who is sent home, and called off, and the
+        /// world boss is attacked (its report by mail, its replay).
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -141,11 +145,64 @@ namespace Game.Tests
             var gold = state.Resources[ResourceType.Gold];
             game.Do("tapworld 102 98\nwait Text_Outline 60\n"
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_1(Clone)/Btn0/Btn\nwait MoveCityView 60\nframes 2\n"
-                + "tap UIRoot/Window/MoveCityView/ConfirmBtnResGroup/ConfirmBtnRes\nwait MessageContentText 10\n"
+                + "tap UIRoot/Window/MoveCityView/ConfirmBtnResObjGroup/ConfirmBtnResObj/ConfirmBtnResGroup/ConfirmBtnRes\nwait MessageContentText 10\n"
                 + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 30");
             Assert.Equal(new TileCoordinate(102, 98), state.Coord);
             Assert.Equal(gold - 500, state.Resources[ResourceType.Gold]);
             Assert.Equal(new TileCoordinate(102, 98), PlayerModel.PlayerData.Coord);
+
+            // In an alliance (the scout's march home first: one march queue), a member's city:
+            // visited, then supported by all riflemen, who wait there until they are called home.
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+            game.Do($"tap {Home}AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/AutoBtnGroup/AutoBtn\nwait InfoView 300\n"
+                + "tap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 10\ntapworld 92 94\nwait Text_Outline 60\n"
+                + $"tap {Ally}Btn1/Btn\nwait WatchOtherTipText 300");
+            Assert.Equal("\"You are visiting Ardent's city.\"", Program.Screen.Capture()[$"{Home}WatchOtherTipTextGroup/WatchOtherTipText"]);
+            var riflemen = state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count);
+            game.Do($"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Ardent 600\nframes 20\ntapworld 92 94\nwait Text_Outline 60\n"
+                + $"tap {Ally}Btn2/Btn\nwait MarchAssistInfoView/SureBtnGroup 60\nframes 5");
+            Assert.Equal("\"0/200\"", Program.Screen.Capture()["UIRoot/Window/MarchAssistInfoView/ValueTxtGroup/ValueTxt"]);
+            game.Do($"tap UIRoot/Window/MarchAssistInfoView/SureBtnGroup/SureBtn\nwait Rifleman 60\ntap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\n"
+                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceReturnButton 3000");
+            Assert.Equal("\"Stationed\"", Program.Screen.Capture()[$"{Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/PosText"]);
+            Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
+            game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceReturnButton");
+            Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 300, 10));
+
+            // A rally on the raider's city (five minutes), joined by a member: the rally window lists
+            // the joined march, the leader sends it home, then calls the rally off (the troops stay home).
+            game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
+                + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
+                + $"tap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\ntap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300\n"
+                + $"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
+            const string rally = "UIRoot/Window/AllianceAggregationView/";
+            Assert.Equal("\"Ardent\"", Program.Screen.Capture()[$"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/Hero/NameTxt"]);
+            Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
+            game.Do($"tap {rally}ScrollGroup/Scroll/Content/Cell(Clone)/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.False(game.Shows($"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/"));
+            Assert.Equal("\"1\"", Program.Screen.Capture()[$"{rally}PlayerNumTxtGroup/PlayerNumTxt"]);
+            game.Do($"tap {rally}ActionBtnGroup/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 100, 5));
+
+            // The world boss, attacked from the alliance (outside one its window offers no attack):
+            // the auto formation marches on it, the battle takes part of its health, its report
+            // comes by mail (the home window's replay banner shows only then) and its replay plays.
+            Assert.False(game.Shows("BattleReplayBtn"));
+            game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+            game.Do("tapworld 96 100\nwait SingleAttackBtn 60\n"
+                + "tap UIRoot/Window/WorldBossView/ShowContentGroup/ShowContent/AttackContentGroup/AttackContent/SingleAttackBtnGroup/SingleAttackBtn\nwait PvpFormationView/HeroCountTxtGroup 300\n"
+                + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
+                + "wait WorldBossObj/BattleReplayBtnGroup 900");
+            Assert.True(game.Shows("BattleReplayBtn"));
+            var hit = WorldBossReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattleWorldBoss).Content);
+            Assert.True(hit.DecreaseHP > 0);
+            Assert.Equal(10 - hit.DecreaseHP, hit.RemainHP);
+            Assert.Equal(90, state.Resources[ResourceType.Point]);
+            game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
+            game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", hit.RemainHP > 0 ? "You attacked the level 1 Iron Colossus." : "You defeated the level 1 Iron Colossus.")}/TouchButton\nframes 10");
+            Assert.StartsWith("\"Iron Colossus  -", Program.Screen.Capture()["UIRoot/Window/BattleWorldBossReportView/MonsterNameGroup/MonsterName"]);
+            game.Do("tap UIRoot/Window/BattleWorldBossReportView/ReplayButtonGroup/ReplayButton\nwait PVEHudView/EnemyNameGroup 300");
+            Assert.Equal("\"Iron Colossus\"", Program.Screen.Capture()["UIRoot/Window/PVEHudView/EnemyNameGroup/EnemyName"]);
         }
 
         private static void GoTo(HostGame game, int x, int z)
