@@ -70,6 +70,7 @@ namespace GameServer
                 ActivityConfigId = 14001, Type = ActivityType.LoginRewardActivity, Status = ActivityStatus.Processing, StartTime = now - 86400000L, EndTime = now + 6 * 86400000L,
                 CloseTime = now + 7 * 86400000L, RewardNum = 1, ShowType = ActivityShowType.Login, Icon = "activity_14001", Name = "IDS_Activity_Name_14001", Description = "IDS_Activity_Desc_14001", RewardId = 14001,
             });
+            ActivityDefaults(s);
             // Diamond offers bought with real money (IapType 3: the diamond shop's own list; Type 2, sold for the store's price).
             shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
             shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
@@ -943,6 +944,8 @@ namespace GameServer
         public readonly List<AchievementInfo> Achievements = new List<AchievementInfo>();
         public readonly PlayerBlackMarketInfo BlackMarket = new PlayerBlackMarketInfo();
         public readonly List<ActivityInfo> Activities = new List<ActivityInfo>();
+        /// <summary>What each activity's window asks for (ExchangeRewardActivityInfo …), by activity id.</summary>
+        public readonly Dictionary<long, Google.Protobuf.IMessage> ActivityData = new Dictionary<long, Google.Protobuf.IMessage>();
         public readonly List<int> VipGiftLevels = new List<int>();
         public int VipExp;
         public int VipContinuousDay;
