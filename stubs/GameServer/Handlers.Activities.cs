@@ -23,13 +23,13 @@ namespace GameServer
             var now = s.Now();
             foreach (var (id, type, start) in new[]
             {
-                (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
+                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
             })
             {
                 var activity = new ActivityInfo
                 {
                     ActivityConfigId = id, Type = type, StartTime = start, EndTime = start + 7 * 86400000L, CloseTime = start + 8 * 86400000L, ShowType = ActivityShowType.None,
-                    Icon = "activity_" + id, Name = "IDS_Activity_Name_" + id, Description = "IDS_Activity_Desc_" + id, RewardId = id,
+                    Icon = "activity_" + id, Name = "IDS_Activity_Name_" + id, Description = "IDS_Activity_Desc_" + id, RewardId = id + 1000,
                 };
                 activity.Status = ActivityStatusAt(activity, now);
                 s.Shops.Activities.Add(activity);
@@ -41,7 +41,26 @@ namespace GameServer
                 login.RewardStates[row.ID] = login.Days >= row.CumulativeLogin ? 1 : 0;
             }
             s.Shops.ActivityData[14106] = login;
+            // Exchange reward: three tasks exchanged earlier in the event (as many as the list holds: the whole reward can be taken),
+            // the first three tasks of its pool listed, with the player's progress in them.
+            var exchange = new ExchangeRewardActivityInfo { ActivityConfigId = 14101, FinishCount = 3 };
+            foreach (var (task, progress) in ExchangeTasks.Take(3))
+            {
+                exchange.TaskList.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = task, CurrentProgress = progress });
+            }
+            s.Shops.ActivityData[14101] = exchange;
+            // Boot camp: its first day open, each task of the bootcamp rows finished, one of them claimed; so the camp's reward is ready (RewardFlag 1).
+            var camp = new BootCampActivityInfo { ActivityConfigId = 14102, StartTime = now - 86400000L, EndTime = now + 6 * 86400000L, UnlockDay = 1, RewardFlag = 1 };
+            var taskRows = CityTable("tasklist", TaskList_ARRAY.Parser).Items;
+            foreach (var row in CityTable("bootcamp", BootCamp_ARRAY.Parser).Items)
+            {
+                camp.TaskList.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = row.TaskId, CurrentProgress = taskRows.First(t => t.Id == row.TaskId).AimCount, IsReward = camp.TaskList.Count == 1 });
+            }
+            s.Shops.ActivityData[14102] = camp;
         }
+
+        /// <summary>The exchange reward's task pool (task rows) and the player's progress in each; a refresh draws the first one not listed.</summary>
+        private static readonly (int task, int progress)[] ExchangeTasks = { (14111, 1), (14112, 1), (14113, 2), (14114, 3) };
 
         /// <summary>The activity's status at server time NOW, by its start, end and close times, counted in whole seconds left as the centre's cell counts them.</summary>
         private static ActivityStatus ActivityStatusAt(ActivityInfo activity, long now)
@@ -123,6 +142,150 @@ namespace GameServer
             var res = new ResCumulativeLoginActReward();
             res.Rewards.AddRange(ShopsGiveDrop(state, row.LoginReward, 1, pushes));
             foreach (var reply in ActivityAnswer(CmdType.ResCumulativeLoginActReward, res, pushes))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>The activity's data of type T (what its window asks for) while it runs; null otherwise.</summary>
+        private static T ActivityData<T>(PlayerState state, long id, ActivityType type) where T : class, IMessage
+        {
+            return ActivityRunning(state, id, type) == null ? null : state.Shops.ActivityData[id] as T;
+        }
+
+        /// <summary>ReqExchangeRewardActivityInfo: the tasks, how many have been exchanged and whether the whole reward is taken.</summary>
+        private static IEnumerable<Reply> ExchangeRewardInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqExchangeRewardActivityInfo.Parser.ParseFrom(request);
+            var info = ActivityData<ExchangeRewardActivityInfo>(session.State, req.ActivityConfigId, ActivityType.ExchangeReward);
+            yield return info == null
+                ? Reply.Error(CmdType.ResExchangeRewardActivityInfo, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResExchangeRewardActivityInfo, new ResExchangeRewardActivityInfo { ActivityInfo = info.Clone() });
+        }
+
+        /// <summary>
+        /// ReqGetExchangeRewardActivity: a finished task (TaskId) gives its row's drop once and counts
+        /// as exchanged, answered with the rewards; TaskId 0, once every task is exchanged, gives the
+        /// activity's RewardId drop once, answered with no rewards (the client reads that as the
+        /// whole reward taken).
+        /// </summary>
+        private static IEnumerable<Reply> ExchangeRewardGet(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGetExchangeRewardActivity.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<ExchangeRewardActivityInfo>(state, req.ActivityConfigId, ActivityType.ExchangeReward);
+            var task = info?.TaskList.FirstOrDefault(t => t.EntityId == req.TaskId);
+            var row = task == null ? null : CityTable("task", Task_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == task.TaskConfigId);
+            if (info == null || (req.TaskId != 0 && row == null))
+            {
+                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (task != null ? task.IsReward : info.IsReward)
+            {
+                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            if (task != null ? task.CurrentProgress < row.Count : info.FinishCount < info.TaskList.Count)
+            {
+                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            var pushes = new List<Reply>();
+            var res = new ResGetExchangeRewardActivity { ActivityConfigId = info.ActivityConfigId, TaskId = req.TaskId };
+            if (task != null)
+            {
+                task.IsReward = true;
+                info.FinishCount++;
+                res.Rewards.AddRange(ShopsGiveDrop(state, task.TaskConfigId, 1, pushes));
+            }
+            else
+            {
+                info.IsReward = true;
+                ShopsGiveDrop(state, ActivityRunning(state, info.ActivityConfigId, ActivityType.ExchangeReward).RewardId, 1, pushes);
+            }
+            foreach (var reply in ActivityAnswer(CmdType.ResGetExchangeRewardActivity, res, pushes))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>
+        /// ReqRefreshExchangeRewardActivity: an unfinished task is swapped for the first task of the
+        /// pool not listed, for its row's Price in diamonds (refused when the player has fewer).
+        /// </summary>
+        private static IEnumerable<Reply> ExchangeRewardRefresh(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqRefreshExchangeRewardActivity.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<ExchangeRewardActivityInfo>(state, req.ActivityConfigId, ActivityType.ExchangeReward);
+            var index = info == null ? -1 : info.TaskList.ToList().FindIndex(t => t.EntityId == req.TaskId);
+            var row = index < 0 ? null : CityTable("task", Task_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == info.TaskList[index].TaskConfigId);
+            var next = ExchangeTasks.FirstOrDefault(t => info != null && info.TaskList.All(l => l.TaskConfigId != t.task));
+            if (row == null || info.TaskList[index].CurrentProgress >= row.Count || next.task == 0)
+            {
+                yield return Reply.Error(CmdType.ResRefreshExchangeRewardActivity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (!CityPayDiamonds(state, p => row.Price))
+            {
+                yield return Reply.Error(CmdType.ResRefreshExchangeRewardActivity, ResultCode.RechargeCurrencyNotEnough);
+                yield break;
+            }
+            info.TaskList[index] = new TaskInfo { EntityId = state.NextId(), TaskConfigId = next.task, CurrentProgress = next.progress };
+            yield return CityResourcePush(state);
+            yield return Reply.Response(CmdType.ResRefreshExchangeRewardActivity, new ResRefreshExchangeRewardActivity { ActivityConfigId = info.ActivityConfigId, OldTaskId = req.TaskId, NewTask = info.TaskList[index].Clone() });
+        }
+
+        /// <summary>ReqBootCampActivityInfo: the camp's tasks, its days open and whether its reward is ready (1) or taken (2).</summary>
+        private static IEnumerable<Reply> BootCampInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqBootCampActivityInfo.Parser.ParseFrom(request);
+            var info = ActivityData<BootCampActivityInfo>(session.State, req.ActivityConfigId, ActivityType.BootCampActivity);
+            yield return info == null
+                ? Reply.Error(CmdType.ResBootCampActivityInfo, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResBootCampActivityInfo, new ResBootCampActivityInfo { ActivityInfo = info.Clone() });
+        }
+
+        /// <summary>
+        /// ReqAwardBootCampActivity: a finished task (TaskId) gives its tasklist row's DropShowId drop
+        /// once; TaskId 0, while the camp's reward is ready, gives the activity's RewardId drop once
+        /// (RewardFlag 2). Answered with the rewards.
+        /// </summary>
+        private static IEnumerable<Reply> BootCampAward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAwardBootCampActivity.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<BootCampActivityInfo>(state, req.ActivityConfigId, ActivityType.BootCampActivity);
+            var task = info?.TaskList.FirstOrDefault(t => t.EntityId == req.TaskId);
+            var row = task == null ? null : CityTable("tasklist", TaskList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == task.TaskConfigId);
+            if (info == null || (req.TaskId != 0 && row == null))
+            {
+                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (task != null ? task.IsReward : info.RewardFlag == 2)
+            {
+                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            if (task != null ? task.CurrentProgress < row.AimCount : info.RewardFlag != 1)
+            {
+                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            var pushes = new List<Reply>();
+            var res = new ResAwardBootCampActivity { ActivityConfigId = info.ActivityConfigId, TaskId = req.TaskId };
+            if (task != null)
+            {
+                task.IsReward = true;
+            }
+            else
+            {
+                info.RewardFlag = 2;
+            }
+            res.Rewards.AddRange(ShopsGiveDrop(state, task != null ? row.DropShowId : ActivityRunning(state, info.ActivityConfigId, ActivityType.BootCampActivity).RewardId, 1, pushes));
+            foreach (var reply in ActivityAnswer(CmdType.ResAwardBootCampActivity, res, pushes))
             {
                 yield return reply;
             }
