@@ -1,6 +1,8 @@
 // The host example: the activity centre's cell and the activity windows' contents as their prefab files would hold them (list row templates, the tabs of a window), for job 14.
+using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.ActivityView;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Host
 {
@@ -24,7 +26,7 @@ namespace Host
             Nest(task, "AwardButton", "AwardButtonText");
             Nest(task, "RefreshButton", "RefreshButtonText");
             task.SetActive(false);
-            exchange.Find("PieceBigImageGroup/PieceBigImage").GetComponent<UnityEngine.UI.Image>().material = new Material(Shader.Find("UI/Default"));
+            exchange.Find("PieceBigImageGroup/PieceBigImage").GetComponent<Image>().material = new Material(Shader.Find("UI/Default"));
 
             // The boot camp: its day tabs and its sub-tabs each one group; its task row (each button's label in it) and the row's reward item template;
             // the reward's effect (its animation) shown only while the camp's reward is ready.
@@ -40,6 +42,28 @@ namespace Host
             effect.AddComponent<Animator>();
             effect.SetActive(false);
 
+            // The strongest lord: its three tabs one group, each tab's list in the tab's part; the row templates (a target, a stage's ranks and their rank row, a total rank row, a stage's rank);
+            // the five stages' images, time tips (in their parts) and progress bars.
+            var lord = Resources.Load<GameObject>("strongestlordactivityview").transform;
+            Group(lord, "Toggle1Group/Toggle1", "Toggle2Group/Toggle2", "Toggle3Group/Toggle3");
+            Nest(lord.gameObject, "Tab1ContentGroup/Tab1Content", "TargetContentGroup");
+            Nest(lord.gameObject, "Tab2ContentGroup/Tab2Content", "StageHistoryRankContentGroup");
+            Nest(lord.gameObject, "Tab3ContentGroup/Tab3Content", "TotalRankContentGroup");
+            var target = lord.Find("TargetCellGroup/TargetCell").gameObject;
+            Nest(target, "AwardButton", "AwardButtonText");
+            target.transform.Find("ItemsRect").gameObject.SetActive(false);
+            target.SetActive(false);
+            RankRows(lord.Find("StageHistoryRankRectGroup/StageHistoryRankRect"));
+            lord.Find("TotalRankCellGroup/TotalRankCell").gameObject.SetActive(false);
+            lord.Find("StageRankRectGroup/StageRankRect").gameObject.SetActive(false);
+            var view = lord.GetComponent<StrongestLordActivityView>();
+            var stages = Enumerable.Range(1, 5).Select(i => Child(lord.gameObject, "Stage" + i)).ToArray();
+            Serialize(view, "StageImageArr", stages.Select(stage => stage.AddComponent<Image>()).ToArray());
+            Serialize(view, "StageTipsArr", stages.Select(stage => Child(Child(stage, "Tip"), "TipText").AddComponent<Text>()).ToArray());
+            Serialize(view, "StageProgressArr", stages.Select(stage => Child(stage, "Progress").AddComponent<Slider>()).ToArray());
+            // Its best ranks window: a round's ranks and their rank row.
+            RankRows(Resources.Load<GameObject>("strongestlordactivityrankview").transform.Find("RankRectGroup/RankRect"));
+
             // The login calendar: its day row is a prefab of its own (the view copies it as it is), whose reward item template is inactive.
             var day = (LoginCalendarRect)Resources.Load("LoginCalendarRect", typeof(LoginCalendarRect));
             ((Component)Field(day, "Rect")).gameObject.SetActive(false);
@@ -47,6 +71,13 @@ namespace Host
             var calendar = Resources.Load<GameObject>("logincalendarview").transform;
             Object.DestroyImmediate(calendar.Find("RectGroup").gameObject);
             Serialize(calendar.GetComponent<LoginCalendarView>(), "Rect", day);
+        }
+
+        /// <summary>A round's or stage's ranks (StrongestLordStageRankRect) as a template: inactive, as is its rank row.</summary>
+        private static void RankRows(Transform ranks)
+        {
+            ranks.Find("RankCell").gameObject.SetActive(false);
+            ranks.gameObject.SetActive(false);
         }
     }
 }

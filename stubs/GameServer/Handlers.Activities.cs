@@ -23,7 +23,7 @@ namespace GameServer
             var now = s.Now();
             foreach (var (id, type, start) in new[]
             {
-                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
+                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14107, ActivityType.StrongestLordsActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
             })
             {
                 var activity = new ActivityInfo
@@ -57,6 +57,17 @@ namespace GameServer
                 camp.TaskList.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = row.TaskId, CurrentProgress = taskRows.First(t => t.Id == row.TaskId).AimCount, IsReward = camp.TaskList.Count == 1 });
             }
             s.Shops.ActivityData[14102] = camp;
+            // Strongest lord: its first stage (mightiestgenerallist row 14171, two days) under way, the player's points past its first target; the next round with none yet.
+            foreach (var (id, score) in new[] { (14107, 1500), (14117, 0) })
+            {
+                var lord = new StrongestLordActivityInfo { ActivityConfigId = id, StageConfigId = 14171, CurScore = score, EndTime = s.Shops.Activities.First(a => a.ActivityConfigId == id).StartTime + 2 * 86400000L };
+                var stage = CityTable("mightiestgenerallist", MightiestGeneralList_ARRAY.Parser).Items.First(r => r.ID == lord.StageConfigId);
+                for (var i = 0; i < stage.PersonalTarget.Count; i++)
+                {
+                    lord.TargetRewardRecord[i] = false;
+                }
+                s.Shops.ActivityData[id] = lord;
+            }
         }
 
         /// <summary>The exchange reward's task pool (task rows) and the player's progress in each; a refresh draws the first one not listed.</summary>
@@ -289,6 +300,94 @@ namespace GameServer
             {
                 yield return reply;
             }
+        }
+
+        /// <summary>Everyone ranked by strongest-lord points: the player's OWN, each other player's their power / 500 (made up); the first FIRST ranks.</summary>
+        private static IEnumerable<RankingProtoInfo> StrongestLordRanks(PlayerState state, int own, int first = 10)
+        {
+            var rank = 0;
+            return SocialEveryone(state).Select(p => (p, score: p.PlayerId == state.PlayerId ? own : p.Power / 500)).OrderByDescending(e => e.score).ThenBy(e => e.p.PlayerId)
+                .Select(e => new RankingProtoInfo { Rank = ++rank, Score = e.score, PlayerExposeData = e.p }).Take(first).ToList();
+        }
+
+        /// <summary>
+        /// ReqStrongestLordActivityInfo: the stage under way, the player's points, the targets taken,
+        /// and the ranks now (the stage's and the whole event's; the player's own in each).
+        /// </summary>
+        private static IEnumerable<Reply> StrongestLordInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqStrongestLordActivityInfo.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<StrongestLordActivityInfo>(state, req.ActivityConfigId, ActivityType.StrongestLordsActivity);
+            if (info == null)
+            {
+                yield return Reply.Error(CmdType.ResStrongestLordActivityInfo, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResStrongestLordActivityInfo { ActivityInfo = info.Clone() };
+            var ranks = StrongestLordRanks(state, info.CurScore, int.MaxValue).ToList();
+            var own = ranks.First(r => r.PlayerExposeData.PlayerId == state.PlayerId);
+            res.ActivityInfo.CurRankMap[info.StageConfigId] = own.Rank;
+            res.ActivityInfo.StageRankList.Add(new StrongestLordActivityInfo.Types.StrongestLordStageRank { StageConfigId = info.StageConfigId, RankList = { ranks.Take(10) } });
+            res.ActivityInfo.TotalRankList.AddRange(ranks.Take(10));
+            res.ActivityInfo.CurTotalRank = own.Rank;
+            res.ActivityInfo.CurTotalScore = (int)own.Score;
+            yield return Reply.Response(CmdType.ResStrongestLordActivityInfo, res);
+        }
+
+        /// <summary>ReqStrongestLordActivityReward: a target of the stage (IndexId) that the player's points reach gives its PersonalTargetReward drop once.</summary>
+        private static IEnumerable<Reply> StrongestLordReward(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqStrongestLordActivityReward.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<StrongestLordActivityInfo>(state, req.ActivityConfigId, ActivityType.StrongestLordsActivity);
+            var stage = info == null ? null : CityTable("mightiestgenerallist", MightiestGeneralList_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == info.StageConfigId);
+            if (stage == null || req.IndexId < 0 || req.IndexId >= stage.PersonalTarget.Count)
+            {
+                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (info.TargetRewardRecord[req.IndexId])
+            {
+                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            if (info.CurScore < stage.PersonalTarget[req.IndexId])
+            {
+                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            info.TargetRewardRecord[req.IndexId] = true;
+            var pushes = new List<Reply>();
+            var res = new ResStrongestLordActivityReward { ActivityConfigId = info.ActivityConfigId, IndexId = req.IndexId };
+            res.Rewards.AddRange(ShopsGiveDrop(state, stage.PersonalTargetReward[req.IndexId], 1, pushes));
+            foreach (var reply in ActivityAnswer(CmdType.ResStrongestLordActivityReward, res, pushes))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>
+        /// ReqStrongestLordHistoryRankInfo: the best ranks of the two rounds of a strongest-lord event
+        /// that ended before this one began (a week each), the player's points in them made up.
+        /// </summary>
+        private static IEnumerable<Reply> StrongestLordHistory(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqStrongestLordHistoryRankInfo.Parser.ParseFrom(request);
+            var state = session.State;
+            var activity = state.Shops.Activities.FirstOrDefault(a => a.ActivityConfigId == req.ActivityConfigId && a.Type == ActivityType.StrongestLordsActivity);
+            if (activity == null)
+            {
+                yield return Reply.Error(CmdType.ResStrongestLordHistoryRankInfo, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            var res = new ResStrongestLordHistoryRankInfo();
+            foreach (var (period, own) in new[] { (1, 1200), (2, 2600) })
+            {
+                var end = activity.StartTime - (2 - period) * 7 * 86400000L;
+                res.RankList.Add(new StrongestLordHistoryRankInfo { Period = period, StartTime = end - 7 * 86400000L, EndTime = end, TotalRankList = { StrongestLordRanks(state, own) } });
+            }
+            yield return Reply.Response(CmdType.ResStrongestLordHistoryRankInfo, res);
         }
 
         #endregion
