@@ -42,6 +42,31 @@ namespace Host
             effect.AddComponent<Animator>();
             effect.SetActive(false);
 
+            // The circulation: its three tabs one group, each tab's list in the tab's part; its row templates (a points target, a rank, an exchange group: each button's label in it) and their reward item templates.
+            var circle = Resources.Load<GameObject>("circulationactivityview").transform;
+            Group(circle, "TogPointGroup/TogPoint", "TogRankGroup/TogRank", "TogExchangeGroup/TogExchange");
+            Nest(circle.gameObject, "PointViewObjGroup/PointViewObj", "PointViewContentGroup");
+            Nest(circle.gameObject, "RankViewObjGroup/RankViewObj", "RankViewContentGroup");
+            Nest(circle.gameObject, "ExchangeViewObjGroup/ExchangeViewObj", "ExchangeViewContentGroup");
+            // Each part that the view shows and hides holds its labels: the tabs theirs, the rank and star panels and the top panel theirs, the buttons theirs.
+            var c = circle.gameObject;
+            Nest(c, "TogPointGroup/TogPoint", "Tog1TextGroup");
+            Nest(c, "TogRankGroup/TogRank", "Tog2TextGroup");
+            Nest(c, "TogExchangeGroup/TogExchange", "Tog3TextGroup");
+            Nest(c, "GetPointBtnGroup/GetPointBtn", "GetPointBtnTextGroup");
+            Nest(c, "RankRewradBtnGroup/RankRewradBtn", "RankRewradBtnTextGroup");
+            Nest(c, "RankGameObjectGroup/RankGameObject", "PlayerRankTextGroup", "PlayerRankValueTextGroup", "PlayerIconGroup", "PlayerNameTextGroup", "PointsTextGroup", "PointsValueTextGroup", "RankRewradBtnGroup");
+            Nest(c, "ExhchangeGameObjectGroup/ExhchangeGameObject", "StarTextGroup", "StarValueTextGroup");
+            Nest(c, "TopGameObjectGroup/TopGameObject", "ContentTitleTextGroup", "ContentTextGroup");
+            Nest(circle.Find("PointCellPrefabGroup/PointCellPrefab").gameObject, "GotoButton", "GotoText");
+            Nest(circle.Find("ExchangeCellPrefabGroup/ExchangeCellPrefab").gameObject, "RewardButton", "RewardButtonText");
+            foreach (var row in new[] { "PointCellPrefab", "RankCellPrefab", "ExchangeCellPrefab" })
+            {
+                var template = circle.Find(row + "Group/" + row);
+                template.Find("ItemRectPrefab")?.gameObject.SetActive(false);
+                template.gameObject.SetActive(false);
+            }
+
             // The strongest lord: its three tabs one group, each tab's list in the tab's part; the row templates (a target, a stage's ranks and their rank row, a total rank row, a stage's rank);
             // the five stages' images, time tips (in their parts) and progress bars.
             var lord = Resources.Load<GameObject>("strongestlordactivityview").transform;

@@ -23,7 +23,7 @@ namespace GameServer
             var now = s.Now();
             foreach (var (id, type, start) in new[]
             {
-                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14107, ActivityType.StrongestLordsActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
+                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14103, ActivityType.CircleActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14107, ActivityType.StrongestLordsActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
             })
             {
                 var activity = new ActivityInfo
@@ -57,6 +57,8 @@ namespace GameServer
                 camp.TaskList.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = row.TaskId, CurrentProgress = taskRows.First(t => t.Id == row.TaskId).AimCount, IsReward = camp.TaskList.Count == 1 });
             }
             s.Shops.ActivityData[14102] = camp;
+            // Circulation: its personal activity (personalactivity row 14131, exchange groups for stars) under way for a day more, the player's points past two of its targets (a star each).
+            s.Shops.ActivityData[14103] = new CirculationActivityInfo { ActivityConfigId = 14103, PersionalConfigId = 14131, CurPoint = 350, CurStar = 2, EndTime = now + 86400000L };
             // Strongest lord: its first stage (mightiestgenerallist row 14171, two days) under way, the player's points past its first target; the next round with none yet.
             foreach (var (id, score) in new[] { (14107, 1500), (14117, 0) })
             {
@@ -297,6 +299,49 @@ namespace GameServer
             }
             res.Rewards.AddRange(ShopsGiveDrop(state, task != null ? row.DropShowId : ActivityRunning(state, info.ActivityConfigId, ActivityType.BootCampActivity).RewardId, 1, pushes));
             foreach (var reply in ActivityAnswer(CmdType.ResAwardBootCampActivity, res, pushes))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>ReqCirculationActivityInfo: the personal activity under way, the player's points and stars, the star rewards taken.</summary>
+        private static IEnumerable<Reply> CirculationInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCirculationActivityInfo.Parser.ParseFrom(request);
+            var info = ActivityData<CirculationActivityInfo>(session.State, req.ActivityConfigId, ActivityType.CircleActivity);
+            yield return info == null
+                ? Reply.Error(CmdType.ResCirculationActivityInfo, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResCirculationActivityInfo, new ResCirculationActivityInfo { ActivityInfo = info.Clone() });
+        }
+
+        /// <summary>ReqAwardCirculationActivityStar: an exchange group of the personal activity whose stars the player has gives its ExchangeDropID drop once.</summary>
+        private static IEnumerable<Reply> CirculationStar(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqAwardCirculationActivityStar.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<CirculationActivityInfo>(state, req.ActivityConfigId, ActivityType.CircleActivity);
+            var personal = info == null ? null : CityTable("personalactivity", PersonalActivity_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == info.PersionalConfigId);
+            var group = personal == null || !personal.ExchangeGroups.Split(';').Contains(req.ConfigId.ToString()) ? null : CityTable("exchangegroups", ExchangeGroups_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == req.ConfigId);
+            if (group == null)
+            {
+                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (info.StarRewardRecord.ContainsKey(group.ID) && info.StarRewardRecord[group.ID])
+            {
+                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.RewardHasBeenReceived);
+                yield break;
+            }
+            if (info.CurStar < group.RequireStarCount)
+            {
+                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.PreConditionLimit);
+                yield break;
+            }
+            info.StarRewardRecord[group.ID] = true;
+            var pushes = new List<Reply>();
+            var res = new ResAwardCirculationActivityStar { ActivityConfigId = info.ActivityConfigId, ConfigId = group.ID };
+            res.Rewards.AddRange(ShopsGiveDrop(state, group.ExchangeDropID, 1, pushes));
+            foreach (var reply in ActivityAnswer(CmdType.ResAwardCirculationActivityStar, res, pushes))
             {
                 yield return reply;
             }
