@@ -67,6 +67,9 @@ namespace Host
                 template.gameObject.SetActive(false);
             }
 
+            // The thanksgiving exchange's row.
+            Resources.Load<GameObject>("thanksgivingview").transform.Find("CellPrefabGroup/CellPrefab").gameObject.SetActive(false);
+
             // The strongest lord: its three tabs one group, each tab's list in the tab's part; the row templates (a target, a stage's ranks and their rank row, a total rank row, a stage's rank);
             // the five stages' images, time tips (in their parts) and progress bars.
             var lord = Resources.Load<GameObject>("strongestlordactivityview").transform;

@@ -23,7 +23,7 @@ namespace GameServer
             var now = s.Now();
             foreach (var (id, type, start) in new[]
             {
-                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14103, ActivityType.CircleActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14107, ActivityType.StrongestLordsActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
+                (14101, ActivityType.ExchangeReward, now - 86400000L), (14102, ActivityType.BootCampActivity, now - 86400000L), (14103, ActivityType.CircleActivity, now - 86400000L), (14104, ActivityType.ThanksgivingActivity, now - 86400000L), (14106, ActivityType.CumulativeLoginActivity, now - 86400000L), (14107, ActivityType.StrongestLordsActivity, now - 86400000L), (14117, ActivityType.StrongestLordsActivity, s.RegisterTime + 30000L),
             })
             {
                 var activity = new ActivityInfo
@@ -59,6 +59,13 @@ namespace GameServer
             s.Shops.ActivityData[14102] = camp;
             // Circulation: its personal activity (personalactivity row 14131, exchange groups for stars) under way for a day more, the player's points past two of its targets (a star each).
             s.Shops.ActivityData[14103] = new CirculationActivityInfo { ActivityConfigId = 14103, PersionalConfigId = 14131, CurPoint = 350, CurStar = 2, EndTime = now + 86400000L };
+            // Thanksgiving: each exchange of the thanksgiving rows, none made yet, with the activity items that the player holds (8 of each).
+            var thanks = new ThanksgivingActivityInfo { ActivityConfigId = 14104, StartTime = now - 86400000L, EndTime = now + 6 * 86400000L };
+            foreach (var row in CityTable("thanksgiving", ThanksGiving_ARRAY.Parser).Items)
+            {
+                thanks.ExchangeItemInfos.Add(new ExchangeItemInfo { CfgId = row.Id, Items = { { row.ItemId, 8 } } });
+            }
+            s.Shops.ActivityData[14104] = thanks;
             // Strongest lord: its first stage (mightiestgenerallist row 14171, two days) under way, the player's points past its first target; the next round with none yet.
             foreach (var (id, score) in new[] { (14107, 1500), (14117, 0) })
             {
@@ -345,6 +352,59 @@ namespace GameServer
             {
                 yield return reply;
             }
+        }
+
+        /// <summary>ReqThanksgivingActivityInfo: each exchange's count made and the activity items held.</summary>
+        private static IEnumerable<Reply> ThanksgivingInfo(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqThanksgivingActivityInfo.Parser.ParseFrom(request);
+            var info = ActivityData<ThanksgivingActivityInfo>(session.State, req.ActivityConfigId, ActivityType.ThanksgivingActivity);
+            yield return info == null
+                ? Reply.Error(CmdType.ResThanksgivingActivityInfo, ResultCode.WarningIllegalParam)
+                : Reply.Response(CmdType.ResThanksgivingActivityInfo, new ResThanksgivingActivityInfo { ActivityInfo = info.Clone() });
+        }
+
+        /// <summary>
+        /// ReqThanksgivingExchangeItem: an exchange (thanksgiving row) within its RewardLimit, whose
+        /// Cost of its activity item the player holds and whose condition (command centre or VIP
+        /// level) is met, takes the Cost and gives the Reward item; answered with the exchange.
+        /// </summary>
+        private static IEnumerable<Reply> ThanksgivingExchange(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqThanksgivingExchangeItem.Parser.ParseFrom(request);
+            var state = session.State;
+            var info = ActivityData<ThanksgivingActivityInfo>(state, req.ActivityConfigId, ActivityType.ThanksgivingActivity);
+            var exchange = info?.ExchangeItemInfos.FirstOrDefault(e => e.CfgId == req.ConfigId);
+            var row = exchange == null ? null : CityTable("thanksgiving", ThanksGiving_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
+            if (row == null)
+            {
+                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.WarningIllegalParam);
+                yield break;
+            }
+            if (exchange.HadExchangeNum >= row.RewardLimit)
+            {
+                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.LimitPurchase);
+                yield break;
+            }
+            if ((exchange.Items.TryGetValue(row.ItemId, out var held) ? held : 0) < row.Cost)
+            {
+                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            var level = row.Condition == "CampLevel" ? state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(0).Max() : row.Condition == "VIPLevel" ? state.VipLevel : row.ConditionLevel;
+            if (level < row.ConditionLevel)
+            {
+                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.LevelNotEnough);
+                yield break;
+            }
+            // The activity item is one stock, which every exchange of it shows.
+            foreach (var e in info.ExchangeItemInfos.Where(e => e.Items.ContainsKey(row.ItemId)))
+            {
+                e.Items[row.ItemId] = held - row.Cost;
+            }
+            exchange.HadExchangeNum++;
+            yield return ItemsPush(new[] { ItemGive(state, row.Reward, 1) });
+            yield return Reply.Response(CmdType.ResThanksgivingExchangeItem, new ResThanksgivingExchangeItem { ExchangeItemInfo = exchange.Clone() });
         }
 
         /// <summary>Everyone ranked by strongest-lord points: the player's OWN, each other player's their power / 500 (made up); the first FIRST ranks.</summary>
