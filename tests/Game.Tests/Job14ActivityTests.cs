@@ -8,6 +8,8 @@ namespace Game.Tests
     public class Job14ActivityTests
     {
         private const string Login = "UIRoot/Window/ActivityCenterView/ViewContent2Group/ViewContent2/LoginRewardActivityCellPrefab(Clone)/";
+        private const string Current = "UIRoot/Window/ActivityCenterView/ViewContent1Group/ViewContent1/ActivityCellPrefab1(Clone)";
+        private const string Day = "UIRoot/Window/LoginCalendarView/ScrollGroup/Scroll/Content/LoginCalendarRect(Clone)";
 
         /// <summary>
         /// Job 14, through the windows: after the guide's welcome, the day's login shows its VIP
@@ -15,7 +17,9 @@ namespace Game.Tests
         /// The home window's activity button opens the activity
         /// center, whose login tab shows the "Welcome Back Gift"; claiming it brings 100 diamonds
         /// and three speed-ups in the rewards window, and its button goes off (a second tap sends
-        /// nothing). The commander panel's VIP button opens the VIP window; its level-1 gift is
+        /// nothing). The strongest lord's next round, under Upcoming with its best ranks, starts while
+        /// the center is open and moves to Current; the login calendar gives day 2's reward once.
+        /// The commander panel's VIP button opens the VIP window; its level-1 gift is
         /// first declined in the game's own confirmation (nothing bought), then bought for 100
         /// diamonds; the level-2 gift is not offered at level 1.
         /// </summary>
@@ -55,6 +59,23 @@ namespace Game.Tests
             Assert.Equal(diamonds + 100, state.Resources[ResourceType.Gold]);
             Assert.Equal(speedUps + 3, SpeedUps());
             Assert.Equal(0, state.Shops.Activities.First(a => a.ActivityConfigId == 14001).RewardNum);
+
+            // The strongest lord's next round waits under Upcoming (its Best ranks button shown); once it starts, the cell's
+            // notice gets no error and its new state comes pushed: it moves to Current, where no cell shows Best ranks.
+            game.Do("tap UIRoot/Window/ActivityCenterView/TogWillOpenActivityGroup/TogWillOpenActivity/Btn\nframes 5");
+            Assert.Contains($"{Current}/ActivityRankButton/ActivityRankButtonText  \"Best ranks\"", game.Do("show"));
+            Assert.True(game.Until(() => state.Shops.Activities.First(a => a.ActivityConfigId == 14117).Status == ActivityStatus.Processing, 600, 3, 100));
+            Assert.Contains($"{Current}#7/NameText  \"Strongest Lord: Next Round\"", game.Do("frames 10\nshow"));
+            Assert.False(game.Shows("ActivityRankButton"));
+            Assert.False(game.Shows("could not handle"));
+            // The login calendar opens on the server's answer; day 2's reward is taken once.
+            var food = state.Resources[ResourceType.Can];
+            var calendar = game.Do($"tap {Current}#5/EnterButton\nwait LoginCalendarView/TitleTxtGroup 30\ntap {Day}#2/GetRewardBtn/OriginalButton\nframes 10");
+            Assert.Contains($"{Day}#2/TitleTxt  \"Day 2\"", calendar);
+            Assert.Contains($"{Day}#3/GetRewardBtn/ButtonTxt  \"Received\"", calendar);
+            Assert.Equal(food + 1000, state.Resources[ResourceType.Can]);
+            Assert.Equal(2, ((CumulativeLoginActivityInfo)state.Shops.ActivityData[14106]).RewardStates[14162]);
+            game.Do("tap UIRoot/Window/LoginCalendarView/BackBtnGroup/BackBtn\nframes 10");
 
             game.Do("tap UIRoot/Window/ActivityCenterView/BackBtnGroup/BackBtn\nframes 40\ntap UIRoot/GameGui/LordUiView/VipButtonGroup/VipButton\nframes 10\ntap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5");
             Assert.True(game.Shows("\"Buy this gift for 100 diamonds?\""));
