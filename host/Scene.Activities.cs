@@ -42,17 +42,18 @@ namespace Host
             effect.AddComponent<Animator>();
             effect.SetActive(false);
 
-            // The circulation: its three tabs one group, each tab's list in the tab's part; its row templates (a points target, a rank, an exchange group: each button's label in it) and their reward item templates.
+            // The circulation: its three tabs one group; each part that the view shows and hides holds its own: the tabs their labels, each tab's
+            // list, the rank and star panels and the top panel their labels, the buttons theirs; its row templates (a points target, a rank,
+            // an exchange group: each button's label in it) and their reward item templates.
             var circle = Resources.Load<GameObject>("circulationactivityview").transform;
-            Group(circle, "TogPointGroup/TogPoint", "TogRankGroup/TogRank", "TogExchangeGroup/TogExchange");
-            Nest(circle.gameObject, "PointViewObjGroup/PointViewObj", "PointViewContentGroup");
-            Nest(circle.gameObject, "RankViewObjGroup/RankViewObj", "RankViewContentGroup");
-            Nest(circle.gameObject, "ExchangeViewObjGroup/ExchangeViewObj", "ExchangeViewContentGroup");
-            // Each part that the view shows and hides holds its labels: the tabs theirs, the rank and star panels and the top panel theirs, the buttons theirs.
             var c = circle.gameObject;
+            Group(circle, "TogPointGroup/TogPoint", "TogRankGroup/TogRank", "TogExchangeGroup/TogExchange");
             Nest(c, "TogPointGroup/TogPoint", "Tog1TextGroup");
             Nest(c, "TogRankGroup/TogRank", "Tog2TextGroup");
             Nest(c, "TogExchangeGroup/TogExchange", "Tog3TextGroup");
+            Nest(c, "PointViewObjGroup/PointViewObj", "PointViewContentGroup");
+            Nest(c, "RankViewObjGroup/RankViewObj", "RankViewContentGroup");
+            Nest(c, "ExchangeViewObjGroup/ExchangeViewObj", "ExchangeViewContentGroup");
             Nest(c, "GetPointBtnGroup/GetPointBtn", "GetPointBtnTextGroup");
             Nest(c, "RankRewradBtnGroup/RankRewradBtn", "RankRewradBtnTextGroup");
             Nest(c, "RankGameObjectGroup/RankGameObject", "PlayerRankTextGroup", "PlayerRankValueTextGroup", "PlayerIconGroup", "PlayerNameTextGroup", "PointsTextGroup", "PointsValueTextGroup", "RankRewradBtnGroup");

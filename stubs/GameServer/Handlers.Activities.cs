@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
+using Google.Protobuf.Collections;
 using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 using ResultCode = Com.Albetro.Cod.Protocol.CmdWrapper.Types.ResultCode;
@@ -96,14 +97,41 @@ namespace GameServer
             return activity != null && activity.Status == ActivityStatus.Processing ? activity : null;
         }
 
-        /// <summary>The answer, then the pushes of what the rewards changed.</summary>
-        private static IEnumerable<Reply> ActivityAnswer(CmdType type, IMessage res, List<Reply> pushes)
+        /// <summary>The activity's data of type T (what its window asks for) while it runs; null otherwise.</summary>
+        private static T ActivityData<T>(PlayerState state, long id, ActivityType type) where T : class, IMessage
         {
-            yield return Reply.Response(type, res);
-            foreach (var push in pushes)
+            return ActivityRunning(state, id, type) == null ? null : state.Shops.ActivityData[id] as T;
+        }
+
+        /// <summary>An activity window's first request: ANSWER made from the running activity's data, or refused.</summary>
+        private static IEnumerable<Reply> ActivityInfoReply<T>(PlayerState state, long id, ActivityType type, CmdType res, System.Func<T, IMessage> answer) where T : class, IMessage
+        {
+            var info = ActivityData<T>(state, id, type);
+            return new[] { info == null ? Reply.Error(res, ResultCode.WarningIllegalParam) : Reply.Response(res, answer(info)) };
+        }
+
+        /// <summary>A request naming nothing the activity holds.</summary>
+        private static IEnumerable<Reply> ActivityRefused(CmdType res)
+        {
+            return new[] { Reply.Error(res, ResultCode.WarningIllegalParam) };
+        }
+
+        /// <summary>
+        /// A reward of an activity, once (refused when TAKEN) and once reached (refused with
+        /// NOTREACHED otherwise): TAKE marks it taken, the drop DROPID is given into REWARDS (none:
+        /// given, not answered), then the answer RES and the pushes of what the drop changed.
+        /// </summary>
+        private static IEnumerable<Reply> ActivityClaim(PlayerState state, CmdType type, bool taken, bool reached, System.Action take, int dropId, IMessage res, RepeatedField<RewardInfo> rewards, ResultCode notReached = ResultCode.PreConditionLimit)
+        {
+            if (taken || !reached)
             {
-                yield return push;
+                return new[] { Reply.Error(type, taken ? ResultCode.RewardHasBeenReceived : notReached) };
             }
+            take();
+            var pushes = new List<Reply>();
+            var given = ShopsGiveDrop(state, dropId, 1, pushes);
+            rewards?.AddRange(given);
+            return new[] { Reply.Response(type, res) }.Concat(pushes).ToList();
         }
 
         /// <summary>
@@ -129,65 +157,37 @@ namespace GameServer
         /// <summary>ReqCumulativeLoginActivityInfo: the days logged in and each day row's state (0 not reached, 1 to claim, 2 claimed).</summary>
         private static IEnumerable<Reply> CumulativeLoginInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqCumulativeLoginActivityInfo.Parser.ParseFrom(request);
-            var state = session.State;
-            if (ActivityRunning(state, req.ActivityConfigId, ActivityType.CumulativeLoginActivity) == null)
-            {
-                yield return Reply.Error(CmdType.ResCumulativeLoginActivityInfo, ResultCode.WarningIllegalParam);
-                yield break;
-            }
-            var info = (CumulativeLoginActivityInfo)state.Shops.ActivityData[req.ActivityConfigId];
-            yield return Reply.Response(CmdType.ResCumulativeLoginActivityInfo, new ResCumulativeLoginActivityInfo { ActivityInfo = info.Clone() });
+            return ActivityInfoReply<CumulativeLoginActivityInfo>(session.State, ReqCumulativeLoginActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.CumulativeLoginActivity,
+                CmdType.ResCumulativeLoginActivityInfo, info => new ResCumulativeLoginActivityInfo { ActivityInfo = info.Clone() });
         }
 
         /// <summary>ReqCumulativeLoginActReward: a day row to claim (state 1) gives its LoginReward drop once.</summary>
         private static IEnumerable<Reply> CumulativeLoginReward(byte[] request, StandInServer.Session session)
         {
             var req = ReqCumulativeLoginActReward.Parser.ParseFrom(request);
-            var state = session.State;
-            var info = ActivityRunning(state, req.ActivityConfigId, ActivityType.CumulativeLoginActivity) == null ? null : (CumulativeLoginActivityInfo)state.Shops.ActivityData[req.ActivityConfigId];
+            var info = ActivityData<CumulativeLoginActivityInfo>(session.State, req.ActivityConfigId, ActivityType.CumulativeLoginActivity);
             var row = CityTable("cumulativeloginactivity", CumulativeLoginActivity_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == req.ConfigId);
             if (info == null || row == null || !info.RewardStates.ContainsKey(row.ID))
             {
-                yield return Reply.Error(CmdType.ResCumulativeLoginActReward, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResCumulativeLoginActReward);
             }
-            if (info.RewardStates[row.ID] != 1)
-            {
-                yield return Reply.Error(CmdType.ResCumulativeLoginActReward, info.RewardStates[row.ID] == 2 ? ResultCode.RewardHasBeenReceived : ResultCode.CumulateLoginDayNotEnough);
-                yield break;
-            }
-            info.RewardStates[row.ID] = 2;
-            var pushes = new List<Reply>();
             var res = new ResCumulativeLoginActReward();
-            res.Rewards.AddRange(ShopsGiveDrop(state, row.LoginReward, 1, pushes));
-            foreach (var reply in ActivityAnswer(CmdType.ResCumulativeLoginActReward, res, pushes))
-            {
-                yield return reply;
-            }
-        }
-
-        /// <summary>The activity's data of type T (what its window asks for) while it runs; null otherwise.</summary>
-        private static T ActivityData<T>(PlayerState state, long id, ActivityType type) where T : class, IMessage
-        {
-            return ActivityRunning(state, id, type) == null ? null : state.Shops.ActivityData[id] as T;
+            return ActivityClaim(session.State, CmdType.ResCumulativeLoginActReward, info.RewardStates[row.ID] == 2, info.RewardStates[row.ID] == 1, () => info.RewardStates[row.ID] = 2,
+                row.LoginReward, res, res.Rewards, ResultCode.CumulateLoginDayNotEnough);
         }
 
         /// <summary>ReqExchangeRewardActivityInfo: the tasks, how many have been exchanged and whether the whole reward is taken.</summary>
         private static IEnumerable<Reply> ExchangeRewardInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqExchangeRewardActivityInfo.Parser.ParseFrom(request);
-            var info = ActivityData<ExchangeRewardActivityInfo>(session.State, req.ActivityConfigId, ActivityType.ExchangeReward);
-            yield return info == null
-                ? Reply.Error(CmdType.ResExchangeRewardActivityInfo, ResultCode.WarningIllegalParam)
-                : Reply.Response(CmdType.ResExchangeRewardActivityInfo, new ResExchangeRewardActivityInfo { ActivityInfo = info.Clone() });
+            return ActivityInfoReply<ExchangeRewardActivityInfo>(session.State, ReqExchangeRewardActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.ExchangeReward,
+                CmdType.ResExchangeRewardActivityInfo, info => new ResExchangeRewardActivityInfo { ActivityInfo = info.Clone() });
         }
 
         /// <summary>
-        /// ReqGetExchangeRewardActivity: a finished task (TaskId) gives its row's drop once and counts
-        /// as exchanged, answered with the rewards; TaskId 0, once every task is exchanged, gives the
-        /// activity's RewardId drop once, answered with no rewards (the client reads that as the
-        /// whole reward taken).
+        /// ReqGetExchangeRewardActivity: a finished task (TaskId) gives the drop of its id once and
+        /// counts as exchanged, answered with the rewards; TaskId 0, once as many tasks are exchanged
+        /// as listed, gives the activity's RewardId drop once, answered with no rewards (the client
+        /// reads that as the whole reward taken).
         /// </summary>
         private static IEnumerable<Reply> ExchangeRewardGet(byte[] request, StandInServer.Session session)
         {
@@ -198,36 +198,19 @@ namespace GameServer
             var row = task == null ? null : CityTable("task", Task_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == task.TaskConfigId);
             if (info == null || (req.TaskId != 0 && row == null))
             {
-                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResGetExchangeRewardActivity);
             }
-            if (task != null ? task.IsReward : info.IsReward)
-            {
-                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.RewardHasBeenReceived);
-                yield break;
-            }
-            if (task != null ? task.CurrentProgress < row.Count : info.FinishCount < info.TaskList.Count)
-            {
-                yield return Reply.Error(CmdType.ResGetExchangeRewardActivity, ResultCode.PreConditionLimit);
-                yield break;
-            }
-            var pushes = new List<Reply>();
             var res = new ResGetExchangeRewardActivity { ActivityConfigId = info.ActivityConfigId, TaskId = req.TaskId };
-            if (task != null)
+            if (task == null)
+            {
+                return ActivityClaim(state, CmdType.ResGetExchangeRewardActivity, info.IsReward, info.FinishCount >= info.TaskList.Count, () => info.IsReward = true,
+                    ActivityRunning(state, info.ActivityConfigId, ActivityType.ExchangeReward).RewardId, res, null);
+            }
+            return ActivityClaim(state, CmdType.ResGetExchangeRewardActivity, task.IsReward, task.CurrentProgress >= row.Count, () =>
             {
                 task.IsReward = true;
                 info.FinishCount++;
-                res.Rewards.AddRange(ShopsGiveDrop(state, task.TaskConfigId, 1, pushes));
-            }
-            else
-            {
-                info.IsReward = true;
-                ShopsGiveDrop(state, ActivityRunning(state, info.ActivityConfigId, ActivityType.ExchangeReward).RewardId, 1, pushes);
-            }
-            foreach (var reply in ActivityAnswer(CmdType.ResGetExchangeRewardActivity, res, pushes))
-            {
-                yield return reply;
-            }
+            }, task.TaskConfigId, res, res.Rewards);
         }
 
         /// <summary>
@@ -244,27 +227,25 @@ namespace GameServer
             var next = ExchangeTasks.FirstOrDefault(t => info != null && info.TaskList.All(l => l.TaskConfigId != t.task));
             if (row == null || info.TaskList[index].CurrentProgress >= row.Count || next.task == 0)
             {
-                yield return Reply.Error(CmdType.ResRefreshExchangeRewardActivity, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResRefreshExchangeRewardActivity);
             }
             if (!CityPayDiamonds(state, p => row.Price))
             {
-                yield return Reply.Error(CmdType.ResRefreshExchangeRewardActivity, ResultCode.RechargeCurrencyNotEnough);
-                yield break;
+                return new[] { Reply.Error(CmdType.ResRefreshExchangeRewardActivity, ResultCode.RechargeCurrencyNotEnough) };
             }
             info.TaskList[index] = new TaskInfo { EntityId = state.NextId(), TaskConfigId = next.task, CurrentProgress = next.progress };
-            yield return CityResourcePush(state);
-            yield return Reply.Response(CmdType.ResRefreshExchangeRewardActivity, new ResRefreshExchangeRewardActivity { ActivityConfigId = info.ActivityConfigId, OldTaskId = req.TaskId, NewTask = info.TaskList[index].Clone() });
+            return new[]
+            {
+                CityResourcePush(state),
+                Reply.Response(CmdType.ResRefreshExchangeRewardActivity, new ResRefreshExchangeRewardActivity { ActivityConfigId = info.ActivityConfigId, OldTaskId = req.TaskId, NewTask = info.TaskList[index].Clone() }),
+            };
         }
 
         /// <summary>ReqBootCampActivityInfo: the camp's tasks, its days open and whether its reward is ready (1) or taken (2).</summary>
         private static IEnumerable<Reply> BootCampInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqBootCampActivityInfo.Parser.ParseFrom(request);
-            var info = ActivityData<BootCampActivityInfo>(session.State, req.ActivityConfigId, ActivityType.BootCampActivity);
-            yield return info == null
-                ? Reply.Error(CmdType.ResBootCampActivityInfo, ResultCode.WarningIllegalParam)
-                : Reply.Response(CmdType.ResBootCampActivityInfo, new ResBootCampActivityInfo { ActivityInfo = info.Clone() });
+            return ActivityInfoReply<BootCampActivityInfo>(session.State, ReqBootCampActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.BootCampActivity,
+                CmdType.ResBootCampActivityInfo, info => new ResBootCampActivityInfo { ActivityInfo = info.Clone() });
         }
 
         /// <summary>
@@ -281,87 +262,43 @@ namespace GameServer
             var row = task == null ? null : CityTable("tasklist", TaskList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == task.TaskConfigId);
             if (info == null || (req.TaskId != 0 && row == null))
             {
-                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResAwardBootCampActivity);
             }
-            if (task != null ? task.IsReward : info.RewardFlag == 2)
-            {
-                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.RewardHasBeenReceived);
-                yield break;
-            }
-            if (task != null ? task.CurrentProgress < row.AimCount : info.RewardFlag != 1)
-            {
-                yield return Reply.Error(CmdType.ResAwardBootCampActivity, ResultCode.PreConditionLimit);
-                yield break;
-            }
-            var pushes = new List<Reply>();
             var res = new ResAwardBootCampActivity { ActivityConfigId = info.ActivityConfigId, TaskId = req.TaskId };
-            if (task != null)
-            {
-                task.IsReward = true;
-            }
-            else
-            {
-                info.RewardFlag = 2;
-            }
-            res.Rewards.AddRange(ShopsGiveDrop(state, task != null ? row.DropShowId : ActivityRunning(state, info.ActivityConfigId, ActivityType.BootCampActivity).RewardId, 1, pushes));
-            foreach (var reply in ActivityAnswer(CmdType.ResAwardBootCampActivity, res, pushes))
-            {
-                yield return reply;
-            }
+            return task == null
+                ? ActivityClaim(state, CmdType.ResAwardBootCampActivity, info.RewardFlag == 2, info.RewardFlag == 1, () => info.RewardFlag = 2,
+                    ActivityRunning(state, info.ActivityConfigId, ActivityType.BootCampActivity).RewardId, res, res.Rewards)
+                : ActivityClaim(state, CmdType.ResAwardBootCampActivity, task.IsReward, task.CurrentProgress >= row.AimCount, () => task.IsReward = true, row.DropShowId, res, res.Rewards);
         }
 
         /// <summary>ReqCirculationActivityInfo: the personal activity under way, the player's points and stars, the star rewards taken.</summary>
         private static IEnumerable<Reply> CirculationInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqCirculationActivityInfo.Parser.ParseFrom(request);
-            var info = ActivityData<CirculationActivityInfo>(session.State, req.ActivityConfigId, ActivityType.CircleActivity);
-            yield return info == null
-                ? Reply.Error(CmdType.ResCirculationActivityInfo, ResultCode.WarningIllegalParam)
-                : Reply.Response(CmdType.ResCirculationActivityInfo, new ResCirculationActivityInfo { ActivityInfo = info.Clone() });
+            return ActivityInfoReply<CirculationActivityInfo>(session.State, ReqCirculationActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.CircleActivity,
+                CmdType.ResCirculationActivityInfo, info => new ResCirculationActivityInfo { ActivityInfo = info.Clone() });
         }
 
         /// <summary>ReqAwardCirculationActivityStar: an exchange group of the personal activity whose stars the player has gives its ExchangeDropID drop once.</summary>
         private static IEnumerable<Reply> CirculationStar(byte[] request, StandInServer.Session session)
         {
             var req = ReqAwardCirculationActivityStar.Parser.ParseFrom(request);
-            var state = session.State;
-            var info = ActivityData<CirculationActivityInfo>(state, req.ActivityConfigId, ActivityType.CircleActivity);
+            var info = ActivityData<CirculationActivityInfo>(session.State, req.ActivityConfigId, ActivityType.CircleActivity);
             var personal = info == null ? null : CityTable("personalactivity", PersonalActivity_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == info.PersionalConfigId);
             var group = personal == null || !personal.ExchangeGroups.Split(';').Contains(req.ConfigId.ToString()) ? null : CityTable("exchangegroups", ExchangeGroups_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == req.ConfigId);
             if (group == null)
             {
-                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResAwardCirculationActivityStar);
             }
-            if (info.StarRewardRecord.ContainsKey(group.ID) && info.StarRewardRecord[group.ID])
-            {
-                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.RewardHasBeenReceived);
-                yield break;
-            }
-            if (info.CurStar < group.RequireStarCount)
-            {
-                yield return Reply.Error(CmdType.ResAwardCirculationActivityStar, ResultCode.PreConditionLimit);
-                yield break;
-            }
-            info.StarRewardRecord[group.ID] = true;
-            var pushes = new List<Reply>();
             var res = new ResAwardCirculationActivityStar { ActivityConfigId = info.ActivityConfigId, ConfigId = group.ID };
-            res.Rewards.AddRange(ShopsGiveDrop(state, group.ExchangeDropID, 1, pushes));
-            foreach (var reply in ActivityAnswer(CmdType.ResAwardCirculationActivityStar, res, pushes))
-            {
-                yield return reply;
-            }
+            return ActivityClaim(session.State, CmdType.ResAwardCirculationActivityStar, info.StarRewardRecord.TryGetValue(group.ID, out var taken) && taken, info.CurStar >= group.RequireStarCount,
+                () => info.StarRewardRecord[group.ID] = true, group.ExchangeDropID, res, res.Rewards);
         }
 
         /// <summary>ReqThanksgivingActivityInfo: each exchange's count made and the activity items held.</summary>
         private static IEnumerable<Reply> ThanksgivingInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqThanksgivingActivityInfo.Parser.ParseFrom(request);
-            var info = ActivityData<ThanksgivingActivityInfo>(session.State, req.ActivityConfigId, ActivityType.ThanksgivingActivity);
-            yield return info == null
-                ? Reply.Error(CmdType.ResThanksgivingActivityInfo, ResultCode.WarningIllegalParam)
-                : Reply.Response(CmdType.ResThanksgivingActivityInfo, new ResThanksgivingActivityInfo { ActivityInfo = info.Clone() });
+            return ActivityInfoReply<ThanksgivingActivityInfo>(session.State, ReqThanksgivingActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.ThanksgivingActivity,
+                CmdType.ResThanksgivingActivityInfo, info => new ResThanksgivingActivityInfo { ActivityInfo = info.Clone() });
         }
 
         /// <summary>
@@ -378,24 +315,14 @@ namespace GameServer
             var row = exchange == null ? null : CityTable("thanksgiving", ThanksGiving_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
             if (row == null)
             {
-                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResThanksgivingExchangeItem);
             }
-            if (exchange.HadExchangeNum >= row.RewardLimit)
-            {
-                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.LimitPurchase);
-                yield break;
-            }
-            if ((exchange.Items.TryGetValue(row.ItemId, out var held) ? held : 0) < row.Cost)
-            {
-                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.ItemNotEnough);
-                yield break;
-            }
+            var held = exchange.Items.TryGetValue(row.ItemId, out var count) ? count : 0;
             var level = row.Condition == "CampLevel" ? state.Buildings.Where(b => b.TypeId == (int)BuildingType.CommandCenter).Select(b => b.Level).DefaultIfEmpty(0).Max() : row.Condition == "VIPLevel" ? state.VipLevel : row.ConditionLevel;
-            if (level < row.ConditionLevel)
+            var refusal = exchange.HadExchangeNum >= row.RewardLimit ? ResultCode.LimitPurchase : held < row.Cost ? ResultCode.ItemNotEnough : level < row.ConditionLevel ? ResultCode.LevelNotEnough : ResultCode.Success;
+            if (refusal != ResultCode.Success)
             {
-                yield return Reply.Error(CmdType.ResThanksgivingExchangeItem, ResultCode.LevelNotEnough);
-                yield break;
+                return new[] { Reply.Error(CmdType.ResThanksgivingExchangeItem, refusal) };
             }
             // The activity item is one stock, which every exchange of it shows.
             foreach (var e in info.ExchangeItemInfos.Where(e => e.Items.ContainsKey(row.ItemId)))
@@ -403,8 +330,7 @@ namespace GameServer
                 e.Items[row.ItemId] = held - row.Cost;
             }
             exchange.HadExchangeNum++;
-            yield return ItemsPush(new[] { ItemGive(state, row.Reward, 1) });
-            yield return Reply.Response(CmdType.ResThanksgivingExchangeItem, new ResThanksgivingExchangeItem { ExchangeItemInfo = exchange.Clone() });
+            return new[] { ItemsPush(new[] { ItemGive(state, row.Reward, 1) }), Reply.Response(CmdType.ResThanksgivingExchangeItem, new ResThanksgivingExchangeItem { ExchangeItemInfo = exchange.Clone() }) };
         }
 
         /// <summary>Everyone ranked by strongest-lord points: the player's OWN, each other player's their power / 500 (made up); the first FIRST ranks.</summary>
@@ -421,55 +347,35 @@ namespace GameServer
         /// </summary>
         private static IEnumerable<Reply> StrongestLordInfo(byte[] request, StandInServer.Session session)
         {
-            var req = ReqStrongestLordActivityInfo.Parser.ParseFrom(request);
             var state = session.State;
-            var info = ActivityData<StrongestLordActivityInfo>(state, req.ActivityConfigId, ActivityType.StrongestLordsActivity);
-            if (info == null)
-            {
-                yield return Reply.Error(CmdType.ResStrongestLordActivityInfo, ResultCode.WarningIllegalParam);
-                yield break;
-            }
-            var res = new ResStrongestLordActivityInfo { ActivityInfo = info.Clone() };
-            var ranks = StrongestLordRanks(state, info.CurScore, int.MaxValue).ToList();
-            var own = ranks.First(r => r.PlayerExposeData.PlayerId == state.PlayerId);
-            res.ActivityInfo.CurRankMap[info.StageConfigId] = own.Rank;
-            res.ActivityInfo.StageRankList.Add(new StrongestLordActivityInfo.Types.StrongestLordStageRank { StageConfigId = info.StageConfigId, RankList = { ranks.Take(10) } });
-            res.ActivityInfo.TotalRankList.AddRange(ranks.Take(10));
-            res.ActivityInfo.CurTotalRank = own.Rank;
-            res.ActivityInfo.CurTotalScore = (int)own.Score;
-            yield return Reply.Response(CmdType.ResStrongestLordActivityInfo, res);
+            return ActivityInfoReply<StrongestLordActivityInfo>(state, ReqStrongestLordActivityInfo.Parser.ParseFrom(request).ActivityConfigId, ActivityType.StrongestLordsActivity,
+                CmdType.ResStrongestLordActivityInfo, info =>
+                {
+                    var res = new ResStrongestLordActivityInfo { ActivityInfo = info.Clone() };
+                    var ranks = StrongestLordRanks(state, info.CurScore, int.MaxValue).ToList();
+                    var own = ranks.First(r => r.PlayerExposeData.PlayerId == state.PlayerId);
+                    res.ActivityInfo.CurRankMap[info.StageConfigId] = own.Rank;
+                    res.ActivityInfo.StageRankList.Add(new StrongestLordActivityInfo.Types.StrongestLordStageRank { StageConfigId = info.StageConfigId, RankList = { ranks.Take(10) } });
+                    res.ActivityInfo.TotalRankList.AddRange(ranks.Take(10));
+                    res.ActivityInfo.CurTotalRank = own.Rank;
+                    res.ActivityInfo.CurTotalScore = (int)own.Score;
+                    return res;
+                });
         }
 
         /// <summary>ReqStrongestLordActivityReward: a target of the stage (IndexId) that the player's points reach gives its PersonalTargetReward drop once.</summary>
         private static IEnumerable<Reply> StrongestLordReward(byte[] request, StandInServer.Session session)
         {
             var req = ReqStrongestLordActivityReward.Parser.ParseFrom(request);
-            var state = session.State;
-            var info = ActivityData<StrongestLordActivityInfo>(state, req.ActivityConfigId, ActivityType.StrongestLordsActivity);
+            var info = ActivityData<StrongestLordActivityInfo>(session.State, req.ActivityConfigId, ActivityType.StrongestLordsActivity);
             var stage = info == null ? null : CityTable("mightiestgenerallist", MightiestGeneralList_ARRAY.Parser).Items.FirstOrDefault(r => r.ID == info.StageConfigId);
             if (stage == null || req.IndexId < 0 || req.IndexId >= stage.PersonalTarget.Count)
             {
-                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.WarningIllegalParam);
-                yield break;
+                return ActivityRefused(CmdType.ResStrongestLordActivityReward);
             }
-            if (info.TargetRewardRecord[req.IndexId])
-            {
-                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.RewardHasBeenReceived);
-                yield break;
-            }
-            if (info.CurScore < stage.PersonalTarget[req.IndexId])
-            {
-                yield return Reply.Error(CmdType.ResStrongestLordActivityReward, ResultCode.PreConditionLimit);
-                yield break;
-            }
-            info.TargetRewardRecord[req.IndexId] = true;
-            var pushes = new List<Reply>();
             var res = new ResStrongestLordActivityReward { ActivityConfigId = info.ActivityConfigId, IndexId = req.IndexId };
-            res.Rewards.AddRange(ShopsGiveDrop(state, stage.PersonalTargetReward[req.IndexId], 1, pushes));
-            foreach (var reply in ActivityAnswer(CmdType.ResStrongestLordActivityReward, res, pushes))
-            {
-                yield return reply;
-            }
+            return ActivityClaim(session.State, CmdType.ResStrongestLordActivityReward, info.TargetRewardRecord[req.IndexId], info.CurScore >= stage.PersonalTarget[req.IndexId],
+                () => info.TargetRewardRecord[req.IndexId] = true, stage.PersonalTargetReward[req.IndexId], res, res.Rewards);
         }
 
         /// <summary>
