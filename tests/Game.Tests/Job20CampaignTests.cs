@@ -61,6 +61,9 @@ namespace Game.Tests
             // 1-1, won with 3 stars, swept once: its rewards show in the sweep window, an attempt is used.
             game.Do("tap UIRoot/Window/CampaignCheckPointView/ScrollListGroup/ScrollList/Content/Cell(Clone)/TouchButton\ntap UIRoot/Window/CampaignCheckPointView/SweepButtonGroup/SweepButton\nframes 30");
             Assert.True(game.Shows("SweepView/RewardTranGroup/RewardTran/RewardCell(Clone)/NumBox/NumText") && first.AttackNum == 2);
+            // Swept five times at once (its attempts allow it after the win and a sweep): five times the rewards, five attempts used.
+            game.Do("tap UIRoot/Popup/SweepView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/CampaignCheckPointView/SweepFiveButtonGroup/SweepFiveButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 30");
+            Assert.True(game.Shows("\"Sweep x5\"") && game.Shows("\"2,500\"") && first.AttackNum == 7);
             game.Do("tap UIRoot/Popup/CommonRewardView/CloseBtnGroup/CloseBtn\ntap UIRoot/Window/CampaignCheckPointView/BackButtonGroup/BackButton/OriginalButton\nframes 10");
             Assert.Equal("[button]", Host.Program.Screen.Capture()[Window + "CampaignView/BackButtonGroup/BackButton"]);
         }
