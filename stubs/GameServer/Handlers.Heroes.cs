@@ -759,6 +759,77 @@ namespace GameServer
             yield return Reply.Response(CmdType.ResWeaponPartCompose, new ResWeaponPartCompose());
         }
 
+        /// <summary>
+        /// ReqWeaponDismantling: the weapons named go; each gives the weapon material that the
+        /// client's confirmation counts (DismantleValue of its rarity × (level+1)). A weapon a hero
+        /// carries refuses the whole request.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponDismantling(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponDismantling.Parser.ParseFrom(request);
+            var state = session.State;
+            var weapons = req.WeaponIds.Distinct().Select(id => state.Weapons.FirstOrDefault(w => w.WeaponId == id)).ToList();
+            if (weapons.Count == 0 || weapons.Any(w => w == null || WeaponConfig(w.WeaponConfigId) == null))
+            {
+                yield return Reply.Error(CmdType.ResWeaponDismantling, ResultCode.WeaponNotHas);
+                yield break;
+            }
+            if (weapons.Any(w => w.HeroId != 0))
+            {
+                yield return Reply.Error(CmdType.ResWeaponDismantling, ResultCode.WeaponHasUsed);
+                yield break;
+            }
+            var res = new ResWeaponDismantling();
+            foreach (var weapon in weapons)
+            {
+                var values = WeaponConfig(weapon.WeaponConfigId).DismantleValue;
+                var value = values.Count == 0 ? 0 : values[Math.Clamp(weapon.InitRare - 1, 0, values.Count - 1)];
+                state.Resources[ResourceType.MaterialWeapon] = CityResource(state, ResourceType.MaterialWeapon) + value * (weapon.WeaponLevel + 1L);
+                state.Weapons.Remove(weapon);
+                res.WeaponIds.Add(weapon.WeaponId);
+            }
+            yield return CityResourcePush(state);
+            yield return Reply.Response(CmdType.ResWeaponDismantling, res);
+        }
+
+        /// <summary>
+        /// ReqWeaponUpgrade: the weapon goes up a level for EnchanceNeed parts of each of its four
+        /// part types, of the quality that the next level's weaponupgrade row names for its rarity
+        /// (PartsQuality by rarity, 1 where the list is short), as the weapon window shows them.
+        /// </summary>
+        private static IEnumerable<Reply> WeaponUpgrade(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqWeaponUpgrade.Parser.ParseFrom(request);
+            var state = session.State;
+            var weapon = state.Weapons.FirstOrDefault(w => w.WeaponId == req.WeaponId);
+            var config = weapon == null ? null : WeaponConfig(weapon.WeaponConfigId);
+            var upgrade = weapon == null ? null : CityTable("weaponupgrade", WeaponUpgrade_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == weapon.WeaponLevel + 1);
+            if (config == null || upgrade == null)
+            {
+                yield return Reply.Error(CmdType.ResWeaponUpgrade, config == null ? ResultCode.WeaponNotHas : ResultCode.WeaponLevelMax);
+                yield break;
+            }
+            var quality = upgrade.PartsQuality.Count >= weapon.InitRare ? upgrade.PartsQuality[weapon.InitRare - 1] : 1;
+            var rows = CityTable("weaponparts", WeaponParts_ARRAY.Parser).Items;
+            var parts = new[] { config.PartsId1, config.PartsId2, config.PartsId3, config.PartsId4 }
+                .Select(type => rows.FirstOrDefault(r => r.Type == type && r.Rare == quality))
+                .Select(row => row == null ? null : state.WeaponParts.FirstOrDefault(p => p.WeaponPartConfigId == row.Id)).ToList();
+            if (parts.Any(p => p == null || p.WeaponPartNum < upgrade.EnchanceNeed))
+            {
+                yield return Reply.Error(CmdType.ResWeaponUpgrade, ResultCode.WeaponPartNotEnough);
+                yield break;
+            }
+            var push = new PushWeaponPartInfo();
+            foreach (var part in parts)
+            {
+                part.WeaponPartNum -= upgrade.EnchanceNeed;
+                push.WeaponPartInfos.Add(part.Clone());
+            }
+            weapon.WeaponLevel++;
+            yield return Reply.Push(CmdType.PushWeaponPartInfo, push);
+            yield return Reply.Response(CmdType.ResWeaponUpgrade, new ResWeaponUpgrade { WeaponInfo = weapon.Clone() });
+        }
+
         #endregion
     }
 }

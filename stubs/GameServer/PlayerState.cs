@@ -96,8 +96,13 @@ namespace GameServer
             Handlers.BattleDefaults(s);
             Handlers.CommanderDefaults(s);
             Handlers.EquipmentDefaults(s);
-            // Two plain barrels (weaponparts 11303), fewer than a fine one takes.
-            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 2 });
+            // Eight plain barrels (weaponparts 11303): two fine ones take six, and the two left are fewer than a third takes;
+            // two fine parts of the other two types (11306, 11308), so the rifle's next level (weaponupgrade 2) is within reach.
+            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 8 });
+            foreach (var configId in new[] { 11306, 11308 })
+            {
+                s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = configId, WeaponPartNum = 2 });
+            }
             s.Power = 1000;
             return s;
         }
