@@ -76,5 +76,37 @@ namespace GameServer
             res.Equipments.AddRange(changed.Distinct().Select(e => e.Clone()));
             yield return Reply.Response(CmdType.ResDressOrDownGeneralEquipment, res);
         }
+
+        /// <summary>
+        /// ReqGeneralEquipmentDecompose: the pieces named (none worn) go, pushed as deleted; each
+        /// gives the rewards of its generalequipment row's DropId (dropshow row), as the client
+        /// doesn't count them itself. Any piece that can't go refuses the whole request.
+        /// </summary>
+        private static IEnumerable<Reply> GeneralEquipmentDecompose(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqGeneralEquipmentDecompose.Parser.ParseFrom(request);
+            var state = session.State;
+            var configs = CityTable("generalequipment", GeneralEquipment_ARRAY.Parser).Items;
+            var pieces = req.EquipmentIds.Distinct().Select(id => state.Equipment.FirstOrDefault(e => e.Id == id)).ToList();
+            if (pieces.Count == 0 || pieces.Any(p => p == null || p.State == GeneralEquipmentState.Dressing))
+            {
+                yield return Reply.Error(CmdType.ResGeneralEquipmentDecompose, pieces.Any(p => p == null) ? CmdWrapper.Types.ResultCode.GeneralEquipmentNotExist : CmdWrapper.Types.ResultCode.GeneralEquipmentStateError);
+                yield break;
+            }
+            var pushes = new List<Reply>();
+            var gone = new PushDelGeneralEquipmentInfo();
+            foreach (var piece in pieces)
+            {
+                state.Equipment.Remove(piece);
+                gone.EquipmentsIds.Add(piece.Id);
+                ShopsGiveDrop(state, configs.FirstOrDefault(c => c.Id == piece.ConfigId)?.DropId ?? 0, 1, pushes);
+            }
+            yield return Reply.Push(CmdType.PushDelGeneralEquipmentInfo, gone);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResGeneralEquipmentDecompose, null);
+        }
     }
 }

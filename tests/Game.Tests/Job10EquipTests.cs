@@ -46,6 +46,14 @@ namespace Game.Tests
             game.Do($"tap {Dress}BackBtnGroup/BackBtn\nframes 5");
             Assert.False(game.Shows(Slot + "EquipStatu/CommonStatu/EquipCell/Name"));
             Assert.Empty(ServerWorn());
+
+            // The field cap, not worn, is broken down from its details: it goes, its materials (two alloys) come.
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}/DetailBtn\nframes 10\ntap UIRoot/Popup/EquipDetailView/DecompondBtnGroup/DecompondBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => state.Equipment.All(e => e.ConfigId != 1101)));
+            Assert.Equal(2, state.Items.Where(i => i.ItemId == 24001).Sum(i => i.Count));
+            var list = game.Do("frames 5\nshow");
+            Assert.Contains(Cell + "/EquipUI/Name  \"Steel Helmet\"", list);
+            Assert.DoesNotContain("\"Field Cap\"", list);
         }
     }
 }
