@@ -59,6 +59,13 @@ namespace Host
 
             // The hero list's card and the level-up window's item row: templates, as list cells are in their prefabs.
             Template<Assets.CustomAssets.Scripts.View.Ui.HeroView.HeroView>("heronewview", "Card");
+            // The card's level text stands in a box of its own (a shard card hides the box); its shard icon and count in a holder
+            // (a hero card hides it with no shards) in the shard counter (a shard card hides the counter when it can recruit).
+            var card = ((Component)Field(Resources.Load<GameObject>("heronewview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.HeroView.HeroView>(), "Card")).gameObject;
+            Child(card, "LevelBox");
+            Nest(card, "LevelBox", "LevelTxt");
+            Child(Child(card, "SuiPianCounter"), "SuiPian");
+            Nest(card, "SuiPianCounter/SuiPian", "CommonSuiPianImg", "SuiPianCountTxt");
             Template<Assets.CustomAssets.Scripts.View.Ui.HeroSelect.HeroLevelUpView>("herolevelupview", "ItemCell");
 
             // The weapon centre's queue cell: a template, as list cells are in their prefabs.

@@ -282,6 +282,36 @@ namespace GameServer
             });
         }
 
+        /// <summary>
+        /// ReqHeroCompose: a hero the player doesn't hold is made from its shards (HeroShardItem,
+        /// Param1 the hero's type): GetNeed of the starattribute row of its StarMin are taken, as the
+        /// hero list's shard card counts them. Answers with the hero, pushes the shards and the hero (the list redraws on it).
+        /// </summary>
+        private static IEnumerable<Reply> HeroCompose(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqHeroCompose.Parser.ParseFrom(request);
+            var state = session.State;
+            var type = CityTable("herolist", HeroList_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.HeroListConfigId);
+            var need = type == null ? null : CityTable("starattribute", StarAttribute_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == type.StarMin);
+            var shards = CityTable("item", Item_ARRAY.Parser).Items.Where(r => r.Behavior == nameof(ItemBehavior.HeroShardItem) && r.Param1 == req.HeroListConfigId).Select(r => r.Id).ToList();
+            var owned = state.Items.FirstOrDefault(i => shards.Contains(i.ItemId) && need != null && i.Count >= need.GetNeed);
+            if (state.Heroes.Any(h => h.TypeId == req.HeroListConfigId))
+            {
+                yield return Reply.Error(CmdType.ResHeroCompose, ResultCode.HeroHasOwn);
+                yield break;
+            }
+            if (owned == null)
+            {
+                yield return Reply.Error(CmdType.ResHeroCompose, ResultCode.ItemNotEnough);
+                yield break;
+            }
+            owned.Count -= need.GetNeed;
+            var hero = HeroGive(state, type.Id);
+            yield return ItemsPush(new[] { owned });
+            yield return Reply.Push(CmdType.PushHerosMsg, new PushHerosMsg { Heros = { hero.Clone() } });
+            yield return Reply.Response(CmdType.ResHeroCompose, new ResHeroCompose { Hero = hero.Clone() });
+        }
+
         #endregion
 
         #region Hero academy (job 8)

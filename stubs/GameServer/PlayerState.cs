@@ -81,8 +81,8 @@ namespace GameServer
             s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11301, WeaponPartNum = 10 });
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
-            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101).
-            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11008, 2), (11101, 20) })
+            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101; 11104: a hero not held, enough to make her).
+            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11008, 2), (11101, 20), (11104, 10) })
             {
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }

@@ -17,7 +17,7 @@ namespace Game.Tests
         /// with 100 left over; the rank-up then makes it a corporal for one insignia; learning
         /// its first talent takes 5 of its 20 shards; the home window's present icon shows the hero
         /// to come and, when its time is over, gives her — on the screen and in the server's state;
-        /// her detail shows her troop type and rank.
+        /// her detail shows her troop type and rank; a hero not held is made from her shards.
         /// </summary>
         [Fact]
         public void LevelRankAndTalentThroughTheHeroWindows()
@@ -70,6 +70,16 @@ namespace Game.Tests
                 + $"tap {Detail}/SkillBtnGroup/SkillBtn\ntap {Detail}/RankBtnGroup/RankBtn");
             Assert.Contains("SkillBox/ArmyTypeTxt  \"Light Tank\"", cora);
             Assert.Contains("RankBox/OldRank/RankNameTxt  \"PRIVATE\"", cora);
+
+            // Back in the list, the shard card of Dorn Ash (a hero not held; ten shards, as her first star needs) offers Recruit,
+            // which makes her: the shards are taken and her card shows as a hero's.
+            var recruit = game.Do($"tap {Detail}/BackBtnGroup/BackBtn/OriginalButton\nframes 5\nshow").Split('\n').Select(l => l.Trim().Split("  ")[0]).Last(p => p.EndsWith("Card(Clone)#3/RecruitBtn"));
+            game.Do($"tap {recruit}");
+            Assert.True(game.Until(() => game.Server.State.Heroes.Any(h => h.TypeId == 4)));
+            Assert.Equal(0, Count(11104));
+            var dorn = game.Do("frames 5\nshow");
+            Assert.Contains("Card(Clone)/NameTxt  \"Dorn Ash\"", dorn);
+            Assert.False(game.Shows("HeroNewView/ContentsGroup/Contents/Card(Clone)#3/RecruitBtn"));
         }
     }
 }
