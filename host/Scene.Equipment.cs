@@ -36,6 +36,8 @@ namespace Host
             }
             Template<EquipDressView>("equipdressview", "EquipCell");
             Template<EquipBuffBoard>("equipdressview", "BuffCell");
+            // The quick swap's plan row: a template, as list cells are in their prefabs.
+            Template<EquipmentSwapPlanView>("equipmentswapplanview", "Cell");
         }
     }
 }

@@ -9,13 +9,30 @@ namespace GameServer
 {
     public static partial class Handlers
     {
-        /// <summary>A new player's equipment, none worn (Gds generalequipment 1101-1103 helmets, 1201 a uniform).</summary>
+        /// <summary>
+        /// A new player's equipment, none worn (Gds generalequipment 1101-1103 helmets, 1201 a uniform), and two
+        /// plans: the first wears the steel helmet (1102) in slot 1, the second nothing.
+        /// </summary>
         public static void EquipmentDefaults(PlayerState s)
         {
             foreach (var configId in new[] { 1101, 1102, 1103, 1201 })
             {
                 s.Equipment.Add(new GeneralEquipmentInfo { Id = s.NextId(), ConfigId = configId });
             }
+            s.EquipPlans.Add(new EquipmentDressDesign { IndexId = 1, EquipUids = { { 1, s.Equipment[1].Id } } });
+            s.EquipPlans.Add(new EquipmentDressDesign { IndexId = 2 });
+        }
+
+        /// <summary>Whether PIECE may be worn in slot GRIDINDEX: a slot of its type that the equipment building's level has opened, at the commander's level.</summary>
+        private static CmdWrapper.Types.ResultCode EquipmentDressCode(PlayerState state, GeneralEquipmentInfo piece, int gridIndex)
+        {
+            var config = piece == null ? null : CityTable("generalequipment", GeneralEquipment_ARRAY.Parser).Items.FirstOrDefault(c => c.Id == piece.ConfigId);
+            var grid = CityTable("equipmentgrid", EquipmentGrid_ARRAY.Parser).Items.FirstOrDefault(g => g.Id == gridIndex);
+            var opened = state.Buildings.Where(b => b.TypeId == (int)BuildingType.GeneralEquipmentForce).Select(b => b.Level).DefaultIfEmpty(0).Max();
+            return config == null ? CmdWrapper.Types.ResultCode.ItemNotExist
+                : grid == null || grid.TypeId != config.TypeId || grid.Unlock > opened ? CmdWrapper.Types.ResultCode.WarningIllegalParam
+                : config.EquipLevel > state.Level ? CmdWrapper.Types.ResultCode.LevelNotEnough
+                : CmdWrapper.Types.ResultCode.Success;
         }
 
         public static Reply EquipmentLoginPush(PlayerState state)
@@ -35,19 +52,13 @@ namespace GameServer
         {
             var req = ReqDressOrDownGeneralEquipment.Parser.ParseFrom(request);
             var state = session.State;
-            var grids = CityTable("equipmentgrid", EquipmentGrid_ARRAY.Parser).Items;
             var configs = CityTable("generalequipment", GeneralEquipment_ARRAY.Parser).Items;
-            var opened = state.Buildings.Where(b => b.TypeId == (int)BuildingType.GeneralEquipmentForce).Select(b => b.Level).DefaultIfEmpty(0).Max();
             foreach (var op in req.OpEquipments)
             {
                 var piece = state.Equipment.FirstOrDefault(e => e.Id == op.EquipmentId);
-                var config = piece == null ? null : configs.FirstOrDefault(c => c.Id == piece.ConfigId);
-                var grid = grids.FirstOrDefault(g => g.Id == op.GridIndex);
-                var code = config == null ? CmdWrapper.Types.ResultCode.ItemNotExist
-                    : op.OpType == GeneralEquipmentOperateType.Down ? (piece.State == GeneralEquipmentState.Dressing ? CmdWrapper.Types.ResultCode.Success : CmdWrapper.Types.ResultCode.WarningIllegalParam)
-                    : grid == null || grid.TypeId != config.TypeId || grid.Unlock > opened ? CmdWrapper.Types.ResultCode.WarningIllegalParam
-                    : config.EquipLevel > state.Level ? CmdWrapper.Types.ResultCode.LevelNotEnough
-                    : CmdWrapper.Types.ResultCode.Success;
+                var code = op.OpType != GeneralEquipmentOperateType.Down ? EquipmentDressCode(state, piece, op.GridIndex)
+                    : piece == null || configs.All(c => c.Id != piece.ConfigId) ? CmdWrapper.Types.ResultCode.ItemNotExist
+                    : piece.State == GeneralEquipmentState.Dressing ? CmdWrapper.Types.ResultCode.Success : CmdWrapper.Types.ResultCode.WarningIllegalParam;
                 if (code != CmdWrapper.Types.ResultCode.Success)
                 {
                     yield return Reply.Error(CmdType.ResDressOrDownGeneralEquipment, code);
@@ -107,6 +118,54 @@ namespace GameServer
                 yield return push;
             }
             yield return Reply.Response(CmdType.ResGeneralEquipmentDecompose, null);
+        }
+
+        /// <summary>
+        /// ReqSaveEquipDressDesign: the plan of its index takes the name and the pieces by slot sent, each a piece
+        /// the player holds that may be worn there; answers with the plan.
+        /// </summary>
+        private static IEnumerable<Reply> SaveEquipDressDesign(byte[] request, StandInServer.Session session)
+        {
+            var design = ReqSaveEquipDressDesign.Parser.ParseFrom(request).EquipmentDressDesign;
+            var state = session.State;
+            var plan = design == null ? null : state.EquipPlans.FirstOrDefault(p => p.IndexId == design.IndexId);
+            var code = plan == null ? CmdWrapper.Types.ResultCode.WarningIllegalParam
+                : design.EquipUids.Select(e => EquipmentDressCode(state, state.Equipment.FirstOrDefault(p => p.Id == e.Value), e.Key)).FirstOrDefault(c => c != CmdWrapper.Types.ResultCode.Success);
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResSaveEquipDressDesign, code);
+                yield break;
+            }
+            state.EquipPlans[state.EquipPlans.IndexOf(plan)] = design;
+            yield return Reply.Response(CmdType.ResSaveEquipDressDesign, new ResSaveEquipDressDesign { EquipmentDressDesign = design.Clone() });
+        }
+
+        /// <summary>
+        /// ReqUseEquipDressDesign: the pieces worn come off and the plan's pieces go on in their slots (each must
+        /// still be one that may be worn there); answers with all the pieces, as the client resets its worn
+        /// pieces before it takes them.
+        /// </summary>
+        private static IEnumerable<Reply> UseEquipDressDesign(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqUseEquipDressDesign.Parser.ParseFrom(request);
+            var state = session.State;
+            var plan = state.EquipPlans.FirstOrDefault(p => p.IndexId == req.IndexId);
+            var code = plan == null ? CmdWrapper.Types.ResultCode.WarningIllegalParam
+                : plan.EquipUids.Select(e => EquipmentDressCode(state, state.Equipment.FirstOrDefault(p => p.Id == e.Value), e.Key)).FirstOrDefault(c => c != CmdWrapper.Types.ResultCode.Success);
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResUseEquipDressDesign, code);
+                yield break;
+            }
+            foreach (var piece in state.Equipment)
+            {
+                var worn = plan.EquipUids.FirstOrDefault(e => e.Value == piece.Id);
+                piece.State = worn.Value == piece.Id ? GeneralEquipmentState.Dressing : GeneralEquipmentState.Idle;
+                piece.GridIndex = worn.Value == piece.Id ? worn.Key : 0;
+            }
+            var res = new ResUseEquipDressDesign();
+            res.Equipments.AddRange(state.Equipment.Select(e => e.Clone()));
+            yield return Reply.Response(CmdType.ResUseEquipDressDesign, res);
         }
     }
 }

@@ -58,6 +58,7 @@ namespace GameServer
             { CmdType.ReqOpenRecruitPanel, OpenRecruitPanel }, { CmdType.ReqItemLottery, ItemLottery }, { CmdType.ReqWeaponCreate, WeaponCreate }, { CmdType.ReqWeaponGet, WeaponGet }, { CmdType.ReqWeaponCreateSpeed, WeaponCreateSpeed }, { CmdType.ReqWeaponUp, WeaponUp }, { CmdType.ReqWeaponDown, WeaponDown }, { CmdType.ReqDressOrDownGeneralEquipment, DressOrDownGeneralEquipment }, { CmdType.ReqWeaponPartCompose, WeaponPartCompose },
             { CmdType.ReqWeaponDismantling, WeaponDismantling }, { CmdType.ReqWeaponUpgrade, WeaponUpgrade },
             { CmdType.ReqGeneralEquipmentDecompose, GeneralEquipmentDecompose },
+            { CmdType.ReqSaveEquipDressDesign, SaveEquipDressDesign }, { CmdType.ReqUseEquipDressDesign, UseEquipDressDesign },
             { CmdType.ReqHeroCompose, HeroCompose },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.NotifyPickUpDecorationBuilding, DecorationPickUp }, { CmdType.NotifyPlaceDecorationBuilding, DecorationPlace }, { CmdType.ReqDispatchWorker, DispatchWorker }, { CmdType.ReqBuyResource, BuyResource }, { CmdType.ReqBuildingProsperity, BuildingProsperity },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed }, { CmdType.NotifyArmsQueueCancel, ArmsQueueCancel },
@@ -121,6 +122,7 @@ namespace GameServer
             yield return HeroesLoginPush(state);
             yield return AccountLoginPush(state);
             yield return EquipmentLoginPush(state);
+            yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

@@ -32,6 +32,8 @@ namespace GameServer
         public readonly List<WeaponPartInfo> WeaponParts = new List<WeaponPartInfo>();
         public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
         public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
+        /// <summary>The commander's equipment plans (quick swap): pieces by slot, by the plan's index.</summary>
+        public readonly List<EquipmentDressDesign> EquipPlans = new List<EquipmentDressDesign>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo();
         public int WorkerCapacity = 2;

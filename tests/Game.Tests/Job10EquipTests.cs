@@ -15,7 +15,8 @@ namespace Game.Tests
         /// Job 10, the commander's equipment, from the start: the home window's portrait opens the
         /// commander window, whose first slot lists the commander's helmets. The first is put on
         /// and shows in the slot; the second replaces it; the third needs commander level 5 (the
-        /// game's own message) and stays off; the worn one is taken off and the slot is empty.
+        /// game's own message) and stays off; the worn one is taken off and the slot is empty. The field
+        /// cap is broken down; of the equipment plans, one is renamed and one put on.
         /// </summary>
         [Fact]
         public void TheCommanderPutsOnSwapsAndTakesOffAHelmet()
@@ -54,6 +55,20 @@ namespace Game.Tests
             var list = game.Do("frames 5\nshow");
             Assert.Contains(Cell + "/EquipUI/Name  \"Steel Helmet\"", list);
             Assert.DoesNotContain("\"Field Cap\"", list);
+
+            // The quick swap lists the new player's two plans: the second is renamed in its edit window, the first is
+            // used and puts the steel helmet on in slot 1.
+            const string Plans = "UIRoot/Popup/EquipmentSwapPlanView/ContentGroup/Content/Cell(Clone)";
+            const string Edit = "UIRoot/Window/EquipmentPlanEditView/";
+            game.Do($"tap {Dress}BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/CommanderView/ChangeEquipPlanBtnGroup/ChangeEquipPlanBtn\nframes 10\n"
+                + $"tap {Plans}#2/EditButton\nframes 10\ntype {Edit}EditNameGroup/EditName Bare\ntap {Edit}ConfirmBtnGroup/ConfirmBtn");
+            Assert.True(game.Until(() => state.EquipPlans[1].Name == "Bare"));
+            game.Do($"tap {Edit}CloseBtnGroup/CloseBtn\nframes 5\ntap UIRoot/Window/CommanderView/ChangeEquipPlanBtnGroup/ChangeEquipPlanBtn\nframes 10");
+            Assert.True(game.Shows(Plans + "#2/DescTxt") && game.Shows("\"Bare\"") && game.Shows("\"Plan 1\""));
+            game.Do($"tap {Plans}/UseButton");
+            Assert.True(game.Until(() => Worn() == 1102));
+            Assert.Contains(Slot + "EquipStatu/CommonStatu/EquipCell/Name  \"Steel Helmet\"", game.Do("frames 2\nshow"));
+            Assert.Equal(new[] { 1102 }, ServerWorn());
         }
     }
 }
