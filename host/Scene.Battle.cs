@@ -104,6 +104,18 @@ namespace Host
                 ((GameObject)Field(campaign, view)).SetActive(false);
             }
 
+            // The checkpoints' dialogue box (DialogueView, over the windows): its box hidden until a dialogue plays; in it the
+            // text, the button that moves it on, the portraits and each side's name on a plate of its own (a line hides the other side's).
+            var dialogue = Resources.Load<GameObject>("DialogueView");
+            Nest(dialogue, "Box", "Btn", "ContentTxt", "LeftHeroPic", "RightHeroPic");
+            foreach (var side in new[] { "Left", "Right" })
+            {
+                Child(dialogue.transform.Find("Box").gameObject, side + "Name");
+                Nest(dialogue, "Box/" + side + "Name", side + "NameTxt");
+            }
+            dialogue.transform.Find("Box").gameObject.SetActive(false);
+            Object.Instantiate(dialogue, GameObject.Find("UIRoot").transform).name = "DialogueView";
+
             var checkpoints = Resources.Load<GameObject>("campaigncheckpointview").GetComponent<CampaignCheckPointView>();
             checkpoints.transform.Find("CellGroup/Cell").gameObject.SetActive(false);
             // A sweep's price shows on its button.

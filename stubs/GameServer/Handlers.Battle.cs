@@ -23,6 +23,8 @@ namespace GameServer
         public readonly Dictionary<long, ReqPvpBattle> PvpBattles = new Dictionary<long, ReqPvpBattle>();
         /// <summary>The formations the player last fought with, by their index (given back at login).</summary>
         public readonly List<RectInfoList> Formations = new List<RectInfoList>();
+        /// <summary>The checkpoints' dialogue steps that the client told (1 the start dialogue seen, 2 the end one), given back at login.</summary>
+        public readonly Dictionary<int, int> EndDialogs = new Dictionary<int, int>();
     }
 
     public static partial class Handlers
@@ -41,6 +43,15 @@ namespace GameServer
             info.Campaigns.AddRange(state.Battle.Campaigns.Select(c => c.Clone()));
             info.CapmaignRecs.AddRange(state.Battle.Receives.Select(r => r.Clone()));
             info.RectInfoList.AddRange(state.Battle.Formations.Select(f => f.Clone()));
+            info.EndDialogInfo.Add(state.Battle.EndDialogs);
+        }
+
+        /// <summary>NotifyEndDialog (no answer): the checkpoint's dialogue step, kept as the client keeps it.</summary>
+        private static IEnumerable<Reply> EndDialog(byte[] request, StandInServer.Session session)
+        {
+            var notify = NotifyEndDialog.Parser.ParseFrom(request);
+            session.State.Battle.EndDialogs[notify.Id] = notify.Step;
+            yield break;
         }
 
         /// <summary>NotifyPveformationChange (no answer): the formation sent replaces the one kept under its index.</summary>

@@ -68,7 +68,7 @@ namespace GameServer
             { CmdType.NotifyNameValidate, NameValidate }, { CmdType.ReqConfirmRename, ConfirmRename }, { CmdType.ReqChangeIntroduction, ChangeIntroduction }, { CmdType.ReqChangeGeneralCharacter, ChangeGeneralCharacter }, { CmdType.ReqChangeGeneralHeadIcon, ChangeGeneralHeadIcon }, { CmdType.ReqModifyPlayerSimpleData, ModifyPlayerSimpleData },
             { CmdType.NotifyViewport, Viewport }, { CmdType.NotifyLeaveWorld, LeaveWorld }, { CmdType.ReqTileCoordMark, TileCoordMark }, { CmdType.ReqTileCoordChange, TileCoordChange }, { CmdType.ReqTileCoordDel, TileCoordDel }, { CmdType.ReqMoveCity, MoveCity }, { CmdType.ReqMarchStart, MarchStart }, { CmdType.NotifySpeedQueue, MarchSpeedQueue }, { CmdType.NotifyRecallWorldMarch, RecallWorldMarch }, { CmdType.ReqMarchCollectBack, MarchCollectBack },
             { CmdType.ReqUpgradeGeneralTalent, UpgradeGeneralTalent }, { CmdType.ReqUpgradeGeneralTalentMax, UpgradeGeneralTalentMax }, { CmdType.ReqResetGeneralTalent, ResetGeneralTalent }, { CmdType.ReqActiveGeneralTalent, ActiveGeneralTalent },
-            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay }, { CmdType.NotifyPveformationChange, PveFormationChange }, { CmdType.ReqCampaignSweep, CampaignSweep },
+            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay }, { CmdType.NotifyPveformationChange, PveFormationChange }, { CmdType.ReqCampaignSweep, CampaignSweep }, { CmdType.NotifyEndDialog, EndDialog },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>

@@ -16,7 +16,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 20 from the home window: the campaign's chapter 1, its checkpoint 1-1 fought with the
-        /// player's hero (PVE logic and views frame by frame) and won; the result window shows the
+        /// player's hero (PVE logic and views frame by frame) and won, with its start and end dialogues; the result window shows the
         /// stars that the server recorded and the rewards. Checkpoint 1-2 (two level-5 heroes) is
         /// fought next and lost: no record. The chapter's 2-star box is claimed (800 steel); the
         /// 6-star box, not reached, only shows its contents (diamonds, by name) and is not claimed.
@@ -28,7 +28,14 @@ namespace Game.Tests
             var battle = game.Server.State.Battle;
             game.Do(Enter);
             Assert.True(game.Shows(LangUtil.GetString("IDS_Checkpoint_Desc_1701")));
-            game.Do(Battle + "\n" + Hero + "\n" + Fight);
+            // Its start dialogue plays before the battle, its end dialogue after the win (the steps told to the server), then the result.
+            const string Dialogue = "UIRoot/DialogueView/Box/";
+            game.Do(Battle + "\n" + Hero + "\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\nwait DialogueView/Box 600\nframes 100");
+            Assert.True(game.Shows(Dialogue + "LeftName/LeftNameTxt") && game.Shows("\"Raiders hold the road ahead. Clear them out!\""));
+            game.Do($"tap {Dialogue}Btn\nwait DialogueView/Box 1500\nframes 100");
+            Assert.True(game.Shows(Dialogue + "ContentTxt") && game.Shows("\"The road is clear. On to the next post.\""));
+            Assert.Equal(2, battle.EndDialogs[1701]);
+            game.Do($"tap {Dialogue}Btn\nwait CampaignEndResultView/ExitBtnGroup 1500\nframes 5");
             var first = battle.Campaigns.Single(c => c.CampaignId == 1701);
             Assert.True(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + first.Star));
             Assert.False(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + (first.Star + 1)));
