@@ -35,7 +35,8 @@ namespace Game.Tests
             }
 
             Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10");
-            var rifle = Do("show").Split('\n').Select(l => l.Trim().Split("  ")[0]).First(p => p.EndsWith("/Item1/Btn"));
+            // The rifle's cell: the one weapon cell (item cells are named by their item's id).
+            var rifle = Do("show").Split('\n').Select(l => l.Trim().Split("  ")[0]).First(p => System.Text.RegularExpressions.Regex.IsMatch(p, "/Item[0-9]/Btn$"));
             Do($"tap {rifle}\nframes 3\ntap UIRoot/Window/ShopAndBackView/BackObjGroup/BackObj/Detail/WeaponRect/InfoBtn\nframes 10");
             var screen = Do("show");
             Assert.Contains($"{Cell}1Group/PartCell1/AddTipsText  \"Can synthesize\"", screen);
