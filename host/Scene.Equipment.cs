@@ -38,6 +38,26 @@ namespace Host
             Template<EquipBuffBoard>("equipdressview", "BuffCell");
             // The quick swap's plan row: a template, as list cells are in their prefabs.
             Template<EquipmentSwapPlanView>("equipmentswapplanview", "Cell");
+
+            // The forge window: its parts to start a forge in ForgeTransform, those of the running one in ForgingTransform
+            // (the window shows one of the two), and a material cell (the recipe's materials with the counts held).
+            var compound = Resources.Load<GameObject>("equipcompoundview").GetComponent<EquipCompoundView>();
+            foreach (var (box, parts) in new[]
+            {
+                ("ForgeTransform", new[] { "ForgeBtn", "ForgeNowBtn", "ForgeBtnText", "ImmidiateText", "ImmidiateGoldText", "ForgeTotalTimeText" }),
+                ("ForgingTransform", new[] { "SpeedUpBtn", "CancleForgeBtn", "CurrentQueueEquipName", "TimeSlider", "RemainTime" }),
+            })
+            {
+                foreach (var part in parts)
+                {
+                    ((Component)Field(compound, part)).transform.parent.SetParent((Transform)Field(compound, box), false);
+                }
+            }
+            var material = Resources.Load<GameObject>("equipcompoundview/Material1/EquipBagMartiralCell");
+            material.name = "Material1";
+            material.transform.SetParent(compound.transform, false);
+            Badges(material);
+            Serialize(compound, "MartiralLists", new List<EquipBagMartiralCell> { material.GetComponent<EquipBagMartiralCell>() });
         }
     }
 }

@@ -1,4 +1,5 @@
 // Part of the stand-in for the game server: the commander's equipment (job 10), worn in the slots of the equipmentgrid table and taken off again.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -167,5 +168,160 @@ namespace GameServer
             res.Equipments.AddRange(state.Equipment.Select(e => e.Clone()));
             yield return Reply.Response(CmdType.ResUseEquipDressDesign, res);
         }
+
+        #region The equipment forge
+
+        /// <summary>Gives the equipment of a dropshow row (ItemType 9, GeneralEquipment): each piece new and pushed.</summary>
+        private static void EquipmentGiveDrop(PlayerState state, int dropId, List<Reply> pushes)
+        {
+            var drop = CityTable("dropshow", DropShow_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == dropId);
+            for (var i = 0; drop != null && i < drop.ItemId.Count && i < drop.ItemType.Count; i++)
+            {
+                for (var n = 0; drop.ItemType[i] == (int)RewardType.GeneralEquipment && n < At(drop.Count, i, 1); n++)
+                {
+                    var piece = new GeneralEquipmentInfo { Id = state.NextId(), ConfigId = drop.ItemId[i] };
+                    state.Equipment.Add(piece);
+                    pushes.Add(Reply.Push(CmdType.PushGeneralEquipmentInfo, new PushGeneralEquipmentInfo { Equipment = piece.Clone() }));
+                }
+            }
+        }
+
+        /// <summary>A forge queue whose time is over ends: its piece is given, the queue idles (pushed with the reason Finish).</summary>
+        private static void EquipmentForgeFinish(PlayerState state, CommonQueueInfo queue, List<Reply> pushes)
+        {
+            if (queue.State != CommonQueueState.Ing || queue.EndTime > state.Now())
+            {
+                return;
+            }
+            queue.State = CommonQueueState.IdleQueue;
+            state.ForgeBases.Remove(queue.Id);
+            EquipmentGiveDrop(state, CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == queue.LogicConfigId)?.DropId ?? 0, pushes);
+            pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Finish }));
+        }
+
+        /// <summary>
+        /// ReqMaterialsCompound for equipment (itemexchange row): its materials and special item and the piece it
+        /// upgrades (EquiplId) are taken; at once for the diamonds of its time (ExchangeGeneralEquipmentTime), else in
+        /// the forge's one queue for CoolDown seconds less the forge building's speed effect, as the window counts them.
+        /// </summary>
+        private static IEnumerable<Reply> MaterialsCompound(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMaterialsCompound.Parser.ParseFrom(request);
+            var state = session.State;
+            var pushes = new List<Reply>();
+            state.ForgeQueues.ForEach(q => EquipmentForgeFinish(state, q, pushes));
+            var exchange = CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
+            var piece = state.Equipment.FirstOrDefault(e => e.Id == req.EquipmentId);
+            var needs = exchange == null ? new List<(int, int)>() : exchange.MaterialId.Select((id, i) => (id, At(exchange.MaterialNum, i, 0))).Append((exchange.ItemId, exchange.ItemNum)).Where(n => n.Item2 > 0).ToList();
+            var cooldown = exchange == null ? 0 : (long)(exchange.CoolDown * 1000 / (CityBuildingEffect(state.Buildings.FirstOrDefault(b => b.TypeId == (int)BuildingType.GeneralEquipmentForce), EffectType.EtGeneralEquipmentForgingSpeed) / 10000f + 1));
+            var code = exchange == null || req.Type != MaterialsCompoundType.GeneralEquipmentCompound ? CmdWrapper.Types.ResultCode.MaterialExchangeNotExist
+                : exchange.EquiplId != 0 && (piece == null || piece.ConfigId != exchange.EquiplId) ? CmdWrapper.Types.ResultCode.GeneralEquipmentNotExist
+                : needs.Any(n => state.Items.Where(i => i.ItemId == n.Item1).Sum(i => i.Count) < n.Item2) ? CmdWrapper.Types.ResultCode.MaterialCompoundNotEnough
+                : !req.IsImmediately && state.ForgeQueues.Any(q => q.State == CommonQueueState.Ing) ? CmdWrapper.Types.ResultCode.CommonQueueNotIdel
+                : req.IsImmediately && !CityPayDiamonds(state, cooldown, ExchangeType.ExchangeGeneralEquipmentTime) ? CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough
+                : CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResMaterialsCompound, code);
+                yield break;
+            }
+            pushes.Add(ItemsPush(needs.Select(n => { var item = state.Items.First(i => i.ItemId == n.Item1 && i.Count >= n.Item2); item.Count -= n.Item2; return item; }).ToList()));
+            if (exchange.EquiplId != 0)
+            {
+                state.Equipment.Remove(piece);
+                pushes.Add(Reply.Push(CmdType.PushDelGeneralEquipmentInfo, new PushDelGeneralEquipmentInfo { EquipmentsIds = { piece.Id } }));
+            }
+            var now = state.Now();
+            var queue = new CommonQueueInfo { Id = state.NextId(), LogicConfigId = exchange.Id, State = CommonQueueState.Ing, StartTime = now, EndTime = now + cooldown, TotalTime = (int)cooldown };
+            if (req.IsImmediately)
+            {
+                pushes.Add(CityResourcePush(state));
+                EquipmentGiveDrop(state, exchange.DropId, pushes);
+            }
+            else
+            {
+                state.ForgeQueues.Add(queue);
+                if (piece != null && exchange.EquiplId != 0)
+                {
+                    state.ForgeBases[queue.Id] = piece;
+                }
+                pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Occupy }));
+            }
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResMaterialsCompound, null);
+        }
+
+        /// <summary>
+        /// ReqCommonQueueSpeedUp: a running forge queue's time is cut by speed-up items (config id; for equipment or
+        /// all) or, with the currency, all of it for its diamonds; a queue whose time is over ends.
+        /// </summary>
+        private static IEnumerable<Reply> CommonQueueSpeedUp(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCommonQueueSpeedUp.Parser.ParseFrom(request);
+            var state = session.State;
+            var queue = state.ForgeQueues.FirstOrDefault(q => q.Id == req.QueueId && q.State == CommonQueueState.Ing);
+            var pushes = new List<Reply>();
+            var left = queue == null ? 0 : Math.Max(0, queue.EndTime - state.Now());
+            var currency = req.IsUseCurrency == 1;
+            var cut = queue == null ? 0 : currency ? (CityPayDiamonds(state, left, ExchangeType.ExchangeGeneralEquipmentTime) ? left : 0)
+                : CitySpeedItem(state, state.Items.FirstOrDefault(i => i.ItemId == req.ItemId)?.Id ?? 0, req.Num, left, SpeedItemType.GeneralEquipment, pushes);
+            if (cut <= 0)
+            {
+                yield return Reply.Error(CmdType.ResCommonQueueSpeedUp, queue == null ? CmdWrapper.Types.ResultCode.CommonQueueNotExist : currency ? CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough : CmdWrapper.Types.ResultCode.ItemNotEnough);
+                yield break;
+            }
+            if (currency)
+            {
+                pushes.Add(CityResourcePush(state));
+            }
+            queue.EndTime = Math.Max(state.Now(), queue.EndTime - cut);
+            queue.StartTime = queue.EndTime - queue.TotalTime;
+            pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Speedup }));
+            EquipmentForgeFinish(state, queue, pushes);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResCommonQueueSpeedUp, null);
+        }
+
+        /// <summary>ReqCommonQueueCancle: a running forge queue stops; its materials, special item and piece come back.</summary>
+        private static IEnumerable<Reply> CommonQueueCancle(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqCommonQueueCancle.Parser.ParseFrom(request);
+            var state = session.State;
+            var pushes = new List<Reply>();
+            state.ForgeQueues.ForEach(q => EquipmentForgeFinish(state, q, pushes));
+            var queue = state.ForgeQueues.FirstOrDefault(q => q.Id == req.QueueId && q.State == CommonQueueState.Ing);
+            var exchange = queue == null ? null : CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == queue.LogicConfigId);
+            if (exchange == null)
+            {
+                yield return Reply.Error(CmdType.ResCommonQueueCancle, CmdWrapper.Types.ResultCode.CommonQueueNotExist);
+                yield break;
+            }
+            queue.State = CommonQueueState.IdleQueue;
+            var items = exchange.MaterialId.Select((id, i) => ItemGive(state, id, At(exchange.MaterialNum, i, 0))).ToList();
+            if (exchange.ItemNum > 0)
+            {
+                items.Add(ItemGive(state, exchange.ItemId, exchange.ItemNum));
+            }
+            pushes.Add(ItemsPush(items));
+            if (state.ForgeBases.Remove(queue.Id, out var piece))
+            {
+                state.Equipment.Add(piece);
+                pushes.Add(Reply.Push(CmdType.PushGeneralEquipmentInfo, new PushGeneralEquipmentInfo { Equipment = piece.Clone() }));
+            }
+            pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Cancle }));
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResCommonQueueCancle, null);
+        }
+
+        #endregion
     }
 }

@@ -59,6 +59,7 @@ namespace GameServer
             { CmdType.ReqWeaponDismantling, WeaponDismantling }, { CmdType.ReqWeaponUpgrade, WeaponUpgrade },
             { CmdType.ReqGeneralEquipmentDecompose, GeneralEquipmentDecompose },
             { CmdType.ReqSaveEquipDressDesign, SaveEquipDressDesign }, { CmdType.ReqUseEquipDressDesign, UseEquipDressDesign },
+            { CmdType.ReqMaterialsCompound, MaterialsCompound }, { CmdType.ReqCommonQueueSpeedUp, CommonQueueSpeedUp }, { CmdType.ReqCommonQueueCancle, CommonQueueCancle },
             { CmdType.ReqHeroCompose, HeroCompose },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.NotifyPickUpDecorationBuilding, DecorationPickUp }, { CmdType.NotifyPlaceDecorationBuilding, DecorationPlace }, { CmdType.ReqDispatchWorker, DispatchWorker }, { CmdType.ReqBuyResource, BuyResource }, { CmdType.ReqBuildingProsperity, BuildingProsperity },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed }, { CmdType.NotifyArmsQueueCancel, ArmsQueueCancel },
@@ -123,6 +124,7 @@ namespace GameServer
             yield return AccountLoginPush(state);
             yield return EquipmentLoginPush(state);
             yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
+            yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => q.Clone()) } });
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

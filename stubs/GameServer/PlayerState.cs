@@ -34,6 +34,9 @@ namespace GameServer
         public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
         /// <summary>The commander's equipment plans (quick swap): pieces by slot, by the plan's index.</summary>
         public readonly List<EquipmentDressDesign> EquipPlans = new List<EquipmentDressDesign>();
+        /// <summary>The equipment forge's queues, and the piece each running one took (given back on a cancel).</summary>
+        public readonly List<CommonQueueInfo> ForgeQueues = new List<CommonQueueInfo>();
+        public readonly Dictionary<long, GeneralEquipmentInfo> ForgeBases = new Dictionary<long, GeneralEquipmentInfo>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo();
         public int WorkerCapacity = 2;

@@ -16,7 +16,8 @@ namespace Game.Tests
         /// commander window, whose first slot lists the commander's helmets. The first is put on
         /// and shows in the slot; the second replaces it; the third needs commander level 5 (the
         /// game's own message) and stays off; the worn one is taken off and the slot is empty. The field
-        /// cap is broken down; of the equipment plans, one is renamed and one put on.
+        /// cap is broken down; of the equipment plans, one is renamed and one put on; the steel helmet is
+        /// upgraded in the forge (a cancel, a speed-up by an item and at once).
         /// </summary>
         [Fact]
         public void TheCommanderPutsOnSwapsAndTakesOffAHelmet()
@@ -69,6 +70,31 @@ namespace Game.Tests
             Assert.True(game.Until(() => Worn() == 1102));
             Assert.Contains(Slot + "EquipStatu/CommonStatu/EquipCell/Name  \"Steel Helmet\"", game.Do("frames 2\nshow"));
             Assert.Equal(new[] { 1102 }, ServerWorn());
+
+            // The steel helmet's Upgrade opens the forge (Marshal's Helmet for it and the two alloys): forged (it is worn:
+            // the game asks first), cancelled (the helmet and alloys come back), forged again and sped up by a 5-minute
+            // item and then at once for diamonds: the Marshal's Helmet is the player's.
+            const string Forge = "UIRoot/Window/EquipCompoundView/";
+            const string Running = Forge + "ForgingTransformGroup/ForgingTransform/";
+            const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)";
+            const string Confirm = "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton";
+            int Alloys() => state.Items.Where(i => i.ItemId == 24001).Sum(i => i.Count);
+            var start = $"tap {Forge}ForgeTransformGroup/ForgeTransform/ForgeBtnGroup/ForgeBtn\nframes 5\n{Confirm}";
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}/DetailBtn\nframes 10\ntap UIRoot/Popup/EquipDetailView/UpgradeBtnGroup/UpgradeBtn\nframes 10\n{start}");
+            Assert.True(game.Until(() => state.ForgeQueues.Any(q => q.State == CommonQueueState.Ing)));
+            Assert.Equal(0, Alloys());
+            game.Do("frames 5");
+            Assert.True(game.Shows(Running + "CurrentQueueEquipNameGroup/CurrentQueueEquipName") && game.Shows("\"Marshal's Helmet\""));
+            game.Do($"tap {Running}CancleForgeBtnGroup/CancleForgeBtn\nframes 5\n{Confirm}");
+            Assert.True(game.Until(() => Alloys() == 2));
+            Assert.Contains(state.Equipment, e => e.ConfigId == 1102);
+            game.Do($"frames 5\n{start}\nframes 10\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}#2/UseBtn");
+            Assert.True(game.Until(() => state.ForgeQueues.Last().EndTime - state.Now() < 300000));
+            game.Do($"frames 5\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}/SpeedNowBtn");
+            Assert.True(game.Until(() => state.Equipment.Count(e => e.ConfigId == 1103) == 2));
+            game.Do("frames 5");
+            Assert.True(game.Shows("\"You got Marshal's Helmet.\""));
+            Assert.DoesNotContain(state.Equipment, e => e.ConfigId == 1102);
         }
     }
 }

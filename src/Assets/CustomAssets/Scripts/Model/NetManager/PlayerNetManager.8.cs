@@ -211,7 +211,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
                 {
                     return;
                 }
-                FunUtil.SafePostEvent(EventHelper.OnShowFloatTipsAction, LangUtil.GetString("UI_GeneralEquipment_63", item.Name));
+                FunUtil.SafePostEvent(EventHelper.OnShowFloatTipsAction, LangUtil.GetString("UI_GeneralEquipment_63", LangUtil.GetString(item.Name)));
             }
         }
 

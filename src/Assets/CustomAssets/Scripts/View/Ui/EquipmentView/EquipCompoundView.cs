@@ -181,7 +181,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView
                 param.CostCodPoint = cost;
                 // The success tip shows before the request is sent, so it appears even if the
                 // server rejects it.
-                MessageBoxManager.Instance.ShowFloatTip(LangUtil.GetString("UI_GeneralEquipment_63", _resultEquip.Name));
+                MessageBoxManager.Instance.ShowFloatTip(LangUtil.GetString("UI_GeneralEquipment_63", LangUtil.GetString(_resultEquip.Name)));
             }
 
             PlayerNetManager.ReqMaterialsCompound(param);
