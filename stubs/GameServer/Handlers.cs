@@ -60,6 +60,11 @@ namespace GameServer
             { CmdType.NotifyUseItem, UseItemOrBoost }, { CmdType.ReqHeroLevelUp, HeroLevelUp }, { CmdType.ReqHeroRankUp, HeroRankUp }, { CmdType.ReqHeroTalentLearn, HeroTalentLearn }, { CmdType.ReqReceiveHeroPresent, ReceiveHeroPresent },
             { CmdType.ReqHeroCollegeOpen, HeroCollegeOpen }, { CmdType.ReqHeroCollegeTrain, HeroCollegeTrain }, { CmdType.ReqHeroCollegeStop, HeroCollegeStop }, { CmdType.ReqHeroCollegeRec, HeroCollegeRec },
             { CmdType.ReqOpenRecruitPanel, OpenRecruitPanel }, { CmdType.ReqItemLottery, ItemLottery }, { CmdType.ReqWeaponCreate, WeaponCreate }, { CmdType.ReqWeaponGet, WeaponGet }, { CmdType.ReqWeaponCreateSpeed, WeaponCreateSpeed }, { CmdType.ReqWeaponUp, WeaponUp }, { CmdType.ReqWeaponDown, WeaponDown }, { CmdType.ReqDressOrDownGeneralEquipment, DressOrDownGeneralEquipment }, { CmdType.ReqWeaponPartCompose, WeaponPartCompose },
+            { CmdType.ReqWeaponDismantling, WeaponDismantling }, { CmdType.ReqWeaponUpgrade, WeaponUpgrade },
+            { CmdType.ReqGeneralEquipmentDecompose, GeneralEquipmentDecompose },
+            { CmdType.ReqSaveEquipDressDesign, SaveEquipDressDesign }, { CmdType.ReqUseEquipDressDesign, UseEquipDressDesign },
+            { CmdType.ReqMaterialsCompound, MaterialsCompound }, { CmdType.ReqCommonQueueSpeedUp, CommonQueueSpeedUp }, { CmdType.ReqCommonQueueCancle, CommonQueueCancle },
+            { CmdType.ReqHeroCompose, HeroCompose },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.NotifyPickUpDecorationBuilding, DecorationPickUp }, { CmdType.NotifyPlaceDecorationBuilding, DecorationPlace }, { CmdType.ReqDispatchWorker, DispatchWorker }, { CmdType.ReqBuyResource, BuyResource }, { CmdType.ReqBuildingProsperity, BuildingProsperity },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed }, { CmdType.NotifyArmsQueueCancel, ArmsQueueCancel },
             { CmdType.ReqCreateTrap, CreateTrap }, { CmdType.ReqGainTrap, GainTrap }, { CmdType.ReqTrapDimissed, TrapDimissed }, { CmdType.NotifyTrapQueueCancel, TrapQueueCancel }, { CmdType.ReqUpdateGarrison, UpdateGarrison }, { CmdType.ReqUpgradeTechnology, UpgradeTechnology }, { CmdType.ReqUpgradeTechnologyInstant, UpgradeTechnologyInstant }, { CmdType.ReqSpeedTechnologyQueue, SpeedTechnologyQueue }, { CmdType.NotifyUseMachineSkill, UseMachineSkill }, { CmdType.NotifyUpdateMachineStatus, UpdateMachineStatus },
@@ -79,7 +84,7 @@ namespace GameServer
             { CmdType.ReqPlaceAllianceBuilding, PlaceAllianceBuilding }, { CmdType.ReqGetAllianceTurrentLog, GetAllianceTurrentLog }, { CmdType.ReqRemoveAllianceBuilding, RemoveAllianceBuilding },
             { CmdType.ReqMarchMassInfo, MarchMassInfo }, { CmdType.ReqMarchMassRepatriate, MarchMassRepatriate }, { CmdType.NotifyMarchMassDismiss, MarchMassDismiss },
             { CmdType.ReqUpgradeGeneralTalent, UpgradeGeneralTalent }, { CmdType.ReqUpgradeGeneralTalentMax, UpgradeGeneralTalentMax }, { CmdType.ReqResetGeneralTalent, ResetGeneralTalent }, { CmdType.ReqActiveGeneralTalent, ActiveGeneralTalent },
-            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay }, { CmdType.NotifyPveformationChange, PveFormationChange }, { CmdType.ReqCampaignSweep, CampaignSweep },
+            { CmdType.ReqCampaignChallenge, CampaignChallenge }, { CmdType.ReqCampaignReceive, CampaignReceive }, { CmdType.ReqPvpReplay, PvpReplay }, { CmdType.NotifyPveformationChange, PveFormationChange }, { CmdType.ReqCampaignSweep, CampaignSweep }, { CmdType.NotifyEndDialog, EndDialog },
         };
 
         /// <summary>Ticket server: names this listener as the game server.</summary>
@@ -133,6 +138,8 @@ namespace GameServer
             yield return HeroesLoginPush(state);
             yield return AccountLoginPush(state);
             yield return EquipmentLoginPush(state);
+            yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
+            yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => q.Clone()) } });
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

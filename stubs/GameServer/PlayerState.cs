@@ -33,6 +33,11 @@ namespace GameServer
         public readonly List<WeaponBuildQueue> WeaponQueues = new List<WeaponBuildQueue>();
         public readonly List<GeneralEquipmentInfo> Equipment = new List<GeneralEquipmentInfo>();
         public readonly List<PlayerChestInfo> Chests = new List<PlayerChestInfo>();
+        /// <summary>The commander's equipment plans (quick swap): pieces by slot, by the plan's index.</summary>
+        public readonly List<EquipmentDressDesign> EquipPlans = new List<EquipmentDressDesign>();
+        /// <summary>The equipment forge's queues, and the piece each running one took (given back on a cancel).</summary>
+        public readonly List<CommonQueueInfo> ForgeQueues = new List<CommonQueueInfo>();
+        public readonly Dictionary<long, GeneralEquipmentInfo> ForgeBases = new Dictionary<long, GeneralEquipmentInfo>();
         public readonly SocialState Social = new SocialState();
         public CityWallDefenseInfo CityWall = new CityWallDefenseInfo();
         public int WorkerCapacity = 2;
@@ -82,8 +87,8 @@ namespace GameServer
             s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11301, WeaponPartNum = 10 });
             s.Heroes.Add(new ProtoHero { Id = 1, KeyId = s.NextId(), TypeId = 1, Level = 1, Star = 1, Rank = 1 });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 1, Count = 5, GainTime = s.RegisterTime });
-            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101).
-            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11008, 2), (11101, 20) })
+            // Backpack, hero experience, rank, recruit items and hero shards (Gds item rows 11001-11008, 11101; 11104: a hero not held, enough to make her).
+            foreach (var (itemId, count) in new[] { (11001, 3), (11002, 2), (11003, 2), (11004, 10), (11005, 2), (11006, 10), (11007, 5), (11008, 2), (11101, 20), (11104, 10) })
             {
                 s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = itemId, Count = count, GainTime = s.RegisterTime });
             }
@@ -98,8 +103,13 @@ namespace GameServer
             Handlers.CommanderDefaults(s);
             Handlers.EquipmentDefaults(s);
             Handlers.ChestDefaults(s);
-            // Two plain barrels (weaponparts 11303), fewer than a fine one takes.
-            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 2 });
+            // Eight plain barrels (weaponparts 11303): two fine ones take six, and the two left are fewer than a third takes;
+            // two fine parts of the other two types (11306, 11308), so the rifle's next level (weaponupgrade 2) is within reach.
+            s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = 11303, WeaponPartNum = 8 });
+            foreach (var configId in new[] { 11306, 11308 })
+            {
+                s.WeaponParts.Add(new WeaponPartInfo { WeaponPartId = s.NextId(), WeaponPartConfigId = configId, WeaponPartNum = 2 });
+            }
             s.Power = 1000;
             return s;
         }

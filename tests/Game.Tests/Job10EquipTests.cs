@@ -15,7 +15,9 @@ namespace Game.Tests
         /// Job 10, the commander's equipment, from the start: the home window's portrait opens the
         /// commander window, whose first slot lists the commander's helmets. The first is put on
         /// and shows in the slot; the second replaces it; the third needs commander level 5 (the
-        /// game's own message) and stays off; the worn one is taken off and the slot is empty.
+        /// game's own message) and stays off; the worn one is taken off and the slot is empty. The field
+        /// cap is broken down; of the equipment plans, one is renamed and one put on; the steel helmet is
+        /// upgraded in the forge (a cancel, a speed-up by an item and at once).
         /// </summary>
         [Fact]
         public void TheCommanderPutsOnSwapsAndTakesOffAHelmet()
@@ -46,6 +48,53 @@ namespace Game.Tests
             game.Do($"tap {Dress}BackBtnGroup/BackBtn\nframes 5");
             Assert.False(game.Shows(Slot + "EquipStatu/CommonStatu/EquipCell/Name"));
             Assert.Empty(ServerWorn());
+
+            // The field cap, not worn, is broken down from its details: it goes, its materials (two alloys) come.
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}/DetailBtn\nframes 10\ntap UIRoot/Popup/EquipDetailView/DecompondBtnGroup/DecompondBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
+            Assert.True(game.Until(() => state.Equipment.All(e => e.ConfigId != 1101)));
+            Assert.Equal(2, state.Items.Where(i => i.ItemId == 24001).Sum(i => i.Count));
+            var list = game.Do("frames 5\nshow");
+            Assert.Contains(Cell + "/EquipUI/Name  \"Steel Helmet\"", list);
+            Assert.DoesNotContain("\"Field Cap\"", list);
+
+            // The quick swap lists the new player's two plans: the second is renamed in its edit window, the first is
+            // used and puts the steel helmet on in slot 1.
+            const string Plans = "UIRoot/Popup/EquipmentSwapPlanView/ContentGroup/Content/Cell(Clone)";
+            const string Edit = "UIRoot/Window/EquipmentPlanEditView/";
+            game.Do($"tap {Dress}BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/CommanderView/ChangeEquipPlanBtnGroup/ChangeEquipPlanBtn\nframes 10\n"
+                + $"tap {Plans}#2/EditButton\nframes 10\ntype {Edit}EditNameGroup/EditName Bare\ntap {Edit}ConfirmBtnGroup/ConfirmBtn");
+            Assert.True(game.Until(() => state.EquipPlans[1].Name == "Bare"));
+            game.Do($"tap {Edit}CloseBtnGroup/CloseBtn\nframes 5\ntap UIRoot/Window/CommanderView/ChangeEquipPlanBtnGroup/ChangeEquipPlanBtn\nframes 10");
+            Assert.True(game.Shows(Plans + "#2/DescTxt") && game.Shows("\"Bare\"") && game.Shows("\"Plan 1\""));
+            game.Do($"tap {Plans}/UseButton");
+            Assert.True(game.Until(() => Worn() == 1102));
+            Assert.Contains(Slot + "EquipStatu/CommonStatu/EquipCell/Name  \"Steel Helmet\"", game.Do("frames 2\nshow"));
+            Assert.Equal(new[] { 1102 }, ServerWorn());
+
+            // The steel helmet's Upgrade opens the forge (Marshal's Helmet for it and the two alloys): forged (it is worn:
+            // the game asks first), cancelled (the helmet and alloys come back), forged again and sped up by a 5-minute
+            // item and then at once for diamonds: the Marshal's Helmet is the player's.
+            const string Forge = "UIRoot/Window/EquipCompoundView/";
+            const string Running = Forge + "ForgingTransformGroup/ForgingTransform/";
+            const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)";
+            const string Confirm = "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton";
+            int Alloys() => state.Items.Where(i => i.ItemId == 24001).Sum(i => i.Count);
+            var start = $"tap {Forge}ForgeTransformGroup/ForgeTransform/ForgeBtnGroup/ForgeBtn\nframes 5\n{Confirm}";
+            game.Do($"tap {Slot}DetailBtn\nframes 10\ntap {Cell}/DetailBtn\nframes 10\ntap UIRoot/Popup/EquipDetailView/UpgradeBtnGroup/UpgradeBtn\nframes 10\n{start}");
+            Assert.True(game.Until(() => state.ForgeQueues.Any(q => q.State == CommonQueueState.Ing)));
+            Assert.Equal(0, Alloys());
+            game.Do("frames 5");
+            Assert.True(game.Shows(Running + "CurrentQueueEquipNameGroup/CurrentQueueEquipName") && game.Shows("\"Marshal's Helmet\""));
+            game.Do($"tap {Running}CancleForgeBtnGroup/CancleForgeBtn\nframes 5\n{Confirm}");
+            Assert.True(game.Until(() => Alloys() == 2));
+            Assert.Contains(state.Equipment, e => e.ConfigId == 1102);
+            game.Do($"frames 5\n{start}\nframes 10\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}#2/UseBtn");
+            Assert.True(game.Until(() => state.ForgeQueues.Last().EndTime - state.Now() < 300000));
+            game.Do($"frames 5\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}/SpeedNowBtn");
+            Assert.True(game.Until(() => state.Equipment.Count(e => e.ConfigId == 1103) == 2));
+            game.Do("frames 5");
+            Assert.True(game.Shows("\"You got Marshal's Helmet.\""));
+            Assert.DoesNotContain(state.Equipment, e => e.ConfigId == 1102);
         }
     }
 }

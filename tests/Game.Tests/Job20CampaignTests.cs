@@ -16,7 +16,7 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 20 from the home window: the campaign's chapter 1, its checkpoint 1-1 fought with the
-        /// player's hero (PVE logic and views frame by frame) and won; the result window shows the
+        /// player's hero (PVE logic and views frame by frame) and won, with its start and end dialogues; the result window shows the
         /// stars that the server recorded and the rewards. Checkpoint 1-2 (two level-5 heroes) is
         /// fought next and lost: no record. The chapter's 2-star box is claimed (800 steel); the
         /// 6-star box, not reached, only shows its contents (diamonds, by name) and is not claimed.
@@ -28,7 +28,14 @@ namespace Game.Tests
             var battle = game.Server.State.Battle;
             game.Do(Enter);
             Assert.True(game.Shows(LangUtil.GetString("IDS_Checkpoint_Desc_1701")));
-            game.Do(Battle + "\n" + Hero + "\n" + Fight);
+            // Its start dialogue plays before the battle, its end dialogue after the win (the steps told to the server), then the result.
+            const string Dialogue = "UIRoot/DialogueView/Box/";
+            game.Do(Battle + "\n" + Hero + "\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\nwait DialogueView/Box 600\nframes 100");
+            Assert.True(game.Shows(Dialogue + "LeftName/LeftNameTxt") && game.Shows("\"Raiders hold the road ahead. Clear them out!\""));
+            game.Do($"tap {Dialogue}Btn\nwait DialogueView/Box 1500\nframes 100");
+            Assert.True(game.Shows(Dialogue + "ContentTxt") && game.Shows("\"The road is clear. On to the next post.\""));
+            Assert.Equal(2, battle.EndDialogs[1701]);
+            game.Do($"tap {Dialogue}Btn\nwait CampaignEndResultView/ExitBtnGroup 1500\nframes 5");
             var first = battle.Campaigns.Single(c => c.CampaignId == 1701);
             Assert.True(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + first.Star));
             Assert.False(game.Shows(Window + "CampaignEndResultView/BattleDetailsGroup/BattleDetails/Star" + (first.Star + 1)));
@@ -61,6 +68,9 @@ namespace Game.Tests
             // 1-1, won with 3 stars, swept once: its rewards show in the sweep window, an attempt is used.
             game.Do("tap UIRoot/Window/CampaignCheckPointView/ScrollListGroup/ScrollList/Content/Cell(Clone)/TouchButton\ntap UIRoot/Window/CampaignCheckPointView/SweepButtonGroup/SweepButton\nframes 30");
             Assert.True(game.Shows("SweepView/RewardTranGroup/RewardTran/RewardCell(Clone)/NumBox/NumText") && first.AttackNum == 2);
+            // Swept five times at once (its attempts allow it after the win and a sweep): five times the rewards, five attempts used.
+            game.Do("tap UIRoot/Popup/SweepView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/CampaignCheckPointView/SweepFiveButtonGroup/SweepFiveButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 30");
+            Assert.True(game.Shows("\"Sweep x5\"") && game.Shows("\"2,500\"") && first.AttackNum == 7);
             game.Do("tap UIRoot/Popup/CommonRewardView/CloseBtnGroup/CloseBtn\ntap UIRoot/Window/CampaignCheckPointView/BackButtonGroup/BackButton/OriginalButton\nframes 10");
             Assert.Equal("[button]", Host.Program.Screen.Capture()[Window + "CampaignView/BackButtonGroup/BackButton"]);
         }
