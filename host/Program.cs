@@ -1,6 +1,7 @@
 // The host example: does the Unity host's part (the first scene's root objects, the frame loop, the screen, taps and typed text) and no more.
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
@@ -14,7 +15,7 @@ namespace Host
     /// <summary>
     /// Usage: Host [TICKET_PORT]. Without a port (and without GAME_TICKET_PORT) the server stand-in
     /// runs in this process on a free port of 127.0.0.1. Commands come from stdin, one a line:
-    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit.
+    /// show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | dragcity X Z X2 Z2 ... | type PATH TEXT | pick PATH INDEX | quit.
     /// </summary>
     public static class Program
     {
@@ -47,6 +48,8 @@ namespace Host
             var device = Path.Combine(Path.GetTempPath(), "game-host-" + Environment.ProcessId);
             SetDefault("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
             SetDefault("UNITY_TEMPORARY_CACHE_PATH", Path.Combine(device, "cache"));
+            // The project's own layers (its tag manager): the city's ground and its road grid, which the city's rays look for.
+            SetDefault("UNITY_LAYERS", "8=terrain,9=Road");
 
             StandInServer server = null;
             var portText = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("GAME_TICKET_PORT");
@@ -140,10 +143,25 @@ namespace Host
                     return true;
                 }
                 case "tapworld":
-                    // A tap on the world map's tile X Z.
-                    Scene.TapWorldTile(int.Parse(parts[1]), int.Parse(parts[2].Split(' ')[0]), n => Run(n, screen));
+                    // A tap on the world map's tile X Z, or on the city's while the city shows.
+                    if (!Scene.TapCityTile(int.Parse(parts[1]), int.Parse(parts[2].Split(' ')[0]), n => Run(n, screen)))
+                    {
+                        Scene.TapWorldTile(int.Parse(parts[1]), int.Parse(parts[2].Split(' ')[0]), n => Run(n, screen));
+                    }
                     screen.PrintChanges();
                     return true;
+                case "dragcity":
+                {
+                    // A finger down on the city's tile X Z, moved over the tiles that follow (X Z each) and lifted.
+                    var n = line.Split(' ', StringSplitOptions.RemoveEmptyEntries)[1..].Select(int.Parse).ToArray();
+                    var tiles = Enumerable.Range(1, n.Length / 2 - 1).Select(i => (n[2 * i], n[2 * i + 1])).ToList();
+                    if (n.Length < 4 || !Scene.DragCityTile(n[0], n[1], tiles, f => Run(f, screen)))
+                    {
+                        Console.WriteLine("[host] usage: dragcity X Z X2 Z2 ... (while the city shows)");
+                    }
+                    screen.PrintChanges();
+                    return true;
+                }
                 case "tap":
                     Input(parts.Length > 1 ? line.Substring(line.IndexOf(' ') + 1) : "", null, screen);
                     return true;
@@ -169,7 +187,7 @@ namespace Host
                     screen.PrintChanges();
                     return true;
                 default:
-                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | type PATH TEXT | pick PATH INDEX | quit");
+                    Console.WriteLine("[host] commands: show | tree [PATH] | frames N | wait TEXT [MAXFRAMES] | tap PATH | tapworld X Z | dragcity X Z X2 Z2 ... | type PATH TEXT | pick PATH INDEX | quit");
                     return true;
             }
         }

@@ -23,7 +23,10 @@ namespace Host
             var camera = new GameObject("CityScene Main Camera");
             camera.SetActive(false);
             camera.AddComponent<Camera>();
+            // Above the city's south edge, looking down on its 40 by 40 tiles.
+            camera.transform.SetPositionAndRotation(new Vector3(20, 25, -5), Quaternion.Euler(45, 0, 0));
             camera.AddComponent<BitBenderGames.TouchInputController>();
+            camera.AddComponent<BitBenderGames.MobileTouchCamera>();
             camera.SetActive(true);
             new GameObject("ZoomOutCamera").AddComponent<Camera>();
 
@@ -32,6 +35,7 @@ namespace Host
                 var name = $"bldrt_{basic.ModelAreaX}_{basic.ModelAreaY}";
                 Resources.Load(name, typeof(BuildingBaseView));
                 Resources.Load(name, typeof(PointerResponser));
+                BuildingCollider(Resources.Load<GameObject>(name), basic.ModelAreaX, basic.ModelAreaY);
                 // The building's upgrade animation.
                 var building = Resources.Load<GameObject>(name);
                 if (building.transform.Find("UpgradeAnimation") == null)
@@ -53,6 +57,7 @@ namespace Host
             }
 
             BuildSceneUi();
+            PrepareCityEdit();
 
             // (Bundle loads ask by lower-cased asset name.)
             // A building's model (by footprint, when its level names none) holds its effect node first.

@@ -453,6 +453,121 @@ namespace GameServer
 
         #endregion
 
+        #region Roads and moving buildings (job 2)
+
+        /// <summary>The tiles that the building covers (its Outside type none), X right and Z down the map from its corner, as the client counts them.</summary>
+        private static IEnumerable<(int X, int Z)> CityTiles(BuildingInfo b, int x, int z)
+        {
+            var basic = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            if (basic == null || basic.Outside == 1)
+            {
+                yield break;
+            }
+            for (var i = 0; i < basic.ModelAreaX; i++)
+            {
+                for (var j = 0; j < basic.ModelAreaY; j++)
+                {
+                    yield return (x + i, z + j);
+                }
+            }
+        }
+
+        /// <summary>Whether the tile is on the 40 by 40 map and under no standing building (but SELF) and, for a building, no road.</summary>
+        private static bool CityTileFree(PlayerState state, (int X, int Z) tile, BuildingInfo self, bool road)
+        {
+            return tile.X >= 0 && tile.Z >= 0 && tile.X < 40 && tile.Z < 40 && (road || !state.City.Roads.Contains(tile))
+                && !state.Buildings.Any(b => b != self && !b.IsPickup && CityTiles(b, b.Position.X, b.Position.Z).Contains(tile));
+        }
+
+        /// <summary>
+        /// NotifyBuildingMove (no answer): the player's building, of a movable type (buildingbasic
+        /// Unmovable not 1), stands at the position and direction sent when its tiles there are free
+        /// (BuildingManager.MoveBuilding); then it is pushed back as it stands.
+        /// </summary>
+        private static IEnumerable<Reply> BuildingMove(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyBuildingMove.Parser.ParseFrom(request);
+            var state = session.State;
+            return DecorationMove(state, req.BuildingId,
+                b => CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Any(r => r.TypeId == b.TypeId && r.Unmovable != 1)
+                    && CityTiles(b, req.TargetPosition.X, req.TargetPosition.Z).All(t => CityTileFree(state, t, b, false)),
+                b => { b.Position = new TileCoordinate { X = req.TargetPosition.X, Z = req.TargetPosition.Z }; b.Direction = req.Direction; });
+        }
+
+        /// <summary>The player's roads as the login and PushRoadList carry them.</summary>
+        private static IEnumerable<RoadInfo> CityRoads(PlayerState state)
+        {
+            return state.City.Roads.Select(t => new RoadInfo { Position = new TileCoordinate { X = t.X, Z = t.Z } });
+        }
+
+        private static Reply CityRoadPush(PlayerState state)
+        {
+            var push = new PushRoadList();
+            push.RoadList.AddRange(CityRoads(state));
+            return Reply.Push(CmdType.PushRoadList, push);
+        }
+
+        /// <summary>
+        /// NotifyRoadBuild (no answer): road on each tile sent; refused (RoadOccupied, nothing built)
+        /// when a tile is off the map or under a building, as the client's check (RoadManager). The
+        /// road list is pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> RoadBuild(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyRoadBuild.Parser.ParseFrom(request);
+            var state = session.State;
+            var tiles = req.RoadBuildCoord.Select(c => (c.X, c.Z)).ToList();
+            if (!tiles.All(t => CityTileFree(state, t, null, true)))
+            {
+                yield return Reply.Error(CmdType.NotifyRoadBuild, CmdWrapper.Types.ResultCode.RoadOccupied);
+            }
+            else
+            {
+                state.City.Roads.UnionWith(tiles);
+            }
+            yield return CityRoadPush(state);
+        }
+
+        /// <summary>NotifyRoadDestroy (no answer): no road on the tiles sent (the client checks nothing); the road list is pushed after.</summary>
+        private static IEnumerable<Reply> RoadDestroy(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyRoadDestroy.Parser.ParseFrom(request);
+            session.State.City.Roads.ExceptWith(req.RoadDestroyCoord.Select(c => (c.X, c.Z)));
+            yield return CityRoadPush(session.State);
+        }
+
+        #endregion
+
+        #region Hero appointments (job 2)
+
+        /// <summary>
+        /// ReqOperateAppointHero: the hero appointed to each building type sent (0: none), kept for
+        /// the types whose appointbuilding row the player's building of the type has unlocked (its
+        /// level at least Unlock), as the client sends them; the answer carries them all, which the
+        /// client keeps (UpdateAppointHero).
+        /// </summary>
+        private static IEnumerable<Reply> OperateAppointHero(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOperateAppointHero.Parser.ParseFrom(request);
+            var state = session.State;
+            var rows = CityTable("appointbuilding", AppointBuilding_ARRAY.Parser).Items;
+            foreach (var hero in req.AppHeroList.Where(h => rows.Any(r => r.Buliding == h.BuildingType && CityUnlocked(state, r.Buliding + ";" + r.Unlock))))
+            {
+                state.City.AppointHeroes[hero.BuildingType] = hero.HeroId;
+            }
+            var res = new ResOperateAppointHero();
+            res.AppHeroList.AddRange(CityAppointHeroes(state));
+            yield return Reply.Response(CmdType.ResOperateAppointHero, res);
+        }
+
+        /// <summary>The appointed heroes by building type, as the answer and the login carry them.</summary>
+        private static IEnumerable<AppointHero> CityAppointHeroes(PlayerState state)
+        {
+            return state.City.AppointHeroes.Select(h => new AppointHero { BuildingType = h.Key, HeroId = h.Value });
+        }
+
+        #endregion
+
         #region Resources and workers (job 3)
 
         /// <summary>
@@ -1413,6 +1528,8 @@ namespace GameServer
             info.ArmsInfo.Clear();
             info.ArmsInfo.AddRange(state.Troops.Select(t => t.Clone()));
             info.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
+            info.AppointHeros.AddRange(CityAppointHeroes(state));
+            info.RoadList.AddRange(CityRoads(state));
             info.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
             info.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
             info.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
@@ -1459,6 +1576,10 @@ namespace GameServer
     {
         public readonly List<ArmyQueueInfo> ArmyQueues = new List<ArmyQueueInfo>();
         public readonly Dictionary<int, int> Wounded = new Dictionary<int, int>();
+        /// <summary>The hero (key id) appointed to each building type.</summary>
+        public readonly Dictionary<int, long> AppointHeroes = new Dictionary<int, long>();
+        /// <summary>The road tiles (X right, Z down the map).</summary>
+        public readonly HashSet<(int X, int Z)> Roads = new HashSet<(int X, int Z)>();
         public readonly List<HospitalQueueInfo> HospitalQueues = new List<HospitalQueueInfo>();
         public readonly List<TrapInfo> Traps = new List<TrapInfo>();
         public readonly List<TrapQueueInfo> TrapQueues = new List<TrapQueueInfo>();

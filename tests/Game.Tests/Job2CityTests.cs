@@ -17,7 +17,9 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
-        /// window; the build menu opens with its decorations and
+        /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
+        /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
+        /// server alike; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -40,9 +42,27 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             // The Command Centre's menu has Details and Upgrade, which opens its upgrade window.
-            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows(Upgrade));
             game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+            // The Command Centre's Appoint lists the cannery (development); its hero, chosen and confirmed, is kept by the server.
+            const string Appoint = "UIRoot/Window/AppointHeroView/";
+            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            Assert.Contains($"{Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/BuildingName  \"Cannery\"", game.Do("show"));
+            game.Do($"tap {Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/AddButton\nframes 10\ntap UIRoot/Window/AppointSelectHeroView/ScrollContentGroup/ScrollContent/name0/TouchButton\nframes 5\n"
+                + $"tap UIRoot/Window/AppointSelectHeroView/SureButtonGroup/SureButton\nframes 10\ntap {Appoint}SureButtonGroup/SureButton\nframes 10");
+            Assert.Equal(state.Heroes[0].KeyId, state.City.AppointHeroes[(int)BuildingType.Can]);
+            // The road button's window: the barracks, tapped and dragged to a free spot, stands there on Yes; a road laid over
+            // five tiles, and two of them taken up again, are kept by the server alike.
+            const string Roads = "UIRoot/Window/RoadBuildView/";
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/RoadEditorButtonGroup/RoadEditorButton\nframes 10\ntapworld 27 27\nframes 5\ndragcity 27 27 24 30 21 33\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            var barracks = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Barracks);
+            Assert.Equal((20, 32), (barracks.Position.X, barracks.Position.Z));
+            game.Do($"tap {Roads}BuildRoadToggleGroup/BuildRoadToggle/Btn\nframes 5\ndragcity 24 20 24 20 24 22 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            Assert.Equal(5, state.City.Roads.Count);
+            game.Do($"tap {Roads}DestroyRoadToggleGroup/DestroyRoadToggle/Btn\nframes 5\ndragcity 24 23 24 23 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            Assert.Equal(3, state.City.Roads.Count);
+            game.Do($"tap {Roads}CloseButtonGroup/CloseButton\nframes 5");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));

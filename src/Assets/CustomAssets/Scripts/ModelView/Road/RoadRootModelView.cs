@@ -187,7 +187,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Road
 
         /// <summary>
         /// In build mode every tile is accepted and also pushed onto the trail. In other modes
-        /// Normal roads are not added to the selection, but CurSelectRoad is still updated in both
+        /// only Normal roads are added to the selection, but CurSelectRoad is still updated in both
         /// cases.
         /// </summary>
         public void AddToCurSelectRoadDic(RoadModelView roadModelView)
@@ -200,7 +200,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Road
             }
             else
             {
-                if (roadModelView.RoadStateEnum != RoadStateEnum.Normal)
+                if (roadModelView.RoadStateEnum == RoadStateEnum.Normal)
                 {
                     CurSelectRoadDic[roadModelView.GetRoadIndex()] = roadModelView;
                 }

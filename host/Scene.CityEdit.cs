@@ -1,0 +1,176 @@
+// The host example: the city's edit parts that the (missing) city scene and prefabs hold (job 2): the ground and the road grid, the road models' pool, the hero appointment windows; and a finger on the city's tiles.
+using System;
+using System.Collections.Generic;
+using Assets.CustomAssets.Scripts.Foundation.ObjectPool;
+using Assets.CustomAssets.Scripts.Foundation.UI;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
+using Assets.CustomAssets.Scripts.ModelView.Road;
+using Assets.CustomAssets.Scripts.View.Building;
+using Assets.CustomAssets.Scripts.View.Components;
+using Assets.CustomAssets.Scripts.View.Road;
+using Assets.CustomAssets.Scripts.View.Ui.CityHall;
+using Assets.CustomAssets.Scripts.View.UiManager;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Object = UnityEngine.Object;
+
+namespace Host
+{
+    public static partial class Scene
+    {
+        /// <summary>
+        /// The appointment window: its two tabs in one group, the development tab on; its building
+        /// cell and bonus row are templates (the window copies them), the cell's hero in the part
+        /// that it shows only with a hero. The hero choice's cell is a template too.
+        /// </summary>
+        private static void PrepareCityEdit()
+        {
+            BuildRoadGrid();
+            var appoint = Resources.Load<GameObject>("appointheroview");
+            if (appoint.GetComponent<CodToggleGroup>() == null)
+            {
+                Group(appoint.transform, "DevelopToggleGroup/DevelopToggle", "MilitaryToggleGroup/MilitaryToggle");
+                Serialize(appoint.transform.Find("DevelopToggleGroup/DevelopToggle").GetComponent<CodToggle>(), "_isOn", true);
+                var cell = appoint.GetComponentInChildren<AppointHeroCell>(true).gameObject;
+                Nest(cell, "HaveHeroContnt", "HeroHead", "BonusContent");
+                Template<AppointHeroCell>("appointheroview", "HeroBonusCell");
+                cell.SetActive(false);
+                Template<AppointSelectHeroView>("appointselectheroview", "Cell");
+            }
+        }
+    
+        /// <summary>
+        /// The city's ground (layer "terrain", which a dragged building follows) and its road grid (layer
+        /// "Road"): the root with its view and collider (on only while roads are edited), one road tile a
+        /// square of the 40 by 40 grid; and the pool of road models, one a connection code ("RoadModel_0101":
+        /// down, up, left, right), each holding its state parts in its first child.
+        /// </summary>
+        private static void BuildRoadGrid()
+        {
+            var ground = new GameObject("CityGround") { layer = LayerMask.NameToLayer("terrain") };
+            Grid(ground.AddComponent<BoxCollider>(), 0);
+
+            var pool = Inactive("CityObjPool").AddComponent<CityObjPool>();
+            pool.PrefabPreloadAmountInfoList = new List<Pool.PrefabPreloadAmountInfo>();
+            for (var code = 0; code < 16; code++)
+            {
+                var name = "RoadModel_" + Convert.ToString(code, 2).PadLeft(4, '0');
+                var model = Resources.Load<GameObject>(name);
+                var states = Child(model, "State");
+                foreach (var state in new[] { "building_", "build_", "demolish_", "powerfailure_", "poweron_" })
+                {
+                    Child(states, state + name);
+                }
+                pool.PrefabPreloadAmountInfoList.Add(new Pool.PrefabPreloadAmountInfo { Prefab = model.transform, Number = 0 });
+            }
+            pool.gameObject.SetActive(true);
+
+            var root = Inactive("RoadRoot");
+            root.layer = LayerMask.NameToLayer("Road");
+            Grid(root.AddComponent<BoxCollider>(), RoadRootView.RoadViewZ).enabled = false;
+            root.AddComponent<PointerResponser>().enabled = false;
+            root.AddComponent<RoadRootModelView>();
+            var view = root.AddComponent<RoadRootView>();
+            foreach (var part in new[] { "StartFlag", "EndFlag", "GuideObj" })
+            {
+                var flag = Child(root, part);
+                flag.SetActive(false);
+                Serialize(view, part, flag);
+            }
+            for (var x = 0; x < 40; x++)
+            {
+                for (var y = 0; y < 40; y++)
+                {
+                    var tile = Child(root, $"Road_{x}_{y}");
+                    Serialize(tile.AddComponent<RoadModelView>(), "_coordPos", new CoordPos(x, y));
+                    var tileView = tile.AddComponent<RoadView>();
+                    Serialize(tileView, "EditorRoot", Child(tile, "EditorRoot"));
+                    Serialize(tileView, "NormalRoot", Child(tile, "NormalRoot"));
+                }
+            }
+            root.SetActive(true);
+        }
+
+        /// <summary>A building's collider over its WIDTH by HEIGHT tiles (from its corner, x right and z down the map), which a finger on it meets.</summary>
+        private static void BuildingCollider(GameObject building, int width, int height)
+        {
+            if (building.GetComponent<BoxCollider>() == null)
+            {
+                var collider = building.AddComponent<BoxCollider>();
+                collider.center = new Vector3(width / 2f, 0.5f, -height / 2f);
+                collider.size = new Vector3(width, 1, height);
+            }
+        }
+
+        /// <summary>The collider over the city's 40 by 40 tiles (world x 0..40, z 0..40), its top at HEIGHT.</summary>
+        private static BoxCollider Grid(BoxCollider collider, float height)
+        {
+            collider.center = new Vector3(20, height - 0.05f, 20);
+            collider.size = new Vector3(40, 0.1f, 40);
+            return collider;
+        }
+
+        /// <summary>
+        /// A finger on the city's tile X Z (X right, Z down the map, as the game counts them): a tap on
+        /// the object that the event system's physics ray meets there (a building, the road grid); false
+        /// when the city does not show.
+        /// </summary>
+        public static bool TapCityTile(int x, int z, Action<int> runFrames)
+        {
+            var target = CityTile(x, z);
+            if (target == null)
+            {
+                return false;
+            }
+            UnityInput.Tap(target);
+            runFrames(2);
+            return true;
+        }
+
+        /// <summary>
+        /// A finger put down on the city's tile X Z, moved over each tile of TILES in turn (one drag
+        /// event a tile) and lifted on the last: the drag events go to the object met at the start.
+        /// </summary>
+        public static bool DragCityTile(int x, int z, IList<(int X, int Z)> tiles, Action<int> runFrames)
+        {
+            var target = CityTile(x, z);
+            if (target == null)
+            {
+                return false;
+            }
+            var data = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
+            ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.beginDragHandler);
+            runFrames(1);
+            foreach (var (tx, tz) in tiles)
+            {
+                UnityEngine.Input.SetMousePosition(CityPoint(tx, tz));
+                ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.dragHandler);
+                runFrames(1);
+            }
+            ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.endDragHandler);
+            ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerUpHandler);
+            runFrames(4);
+            return true;
+        }
+
+        /// <summary>The object that the ray through the city's tile X Z meets first (the mouse put there); null when the city does not show.</summary>
+        private static GameObject CityTile(int x, int z)
+        {
+            var camera = WinEventManager.Instance.GetMainCamera();
+            if (camera == null || !camera.isActiveAndEnabled || Object.FindObjectOfType<CityView>() == null || CityView.CityCamera == null || camera.gameObject != CityView.CityCamera)
+            {
+                return null;
+            }
+            var point = CityPoint(x, z);
+            UnityEngine.Input.SetMousePosition(point);
+            return Physics.Raycast(camera.ScreenPointToRay(point), out var hit, 1000f) ? hit.collider.gameObject : null;
+        }
+
+        /// <summary>The screen point over the centre of the city's tile X Z.</summary>
+        private static Vector3 CityPoint(int x, int z)
+        {
+            return WinEventManager.Instance.GetMainCamera().WorldToScreenPoint(RoadView.GetRoadElementPosition(x, z));
+        }
+    }
+}
