@@ -9,6 +9,8 @@ using Assets.CustomAssets.Scripts.View.Building;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Road;
 using Assets.CustomAssets.Scripts.View.Ui.CityHall;
+using Assets.CustomAssets.Scripts.View.Ui.InnerCity;
+using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -26,6 +28,28 @@ namespace Host
         private static void PrepareCityEdit()
         {
             BuildRoadGrid();
+            // A locked area (its prefab in the city view): its view and the pointer that it listens to, its outline's
+            // four sides (sprites) in the root shown while it can be unlocked, its selection and its trees.
+            var cityView = Resources.Load<GameObject>("CityView").GetComponent<CityView>();
+            if (!(Field(cityView, "LockAreaPrefab") is GameObject lockArea) || lockArea.GetComponent<LockAreaView>() == null)
+            {
+                Resources.Load("CityView/LockAreaPrefab", typeof(LockAreaModelView));
+                var area = (LockAreaView)Resources.Load("CityView/LockAreaPrefab", typeof(LockAreaView));
+                Object.DestroyImmediate(((Component)Field(area, "LockPointResponser")).gameObject);
+                Serialize(area, "LockPointResponser", area.gameObject.AddComponent<PointerResponser>());
+                foreach (var side in new[] { "Up", "Down", "Left", "Right" })
+                {
+                    Child((GameObject)Field(area, "CanUnlockRoot"), side).AddComponent<SpriteRenderer>();
+                }
+                Serialize(area, "Lines", new SpriteRenderer[0]);
+                Serialize(cityView, "LockAreaPrefab", area.gameObject);
+                // Its label over it (the lock and the condition), and the dust of its unlocking.
+                Resources.Load("innercitylockarea", typeof(InnerCityLockArea));
+                Resources.Load("city_building_dikuai", typeof(ParticleSystem));
+                // The unlock board's cost and reward rows are templates (the board copies them).
+                Template<InnerCityLockBoard>("innercitylockboard", "Rect");
+                Template<InnerCityLockBoard>("innercitylockboard", "RewardRect");
+            }
             var appoint = Resources.Load<GameObject>("appointheroview");
             if (appoint.GetComponent<CodToggleGroup>() == null)
             {

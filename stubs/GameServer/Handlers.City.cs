@@ -8,6 +8,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
+using Google.Protobuf.Collections;
 using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 
@@ -534,6 +535,113 @@ namespace GameServer
             var req = NotifyRoadDestroy.Parser.ParseFrom(request);
             session.State.City.Roads.ExceptWith(req.RoadDestroyCoord.Select(c => (c.X, c.Z)));
             yield return CityRoadPush(session.State);
+        }
+
+        #endregion
+
+        #region Locked areas (job 2)
+
+        /// <summary>An unlocking area whose time has run out is unlocked; the others' pass time is the time since their start.</summary>
+        private static void CityAdvanceAreas(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var area in state.City.UnlockingAreas.Where(a => now >= a.StartTime + a.TotalTime).ToList())
+            {
+                state.City.UnlockingAreas.Remove(area);
+                state.City.UnlockedAreas.Add(area.UnlockAreaId);
+            }
+            foreach (var area in state.City.UnlockingAreas)
+            {
+                area.PassTime = now - area.StartTime;
+                area.EndTime = area.StartTime + area.TotalTime;
+            }
+        }
+
+        /// <summary>The area lists, as the login and PushAreaList carry them (the client counts the next area from the unlocked ones).</summary>
+        private static void CityAreaLists(PlayerState state, RepeatedField<int> unlocked, RepeatedField<UnlockingAreaInfo> unlocking)
+        {
+            CityAdvanceAreas(state);
+            unlocked.AddRange(state.City.UnlockedAreas);
+            unlocking.AddRange(state.City.UnlockingAreas.Select(a => a.Clone()));
+        }
+
+        private static IEnumerable<Reply> CityAreaPushes(PlayerState state)
+        {
+            var push = new PushAreaList();
+            CityAreaLists(state, push.UnlockedAreaList, push.UnlockingAreaList);
+            yield return Reply.Push(CmdType.PushAreaList, push);
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>
+        /// NotifyUnlockArea (no answer), as AreaManager checks and pays it: the area neither unlocked
+        /// nor unlocking, its areaunlcok row's required areas unlocked, the next areacount row (by the
+        /// count unlocked) there with its building level met; at once it costs the diamonds of the
+        /// resources short and of its time (the resources held are spent), else its resources, and it
+        /// unlocks after its Time seconds. Refused with BuildingLimitError, the client's code. The area
+        /// lists are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> UnlockArea(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUnlockArea.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceAreas(state);
+            var area = CityTable("areaunlcok", AreaUnlcok_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.AreaId);
+            var row = CityTable("areacount", AreaCount_ARRAY.Parser).Items.FirstOrDefault(r => r.BlockID == state.City.UnlockedAreas.Count + 1);
+            var cost = CityPairs(row?.CostResources);
+            var ok = area != null && row != null && !state.City.UnlockedAreas.Contains(req.AreaId) && state.City.UnlockingAreas.All(a => a.UnlockAreaId != req.AreaId)
+                && area.ReqAreaId.All(state.City.UnlockedAreas.Contains) && CityUnlocked(state, row.UnlockValue)
+                && (req.IsInstantUnlock
+                    ? CityPayDiamonds(state, p => cost.Sum(c => p.ResourceExchangeToGoldByType((ResourceType)c.Key, c.Value - CityResource(state, (ResourceType)c.Key))) + p.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, row.Time))
+                    : CityHasResources(state, cost));
+            if (!ok)
+            {
+                yield return Reply.Error(CmdType.NotifyUnlockArea, CmdWrapper.Types.ResultCode.BuildingLimitError);
+            }
+            else
+            {
+                CityPay(state, cost);
+                if (req.IsInstantUnlock)
+                {
+                    state.City.UnlockedAreas.Add(req.AreaId);
+                }
+                else
+                {
+                    state.City.UnlockingAreas.Add(new UnlockingAreaInfo { UnlockAreaId = req.AreaId, TotalTime = row.Time * 1000L, StartTime = state.Now() });
+                }
+            }
+            foreach (var reply in CityAreaPushes(state))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>
+        /// NotifyUnlockAreaSpeedup (no answer): an unlocking area's time cut by building speed-up items
+        /// (as a building's), or finished for the diamonds of the time left; refused with
+        /// BuildingLimitError (the client's code) when not unlocking or not paid. The items and the
+        /// area lists are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> UnlockAreaSpeedup(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUnlockAreaSpeedup.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceAreas(state);
+            var area = state.City.UnlockingAreas.FirstOrDefault(a => a.UnlockAreaId == req.UnlockAreaId);
+            var replies = new List<Reply>();
+            var left = area == null ? 0 : area.StartTime + area.TotalTime - state.Now();
+            var cut = area == null ? 0
+                : req.CostType == NotifyUnlockAreaSpeedup.Types.CostType.TypeItem ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Building, replies)
+                : CityPayDiamonds(state, left, ExchangeType.ExchangeBuildTime) ? left : 0;
+            if (cut <= 0)
+            {
+                replies.Add(Reply.Error(CmdType.NotifyUnlockAreaSpeedup, CmdWrapper.Types.ResultCode.BuildingLimitError));
+            }
+            else
+            {
+                area.StartTime -= cut;
+            }
+            return replies.Concat(CityAreaPushes(state)).ToList();
         }
 
         #endregion
@@ -1530,6 +1638,7 @@ namespace GameServer
             info.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
             info.AppointHeros.AddRange(CityAppointHeroes(state));
             info.RoadList.AddRange(CityRoads(state));
+            CityAreaLists(state, info.UnlockedAreaList, info.UnlockingAreaList);
             info.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
             info.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
             info.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
@@ -1580,6 +1689,9 @@ namespace GameServer
         public readonly Dictionary<int, long> AppointHeroes = new Dictionary<int, long>();
         /// <summary>The road tiles (X right, Z down the map).</summary>
         public readonly HashSet<(int X, int Z)> Roads = new HashSet<(int X, int Z)>();
+        /// <summary>The areas unlocked (1: the city's own, which the first locked area requires) and those unlocking (StartTime: server time).</summary>
+        public readonly List<int> UnlockedAreas = new List<int> { 1 };
+        public readonly List<UnlockingAreaInfo> UnlockingAreas = new List<UnlockingAreaInfo>();
         public readonly List<HospitalQueueInfo> HospitalQueues = new List<HospitalQueueInfo>();
         public readonly List<TrapInfo> Traps = new List<TrapInfo>();
         public readonly List<TrapQueueInfo> TrapQueues = new List<TrapQueueInfo>();

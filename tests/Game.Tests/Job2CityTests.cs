@@ -19,7 +19,7 @@ namespace Game.Tests
         /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
         /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
         /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
-        /// server alike; the build menu opens with its decorations and
+        /// server alike; a locked area unlocks from its board and a speed-up item; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -63,6 +63,13 @@ namespace Game.Tests
             game.Do($"tap {Roads}DestroyRoadToggleGroup/DestroyRoadToggle/Btn\nframes 5\ndragcity 24 23 24 23 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
             Assert.Equal(3, state.City.Roads.Count);
             game.Do($"tap {Roads}CloseButtonGroup/CloseButton\nframes 5");
+            // The first locked area (tiles 10-19 by 1-10): its board's Unlock starts it, and a speed-up item, from the
+            // area tapped while it unlocks, finishes it, in the server's state alike.
+            game.Do("tapworld 15 5\nframes 10\ntap UIRoot/Popup/InnerCityLockBoard/UnlockBtnGroup/UnlockBtn\nframes 10");
+            Assert.Equal(2, state.City.UnlockingAreas.Single().UnlockAreaId);
+            game.Do($"tapworld 15 5\nframes 10\ntap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
+            Assert.Contains(2, state.City.UnlockedAreas);
+            Assert.Empty(state.City.UnlockingAreas);
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));

@@ -170,6 +170,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
           else
             this.OpenCantUnlockInfoPanel();
         }
+        else if (!this._isOpenSpeedView)
+          this.OpenSpeedUpView();
         this.ModelView.Select = false;
       }
       else
