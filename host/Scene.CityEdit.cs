@@ -46,6 +46,26 @@ namespace Host
                 // Its label over it (the lock and the condition), and the dust of its unlocking.
                 Resources.Load("innercitylockarea", typeof(InnerCityLockArea));
                 Resources.Load("city_building_dikuai", typeof(ParticleSystem));
+                // The add-on handbook's row is a template (the handbook copies it).
+                Template<Assets.CustomAssets.Scripts.View.Ui.BuildingListView.AncillaryHandbookView>("ancillaryhandbookview", "Rect");
+                // The building window's add-on box: its slot row (its set-in buttons in the part shown while empty, its change
+                // and remove buttons in the part shown while filled) and the stock's row are templates; the stock list (its
+                // empty note with its button) shows only while a slot is picked, the remove question only when asked.
+                var box = Resources.Load<GameObject>("buildingdetailview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.BuildingListView.BuildingDetailAncillaryBox>(true);
+                var slot = ((Component)Field(box, "SubRect")).gameObject;
+                Nest(slot, "EmptyObj", "BuildBtn", "BuildBtn1");
+                Nest(slot, "SubBuildObj", "ChangeBtn", "DistoryBtn");
+                Nest(box.gameObject, "SelectNoMemberObj", "SelectNoMemberJumpBtn");
+                Nest(box.gameObject, "SelectListObj", "SelectBuildingScroll", "SubBuildingCloseBtn", "SelectNoMemberObj");
+                slot.SetActive(false);
+                ((Component)Field(box, "ListRect")).gameObject.SetActive(false);
+                ((Component)Field(box, "RemoveBuildingBlock")).gameObject.SetActive(false);
+                // The remove question's two ways each show the add-on and what they take or give back.
+                foreach (var way in box.GetComponentsInChildren<Assets.CustomAssets.Scripts.View.Ui.BuildingListView.RemoveMethodToggle>(true))
+                {
+                    Serialize(way, "Item", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "Item"));
+                    Serialize(way, "OutBuildingItem", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "OutBuildingItem"));
+                }
                 // The unlock board's cost and reward rows are templates (the board copies them).
                 Template<InnerCityLockBoard>("innercitylockboard", "Rect");
                 Template<InnerCityLockBoard>("innercitylockboard", "RewardRect");

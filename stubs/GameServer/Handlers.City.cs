@@ -646,6 +646,157 @@ namespace GameServer
 
         #endregion
 
+        #region Add-ons (job 2)
+
+        private static Outbuildings CityOutbuilding(int configId)
+        {
+            return CityTable("outbuildings", Outbuildings_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == configId);
+        }
+
+        /// <summary>The add-on stock (one entry a kind), its count changed by NUM; pushed (PushOutBuildingInfo) as the client keeps it, then dropped at none.</summary>
+        private static Reply CityOutbuildingStock(PlayerState state, OutBuildingInfo stock, int num)
+        {
+            stock.Count += num;
+            state.City.OutBuildings.Remove(stock);
+            if (stock.Count > 0)
+            {
+                state.City.OutBuildings.Add(stock);
+            }
+            return Reply.Push(CmdType.PushOutBuildingInfo, new PushOutBuildingInfo { OutBuildingInfo = stock.Clone() });
+        }
+
+        /// <summary>Whether the building's slot INDEX (from 1) is open at its level (buildingbasic UnlockLevel).</summary>
+        private static bool CitySlotOpen(BuildingInfo b, int index)
+        {
+            var basic = b == null ? null : CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            return basic != null && index >= 1 && index <= basic.UnlockLevel.Count && b.Level >= basic.UnlockLevel[index - 1];
+        }
+
+        /// <summary>The add-on in stock (UID) may go into the building: the building's type lists its kind (buildingbasic Outbuildings).</summary>
+        private static OutBuildingInfo CityFitting(PlayerState state, BuildingInfo b, long uid)
+        {
+            var stock = state.City.OutBuildings.FirstOrDefault(o => o.UId == uid && o.Count > 0);
+            var basic = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            return stock != null && basic != null && basic.Outbuildings.Contains(stock.ConfigId) ? stock : null;
+        }
+
+        /// <summary>Empties the building's slot: its add-on's material back (MaterialGain) with no item, else one of the item ITEMUID taken.</summary>
+        private static void CityEmptySlot(PlayerState state, BuildingInfo b, int index, long itemUid, List<Reply> replies)
+        {
+            var configId = b.OutBuildings[index];
+            b.OutBuildings[index] = 0;
+            if (itemUid == 0)
+            {
+                state.Resources[ResourceType.Material] = CityResource(state, ResourceType.Material) + (CityOutbuilding(configId)?.MaterialGain ?? 0);
+            }
+            else if (CityTakeItem(state, itemUid, 1, out var item))
+            {
+                replies.Add(ItemsPush(new[] { item }));
+            }
+        }
+
+        /// <summary>The replies of an add-on request: its refusal (BuildingLimitError, the client's code) unless OK, then the building, the resources and the changes.</summary>
+        private static IEnumerable<Reply> CityOutbuildingReplies(PlayerState state, CmdType type, bool ok, BuildingInfo b, List<Reply> replies)
+        {
+            if (!ok)
+            {
+                yield return Reply.Error(type, CmdWrapper.Types.ResultCode.BuildingLimitError);
+            }
+            foreach (var reply in CityBuildingPushes(state, b == null ? new BuildingInfo[0] : new[] { b }, true).Concat(replies))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>NotifyOutBuildingMixture (no answer): NUM of the kind made for its MaterialCost each (not 0) in material, into the stock.</summary>
+        private static IEnumerable<Reply> OutBuildingMixture(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingMixture.Parser.ParseFrom(request);
+            var state = session.State;
+            var row = CityOutbuilding(req.OutBuildingCfgId);
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Material, (row?.MaterialCost ?? 0) * (long)req.Num) };
+            var replies = new List<Reply>();
+            var ok = row != null && row.MaterialCost != 0 && req.Num > 0 && CityHasResources(state, cost);
+            if (ok)
+            {
+                CityPay(state, cost);
+                var stock = state.City.OutBuildings.FirstOrDefault(o => o.ConfigId == row.Id) ?? new OutBuildingInfo { UId = state.NextId(), ConfigId = row.Id, GainTime = state.Now() };
+                replies.Add(CityOutbuildingStock(state, stock, req.Num));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingMixture, ok, null, replies);
+        }
+
+        /// <summary>NotifyOutBuildingBreakdown (no answer): NUM of the add-on in stock broken down for its MaterialGain each (not 0) in material.</summary>
+        private static IEnumerable<Reply> OutBuildingBreakdown(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingBreakdown.Parser.ParseFrom(request);
+            var state = session.State;
+            var stock = state.City.OutBuildings.FirstOrDefault(o => o.UId == req.OutBuildingUid);
+            var gain = stock == null ? 0 : CityOutbuilding(stock.ConfigId)?.MaterialGain ?? 0;
+            var replies = new List<Reply>();
+            var ok = stock != null && gain != 0 && req.Num > 0 && stock.Count >= req.Num;
+            if (ok)
+            {
+                state.Resources[ResourceType.Material] = CityResource(state, ResourceType.Material) + (long)gain * req.Num;
+                replies.Add(CityOutbuildingStock(state, stock, -req.Num));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingBreakdown, ok, null, replies);
+        }
+
+        /// <summary>NotifyOutBuildingInset (no answer): one add-on from stock into the building's empty open slot.</summary>
+        private static IEnumerable<Reply> OutBuildingInset(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingInset.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var stock = b == null ? null : CityFitting(state, b, req.OutBuildingUid);
+            var replies = new List<Reply>();
+            var ok = stock != null && CitySlotOpen(b, req.IndexId) && (!b.OutBuildings.TryGetValue(req.IndexId, out var now) || now == 0);
+            if (ok)
+            {
+                b.OutBuildings[req.IndexId] = stock.ConfigId;
+                replies.Add(CityOutbuildingStock(state, stock, -1));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingInset, ok, b, replies);
+        }
+
+        /// <summary>NotifyOutBuildingRemove (no answer): the building's filled open slot emptied (material back, or the item given taken).</summary>
+        private static IEnumerable<Reply> OutBuildingRemove(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingRemove.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var replies = new List<Reply>();
+            var ok = CitySlotOpen(b, req.IndexId) && b.OutBuildings.TryGetValue(req.IndexId, out var now) && now != 0
+                && (req.ItemUid == 0 || state.Items.Any(i => i.Id == req.ItemUid && i.Count > 0));
+            if (ok)
+            {
+                CityEmptySlot(state, b, req.IndexId, req.ItemUid, replies);
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingRemove, ok, b, replies);
+        }
+
+        /// <summary>NotifyOutBuildingChange (no answer): the building's filled open slot emptied as by Remove, and another add-on from stock set in.</summary>
+        private static IEnumerable<Reply> OutBuildingChange(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingChange.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var stock = b == null ? null : CityFitting(state, b, req.OutBuildingUid);
+            var replies = new List<Reply>();
+            var ok = stock != null && CitySlotOpen(b, req.IndexId) && b.OutBuildings.TryGetValue(req.IndexId, out var now) && now != 0
+                && (req.ItemUid == 0 || state.Items.Any(i => i.Id == req.ItemUid && i.Count > 0));
+            if (ok)
+            {
+                CityEmptySlot(state, b, req.IndexId, req.ItemUid, replies);
+                b.OutBuildings[req.IndexId] = stock.ConfigId;
+                replies.Add(CityOutbuildingStock(state, stock, -1));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingChange, ok, b, replies);
+        }
+
+        #endregion
+
         #region Hero appointments (job 2)
 
         /// <summary>
@@ -1615,6 +1766,7 @@ namespace GameServer
                 output.ResourceUpdateTime = s.Now() - 3600 * 1000L;
                 cannery.BuildingFunction = output.ToByteString();
             }
+            s.Resources[ResourceType.Material] = 1000; // the add-ons' material
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23001, Count = 10, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23002, Count = 3, GainTime = s.RegisterTime });
             s.City.Wounded[1] = 40;
@@ -1639,6 +1791,7 @@ namespace GameServer
             info.AppointHeros.AddRange(CityAppointHeroes(state));
             info.RoadList.AddRange(CityRoads(state));
             CityAreaLists(state, info.UnlockedAreaList, info.UnlockingAreaList);
+            info.OutBuildingInfos.AddRange(state.City.OutBuildings.Select(o => o.Clone()));
             info.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
             info.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
             info.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
@@ -1692,6 +1845,8 @@ namespace GameServer
         /// <summary>The areas unlocked (1: the city's own, which the first locked area requires) and those unlocking (StartTime: server time).</summary>
         public readonly List<int> UnlockedAreas = new List<int> { 1 };
         public readonly List<UnlockingAreaInfo> UnlockingAreas = new List<UnlockingAreaInfo>();
+        /// <summary>The add-ons in stock, one entry a kind (outbuildings row).</summary>
+        public readonly List<OutBuildingInfo> OutBuildings = new List<OutBuildingInfo>();
         public readonly List<HospitalQueueInfo> HospitalQueues = new List<HospitalQueueInfo>();
         public readonly List<TrapInfo> Traps = new List<TrapInfo>();
         public readonly List<TrapQueueInfo> TrapQueues = new List<TrapQueueInfo>();

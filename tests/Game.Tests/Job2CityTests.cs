@@ -19,7 +19,8 @@ namespace Game.Tests
         /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
         /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
         /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
-        /// server alike; a locked area unlocks from its board and a speed-up item; the build menu opens with its decorations and
+        /// server alike; a locked area unlocks from its board and a speed-up item; the harbour's add-ons are made, set
+        /// in, changed and taken out; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -70,6 +71,28 @@ namespace Game.Tests
             game.Do($"tapworld 15 5\nframes 10\ntap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
             Assert.Contains(2, state.City.UnlockedAreas);
             Assert.Empty(state.City.UnlockingAreas);
+            // Add-ons: the harbour's handbook makes one of each kind for its material; the harbour window's Add-ons tab sets one
+            // in, changes it for the other and takes that out (its material back), in the server's state alike.
+            const string Book = "UIRoot/Window/AncillaryHandbookView/";
+            const string Make = "UIRoot/Window/AncillaryMakeView/";
+            const string Box = "UIRoot/Window/BuildingDetailView/AncillaryBoxGroup/AncillaryBox/";
+            var material = state.Resources[ResourceType.Material];
+            game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
+                + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)#2/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
+                + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}BackBtnGroup/BackBtn\nframes 5");
+            Assert.Equal(new[] { 1, 2 }, state.City.OutBuildings.Select(o => o.ConfigId).OrderBy(c => c));
+            Assert.Equal(material - 300, state.Resources[ResourceType.Material]);
+            var harbour = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Port);
+            game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\ntap UIRoot/Window/BuildingDetailView/AncillaryTogGroup/AncillaryTog/Btn\nframes 10\n"
+                + $"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/EmptyObj/BuildBtn\nframes 10\ntap {Box}SelectListObj/SelectBuildingScroll/Content/ListRect(Clone)#2/Btn\nframes 10");
+            Assert.Equal(1, harbour.OutBuildings[1]);
+            game.Do($"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/SubBuildObj/ChangeBtn\nframes 10\ntap {Box}SelectListObj/SelectBuildingScroll/Content/ListRect(Clone)/Btn\nframes 10\ntap {Box}RemoveBuildingBlock/ConfirmBtn\nframes 10");
+            Assert.Equal(2, harbour.OutBuildings[1]);
+            game.Do($"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/SubBuildObj/DistoryBtn\nframes 10\ntap {Box}RemoveBuildingBlock/ConfirmBtn\nframes 10");
+            Assert.Equal(0, harbour.OutBuildings[1]);
+            Assert.Empty(state.City.OutBuildings);
+            Assert.Equal(material - 300 + 50 + 100, state.Resources[ResourceType.Material]);
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Steel Mill"));
