@@ -14,6 +14,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
 namespace Host
@@ -66,6 +67,25 @@ namespace Host
                     Serialize(way, "Item", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "Item"));
                     Serialize(way, "OutBuildingItem", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "OutBuildingItem"));
                 }
+                // A tower slot outside the city's grid (the out-of-city tile -1 -1, named as the city looks it up), empty: a tap
+                // on it opens the defence window; the defence window's row and the build question's cost row are templates.
+                var statics = cityView.transform.Find("StaticBuildingRoot") ?? Resources.Load<GameObject>("CityView/StaticBuildingRoot").transform;
+                statics.SetParent(cityView.transform, false);
+                var towerSlot = (CityClickObj)Resources.Load("CityView/StaticBuildingRoot/X-1_Y-1", typeof(CityClickObj));
+                Serialize(towerSlot, "X", -1);
+                Serialize(towerSlot, "Y", -1);
+                towerSlot.gameObject.AddComponent<PointerResponser>();
+                var slotCollider = towerSlot.gameObject.AddComponent<BoxCollider>();
+                slotCollider.center = new Vector3(0.5f, 0, -0.5f);
+                slotCollider.size = new Vector3(1, 0.1f, 1);
+                towerSlot.transform.SetParent(statics, false);
+                towerSlot.transform.localPosition = new Vector3(-1, 0, 41);
+                var towerRow = ((Component)Field(Resources.Load<GameObject>("citydefenseview").GetComponent<CityDefenseView>(), "Prefab")).gameObject;
+                Child(towerRow, "SelectBtn").AddComponent<Button>();
+                Child(towerRow, "ConfirmBtn").AddComponent<Button>();
+                towerRow.AddComponent<CityDefenseItemEvents>();
+                Template<CityDefenseView>("citydefenseview", "Prefab");
+                Template<BuildConfirmView>("buildconfirmview", "Rect");
                 // The unlock board's cost and reward rows are templates (the board copies them).
                 Template<InnerCityLockBoard>("innercitylockboard", "Rect");
                 Template<InnerCityLockBoard>("innercitylockboard", "RewardRect");
@@ -161,10 +181,15 @@ namespace Host
         /// </summary>
         public static bool TapCityTile(int x, int z, Action<int> runFrames)
         {
+            if (!CityShows())
+            {
+                return false;
+            }
             var target = CityTile(x, z);
             if (target == null)
             {
-                return false;
+                Console.WriteLine($"[host] nothing on the city's tile {x} {z}");
+                return true;
             }
             UnityInput.Tap(target);
             runFrames(2);
@@ -177,7 +202,7 @@ namespace Host
         /// </summary>
         public static bool DragCityTile(int x, int z, IList<(int X, int Z)> tiles, Action<int> runFrames)
         {
-            var target = CityTile(x, z);
+            var target = CityShows() ? CityTile(x, z) : null;
             if (target == null)
             {
                 return false;
@@ -198,23 +223,36 @@ namespace Host
             return true;
         }
 
-        /// <summary>The object that the ray through the city's tile X Z meets first (the mouse put there); null when the city does not show.</summary>
-        private static GameObject CityTile(int x, int z)
+        /// <summary>Whether the city shows (its camera is the main camera).</summary>
+        private static bool CityShows()
         {
             var camera = WinEventManager.Instance.GetMainCamera();
-            if (camera == null || !camera.isActiveAndEnabled || Object.FindObjectOfType<CityView>() == null || CityView.CityCamera == null || camera.gameObject != CityView.CityCamera)
-            {
-                return null;
-            }
+            return camera != null && camera.isActiveAndEnabled && Object.FindObjectOfType<CityView>() != null && camera.gameObject == CityView.CityCamera;
+        }
+
+        /// <summary>The object that the ray through the city's tile X Z meets first (the mouse put there); null when it meets none.</summary>
+        private static GameObject CityTile(int x, int z)
+        {
             var point = CityPoint(x, z);
             UnityEngine.Input.SetMousePosition(point);
-            return Physics.Raycast(camera.ScreenPointToRay(point), out var hit, 1000f) ? hit.collider.gameObject : null;
+            return Physics.Raycast(WinEventManager.Instance.GetMainCamera().ScreenPointToRay(point), out var hit, 1000f) ? hit.collider.gameObject : null;
         }
 
         /// <summary>The screen point over the centre of the city's tile X Z.</summary>
         private static Vector3 CityPoint(int x, int z)
         {
             return WinEventManager.Instance.GetMainCamera().WorldToScreenPoint(RoadView.GetRoadElementPosition(x, z));
+        }
+    
+        /// <summary>Unity's part for the prefab's wiring: a defence row's select and confirm buttons call its OnSelectBtnClick and OnConfirmBtnClick.</summary>
+        private sealed class CityDefenseItemEvents : MonoBehaviour
+        {
+            private void Awake()
+            {
+                var row = GetComponent<CityDefenseItem>();
+                transform.Find("SelectBtn").GetComponent<Button>().onClick.AddListener(row.OnSelectBtnClick);
+                transform.Find("ConfirmBtn").GetComponent<Button>().onClick.AddListener(row.OnConfirmBtnClick);
+            }
         }
     }
 }

@@ -797,6 +797,47 @@ namespace GameServer
 
         #endregion
 
+        #region Towers (job 2)
+
+        /// <summary>
+        /// NotifyTowerBuildingReplace (no answer): the player's tower at a slot gives way. A swap
+        /// (DesBuildingId) stands the stored tower at the position and stores the source, picked up
+        /// and off the map as the client's pickup puts it; a replace (DesTypeId) stores the source and
+        /// builds a tower of the type there as NotifyBuildingBuild does (which the client simulated),
+        /// the source standing again when that build is refused. The buildings are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> TowerBuildingReplace(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyTowerBuildingReplace.Parser.ParseFrom(request);
+            var state = session.State;
+            var src = state.FindBuilding(req.SrcBuildingId);
+            var des = state.FindBuilding(req.DesBuildingId);
+            var towers = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Where(r => r.Tower == 1).Select(r => r.TypeId).ToList();
+            if (src == null || src.IsPickup || !towers.Contains(src.TypeId) || (req.DesBuildingId > 0 && (des == null || !des.IsPickup || !towers.Contains(des.TypeId))))
+            {
+                return CityBuildingPushes(state, src == null ? new BuildingInfo[0] : new[] { src }, false);
+            }
+            var position = src.Position;
+            src.IsPickup = true;
+            src.Position = new TileCoordinate { X = -10000, Z = -10000 };
+            if (des != null)
+            {
+                des.IsPickup = false;
+                des.Position = new TileCoordinate { X = req.Position.X, Z = req.Position.Z };
+                return CityBuildingPushes(state, new[] { src, des }, false);
+            }
+            var build = new NotifyBuildingBuild { TypeId = req.DesTypeId, Direction = req.Direction, IsInstantFinish = req.IsInstantFinish, Position = req.Position, BuildingQueueType = req.BuildingQueueType };
+            var replies = BuildingBuild(build.ToByteArray(), session).ToList();
+            if (!state.Buildings.Any(b => b.TypeId == req.DesTypeId && !b.IsPickup && b.Position.X == req.Position.X && b.Position.Z == req.Position.Z))
+            {
+                src.IsPickup = false;
+                src.Position = position;
+            }
+            return CityBuildingPushes(state, new[] { src }, false).Concat(replies).ToList();
+        }
+
+        #endregion
+
         #region Hero appointments (job 2)
 
         /// <summary>

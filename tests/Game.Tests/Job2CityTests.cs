@@ -20,7 +20,7 @@ namespace Game.Tests
         /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
         /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
         /// server alike; a locked area unlocks from its board and a speed-up item; the harbour's add-ons are made, set
-        /// in, changed and taken out; the build menu opens with its decorations and
+        /// in, changed and taken out; a tower slot builds a tower, replaced by another and swapped back; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -185,6 +185,22 @@ namespace Game.Tests
             // The mill's upgrade window shows its power now and next, and its level table's power column.
             game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("PowerRoot/PowerAdditionalTxt") && game.Shows("TitleCell/Text0"));
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+            // Towers: the empty tower slot (out-of-city tile -1 -1) builds a guard tower at once; its Exchange replaces it with
+            // a heavy one (built at once, the guard tower stored), whose Exchange swaps the stored guard tower back, in the server's state alike.
+            const string Defence = "UIRoot/Window/CityDefenseView/RootGroup/Root/Prefab(Clone)/ConfirmBtn";
+            const string BuildNow = "UIRoot/Popup/BuildConfirmView/GoldBuildBtnGroup/GoldBuildBtn";
+            game.Do($"tapworld -1 -1\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
+            var guard = state.Buildings.Single(b => b.TypeId == 214);
+            Assert.Equal((-1, -1, 1), (guard.Position.X, guard.Position.Z, guard.Level));
+            // The tower stands on its slot: a tap there meets it (its menu off, then on again), not the empty slot.
+            game.Do("tapworld -1 -1\nframes 5\ntapworld -1 -1\nframes 5");
+            Assert.False(game.Shows("CityDefenseView"));
+            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
+            var heavy = state.Buildings.Single(b => b.TypeId == 215);
+            Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
+            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
+            Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>

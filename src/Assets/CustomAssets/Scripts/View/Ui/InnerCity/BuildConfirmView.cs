@@ -68,7 +68,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                 // The building is created locally at once, stamped with server time, before the
                 // instant-build request is sent.
-                CityView.CreateBuildingByTypeId(ModelView.Config.TypeId, ModelView.Config.Pos, Utility.GetServerTime());
+                CityView.CreateBuildingByTypeId(ModelView.Config.TypeId, ModelView.Config.Pos, Utility.GetServerTime(), true);
 
                 // BuildNowClick checks the balance again, sends the request with the instant flag
                 // set, and closes the dialog.
@@ -168,7 +168,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             // it is full, the player is asked to build instantly instead.
             if (BuildingManager.CheckBuildingQueueCountVaild(PlayerModel.PlayerData)) //可以新增建筑
             {
-                CityView.CreateBuildingByTypeId(typeId, pos, udid);
+                CityView.CreateBuildingByTypeId(typeId, pos, udid, true);
                 //发送防守建筑变更通知
                 PlayerNetManager.NotifyExchangeBuilding(typeId, pos.X, pos.Z, BuildingDirection.Down, false, (ModelView as BuildConfirmModelView).Config.BuildingId, ModelView.Config.SrcBuildingId);
                 Close();
@@ -185,7 +185,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     {
                         // Confirming builds instantly, and BuildNowClick still checks the premium
                         // balance before sending.
-                        CityView.CreateBuildingByTypeId(typeId, pos, udid);
+                        CityView.CreateBuildingByTypeId(typeId, pos, udid, true);
                         BuildNowClick(typeId, pos);
                     },
                     CancelAction = MessageBoxManager.BoxHide,
