@@ -618,7 +618,7 @@ namespace GameServer
 
         /// <summary>
         /// NotifyUnlockAreaSpeedup (no answer): an unlocking area's time cut by building speed-up items
-        /// (as a building's), or finished for the diamonds of the time left; refused with
+        /// (as a building's), or finished for the diamonds of the time left (whole seconds, as AreaManager prices it); refused with
         /// BuildingLimitError (the client's code) when not unlocking or not paid. The items and the
         /// area lists are pushed after.
         /// </summary>
@@ -632,7 +632,7 @@ namespace GameServer
             var left = area == null ? 0 : area.StartTime + area.TotalTime - state.Now();
             var cut = area == null ? 0
                 : req.CostType == NotifyUnlockAreaSpeedup.Types.CostType.TypeItem ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Building, replies)
-                : CityPayDiamonds(state, left, ExchangeType.ExchangeBuildTime) ? left : 0;
+                : CityPayDiamonds(state, p => p.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)(left / 1000))) ? left : 0;
             if (cut <= 0)
             {
                 replies.Add(Reply.Error(CmdType.NotifyUnlockAreaSpeedup, CmdWrapper.Types.ResultCode.BuildingLimitError));
