@@ -8,6 +8,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
+using Google.Protobuf.Collections;
 using UFramework;
 using CmdType = Com.Albetro.Cod.Protocol.CmdWrapper.Types.CmdType;
 
@@ -449,6 +450,420 @@ namespace GameServer
                 return (long)(left * (1 - Math.Pow(1 - config.Param3 / 100f, num)));
             }
             return 0;
+        }
+
+        #endregion
+
+        #region Roads and moving buildings (job 2)
+
+        /// <summary>The tiles that the building covers (its Outside type none), X right and Z down the map from its corner, as the client counts them.</summary>
+        private static IEnumerable<(int X, int Z)> CityTiles(BuildingInfo b, int x, int z)
+        {
+            var basic = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            if (basic == null || basic.Outside == 1)
+            {
+                yield break;
+            }
+            for (var i = 0; i < basic.ModelAreaX; i++)
+            {
+                for (var j = 0; j < basic.ModelAreaY; j++)
+                {
+                    yield return (x + i, z + j);
+                }
+            }
+        }
+
+        /// <summary>Whether the tile is on the 40 by 40 map and under no standing building (but SELF) and, for a building, no road.</summary>
+        private static bool CityTileFree(PlayerState state, (int X, int Z) tile, BuildingInfo self, bool road)
+        {
+            return tile.X >= 0 && tile.Z >= 0 && tile.X < 40 && tile.Z < 40 && (road || !state.City.Roads.Contains(tile))
+                && !state.Buildings.Any(b => b != self && !b.IsPickup && CityTiles(b, b.Position.X, b.Position.Z).Contains(tile));
+        }
+
+        /// <summary>
+        /// NotifyBuildingMove (no answer): the player's building, of a movable type (buildingbasic
+        /// Unmovable not 1), stands at the position and direction sent when its tiles there are free
+        /// (BuildingManager.MoveBuilding); then it is pushed back as it stands.
+        /// </summary>
+        private static IEnumerable<Reply> BuildingMove(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyBuildingMove.Parser.ParseFrom(request);
+            var state = session.State;
+            return DecorationMove(state, req.BuildingId,
+                b => CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Any(r => r.TypeId == b.TypeId && r.Unmovable != 1)
+                    && CityTiles(b, req.TargetPosition.X, req.TargetPosition.Z).All(t => CityTileFree(state, t, b, false)),
+                b => { b.Position = new TileCoordinate { X = req.TargetPosition.X, Z = req.TargetPosition.Z }; b.Direction = req.Direction; });
+        }
+
+        /// <summary>The player's roads as the login and PushRoadList carry them.</summary>
+        private static IEnumerable<RoadInfo> CityRoads(PlayerState state)
+        {
+            return state.City.Roads.Select(t => new RoadInfo { Position = new TileCoordinate { X = t.X, Z = t.Z } });
+        }
+
+        private static Reply CityRoadPush(PlayerState state)
+        {
+            var push = new PushRoadList();
+            push.RoadList.AddRange(CityRoads(state));
+            return Reply.Push(CmdType.PushRoadList, push);
+        }
+
+        /// <summary>
+        /// NotifyRoadBuild (no answer): road on each tile sent; refused (RoadOccupied, nothing built)
+        /// when a tile is off the map or under a building, as the client's check (RoadManager). The
+        /// road list is pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> RoadBuild(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyRoadBuild.Parser.ParseFrom(request);
+            var state = session.State;
+            var tiles = req.RoadBuildCoord.Select(c => (c.X, c.Z)).ToList();
+            if (!tiles.All(t => CityTileFree(state, t, null, true)))
+            {
+                yield return Reply.Error(CmdType.NotifyRoadBuild, CmdWrapper.Types.ResultCode.RoadOccupied);
+            }
+            else
+            {
+                state.City.Roads.UnionWith(tiles);
+            }
+            yield return CityRoadPush(state);
+        }
+
+        /// <summary>NotifyRoadDestroy (no answer): no road on the tiles sent (the client checks nothing); the road list is pushed after.</summary>
+        private static IEnumerable<Reply> RoadDestroy(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyRoadDestroy.Parser.ParseFrom(request);
+            session.State.City.Roads.ExceptWith(req.RoadDestroyCoord.Select(c => (c.X, c.Z)));
+            yield return CityRoadPush(session.State);
+        }
+
+        #endregion
+
+        #region Locked areas (job 2)
+
+        /// <summary>An unlocking area whose time has run out is unlocked; the others' pass time is the time since their start.</summary>
+        private static void CityAdvanceAreas(PlayerState state)
+        {
+            var now = state.Now();
+            foreach (var area in state.City.UnlockingAreas.Where(a => now >= a.StartTime + a.TotalTime).ToList())
+            {
+                state.City.UnlockingAreas.Remove(area);
+                state.City.UnlockedAreas.Add(area.UnlockAreaId);
+            }
+            foreach (var area in state.City.UnlockingAreas)
+            {
+                area.PassTime = now - area.StartTime;
+                area.EndTime = area.StartTime + area.TotalTime;
+            }
+        }
+
+        /// <summary>The area lists, as the login and PushAreaList carry them (the client counts the next area from the unlocked ones).</summary>
+        private static void CityAreaLists(PlayerState state, RepeatedField<int> unlocked, RepeatedField<UnlockingAreaInfo> unlocking)
+        {
+            CityAdvanceAreas(state);
+            unlocked.AddRange(state.City.UnlockedAreas);
+            unlocking.AddRange(state.City.UnlockingAreas.Select(a => a.Clone()));
+        }
+
+        private static IEnumerable<Reply> CityAreaPushes(PlayerState state)
+        {
+            var push = new PushAreaList();
+            CityAreaLists(state, push.UnlockedAreaList, push.UnlockingAreaList);
+            yield return Reply.Push(CmdType.PushAreaList, push);
+            yield return CityResourcePush(state);
+        }
+
+        /// <summary>
+        /// NotifyUnlockArea (no answer), as AreaManager checks and pays it: the area neither unlocked
+        /// nor unlocking, its areaunlcok row's required areas unlocked, the next areacount row (by the
+        /// count unlocked) there with its building level met; at once it costs the diamonds of the
+        /// resources short and of its time (the resources held are spent), else its resources, and it
+        /// unlocks after its Time seconds. Refused with BuildingLimitError, the client's code. The area
+        /// lists are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> UnlockArea(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUnlockArea.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceAreas(state);
+            var area = CityTable("areaunlcok", AreaUnlcok_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.AreaId);
+            var row = CityTable("areacount", AreaCount_ARRAY.Parser).Items.FirstOrDefault(r => r.BlockID == state.City.UnlockedAreas.Count + 1);
+            var cost = CityPairs(row?.CostResources);
+            var ok = area != null && row != null && !state.City.UnlockedAreas.Contains(req.AreaId) && state.City.UnlockingAreas.All(a => a.UnlockAreaId != req.AreaId)
+                && area.ReqAreaId.All(state.City.UnlockedAreas.Contains) && CityUnlocked(state, row.UnlockValue)
+                && (req.IsInstantUnlock
+                    ? CityPayDiamonds(state, p => cost.Sum(c => p.ResourceExchangeToGoldByType((ResourceType)c.Key, c.Value - CityResource(state, (ResourceType)c.Key))) + p.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, row.Time))
+                    : CityHasResources(state, cost));
+            if (!ok)
+            {
+                yield return Reply.Error(CmdType.NotifyUnlockArea, CmdWrapper.Types.ResultCode.BuildingLimitError);
+            }
+            else
+            {
+                CityPay(state, cost);
+                if (req.IsInstantUnlock)
+                {
+                    state.City.UnlockedAreas.Add(req.AreaId);
+                }
+                else
+                {
+                    state.City.UnlockingAreas.Add(new UnlockingAreaInfo { UnlockAreaId = req.AreaId, TotalTime = row.Time * 1000L, StartTime = state.Now() });
+                }
+            }
+            foreach (var reply in CityAreaPushes(state))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>
+        /// NotifyUnlockAreaSpeedup (no answer): an unlocking area's time cut by building speed-up items
+        /// (as a building's), or finished for the diamonds of the time left (whole seconds, as AreaManager prices it); refused with
+        /// BuildingLimitError (the client's code) when not unlocking or not paid. The items and the
+        /// area lists are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> UnlockAreaSpeedup(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyUnlockAreaSpeedup.Parser.ParseFrom(request);
+            var state = session.State;
+            CityAdvanceAreas(state);
+            var area = state.City.UnlockingAreas.FirstOrDefault(a => a.UnlockAreaId == req.UnlockAreaId);
+            var replies = new List<Reply>();
+            var left = area == null ? 0 : area.StartTime + area.TotalTime - state.Now();
+            var cut = area == null ? 0
+                : req.CostType == NotifyUnlockAreaSpeedup.Types.CostType.TypeItem ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Building, replies)
+                : CityPayDiamonds(state, p => p.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)(left / 1000))) ? left : 0;
+            if (cut <= 0)
+            {
+                replies.Add(Reply.Error(CmdType.NotifyUnlockAreaSpeedup, CmdWrapper.Types.ResultCode.BuildingLimitError));
+            }
+            else
+            {
+                area.StartTime -= cut;
+            }
+            return replies.Concat(CityAreaPushes(state)).ToList();
+        }
+
+        #endregion
+
+        #region Add-ons (job 2)
+
+        private static Outbuildings CityOutbuilding(int configId)
+        {
+            return CityTable("outbuildings", Outbuildings_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == configId);
+        }
+
+        /// <summary>The add-on stock (one entry a kind), its count changed by NUM; pushed (PushOutBuildingInfo) as the client keeps it, then dropped at none.</summary>
+        private static Reply CityOutbuildingStock(PlayerState state, OutBuildingInfo stock, int num)
+        {
+            stock.Count += num;
+            state.City.OutBuildings.Remove(stock);
+            if (stock.Count > 0)
+            {
+                state.City.OutBuildings.Add(stock);
+            }
+            return Reply.Push(CmdType.PushOutBuildingInfo, new PushOutBuildingInfo { OutBuildingInfo = stock.Clone() });
+        }
+
+        /// <summary>Whether the building's slot INDEX (from 1) is open at its level (buildingbasic UnlockLevel).</summary>
+        private static bool CitySlotOpen(BuildingInfo b, int index)
+        {
+            var basic = b == null ? null : CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            return basic != null && index >= 1 && index <= basic.UnlockLevel.Count && b.Level >= basic.UnlockLevel[index - 1];
+        }
+
+        /// <summary>The add-on in stock (UID) may go into the building: the building's type lists its kind (buildingbasic Outbuildings).</summary>
+        private static OutBuildingInfo CityFitting(PlayerState state, BuildingInfo b, long uid)
+        {
+            var stock = state.City.OutBuildings.FirstOrDefault(o => o.UId == uid && o.Count > 0);
+            var basic = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.FirstOrDefault(r => r.TypeId == b.TypeId);
+            return stock != null && basic != null && basic.Outbuildings.Contains(stock.ConfigId) ? stock : null;
+        }
+
+        /// <summary>Empties the building's slot: its add-on's material back (MaterialGain) with no item, else one of the item ITEMUID taken.</summary>
+        private static void CityEmptySlot(PlayerState state, BuildingInfo b, int index, long itemUid, List<Reply> replies)
+        {
+            var configId = b.OutBuildings[index];
+            b.OutBuildings[index] = 0;
+            if (itemUid == 0)
+            {
+                state.Resources[ResourceType.Material] = CityResource(state, ResourceType.Material) + (CityOutbuilding(configId)?.MaterialGain ?? 0);
+            }
+            else if (CityTakeItem(state, itemUid, 1, out var item))
+            {
+                replies.Add(ItemsPush(new[] { item }));
+            }
+        }
+
+        /// <summary>The replies of an add-on request: its refusal (BuildingLimitError, the client's code) unless OK, then the building, the resources and the changes.</summary>
+        private static IEnumerable<Reply> CityOutbuildingReplies(PlayerState state, CmdType type, bool ok, BuildingInfo b, List<Reply> replies)
+        {
+            if (!ok)
+            {
+                yield return Reply.Error(type, CmdWrapper.Types.ResultCode.BuildingLimitError);
+            }
+            foreach (var reply in CityBuildingPushes(state, b == null ? new BuildingInfo[0] : new[] { b }, true).Concat(replies))
+            {
+                yield return reply;
+            }
+        }
+
+        /// <summary>NotifyOutBuildingMixture (no answer): NUM of the kind made for its MaterialCost each (not 0) in material, into the stock.</summary>
+        private static IEnumerable<Reply> OutBuildingMixture(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingMixture.Parser.ParseFrom(request);
+            var state = session.State;
+            var row = CityOutbuilding(req.OutBuildingCfgId);
+            var cost = new[] { new KeyValuePair<int, long>((int)ResourceType.Material, (row?.MaterialCost ?? 0) * (long)req.Num) };
+            var replies = new List<Reply>();
+            var ok = row != null && row.MaterialCost != 0 && req.Num > 0 && CityHasResources(state, cost);
+            if (ok)
+            {
+                CityPay(state, cost);
+                var stock = state.City.OutBuildings.FirstOrDefault(o => o.ConfigId == row.Id) ?? new OutBuildingInfo { UId = state.NextId(), ConfigId = row.Id, GainTime = state.Now() };
+                replies.Add(CityOutbuildingStock(state, stock, req.Num));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingMixture, ok, null, replies);
+        }
+
+        /// <summary>NotifyOutBuildingBreakdown (no answer): NUM of the add-on in stock broken down for its MaterialGain each (not 0) in material.</summary>
+        private static IEnumerable<Reply> OutBuildingBreakdown(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingBreakdown.Parser.ParseFrom(request);
+            var state = session.State;
+            var stock = state.City.OutBuildings.FirstOrDefault(o => o.UId == req.OutBuildingUid);
+            var gain = stock == null ? 0 : CityOutbuilding(stock.ConfigId)?.MaterialGain ?? 0;
+            var replies = new List<Reply>();
+            var ok = stock != null && gain != 0 && req.Num > 0 && stock.Count >= req.Num;
+            if (ok)
+            {
+                state.Resources[ResourceType.Material] = CityResource(state, ResourceType.Material) + (long)gain * req.Num;
+                replies.Add(CityOutbuildingStock(state, stock, -req.Num));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingBreakdown, ok, null, replies);
+        }
+
+        /// <summary>NotifyOutBuildingInset (no answer): one add-on from stock into the building's empty open slot.</summary>
+        private static IEnumerable<Reply> OutBuildingInset(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingInset.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var stock = b == null ? null : CityFitting(state, b, req.OutBuildingUid);
+            var replies = new List<Reply>();
+            var ok = stock != null && CitySlotOpen(b, req.IndexId) && (!b.OutBuildings.TryGetValue(req.IndexId, out var now) || now == 0);
+            if (ok)
+            {
+                b.OutBuildings[req.IndexId] = stock.ConfigId;
+                replies.Add(CityOutbuildingStock(state, stock, -1));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingInset, ok, b, replies);
+        }
+
+        /// <summary>NotifyOutBuildingRemove (no answer): the building's filled open slot emptied (material back, or the item given taken).</summary>
+        private static IEnumerable<Reply> OutBuildingRemove(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingRemove.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var replies = new List<Reply>();
+            var ok = CitySlotOpen(b, req.IndexId) && b.OutBuildings.TryGetValue(req.IndexId, out var now) && now != 0
+                && (req.ItemUid == 0 || state.Items.Any(i => i.Id == req.ItemUid && i.Count > 0));
+            if (ok)
+            {
+                CityEmptySlot(state, b, req.IndexId, req.ItemUid, replies);
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingRemove, ok, b, replies);
+        }
+
+        /// <summary>NotifyOutBuildingChange (no answer): the building's filled open slot emptied as by Remove, and another add-on from stock set in.</summary>
+        private static IEnumerable<Reply> OutBuildingChange(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyOutBuildingChange.Parser.ParseFrom(request);
+            var state = session.State;
+            var b = state.FindBuilding(req.BuildingId);
+            var stock = b == null ? null : CityFitting(state, b, req.OutBuildingUid);
+            var replies = new List<Reply>();
+            var ok = stock != null && CitySlotOpen(b, req.IndexId) && b.OutBuildings.TryGetValue(req.IndexId, out var now) && now != 0
+                && (req.ItemUid == 0 || state.Items.Any(i => i.Id == req.ItemUid && i.Count > 0));
+            if (ok)
+            {
+                CityEmptySlot(state, b, req.IndexId, req.ItemUid, replies);
+                b.OutBuildings[req.IndexId] = stock.ConfigId;
+                replies.Add(CityOutbuildingStock(state, stock, -1));
+            }
+            return CityOutbuildingReplies(state, CmdType.NotifyOutBuildingChange, ok, b, replies);
+        }
+
+        #endregion
+
+        #region Towers (job 2)
+
+        /// <summary>
+        /// NotifyTowerBuildingReplace (no answer): the player's tower at a slot gives way. A swap
+        /// (DesBuildingId) stands the stored tower at the position and stores the source, picked up
+        /// and off the map as the client's pickup puts it; a replace (DesTypeId) stores the source and
+        /// builds a tower of the type there as NotifyBuildingBuild does (which the client simulated),
+        /// the source standing again when that build is refused. The buildings are pushed after.
+        /// </summary>
+        private static IEnumerable<Reply> TowerBuildingReplace(byte[] request, StandInServer.Session session)
+        {
+            var req = NotifyTowerBuildingReplace.Parser.ParseFrom(request);
+            var state = session.State;
+            var src = state.FindBuilding(req.SrcBuildingId);
+            var des = state.FindBuilding(req.DesBuildingId);
+            var towers = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Where(r => r.Tower == 1).Select(r => r.TypeId).ToList();
+            if (src == null || src.IsPickup || !towers.Contains(src.TypeId) || (req.DesBuildingId > 0 && (des == null || !des.IsPickup || !towers.Contains(des.TypeId))))
+            {
+                return CityBuildingPushes(state, src == null ? new BuildingInfo[0] : new[] { src }, false);
+            }
+            var position = src.Position;
+            src.IsPickup = true;
+            src.Position = new TileCoordinate { X = -10000, Z = -10000 };
+            if (des != null)
+            {
+                des.IsPickup = false;
+                des.Position = new TileCoordinate { X = req.Position.X, Z = req.Position.Z };
+                return CityBuildingPushes(state, new[] { src, des }, false);
+            }
+            var build = new NotifyBuildingBuild { TypeId = req.DesTypeId, Direction = req.Direction, IsInstantFinish = req.IsInstantFinish, Position = req.Position, BuildingQueueType = req.BuildingQueueType };
+            var replies = BuildingBuild(build.ToByteArray(), session).ToList();
+            if (!state.Buildings.Any(b => b.TypeId == req.DesTypeId && !b.IsPickup && b.Position.X == req.Position.X && b.Position.Z == req.Position.Z))
+            {
+                src.IsPickup = false;
+                src.Position = position;
+            }
+            return CityBuildingPushes(state, new[] { src }, false).Concat(replies).ToList();
+        }
+
+        #endregion
+
+        #region Hero appointments (job 2)
+
+        /// <summary>
+        /// ReqOperateAppointHero: the hero appointed to each building type sent (0: none), kept for
+        /// the types whose appointbuilding row the player's building of the type has unlocked (its
+        /// level at least Unlock), as the client sends them; the answer carries them all, which the
+        /// client keeps (UpdateAppointHero).
+        /// </summary>
+        private static IEnumerable<Reply> OperateAppointHero(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqOperateAppointHero.Parser.ParseFrom(request);
+            var state = session.State;
+            var rows = CityTable("appointbuilding", AppointBuilding_ARRAY.Parser).Items;
+            foreach (var hero in req.AppHeroList.Where(h => rows.Any(r => r.Buliding == h.BuildingType && CityUnlocked(state, r.Buliding + ";" + r.Unlock))))
+            {
+                state.City.AppointHeroes[hero.BuildingType] = hero.HeroId;
+            }
+            var res = new ResOperateAppointHero();
+            res.AppHeroList.AddRange(CityAppointHeroes(state));
+            yield return Reply.Response(CmdType.ResOperateAppointHero, res);
+        }
+
+        /// <summary>The appointed heroes by building type, as the answer and the login carry them.</summary>
+        private static IEnumerable<AppointHero> CityAppointHeroes(PlayerState state)
+        {
+            return state.City.AppointHeroes.Select(h => new AppointHero { BuildingType = h.Key, HeroId = h.Value });
         }
 
         #endregion
@@ -1561,6 +1976,7 @@ namespace GameServer
                 output.ResourceUpdateTime = s.Now() - 3600 * 1000L;
                 cannery.BuildingFunction = output.ToByteString();
             }
+            s.Resources[ResourceType.Material] = 1000; // the add-ons' material
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23001, Count = 10, GainTime = s.RegisterTime });
             s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 23002, Count = 3, GainTime = s.RegisterTime });
             s.City.Wounded[1] = 40;
@@ -1585,6 +2001,10 @@ namespace GameServer
             info.ArmsInfo.Clear();
             info.ArmsInfo.AddRange(state.Troops.Select(t => t.Clone()));
             info.ArmyQueueInfo.AddRange(state.City.ArmyQueues.Select(q => q.Clone()));
+            info.AppointHeros.AddRange(CityAppointHeroes(state));
+            info.RoadList.AddRange(CityRoads(state));
+            CityAreaLists(state, info.UnlockedAreaList, info.UnlockingAreaList);
+            info.OutBuildingInfos.AddRange(state.City.OutBuildings.Select(o => o.Clone()));
             info.HospitalInfo.AddRange(state.City.Wounded.Select(w => new ArmyInfo { ArmyId = w.Key, Count = w.Value }));
             info.HospitalQueueInfo.AddRange(state.City.HospitalQueues.Select(q => q.Clone()));
             info.TrapInfo.AddRange(state.City.Traps.Select(t => t.Clone()));
@@ -1642,6 +2062,15 @@ namespace GameServer
     {
         public readonly List<ArmyQueueInfo> ArmyQueues = new List<ArmyQueueInfo>();
         public readonly Dictionary<int, int> Wounded = new Dictionary<int, int>();
+        /// <summary>The hero (key id) appointed to each building type.</summary>
+        public readonly Dictionary<int, long> AppointHeroes = new Dictionary<int, long>();
+        /// <summary>The road tiles (X right, Z down the map).</summary>
+        public readonly HashSet<(int X, int Z)> Roads = new HashSet<(int X, int Z)>();
+        /// <summary>The areas unlocked (1: the city's own, which the first locked area requires) and those unlocking (StartTime: server time).</summary>
+        public readonly List<int> UnlockedAreas = new List<int> { 1 };
+        public readonly List<UnlockingAreaInfo> UnlockingAreas = new List<UnlockingAreaInfo>();
+        /// <summary>The add-ons in stock, one entry a kind (outbuildings row).</summary>
+        public readonly List<OutBuildingInfo> OutBuildings = new List<OutBuildingInfo>();
         public readonly List<HospitalQueueInfo> HospitalQueues = new List<HospitalQueueInfo>();
         public readonly List<TrapInfo> Traps = new List<TrapInfo>();
         public readonly List<TrapQueueInfo> TrapQueues = new List<TrapQueueInfo>();

@@ -17,7 +17,10 @@ namespace Game.Tests
 
         /// <summary>
         /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
-        /// window; the build menu opens with its decorations and
+        /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
+        /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
+        /// server alike; a locked area unlocks from its board and a speed-up item; the harbour's add-ons are made, set
+        /// in, changed and taken out; a tower slot builds a tower, replaced by another and swapped back; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
         /// barracks, not the mill; back on its resource tab, the steel mill is placed on a free
@@ -40,8 +43,55 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             // The Command Centre's menu has Details and Upgrade, which opens its upgrade window.
-            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows(Upgrade));
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+            // The Command Centre's Appoint lists the cannery (development); its hero, chosen and confirmed, is kept by the server.
+            const string Appoint = "UIRoot/Window/AppointHeroView/";
+            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            Assert.Contains($"{Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/BuildingName  \"Cannery\"", game.Do("show"));
+            game.Do($"tap {Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/AddButton\nframes 10\ntap UIRoot/Window/AppointSelectHeroView/ScrollContentGroup/ScrollContent/name0/TouchButton\nframes 5\n"
+                + $"tap UIRoot/Window/AppointSelectHeroView/SureButtonGroup/SureButton\nframes 10\ntap {Appoint}SureButtonGroup/SureButton\nframes 10");
+            Assert.Equal(state.Heroes[0].KeyId, state.City.AppointHeroes[(int)BuildingType.Can]);
+            // The road button's window: the barracks, tapped and dragged to a free spot, stands there on Yes; a road laid over
+            // five tiles, and two of them taken up again, are kept by the server alike.
+            const string Roads = "UIRoot/Window/RoadBuildView/";
+            game.Do($"tap UIRoot/GameGui/PveHomeNewView/RoadEditorButtonGroup/RoadEditorButton\nframes 10\ntapworld 27 27\nframes 5\ndragcity 27 27 24 30 21 33\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            var barracks = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Barracks);
+            Assert.Equal((20, 32), (barracks.Position.X, barracks.Position.Z));
+            game.Do($"tap {Roads}BuildRoadToggleGroup/BuildRoadToggle/Btn\nframes 5\ndragcity 24 20 24 20 24 22 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            Assert.Equal(5, state.City.Roads.Count);
+            game.Do($"tap {Roads}DestroyRoadToggleGroup/DestroyRoadToggle/Btn\nframes 5\ndragcity 24 23 24 23 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
+            Assert.Equal(3, state.City.Roads.Count);
+            game.Do($"tap {Roads}CloseButtonGroup/CloseButton\nframes 5");
+            // The first locked area (tiles 10-19 by 1-10): its board's Unlock starts it, and a speed-up item, from the
+            // area tapped while it unlocks, finishes it, in the server's state alike.
+            game.Do("tapworld 15 5\nframes 10\ntap UIRoot/Popup/InnerCityLockBoard/UnlockBtnGroup/UnlockBtn\nframes 10");
+            Assert.Equal(2, state.City.UnlockingAreas.Single().UnlockAreaId);
+            game.Do($"tapworld 15 5\nframes 10\ntap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
+            Assert.Contains(2, state.City.UnlockedAreas);
+            Assert.Empty(state.City.UnlockingAreas);
+            // Add-ons: the harbour's handbook makes one of each kind for its material; the harbour window's Add-ons tab sets one
+            // in, changes it for the other and takes that out (its material back), in the server's state alike.
+            const string Book = "UIRoot/Window/AncillaryHandbookView/";
+            const string Make = "UIRoot/Window/AncillaryMakeView/";
+            const string Box = "UIRoot/Window/BuildingDetailView/AncillaryBoxGroup/AncillaryBox/";
+            var material = state.Resources[ResourceType.Material];
+            game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
+                + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)#2/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
+                + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}BackBtnGroup/BackBtn\nframes 5");
+            Assert.Equal(new[] { 1, 2 }, state.City.OutBuildings.Select(o => o.ConfigId).OrderBy(c => c));
+            Assert.Equal(material - 300, state.Resources[ResourceType.Material]);
+            var harbour = state.Buildings.Single(b => b.TypeId == (int)BuildingType.Port);
+            game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn0/Btn\nframes 10\ntap UIRoot/Window/BuildingDetailView/AncillaryTogGroup/AncillaryTog/Btn\nframes 10\n"
+                + $"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/EmptyObj/BuildBtn\nframes 10\ntap {Box}SelectListObj/SelectBuildingScroll/Content/ListRect(Clone)#2/Btn\nframes 10");
+            Assert.Equal(1, harbour.OutBuildings[1]);
+            game.Do($"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/SubBuildObj/ChangeBtn\nframes 10\ntap {Box}SelectListObj/SelectBuildingScroll/Content/ListRect(Clone)/Btn\nframes 10\ntap {Box}RemoveBuildingBlock/ConfirmBtn\nframes 10");
+            Assert.Equal(2, harbour.OutBuildings[1]);
+            game.Do($"tap {Box}SubBuildingScroll/Content/SubRect(Clone)/SubBuildObj/DistoryBtn\nframes 10\ntap {Box}RemoveBuildingBlock/ConfirmBtn\nframes 10");
+            Assert.Equal(0, harbour.OutBuildings[1]);
+            Assert.Empty(state.City.OutBuildings);
+            Assert.Equal(material - 300 + 50 + 100, state.Resources[ResourceType.Material]);
             game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/BuildBtnGroup/BuildBtn/OriginalButton\nframes 10");
@@ -135,6 +185,22 @@ namespace Game.Tests
             // The mill's upgrade window shows its power now and next, and its level table's power column.
             game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("PowerRoot/PowerAdditionalTxt") && game.Shows("TitleCell/Text0"));
+            game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
+            // Towers: the empty tower slot (out-of-city tile -1 -1) builds a guard tower at once; its Exchange replaces it with
+            // a heavy one (built at once, the guard tower stored), whose Exchange swaps the stored guard tower back, in the server's state alike.
+            const string Defence = "UIRoot/Window/CityDefenseView/RootGroup/Root/Prefab(Clone)/ConfirmBtn";
+            const string BuildNow = "UIRoot/Popup/BuildConfirmView/GoldBuildBtnGroup/GoldBuildBtn";
+            game.Do($"tapworld -1 -1\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
+            var guard = state.Buildings.Single(b => b.TypeId == 214);
+            Assert.Equal((-1, -1, 1), (guard.Position.X, guard.Position.Z, guard.Level));
+            // The tower stands on its slot: a tap there meets it (its menu off, then on again), not the empty slot.
+            game.Do("tapworld -1 -1\nframes 5\ntapworld -1 -1\nframes 5");
+            Assert.False(game.Shows("CityDefenseView"));
+            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
+            var heavy = state.Buildings.Single(b => b.TypeId == 215);
+            Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
+            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
+            Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
