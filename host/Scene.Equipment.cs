@@ -1,9 +1,10 @@
-// The host example: the commander's equipment (job 10) as the prefabs hold it: the feature switch's channel lists, the commander window's slots, the slot window's list cell.
+// The host example: the commander's equipment (job 10) as the prefabs hold it: the feature switch's channel lists, the commander window's slots, the slot window's list cell, the equipment bag's material board and the material window.
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Model.FeatureSwitch;
 using Assets.CustomAssets.Scripts.View.Ui.CommanderView;
 using Assets.CustomAssets.Scripts.View.Ui.EquipmentView;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 namespace Host
 {
@@ -58,6 +59,36 @@ namespace Host
             material.transform.SetParent(compound.transform, false);
             Badges(material);
             Serialize(compound, "MartiralLists", new List<EquipBagMartiralCell> { material.GetComponent<EquipBagMartiralCell>() });
+
+            // The equipment bag's tabs share one group, the equipment tab on as the window opens; its material board (shown on its tab) lists the
+            // materials in a table whose row (four material cells) is a hidden template.
+            var bag = Resources.Load<GameObject>("equipmentbagview").GetComponent<EquipmentBagView>();
+            Group(bag.transform, "EquipTogGroup/EquipTog", "ChipTogGroup/ChipTog", "MartiralTogGroup/MartiralTog");
+            Serialize(Field(bag, "EquipTog"), "_isOn", true);
+            var old = (Transform)Field(bag, "MartiralBoard");
+            var board = Part<EquipBagMartiralBoard>(old.parent, "MartiralBoard");
+            Object.DestroyImmediate(old.gameObject);
+            Serialize(bag, "MartiralBoard", board.transform);
+            board.gameObject.SetActive(false);
+            var row = Part<EquipBagMartiralBar>(board.transform, "Row");
+            for (var i = 1; i <= 4; i++)
+            {
+                row._cells.Add(Part<EquipBagMartiralCell>(row.transform, "Cell" + i));
+            }
+            Badges(row.gameObject);
+            row.gameObject.SetActive(false);
+            ((GameObject)Field(board, "TableViewCell")).SetActive(false);
+            Serialize(board, "TableViewCell", row.gameObject);
+
+            // The material window's two modes (one group, compose on as it opens) and its chain's cells.
+            var materials = Resources.Load<GameObject>("materialcompoundview").GetComponent<MaterialCompoundView>();
+            Group(materials.transform, "CompoundTogGroup/CompoundTog", "DeCompoundTogGroup/DeCompoundTog");
+            Serialize(Field(materials, "CompoundTog"), "_isOn", true);
+            for (var i = 1; i <= 2; i++)
+            {
+                ((List<EquipBagMartiralCell>)Field(materials, "MartiralList")).Add(Part<EquipBagMartiralCell>(materials.transform, "Material" + i));
+            }
+            Badges(materials.gameObject);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace GameServer
     {
         /// <summary>
         /// A new player's equipment, none worn (Gds generalequipment 1101-1103 helmets, 1201 a uniform), and two
-        /// plans: the first wears the steel helmet (1102) in slot 1, the second nothing.
+        /// plans: the first wears the steel helmet (1102) in slot 1, the second nothing; and six Scrap Iron.
         /// </summary>
         public static void EquipmentDefaults(PlayerState s)
         {
@@ -22,6 +22,8 @@ namespace GameServer
             }
             s.EquipPlans.Add(new EquipmentDressDesign { IndexId = 1, EquipUids = { { 1, s.Equipment[1].Id } } });
             s.EquipPlans.Add(new EquipmentDressDesign { IndexId = 2 });
+            // Six Scrap Iron (Gds item 24201), the material that three of make one Refined Iron (itemexchange 24202).
+            s.Items.Add(new ProtoItem { Id = s.NextId(), ItemId = 24201, Count = 6, GainTime = s.RegisterTime });
         }
 
         /// <summary>Whether PIECE may be worn in slot GRIDINDEX: a slot of its type that the equipment building's level has opened, at the commander's level.</summary>
@@ -208,6 +210,14 @@ namespace GameServer
         {
             var req = ReqMaterialsCompound.Parser.ParseFrom(request);
             var state = session.State;
+            if (req.Type == MaterialsCompoundType.MaterialCompound)
+            {
+                foreach (var reply in MaterialCompound(req, state))
+                {
+                    yield return reply;
+                }
+                yield break;
+            }
             var pushes = new List<Reply>();
             state.ForgeQueues.ForEach(q => EquipmentForgeFinish(state, q, pushes));
             var exchange = CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
@@ -320,6 +330,56 @@ namespace GameServer
                 yield return push;
             }
             yield return Reply.Response(CmdType.ResCommonQueueCancle, null);
+        }
+
+        #endregion
+
+        #region Materials
+
+        /// <summary>
+        /// ReqMaterialsCompound for a material: the itemexchange row (the lower material's Param2, as the window sends it)
+        /// takes its materials and gives its drop at once, pushed.
+        /// </summary>
+        private static IEnumerable<Reply> MaterialCompound(ReqMaterialsCompound req, PlayerState state)
+        {
+            var exchange = CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == req.ConfigId);
+            var needs = exchange == null ? new List<(int, int)>() : exchange.MaterialId.Select((id, i) => (id, At(exchange.MaterialNum, i, 0))).Where(n => n.Item2 > 0).ToList();
+            if (needs.Count == 0 || needs.Any(n => state.Items.Where(i => i.ItemId == n.Item1).Sum(i => i.Count) < n.Item2))
+            {
+                yield return Reply.Error(CmdType.ResMaterialsCompound, needs.Count == 0 ? CmdWrapper.Types.ResultCode.MaterialExchangeNotExist : CmdWrapper.Types.ResultCode.MaterialCompoundNotEnough);
+                yield break;
+            }
+            var pushes = new List<Reply> { ItemsPush(needs.Select(n => ItemGive(state, n.Item1, -n.Item2)).ToList()) };
+            ShopsGiveDrop(state, exchange.DropId, 1, pushes);
+            foreach (var push in pushes)
+            {
+                yield return push;
+            }
+            yield return Reply.Response(CmdType.ResMaterialsCompound, null);
+        }
+
+        /// <summary>
+        /// ReqMaterialsDecompound: the material held (ItemNumber of it) breaks down into the one before it in its chain
+        /// (Param10), as many of it as that one's exchange (its Param2) takes to make one; pushed.
+        /// </summary>
+        private static IEnumerable<Reply> MaterialsDecompound(byte[] request, StandInServer.Session session)
+        {
+            var req = ReqMaterialsDecompound.Parser.ParseFrom(request);
+            var state = session.State;
+            var chain = ItemConfig(req.ItemConfigId)?.Param10;
+            var lower = chain == null || chain.IndexOf(req.ItemConfigId) < 1 ? null : ItemConfig(chain[chain.IndexOf(req.ItemConfigId) - 1]);
+            var exchange = lower == null ? null : CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == lower.Param2);
+            var code = chain == null ? CmdWrapper.Types.ResultCode.MaterialConfigNotExist
+                : exchange == null || exchange.MaterialNum.Count == 0 ? CmdWrapper.Types.ResultCode.MaterialDecompoundTypeError
+                : req.ItemNumber <= 0 || state.Items.Where(i => i.ItemId == req.ItemConfigId).Sum(i => i.Count) < req.ItemNumber ? CmdWrapper.Types.ResultCode.ItemNotEnough
+                : CmdWrapper.Types.ResultCode.Success;
+            if (code != CmdWrapper.Types.ResultCode.Success)
+            {
+                yield return Reply.Error(CmdType.ResMaterialsDecompound, code);
+                yield break;
+            }
+            yield return ItemsPush(new[] { ItemGive(state, req.ItemConfigId, -req.ItemNumber), ItemGive(state, lower.Id, exchange.MaterialNum[0] * req.ItemNumber) });
+            yield return Reply.Response(CmdType.ResMaterialsDecompound, null);
         }
 
         #endregion

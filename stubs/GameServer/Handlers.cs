@@ -64,6 +64,7 @@ namespace GameServer
             { CmdType.ReqGeneralEquipmentDecompose, GeneralEquipmentDecompose },
             { CmdType.ReqSaveEquipDressDesign, SaveEquipDressDesign }, { CmdType.ReqUseEquipDressDesign, UseEquipDressDesign },
             { CmdType.ReqMaterialsCompound, MaterialsCompound }, { CmdType.ReqCommonQueueSpeedUp, CommonQueueSpeedUp }, { CmdType.ReqCommonQueueCancle, CommonQueueCancle },
+            { CmdType.ReqMaterialsDecompound, MaterialsDecompound },
             { CmdType.ReqHeroCompose, HeroCompose },
             { CmdType.NotifyBuildingBuild, BuildingBuild }, { CmdType.NotifyBuildingUpgrade, BuildingUpgrade }, { CmdType.NotifyBuildingSpeedup, BuildingSpeedup }, { CmdType.NotifyBuildingResourceRec, BuildingResourceRec }, { CmdType.NotifyPickUpDecorationBuilding, DecorationPickUp }, { CmdType.NotifyPlaceDecorationBuilding, DecorationPlace }, { CmdType.ReqDispatchWorker, DispatchWorker }, { CmdType.ReqBuyResource, BuyResource }, { CmdType.ReqBuildingProsperity, BuildingProsperity },
             { CmdType.ReqTrainArms, TrainArms }, { CmdType.ReqUpgradeArms, UpgradeArms }, { CmdType.ReqGainArmy, GainArmy }, { CmdType.ReqArmsDimissed, ArmsDimissed }, { CmdType.ReqCureSoldierApply, CureSoldierApply }, { CmdType.ReqWoundedSoldierDimissed, WoundedSoldierDimissed }, { CmdType.NotifyArmsQueueCancel, ArmsQueueCancel },

@@ -17,7 +17,8 @@ namespace Game.Tests
         /// and shows in the slot; the second replaces it; the third needs commander level 5 (the
         /// game's own message) and stays off; the worn one is taken off and the slot is empty. The field
         /// cap is broken down; of the equipment plans, one is renamed and one put on; the steel helmet is
-        /// upgraded in the forge (a cancel, a speed-up by an item and at once).
+        /// upgraded in the forge (a cancel, a speed-up by an item and at once). First, the satellite centre's
+        /// equipment menu opens the bag, whose material window composes a material and breaks it down.
         /// </summary>
         [Fact]
         public void TheCommanderPutsOnSwapsAndTakesOffAHelmet()
@@ -26,6 +27,24 @@ namespace Game.Tests
             var state = game.Server.State;
             int Worn() => PlayerModel.PlayerData.GetEquipmentInfobyPosId(1)?.ConfigId ?? 0;
             int[] ServerWorn() => state.Equipment.Where(e => e.State == GeneralEquipmentState.Dressing).Select(e => e.ConfigId).ToArray();
+
+            // The satellite centre's Equipment opens the equipment menu; its bag's materials tab lists the Scrap Iron, whose
+            // window composes three into a Refined Iron, then breaks the Refined Iron down into three again.
+            const string Materials = "UIRoot/Popup/MaterialCompoundView/";
+            int Held(int itemId) => state.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
+            game.Do($"tap {Job2CityTests.Building(BuildingType.GeneralEquipmentForce)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_3(Clone)/Btn2/Btn\nframes 10\n"
+                + "tap UIRoot/Window/EquipmentMenuView/BagBtnGroup/BagBtn\nframes 10\ntap UIRoot/Window/EquipmentBagView/MartiralTogGroup/MartiralTog/Btn\nframes 10\n"
+                + "tap UIRoot/Window/EquipmentBagView/MartiralBoardGroup/MartiralBoard/TableViewObj/Content/Row(Clone)/Cell1/DetailBtn\nframes 10");
+            Assert.Contains(Materials + "Material1/NeedNumText  \"6/3\"", game.Do("show"));
+            game.Do($"tap {Materials}ConfirmBtnGroup/ConfirmBtn");
+            Assert.True(game.Until(() => Held(24202) == 1));
+            Assert.Equal(3, Held(24201));
+            Assert.Contains(Materials + "Material2/NeedNumText  \"1\"", game.Do("frames 5\nshow"));
+            game.Do($"tap {Materials}DeCompoundTogGroup/DeCompoundTog/Btn\nframes 5\ntap {Materials}ConfirmBtnGroup/ConfirmBtn");
+            Assert.True(game.Until(() => Held(24202) == 0));
+            Assert.Equal(6, Held(24201));
+            Assert.Contains(Materials + "Material1/NeedNumText  \"6\"", game.Do("frames 5\nshow"));
+            game.Do($"tap {Materials}CloseBtnGroup/CloseBtn\nframes 5\ntap UIRoot/Window/EquipmentBagView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/EquipmentMenuView/CloseBtnGroup/CloseBtn\nframes 5");
 
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\ntap {Slot}DetailBtn\nframes 10");
             Assert.Contains(Cell + "#3/EquipUI/Name  \"Marshal's Helmet\"", game.Do("show"));

@@ -50,7 +50,7 @@ namespace Game.Tests
             // The satellite centre's menu opens the satellites: the second needs the first at
             // level 5 and can't be activated; the first is activated.
             game.Do("tap " + Job2CityTests.Building(BuildingType.GeneralEquipmentForce) + "\nframes 5\n" +
-                    "tap UIRoot/SceneUI/SceneUIContent/innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap " + Satellites + "RectSelectSatelliteGroup/RectSelectSatellite/Box1/BtnSelect\nframes 5");
+                    "tap UIRoot/SceneUI/SceneUIContent/innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap " + Satellites + "RectSelectSatelliteGroup/RectSelectSatellite/Box1/BtnSelect\nframes 5");
             Assert.Contains("TxtConditionValue  \"<color=#ff0000>Scout Satellite Level:0/5", game.Do("show"));
             Assert.Contains(Satellites + "RectUnlockInfoGroup/RectUnlockInfo/BtnUnLock  [button, off]", game.Do("show"));
             game.Do("tap " + Satellites + "RectSelectSatelliteGroup/RectSelectSatellite/Box0/BtnSelect\nframes 5\n" +
