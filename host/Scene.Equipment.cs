@@ -39,6 +39,8 @@ namespace Host
             Template<EquipBuffBoard>("equipdressview", "BuffCell");
             // The quick swap's plan row: a template, as list cells are in their prefabs.
             Template<EquipmentSwapPlanView>("equipmentswapplanview", "Cell");
+            // The equipment menu's list of all pieces: its row, a template too.
+            Template<EquipCompoundDisplayView>("equipcompounddisplayview", "Cell");
 
             // The forge window: its parts to start a forge in ForgeTransform, those of the running one in ForgingTransform
             // (the window shows one of the two), and a material cell (the recipe's materials with the counts held).

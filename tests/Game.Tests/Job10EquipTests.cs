@@ -44,7 +44,12 @@ namespace Game.Tests
             Assert.True(game.Until(() => Held(24202) == 0));
             Assert.Equal(6, Held(24201));
             Assert.Contains(Materials + "Material1/NeedNumText  \"6\"", game.Do("frames 5\nshow"));
-            game.Do($"tap {Materials}CloseBtnGroup/CloseBtn\nframes 5\ntap UIRoot/Window/EquipmentBagView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/EquipmentMenuView/CloseBtnGroup/CloseBtn\nframes 5");
+            game.Do($"tap {Materials}CloseBtnGroup/CloseBtn\nframes 5\ntap UIRoot/Window/EquipmentBagView/BackBtnGroup/BackBtn\nframes 5");
+            // The menu's list of all pieces lists copies of its row, whose template stays hidden.
+            var all = game.Do("tap UIRoot/Window/EquipmentMenuView/AllEquipBtnGroup/AllEquipBtn\nframes 10\nshow");
+            Assert.Contains("UIRoot/Window/EquipCompoundDisplayView/", all);
+            Assert.DoesNotContain("EquipCompoundDisplayView/CellGroup/Cell/", all);
+            game.Do("tap UIRoot/Window/EquipCompoundDisplayView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/EquipmentMenuView/CloseBtnGroup/CloseBtn\nframes 5");
 
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\ntap {Slot}DetailBtn\nframes 10");
             Assert.Contains(Cell + "#3/EquipUI/Name  \"Marshal's Helmet\"", game.Do("show"));
