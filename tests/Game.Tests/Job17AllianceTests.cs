@@ -107,7 +107,7 @@ namespace Game.Tests
             Assert.Equal(0, state.Social.AllianceScore);
             game.Do("tap UIRoot/Window/AllianceShopView/CloseBtnGroup/CloseBtn\nframes 2");
 
-            game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300");
+            game.Do($"tap {Info}PresentBtn/OriginalButton\nwait Supply 300\nframes 10");
             Assert.True(game.Shows("\"Gifts: 2/100\""));
             game.Do($"tap {Job15MailTests.Cell(game, "SmallGiftCell", "Supply Gift")}/OpenBtn");
             Assert.True(game.Until(() => state.Social.Gifts.Single(g => g.ConfigId == 1).GiftState == PBAllianceGiftState.Open));
