@@ -173,21 +173,6 @@ namespace GameServer
 
         #region The equipment forge
 
-        /// <summary>Gives the equipment of a dropshow row (ItemType 9, GeneralEquipment): each piece new and pushed.</summary>
-        private static void EquipmentGiveDrop(PlayerState state, int dropId, List<Reply> pushes)
-        {
-            var drop = CityTable("dropshow", DropShow_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == dropId);
-            for (var i = 0; drop != null && i < drop.ItemId.Count && i < drop.ItemType.Count; i++)
-            {
-                for (var n = 0; drop.ItemType[i] == (int)RewardType.GeneralEquipment && n < At(drop.Count, i, 1); n++)
-                {
-                    var piece = new GeneralEquipmentInfo { Id = state.NextId(), ConfigId = drop.ItemId[i] };
-                    state.Equipment.Add(piece);
-                    pushes.Add(Reply.Push(CmdType.PushGeneralEquipmentInfo, new PushGeneralEquipmentInfo { Equipment = piece.Clone() }));
-                }
-            }
-        }
-
         /// <summary>A forge queue whose time is over ends: its piece is given, the queue idles (pushed with the reason Finish).</summary>
         private static void EquipmentForgeFinish(PlayerState state, CommonQueueInfo queue, List<Reply> pushes)
         {
@@ -197,7 +182,7 @@ namespace GameServer
             }
             queue.State = CommonQueueState.IdleQueue;
             state.ForgeBases.Remove(queue.Id);
-            EquipmentGiveDrop(state, CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == queue.LogicConfigId)?.DropId ?? 0, pushes);
+            ShopsGiveDrop(state, CityTable("itemexchange", ItemExchange_ARRAY.Parser).Items.FirstOrDefault(r => r.Id == queue.LogicConfigId)?.DropId ?? 0, 1, pushes);
             pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Finish }));
         }
 
@@ -246,7 +231,7 @@ namespace GameServer
             if (req.IsImmediately)
             {
                 pushes.Add(CityResourcePush(state));
-                EquipmentGiveDrop(state, exchange.DropId, pushes);
+                ShopsGiveDrop(state, exchange.DropId, 1, pushes);
             }
             else
             {

@@ -162,8 +162,8 @@ namespace GameServer
 
         /// <summary>
         /// Gives the rewards of a dropshow row TIMES over: player experience, diamonds, the four
-        /// resources and the listed items. Returns what was given, and the pushes of the changed
-        /// resources and items.
+        /// resources, the listed items and the commander's equipment pieces. Returns what was given,
+        /// and the pushes of the changed resources, items and pieces.
         /// </summary>
         private static List<RewardInfo> ShopsGiveDrop(PlayerState state, int dropId, int times, List<Reply> pushes)
         {
@@ -194,6 +194,16 @@ namespace GameServer
                 {
                     items.Add(ItemGive(state, drop.ItemId[i], drop.Count[i] * times));
                     rewards.Add(new RewardInfo { RewardType = RewardType.Item, Id = drop.ItemId[i], Value = drop.Count[i] * times });
+                }
+                else if (drop.ItemType[i] == (int)RewardType.GeneralEquipment)
+                {
+                    for (var n = 0; n < drop.Count[i] * times; n++)
+                    {
+                        var piece = new GeneralEquipmentInfo { Id = state.NextId(), ConfigId = drop.ItemId[i] };
+                        state.Equipment.Add(piece);
+                        pushes.Add(Reply.Push(CmdType.PushGeneralEquipmentInfo, new PushGeneralEquipmentInfo { Equipment = piece.Clone() }));
+                    }
+                    rewards.Add(new RewardInfo { RewardType = RewardType.GeneralEquipment, Id = drop.ItemId[i], Value = drop.Count[i] * times });
                 }
             }
             if (items.Count > 0)
