@@ -42,9 +42,9 @@ namespace GameServer
                 login.RewardStates[row.ID] = login.Days >= row.CumulativeLogin ? 1 : 0;
             }
             s.Shops.ActivityData[14106] = login;
-            // Exchange reward: three tasks exchanged earlier in the event (as many as the list holds: the whole reward can be taken),
-            // the first three tasks of its pool listed, with the player's progress in them.
-            var exchange = new ExchangeRewardActivityInfo { ActivityConfigId = 14101, FinishCount = 3 };
+            // Exchange reward: the first three tasks of its pool listed, with the player's progress in them, none exchanged yet
+            // (each claim counts one, as the pieceid rows do: the whole reward once every listed task is claimed).
+            var exchange = new ExchangeRewardActivityInfo { ActivityConfigId = 14101 };
             foreach (var (task, progress) in ExchangeTasks.Take(3))
             {
                 exchange.TaskList.Add(new TaskInfo { EntityId = s.NextId(), TaskConfigId = task, CurrentProgress = progress });

@@ -76,6 +76,13 @@ namespace Game.Tests
             Assert.Equal(food + 1000, state.Resources[ResourceType.Can]);
             Assert.Equal(2, ((CumulativeLoginActivityInfo)state.Shops.ActivityData[14106]).RewardStates[14162]);
             game.Do("tap UIRoot/Window/LoginCalendarView/BackBtnGroup/BackBtn\nframes 10");
+            // The exchange reward: a task claimed, the window reopened shows its rows and one piece.
+            var exchange = "UIRoot/Window/ExchangeRewardActivityView/";
+            game.Do($"tap {Current}/EnterButton\nwait PieceProgressText 30\ntap {exchange}ViewContentGroup/ViewContent/CellPrefab(Clone)/AwardButton\nframes 10\ntap {exchange}BackBtnGroup/BackBtn\nframes 10");
+            var reopened = game.Do($"tap {Current}/EnterButton\nwait PieceProgressText 30\nshow");
+            Assert.Contains($"{exchange}PieceProgressTextGroup/PieceProgressText  \"Pieces: 1/30\"", reopened);
+            Assert.Contains("CellPrefab(Clone)/AwardButton/AwardButtonText  \"Claimed\"", reopened);
+            game.Do($"tap {exchange}BackBtnGroup/BackBtn\nframes 10");
 
             game.Do("tap UIRoot/Window/ActivityCenterView/BackBtnGroup/BackBtn\nframes 40\ntap UIRoot/GameGui/LordUiView/VipButtonGroup/VipButton\nframes 10\ntap UIRoot/Window/VipView/BuyPackageButtonGroup/BuyPackageButton\nframes 5");
             Assert.True(game.Shows("\"Buy this gift for 100 diamonds?\""));
