@@ -47,6 +47,12 @@ namespace Host
                 // Its label over it (the lock and the condition), and the dust of its unlocking.
                 Resources.Load("innercitylockarea", typeof(InnerCityLockArea));
                 Resources.Load("city_building_dikuai", typeof(ParticleSystem));
+                // The note over an area tapped out of turn (why it can't be unlocked yet), its text a language key; it goes with itself.
+                var cantUnlock = (CantUnlockAreaView)Resources.Load("cantunlockareaview", typeof(CantUnlockAreaView));
+                Serialize(cantUnlock, "DestroyGameObject", cantUnlock.gameObject);
+                var why = Child(cantUnlock.gameObject, "Text").AddComponent<Text>();
+                why.text = "UI_City_Text_Expand_Order";
+                cantUnlock.gameObject.AddComponent<Assets.CustomAssets.Scripts.Foundation.Common.I18nText>().StaticTexts = new[] { why };
                 // The add-on handbook's row is a template (the handbook copies it).
                 Template<Assets.CustomAssets.Scripts.View.Ui.BuildingListView.AncillaryHandbookView>("ancillaryhandbookview", "Rect");
                 // The building window's add-on box: its slot row (its set-in buttons in the part shown while empty, its change
@@ -67,19 +73,22 @@ namespace Host
                     Serialize(way, "Item", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "Item"));
                     Serialize(way, "OutBuildingItem", Part<Assets.CustomAssets.Scripts.View.Ui.BackPackView.ResourceItem>(way.transform, "OutBuildingItem"));
                 }
-                // A tower slot outside the city's grid (the out-of-city tile -1 -1, named as the city looks it up), empty: a tap
-                // on it opens the defence window; the defence window's row and the build question's cost row are templates.
+                // A tower slot outside the city's grid (the out-of-city tile -1 -1): the parent named as the city looks it up, which
+                // holds the tower, and under it the slot's click object, which the city hides while a tower stands there; a tap on the
+                // empty slot opens the defence window; the defence window's row and the build question's cost row are templates.
                 var statics = cityView.transform.Find("StaticBuildingRoot") ?? Resources.Load<GameObject>("CityView/StaticBuildingRoot").transform;
                 statics.SetParent(cityView.transform, false);
-                var towerSlot = (CityClickObj)Resources.Load("CityView/StaticBuildingRoot/X-1_Y-1", typeof(CityClickObj));
+                var slotRoot = Resources.Load<GameObject>("CityView/StaticBuildingRoot/X-1_Y-1").transform;
+                slotRoot.SetParent(statics, false);
+                slotRoot.localPosition = new Vector3(-1, 0, 41);
+                var towerSlot = (CityClickObj)Resources.Load("CityView/StaticBuildingRoot/X-1_Y-1/ClickObj", typeof(CityClickObj));
                 Serialize(towerSlot, "X", -1);
                 Serialize(towerSlot, "Y", -1);
                 towerSlot.gameObject.AddComponent<PointerResponser>();
                 var slotCollider = towerSlot.gameObject.AddComponent<BoxCollider>();
                 slotCollider.center = new Vector3(0.5f, 0, -0.5f);
                 slotCollider.size = new Vector3(1, 0.1f, 1);
-                towerSlot.transform.SetParent(statics, false);
-                towerSlot.transform.localPosition = new Vector3(-1, 0, 41);
+                towerSlot.transform.SetParent(slotRoot, false);
                 var towerRow = ((Component)Field(Resources.Load<GameObject>("citydefenseview").GetComponent<CityDefenseView>(), "Prefab")).gameObject;
                 Child(towerRow, "SelectBtn").AddComponent<Button>();
                 Child(towerRow, "ConfirmBtn").AddComponent<Button>();

@@ -19,7 +19,7 @@ namespace Game.Tests
         /// Job 2 from the start, through the city: the Command Centre's menu opens its upgrade
         /// window, and its Appoint a hero for the cannery, which the server keeps; the road button's
         /// window moves the barracks (tapped and dragged) and lays and takes up a road, kept by the
-        /// server alike; a locked area unlocks from its board and a speed-up item; the harbour's add-ons are made, set
+        /// server alike; a locked area unlocks from its board and a speed-up item (the next, tapped before, says why not); the harbour's add-ons are made, set
         /// in, changed and taken out; a tower slot builds a tower, replaced by another and swapped back; the build menu opens with its decorations and
         /// its rows' cost template hidden, each tab's count in its badge (none at 0), no guide
         /// button in a row; its Military tab lists the
@@ -64,6 +64,9 @@ namespace Game.Tests
             game.Do($"tap {Roads}DestroyRoadToggleGroup/DestroyRoadToggle/Btn\nframes 5\ndragcity 24 23 24 23 24 24\ntap {Over}RoadConfirmView(Clone)/YesButton\nframes 10");
             Assert.Equal(3, state.City.Roads.Count);
             game.Do($"tap {Roads}CloseButtonGroup/CloseButton\nframes 5");
+            // The next area (tiles 20-29 by 1-10), tapped while the first is locked, says why it can't be unlocked yet.
+            game.Do("tapworld 25 5\nframes 10");
+            Assert.True(game.Shows("Unlock the area before this one first."));
             // The first locked area (tiles 10-19 by 1-10): its board's Unlock starts it, and a speed-up item, from the
             // area tapped while it unlocks, finishes it, in the server's state alike.
             game.Do("tapworld 15 5\nframes 10\ntap UIRoot/Popup/InnerCityLockBoard/UnlockBtnGroup/UnlockBtn\nframes 10");
@@ -201,6 +204,9 @@ namespace Game.Tests
             Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
             game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
             Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
+            // The tower swapped back stands on its slot: a tap there meets it.
+            game.Do("tapworld -1 -1\nframes 5");
+            Assert.True(game.Shows("Lv.1 Guard Tower"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
