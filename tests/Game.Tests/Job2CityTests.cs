@@ -46,9 +46,10 @@ namespace Game.Tests
             game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows(Upgrade));
             game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
-            // The Command Centre's Appoint lists the cannery (development); its hero, chosen and confirmed, is kept by the server.
+            // The Command Centre's Appoint, whose badge counts the building with no hero, lists the cannery (development); its hero, chosen and confirmed, is kept by the server.
             const string Appoint = "UIRoot/Window/AppointHeroView/";
-            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
+            Assert.Contains($"{Over}innercircle_3(Clone)/Btn2/RedPointNum/RedPointNumText  \"1\"", game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5"));
+            game.Do($"tap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
             Assert.Contains($"{Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/BuildingName  \"Cannery\"", game.Do("show"));
             game.Do($"tap {Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/AddButton\nframes 10\ntap UIRoot/Window/AppointSelectHeroView/ScrollContentGroup/ScrollContent/name0/TouchButton\nframes 5\n"
                 + $"tap UIRoot/Window/AppointSelectHeroView/SureButtonGroup/SureButton\nframes 10\ntap {Appoint}SureButtonGroup/SureButton\nframes 10");

@@ -1,18 +1,18 @@
 namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 {
-    /// <summary>The function (Event) of a building circle-menu button.</summary>
+    /// <summary>The function (Event) of a building circle-menu button: the button's action (BtnActionType) whose badge it shows.</summary>
     public enum UIFunction
     {
-        General = 1,
-        TechResearch = 2,
-        BlackMarket = 3,
-        ScienceAction = 4,
-        OrbitalUpgrade = 5,
-        TaskCenter = 6,
-        Appointment = 7,
-        Achievement = 8,
-        HelpDisplay = 9,
-        Hospital = 10,
-        HeroAcademy = 11
+        General = 6,
+        TechResearch = 422,
+        BlackMarket = 418,
+        ScienceAction = 417,
+        OrbitalUpgrade = 412,
+        TaskCenter = 402,
+        Appointment = 419,
+        Achievement = 423,
+        HelpDisplay = 416,
+        Hospital = 103,
+        HeroAcademy = 421
     }
 }
