@@ -1288,17 +1288,21 @@ namespace GameServer
         }
 
         /// <summary>
-        /// ReqCallAllianceHelp: the player asks the alliance to help a building's upgrade (once per
-        /// upgrade, as the badge offers it): the request, helped settings row 1's DefaultHelpTime times
-        /// at most, is listed by PushAllianceHelpAdd. Only a building's help is kept here.
+        /// ReqCallAllianceHelp: the player asks the alliance to help a building's upgrade, a research
+        /// (its queue id) or the healing (once per work, as the badge offers it): the request, helped
+        /// settings row 1's DefaultHelpTime times at most, is listed by PushAllianceHelpAdd.
         /// </summary>
         private static IEnumerable<Reply> CallAllianceHelp(byte[] request, StandInServer.Session session)
         {
             var req = ReqCallAllianceHelp.Parser.ParseFrom(request);
             var s = session.State;
             var alliance = SocialAllianceOf(s);
-            var building = req.HelpType == HelpType.Building ? s.FindBuilding(req.Id) : null;
-            if (alliance == null || building == null || !building.IsUpgrade || alliance.HelpInfo.Any(h => h.PlayerData.PlayerId == s.PlayerId && h.HelpType == req.HelpType && h.HelpInfo.Id == req.Id))
+            var building = s.FindBuilding(req.Id);
+            var research = s.City.TechQueues.FirstOrDefault(q => q.Id == req.Id);
+            var info = req.HelpType == HelpType.Building && building != null ? new HelpInfo { Id = building.BuildingId, ConfigId = building.TypeId, Level = building.Level + 1 }
+                : req.HelpType == HelpType.Science && research != null ? new HelpInfo { Id = research.Id, ConfigId = research.TechId, Level = CityTechLevelOf(s, research.TechId) + 1 }
+                : new HelpInfo { Id = req.Id };
+            if (alliance == null || !SocialHelpRuns(s, req.HelpType, info) || alliance.HelpInfo.Any(h => h.PlayerData.PlayerId == s.PlayerId && h.HelpType == req.HelpType && h.HelpInfo.Id == req.Id))
             {
                 yield return Reply.Error(CmdType.ResCallAllianceHelp, alliance == null ? ResultCode.AllianceNoJoin : ResultCode.WarningIllegalParam);
                 yield break;
@@ -1310,11 +1314,31 @@ namespace GameServer
                 TotalCount = SettingRow().DefaultHelpTime,
                 HelpType = req.HelpType,
                 Time = s.Now(),
-                HelpInfo = new HelpInfo { Id = building.BuildingId, ConfigId = building.TypeId, Level = building.Level + 1 },
+                HelpInfo = info,
             };
             alliance.HelpInfo.Add(help);
             yield return Reply.Push(CmdType.PushAllianceHelpAdd, new PushAllianceHelpAdd { HelpInfo = help.Clone() });
             yield return Reply.Response(CmdType.ResCallAllianceHelp, null);
+        }
+
+        /// <summary>Whether the player's work that a help of TYPE for INFO asks for still runs: the building's upgrade to its level, the research queue, a heal.</summary>
+        private static bool SocialHelpRuns(PlayerState s, HelpType type, HelpInfo info)
+        {
+            var now = s.Now();
+            return type == HelpType.Building ? s.Buildings.Any(b => b.BuildingId == info.Id && b.IsUpgrade && b.Level + 1 == info.Level && now < b.StartTime + b.TotalTime)
+                : type == HelpType.Science ? s.City.TechQueues.Any(q => q.Id == info.Id && now < q.StartTime + q.TotalTime)
+                : type == HelpType.Hospital && s.City.HospitalQueues.Any(q => q.LeftCount > 0 && now < q.MarkTime + q.TotalTime);
+        }
+
+        /// <summary>After each request: the player's help requests whose work has ended (finished, sped up, collected) go by PushAllianceHelpDel.</summary>
+        public static IEnumerable<Reply> SocialHelpsEnded(PlayerState s)
+        {
+            var alliance = SocialAllianceOf(s);
+            foreach (var help in alliance?.HelpInfo.Where(h => h.PlayerData.PlayerId == s.PlayerId && !SocialHelpRuns(s, h.HelpType, h.HelpInfo)).ToList() ?? new List<AllianceHelpInfo>())
+            {
+                alliance.HelpInfo.Remove(help);
+                yield return Reply.Push(CmdType.PushAllianceHelpDel, new PushAllianceHelpDel { HelpInfo = help.Clone() });
+            }
         }
 
         /// <summary>ReqGetAllianceWarRecord: the battles fought by members of the player's alliance.</summary>

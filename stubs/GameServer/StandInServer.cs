@@ -165,7 +165,7 @@ namespace GameServer
                 IEnumerable<Reply> replies;
                 lock (State)
                 {
-                    replies = new List<Reply>(handler(request.CmdData.ToByteArray(), this));
+                    replies = new List<Reply>(System.Linq.Enumerable.Concat(handler(request.CmdData.ToByteArray(), this), Handlers.SocialHelpsEnded(State)));
                 }
                 foreach (var reply in replies)
                 {

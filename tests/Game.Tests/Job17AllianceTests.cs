@@ -12,6 +12,7 @@ namespace Game.Tests
         private const string Create = "UIRoot/Popup/AllianceCreateView/";
         private const string Info = "UIRoot/Window/AllianceView/InfoViewGroup/InfoView/";
         private const string Panel = "UIRoot/Window/PlayerPanelView/";
+        internal const string Found = $"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton";
 
         /// <summary>
         /// Job 17 from the start, through the alliance windows: the alliance list; founding one
@@ -99,7 +100,10 @@ namespace Game.Tests
             Assert.Equal((int)BuildingType.Can, wolves.HelpInfo.Single(h => h.PlayerData.PlayerId == state.PlayerId).HelpInfo.ConfigId);
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait InfoView 300\ntap {Info}HelpBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Help build Cannery to level 2"));
-            game.Do("tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2");
+            // Finished for diamonds, the upgrade's request goes, so the cannery's next upgrade could ask again.
+            game.Do($"tap UIRoot/Window/AllianceHelpView/CloseBtnGroup/CloseBtn\nframes 2\ntap UIRoot/Window/AllianceView/BackButtonGroup/BackButton\nframes 5\ntap {Job2CityTests.Building(BuildingType.Can)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_1(Clone)/Btn0/Btn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 30");
+            Assert.True(game.Until(() => PlayerModel.PlayerData.CheckBuildingHelpAble(state.Buildings.Single(b => b.TypeId == (int)BuildingType.Can).BuildingId)));
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait InfoView 300");
 
             game.Do($"tap {Info}ShopBtn/OriginalButton\nwait CoinCount 300\nframes 10");
             game.Do($"tap {Job15MailTests.Cell(game, "GridList/Rect", "100")}/ExchangeButton\nwait UseBtn 30\nframes 5\ntap UIRoot/Window/AllianceShopSelectNumView/UseBtnGroup/UseBtn");
@@ -148,7 +152,7 @@ namespace Game.Tests
             game.Do(quit);
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
             var diamonds = state.Resources[ResourceType.Gold];
-            game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Steel Pact\ntap {Create}CreateButtonGroup/CreateButton");
+            game.Do(Found);
             Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
             game.Do("tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton");
             Assert.True(game.Until(() => game.Shows("Steel Pact")));

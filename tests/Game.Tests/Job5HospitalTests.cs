@@ -1,3 +1,5 @@
+using System.Linq;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 
@@ -21,12 +23,16 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             var cans = state.Resources[ResourceType.Can];
+            game.Do(Job17AllianceTests.Found + "\nframes 30");
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.Heal)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_3(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("60/200"));
             game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
             Assert.True(game.Shows("Healing started."));
             Assert.True(game.Shows("58/200"));
+            // In an alliance, the hospital's help badge asks help for the healing; the request goes when the healing ends.
+            game.Do("tap UIRoot/SceneUI/SceneUIContent/InnerCityAllianceHelpBar(Clone)/HelpBtn\nframes 30");
+            Assert.Equal(HelpType.Hospital, PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Single().HelpType);
             // One order: no waiting card, and no cancel on the healing card (a heal can't be cancelled); the work list shows its bar's copy, not the template.
             Assert.False(game.Shows("WaitingCard/") || game.Shows("TrainingCard/CancleBtn") || game.Shows("InnerCityWorkList(Clone)/Bar/"));
             Assert.Equal(38, state.City.Wounded[1]);
@@ -40,6 +46,7 @@ namespace Game.Tests
 
             game.Do("wait \"102\" 3000");
             Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
+            Assert.True(game.Until(() => PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Count == 0, 100, 3, 100));
 
             game.Do($"tap {Heal}\nframes 5");
             Assert.True(game.Shows("Choose the wounded to heal first."));

@@ -29,6 +29,7 @@ namespace Game.Tests
             var state = game.Server.State;
             var cans = state.Resources[ResourceType.Can];
             var centre = Job2CityTests.Building(BuildingType.ScientificResearchCenter);
+            game.Do(Job17AllianceTests.Found + "\nframes 30");
 
             game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_4(Clone)/Btn0/Btn\nframes 10\n{Refining}");
             Assert.True(game.Shows("<color=#ff0000>Smelting</color>"));
@@ -40,12 +41,16 @@ namespace Game.Tests
             game.Do("tap UIRoot/Popup/ScienceResearchView/SearchButtonGroup/SearchButton\nframes 10");
             Assert.Equal(cans - 1000, state.Resources[ResourceType.Can]);
             Assert.Single(state.City.TechQueues);
+            // In an alliance, the research's help badge asks help for its queue; the speed-up that finishes it takes the request away.
+            game.Do($"tap {Over}InnerCityAllianceHelpBar(Clone)/HelpBtn\nframes 30");
+            Assert.Equal(101, PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Single().HelpInfo.ConfigId);
 
             game.Do($"tap {SpeedUp}\nframes 10");
             Assert.True(game.Shows("1-Hour Speed-up"));
             game.Do("tap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#3/UseBtn\nframes 30");
             Assert.Equal(1, state.City.Tech.TechLevelMap[101]);
             Assert.Equal(60, PlayerModel.PlayerData.GetEffectValue(EffectType.EtYieldCan));
+            Assert.True(game.Until(() => PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Count == 0));
 
             var diamonds = state.Resources[ResourceType.Gold];
             game.Do("tap UIRoot/Window/ScienceView/RecommendItem1Group/RecommendItem1/OkButton\nframes 10");
