@@ -1073,18 +1073,20 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The player's march reaches the raider's city: its troops and heroes fight the raider's
-        /// garrison (world battle logic); the survivors go home, and a battle report comes by mail.
+        /// The player's march reaches the raider's city: its troops and heroes, with a rally's joined
+        /// marches, fight the raider's garrison (world battle logic); the losses are shared by troop
+        /// kind, the survivors go home (a joined march's to its owner), and a battle report comes by mail.
         /// </summary>
         private static void WorldFightRaider(PlayerState state, WorldState w, WorldMarch m)
         {
+            var joined = m.Info.MassJoinMarchInfo;
             var battleId = state.Battle.NextBattleId++;
             var req = new ReqPvpBattle
             {
                 BattleId = battleId,
                 RandomSeed = (int)(battleId * 104729),
                 MarchAction = MarchAction.Player,
-                AtkTroopInfo = WorldTroops(m.Army.ToDictionary(a => a.Key, a => a.Value), m.Info.HeroInfo),
+                AtkTroopInfo = WorldTroops(m.Army.Concat(joined.SelectMany(j => j.FightArmy)).GroupBy(a => a.Key).ToDictionary(g => g.Key, g => g.Sum(a => a.Value)), m.Info.HeroInfo),
                 DefTroopInfo = WorldTroops(new Dictionary<int, int> { { 1, WorldState.RaiderGarrison } }),
                 AtkEntityInfo = new PvpEntityInfo { Id = state.PlayerId, Name = state.Name, EntityType = BattleEntityType.Player },
                 DefEntityInfo = new PvpEntityInfo { Id = WorldState.RaiderId, Name = "Raider", Level = 3, EntityType = BattleEntityType.Player },
@@ -1092,7 +1094,16 @@ namespace GameServer
             var result = WorldBattle(state, req);
             foreach (var a in result.AtkArmyInfo)
             {
-                m.Army[a.ArmyConfigId] = Math.Max(0, a.Remain);
+                var left = Math.Max(0, a.Remain);
+                foreach (var j in joined.Where(j => j.FightArmy.ContainsKey(a.ArmyConfigId)))
+                {
+                    left -= j.FightArmy[a.ArmyConfigId] = (int)((long)j.FightArmy[a.ArmyConfigId] * Math.Max(0, a.Remain) / a.Total);
+                }
+                m.Army[a.ArmyConfigId] = left;
+            }
+            foreach (var j in joined)
+            {
+                j.MarchState = MarchState.GoBack;
             }
             var report = new FightReport();
             WorldFightReport(report, req, result);

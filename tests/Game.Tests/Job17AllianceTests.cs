@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using GameServer;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
@@ -29,7 +31,7 @@ namespace Game.Tests
         /// applicant (another refused), see the joining in its log, invite a player (one invitation fewer),
         /// rename a rank, open and collect a chest and help the new member's, offer diamonds to the revenge
         /// on the raider and go to its city, where they build a fortress and a defence tower in its land, see
-        /// the tower's log and take it down; a second applicant taken in, one member is ranked up and down
+        /// the tower's log and take it down, and rally on it with Harbor (both fight); a second applicant taken in, one member is ranked up and down
         /// and removed, and the alliance handed over to the other; the player leaves it, founds another
         /// and disbands it.
         /// </summary>
@@ -277,6 +279,18 @@ namespace Game.Tests
                 + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
             Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
             Assert.Equal(new[] { 19401 }, PlayerModel.PlayerData.GetAllianceInfo().AllianceBuilding.Select(b => b.ConfigId));
+
+            // A rally on the raider, joined by Harbor's 20 (its five minutes cut short): all fight, the losses shared; the leader's survivors come home.
+            var riflemen = state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count);
+            var fights = state.Mails.Count(m => m.MailType == MailType.BattlePlayer);
+            game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
+                + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
+                + "tap UIRoot/Window/PvpFinalSelectView/SoldierListListGroup/SoldierListList/Scroll/Content/Rect(Clone)/MaxBtn\nframes 5\ntap UIRoot/Window/PvpFinalSelectView/FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300");
+            ((WorldState)typeof(Handlers).GetMethod("World", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { state })).Marches.Single().StateEnd = state.Now();
+            Assert.True(game.Until(() => state.Mails.Count(m => m.MailType == MailType.BattlePlayer) > fights, 300, 10, 10));
+            var rally = FightReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattlePlayer).Content).AttPlayer[0].TroopInfo.Single();
+            Assert.Equal(riflemen + 20, rally.Invovled);
+            Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == rally.Survive - 20 * rally.Survive / rally.Invovled, 300, 10, 10));
 
             // Juniper is taken in too: Harbor is ranked up and down, then removed; the alliance is handed over to Juniper.
             const string operate = "UIRoot/Popup/AllianceMemberOperateView/";
