@@ -24,7 +24,7 @@ namespace GameServer
 
         public static void ChestLogin(PlayerState state, ResPlayerInfo info)
         {
-            info.Chests.AddRange(state.Chests.Select(c => c.Clone()));
+            info.Chests.AddRange(state.Chests.Select(c => { c.PassTime = Math.Min(state.Now() - c.StartTime, c.TotalTime); return c.Clone(); }));
         }
 
         private static Chest ChestRow(int id)

@@ -274,6 +274,7 @@ namespace GameServer
             }
             queue.EndTime = Math.Max(state.Now(), queue.EndTime - cut);
             queue.StartTime = queue.EndTime - queue.TotalTime;
+            queue.PassTime = (int)(state.Now() - queue.StartTime);
             pushes.Add(Reply.Push(CmdType.PushCommonQueueInfo, new PushCommonQueueInfo { Queue = queue.Clone(), Reason = CommonQueueStateChangeReason.Speedup }));
             EquipmentForgeFinish(state, queue, pushes);
             foreach (var push in pushes)

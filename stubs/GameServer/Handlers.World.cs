@@ -826,21 +826,10 @@ namespace GameServer
             return side;
         }
 
-        /// <summary>The Gds tables for the battle logic and the diamond prices: the client's, or read here when this process has none loaded.</summary>
+        /// <summary>The Gds tables for the battle logic and the diamond prices: the client's, or those that Program loads when the stand-in runs alone.</summary>
         private static GdsManager WorldGds()
         {
-            var gds = GdsManager.Instance;
-            if (gds.GetGds<GdsArmsData>() == null || gds.GetGds<GdsArmsData>().GetAllItem().Count == 0)
-            {
-                gds.ReadFileDataFunc = name =>
-                {
-                    var root = UnityEngine.Resources.RootPath;
-                    var path = root == null ? null : System.IO.Path.Combine(root, "Gds", name + ".bytes");
-                    return path != null && System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : new byte[0];
-                };
-                gds.InitGds();
-            }
-            return gds;
+            return GdsManager.Instance;
         }
 
         /// <summary>A scout reads the target city: its name, level, resources and troops at home.</summary>

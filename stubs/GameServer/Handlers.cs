@@ -142,7 +142,7 @@ namespace GameServer
             yield return AccountLoginPush(state);
             yield return EquipmentLoginPush(state);
             yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
-            yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => q.Clone()) } });
+            yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => { q.PassTime = (int)System.Math.Min(state.Now() - q.StartTime, q.TotalTime); return q.Clone(); }) } });
         }
 
         private static IEnumerable<Reply> HeartBeat(byte[] request, StandInServer.Session session)

@@ -1,6 +1,8 @@
 // Stand-in for the game's ticket server and game server: the console program (port from the first argument, default 9933).
 using System;
 using System.Threading;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using UnityEngine;
 
 namespace GameServer
 {
@@ -9,6 +11,9 @@ namespace GameServer
         public static void Main(string[] args)
         {
             var port = args.Length > 0 ? int.Parse(args[0]) : 9933;
+            // The game data (the Gds tables) that the prices and battles read, loaded as the client's loading does.
+            GdsManager.Instance.ReadFileDataFunc = name => Resources.Load<TextAsset>("Gds/" + name).bytes;
+            GdsManager.Instance.InitGds();
             using (var server = new StandInServer(port))
             {
                 server.Log = line => Console.WriteLine("[server] " + line);

@@ -97,7 +97,7 @@ namespace Game.Tests
 
             // The steel helmet's Upgrade opens the forge (Marshal's Helmet for it and the two alloys): forged (it is worn:
             // the game asks first), cancelled (the helmet and alloys come back), forged again and sped up by a 5-minute
-            // item and then at once for diamonds: the Marshal's Helmet is the player's.
+            // item (the forge window shows the time left) and then at once for diamonds: the Marshal's Helmet is the player's.
             const string Forge = "UIRoot/Window/EquipCompoundView/";
             const string Running = Forge + "ForgingTransformGroup/ForgingTransform/";
             const string Items = "UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)";
@@ -114,7 +114,8 @@ namespace Game.Tests
             Assert.Contains(state.Equipment, e => e.ConfigId == 1102);
             game.Do($"frames 5\n{start}\nframes 10\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}#2/UseBtn");
             Assert.True(game.Until(() => state.ForgeQueues.Last().EndTime - state.Now() < 300000));
-            game.Do($"frames 5\ntap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}/SpeedNowBtn");
+            Assert.Contains(Running + "RemainTimeGroup/RemainTime  \"00:04:", game.Do("frames 5\ntap UIRoot/Window/SelectItemView/CloseBtnGroup/CloseBtn\nframes 5"));
+            game.Do($"tap {Running}SpeedUpBtnGroup/SpeedUpBtn\nframes 10\ntap {Items}/SpeedNowBtn");
             Assert.True(game.Until(() => state.Equipment.Count(e => e.ConfigId == 1103) == 2));
             game.Do("frames 5");
             Assert.True(game.Shows("\"You got Marshal's Helmet.\""));
