@@ -44,6 +44,8 @@ namespace GameServer
         public int BossAttacks;
         public long BossLastAttack;
         public readonly Dictionary<long, ReqPveBattle> BossBattles = new Dictionary<long, ReqPveBattle>();
+        /// <summary>Tiles whose point died, with the time the client has shown its death (it keeps a dead point 2 s): then the tile is told empty.</summary>
+        public readonly Dictionary<TileCoordinate, long> Dying = new Dictionary<TileCoordinate, long>();
     }
 
     /// <summary>One march: the protocol's MarchInfo plus the server's timing (in server milliseconds).</summary>
@@ -438,6 +440,11 @@ namespace GameServer
                     {
                         WorldAdvance(state, w, m, now);
                     }
+                }
+                foreach (var dead in w.Dying.Where(d => d.Value <= now).Select(d => d.Key).ToList())
+                {
+                    w.Dying.Remove(dead);
+                    WorldPush(w, CmdType.PushViewportDel, new PushViewportDel { Coord = { dead.Clone() } });
                 }
                 if (CityAdvanceWall(state))
                 {
@@ -1556,6 +1563,7 @@ namespace GameServer
                 w.Points.Remove(boss.Coord);
                 w.Cleared.Add(boss.Coord.Clone());
                 w.Sent.Remove(boss.Coord);
+                w.Dying[boss.Coord.Clone()] = now + 3000;
                 WorldPush(w, CmdType.PushWorldEntityRemove, new PushWorldEntityRemove { Coord = boss.Coord.Clone(), RemoveType = (int)WorldEntityRemoveType.WorldEntityRemoveTypeDeath });
             }
             else

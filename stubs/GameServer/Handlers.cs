@@ -141,6 +141,7 @@ namespace GameServer
             yield return HeroesLoginPush(state);
             yield return AccountLoginPush(state);
             yield return EquipmentLoginPush(state);
+            yield return Reply.Push(CmdType.PushWorldBossRefreshInfo, new PushWorldBossRefreshInfo { RefreshConfigId = 1 }); // Gds refresh row 1: how long a world boss stands
             yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
             yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => q.Clone()) } });
         }

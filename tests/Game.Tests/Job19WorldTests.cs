@@ -1,6 +1,8 @@
 using System.Linq;
+using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
+using Assets.CustomAssets.Scripts.Model.World;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
 using Program = Host.Program;
@@ -31,7 +33,7 @@ namespace Game.Tests
         /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
         /// in an alliance, a member's city is visited and supported (the troops called home), a rally on
         /// the neighbouring city is joined by a member, who is sent home, and called off, and the
-        /// world boss is attacked (its report by mail, its replay).
+        /// world boss, its plate counting down, is attacked until it dies and leaves the map (its report by mail, its replay).
         /// </summary>
         [Fact]
         public void TheWorldMapBrowsesFindsMarksMarchesAndMovesTheCity()
@@ -189,15 +191,27 @@ namespace Game.Tests
             // comes by mail (the home window's replay banner shows only then) and its replay plays.
             Assert.False(game.Shows("BattleReplayBtn"));
             game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
-            game.Do("tapworld 96 100\nwait SingleAttackBtn 60\n"
+            const string attack = "tapworld 96 100\nwait SingleAttackBtn 60\n"
                 + "tap UIRoot/Window/WorldBossView/ShowContentGroup/ShowContent/AttackContentGroup/AttackContent/SingleAttackBtnGroup/SingleAttackBtn\nwait PvpFormationView/HeroCountTxtGroup 300\n"
-                + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n"
-                + "wait WorldBossObj/BattleReplayBtnGroup 900");
+                + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n";
+            game.Do(attack + "wait WorldBossObj/BattleReplayBtnGroup 900");
             Assert.True(game.Shows("BattleReplayBtn"));
             var hit = WorldBossReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattleWorldBoss).Content);
             Assert.True(hit.DecreaseHP > 0);
             Assert.Equal(10 - hit.DecreaseHP, hit.RemainHP);
             Assert.Equal(90, state.Resources[ResourceType.Point]);
+            // Its plate counts down its time (Gds refresh row 1); hit until it dies, it then leaves the map (its tile opens the empty tile's menu).
+            Assert.True(game.Until(() => Program.Screen.Capture().TryGetValue("UIRoot/SceneUI/WorldUI/WorldBossBuildingName(Clone)/TimeText", out var t) && t.Contains(':') && t != "\"00:00\"", 100, 5));
+            while (WorldBossReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattleWorldBoss).Content).RemainHP > 0)
+            {
+                var sent = state.Mails.Count;
+                game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+                game.Do(attack);
+                Assert.True(game.Until(() => state.Mails.Count > sent, 300, 10));
+            }
+            Assert.True(game.Until(() => NoObjSingleton<ViewportData>.Instance.GetPoint(new TileCoordinate(96, 100)) == null, 100, 5, 100));
+            game.Do("tapworld 96 100\nframes 5");
+            Assert.True(game.Shows("Move city"));
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             game.Do($"tap {Job15MailTests.Cell(game, "MailListCell", hit.RemainHP > 0 ? "You attacked the level 1 Iron Colossus." : "You defeated the level 1 Iron Colossus.")}/TouchButton\nframes 10");
             Assert.StartsWith("\"Iron Colossus  -", Program.Screen.Capture()["UIRoot/Window/BattleWorldBossReportView/MonsterNameGroup/MonsterName"]);
