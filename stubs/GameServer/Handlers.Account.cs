@@ -182,6 +182,7 @@ namespace GameServer
             var req = ReqConfirmRename.Parser.ParseFrom(request);
             var state = session.State;
             var result = CheckName(state, req.Name);
+            var paid = false;
             if (result == RenameCheckResult.NameOk && state.Account.ModifyName)
             {
                 var item = req.UseItem ? state.Items.FirstOrDefault(i => i.Id == req.ItemEntityId && i.Count > 0) : null;
@@ -200,7 +201,7 @@ namespace GameServer
                     else
                     {
                         state.Resources[ResourceType.Gold] = gold - cost;
-                        yield return CityResourcePush(state);
+                        paid = true;
                     }
                 }
             }
@@ -210,6 +211,11 @@ namespace GameServer
                 state.Account.ModifyName = true;
             }
             yield return Reply.Response(CmdType.ResConfirmRename, new ResConfirmRename { Result = result });
+            // After the answer, which sets the new name: the commander window redraws on the resource push.
+            if (paid)
+            {
+                yield return CityResourcePush(state);
+            }
         }
 
         private static IEnumerable<Reply> ChangeIntroduction(byte[] request, StandInServer.Session session)

@@ -662,6 +662,7 @@ namespace GameServer
             }
             alliance.MemberInfo.Remove(self);
             alliance.MemberCount = alliance.MemberInfo.Count;
+            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
             if (alliance.MemberInfo.Count == 0)
             {
                 s.Social.Alliances.Remove(alliance);
@@ -713,6 +714,7 @@ namespace GameServer
             }
             alliance.MemberInfo.Remove(target);
             alliance.MemberCount = alliance.MemberInfo.Count;
+            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
             yield return Reply.Push(CmdType.PushAllianceMemberDel, new PushAllianceMemberDel { PlayerId = target.PlayerId });
             yield return Reply.Response(CmdType.ResKickAllianceMember, null);
         }

@@ -46,6 +46,8 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime = 1f / 30f)
         {
             s_MainThreadId = Environment.CurrentManagedThreadId;
+            // A Destroy called between frames (the host's input) ends with the frame it came in, before this frame's messages reach its object.
+            RunDestroys();
             Time.s_FrameCount++;
             Time.s_UnscaledDeltaTime = deltaTime;
             Time.s_DeltaTime = deltaTime * Time.timeScale;

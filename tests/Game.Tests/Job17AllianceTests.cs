@@ -273,8 +273,11 @@ namespace Game.Tests
                 + $"tapworld 103 97\nwait Text_Outline 60\ntap {menu}\nwait TearDownBtn 60");
             Assert.Equal("\"Defence Tower\"", Program.Screen.Capture()["UIRoot/Window/AllianceBuildingDetailView/TitleTxtGroup/TitleTxt"]);
             Assert.Equal(2, pact.AllianceBuilding.Count);
-            game.Do("tap UIRoot/Window/AllianceBuildingDetailView/TowerObjGroup/TowerObj/TearDownBtn/OriginalButton\nwait Remove 10\n"
-                + "tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            game.Do("tap UIRoot/Window/AllianceBuildingDetailView/TowerObjGroup/TowerObj/TearDownBtn/OriginalButton\nwait Remove 10");
+            // The window closed by the Confirm no longer hears the removal's push, however soon it comes.
+            Host.UnityInput.Tap(Host.ScreenPrinter.Find("UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton"));
+            System.Threading.Thread.Sleep(300);
+            Assert.DoesNotContain("Exception:", game.Do("frames 10"));
             Assert.Equal(new[] { 19401 }, pact.AllianceBuilding.Select(b => b.ConfigId));
             Assert.Equal(new[] { 19401 }, PlayerModel.PlayerData.GetAllianceInfo().AllianceBuilding.Select(b => b.ConfigId));
 
@@ -305,6 +308,8 @@ namespace Game.Tests
             // No longer its leader, the player leaves it, founds another and disbands it (a leader can't leave it): it is gone.
             game.Do($"tap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}QuitButton/OriginalButton\nframes 2\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton");
             Assert.True(game.Until(() => !PlayerModel.PlayerData.IsInAlliance()));
+            // Its power is now Juniper's alone (Harbor removed, the player gone).
+            Assert.Equal(pact.MemberInfo.Single().PlayerExposeData.Power, pact.Power);
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nframes 2\ntap UIRoot/Popup/AllianceFirstRewardView/CreatBtnGroup/CreatBtn\nframes 2\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Quartz Order\ntap {Create}CreateButtonGroup/CreateButton");
             Assert.True(game.Until(() => PlayerModel.PlayerData.IsInAlliance()));
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/AllianceBtnGroup/AllianceBtn/OriginalButton\nwait GridToggle 300\ntap UIRoot/Window/AllianceView/GridToggleGroup/GridToggle/Btn\nframes 2\ntap {grid}QuitButton/OriginalButton\nframes 10");

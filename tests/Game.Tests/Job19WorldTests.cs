@@ -106,11 +106,14 @@ namespace Game.Tests
 
             // A gather march of one rifleman on the can field: its load comes home, its report by mail.
             var cans = state.Resources[ResourceType.Can];
-            game.Do("tapworld 100 104\nwait Text_Outline 60\n"
+            var gather = "tapworld 100 104\nwait Text_Outline 60\n"
                 + "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_2(Clone)/Btn1/Btn\nwait Rifleman 60\n"
                 + $"tap {Select}HeroListListGroup/HeroListList{Cell}Btn\nframes 3\ntap {Select}SelectHeroOkBtnGroup/SelectHeroOkBtn\nframes 3\n"
                 + $"tap {Select}HeroOkBtnGroup/HeroOkBtn\nframes 5\ntap {Select}SoldierListListGroup/SoldierListList{Cell}PlusBtn\nframes 5\n"
-                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100");
+                + $"tap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait MarchQueueCell(Clone)/PosText 100";
+            game.Do(gather);
+            // A second march while it is out: no queue is free, and the game's tip says so.
+            Assert.Contains("\"No free march queue.\"", game.Do(gather + $"\ntap {Select}BackBtnGroup/BackBtn/OriginalButton\nframes 5"));
             game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);

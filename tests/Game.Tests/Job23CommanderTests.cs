@@ -130,7 +130,10 @@ namespace Game.Tests
             game.Do("tap " + Rename + "SureBtnGroup/SureBtn\nframes 5");
             game.Until(() => PlayerModel.PlayerData.Name == "Marshal8");
             Assert.Equal(diamonds - 200, state.Resources[ResourceType.Gold]);
-            Assert.Contains("DiamondTxt  \"1,799\"", game.Do("show"));
+            // The commander window shows the new name too.
+            var renamed = game.Do("show");
+            Assert.Contains("DiamondTxt  \"1,799\"", renamed);
+            Assert.Contains("CommanderView/NameTextGroup/NameText  \"Marshal8\"", renamed);
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +
                     "tap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_3(Clone)/Btn2/Btn\nwait CityToneUpView/ScrollContentGroup/ScrollContent/Cell(Clone)#2 30");

@@ -64,8 +64,11 @@ namespace Game.Tests
             var prosperity = Host.Program.Screen.Capture();
             Assert.Equal("\"<color=#000000>10</color>\"", prosperity[Rows + "BuildingProsperityItemPrefab(Clone)/ProsperityTxt"]);
             Assert.Equal($"\"{state.Buildings.Count * 10}\"", prosperity["UIRoot/Popup/ProsperityView/ProsperityTxtGroup/ProsperityTxt"]);
-            game.Do("tap UIRoot/Popup/ProsperityView/ProsperityTogGroup/ProsperityTog/Btn\nframes 5");
+            // The prosperity tab: the level the player's prosperity has reached (100) and the next one's (300).
+            var levels = game.Do("tap UIRoot/Popup/ProsperityView/ProsperityTogGroup/ProsperityTog/Btn\nframes 5\nshow");
             Assert.False(game.Shows(Rows));
+            Assert.Contains("ProsperityLevelEffect1/CurTxt  \"Food per hour +100\"", levels);
+            Assert.Contains("ProsperityNextTxt  \"300<color=#d3d3d3>]</color>\"", levels);
         }
     }
 }
