@@ -805,6 +805,7 @@ namespace GameServer
                 w.Points.Remove(monster.Coord);
                 w.Cleared.Add(monster.Coord.Clone());
                 w.Sent.Remove(monster.Coord);
+                w.Dying[monster.Coord.Clone()] = now + 3000;
                 WorldPush(w, CmdType.PushWorldEntityRemove, new PushWorldEntityRemove { Coord = monster.Coord.Clone(), RemoveType = (int)WorldEntityRemoveType.WorldEntityRemoveTypeDeath });
                 if (level >= w.MonsterLevel)
                 {
