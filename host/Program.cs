@@ -21,11 +21,18 @@ namespace Host
     {
         public static int Main(string[] args)
         {
+            // The engine's frames don't stop between commands: while none comes, one runs each 1/30 s,
+            // so the heartbeat (a reply within 20 s of real time, else the client logs in again) goes on.
+            var lines = new System.Collections.Concurrent.BlockingCollection<string>();
+            new Thread(() => { string read; while ((read = Console.ReadLine()) != null) lines.Add(read); lines.CompleteAdding(); }) { IsBackground = true }.Start();
             var server = Start(args);
-            string line;
-            while ((line = Console.ReadLine()) != null)
+            while (!lines.IsCompleted)
             {
-                if (!Execute(line))
+                if (!lines.TryTake(out var line, 33))
+                {
+                    Run(1, Screen);
+                }
+                else if (!Execute(line))
                 {
                     break;
                 }
