@@ -1277,6 +1277,30 @@ namespace GameServer
         }
 
         /// <summary>
+        /// NotifySpeedQueue for a healing queue (no answer): diamonds (IsUseCurrency) finish it at once
+        /// for the price the client shows; a speed-up item for the wounded (or all queues) takes its
+        /// time off. The wounded, healing queues and troops are pushed, with what was paid.
+        /// </summary>
+        private static IEnumerable<Reply> HospitalSpeedQueue(NotifySpeedQueue req, PlayerState state)
+        {
+            CityAdvanceHospital(state);
+            var queue = state.City.HospitalQueues.FirstOrDefault(q => q.Id == req.QueueId);
+            var replies = new List<Reply>();
+            if (queue == null)
+            {
+                return replies;
+            }
+            var left = queue.TotalTime - (state.Now() - queue.MarkTime);
+            queue.MarkTime -= req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Wounded, replies)
+                : CityPayDiamonds(state, left, ExchangeType.ExchangeRecoverTime) ? left : 0;
+            CityAdvanceHospital(state);
+            replies.Add(CityHospitalPush(state));
+            replies.Add(Reply.Push(CmdType.PushArms, WorldArmsPush(state)));
+            replies.Add(CityResourcePush(state));
+            return replies;
+        }
+
+        /// <summary>
         /// ReqCureSoldierApply: each entry heals that many wounded of an arms, paying its heal
         /// costs per unit, in a queue of HealTime seconds per unit (or at once).
         /// </summary>

@@ -899,7 +899,7 @@ namespace GameServer
         /// <summary>
         /// NotifySpeedQueue for a march queue: a march speed item (Gds item SpeedItem for the march
         /// queue) shortens what is left of the way; the march's speed grows to match. An army
-        /// queue's goes to ArmySpeedQueue.
+        /// queue's goes to ArmySpeedQueue, a healing queue's to HospitalSpeedQueue.
         /// </summary>
         private static IEnumerable<Reply> MarchSpeedQueue(byte[] request, StandInServer.Session session)
         {
@@ -907,6 +907,10 @@ namespace GameServer
             if (req.QueueType == (int)QueueType.ArmsBuild)
             {
                 return ArmySpeedQueue(req, session.State);
+            }
+            if (req.QueueType == (int)QueueType.CureSolider)
+            {
+                return HospitalSpeedQueue(req, session.State);
             }
             var state = session.State;
             WorldAttach(session);

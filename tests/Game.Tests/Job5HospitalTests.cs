@@ -12,8 +12,8 @@ namespace Game.Tests
         private const string Heal = Hospital + "RectSoldierTreatResConsumeGroup/RectSoldierTreatResConsume/BtnTreatNormal";
 
         /// <summary>
-        /// Job 5 from the start, through the hospital's menu: of the 40 wounded riflemen two are
-        /// healed (paying their costs) and rejoin the troops when their queue has run; two of the
+        /// Job 5 from the start, through the hospital's menu: of the 40 wounded riflemen four are
+        /// healed (paying their costs) and rejoin the troops when their queue is sped up; two of the
         /// 20 wounded veterans are dismissed after the game's confirmation. Healing with no
         /// wounded chosen shows the game's message and sends nothing.
         /// </summary>
@@ -27,30 +27,33 @@ namespace Game.Tests
 
             game.Do($"tap {Job2CityTests.Building(BuildingType.Heal)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_3(Clone)/Btn0/Btn\nframes 10");
             Assert.True(game.Shows("60/200"));
-            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Heal}\nframes 5");
             Assert.True(game.Shows("Healing started."));
-            Assert.True(game.Shows("58/200"));
+            Assert.True(game.Shows("56/200"));
             // In an alliance, the hospital's help badge asks help for the healing; the request goes when the healing ends.
             game.Do("tap UIRoot/SceneUI/SceneUIContent/InnerCityAllianceHelpBar(Clone)/HelpBtn\nframes 30");
             Assert.Equal(HelpType.Hospital, PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Single().HelpType);
             // One order: no waiting card, and no cancel on the healing card (a heal can't be cancelled); the work list shows its bar's copy, not the template.
             Assert.False(game.Shows("WaitingCard/") || game.Shows("TrainingCard/CancleBtn") || game.Shows("InnerCityWorkList(Clone)/Bar/"));
-            Assert.Equal(38, state.City.Wounded[1]);
-            Assert.Equal(cans - 10, state.Resources[ResourceType.Can]);
+            Assert.Equal(36, state.City.Wounded[1]);
+            Assert.Equal(cans - 20, state.Resources[ResourceType.Can]);
 
             game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnSendAway\nframes 5");
             Assert.True(game.Shows("Dismiss these wounded soldiers?"));
             game.Do("tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
             Assert.Equal(18, state.City.Wounded[2]);
-            Assert.True(game.Shows("56/200"));
+            Assert.True(game.Shows("54/200"));
 
-            game.Do("wait \"102\" 3000");
-            Assert.Contains("TotalArmyNumValueText  \"102\"", game.Do("show"));
-            Assert.True(game.Until(() => PlayerModel.PlayerData.GetAllianceInfo().HelpInfo.Count == 0, 100, 3, 100));
+            // The healing's speed-up (the hospital window's Speed up, Instant finish) ends it at once: its diamonds are paid and its help goes.
+            var gold = state.Resources[ResourceType.Gold];
+            game.Do($"tap {Hospital}ObjHospitalQueueGroup/ObjHospitalQueue/SpeedUpBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 10");
+            Assert.True(state.Resources[ResourceType.Gold] < gold);
+            Assert.Contains("TotalArmyNumValueText  \"104\"", game.Do("show"));
+            Assert.Empty(PlayerModel.PlayerData.GetAllianceInfo().HelpInfo);
 
             game.Do($"tap {Heal}\nframes 5");
             Assert.True(game.Shows("Choose the wounded to heal first."));
-            Assert.Equal(38, state.City.Wounded[1]);
+            Assert.Equal(36, state.City.Wounded[1]);
         }
     }
 }
