@@ -230,6 +230,13 @@ namespace GameServer
             return alliance;
         }
 
+        /// <summary>The alliance's member count and power, after a member comes or goes.</summary>
+        private static void SocialCountMembers(AllianceInfo alliance)
+        {
+            alliance.MemberCount = alliance.MemberInfo.Count;
+            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
+        }
+
         private static AllianceMemberInfo SocialAddMember(AllianceInfo alliance, PlayerExposeData player, AllianceTitleType title, long now)
         {
             player.AllianceId = alliance.AllianceId;
@@ -245,8 +252,7 @@ namespace GameServer
                 PlayerExposeData = player,
             };
             alliance.MemberInfo.Add(member);
-            alliance.MemberCount = alliance.MemberInfo.Count;
-            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
+            SocialCountMembers(alliance);
             if (title == AllianceTitleType.TitleTypeBoss)
             {
                 alliance.BossMemberInfo = member;
@@ -661,8 +667,7 @@ namespace GameServer
                 yield break;
             }
             alliance.MemberInfo.Remove(self);
-            alliance.MemberCount = alliance.MemberInfo.Count;
-            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
+            SocialCountMembers(alliance);
             if (alliance.MemberInfo.Count == 0)
             {
                 s.Social.Alliances.Remove(alliance);
@@ -713,8 +718,7 @@ namespace GameServer
                 yield break;
             }
             alliance.MemberInfo.Remove(target);
-            alliance.MemberCount = alliance.MemberInfo.Count;
-            alliance.Power = alliance.MemberInfo.Sum(m => m.PlayerExposeData.Power);
+            SocialCountMembers(alliance);
             yield return Reply.Push(CmdType.PushAllianceMemberDel, new PushAllianceMemberDel { PlayerId = target.PlayerId });
             yield return Reply.Response(CmdType.ResKickAllianceMember, null);
         }
