@@ -68,9 +68,9 @@ namespace Game.Tests
             // The next area (tiles 20-29 by 1-10), tapped while the first is locked, says why it can't be unlocked yet.
             game.Do("tapworld 25 5\nframes 10");
             Assert.True(game.Shows("Unlock the area before this one first."));
-            // The first locked area (tiles 10-19 by 1-10): its board's Unlock starts it, and a speed-up item, from the
-            // area tapped while it unlocks, finishes it, in the server's state alike.
-            game.Do("tapworld 15 5\nframes 10\ntap UIRoot/Popup/InnerCityLockBoard/UnlockBtnGroup/UnlockBtn\nframes 10");
+            // The first locked area (tiles 10-19 by 1-10): its board's Unlock starts it (its work bar names it), and a
+            // speed-up item, from the area tapped while it unlocks, finishes it, in the server's state alike.
+            Assert.Contains("Bar(Clone)/NameTxt  \"Unlocking area\"", game.Do("tapworld 15 5\nframes 10\ntap UIRoot/Popup/InnerCityLockBoard/UnlockBtnGroup/UnlockBtn\nframes 10"));
             Assert.Equal(2, state.City.UnlockingAreas.Single().UnlockAreaId);
             game.Do($"tapworld 15 5\nframes 10\ntap {Items}ItemCell(Clone)#2/UseBtn\nframes 30");
             Assert.Contains(2, state.City.UnlockedAreas);
