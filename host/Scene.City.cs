@@ -227,6 +227,7 @@ namespace Host
             Nest(prosperity, "ProsperityRectGroup/ProsperityRect", "ProsperityRootGroup", "ProsperityLevelEffect1Group", "ProsperityLevelEffect2Group");
             Group(prosperity.transform, "BuildingTogGroup/BuildingTog", "ProsperityTogGroup/ProsperityTog");
             Serialize(Field(prosperity.GetComponent<ProsperityView>(), "BuildingTog"), "_isOn", true);
+            prosperity.AddComponent<ProsperityCloseEvents>();
             ScrollContent(Resources.Load<GameObject>("populationsettingview").GetComponent<Assets.CustomAssets.Scripts.View.Ui.PopulationView.PopulationSettingView>(), "Scroll_View");
         }
 
@@ -251,6 +252,16 @@ namespace Host
                 var content = Resources.Load<GameObject>(window.name + "/" + field + "/Content");
                 content.transform.SetParent(scroll.transform, false);
                 scroll.content = content.GetComponent<RectTransform>();
+            }
+        }
+
+        /// <summary>Unity's part for the prefab's wiring: the prosperity window's close button calls its Close.</summary>
+        private sealed class ProsperityCloseEvents : MonoBehaviour
+        {
+            private void Awake()
+            {
+                var window = GetComponent<ProsperityView>();
+                ((Button)Field(window, "WindowCloseBtn")).onClick.AddListener(window.Close);
             }
         }
     }

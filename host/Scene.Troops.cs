@@ -41,6 +41,8 @@ namespace Host
             {
                 Boxed(detail, button);
             }
+            // A locked troop's requirement stands in the panel's lock part, which an open troop hides.
+            Nest(detail, "LockObj", "TxtLockTip", "LockTipIcon");
 
             // The wall's commander windows: their row of three commander places.
             foreach (var window in new[] { "citywallassigncommanderview", "selectassigncommanderview" })

@@ -69,6 +69,11 @@ namespace Game.Tests
             Assert.False(game.Shows(Rows));
             Assert.Contains("ProsperityLevelEffect1/CurTxt  \"Food per hour +100\"", levels);
             Assert.Contains("ProsperityNextTxt  \"300<color=#d3d3d3>]</color>\"", levels);
+            // Its close button closes it: opened again, it is the one window.
+            game.Do("tap UIRoot/Popup/ProsperityView/WindowCloseBtnGroup/WindowCloseBtn\nframes 5");
+            Assert.False(game.Shows("ProsperityView"));
+            game.Do("tap UIRoot/GameGui/ResourceUiView/ProspetityButtonGroup/ProspetityButton\nframes 10");
+            Assert.False(game.Shows("ProsperityView#2"));
         }
     }
 }

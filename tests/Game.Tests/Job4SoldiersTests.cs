@@ -70,12 +70,13 @@ namespace Game.Tests
             Assert.False(game.Shows(Detail + "TrainBtnBox/TrainBtn"));
 
             // A batch of 59 veterans needs 1,180 tombarthite, all bought (2 a diamond); the purchase
-            // cancelled once, buying them starts the batch once.
+            // cancelled once, buying them starts the batch once. The guard's requirement went with it.
             diamonds = state.Resources[ResourceType.Gold];
             var train = $"tap {Detail}TrainBtnBox/TrainBtn\nframes 5\n";
             game.Do($"tap UIRoot/Window/SoldierProductionView/PreBtnGroup/PreBtn\nframes 5\ntap {Detail}MaxBtn\ntap {Detail}JianBtn\n{train}"
                 + $"tap UIRoot/Popup/BuyResourcesView/BtnCancelGroup/BtnCancel\nframes 5\n{train}");
             Assert.Contains("BuyResourcesView/NeedGoldGroup/NeedGold  \"590\"", game.Do("show"));
+            Assert.False(game.Shows("Requires Barracks Lv.3"));
             Assert.Contains("FloatTipText  \"Training 59 Veteran.\"", game.Do("tap UIRoot/Popup/BuyResourcesView/BtnBuyGroup/BtnBuy\nframes 10"));
             Assert.Equal(diamonds - 590, state.Resources[ResourceType.Gold]);
             Assert.Equal(0, state.Resources[ResourceType.Tombarthite]);
