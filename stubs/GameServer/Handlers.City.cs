@@ -1277,22 +1277,33 @@ namespace GameServer
         }
 
         /// <summary>
-        /// NotifySpeedQueue for a healing queue (no answer): diamonds (IsUseCurrency) finish it at once
-        /// for the price the client shows; a speed-up item for the wounded (or all queues) takes its
-        /// time off. The wounded, healing queues and troops are pushed, with what was paid.
+        /// NotifySpeedQueue for the healing (no answer; the client sends the first queue's id): it acts
+        /// on the whole healing as the client shows and prices it (SoldierTreatQueRect.OnSpeedUpClick):
+        /// the queue that ends first with its time left, then each other queue with its whole time
+        /// (GetTotalTreatLeft). Diamonds (IsUseCurrency) finish it all at once for that price; a
+        /// speed-up item for the wounded (or all queues) takes its time off the queues in that order.
+        /// The wounded, healing queues and troops are pushed, with what was paid.
         /// </summary>
         private static IEnumerable<Reply> HospitalSpeedQueue(NotifySpeedQueue req, PlayerState state)
         {
             CityAdvanceHospital(state);
-            var queue = state.City.HospitalQueues.FirstOrDefault(q => q.Id == req.QueueId);
+            var now = state.Now();
+            var queues = state.City.HospitalQueues.OrderBy(q => q.MarkTime + q.TotalTime).ToList();
             var replies = new List<Reply>();
-            if (queue == null)
+            if (!queues.Any(q => q.Id == req.QueueId))
             {
                 return replies;
             }
-            var left = queue.TotalTime - (state.Now() - queue.MarkTime);
-            queue.MarkTime -= req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Wounded, replies)
+            var shown = queues.Select((q, i) => i == 0 ? q.TotalTime - (now - q.MarkTime) : q.TotalTime).ToList();
+            var left = shown.Sum();
+            var cut = req.IsUseCurrency != 1 ? CitySpeedItem(state, req.ItemId, req.Num, left, SpeedItemType.Wounded, replies)
                 : CityPayDiamonds(state, left, ExchangeType.ExchangeRecoverTime) ? left : 0;
+            for (var i = 0; i < queues.Count; i++)
+            {
+                var off = Math.Min(cut, shown[i]);
+                queues[i].MarkTime = Math.Min(queues[i].MarkTime, now - queues[i].TotalTime + shown[i] - off);
+                cut -= off;
+            }
             CityAdvanceHospital(state);
             replies.Add(CityHospitalPush(state));
             replies.Add(Reply.Push(CmdType.PushArms, WorldArmsPush(state)));

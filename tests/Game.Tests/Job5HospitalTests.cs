@@ -44,16 +44,20 @@ namespace Game.Tests
             Assert.Equal(18, state.City.Wounded[2]);
             Assert.True(game.Shows("54/200"));
 
-            // The healing's speed-up (the hospital window's Speed up, Instant finish) ends it at once: its diamonds are paid and its help goes.
+            // The healing's speed-up (the hospital window's Speed up, Instant finish) ends the whole healing at once, both kinds: its diamonds are paid and its help goes.
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Heal}\nframes 5");
             var gold = state.Resources[ResourceType.Gold];
             game.Do($"tap {Hospital}ObjHospitalQueueGroup/ObjHospitalQueue/SpeedUpBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)/SpeedNowBtn\nframes 10");
             Assert.True(state.Resources[ResourceType.Gold] < gold);
-            Assert.Contains("TotalArmyNumValueText  \"104\"", game.Do("show"));
+            Assert.Contains("TotalArmyNumValueText  \"107\"", game.Do("show"));
             Assert.Empty(PlayerModel.PlayerData.GetAllianceInfo().HelpInfo);
+            // A speed-up item (5 minutes) likewise takes its time off the whole healing of two kinds (36 riflemen, a veteran).
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/MaxBtn\ntap {Rows}ObjSoldierTreatRect(Clone)#2/BtnAddNum\ntap {Heal}\nframes 5\ntap {Hospital}ObjHospitalQueueGroup/ObjHospitalQueue/SpeedUpBtn\nframes 10\ntap UIRoot/Window/SelectItemView/ItemContentGroup/ItemContent/ItemCell(Clone)#2/UseBtn\nframes 10");
+            Assert.Empty(state.City.HospitalQueues);
 
             game.Do($"tap {Heal}\nframes 5");
             Assert.True(game.Shows("Choose the wounded to heal first."));
-            Assert.Equal(36, state.City.Wounded[1]);
+            Assert.Equal(0, state.City.Wounded[1]);
         }
     }
 }
