@@ -104,6 +104,8 @@ namespace Host
             {
                 Group(appoint.transform, "DevelopToggleGroup/DevelopToggle", "MilitaryToggleGroup/MilitaryToggle");
                 Serialize(appoint.transform.Find("DevelopToggleGroup/DevelopToggle").GetComponent<CodToggle>(), "_isOn", true);
+                // A tab's count shows in its badge, which the tab hides at 0.
+                TabBadges(appoint.transform);
                 var cell = appoint.GetComponentInChildren<AppointHeroCell>(true).gameObject;
                 Nest(cell, "HaveHeroContnt", "HeroHead", "BonusContent");
                 Template<AppointHeroCell>("appointheroview", "HeroBonusCell");

@@ -41,6 +41,10 @@ namespace Host
             Template<EquipmentSwapPlanView>("equipmentswapplanview", "Cell");
             // The equipment menu's list of all pieces: its row, a template too.
             Template<EquipCompoundDisplayView>("equipcompounddisplayview", "Cell");
+            // Its type toggles share one group and its rarity toggles another, as a tab bar's.
+            var display = Resources.Load<GameObject>("equipcompounddisplayview").transform;
+            Group(display, "TypeTog1Group/TypeTog1", "TypeTog2Group/TypeTog2", "TypeTog3Group/TypeTog3", "TypeTog4Group/TypeTog4", "TypeTog5Group/TypeTog5", "TypeTog6Group/TypeTog6");
+            Group(display, "RareTog1Group/RareTog1", "RareTog2Group/RareTog2", "RareTog3Group/RareTog3", "RareTog4Group/RareTog4", "RareTog5Group/RareTog5");
 
             // The forge window: its parts to start a forge in ForgeTransform, those of the running one in ForgingTransform
             // (the window shows one of the two), and a material cell (the recipe's materials with the counts held).

@@ -49,6 +49,10 @@ namespace Game.Tests
             var all = game.Do("tap UIRoot/Window/EquipmentMenuView/AllEquipBtnGroup/AllEquipBtn\nframes 10\nshow");
             Assert.Contains("UIRoot/Window/EquipCompoundDisplayView/", all);
             Assert.DoesNotContain("EquipCompoundDisplayView/CellGroup/Cell/", all);
+            // Its rarity toggles are one group: the latest tapped lists its pieces (Rare3 after Rare2 lists its own).
+            const string Display = "UIRoot/Window/EquipCompoundDisplayView/";
+            Assert.Contains(Display + "EquipBoardGroup/EquipBoard/Cell(Clone)/EquipUI/Name  \"Marshal's Helmet\"",
+                game.Do($"tap {Display}RareTog2Group/RareTog2/Btn\nframes 3\ntap {Display}RareTog3Group/RareTog3/Btn\nframes 3\nshow"));
             game.Do("tap UIRoot/Window/EquipCompoundDisplayView/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/Window/EquipmentMenuView/CloseBtnGroup/CloseBtn\nframes 5");
 
             game.Do($"tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\ntap {Slot}DetailBtn\nframes 10");
