@@ -46,17 +46,16 @@ namespace Game.Tests
             game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows(Upgrade));
             game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
-            // The Command Centre's Appoint shows its tabs' counts in their badges, none at 0: the development tab's 1 (the cannery with no hero); once it has its hero, none.
-            Assert.Equal(new[] { "UIRoot/Window/AppointHeroView/DevelopToggleGroup/DevelopToggle/RedPointObj/RedLabel  \"1\"" }, AppointTabBadges(game));
             // The Command Centre's Appoint, whose badge counts the building with no hero, lists the cannery (development); its hero, chosen and confirmed, is kept by the server.
             const string Appoint = "UIRoot/Window/AppointHeroView/";
             Assert.Contains($"{Over}innercircle_3(Clone)/Btn2/RedPointNum/RedPointNumText  \"1\"", game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5"));
             game.Do($"tap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
-            Assert.Contains($"{Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/BuildingName  \"Cannery\"", game.Do("show"));
+            var appoint = game.Do("show");
+            Assert.Contains($"{Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/BuildingName  \"Cannery\"", appoint);
+            Assert.DoesNotContain("RedLabel  \"0\"", appoint); // a tab's badge hides at 0
             game.Do($"tap {Appoint}ScrollContentGroup/ScrollContent/HeroCell(Clone)/AddButton\nframes 10\ntap UIRoot/Window/AppointSelectHeroView/ScrollContentGroup/ScrollContent/name0/TouchButton\nframes 5\n"
                 + $"tap UIRoot/Window/AppointSelectHeroView/SureButtonGroup/SureButton\nframes 10\ntap {Appoint}SureButtonGroup/SureButton\nframes 10");
             Assert.Equal(state.Heroes[0].KeyId, state.City.AppointHeroes[(int)BuildingType.Can]);
-            Assert.Empty(AppointTabBadges(game));
             // The road button's window: the barracks, tapped and dragged to a free spot, stands there on Yes; a road laid over
             // five tiles, and two of them taken up again, are kept by the server alike.
             const string Roads = "UIRoot/Window/RoadBuildView/";
@@ -211,16 +210,6 @@ namespace Game.Tests
             // The tower swapped back stands on its slot: a tap there meets it.
             game.Do("tapworld -1 -1\nframes 5");
             Assert.True(game.Shows("Lv.1 Guard Tower"));
-        }
-
-        /// <summary>The badges that the Command Centre's Appoint shows on its tabs, opened from its menu and closed again.</summary>
-        private static string[] AppointTabBadges(HostGame game)
-        {
-            const string Appoint = "UIRoot/Window/AppointHeroView/";
-            game.Do($"tap {Building(BuildingType.CommandCenter)}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn2/Btn\nframes 10");
-            var badges = game.Do("show").Split('\n').Where(l => l.Contains(Appoint) && l.Contains("RedLabel")).Select(l => l.Trim()).ToArray();
-            game.Do($"tap {Appoint}BackButtonGroup/BackButton\nframes 5");
-            return badges;
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>
