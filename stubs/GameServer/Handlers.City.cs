@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
@@ -804,18 +805,20 @@ namespace GameServer
         /// (DesBuildingId) stands the stored tower at the position and stores the source, picked up
         /// and off the map as the client's pickup puts it; a replace (DesTypeId) stores the source and
         /// builds a tower of the type there as NotifyBuildingBuild does (which the client simulated),
-        /// the source standing again when that build is refused. The buildings are pushed after.
+        /// the source standing again when that build is refused. The city's builds are brought up to
+        /// date first (a stored tower whose build ran out is built); the buildings are pushed after.
         /// </summary>
         private static IEnumerable<Reply> TowerBuildingReplace(byte[] request, StandInServer.Session session)
         {
             var req = NotifyTowerBuildingReplace.Parser.ParseFrom(request);
             var state = session.State;
+            var changed = CityAdvance(state);
             var src = state.FindBuilding(req.SrcBuildingId);
             var des = state.FindBuilding(req.DesBuildingId);
             var towers = CityTable("buildingbasic", BuildingBasic_ARRAY.Parser).Items.Where(r => r.Tower == 1).Select(r => r.TypeId).ToList();
             if (src == null || src.IsPickup || !towers.Contains(src.TypeId) || (req.DesBuildingId > 0 && (des == null || !des.IsPickup || !towers.Contains(des.TypeId))))
             {
-                return CityBuildingPushes(state, src == null ? new BuildingInfo[0] : new[] { src }, false);
+                return CityBuildingPushes(state, src == null ? changed : changed.Append(src), false);
             }
             var position = src.Position;
             src.IsPickup = true;
@@ -824,7 +827,7 @@ namespace GameServer
             {
                 des.IsPickup = false;
                 des.Position = new TileCoordinate { X = req.Position.X, Z = req.Position.Z };
-                return CityBuildingPushes(state, new[] { src, des }, false);
+                return CityBuildingPushes(state, changed.Concat(new[] { src, des }), false);
             }
             var build = new NotifyBuildingBuild { TypeId = req.DesTypeId, Direction = req.Direction, IsInstantFinish = req.IsInstantFinish, Position = req.Position, BuildingQueueType = req.BuildingQueueType };
             var replies = BuildingBuild(build.ToByteArray(), session).ToList();
@@ -833,7 +836,7 @@ namespace GameServer
                 src.IsPickup = false;
                 src.Position = position;
             }
-            return CityBuildingPushes(state, new[] { src }, false).Concat(replies).ToList();
+            return CityBuildingPushes(state, changed.Append(src), false).Concat(replies).ToList();
         }
 
         #endregion
@@ -1690,7 +1693,16 @@ namespace GameServer
             return state.City.Tech.TechLevelMap.TryGetValue(techId, out var lv) ? lv : 0;
         }
 
-        /// <summary>Research whose time has run out raises the tech's level; returns the techs that changed.</summary>
+        /// <summary>The clock of each research, which ends it and pushes what changed when its time is up.</summary>
+        private static readonly ConditionalWeakTable<TechnologyQueueInfo, System.Threading.Timer> ResearchClocks = new ConditionalWeakTable<TechnologyQueueInfo, System.Threading.Timer>();
+
+        /// <summary>The research centre, which works while a research runs (the client marks it so at the start, ScienceResearchView.OnScienceStart).</summary>
+        private static IEnumerable<BuildingInfo> CityResearchCentre(PlayerState state)
+        {
+            return state.Buildings.Where(b => b.TypeId == (int)BuildingType.ScientificResearchCenter);
+        }
+
+        /// <summary>Research whose time has run out raises the tech's level, and the research centre works no more; returns the techs that changed.</summary>
         private static List<TechnologyQueueInfo> CityAdvanceResearch(PlayerState state)
         {
             var now = state.Now();
@@ -1703,9 +1715,44 @@ namespace GameServer
                     state.City.Tech.TechLevelMap[q.TechId] = CityTechLevelOf(state, q.TechId) + 1;
                     state.City.TechQueues.Remove(q);
                     done.Add(q);
+                    foreach (var centre in CityResearchCentre(state))
+                    {
+                        centre.IsWork = false;
+                    }
                 }
             }
             return done;
+        }
+
+        /// <summary>(Re)sets the research's clock to its end: then the research ends and its pushes go to the session.</summary>
+        private static void CityResearchClock(StandInServer.Session session, TechnologyQueueInfo queue)
+        {
+            var state = session.State;
+            if (ResearchClocks.TryGetValue(queue, out var old))
+            {
+                old.Dispose();
+            }
+            ResearchClocks.AddOrUpdate(queue, new System.Threading.Timer(_ =>
+            {
+                lock (state)
+                {
+                    if (!CityAdvanceResearch(state).Contains(queue))
+                    {
+                        return;
+                    }
+                    try
+                    {
+                        foreach (var reply in CityResearchPushes(state).ToList())
+                        {
+                            session.Push(reply.Type, reply.Message);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The client has gone; it reads the research at its next login.
+                    }
+                }
+            }, null, Math.Max(0, queue.EndTime - state.Now()), System.Threading.Timeout.Infinite));
         }
 
         /// <summary>The effects of the researched levels (each tech's current level row: EffectId, EffectValue).</summary>
@@ -1727,6 +1774,10 @@ namespace GameServer
         {
             yield return Reply.Push(CmdType.PushTechnology, new PushTechnology { TechInfo = state.City.Tech.Clone() });
             yield return Reply.Push(CmdType.PushTechnologyEffect, new PushTechnologyEffect { EffectInfo = CityTechEffects(state) });
+            foreach (var reply in CityBuildingPushes(state, CityAdvance(state).Concat(CityResearchCentre(state)), false))
+            {
+                yield return reply;
+            }
         }
 
         /// <summary>
@@ -1771,6 +1822,11 @@ namespace GameServer
                 StartTime = now, EndTime = now + row.Time * 1000L,
             };
             state.City.TechQueues.Add(queue);
+            foreach (var centre in CityResearchCentre(state))
+            {
+                centre.IsWork = true;
+            }
+            CityResearchClock(session, queue);
             yield return Reply.Response(CmdType.ResUpgradeTechnology, new ResUpgradeTechnology());
             var push = new PushTechnologyQueue();
             push.TechQueue.Add(queue.Clone());
@@ -1854,6 +1910,10 @@ namespace GameServer
             queue.StartTime -= cut;
             queue.EndTime = queue.StartTime + queue.TotalTime;
             var finished = CityAdvanceResearch(state).Contains(queue);
+            if (!finished)
+            {
+                CityResearchClock(session, queue);
+            }
             yield return Reply.Response(CmdType.ResSpeedTechnologyQueue, new ResSpeedTechnologyQueue { QueueId = queue.Id, IsFinish = finished });
             foreach (var reply in replies)
             {

@@ -178,6 +178,26 @@ namespace Game.Tests
             game.Do($"tap {wallView}\nframes 5");
             Assert.True(game.Shows("Lv.1 Sandbag Wall"));
 
+            // Towers: the empty tower slot (out-of-city tile -1 -1) builds a guard tower at once; its Exchange replaces it with
+            // a heavy one (built on the clock, the guard tower stored), whose Exchange swaps the stored guard tower back, in the server's state alike.
+            const string Defence = "UIRoot/Window/CityDefenseView/RootGroup/Root/Prefab(Clone)/ConfirmBtn";
+            const string BuildNow = "UIRoot/Popup/BuildConfirmView/GoldBuildBtnGroup/GoldBuildBtn";
+            game.Do($"tapworld -1 -1\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
+            var guard = state.Buildings.Single(b => b.TypeId == 214);
+            Assert.Equal((-1, -1, 1), (guard.Position.X, guard.Position.Z, guard.Level));
+            // The tower stands on its slot: a tap there meets it (its menu off, then on again), not the empty slot.
+            game.Do("tapworld -1 -1\nframes 5\ntapworld -1 -1\nframes 5");
+            Assert.False(game.Shows("CityDefenseView"));
+            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 10\ntap UIRoot/Popup/BuildConfirmView/BuildBtnGroup/BuildBtn\nframes 20");
+            var heavy = state.Buildings.Single(b => b.TypeId == 215);
+            Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
+            // The heavy tower, built on the clock, is stored when its time has run out: it is stored built (level 1), not building.
+            game.Do($"wait Exchange 3000\nframes 10\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
+            Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
+            Assert.Equal((1, false), (heavy.Level, heavy.IsUpgrade));
+            // The tower swapped back stands on its slot: a tap there meets it.
+            game.Do("tapworld -1 -1\nframes 5");
+            Assert.True(game.Shows("Lv.1 Guard Tower"));
             // The Command Centre's upgrade, started from the mill's requirement row, shows there its progress, not its costs.
             var commandCentre = $"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10\ntap {Upgrade.Replace("BuildBtn", "BuildingContiditionRoot/FrontBuildingParent/")}BuildingUpgradeFrontBuildingItemView(Clone)/GotoButton\nframes 10";
             game.Do($"{commandCentre}\ntap {Upgrade}\nframes 30\n{commandCentre}");
@@ -190,24 +210,6 @@ namespace Game.Tests
             game.Do($"tap {millView}\nframes 5\ntap {Over}innercircle_3(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("PowerRoot/PowerAdditionalTxt") && game.Shows("TitleCell/Text0"));
             game.Do("tap UIRoot/Window/BuildingDetailView/BackBtnGroup/BackBtn/OriginalButton\nframes 5");
-            // Towers: the empty tower slot (out-of-city tile -1 -1) builds a guard tower at once; its Exchange replaces it with
-            // a heavy one (built at once, the guard tower stored), whose Exchange swaps the stored guard tower back, in the server's state alike.
-            const string Defence = "UIRoot/Window/CityDefenseView/RootGroup/Root/Prefab(Clone)/ConfirmBtn";
-            const string BuildNow = "UIRoot/Popup/BuildConfirmView/GoldBuildBtnGroup/GoldBuildBtn";
-            game.Do($"tapworld -1 -1\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
-            var guard = state.Buildings.Single(b => b.TypeId == 214);
-            Assert.Equal((-1, -1, 1), (guard.Position.X, guard.Position.Z, guard.Level));
-            // The tower stands on its slot: a tap there meets it (its menu off, then on again), not the empty slot.
-            game.Do("tapworld -1 -1\nframes 5\ntapworld -1 -1\nframes 5");
-            Assert.False(game.Shows("CityDefenseView"));
-            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 10\ntap {BuildNow}\nframes 20");
-            var heavy = state.Buildings.Single(b => b.TypeId == 215);
-            Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
-            game.Do($"tap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
-            Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
-            // The tower swapped back stands on its slot: a tap there meets it.
-            game.Do("tapworld -1 -1\nframes 5");
-            Assert.True(game.Shows("Lv.1 Guard Tower"));
         }
 
         /// <summary>The screen path of the city's view of the player's building of TYPE.</summary>

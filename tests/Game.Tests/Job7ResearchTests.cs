@@ -67,7 +67,10 @@ namespace Game.Tests
             Assert.Equal((1, diamonds - 1 - 2), (state.City.Tech.TechLevelMap[103], state.Resources[ResourceType.Gold]));
             game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
 
-            game.Do($"tap {centre}\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10");
+            // The research centre, no longer working once its research ended, offers Details and Upgrade again.
+            game.Do($"tap {centre}\nframes 5");
+            Assert.True(game.Shows($"{Over}innercircle_4(Clone)/Btn3/Btn"));
+            game.Do($"tap {Over}innercircle_4(Clone)/Btn1/Btn\nframes 10");
             game.Do($"tap {Mystery}ContentViewGroup/ContentView/MysteryTechnologyCell(Clone)/SkillButton\nframes 5");
             Assert.True(game.Shows("Cannery yield +300"));
             Assert.False(game.Shows(Mystery + "MysteryTechnologyCellGroup/"));
