@@ -181,7 +181,7 @@ namespace Host
                         Console.WriteLine("[host] usage: hold PATH SECONDS");
                         return true;
                     }
-                    Input(line.Substring(line.IndexOf(' ') + 1, cut - line.IndexOf(' ') - 1), target => UnityInput.Hold(target, seconds, () => Run(1, screen)), screen);
+                    Input(line.Substring(line.IndexOf(' ') + 1, cut - line.IndexOf(' ') - 1), target => UnityInput.Hold(target, seconds, () => Run(1, screen)), screen, false);
                     return true;
                 }
                 case "type":
@@ -211,27 +211,44 @@ namespace Host
             }
         }
 
-        private static void Input(string path, Action<GameObject> input, ScreenPrinter screen)
+        private static void Input(string path, Action<GameObject> input, ScreenPrinter screen, bool inFrame = true)
         {
-            // The event system's input comes in a frame, after the Start calls due.
-            EngineLoop.RunStarts();
-            var target = ScreenPrinter.Find(path);
-            if (target == null)
+            var found = false;
+            void Give()
+            {
+                var target = ScreenPrinter.Find(path);
+                found = target != null;
+                if (found)
+                {
+                    input(target);
+                }
+            }
+            if (inFrame)
+            {
+                // The event system's input comes in its Update, before the frame's LateUpdate.
+                Run(1, screen, Give);
+            }
+            else
+            {
+                // A hold runs frames of its own: it starts between two, after the Start calls due.
+                EngineLoop.RunStarts();
+                Give();
+            }
+            if (!found)
             {
                 Console.WriteLine($"[host] nothing active at '{path}'");
                 return;
             }
-            input(target);
-            Run(2, screen);
+            Run(inFrame ? 1 : 2, screen);
             screen.PrintChanges();
         }
 
-        /// <summary>Runs frames at up to real time, so the sockets' threads keep pace with the game.</summary>
-        private static void Run(int frames, ScreenPrinter screen)
+        /// <summary>Runs frames at up to real time, so the sockets' threads keep pace with the game; input comes in the first.</summary>
+        private static void Run(int frames, ScreenPrinter screen, Action input = null)
         {
             for (var i = 0; i < frames; i++)
             {
-                EngineLoop.RunFrame();
+                EngineLoop.RunFrame(input: i == 0 ? input : null);
                 Scene.AfterFrame();
                 // The engine stand-in has logged them already, as Unity's console does.
                 EngineLoop.Exceptions.Clear();

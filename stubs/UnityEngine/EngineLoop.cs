@@ -42,8 +42,11 @@ namespace UnityEngine
             public bool cancelled;
         }
 
-        /// <summary>Runs one frame of deltaTime seconds (scaled by Time.timeScale for Time.deltaTime).</summary>
-        public static void RunFrame(float deltaTime = 1f / 30f)
+        /// <summary>
+        /// Runs one frame of deltaTime seconds (scaled by Time.timeScale for Time.deltaTime); input, if given, is the
+        /// event system's input (the host's), which Unity hands over in the event system's Update.
+        /// </summary>
+        public static void RunFrame(float deltaTime = 1f / 30f, Action input = null)
         {
             s_MainThreadId = Environment.CurrentManagedThreadId;
             // A Destroy called between frames (the host's input) ends with the frame it came in, before this frame's messages reach its object.
@@ -68,6 +71,12 @@ namespace UnityEngine
                 if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Message(b, "FixedUpdate");
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && !b.m_Destroyed && b.isActiveAndEnabled) Message(b, "Update");
+            if (input != null)
+            {
+                // After the Update calls: what the input enables starts before this frame's LateUpdate and first updates in the next frame.
+                try { input(); } catch (Exception e) { Report(e); }
+                RunStarts();
+            }
             s_EngineTick?.Invoke(Time.s_DeltaTime);
 
             RunInvokes();

@@ -20,6 +20,7 @@ namespace Game.Tests
         /// the queue; a 5-minute speed-up chosen from the queue's speed-up list (down
         /// to one, the item's cell keeps its name and drops its count) and its instant finish for diamonds finish it, and
         /// the get button brings it into the player's weapons, on the client and the server alike.
+        /// The backpack's rifle shows its details a second time as the first.
         /// </summary>
         [Fact]
         public void MakeAWeaponInTheWeaponCentre()
@@ -64,6 +65,14 @@ namespace Game.Tests
             // A field rifle (2 seconds) is collected as soon as its cell shows it ready.
             game.Do($"tap {Queue}/EnableGroup/AddWeaponBtn\nframes 5\ntap {Centre}/SelectRectGroup/SelectRect/Content/CellPrefab(Clone)/BuildBtn\nwait GetWeaponGroup/GetBtn 300\ntap {Queue}/GetWeaponGroup/GetBtn\nframes 30");
             Assert.Equal(11201, PlayerModel.PlayerData.WeaponInfos.Last().WeaponConfigId);
+
+            // The backpack's rifle: its details shown, closed and shown again (a window made within the tap) turn its model without an exception.
+            game.Do($"tap {Centre}/BackBtnGroup/BackBtn\nframes 5\ntap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10");
+            var rifle = game.Do("show").Split('\n').Select(l => l.Trim().Split("  ")[0]).First(p => System.Text.RegularExpressions.Regex.IsMatch(p, "/Item[0-9]/Btn$"));
+            var details = "tap UIRoot/Window/ShopAndBackView/BackObjGroup/BackObj/Detail/WeaponRect/InfoBtn\nframes 10";
+            var log = game.Do($"tap {rifle}\nframes 3\n{details}\ntap UIRoot/Window/WeaponSelectView/BackBtnGroup/BackBtn\nframes 5\n{details}");
+            Assert.DoesNotContain("Exception:", log);
+            Assert.Contains("ModelsBox/WeaponName  \"Field Rifle\"", game.Do("show"));
         }
     }
 }
