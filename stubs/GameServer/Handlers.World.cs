@@ -1283,7 +1283,7 @@ namespace GameServer
             return w.Marches.FirstOrDefault(x => x.Own && x.Info.MarchId == marchId && x.Info.MarchState == MarchState.MassWait);
         }
 
-        /// <summary>ReqMarchMassInfo: the rally (its march with the marches that joined it), its troop capacity and how many members may join (the alliance's).</summary>
+        /// <summary>ReqMarchMassInfo: the rally (its march, with the time passed, and the marches that joined it), its troop capacity and how many members may join (the alliance's).</summary>
         private static IEnumerable<Reply> MarchMassInfo(byte[] request, StandInServer.Session session)
         {
             var req = ReqMarchMassInfo.Parser.ParseFrom(request);
@@ -1293,6 +1293,7 @@ namespace GameServer
             if (m != null)
             {
                 res.MarchInfo = m.Info.Clone();
+                res.MarchInfo.PassTime = state.Now() - m.StateStart;
                 res.MassCapacity = WorldMassCapacity(state);
                 res.MassMaxJoinMemberNum = SocialAllianceOf(state)?.MemberMaxCount ?? 0;
             }
@@ -1614,6 +1615,34 @@ namespace GameServer
             info.CollectionMarkList.AddRange(w.Marks.Select(m => m.Clone()));
             info.AllianceBuildingCenter.AddRange(state.Social.Alliances.SelectMany(a => a.AllianceBuilding).Where(b => WorldAllianceBuildingRow(b.ConfigId)?.Tab == 1).Select(b => b.Clone()));
             info.Data.CurrentMonsterLevel = w.MonsterLevel;
+            info.MarchQueueData.Add(WorldOwnMarchesNow(state));
+        }
+
+        /// <summary>
+        /// The player's marches out as they are now, by id (for the login): the time passed in their
+        /// state, a travelling march's point on its way and a gathering march's output so far.
+        /// </summary>
+        private static Dictionary<long, MarchInfo> WorldOwnMarchesNow(PlayerState state)
+        {
+            var now = state.Now();
+            var marches = new Dictionary<long, MarchInfo>();
+            foreach (var m in World(state).Marches.Where(x => x.Own))
+            {
+                var march = m.Info.Clone();
+                march.PassTime = now - m.StateStart;
+                if (march.MarchState == MarchState.GoOut || march.MarchState == MarchState.GoBack)
+                {
+                    var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
+                    march.CurrentPointX = march.From.X + (march.To.X - march.From.X) * done;
+                    march.CurrentPointY = march.From.Z + (march.To.Z - march.From.Z) * done;
+                }
+                if (march.MarchState == MarchState.Collect)
+                {
+                    march.MarchCollect.Output = (int)Math.Min(march.MarchCollect.MaxValue, march.MarchCollect.OutputSpeed * march.PassTime / 1000.0);
+                }
+                marches[march.MarchId] = march;
+            }
+            return marches;
         }
     }
 }

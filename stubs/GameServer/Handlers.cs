@@ -143,6 +143,12 @@ namespace GameServer
             yield return EquipmentLoginPush(state);
             yield return Reply.Push(CmdType.PushWorldBossRefreshInfo, new PushWorldBossRefreshInfo { RefreshConfigId = 1 }); // Gds refresh row 1: how long a world boss stands
             yield return Reply.Push(CmdType.PushEquipDressDesign, new PushEquipDressDesign { EquipmentDressDesign = { state.EquipPlans.Select(p => p.Clone()) } });
+            // The world's later pushes (a march's next state) go to this connection, which has no tiles
+            // in sight yet; the marches out once more as a push, whose handler (unlike the login's) sets their times.
+            var world = World(state);
+            world.Session = session;
+            world.Sent.Clear();
+            yield return Reply.Push(CmdType.PushMyMarchList, new PushMyMarchList { MyMarchList = { WorldOwnMarchesNow(state) } });
             yield return Reply.Push(CmdType.PushAllCommonQueueInfo, new PushAllCommonQueueInfo { Queues = { state.ForgeQueues.Select(q => { q.PassTime = (int)System.Math.Min(state.Now() - q.StartTime, q.TotalTime); return q.Clone(); }) } });
         }
 

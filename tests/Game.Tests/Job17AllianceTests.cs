@@ -293,6 +293,13 @@ namespace Game.Tests
             game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
                 + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
                 + "tap UIRoot/Window/PvpFinalSelectView/SoldierListListGroup/SoldierListList/Scroll/Content/Rect(Clone)/MaxBtn\nframes 5\ntap UIRoot/Window/PvpFinalSelectView/FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300");
+            // Seconds later its window, opened from the march bar, counts down what is left and its bar has begun to fill.
+            System.Threading.Thread.Sleep(3000);
+            game.Do("tap UIRoot/GameGui/PveHomeNewView/MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
+            var window = Program.Screen.Capture();
+            Assert.InRange(window["UIRoot/Window/AllianceAggregationView/TimeTxtGroup/TimeTxt"], "\"00:04:00\"", "\"00:04:57\"");
+            Assert.NotEqual("[slider 0.00]", window["UIRoot/Window/AllianceAggregationView/TimeBarGroup/TimeBar"]);
+            game.Do("tap UIRoot/Window/AllianceAggregationView/BackBtnGroup/BackBtn\nframes 5");
             ((WorldState)typeof(Handlers).GetMethod("World", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { state })).Marches.Single().StateEnd = state.Now();
             Assert.True(game.Until(() => state.Mails.Count(m => m.MailType == MailType.BattlePlayer) > fights, 300, 10, 10));
             var rally = FightReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattlePlayer).Content).AttPlayer[0].TroopInfo.Single();

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
+using Assets.CustomAssets.Scripts.Model.Network.Socket;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.Model.World;
 using Com.Albetro.Cod.Protocol;
@@ -32,7 +34,7 @@ namespace Game.Tests
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
         /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
         /// in an alliance, a member's city is visited and supported (the troops called home), a rally on
-        /// the neighbouring city is joined by a member, who is sent home, and called off, and the
+        /// the neighbouring city (still in the march bar after logging in again) is joined by a member, who is sent home, and called off, and the
         /// world boss, its plate counting down, is attacked until it dies and leaves the map (its report by mail, its replay).
         /// </summary>
         [Fact]
@@ -178,8 +180,12 @@ namespace Game.Tests
             // the joined march, the leader sends it home, then calls the rally off (the troops stay home).
             game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
                 + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
-                + $"tap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\ntap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300\n"
-                + $"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
+                + $"tap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\ntap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300");
+            // Logged in again (the connection dropped) while it waits, the rally is in the march bar with its time left.
+            PomeloClient.Instance.Disconnect(false);
+            Assert.True(game.Until(() => PomeloClient.Instance.GameLogin
+                && Program.Screen.Capture().GetValueOrDefault($"{Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/TimeText", "\"00:00\"") != "\"00:00\"", 300, 10, 20));
+            game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
             const string rally = "UIRoot/Window/AllianceAggregationView/";
             Assert.Equal("\"Ardent\"", Program.Screen.Capture()[$"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/Hero/NameTxt"]);
             Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));

@@ -347,7 +347,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             TimeTxt.text = secondsf;
             // The bar fills as time passes. Example: total 300000 with 100 s left gives (300000 -
             // 100000) / 300000.
-            TimeBar.value = (float)((ModelView.Data.MarchInfo.TotalTime - totalsec * 1000) / ModelView.Data.MarchInfo.TotalTime);
+            TimeBar.value = (float)(ModelView.Data.MarchInfo.TotalTime - totalsec * 1000) / ModelView.Data.MarchInfo.TotalTime;
         }
     }
 }
