@@ -724,7 +724,7 @@ namespace GameServer
         private static void WorldEndGathering(PlayerState state, WorldState w, WorldMarch m, long now)
         {
             var collect = m.Info.MarchCollect;
-            var got = (int)Math.Min(collect.MaxValue, collect.OutputSpeed * (now - m.StateStart) / 1000.0);
+            var got = WorldGathered(collect, now - m.StateStart);
             m.Carried[collect.ResType] = got;
             if (w.Points.TryGetValue(m.Info.To, out var field) && field.ResourceField != null)
             {
@@ -929,9 +929,7 @@ namespace GameServer
                 return replies;
             }
             var info = m.Info;
-            var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
-            var x0 = info.From.X + (info.To.X - info.From.X) * done;
-            var z0 = info.From.Z + (info.To.Z - info.From.Z) * done;
+            var (x0, z0) = WorldMarchPoint(m, now);
             var rest = (float)Math.Sqrt((info.To.X - x0) * (info.To.X - x0) + (info.To.Z - z0) * (info.To.Z - z0));
             var newLeft = Math.Max(1, left - cut);
             info.CurrentPointX = x0;
@@ -1632,17 +1630,29 @@ namespace GameServer
                 march.PassTime = now - m.StateStart;
                 if (march.MarchState == MarchState.GoOut || march.MarchState == MarchState.GoBack)
                 {
-                    var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
-                    march.CurrentPointX = march.From.X + (march.To.X - march.From.X) * done;
-                    march.CurrentPointY = march.From.Z + (march.To.Z - march.From.Z) * done;
+                    (march.CurrentPointX, march.CurrentPointY) = WorldMarchPoint(m, now);
                 }
                 if (march.MarchState == MarchState.Collect)
                 {
-                    march.MarchCollect.Output = (int)Math.Min(march.MarchCollect.MaxValue, march.MarchCollect.OutputSpeed * march.PassTime / 1000.0);
+                    march.MarchCollect.Output = WorldGathered(march.MarchCollect, march.PassTime);
                 }
                 marches[march.MarchId] = march;
             }
             return marches;
+        }
+
+        /// <summary>A travelling march's point on its way at NOW: the share of its time passed, from its start to its target.</summary>
+        private static (float X, float Z) WorldMarchPoint(WorldMarch m, long now)
+        {
+            var info = m.Info;
+            var done = m.StateEnd > m.StateStart ? (float)(now - m.StateStart) / (m.StateEnd - m.StateStart) : 1f;
+            return (info.From.X + (info.To.X - info.From.X) * done, info.From.Z + (info.To.Z - info.From.Z) * done);
+        }
+
+        /// <summary>What a gathering has brought in after MS milliseconds: its output speed, up to its load.</summary>
+        private static int WorldGathered(MarchCollect collect, long ms)
+        {
+            return (int)Math.Min(collect.MaxValue, collect.OutputSpeed * ms / 1000.0);
         }
     }
 }
