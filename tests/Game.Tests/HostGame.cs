@@ -19,12 +19,13 @@ namespace Game.Tests
             Server = server;
         }
 
-        public static HostGame Start()
+        /// <param name="settle">false leaves out the start's frames after the home window shows (a tip shown at the login is up for 3 s).</param>
+        public static HostGame Start(bool settle = true)
         {
             var game = new HostGame(Program.Start(Array.Empty<string>()));
             foreach (var line in File.ReadAllLines(Path.Combine(RepoRoot(), "host", "start.txt")))
             {
-                if (line.Trim() != "show" && line.Trim() != "quit")
+                if (line.Trim() != "show" && line.Trim() != "quit" && (settle || !line.StartsWith("frames")))
                 {
                     Program.Execute(line);
                 }

@@ -30,24 +30,17 @@ namespace Game.Tests
             Environment.SetEnvironmentVariable("UNITY_PLATFORM", "IPhonePlayer");
             try
             {
-                using var game = HostGame.Start();
+                using var game = HostGame.Start(settle: false);
                 var state = game.Server.State;
                 var diamonds = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold];
                 int Count(int item) => state.Items.Where(i => i.ItemId == item).Sum(i => i.Count);
                 var manuals = Count(11005);
                 var speedUps = Count(11002);
                 var steelCrates = Count(11001);
-                // The compensation held after a maintenance: its button opens the window with the amounts; Receive gives them, and the answer's zeros hide the button.
-                var held = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
-                Assert.Contains("CompensationView/CanTextGroup/CanText  \"5K\"", game.Do("tap UIRoot/GameGui/PveHomeNewView/CompensationBtnGroup/CompensationBtn\nframes 10"));
-                game.Do("tap UIRoot/Popup/CompensationView/ReceiveBtnGroup/ReceiveBtn\nframes 30");
-                Assert.False(game.Shows("CompensationBtn"));
-                Assert.Equal(held + 5000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
-                var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
-
-                // The black market has opened: its tip leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
+                // The black market has opened: its tip (up for 3 s) leads to it; a steel crate (2,000 food) and three speed-ups (48 diamonds) are bought.
                 // The goods and the buy window show copies of their item cell templates, not the templates, and no reward tip (a long press shows it).
-                game.Do("tap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30");
+                var cans = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
+                game.Do("wait HomeBaseTip/JumpButton 300\ntap UIRoot/Tip/AutoPopUi/TipViewEffect/HomeBaseTip/JumpButton\nwait GroupNameText 30");
                 Assert.True(game.Shows("ItemRectContent/ItemRect(Clone)/") && !game.Shows("/ItemRect/"));
                 // A good without discount shows no sale badge; the paid refresh button's labels are hidden with it.
                 Assert.False(game.Shows("\"-0%\"") || game.Shows("CostRefreshButtonValueText"));
@@ -66,6 +59,13 @@ namespace Game.Tests
                     + "tap UIRoot/Window/BlackMarketView/CostRefreshButtonGroup/CostRefreshButton\nframes 10\ntap UIRoot/MessageBoxViewContent/BoxView/CostButtonBox/CostButton\nframes 30");
                 Assert.Equal(diamonds -= 20, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Gold]);
                 game.Do("tap UIRoot/Window/BlackMarketView/BackButtonGroup/BackButton\nframes 10");
+
+                // The compensation held after a maintenance: its button opens the window with the amounts; Receive gives them, and the answer's zeros hide the button.
+                var held = state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can];
+                Assert.Contains("CompensationView/CanTextGroup/CanText  \"5K\"", game.Do("tap UIRoot/GameGui/PveHomeNewView/CompensationBtnGroup/CompensationBtn\nframes 10"));
+                game.Do("tap UIRoot/Popup/CompensationView/ReceiveBtnGroup/ReceiveBtn\nframes 30");
+                Assert.False(game.Shows("CompensationBtn"));
+                Assert.Equal(held + 5000, state.Resources[Com.Albetro.Cod.Protocol.ResourceType.Can]);
 
                 game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10\ntap UIRoot/Window/ShopAndBackView/ShopTogGroup/ShopTog/Btn\nwait PriceTxt 60\n"
                     + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60\nframes 60");
