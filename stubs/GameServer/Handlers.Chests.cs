@@ -13,8 +13,38 @@ namespace GameServer
 {
     public static partial class Handlers
     {
-        /// <summary>The clock of each chest opening, which pushes the chest as done when its time is up.</summary>
-        private static readonly ConditionalWeakTable<PlayerChestInfo, Timer> ChestClocks = new ConditionalWeakTable<PlayerChestInfo, Timer>();
+        /// <summary>The clock of each chest opening and each research, which rings when its time is up.</summary>
+        private static readonly ConditionalWeakTable<object, Timer> Clocks = new ConditionalWeakTable<object, Timer>();
+
+        /// <summary>
+        /// (Re)sets KEY's clock to ring after DUE milliseconds: then, under the state's lock, the replies that RING
+        /// gives (none when the key is no longer due) are pushed to the session.
+        /// </summary>
+        private static void SetClock(object key, StandInServer.Session session, long due, Func<IEnumerable<Reply>> ring)
+        {
+            if (Clocks.TryGetValue(key, out var old))
+            {
+                old.Dispose();
+            }
+            Clocks.AddOrUpdate(key, new Timer(_ =>
+            {
+                lock (session.State)
+                {
+                    var replies = ring().ToList();
+                    try
+                    {
+                        foreach (var reply in replies)
+                        {
+                            session.Push(reply.Type, reply.Message);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // The client has gone; it reads the state at its next login.
+                    }
+                }
+            }, null, Math.Max(0, due), Timeout.Infinite));
+        }
 
         /// <summary>A new player: a chest (chest row 11401) not yet opened, on a free tile of the city.</summary>
         public static void ChestDefaults(PlayerState s)
@@ -68,24 +98,7 @@ namespace GameServer
             chest.StartTime = state.Now();
             chest.TotalTime = row.Time * 1000L;
             chest.EndTime = chest.StartTime + chest.TotalTime;
-            ChestClocks.AddOrUpdate(chest, new Timer(_ =>
-            {
-                lock (state)
-                {
-                    if (chest.ChestStatus == 1 && state.Chests.Contains(chest))
-                    {
-                        var done = ChestDone(chest);
-                        try
-                        {
-                            session.Push(done.Type, done.Message);
-                        }
-                        catch (Exception)
-                        {
-                            // The client has gone; it reads the chest at its next login.
-                        }
-                    }
-                }
-            }, null, chest.TotalTime, Timeout.Infinite));
+            SetClock(chest, session, chest.TotalTime, () => chest.ChestStatus == 1 && state.Chests.Contains(chest) ? new[] { ChestDone(chest) } : new Reply[0]);
             yield return Reply.Response(CmdType.ResOpenChest, new ResOpenChest { Chests = chest.Clone() });
         }
 

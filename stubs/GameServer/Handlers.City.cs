@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Manager;
 using Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas;
 using Com.Albetro.Cod.Protocol;
@@ -1704,9 +1703,6 @@ namespace GameServer
             return state.City.Tech.TechLevelMap.TryGetValue(techId, out var lv) ? lv : 0;
         }
 
-        /// <summary>The clock of each research, which ends it and pushes what changed when its time is up.</summary>
-        private static readonly ConditionalWeakTable<TechnologyQueueInfo, System.Threading.Timer> ResearchClocks = new ConditionalWeakTable<TechnologyQueueInfo, System.Threading.Timer>();
-
         /// <summary>The research centre, which works while a research runs (the client marks it so at the start, ScienceResearchView.OnScienceStart).</summary>
         private static IEnumerable<BuildingInfo> CityResearchCentre(PlayerState state)
         {
@@ -1739,31 +1735,7 @@ namespace GameServer
         private static void CityResearchClock(StandInServer.Session session, TechnologyQueueInfo queue)
         {
             var state = session.State;
-            if (ResearchClocks.TryGetValue(queue, out var old))
-            {
-                old.Dispose();
-            }
-            ResearchClocks.AddOrUpdate(queue, new System.Threading.Timer(_ =>
-            {
-                lock (state)
-                {
-                    if (!CityAdvanceResearch(state).Contains(queue))
-                    {
-                        return;
-                    }
-                    try
-                    {
-                        foreach (var reply in CityResearchPushes(state).ToList())
-                        {
-                            session.Push(reply.Type, reply.Message);
-                        }
-                    }
-                    catch (Exception)
-                    {
-                        // The client has gone; it reads the research at its next login.
-                    }
-                }
-            }, null, Math.Max(0, queue.EndTime - state.Now()), System.Threading.Timeout.Infinite));
+            SetClock(queue, session, queue.EndTime - state.Now(), () => CityAdvanceResearch(state).Contains(queue) ? CityResearchPushes(state) : new Reply[0]);
         }
 
         /// <summary>The effects of the researched levels (each tech's current level row: EffectId, EffectValue).</summary>
