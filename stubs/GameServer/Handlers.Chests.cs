@@ -17,8 +17,8 @@ namespace GameServer
         private static readonly ConditionalWeakTable<object, Timer> Clocks = new ConditionalWeakTable<object, Timer>();
 
         /// <summary>
-        /// (Re)sets KEY's clock to ring after DUE milliseconds: then, under the state's lock, the replies that RING
-        /// gives (none when the key is no longer due) are pushed to the session.
+        /// (Re)sets KEY's clock to ring after DUE milliseconds, by the state's clock: then, under the state's lock,
+        /// the replies that RING gives (none when the key is no longer due) are pushed to the session.
         /// </summary>
         private static void SetClock(object key, StandInServer.Session session, long due, Func<IEnumerable<Reply>> ring)
         {
@@ -26,8 +26,15 @@ namespace GameServer
             {
                 old.Dispose();
             }
+            var end = session.State.Now() + due;
             Clocks.AddOrUpdate(key, new Timer(_ =>
             {
+                // The timer can fire a few milliseconds before the state's clock reaches the end.
+                var early = end - session.State.Now();
+                if (early > 0)
+                {
+                    Thread.Sleep((int)early);
+                }
                 lock (session.State)
                 {
                     var replies = ring().ToList();
