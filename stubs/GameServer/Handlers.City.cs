@@ -1315,7 +1315,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqCureSoldierApply: each entry heals that many wounded of an arms, paying its heal
-        /// costs per unit, in a queue of HealTime seconds per unit (or at once).
+        /// costs per unit, in a queue of HealTime seconds per unit (or at once; the client lowers
+        /// only the wounded then, so the healed troops are pushed).
         /// </summary>
         private static IEnumerable<Reply> CureSoldierApply(byte[] request, StandInServer.Session session)
         {
@@ -1368,6 +1369,10 @@ namespace GameServer
             }
             CityAdvanceHospital(state);
             yield return Reply.Response(CmdType.ResCureSoldierApply, res);
+            if (req.IsInstant)
+            {
+                yield return Reply.Push(CmdType.PushArms, WorldArmsPush(state));
+            }
             yield return CityResourcePush(state);
         }
 

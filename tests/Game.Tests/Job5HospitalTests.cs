@@ -15,7 +15,8 @@ namespace Game.Tests
         /// Job 5 from the start, through the hospital's menu: of the 40 wounded riflemen four are
         /// healed (paying their costs) and rejoin the troops when their queue is sped up; two of the
         /// 20 wounded veterans are dismissed after the game's confirmation. Healing with no
-        /// wounded chosen shows the game's message and sends nothing.
+        /// wounded chosen shows the game's message and sends nothing; a veteran healed at once for
+        /// diamonds joins the troops shown.
         /// </summary>
         [Fact]
         public void HealAndDismissWoundedThroughTheHospital()
@@ -58,6 +59,9 @@ namespace Game.Tests
             game.Do($"tap {Heal}\nframes 5");
             Assert.True(game.Shows("Choose the wounded to heal first."));
             Assert.Equal(0, state.City.Wounded[1]);
+            // Healing at once for diamonds (treat now, confirmed): the healed veterans join the troops shown.
+            game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Hospital}RectSoldierTreatResConsumeGroup/RectSoldierTreatResConsume/BtnTreatNow\nframes 5\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 10");
+            Assert.Contains("TotalArmyNumValueText  \"145\"", game.Do("show"));
         }
     }
 }
