@@ -299,6 +299,9 @@ namespace Game.Tests
             var window = Program.Screen.Capture();
             Assert.InRange(window["UIRoot/Window/AllianceAggregationView/TimeTxtGroup/TimeTxt"], "\"00:04:00\"", "\"00:04:57\"");
             Assert.NotEqual("[slider 0.00]", window["UIRoot/Window/AllianceAggregationView/TimeBarGroup/TimeBar"]);
+            // The bar's value is the part passed (0 to 1), so it fills by that part of its length.
+            var bar = Host.ScreenPrinter.Find("UIRoot/Window/AllianceAggregationView/TimeBarGroup/TimeBar").GetComponent<UnityEngine.UI.Slider>();
+            Assert.InRange((bar.value - bar.minValue) / (bar.maxValue - bar.minValue), 0.005f, 0.2f);
             game.Do("tap UIRoot/Window/AllianceAggregationView/BackBtnGroup/BackBtn\nframes 5");
             ((WorldState)typeof(Handlers).GetMethod("World", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { state })).Marches.Single().StateEnd = state.Now();
             Assert.True(game.Until(() => state.Mails.Count(m => m.MailType == MailType.BattlePlayer) > fights, 300, 10, 10));

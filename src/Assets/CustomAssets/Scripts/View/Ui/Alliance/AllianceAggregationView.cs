@@ -96,7 +96,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             LeaderRect.SetName(ModelView.Data.MarchInfo.ActiveName);
             LeaderRect.SetSprite(CODUtil.GetSpriteByName(ModelView.Data.MarchInfo.ActiveIcon, CODUtil.DefaultPlayerIcon));
             LeaderPos.text = "( " + ModelView.Data.MarchInfo.From.X + " , " + ModelView.Data.MarchInfo.From.Z + " )";
-            TimeBar.maxValue = ModelView.Data.MarchInfo.TotalTime;
+            TimeBar.maxValue = 1;
             // The leader can always disband, and a member who has already joined gets a disabled
             // button.
             if (ModelView.Data.MarchInfo.ActiveId == PlayerModel.PlayerData.Id)
