@@ -259,8 +259,9 @@ namespace Host
             Nest(move, "ConfirmBtnItemObjGroup/ConfirmBtnItemObj", "ConfirmBtnItemGroup", "ConfirmBtnItemTextGroup", "ItemImageGroup");
             Nest(move, "ConfirmBtnResObjGroup/ConfirmBtnResObj", "ConfirmBtnResGroup", "ResBtnTextGroup", "ValueTextGroup");
             Nest(move, "ConfirmBtnObjGroup/ConfirmBtnObj", "ConfirmBtnGroup");
-            // The rally window's row of a joined march is a hidden template.
+            // The rally window's row of a march is a hidden template, its send-back button in a box of its own (the leader's row hides the box).
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceAggregationView>("allianceaggregationview", "Cell");
+            Boxed(Resources.Load<GameObject>("allianceaggregationview").GetComponentInChildren<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceAggregationCell>(true).gameObject, "ActionBtn");
             // The alliance building list's row and the tower log's row are hidden templates.
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.AllianceBuildingListView>("alliancebuildinglistview", "Rect");
             Template<Assets.CustomAssets.Scripts.View.Ui.Alliance.building.AllianceBuildingDetailTowerRect>("alliancebuildingdetailview", "Cell");

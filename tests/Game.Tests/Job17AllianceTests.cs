@@ -299,6 +299,8 @@ namespace Game.Tests
             var window = Program.Screen.Capture();
             Assert.InRange(window["UIRoot/Window/AllianceAggregationView/TimeTxtGroup/TimeTxt"], "\"00:04:00\"", "\"00:04:57\"");
             Assert.NotEqual("[slider 0.00]", window["UIRoot/Window/AllianceAggregationView/TimeBarGroup/TimeBar"]);
+            // Its list's first row is the leader's own march.
+            Assert.Equal("\"Commander\"", window["UIRoot/Window/AllianceAggregationView/ScrollGroup/Scroll/Content/Cell(Clone)/Hero/NameTxt"]);
             game.Do("tap UIRoot/Window/AllianceAggregationView/BackBtnGroup/BackBtn\nframes 5");
             ((WorldState)typeof(Handlers).GetMethod("World", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { state })).Marches.Single().StateEnd = state.Now();
             Assert.True(game.Until(() => state.Mails.Count(m => m.MailType == MailType.BattlePlayer) > fights, 300, 10, 10));

@@ -177,7 +177,7 @@ namespace Game.Tests
             Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 300, 10));
 
             // A rally on the raider's city (five minutes), joined by a member: the rally window lists
-            // the joined march, the leader sends it home, then calls the rally off (the troops stay home).
+            // the joined march after the leader's own, the leader sends it home, then calls the rally off (the troops stay home).
             game.Do("tapworld 108 106\nwait Text_Outline 60\ntap UIRoot/SinglePVEUI/BuildingMenu/MenuTranGroup/MenuTran/innercircle_4(Clone)/Btn3/Btn\nwait FiveBtn 30\n"
                 + "tap UIRoot/Popup/AllianceAggregationTimeView/FiveBtnGroup/FiveBtn\ntap UIRoot/Popup/AllianceAggregationTimeView/SureBtnGroup/SureBtn/OriginalButton\nwait Rifleman 60\n"
                 + $"tap {Select}SoldierListListGroup/SoldierListList{Cell}MaxBtn\nframes 5\ntap {Select}FightBtnGroup/FightBtn/OriginalButton\nwait AllianceMassInfoButton 300");
@@ -187,10 +187,10 @@ namespace Game.Tests
                 && Program.Screen.Capture().GetValueOrDefault($"{Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/TimeText", "\"00:00\"") != "\"00:00\"", 300, 10, 20));
             game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceMassInfoButton\nwait AllianceAggregationView/ScrollGroup 60\nframes 5");
             const string rally = "UIRoot/Window/AllianceAggregationView/";
-            Assert.Equal("\"Ardent\"", Program.Screen.Capture()[$"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/Hero/NameTxt"]);
+            Assert.Equal("\"Ardent\"", Program.Screen.Capture()[$"{rally}ScrollGroup/Scroll/Content/Cell(Clone)#2/Hero/NameTxt"]);
             Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
-            game.Do($"tap {rally}ScrollGroup/Scroll/Content/Cell(Clone)/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
-            Assert.False(game.Shows($"{rally}ScrollGroup/Scroll/Content/Cell(Clone)/"));
+            game.Do($"tap {rally}ScrollGroup/Scroll/Content/Cell(Clone)#2/ActionBtnBox/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
+            Assert.False(game.Shows($"{rally}ScrollGroup/Scroll/Content/Cell(Clone)#2/"));
             Assert.Equal("\"1\"", Program.Screen.Capture()[$"{rally}PlayerNumTxtGroup/PlayerNumTxt"]);
             game.Do($"tap {rally}ActionBtnGroup/ActionBtn/OriginalButton\nwait MessageContentText 10\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nframes 10");
             Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 100, 5));
