@@ -18,7 +18,8 @@ namespace GameServer
 
         /// <summary>
         /// (Re)sets KEY's clock to ring after DUE milliseconds, by the state's clock: then, under the state's lock,
-        /// the replies that RING gives (none when the key is no longer due) are pushed to the session.
+        /// the replies that RING gives (none when the key is no longer due) are pushed to the player's connection of
+        /// that time, the one the last login set for the world's pushes.
         /// </summary>
         private static void SetClock(object key, StandInServer.Session session, long due, Func<IEnumerable<Reply>> ring)
         {
@@ -42,7 +43,7 @@ namespace GameServer
                     {
                         foreach (var reply in replies)
                         {
-                            session.Push(reply.Type, reply.Message);
+                            World(session.State).Session.Push(reply.Type, reply.Message);
                         }
                     }
                     catch (Exception)

@@ -1731,7 +1731,7 @@ namespace GameServer
             return done;
         }
 
-        /// <summary>(Re)sets the research's clock to its end: then the research ends and its pushes go to the session.</summary>
+        /// <summary>(Re)sets the research's clock to its end: then the research ends and its pushes go to the player's connection.</summary>
         private static void CityResearchClock(StandInServer.Session session, TechnologyQueueInfo queue)
         {
             var state = session.State;
