@@ -200,6 +200,8 @@ namespace Game.Tests
             // comes by mail (the home window's replay banner shows only then) and its replay plays.
             Assert.False(game.Shows("BattleReplayBtn"));
             game.Until(() => !game.Shows("MarchQueueCell(Clone)"), 300, 10);
+            // Its plate counts down its time (Gds refresh row 1), checked before the first hit (which may kill it).
+            Assert.True(game.Until(() => Program.Screen.Capture().TryGetValue("UIRoot/SceneUI/WorldUI/WorldBossBuildingName(Clone)/TimeText", out var t) && t.Contains(':') && t != "\"00:00\"", 100, 5));
             const string attack = "tapworld 96 100\nwait SingleAttackBtn 60\n"
                 + "tap UIRoot/Window/WorldBossView/ShowContentGroup/ShowContent/AttackContentGroup/AttackContent/SingleAttackBtnGroup/SingleAttackBtn\nwait PvpFormationView/HeroCountTxtGroup 300\n"
                 + "tap UIRoot/Window/PvpFormationView/AutoFormationBtnGroup/AutoFormationBtn\nframes 5\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\n";
@@ -209,8 +211,7 @@ namespace Game.Tests
             Assert.True(hit.DecreaseHP > 0);
             Assert.Equal(10 - hit.DecreaseHP, hit.RemainHP);
             Assert.Equal(90, state.Resources[ResourceType.Point]);
-            // Its plate counts down its time (Gds refresh row 1); hit until it dies, it then leaves the map (its tile opens the empty tile's menu).
-            Assert.True(game.Until(() => Program.Screen.Capture().TryGetValue("UIRoot/SceneUI/WorldUI/WorldBossBuildingName(Clone)/TimeText", out var t) && t.Contains(':') && t != "\"00:00\"", 100, 5));
+            // Hit until it dies, it then leaves the map (its tile opens the empty tile's menu).
             while (WorldBossReport.Parser.ParseFrom(state.Mails.Last(m => m.MailType == MailType.BattleWorldBoss).Content).RemainHP > 0)
             {
                 var sent = state.Mails.Count;
