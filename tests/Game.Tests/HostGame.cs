@@ -56,11 +56,20 @@ namespace Game.Tests
 
         /// <summary>
         /// Runs FRAMES frames at a time (pausing SLEEPMS between, for the server's clock) until DONE
-        /// holds or TRIES runs have passed; whether it holds.
+        /// holds or TRIES runs have passed; whether it holds. DONE reads the server's state under its lock,
+        /// as the server's handlers and clocks write it on their own threads.
         /// </summary>
         public bool Until(Func<bool> done, int tries = 100, int frames = 3, int sleepMs = 0)
         {
-            for (var i = 0; i < tries && !done(); i++)
+            var state = (object)Server?.State ?? this;
+            bool Holds()
+            {
+                lock (state)
+                {
+                    return done();
+                }
+            }
+            for (var i = 0; i < tries && !Holds(); i++)
             {
                 Do("frames " + frames);
                 if (sleepMs > 0)
@@ -68,7 +77,7 @@ namespace Game.Tests
                     System.Threading.Thread.Sleep(sleepMs);
                 }
             }
-            return done();
+            return Holds();
         }
 
         /// <summary>Whether TEXT shows on the screen now (a shown text or an active object's path).</summary>
