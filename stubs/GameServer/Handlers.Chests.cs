@@ -18,37 +18,29 @@ namespace GameServer
 
         /// <summary>
         /// (Re)sets KEY's clock to ring after DUE milliseconds, by the state's clock: then, under the state's lock,
-        /// the replies that RING gives (none when the key is no longer due) are pushed to the player's connection of
-        /// that time, the one the last login set for the world's pushes.
+        /// the replies that RING gives (none when the key is no longer due) go out as the world's pushes, to the
+        /// player's connection of that time.
         /// </summary>
-        private static void SetClock(object key, StandInServer.Session session, long due, Func<IEnumerable<Reply>> ring)
+        private static void SetClock(object key, PlayerState state, long due, Func<IEnumerable<Reply>> ring)
         {
             if (Clocks.TryGetValue(key, out var old))
             {
                 old.Dispose();
             }
-            var end = session.State.Now() + due;
+            var end = state.Now() + due;
             Clocks.AddOrUpdate(key, new Timer(_ =>
             {
                 // The timer can fire a few milliseconds before the state's clock reaches the end.
-                var early = end - session.State.Now();
+                var early = end - state.Now();
                 if (early > 0)
                 {
                     Thread.Sleep((int)early);
                 }
-                lock (session.State)
+                lock (state)
                 {
-                    var replies = ring().ToList();
-                    try
+                    foreach (var reply in ring().ToList())
                     {
-                        foreach (var reply in replies)
-                        {
-                            World(session.State).Session.Push(reply.Type, reply.Message);
-                        }
-                    }
-                    catch (Exception)
-                    {
-                        // The client has gone; it reads the state at its next login.
+                        WorldPush(World(state), reply.Type, reply.Message);
                     }
                 }
             }, null, Math.Max(0, due), Timeout.Infinite));
@@ -106,7 +98,7 @@ namespace GameServer
             chest.StartTime = state.Now();
             chest.TotalTime = row.Time * 1000L;
             chest.EndTime = chest.StartTime + chest.TotalTime;
-            SetClock(chest, session, chest.TotalTime, () => chest.ChestStatus == 1 && state.Chests.Contains(chest) ? new[] { ChestDone(chest) } : new Reply[0]);
+            SetClock(chest, state, chest.TotalTime, () => chest.ChestStatus == 1 && state.Chests.Contains(chest) ? new[] { ChestDone(chest) } : new Reply[0]);
             yield return Reply.Response(CmdType.ResOpenChest, new ResOpenChest { Chests = chest.Clone() });
         }
 

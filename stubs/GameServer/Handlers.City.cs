@@ -1737,10 +1737,9 @@ namespace GameServer
         }
 
         /// <summary>(Re)sets the research's clock to its end: then the research ends and its pushes go to the player's connection.</summary>
-        private static void CityResearchClock(StandInServer.Session session, TechnologyQueueInfo queue)
+        private static void CityResearchClock(PlayerState state, TechnologyQueueInfo queue)
         {
-            var state = session.State;
-            SetClock(queue, session, queue.EndTime - state.Now(), () => CityAdvanceResearch(state).Contains(queue) ? CityResearchPushes(state) : new Reply[0]);
+            SetClock(queue, state, queue.EndTime - state.Now(), () => CityAdvanceResearch(state).Contains(queue) ? CityResearchPushes(state) : new Reply[0]);
         }
 
         /// <summary>The effects of the researched levels (each tech's current level row: EffectId, EffectValue).</summary>
@@ -1814,7 +1813,7 @@ namespace GameServer
             {
                 centre.IsWork = true;
             }
-            CityResearchClock(session, queue);
+            CityResearchClock(state, queue);
             yield return Reply.Response(CmdType.ResUpgradeTechnology, new ResUpgradeTechnology());
             var push = new PushTechnologyQueue();
             push.TechQueue.Add(queue.Clone());
@@ -1900,7 +1899,7 @@ namespace GameServer
             var finished = CityAdvanceResearch(state).Contains(queue);
             if (!finished)
             {
-                CityResearchClock(session, queue);
+                CityResearchClock(state, queue);
             }
             yield return Reply.Response(CmdType.ResSpeedTechnologyQueue, new ResSpeedTechnologyQueue { QueueId = queue.Id, IsFinish = finished });
             foreach (var reply in replies)
