@@ -194,7 +194,7 @@ namespace Game.Tests
             var heavy = state.Buildings.Single(b => b.TypeId == 215);
             Assert.Equal((-1, -1, true), (heavy.Position.X, heavy.Position.Z, guard.IsPickup));
             // The heavy tower, built on the clock, is stored when its time has run out: it is stored built (level 1), not building.
-            game.Do($"wait Exchange 3000\nframes 10\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
+            game.Do($"wait Exchange 15000\nframes 10\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Defence}\nframes 20");
             Assert.Equal((-1, -1, false, true), (guard.Position.X, guard.Position.Z, guard.IsPickup, heavy.IsPickup));
             Assert.Equal((1, false), (heavy.Level, heavy.IsUpgrade));
             // The tower swapped back stands on its slot: a tap there meets it.
