@@ -122,10 +122,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.AssetBundles
 
             // Gds有更新，把Zip下载下来
             var url = Singleton<UnityNet>.Instance.GdsDownloadUrl();
+            IsAllGdsUpdateOk = false;
             Singleton<DownLoadGdsManager>.Instance.CheckDownloadGdsZip(RequestAssetLoadingItem.GdsMd5, url);
 
-            // IsAllGdsUpdateOk is static and is never reset here, so once it is set, later runs
-            // pass through this loop immediately.
+            // IsAllGdsUpdateOk is static and is cleared before each download starts, so this loop
+            // waits for the current download to finish.
             while (!IsAllGdsUpdateOk)
             {
                 this.UpdatePretendProgress();
