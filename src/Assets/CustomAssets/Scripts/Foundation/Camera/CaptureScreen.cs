@@ -24,7 +24,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
             if (GUI.Button(new Rect(0, 300, 100, 100), "capture"))
             {
                 // A new RenderTexture and Texture2D are created on every press, and the camera
-                // stays pointed at the RenderTexture afterwards.
+                // renders into the RenderTexture until the capture has been read.
                 _rt = new RenderTexture(ResW, ResH, 24);
                 _screenShot = new Texture2D(ResW, ResH);
                 GetComponent<UnityEngine.Camera>().targetTexture = _rt;
@@ -41,6 +41,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
             // The read rectangle is the full ResW×ResH, so it must match the RenderTexture size
             // set in OnGUI.
             _screenShot.ReadPixels(new Rect(0, 0, ResW, ResH), 0, 0);
+            GetComponent<UnityEngine.Camera>().targetTexture = null;
+            RenderTexture.active = null;
             _screenShot.Apply();
             var bytes = _screenShot.EncodeToPNG();
             Destroy(_screenShot);

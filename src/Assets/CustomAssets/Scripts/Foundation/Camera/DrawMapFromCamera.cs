@@ -44,8 +44,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
         {
             if (GUI.Button(new Rect(0, 300, 100, 100), "capture"))
             {
-                // 24 is the depth buffer bit count. The camera renders into this texture from now
-                // on, and the assignment is never undone here.
+                // 24 is the depth buffer bit count. The camera renders into this texture until
+                // the capture has been read.
                 _rt = new RenderTexture(ResW, ResH, 24);
                 _screenShot = new Texture2D(ResW, ResH);
                 _captureCamera.targetTexture = _rt;
@@ -70,6 +70,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
             // first.
             RenderTexture.active = _rt;
             _screenShot.ReadPixels(new Rect(0, 0, ResW, ResH), 0, 0);
+            _captureCamera.targetTexture = null;
+            RenderTexture.active = null;
             _screenShot.Apply();
 
             byte[] bytes = _screenShot.EncodeToPNG();
