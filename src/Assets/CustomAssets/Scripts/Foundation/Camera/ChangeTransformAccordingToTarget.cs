@@ -101,14 +101,13 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
                             else
                             {
                                 // Only the chosen axis is replaced, and the result is written to
-                                // localScale. The other axes take their world (lossy) values into
-                                // localScale.
-                                var tempScale = changeTransform.lossyScale;
+                                // localScale. The other axes keep their current local values.
+                                var tempScale = changeTransform.localScale;
                                 // A root transform has no parent, so a factor of 1 is used there.
                                 var parentScaleX = changeTransform.parent == null
                                     ? 1
                                     : changeTransform.parent.lossyScale.x;
-                                tempScale.x = GetComputedValue(_lastValue) * parentScaleX;
+                                tempScale.x = GetComputedValue(_lastValue) / parentScaleX;
                                 changeTransform.localScale = tempScale;
                             }
                             break;
@@ -158,11 +157,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
                             }
                             else
                             {
-                                var tempScale = changeTransform.lossyScale;
+                                var tempScale = changeTransform.localScale;
                                 var parentScaleY = changeTransform.parent == null
                                     ? 1
                                     : changeTransform.parent.lossyScale.y;
-                                tempScale.y = GetComputedValue(_lastValue) * parentScaleY;
+                                tempScale.y = GetComputedValue(_lastValue) / parentScaleY;
                                 changeTransform.localScale = tempScale;
                             }
                             break;
@@ -210,11 +209,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
                             }
                             else
                             {
-                                var tempScale = changeTransform.lossyScale;
+                                var tempScale = changeTransform.localScale;
                                 var parentScaleZ = changeTransform.parent == null
                                     ? 1
                                     : changeTransform.parent.lossyScale.z;
-                                tempScale.z = GetComputedValue(_lastValue) * parentScaleZ;
+                                tempScale.z = GetComputedValue(_lastValue) / parentScaleZ;
                                 changeTransform.localScale = tempScale;
                             }
                             break;
