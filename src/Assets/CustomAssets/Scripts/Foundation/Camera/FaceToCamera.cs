@@ -9,19 +9,22 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
     {
         public UnityEngine.Camera Cam;
         private Transform _prev;
+        private Vector3 _prevPosition;
 
         public void Awake()
         {
             // Keeps the camera's Transform reference at wake-up, and Cam must be assigned before
             // Awake.
             _prev = Cam.transform;
+            _prevPosition = _prev.position;
         }
 
         public void Update()
         {
-            if (!Cam.transform.Equals(_prev))
+            if (Cam.transform.position != _prevPosition)
             {
                 transform.LookAt(Cam.transform);
+                _prevPosition = Cam.transform.position;
             }
         }
     }
