@@ -110,7 +110,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 		private void Clear()
 		{
 			_hasData    = false;
-			_dataList.Clear();
+			_dataList = new List<ScrollBase>();
 			_dataDic   .Clear();
 			foreach ( KeyValuePair<int, GameObject> pair in _showRectDic )
 			{
@@ -183,7 +183,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 
 				Vector3 vec = pair.Value.transform.localPosition;
 				pair.Value.transform.localPosition =
-					new Vector3( vec.x, GetTmpHeight( pair.Key ), vec.z );
+					new Vector3( IsHor ? GetTmpWidth( pair.Key ) : vec.x, IsHor ? vec.y : GetTmpHeight( pair.Key ), vec.z );
 				idxAndIDIdx    = new int[2];
 				idxAndIDIdx[0] = pair.Key;
 				idxAndIDIdx[1] = GetDataIndexByTrans( pair.Value.transform, pair.Key );
@@ -197,8 +197,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 				pair.Value.SendMessage( "SetIndexAndDataIndex", idxAndIDIdx, SendMessageOptions.DontRequireReceiver );
 
 				pair.Value.transform.localPosition = new Vector3(
-					pair.Value.transform.localPosition.x,
-					this.GetTmpHeight( pair.Key ),
+					IsHor ? this.GetTmpWidth( pair.Key ) : pair.Value.transform.localPosition.x,
+					IsHor ? pair.Value.transform.localPosition.y : this.GetTmpHeight( pair.Key ),
 					pair.Value.transform.localPosition.z );
 			}
 		}
@@ -237,7 +237,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 
 				Vector3 vec = pair.Value.transform.localPosition;
 				pair.Value.transform.localPosition =
-					new Vector3( vec.x, GetTmpHeight( pair.Key ), vec.z );
+					new Vector3( IsHor ? GetTmpWidth( pair.Key ) : vec.x, IsHor ? vec.y : GetTmpHeight( pair.Key ), vec.z );
 				int[] idxAndIDIdx = new int[2];
 				idxAndIDIdx[0] = pair.Key;
 				idxAndIDIdx[1] = GetDataIndexByTrans( pair.Value.transform, pair.Key );
@@ -290,7 +290,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 				// The top is the scroll offset into the content and the bottom is one viewport
 				// length further along, both in negative-down coordinates. For example, offset 300
 				// with viewport 800 gives top -300 and bottom -1100.
-				top    = (int) -_content.localPosition.x;
+				top    = (int) _content.localPosition.x;
 				botton = (int) ( -_viewport.rect.width + top );
 			}
 			else
@@ -375,7 +375,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 			if ( IsHor )
 			{
 				int tmpWidth = GetTmpWidth( index );
-				if ( -width + tmpWidth < top && tmpWidth > botton )
+				if ( -width - tmpWidth < top && -tmpWidth > botton )
 				{
 					return true;
 				}
