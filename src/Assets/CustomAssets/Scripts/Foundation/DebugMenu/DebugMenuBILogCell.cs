@@ -19,6 +19,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.DebugMenu
             TipsBtn.onClick.AddListener(OnTipsBtnClick);
         }
 
+        private void OnDisable()
+        {
+            TipsBtn.onClick.RemoveListener(OnTipsBtnClick);
+        }
+
         private void OnTipsBtnClick()
         {
             clickFlag = !clickFlag;

@@ -65,6 +65,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.DebugMenu
 
         private void OnDisable()
         {
+            BILogGTCloseBtn.onClick.RemoveListener(OnBILogGTCloseBtnClick);
             DestroyPointerResponser();
         }
 
