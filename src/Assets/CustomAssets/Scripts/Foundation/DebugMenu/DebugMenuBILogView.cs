@@ -38,11 +38,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.DebugMenu
             BILogGTCloseBtn.onClick.AddListener(OnBILogGTCloseBtnClick);
 
             var timeList = CommonUtils.BILogTimeList;
-            var max = timeList.Max();
-            var min = timeList.Min();
+            var max = timeList.DefaultIfEmpty().Max();
+            var min = timeList.DefaultIfEmpty().Min();
             // Units per time unit. With min 1000 and max 5000, c is 0.5, so a step starting at
             // 3000 is placed at x = 1000.
-            var c = 2000.0f / (max - min);
+            var c = max > min ? 2000.0f / (max - min) : 0f;
 
             var timeDic = CommonUtils.BILogTimeDic;
 
