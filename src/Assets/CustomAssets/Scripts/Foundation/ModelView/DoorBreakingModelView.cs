@@ -14,8 +14,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.ModelView
             base.OnEnable();
         }
 
-        protected void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
         }
 
         public void OnCollisionEnter(Collision collision)

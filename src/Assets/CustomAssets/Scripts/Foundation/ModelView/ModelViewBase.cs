@@ -25,7 +25,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.ModelView
             Utility.ActionOnLateUpdate(null, o => SafePostDataChangeEvent(), actionName);
         }
 
-        private void OnDisable()
+        protected virtual void OnDisable()
         {
             // Unsubscribed so a disabled model is not refreshed on language change.
             LangUtil.LangEnumChangeEvent -= OnLanguageChangeAction;

@@ -1067,8 +1067,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Building
         /// <summary>
         /// 注销事件监听
         /// </summary>
-        protected virtual void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             // Must mirror every subscription in OnEnable; a handler left on a static event would
             // keep a disabled building reacting.
             SelectedChangeEvent -= OnSelectChangeEvent;

@@ -104,8 +104,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
             ParameterInfoModelView.ValueChangedEvent += OnValueChangedEvent;
         }
 
-        protected void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             ParameterInfoModelView.ValueChangedEvent -= OnValueChangedEvent;
         }
 

@@ -55,8 +55,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.World
             EventHelper.OnWorldViewportDataChange += UpdateViewportData;
         }
 
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             ViewportArea.ViewportDataChanged -= UpdateViewportData;
             EventHelper.AllianceBeforDismiss -= AllianceBeforDismiss;
             OnMoveCityPoint -= MoveCity;

@@ -50,8 +50,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.Alliance
             EventHelper.AllianceGiftDataUpdate += GiftDataUpdate;
         }
 
-        protected void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             EventHelper.AllianceGiftDataUpdate -= GiftDataUpdate;
         }
 

@@ -34,8 +34,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView
             BuildingBaseModelView.BuildingInfoChangeAction += BuildingInfoChangeAction;
         }
 
-        protected void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             BuildingBaseModelView.BuildingInfoChangeAction -= BuildingInfoChangeAction;
         }
 

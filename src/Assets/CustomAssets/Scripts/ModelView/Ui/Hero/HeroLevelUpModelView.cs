@@ -29,8 +29,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.Hero
         }
 
 
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             EventHelper.ItemUpdate -= ItemUpdate;
             EventHelper.HeroUpdate -= HeroUpdate;
             EventHelper.StoreItemInfoDicChanged -= RefreshStore;

@@ -284,8 +284,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.InnerCity
             BuildingBaseModelView.LeaveMovingMode += OnLeaveMovingModel;
         }
 
-        protected void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             EventHelper.AreaUnlockingBeginAction -= SetData;
             EventHelper.AreaUnlockingFinishAction -= SetData;
             EventHelper.AreaUnlockingSpeedUpAction -= SetData;

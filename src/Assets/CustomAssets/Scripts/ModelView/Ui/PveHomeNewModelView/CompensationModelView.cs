@@ -30,8 +30,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.PveHomeNewModelView
             SafePostDataChangeEvent();
         }
 
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             // Unsubscribing on disable stops a hidden window from refreshing and keeps the handler
             // from being added twice on re-enable.
             EventHelper.CompensationInfoChanged -= CompensationInfoChangeAction;

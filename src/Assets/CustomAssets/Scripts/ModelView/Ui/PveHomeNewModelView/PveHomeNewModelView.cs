@@ -38,8 +38,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.PveHomeNewModelView
         /// Each subscription in OnEnable must be removed here, or a disabled window keeps receiving
         /// events.
         /// </summary>
-        private void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             EventHelper.OnMyMarchListUpdate -= OnMarchListUpdate;
             EventHelper.OnMyMarchInfoUpdate -= OnMarchInfoUpdate;
             EventHelper.OnMyMarchInfoAdd -= OnMarchInfoAdd;

@@ -108,8 +108,9 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.World
             }
         }
 
-        void OnDisable()
+        protected override void OnDisable()
         {
+            base.OnDisable();
             if (_cor != null)
             {
                 StopCoroutine(_cor);
