@@ -22,8 +22,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.ModelView
 
         protected override void HideView()
         {
-            // Needs a prior ShowView; otherwise the child reference is null.
-            Destroy(_childRectTransform.gameObject);
+            // Destroys the child created by ShowView, if any.
+            if (_childRectTransform != null)
+                Destroy(_childRectTransform.gameObject);
             _childRectTransform = null;
             base.HideView();
         }
