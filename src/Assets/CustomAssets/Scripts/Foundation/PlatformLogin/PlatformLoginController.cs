@@ -222,7 +222,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
         public void ClearLoginPlatformInfo(PlatformType platform = PlatformType.Unused)
         {
             EDebug.Log("[gk] gp ClearLoginPlatformInfo=" + platform);
-            if (PlayerPrefs.HasKey("PlayerLoginPlatform"))
+            if (PlayerPrefs.HasKey("PlayerLoginPlatform")
+                && (platform == PlatformType.Unused || PlayerPrefs.GetInt("PlayerLoginPlatform") == (int)platform))
             {
                 PlayerPrefs.SetInt("PlayerLoginPlatform", 0);
 
