@@ -48,7 +48,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
             {
                 LoginUrl = DebugLoginUrl;
             }
-            WWW www = new WWW(LoginUrl, Encoding.ASCII.GetBytes(loginDataJson), headers);
+            WWW www = new WWW(LoginUrl, Encoding.UTF8.GetBytes(loginDataJson), headers);
             bool timeout = false;
             DateTime t0 = System.DateTime.UtcNow;
             while (!www.isDone)
@@ -61,6 +61,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
                     timeout = true;
                     break;
                 }
+            }
+            if (timeout)
+            {
+                callback(PlatformLoginActionType.Failure, new PlatformLoginInfo());
+                return;
             }
             if (www.isDone && www.text != null)
             {
@@ -127,7 +132,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
             {
                 CreatUrl = DebugCreatUrl;
             }
-            WWW www = new WWW(CreatUrl, Encoding.ASCII.GetBytes(jsonDataPost), headers);
+            WWW www = new WWW(CreatUrl, Encoding.UTF8.GetBytes(jsonDataPost), headers);
             while (!www.isDone)
             {
                 EDebug.Log("dbg   www isDone");
@@ -143,6 +148,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.PlatformLogin
             if (timeout)
             {
                 EDebug.Log("Timed out waiting ");
+                callback(PlatformRegisteredActionType.Failure, new PlatformRegisteredInfo());
+                yield break;
             }
             if (www.text != null)
             {
