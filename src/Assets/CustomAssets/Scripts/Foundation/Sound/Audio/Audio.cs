@@ -91,6 +91,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
             this.AudioTemplateType = audioTemplateType;
             this.AudioName = audioName;
 
+            this._selfVolume = 1f;
             if (audioParam != null)
             {
                 this._selfVolume = audioParam.Volume;
@@ -99,8 +100,18 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
 
             this.RefreshAudioVolume();
 
+            this._isLoading = true;
+            this.AudioId = ++_audioIdIndex;
+            int audioId = this.AudioId;
+
             CODAssetManager.LoadAsync<AudioClip>(this.AudioName, obj =>
             {
+                if (!this._isLoading || this.AudioId != audioId)
+                {
+                    return;
+                }
+
+                this._isLoading = false;
                 if (obj != null && this.AudioSource != null)
                 {
                     this.AudioSource.clip = obj;
@@ -108,7 +119,6 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
                 }
             });
 
-            this.AudioId = ++_audioIdIndex;
             return this.AudioId;
         }
 
