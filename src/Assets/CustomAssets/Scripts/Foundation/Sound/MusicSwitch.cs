@@ -88,6 +88,16 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
             }
             else
             {
+                if (!_newMusicLoaded)
+                {
+                    // The whole fade window passed in one frame: switch straight to the new clip.
+                    Destroy(_compAudio.clip);
+                    _compAudio.clip = TargetAudioClip;
+                    _compAudio.loop = true;
+                    _compAudio.Play();
+                    _compAudio.volume = TargetVolume;
+                    _newMusicLoaded = true;
+                }
                 Destroy(this);
                 return;
             }
