@@ -312,6 +312,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
         /// </summary>
         public void PlayUISound(MusicButton mb)
         {
+            if (!EffectMusic)
+                return;
             if (UiAdSource == null || UiAdSource.Length == 0 || ButtonAudioClips == null ||
                 ButtonAudioClips.Length == 0)
             {
@@ -432,7 +434,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
 
         /// <summary>
         /// Each id keeps one source from its first call until ReSet; ids beyond ArmyMoveAdSourceMax
-        /// in one battle run past the array.
+        /// in one battle are not played.
         /// </summary>
         public void PlayArmyMoveSound(string id, string named)
         {
@@ -447,6 +449,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
             }
             else
             {
+                if (ArmyMoveIndex >= ArmyMoveAdSource.Length)
+                    return;
                 source = ArmyMoveAdSource[ArmyMoveIndex];
                 // Army-move clips are loaded from HeroPath, not a separate folder.
                 source.clip = CODAssetManager.Load<AudioClip>(HeroPath + named);
