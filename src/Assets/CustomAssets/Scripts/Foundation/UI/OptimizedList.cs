@@ -53,9 +53,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
             // The +1 covers a row that is cut off at the trailing edge of the viewport.
             var endIndex = startIndex + visibleItemNumberPerRowOrColumn + 1;
             // Row indices become item indices by multiplying by items per row. Clamping to
-            // TotalNumber-1 keeps indexing in range, but when TotalNumber is 0 the clamp range is
-            // inverted.
-            var displayStartIndex = Mathf.Clamp(startIndex * ItemNumberPerRowOrColumn, 0, TotalNumber - 1);
+            // TotalNumber-1 keeps indexing in range; when TotalNumber is 0 the start stays at 0 so
+            // the spawn loop runs no iterations.
+            var displayStartIndex = Mathf.Clamp(startIndex * ItemNumberPerRowOrColumn, 0, Mathf.Max(TotalNumber - 1, 0));
             // The extra row past endIndex keeps one more row spawned ahead of the visible edge.
             var displayEndIndex = Mathf.Clamp((endIndex + 1) * ItemNumberPerRowOrColumn - 1, 0, TotalNumber - 1);
 
