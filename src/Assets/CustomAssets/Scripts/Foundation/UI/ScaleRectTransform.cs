@@ -17,9 +17,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
             foreach (var item in components)
             {
                 var localPosition = item.localPosition;
+                var size = item.rect.size;
                 // Centre anchors make sizeDelta equal the actual size. localPosition is saved and
                 // restored so the objects do not move when the anchors change.
                 item.anchorMax = item.anchorMin = new Vector2(0.5f, 0.5f);
+                item.sizeDelta = size;
                 item.localPosition = localPosition;
             }
 
