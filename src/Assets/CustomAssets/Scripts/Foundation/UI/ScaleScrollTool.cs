@@ -131,6 +131,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         public void SetData(System.Collections.Generic.List<GameObject> objList)
         {
             _cardObjList.Clear();
+            _cardPositionPercent.Clear();
             InitCardList(objList);
             InitCardPositionPercent();
             ColorUtility.TryParseHtmlString("#5C5D5E", out _dotNotSelectColor);
@@ -256,11 +257,10 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         private void InitCardPositionPercent()
         {
             if (_cardPositionPercent.Count > 0) return;
-            // With a single card this divides by zero and gives Infinity.
-            var per = 1f / (_cardObjList.Count - 1f);
-            // Builds Count+1 entries, one beyond the last card, so the lookup that pairs an index
-            // with the one after it has room at the end.
-            for (var i = 0; i < _cardObjList.Count + 1; i++)
+            // With a single card there is no spacing, so the step is 0.
+            var per = _cardObjList.Count > 1 ? 1f / (_cardObjList.Count - 1f) : 0f;
+            // Builds one entry per card, so every stop lies within the scroll range.
+            for (var i = 0; i < _cardObjList.Count; i++)
             {
                 _cardPositionPercent.Add(i * per);
             }

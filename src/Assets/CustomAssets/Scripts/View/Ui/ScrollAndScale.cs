@@ -164,8 +164,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui
         private void InitCardPositionPercent()
         {
             _cardPositionPercent.Clear();
-            // Needs at least two cards. With one card this divides by zero and yields infinity.
-            var singleWidthPercent = 1f / (_missionCardList.Count - 1);
+            // With a single card there is no spacing, so the step is 0.
+            var singleWidthPercent = _missionCardList.Count > 1 ? 1f / (_missionCardList.Count - 1) : 0f;
             // Adds one sentinel entry below 0 and one above 1 around the snap points. With 3
             // cards: -0.5, 0, 0.5, 1, 1.5.
             for (var i = 0; i < _missionCardList.Count + 2; i++)
