@@ -52,12 +52,12 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI.ScrollRect
     /// </summary>
     public void OnBeginDrag(PointerEventData eventData)
     {
-      // The direction is fixed once, from the first touch's delta at drag start, and OnEndDrag
-      // reports it.
+      // The direction is fixed once, from the first touch's delta (or the pointer's delta when no
+      // touch is active) at drag start, and OnEndDrag reports it.
       Vector2 deltaPosition = Vector2.zero;
 
       // 开始拖动获取手指触摸的位置变化
-      deltaPosition = Input.GetTouch(0).deltaPosition;
+      deltaPosition = Input.touchCount > 0 ? Input.GetTouch(0).deltaPosition : eventData.delta;
 
       if (IsVertical)
       {
