@@ -71,6 +71,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI.ScrollRect
                 {
                     DespawnItems(lastMin, lastMax);
                 }
+                else if (lastMax < lastMin)
+                {
+                    // The previous range was empty, so no row is live and the whole range is spawned.
+                    SpawnItems(min, max);
+                }
                 else if (max <= lastMin || min >= lastMax)
                 {
                     // The ranges touch or do not overlap. A shared end index is left out of both
