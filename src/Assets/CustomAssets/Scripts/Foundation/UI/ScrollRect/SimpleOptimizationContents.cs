@@ -60,10 +60,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI.ScrollRect
                 var num = Mathf.Min(ItemNumber - 1, Horizontal ? Mathf.CeilToInt((-x + Viewport.rect.width) / Width) * NumberPerColumn - 1 :
                                                                  Mathf.CeilToInt((y + Viewport.rect.height) / Height) * NumberPerRow - 1);
 
-                // Scrolled past the end, num falls below index and is raised to it. With no items
-                // num stays -1, which gives an empty range.
+                // Scrolled past the end, num falls below index; index is capped at the last item and
+                // num is raised to it. With no items num stays -1, which gives an empty range.
                 if (num < index && ItemNumber > 0)
                 {
+                    index = Mathf.Min(index, ItemNumber - 1);
                     num = index;
                 }
 
