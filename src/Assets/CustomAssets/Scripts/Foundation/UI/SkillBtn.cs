@@ -61,6 +61,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
 
         protected void OnButtonClickDown(GameObject go)
         {
+            if (!Button.enabled) return;
             Utility.SafePostEvent(OnShowAttackArea);
         }
 
@@ -73,6 +74,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         {
             // Hiding the area happens only on the cancel path. A successful release does not post
             // OnHideAttackArea.
+            if (!Button.enabled) return;
             if (IsPointerOverGameObject())
             {
                 Utility.SafePostEvent(OnSkillClicked);
