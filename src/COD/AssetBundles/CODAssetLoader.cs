@@ -96,7 +96,7 @@ namespace COD.AssetBundles
         /// <typeparam name="T"></typeparam>
         /// <param name="assetName"></param>
         /// <param name="callback"></param>
-        public void LoadAsync<T>(string assetName, Action<T> callback) where T : UnityEngine.Object
+        public void LoadAsync<T>(string assetName, Action<T> callback, Action failCallback = null) where T : UnityEngine.Object
         {
 
             CODAssetDebug.Log("CODAssetLoader >>>>>>>>>>>>>>>>>>>>>>> Begin， 异步，开始加载资源，" + assetName);
@@ -117,7 +117,7 @@ namespace COD.AssetBundles
                 // 发现缓存里没有这个资源，只能走真正加载流程
                 CODAssetDebug.Log("异步加载资源，发现缓存里没有这个资源，走加载流程, assetName " + assetName);
                 // The callback is never invoked if the bundle yields no asset or the name is not
-                // in the asset list.
+                // in the asset list; failCallback is invoked instead.
                 this.GetObjectAsyn<T>(assetName, delegate (CODAssetObject infoFromAsyn)
                 {
                     if (infoFromAsyn != null && infoFromAsyn.Asset != null)
@@ -142,6 +142,10 @@ namespace COD.AssetBundles
                         {
                             callback(ReturnType<T>(assetInfoFromCache.Asset));
                         }
+                    }
+                    else if (failCallback != null)
+                    {
+                        failCallback();
                     }
                 });
             }

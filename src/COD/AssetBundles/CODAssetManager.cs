@@ -28,9 +28,9 @@ namespace COD.AssetBundles
             return _assetLoader.Load<T>(assetName);
         }
 
-        public static void LoadAsync<T>(string assetName, Action<T> callback) where T : UnityEngine.Object
+        public static void LoadAsync<T>(string assetName, Action<T> callback, Action failCallback = null) where T : UnityEngine.Object
         {
-            _assetLoader.LoadAsync(assetName, callback);
+            _assetLoader.LoadAsync(assetName, callback, failCallback);
         }
 
         public static int AssetCount

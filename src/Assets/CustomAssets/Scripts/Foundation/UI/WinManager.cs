@@ -673,18 +673,29 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
             if (newWindow == null)
             {
                 GameObject winGameObject = null;
+                bool loadDone = false;
                 if (PreloadFiles.ContainsKey(uiViewName))
                 {
                     winGameObject = PreloadFiles[uiViewName];
                 }
                 else
                 {
-                    // If the asset never loads, the WaitUntil below waits forever and input stays
-                    // blocked by the mask.
-                    CODAssetManager.LoadAsync<GameObject>(uiViewName, (obj) => { winGameObject = obj; });
+                    // If the load finishes without an asset, the mask is released and the open is
+                    // abandoned.
+                    CODAssetManager.LoadAsync<GameObject>(uiViewName, (obj) => { winGameObject = obj; loadDone = true; }, () => loadDone = true);
                 }
 
-                yield return new WaitUntil(() => winGameObject != null);
+                yield return new WaitUntil(() => winGameObject != null || loadDone);
+                if (winGameObject == null)
+                {
+                    SetMaskLayerActive(false);
+                    if (winLayer == WindowLayer.Window)
+                    {
+                        HandleMaskLayer();
+                    }
+
+                    yield break;
+                }
                 newWindow = Instantiate(winGameObject);
             }
             else
@@ -907,12 +918,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         /// </summary>
         private void ResetUiMask()
         {
-            // The fallback takes back only one lock per timeout, so when several requests are
-            // stuck the block lasts one more 2-second step only if another request restarts the
-            // timer.
+            // The fallback takes back every outstanding lock once the timeout passes without a
+            // new request.
             if (_maskNumber <= 0)
                 return;
-            _maskNumber--;
+            _maskNumber = 0;
             RefreshMaskUiLayerActive();
         }
 
