@@ -429,10 +429,16 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel
         /// <returns>剩余战力百分比</returns>
         private Fix32 GetLeftPowerFactor(BattleSide battleSide)
         {
-            // Only living units count, so the starting strength of dead units is left out of the
-            // total and the ratio compares living units with their own starting strength.
+            // The starting strength of dead units is added to the total, so losses lower the
+            // ratio of living strength to the side's whole starting strength.
             Fix32 aliveTotalPower = Fix32.Zero;
             Fix32 totalPower = Fix32.Zero;
+            foreach (var playerLogic in DeadPlayerDic.Values)
+            {
+                if (playerLogic.Entity.BattleSide != battleSide)
+                    continue;
+                totalPower += playerLogic.Entity.PowerBegin;
+            }
             foreach (var playerLogic in AlivePlayerList)
             {
                 if (playerLogic.Entity.BattleSide != battleSide)
