@@ -46,20 +46,20 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
             // damage or when the battle is reset.
             EffectLogic effectLogic = EffectLogicPool.New();
             effectLogic.InitSkillDamageLogic(attacker, defender, pvpNewSkill, pvpNewEffect, delayTime, this);
-            if (!CheckDelayAndDoDamage(effectLogic))
+            bool damageDone = CheckDelayAndDoDamage(effectLogic);
+            if (!damageDone)
             {
                 _damageLogicList.Add(effectLogic);
-            }
-            else
-            {
-                // An immediate hit goes back to the pool here, but OnCreateEffect below still
-                // receives it, so listeners must not keep the reference.
-                EffectLogicPool.Store(effectLogic);
             }
 
             //计算出技能对目标造成最终伤害后，触发其它技能
             if (attacker.PlayerEventLogic.OnCreateEffect != null)
                 attacker.PlayerEventLogic.OnCreateEffect(effectLogic);
+
+            // An immediate hit goes back to the pool after OnCreateEffect has received it,
+            // so listeners must not keep the reference.
+            if (damageDone)
+                EffectLogicPool.Store(effectLogic);
         }
 
         /// <summary>
@@ -71,18 +71,18 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
         {
             EffectLogic effectLogic = EffectLogicPool.New();
             effectLogic.InitTrapDamageLogic(trapInfo, triggerTrapNumber, defender, delayTime, this);
-            if (!CheckDelayAndDoDamage(effectLogic))
+            bool damageDone = CheckDelayAndDoDamage(effectLogic);
+            if (!damageDone)
             {
                 _damageLogicList.Add(effectLogic);
-            }
-            else
-            {
-                EffectLogicPool.Store(effectLogic);
             }
 
             //计算出技能对目标造成最终伤害后，触发其它技能
             if (defender.PlayerEventLogic.OnCreateEffect != null)
                 defender.PlayerEventLogic.OnCreateEffect(effectLogic);
+
+            if (damageDone)
+                EffectLogicPool.Store(effectLogic);
         }
 
         /// <summary>
