@@ -202,19 +202,21 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
                     continue;
                 }
 
-                // A lower hp wins; on equal hp the nearer unit wins. Distance is not updated when
-                // a nearer unit replaces the target, so later ties are compared with the first
-                // unit's distance.
+                // A lower hp wins; on equal hp the nearer unit wins. Distance is updated whenever
+                // the target changes, so later ties are compared with the current target's
+                // distance.
                 if (newHp < hp)
                 {
                     target = playerLogic;
                     hp = newHp;
+                    distance = newDistance;
                 }
                 else if (newHp == hp)
                 {
                     if (newDistance < distance)
                     {
                         target = playerLogic;
+                        distance = newDistance;
                     }
                 }
             }
@@ -268,18 +270,20 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
                     continue;
                 }
 
-                // Same tie rule as FindHpLowest, with the same distance reference kept from the
-                // first match.
+                // Same tie rule as FindHpLowest, with the distance reference kept from the
+                // current target.
                 if (newHp > hp)
                 {
                     target = playerLogic;
                     hp = newHp;
+                    distance = newDistance;
                 }
                 else if (newHp == hp)
                 {
                     if (newDistance < distance)
                     {
                         target = playerLogic;
+                        distance = newDistance;
                     }
                 }
             }
