@@ -64,9 +64,9 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.BuffLo
             // Interval and duration are in milliseconds. An interval of 1000 means one tick per
             // second.
             _interval = (Fix32)pvpNewBuff.Interval*(Fix32)0.001f;
-            // _duration is a length converted to seconds, but CheckAndRemoveEffect compares it
-            // directly with battle time.
-            _duration = (Fix32)pvpNewBuff.DurationTime*(Fix32)0.001f;
+            // _duration is the battle time at which the buff ends, which CheckAndRemoveEffect
+            // compares directly with battle time.
+            _duration = BattleManagerLogic.Instance.Timestamp + (Fix32)pvpNewBuff.DurationTime*(Fix32)0.001f;
             // The first periodic tick is one interval away. The call below may still fire at once
             // when the interval is zero.
             _effectTime = BattleManagerLogic.Instance.Timestamp + _interval;
