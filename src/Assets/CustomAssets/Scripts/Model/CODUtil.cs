@@ -1757,7 +1757,7 @@ namespace Assets.CustomAssets.Scripts.Model
                     TileCoordinate fromToBlackStart = from - blackPoints[0];
                     TileCoordinate fromToBlackToPoint = blackPoints[0] - to;
                     TileCoordinate fromToBlackPoints = fromToBlackStart + fromToBlackToPoint;
-                    var blackPointsDis = new Vector2(fromToBlackPoints.X, fromToBlackPoints.Z).magnitude;
+                    var blackPointsDis = dis - bdis;
                     time = (long)(blackPointsDis / speed * 1000f + bdis / blackSpeed * 1000f);
                 }
                 else
