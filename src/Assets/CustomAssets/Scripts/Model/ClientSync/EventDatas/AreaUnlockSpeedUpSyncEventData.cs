@@ -84,7 +84,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
                     }
                     // Reached when there is no item or the item request fails validation; the same
                     // message is reused with Num set to the gold price.
-                    int surplusRequiredGold = playerData.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)(surplusTime / 1000));
+                    int surplusRequiredGold = playerData.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)surplusTime);
                     // Gold is used only when CODPoint covers the full price; otherwise the next
                     // unlock is tried.
                     if (playerData.CODPoint >= surplusRequiredGold)
