@@ -14,7 +14,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
     {
         public ReqActiveGeneralTalent currentSheet;
 
-        public virtual bool IsEventValid(PlayerData playerData)
+        public override bool IsEventValid(PlayerData playerData)
         {
             if (!base.IsEventValid(playerData))
                 return false;
@@ -44,7 +44,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
         /// <summary>
         /// A reset is valid if the player holds at least one reset item or has enough CODPoint.
         /// </summary>
-        public virtual bool IsEventValid(PlayerData playerData)
+        public override bool IsEventValid(PlayerData playerData)
         {
             if (!base.IsEventValid(playerData))
                 return false;
@@ -67,7 +67,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
     {
         public ReqUpgradeGeneralTalent Req;
 
-        public virtual bool IsEventValid(PlayerData playerData)
+        public override bool IsEventValid(PlayerData playerData)
         {
             if (!base.IsEventValid(playerData))
                 return false;
@@ -90,7 +90,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
     {
         public ReqUpgradeGeneralTalentMax Req;
 
-        public virtual bool IsEventValid(PlayerData playerData)
+        public override bool IsEventValid(PlayerData playerData)
         {
             if (!base.IsEventValid(playerData))
                 return false;
