@@ -25,11 +25,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
             {
                 var protoHero = playerData.HeroData[i];
                 var HeroRank = GdsManager.Instance.GetGds<GdsRank>().GetItemById(protoHero.Rank + 1);
-                // A hero with no next-rank row ends the whole search with null, so later heroes
-                // are not examined.
+                // A hero with no next-rank row is skipped, so later heroes
+                // are still examined.
                 if (HeroRank == null)
                 {
-                    return null;
+                    continue;
                 }
 
                 bool isCanUpRank = true;
