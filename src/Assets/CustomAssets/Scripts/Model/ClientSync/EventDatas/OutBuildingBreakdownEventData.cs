@@ -592,9 +592,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 					}
 				}
 
-				// time is already in seconds here, and it is divided by 1000 again before
-				// conversion to gold. Example: 60 seconds becomes 0.
-				var codspeed = playerData.TimeExchangeToGold(ExchangeType.ExchangeProductTime, (int)time/1000);
+				// time is already in seconds here and is passed as is for conversion to gold.
+				var codspeed = playerData.TimeExchangeToGold(ExchangeType.ExchangeProductTime, (int)time);
 				if (playerData.CODPoint >= codspeed)
 				{
 					notiry.IsUseCurrency = 1;
@@ -662,7 +661,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 					}
 				}
 
-				var coses = playerData.TimeExchangeToGold(ExchangeType.ExchangeRecoverTime, (int)time/1000);
+				var coses = playerData.TimeExchangeToGold(ExchangeType.ExchangeRecoverTime, (int)time);
 				if (playerData.CODPoint >= coses)
 				{
 					notiry.IsUseCurrency = 1;
