@@ -401,6 +401,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             }
             if (string.IsNullOrEmpty(areaCount.CostResources))
             {
+                if (isInstant)
+                {
+                    player.CostCodPoint(player.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, areaCount.Time));
+                }
                 return;
             }
             // Collects each resource's shortfall so it can be paid in gold when the unlock is
@@ -427,8 +431,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                     player.CostResource(resourceType,num);
                 }
             }
-            // Gold is charged only for instant unlocks. Because of the early return on line 346,
-            // an area with no resource cost is not charged gold for its time here.
+            // Gold is charged only for instant unlocks. An area with no resource cost is charged
+            // gold for its time before the early return above.
             if (isInstant)
             {
                 long total = 0;
