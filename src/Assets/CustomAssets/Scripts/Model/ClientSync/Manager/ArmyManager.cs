@@ -827,10 +827,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             ArmsData armsDataUpgrade = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(reqUpgradeArms.TargetArmyId);
             var resList = FunUtil.GetIntListFromString(armsData.ResourcesCost);
             var resListUpgrade = FunUtil.GetIntListFromString(armsDataUpgrade.ResourcesCost);
+            AddEmptyResource(resList);
+            AddEmptyResource(resListUpgrade);
             long cost = 0;
-            // Unlike the check methods, these lists are not padded, so the loop uses resList's
-            // length and indexes resListUpgrade by it; the target list needs at least as many
-            // entries.
+            // As in the check methods, both lists are padded so that resListUpgrade can be
+            // indexed by resList's length.
             for (int i = 0; i < resList.Count; i++)
             {
                 int resTypeCostUpgrade = resList[i][0];
@@ -930,6 +931,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                                 //产生积分 
                                 FunUtil.SafePostEvent(EventHelper.GainArmyFeedBack, new ArmyInfo() { ArmyId = armyId, Count = armyQueueInfo.LeftCount });
                             }
+                            playerData.AddArmy(armyId, addCount);
                             armyQueueInfo.LeftCount -= addCount;
                         }
                     }
