@@ -289,7 +289,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 
             // FrontBuildingIds has the form "typeId;level|typeId;level". Any pair whose level is
             // above the player's highest level of that type blocks the build. A malformed pair
-            // throws in int.Parse; an empty string fails on the first parse.
+            // throws in int.Parse; an empty string means there are no prerequisites.
+            if (string.IsNullOrEmpty(dd.FrontBuildingIds))
+            {
+                return true;
+            }
             var hasUnmetReq = dd.FrontBuildingIds.Split('|')
                 .Select(t => t.Split(';'))
                 .Select(req => new { req, reqTypeId = int.Parse(req[0]) })
@@ -795,7 +799,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             }
             var buildingInfo = new BuildingInfo
             {
-                BuildingId = System.DateTime.Now.Millisecond,
+                BuildingId = playerData.BuildingDic.Count > 0 ? playerData.BuildingDic.Keys.Max() + 1 : 1,
                 TypeId = typeId,
                 Position = new TileCoordinate
                 {
@@ -1791,9 +1795,9 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 
             if (dicType != EffectType.EtUnuse)
             {
-                // When the type matches, this overwrites the ratio from the ByBuild effect set
-                // above, so only the storage effect's percent takes part.
-                ratio = playerData.GetEffectPercentByCalculation((int)dicType);
+                // When the type matches, this adds the storage effect's percent to the ratio from
+                // the ByBuild effect set above.
+                ratio += playerData.GetEffectPercentByCalculation((int)dicType);
                 val = playerData.GetEffectValueByCalculation((int)dicType);
             }
             return (int)Math.Round(ddBaseNum * (1 + ratio / 10000f) + val);
