@@ -60,8 +60,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         public static bool CheckGold(PlayerData playerData)
         {
             CityDefence cityDefence = Model.ClientSync.Gds.GdsManager.Instance.GetGds<GdsCityDefence>().GetItemById(1);
-            // Strict comparison, so a player holding exactly the fire-out price is refused.
-            return cityDefence.OutfireGold < playerData.CODPoint;
+            // Inclusive comparison, so a player holding exactly the fire-out price may pay.
+            return cityDefence.OutfireGold <= playerData.CODPoint;
         }
 
         /// <summary>
