@@ -79,7 +79,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                         // Remaining time in milliseconds is turned into seconds before pricing in
                         // gold.
                         long costTime = item.EndTime - playerData.UpdateTime;
-                        int costGoldValue = playerData.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)(costTime / 1000));
+                        int costGoldValue = playerData.TimeExchangeToGold(ExchangeType.ExchangeWeaponBuildTime, (int)(costTime / 1000));
                         if (playerData.CODPoint < costGoldValue)
                         {
                             return CmdWrapper.Types.ResultCode.RechargeNotEnouth;
@@ -208,7 +208,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                         {
                             // Percentage speed-up compounds on the remaining time: two items of
                             // 10% on 100 s remove 19 s, i.e. 19000 ms.
-                            diffValue = (int)(usetime * (1 - System.Math.Pow((1 - gdsitem.Param3 / 100.0f), speedInfo.Item.Count)) * 1000);
+                            diffValue = (int)(usetime * (1 - System.Math.Pow((1 - gdsitem.Param3 / 100.0f), speedInfo.Item.Count)));
                         }
                         playerData.CostItem(protoitem.ItemId, speedInfo.Item.Count);
                         item.PassTime += diffValue;
