@@ -396,7 +396,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 return false;
             }
             //判断星级
-            if (td.HeroStarLevel < ph.Star)
+            if (td.HeroStarLevel != ph.Star)
             {
                 return false;
             }
