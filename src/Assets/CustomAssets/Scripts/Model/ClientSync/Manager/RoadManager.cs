@@ -49,13 +49,14 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// <param name="roadInfo"></param>
         public static void UpdateBuildRoad(PlayerData playerData,NotifyRoadBuild notifyRoadBuild, RoadInfo roadInfo)
         {
-            // The factory reuses the same roadInfo instance for each new coordinate and overwrites
-            // its Position each time.
+            // The factory copies roadInfo for each new coordinate and sets the copy's Position.
             playerData.AddRoadByCoord(notifyRoadBuild.RoadBuildCoord, (coordinate) => 
             {
                 var roadCoord = new TileCoordinate(coordinate);
-                roadInfo.Position = roadCoord;
-                return roadInfo;
+                var tileRoadInfo = roadInfo.Clone();
+                tileRoadInfo.ClientCreate = roadInfo.ClientCreate;
+                tileRoadInfo.Position = roadCoord;
+                return tileRoadInfo;
             });
         }
         /// <summary>
