@@ -243,8 +243,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 return;
             }
             // Instant time is priced on the raw TrapTimeRequirement × count, without the
-            // EtTrapCastTime bonus. CheckGold prices it with ExchangeProductTime instead of
-            // ExchangeCreatetrapTime, so the check and the charge can differ.
+            // EtTrapCastTime bonus. CheckGold prices it with the same ExchangeCreatetrapTime
+            // type, so the check matches the charge.
             cost += playerData.TimeExchangeToGold(ExchangeType.ExchangeCreatetrapTime,
                 trap.TrapTimeRequirement*count);
 
@@ -397,7 +397,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
 
             // This must stay in line with the amount charged in SubResourceAndGoldCost. The
             // instant check passes when the total is less than or equal to CODPoint.
-            cost += playerData.TimeExchangeToGold(ExchangeType.ExchangeProductTime,
+            cost += playerData.TimeExchangeToGold(ExchangeType.ExchangeCreatetrapTime,
                 trap.TrapTimeRequirement*reqCreateTrap.TrapInfo.Count);
 
             if (cost <= playerData.CODPoint)
