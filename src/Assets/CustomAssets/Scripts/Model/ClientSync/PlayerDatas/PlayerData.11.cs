@@ -799,7 +799,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         }
 
         /// <summary>
-        /// Total of every configured level across all techs of the type, a theoretical maximum,
+        /// Sum of each tech's highest configured level across the type, a theoretical maximum,
         /// unlike GetResearchTotalLevelByType, which sums the player's levels.
         /// </summary>
         public int GetTotalLevelByType(int type)
@@ -855,16 +855,18 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 int typeLevel = 0;
                 foreach (TechBasic basic in list)
                 {
+                    int maxLevel = 0;
                     //获得类型等级数据
                     foreach (KeyValuePair<int, TechLevel> level in allLevels)
                     {
-                        if (level.Value.TechId == basic.Id)
+                        if (level.Value.TechId == basic.Id && level.Value.Level > maxLevel)
                         {
-                            // Adds the Level of every level row, so a tech with levels 1 to 3
-                            // contributes 1+2+3 = 6, not 3.
-                            typeLevel += level.Value.Level;
+                            // Keeps the highest Level among the tech's rows, so a tech with
+                            // levels 1 to 3 contributes 3.
+                            maxLevel = level.Value.Level;
                         }
                     }
+                    typeLevel += maxLevel;
                 }
                 TechLevelDic[item.Key] = typeLevel;
             }
