@@ -68,6 +68,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         /// </summary>
         public bool CheckBuildingFastHelpAble(long playerid)
         {
+            if (_allinace == null)
+            {
+                return false;
+            }
+
             for (int i = 0; i < _allinace.HelpInfo.Count; i++)
             {
                 if (_allinace.HelpInfo[i].PlayerData.PlayerId != playerid &&
@@ -352,6 +357,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         public long GetWareHouseStoredNum()
         {
             long result = 0;
+            if (_wareHouseData == null)
+            {
+                return result;
+            }
+
             foreach (ResourceMsg item in _wareHouseData)
             {
                 result += item.Count;
@@ -393,6 +403,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 
         public AllianceBuildingInfo GetAllianceBuildingInfoById(long id)
         {
+            if (_allinace == null)
+            {
+                return null;
+            }
+
             for (int i = 0; i < _allinace.AllianceBuilding.Count; i++)
             {
                 if (_allinace.AllianceBuilding[i].Id == id)
