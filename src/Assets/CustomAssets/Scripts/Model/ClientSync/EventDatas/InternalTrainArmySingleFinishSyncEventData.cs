@@ -15,7 +15,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
             ArmyQueueInfo.UpdateTime = playerData.UpdateTime;
             ArmyQueueInfo.PassTime += ArmyQueueInfo.SingleTime;
             ArmyQueueInfo.LeftCount--;
-            playerData.AddArmy(ArmyQueueInfo.ArmyId, 1);
+            playerData.AddArmy(ArmyQueueInfo.QueueType == 1 ? ArmyQueueInfo.TargetArmyId : ArmyQueueInfo.ArmyId, 1);
             FunUtil.SafePostEvent(EventHelper.ArmyQueueSingleFinishedAction, ArmyQueueInfo);
             // LeftCount may reach zero or below; only then is the queue stored.
             if (ArmyQueueInfo.LeftCount <= 0)

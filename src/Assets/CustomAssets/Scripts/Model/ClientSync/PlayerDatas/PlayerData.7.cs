@@ -302,6 +302,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             if (march != null) events.Add(march);
             if (building != null) events.Add(building);
             if (unlocking != null) events.Add(unlocking);
+            if (trainning != null) events.Add(trainning);
             if (heal != null) events.Add(heal);
             if (trap != null) events.Add(trap);
 
@@ -331,7 +332,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             ArmyQueueInfo maxAq = null;
             foreach (var aq in _armyQueueDic.Values)
             {
-                if (aq.UpdateTime + aq.SingleTime < minTime)
+                if (aq.LeftCount > 0 && aq.UpdateTime + aq.SingleTime < minTime)
                 {
                     minTime = aq.UpdateTime + aq.SingleTime;
                     maxAq = aq;
