@@ -540,11 +540,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             }
             if (MapHospitalSoldier.ContainsKey(info.ArmyId))
             {
-                // The stored count is put back into the total before being overwritten, so the
+                // The stored count is taken off the total before being overwritten, so the
                 // total moves by the difference between old and new counts.
-                _hospitalSoldierNum += MapHospitalSoldier[info.ArmyId].Count;
+                _hospitalSoldierNum -= MapHospitalSoldier[info.ArmyId].Count;
                 MapHospitalSoldier[info.ArmyId].Count = info.Count;
-                _hospitalSoldierNum -= info.Count;
+                _hospitalSoldierNum += info.Count;
             }
             FunUtil.SafePostEvent(EventHelper.InitHospitalListAction, _mapHospitalSoldier);
         }
