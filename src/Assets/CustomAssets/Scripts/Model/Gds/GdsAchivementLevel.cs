@@ -62,7 +62,7 @@ namespace Assets.CustomAssets.Scripts.Model.Gds
             int total = dic.Count;
             if(lv > total)
             {
-                lv = dic[total - 1].Id;
+                lv = total;
             }
             foreach (var iter in dic)
             {
