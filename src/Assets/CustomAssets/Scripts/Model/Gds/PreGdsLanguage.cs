@@ -118,7 +118,7 @@ namespace Assets.CustomAssets.Scripts.Model.Gds
                     value = pl.En;
                     break;
                 case SystemLanguage.Estonian:
-                    value = pl.Es;
+                    value = pl.Et;
                     break;
                 case SystemLanguage.Faroese:
                     value = pl.Fa;
@@ -190,7 +190,7 @@ namespace Assets.CustomAssets.Scripts.Model.Gds
                     value = pl.Es;
                     break;
                 case SystemLanguage.Swedish:
-                    value = pl.El;
+                    value = pl.Sv;
                     break;
                 case SystemLanguage.Thai:
                     value = pl.Th;
