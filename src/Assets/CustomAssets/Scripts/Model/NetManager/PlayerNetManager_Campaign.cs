@@ -119,9 +119,9 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
                 //设置星级
                 if (campaginInfo != null && push.BattleResult == true)
                 {
-                    // Star rating is 3 minus hero deaths, never below 1: 0 deaths gives 3, 1 gives
+                    // This battle's rating is 3 minus hero deaths, never below 1: 0 deaths gives 3, 1 gives
                     // 2, and 2 or more give 1.
-                    campaginInfo.Star = Math.Max(1, 3 - push.HeroDeathNum);
+                    campaginInfo.Star = Math.Max(campaginInfo.Star, Math.Max(1, 3 - push.HeroDeathNum));
                 }
 
                 //保存奖励
