@@ -20,6 +20,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
         private PomeloClient _pc;
         private int _hbId;
         private bool _stop;
+        private int _runId;
 
         public HeartBeatService(int interval, int timeoutSeconds, PomeloClient pc)
         {
@@ -87,12 +88,14 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
             _hbId = 0;
             _lastTime = DateTime.Now;
             _stop = false;
+            _runId++;
             Utility.UtilityStartCoroutine(HeartBeatCoroutine());
         }
 
         IEnumerator HeartBeatCoroutine()
         {
-            while (!_stop)
+            int runId = _runId;
+            while (!_stop && runId == _runId)
             {
                 if (!SendHeartBeat())
                 {
