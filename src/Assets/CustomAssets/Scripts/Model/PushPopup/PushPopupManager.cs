@@ -64,6 +64,11 @@ namespace Assets.CustomAssets.Scripts.Model.PushPopup
             // Server time is in milliseconds; times are compared in whole seconds.
             int curTime = (int)(Utility.GetServerTime() / 1000);
 
+            if (!_popupDictionary.ContainsKey(popupId))
+            {
+                _popupDictionary.Add(popupId, new List<int>());
+            }
+
             if (_popupDictionary.ContainsKey(popupId))
             {
                 PopUp popupData = GdsManager.Instance.GetGds<GdsPopUp>().GetItemById(popupId);
@@ -130,7 +135,7 @@ namespace Assets.CustomAssets.Scripts.Model.PushPopup
             }
             else
             {
-                // An id seen for the first time is allowed with no schedule check at all.
+                // Every id has a record by this point, so this branch is not reached.
                 _popupDictionary.Add(popupId, new List<int>());
             }
 
