@@ -46,7 +46,7 @@ namespace Assets.CustomAssets.Scripts.Model.Tip
 						if(needCount<=ownCount)
 							onSure();
 						else
-							ShowMessageBox(LangUtil.GetString("NetMsgErrorCode_23"));},()=>{},string.Empty);
+							ShowMessageBox(LangUtil.GetString("NetMsgErrorCode_23"));},onCancel ?? (()=>{}),string.Empty);
 		}
 	}
 }
