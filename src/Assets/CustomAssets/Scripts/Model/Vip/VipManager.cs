@@ -168,7 +168,7 @@ namespace Assets.CustomAssets.Scripts.Model.Vip
 
             if (!isTopY)
             {
-                return -1;
+                return isTopX ? -1 : 0;
             }
 
             return isTopX == true ? 0 : 1;
