@@ -695,8 +695,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Building
         /// </summary>
         public bool IsResourceBuilding
         {
-            // Assumes BuildingResource is present whenever BuildingInfo is.
-            get { return BuildingInfo == null ? false : BuildingInfo.BuildingResource.ValuePerHour > 0; }
+            // A building without resource output data is not a resource building.
+            get { return BuildingInfo == null || BuildingInfo.BuildingResource == null ? false : BuildingInfo.BuildingResource.ValuePerHour > 0; }
         }
 
         /// <summary>
