@@ -75,6 +75,13 @@ namespace Assets.CustomAssets.Scripts.ModelView.Building
             _changing = false;
             _timer = 0;
             _isDayNow = _isDay;
+
+            StartCoroutine(CheckPerSecond());
+        }
+
+        private void OnDisable()
+        {
+            StopAllCoroutines();
         }
 
         public static bool CheckIsDay()
