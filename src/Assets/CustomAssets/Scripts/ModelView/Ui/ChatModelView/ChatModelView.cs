@@ -241,10 +241,10 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView
 			}
 			List<ChatNetwork.ChatMessageWrapper> cashFinding = ChatNetwork.GetHistory (PullHistoryCount, currentFirstOrder, CurrentChatRoom.ChatRoom.RoomId);
 			if (cashFinding != null && cashFinding.Count > 0) {
-				// The comparer returns only 0 or 1 and is not a consistent ordering, so the
-				// resulting order depends on the sort implementation.
+				// Sorted newest first, so inserting each item at the front leaves the history in
+				// ascending order.
 				cashFinding.Sort (delegate(ChatNetwork.ChatMessageWrapper a, ChatNetwork.ChatMessageWrapper b) {
-					return (b.MessageModel.Message.Order > a.MessageModel.Message.Order) ? 0 : 1;
+					return b.MessageModel.Message.Order.CompareTo (a.MessageModel.Message.Order);
 				});
 				foreach (ChatNetwork.ChatMessageWrapper msg in cashFinding) {
 					// Each item is inserted at the front, which reverses the order of the sorted
@@ -275,12 +275,15 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView
 			if (History != null && History.Count > 0) {
 				currentFirstOrder = History [0].MessageModel.Message.Order;
 			}
-			// Fetches up to 20 cached messages relative to the current first order and appends
-			// them to the end.
+			// Fetches up to 20 cached messages relative to the current first order and places
+			// them at the front.
 			List<ChatNetwork.ChatMessageWrapper> cashFinding = ChatNetwork.GetHistory (PullHistoryCount, currentFirstOrder, CurrentChatRoom.ChatRoom.RoomId);
 			if (cashFinding != null && cashFinding.Count > 0) {
+				cashFinding.Sort (delegate(ChatNetwork.ChatMessageWrapper a, ChatNetwork.ChatMessageWrapper b) {
+					return b.MessageModel.Message.Order.CompareTo (a.MessageModel.Message.Order);
+				});
 				foreach (ChatNetwork.ChatMessageWrapper msg in cashFinding) {
-					History.Add(msg);
+					History.Insert (0, msg);
 				}
 				if (OnGainHistory != null) {
 					OnGainHistory ();
