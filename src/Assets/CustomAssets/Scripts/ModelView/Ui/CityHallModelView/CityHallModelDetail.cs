@@ -11,13 +11,15 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.CityHallModelView
 	public class CityHallModelDetail : WindowModelViewBase
 	{
 		/// <summary>
-		/// The list is never cleared, so every SetData call appends four more entries.
+		/// The list is cleared and refilled with four entries on every SetData call.
 		/// </summary>
 		public List<ResourceType> ShowList = new List<ResourceType>();
 
 		public override void SetData (object param)
 		{
 			base.SetData (param);
+
+			ShowList.Clear ();
 
 			ShowList.Add (ResourceType.Can);
 			ShowList.Add (ResourceType.Steel);
