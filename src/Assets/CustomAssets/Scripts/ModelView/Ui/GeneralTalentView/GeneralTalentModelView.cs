@@ -14,7 +14,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.GeneralTalentView
         {
             base.SetData(param);
             // Unboxing needs a boxed int; without a parameter the default sheet is 1.
-            CurrentSheet = (int)param;
+            CurrentSheet = param is int sheet ? sheet : 1;
             SafePostDataChangeEvent();
         }
     }
