@@ -123,7 +123,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
             if (SelectItemParam != null && SelectItemParam.SelectItemType == SelectItemType.CommonItem)
             {
                 //处理数据的过滤
-                SelectItemParam param = new SelectItemParam {itemList = new List<ProtoItem>() };
+                SelectItemParam param = new SelectItemParam {itemList = new List<ProtoItem>(), SelectItemType = SelectItemParam.SelectItemType, CurrentSpeedData = SelectItemParam.CurrentSpeedData, TargetName = SelectItemParam.TargetName, ResourceType = SelectItemParam.ResourceType, NeedResourceNum = SelectItemParam.NeedResourceNum, TargetHero = SelectItemParam.TargetHero };
                 // Each configured item is reloaded from player data so counts are current; items
                 // the player no longer holds are dropped.
                 foreach (ProtoItem item in SelectItemParam.itemList)
@@ -134,8 +134,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
                         param.itemList.Add(protoItem);
                     }
                 }
-                // The replacement keeps only the item list; type, speed data, target and resource
-                // fields become defaults, so a later refresh skips this branch.
+                // The replacement carries over type, speed data, target and resource fields
+                // and only swaps in the refreshed item list.
                 SelectItemParam = param;
             }
             SafePostDataChangeEvent();
