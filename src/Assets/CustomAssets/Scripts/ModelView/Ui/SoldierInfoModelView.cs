@@ -31,14 +31,14 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
             SafePostDataChangeEvent();
         }
         /// <summary>
-        /// Only creates the placeholder when none exists yet.
+        /// Only creates the placeholder when none exists yet or when it holds a different army id.
         /// </summary>
         public void SetarmsId(int id)
         {
-            if (CurrentProtoData == null)
+            if (CurrentProtoData == null || CurrentProtoData.ArmyId != id)
             {
                 CurrentProtoData = new ArmyInfo();
-                CurrentProtoData.ArmyId = CurrentArms.Id;
+                CurrentProtoData.ArmyId = id;
                 CurrentProtoData.Count = 0;
             }
             SafePostDataChangeEvent();
