@@ -19,10 +19,11 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.World
 
         public override void SetData(object param)
         {
-            // HelpList is never cleared, so a second SetData adds to the pages already there.
+            // HelpList is rebuilt on each call, so a second SetData replaces the pages already there.
             base.SetData(param);
 
             PointType = (WorldPointType)param;
+            HelpList.Clear();
             var helps = GdsManager.Instance.GetGds<GdsHelp>().GetAllItem();
             foreach (var v in helps.Values)
             {
