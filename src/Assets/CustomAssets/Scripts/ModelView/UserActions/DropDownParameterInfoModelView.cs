@@ -86,12 +86,13 @@ namespace Assets.CustomAssets.Scripts.ModelView.UserActions
         }
 
         /// <summary>
-        /// Index goes to 0; if it was already 0, _option stays from the old list.
+        /// Index goes to 0 and _option to the first entry of the new list.
         /// </summary>
         public void SetData(List<string> options, ParameterInfo parameterInfo)
         {
             Options = options;
             Index = default(int);
+            _option = Options != null ? Options.FirstOrDefault() : null;
             ParameterInfo = parameterInfo;
             SafePostDataChangeEvent();
         }
