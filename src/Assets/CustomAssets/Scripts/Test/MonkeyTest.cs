@@ -172,7 +172,7 @@ namespace Assets.CustomAssets.Scripts.Test
                             foreach (var t in x.Select(a => new { o = a, toggle1 = a as Toggle }).Where(a => a.toggle1 != null && a.toggle1.group == toggle.group)
                                 .Select(a => a.o))
                             {
-                                ((Toggle)o).isOn = t == o;
+                                ((Toggle)t).isOn = t == o;
                                 ("Select Toggle:" + o).LogError();
                             }
                         }
@@ -184,11 +184,14 @@ namespace Assets.CustomAssets.Scripts.Test
                         }
 
                         // After changing a toggle, a random visible Button is pressed, for example
-                        // to confirm; with no Button in the scan, indexing the empty list throws.
+                        // to confirm; with no Button in the scan, nothing is pressed.
                         var buttons = this._raycastSelectableHashSet.OfType<Button>().ToList();
-                        var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
-                        bt.onClick.Invoke();
-                        ("Click Button:" + bt).LogError();
+                        if (buttons.Count > 0)
+                        {
+                            var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
+                            bt.onClick.Invoke();
+                            ("Click Button:" + bt).LogError();
+                        }
                     }
                     else if (type == typeof(Slider))
                     {
@@ -197,9 +200,12 @@ namespace Assets.CustomAssets.Scripts.Test
                         // or 1.
                         slider.value = Mathf.RoundToInt(UnityEngine.Random.Range(slider.minValue, slider.maxValue));
                         var buttons = this._raycastSelectableHashSet.OfType<Button>().ToList();
-                        var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
-                        bt.onClick.Invoke();
-                        ("Click Button:" + bt).LogError();
+                        if (buttons.Count > 0)
+                        {
+                            var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
+                            bt.onClick.Invoke();
+                            ("Click Button:" + bt).LogError();
+                        }
                     }
                 }
                 else

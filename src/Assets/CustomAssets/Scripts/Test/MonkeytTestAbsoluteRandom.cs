@@ -156,7 +156,7 @@ namespace Assets.CustomAssets.Scripts.Test
                             foreach (var t in x.Select(a => new { o = a, toggle1 = a as Toggle }).Where(a => a.toggle1 != null && a.toggle1.group == toggle.group)
                                 .Select(a => a.o))
                             {
-                                ((Toggle)o).isOn = t == o;
+                                ((Toggle)t).isOn = t == o;
                                 ("Select Toggle:" + o).Log();
                             }
                         }
