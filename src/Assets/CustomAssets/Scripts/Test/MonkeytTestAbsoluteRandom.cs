@@ -167,9 +167,13 @@ namespace Assets.CustomAssets.Scripts.Test
                             tmp.Log();
                         }
 
-                        // Throws when no Button is in the scan, which ends the coroutine before
-                        // CompleteAction runs.
+                        // Skips the click when no Button is in the scan.
                         var buttons = this._raycastSelectableHashSet.OfType<Button>().ToList();
+                        if (buttons.Count < 1)
+                        {
+                            continue;
+                        }
+
                         var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
                         bt.onClick.Invoke();
                         ("Click Button:" + bt).Log();
@@ -181,6 +185,11 @@ namespace Assets.CustomAssets.Scripts.Test
                         // or 1.
                         slider.value = Mathf.RoundToInt(UnityEngine.Random.Range(slider.minValue, slider.maxValue));
                         var buttons = this._raycastSelectableHashSet.OfType<Button>().ToList();
+                        if (buttons.Count < 1)
+                        {
+                            continue;
+                        }
+
                         var bt = buttons[UnityEngine.Random.Range(0, buttons.Count)];
                         bt.onClick.Invoke();
                         ("Click Button:" + bt).Log();
