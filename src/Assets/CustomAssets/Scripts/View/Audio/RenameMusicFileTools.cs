@@ -28,7 +28,7 @@ namespace Assets.CustomAssets.Scripts.View.Audio
             var files = folder.GetFiles();
             foreach (var fileInfo in files)
             {
-                // Meta files are skipped, so their names no longer match after the rename.
+                // Meta files are skipped here; each one is moved together with its asset.
                 if (fileInfo.Name.EndsWith("meta")) continue;
                 
                 var fileName = fileInfo.Name.Split('.')[0];
@@ -62,6 +62,8 @@ namespace Assets.CustomAssets.Scripts.View.Audio
             EDebug.Log("NewPath = " + newPath);
 
             System.IO.File.Move(filePath, newPath);
+            var metaPath = filePath + ".meta";
+            if (System.IO.File.Exists(metaPath)) System.IO.File.Move(metaPath, newPath + ".meta");
         }
     }
 }
