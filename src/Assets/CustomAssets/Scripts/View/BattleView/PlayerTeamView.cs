@@ -220,6 +220,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView
                 }
 
                 var casemateGo = GameObject.Instantiate(prefab, position, rotation, transform.parent);
+                casemateGo.name = prefab.name;
                 var casemate = casemateGo.GetComponent<PlayerView>();
                 casemate.InitPlayerView(this);
                 _casemateViews.Add(casemate);
