@@ -93,9 +93,9 @@ namespace Assets.CustomAssets.Scripts.View.BattleView
 
         private void LoadWeaponManager()
         {
-            // Relies on the name having been set to the bare prefab name. Casemate models keep the
-            // "(Clone)" name.
-            var weaponPrefab = Resources.Load<GameObject>("Prefabs/Pvp/Weapons/" + gameObject.name + "_Weapon");
+            // Uses the bare prefab name; a "(Clone)" suffix, which casemate models keep, is
+            // removed first.
+            var weaponPrefab = Resources.Load<GameObject>("Prefabs/Pvp/Weapons/" + gameObject.name.Replace("(Clone)", "") + "_Weapon");
             var weapon = Instantiate(weaponPrefab, transform);
             WeaponManager = weapon.GetComponent<PlayerViewModule.WeaponSystem.WeaponManager>();
             WeaponManager.InitWeaponManager(this);
