@@ -54,11 +54,13 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.AiView
             var isMoving = PlayerView.PlayerTeamView.PlayerLogic.MoveLogic.IsMoving();
             if (currentMoveToTarget == null)
             {
+                _moveToPlayerLogic = null;
                 PlayerView.PlayerEntityView.CurrentMoveToPlayerTeam = null;
                 return;
             }
             if (!isMoving)
             {
+                _moveToPlayerLogic = null;
                 PlayerView.PlayerEntityView.CurrentMoveToPlayerTeam = null;
                 return;
             }
