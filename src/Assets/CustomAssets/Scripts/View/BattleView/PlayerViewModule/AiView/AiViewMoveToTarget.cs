@@ -40,11 +40,13 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.AiView
             if (currentMoveToTarget == null)
             {
                 PlayerView.PlayerEntityView.CurrentMoveToPlayerTeam = null;
+                _moveToPlayerLogic = null;
                 return;
             }
             if (!isMoving)
             {
                 PlayerView.PlayerEntityView.CurrentMoveToPlayerTeam = null;
+                _moveToPlayerLogic = null;
                 return;
             }
             //不是同一个移动目标
