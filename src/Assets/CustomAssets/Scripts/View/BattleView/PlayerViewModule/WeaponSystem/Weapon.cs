@@ -41,7 +41,9 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSys
                 return;
             }
 
-            StartCoroutine(FireCoroutine(targetPlayerView));
+            // An inactive weapon cannot run coroutines itself, so its owning view runs them instead.
+            MonoBehaviour runner = gameObject.activeInHierarchy ? (MonoBehaviour)this : PlayerView;
+            runner.StartCoroutine(FireCoroutine(targetPlayerView));
         }
 
         private IEnumerator FireCoroutine(PlayerView targetPlayerView)
