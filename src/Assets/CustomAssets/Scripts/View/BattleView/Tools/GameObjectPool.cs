@@ -157,7 +157,15 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
             }
 
             if (_childAnchor != null)
+            {
+                for (int i = _childAnchor.childCount - 1; i >= 0; i--)
+                {
+                    var child = _childAnchor.GetChild(i);
+                    if (!_availableList.Contains(child.gameObject))
+                        child.SetParent(null);
+                }
                 GameObject.Destroy(_childAnchor.gameObject);
+            }
 
             _availableList.Clear();
             _prefab = null;
