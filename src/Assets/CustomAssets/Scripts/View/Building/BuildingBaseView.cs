@@ -141,8 +141,10 @@ namespace Assets.CustomAssets.Scripts.View.Building
             RefreshCityPowerBar();
             
             RefreshFreeSpeedUpMark();
-            RefreshAllianceHelpMark();
-            RefreshAllianceBuilding();
+            if (!RefreshAllianceBuilding())
+            {
+                RefreshAllianceHelpMark();
+            }
             RefreshProgressBar();
             RefreshPreviewElectric();
             RefreshEffectScope();
