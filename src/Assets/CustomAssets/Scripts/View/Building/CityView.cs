@@ -89,6 +89,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
             // another. A repeat refresh of one's own city keeps the existing objects.
             if (PlayerModel.PlayerData.IsOtherCityModel || !PlayerModel.PlayerData.IsOtherCityModel && !_lastTimeIsMyCity)
             {
+                RemoveAllChest();
                 DestroyAllBuildingRootChildren();
 
                 StartCoroutine(DelayAppendChestsCoroutine());
@@ -507,7 +508,8 @@ namespace Assets.CustomAssets.Scripts.View.Building
                     else
                     {
                         var outSideRt = FetchOutSideBuildingRoot(buildingInfo.Value.Position);
-                        outSideRt.DestroyAllChildren();
+                        if(outSideRt.name != "Default")
+                            outSideRt.DestroyAllChildren();
                         rt = CODAssetManager.Load<Transform>(prefxName)
                             .AddChildAsLastSibling(outSideRt);
                     }
@@ -825,7 +827,8 @@ namespace Assets.CustomAssets.Scripts.View.Building
                             };
                         }
 
-                        notTryIndexSet.Add(index);
+                        if (left >= 0 && left <= mapX && top >= 0 && top <= mapY)
+                            notTryIndexSet.Add(index);
                     }
                 }
             }
