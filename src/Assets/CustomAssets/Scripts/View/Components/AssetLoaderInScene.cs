@@ -19,6 +19,8 @@ namespace Assets.CustomAssets.Scripts.View.Components
 
         [NonSerialized] public Transform AssetTrans;
 
+        private bool isLoading;
+
         public bool IsDone
         {
             get;
@@ -30,11 +32,12 @@ namespace Assets.CustomAssets.Scripts.View.Components
         {
             // Once loaded, re-enabling does nothing; Reset clears this so the next enable loads
             // again.
-            if (IsDone)
+            if (IsDone || isLoading)
             {
                 return;
             }
 
+            isLoading = true;
             if (Delay > 0)
             {
                 var w = new WaitForSeconds(Delay);
@@ -62,6 +65,7 @@ namespace Assets.CustomAssets.Scripts.View.Components
                     // Set only inside the load callback, so IsDone stays false for the whole delay
                     // and the async load.
                     IsDone = true;
+                    isLoading = false;
                 });
         }
 
@@ -73,6 +77,11 @@ namespace Assets.CustomAssets.Scripts.View.Components
         public void Reset()
         {
             IsDone = false;
+            if (AssetTrans != null)
+            {
+                Destroy(AssetTrans.gameObject);
+                AssetTrans = null;
+            }
             gameObject.SetActive(false);
         }
     }
