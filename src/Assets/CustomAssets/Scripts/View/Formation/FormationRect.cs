@@ -11,7 +11,7 @@ namespace Assets.CustomAssets.Scripts.View.Formation
     /// vertical drag, a quick tap auto-places the hero, and a long press opens its details.
     /// </summary>
     public class FormationRect : MonoBehaviour
-        , IPointerDownHandler, IPointerClickHandler
+        , IPointerDownHandler, IPointerClickHandler, IPointerUpHandler
     {
         /// <summary>
         /// Static events shared by every card; only the card whose press is pending raises them.
@@ -192,6 +192,11 @@ namespace Assets.CustomAssets.Scripts.View.Formation
             _touchTime = Foundation.Common.Utility.GetServerTime();
             _localPos = Input.mousePosition;
             _downFlag = true;
+        }
+
+        public void OnPointerUp(PointerEventData eventData)
+        {
+            _downFlag = false;
         }
     }
 }
