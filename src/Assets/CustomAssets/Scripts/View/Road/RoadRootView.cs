@@ -210,6 +210,13 @@ namespace Assets.CustomAssets.Scripts.View.Road
                     roadModelView.SetData(ModelView, RoadStateEnum.NoBuilding);
                 }
             }
+
+            // Input comes back only in a road mode; outside one the root must not catch touches.
+            if (RoadRootModelView.IsEditorRoadModel)
+            {
+                GetComponent<PointerResponser>().enabled = true;
+                GetComponent<BoxCollider>().enabled = true;
+            }
         }
 
         private void OnSimulationClick(int x, int y)
