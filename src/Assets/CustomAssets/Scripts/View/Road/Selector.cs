@@ -19,6 +19,7 @@ namespace Assets.CustomAssets.Scripts.View.Road
         {
             RootObj = gameObj;
             this.Index = idx;
+            _stateValue = -1;
 
             var indexState = gameObj.transform.GetChild(0).gameObject;
             var dirChildrens = indexState.transform.GetChildren();
@@ -74,8 +75,8 @@ namespace Assets.CustomAssets.Scripts.View.Road
         public void SetViewState(params ERoadViewState[] states)
         {
             int stateValue = states.Sum(state => (int)state);
-            // The cache starts at 0, so a first call that sums to 0 returns early and leaves the
-            // children as the prefab set them.
+            // The cache starts at -1, so the first call on a new model always switches the
+            // children.
             if (stateValue == _stateValue)
             {
                 return;
