@@ -408,12 +408,12 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
 
         private void OnProductionNowClick()
         {
-            // When the queue lacks room, the population message is shown, yet the request is still
-            // sent.
+            // When the queue lacks room, the population message is shown and no request is sent.
             bool isEnough = TrapManager.CheckTrapQueueCapcityBuilding(PlayerModel.PlayerData, _bbmv.Id, (int) Bar.value);
             if (!isEnough)
             {
                 ShowPopulationMsg();
+                return;
             }
             Send(true);
         }
