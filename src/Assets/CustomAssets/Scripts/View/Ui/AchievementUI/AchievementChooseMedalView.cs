@@ -145,6 +145,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
 
                 index++;
             }
+            for (var i = index; i < _listMedalUI.Count; i++)
+            {
+                _listMedalUI[i].gameObject.SetActive(false);
+            }
             // The empty-list tip is shown only when there are no medals to choose.
             _txtTip.gameObject.SetActive(medalList.Count <= 0);
         }
