@@ -52,7 +52,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
             int total = PlayerModel.PlayerData.GetAchievementCfgNumByClassify(classify, true, false);
             // The completed count is drawn larger and colored; the configured total follows the
             // slash as plain text.
-            _txtNum.text = "<color=#fffff><size=50>" + num + "</size></color>/" + total;
+            _txtNum.text = "<color=#ffffff><size=50>" + num + "</size></color>/" + total;
             // maxValue is set before value so the slider does not clamp the new count to the
             // previous maximum.
             _sliderNum.maxValue = total;
