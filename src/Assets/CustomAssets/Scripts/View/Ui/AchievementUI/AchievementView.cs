@@ -303,7 +303,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
                 .getTotalExpByLevel(_lastUpdateLevel));
             _sliderValue.value = currLevelValue;
 
-            _txtSlider.text = "<color=#fffff><size=50>" + currLevelValue + "</size></color>/" +
+            _txtSlider.text = "<color=#ffffff><size=50>" + currLevelValue + "</size></color>/" +
                               _sliderValue.maxValue;
             FillList();
             UpdateToggleNum();
@@ -356,6 +356,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
                 if (tog.IsOn) break;
                 isOnIndex ++;
             }
+
+            if (isOnIndex >= _leftSubTogIds.Count) return;
 
             int c2 = _leftSubTogIds[isOnIndex];
             if (c2 == _class2nd)
