@@ -127,7 +127,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                     }
                     else if (_activityInfo.Status == ActivityStatus.Processing)
                     {
-                        dis = (_activityInfo.CloseTime - serverTime) / 1000L;
+                        dis = (_activityInfo.EndTime - serverTime) / 1000L;
                         if (dis <= 0)
                         {
                             // If EndTime equals CloseTime there is no display window after the
