@@ -123,6 +123,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
             }
         }
 
+        private void OnDestroy()
+        {
+            EventHelper.RefreshActivityCenternTogTabEnable -= this.UpdateActivityCenternTogTabEnable;
+        }
+
         /// <summary>
         /// The new tab is taken from whichever toggle is on, not from the argument. Content is only
         /// rebuilt when the tab actually changes, so the off-then-on callback pair is not rebuilt
