@@ -80,11 +80,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                     var bootCampInfo = PlayerModel.PlayerData.GetActivityDataById<BootCampActivityInfo>(_activityConfigId);
                     // For boot camp, RewardFlag 1 enables the claim. Flag 2 shows the claimed
                     // label; any other value keeps the claim label but leaves the button disabled.
-                    if (bootCampInfo.RewardFlag == 1)
+                    if (bootCampInfo != null && bootCampInfo.RewardFlag == 1)
                     {
                         ConfirmButton.interactable = true;
                     }
-                    ConfirmButtonText.text = LangUtil.GetString(bootCampInfo.RewardFlag == 2 ? "UI_Activity_AwardedBtn" : "UI_Activity_AwardBtn");
+                    ConfirmButtonText.text = LangUtil.GetString(bootCampInfo != null && bootCampInfo.RewardFlag == 2 ? "UI_Activity_AwardedBtn" : "UI_Activity_AwardBtn");
                     break;
                 case ActivityType.CircleActivity:
                     TitleText.text = LangUtil.GetString("UI_Activity_CircleActivity_AwardTitle");

@@ -119,7 +119,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
         {
             BootCampActivityInfo activityInfo = PlayerModel.PlayerData.GetActivityDataById<BootCampActivityInfo>(_activityConfigId);
             // The chest sound depends on whether the reward can be claimed right now.
-            AudioUtil.PlayEffect(activityInfo.RewardFlag == 1 ? AudioNameEnum.Ui_Default_DoneTreasure.ToString() : AudioNameEnum.Ui_Default_UndoneTreasure.ToString());
+            AudioUtil.PlayEffect(activityInfo != null && activityInfo.RewardFlag == 1 ? AudioNameEnum.Ui_Default_DoneTreasure.ToString() : AudioNameEnum.Ui_Default_UndoneTreasure.ToString());
 
             ActivityAwardData activityAwardData = new ActivityAwardData()
             {
