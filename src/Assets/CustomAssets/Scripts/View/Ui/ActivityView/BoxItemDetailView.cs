@@ -179,22 +179,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView {
                 rect.SetCountForExp(item.Powder);
                 index++;
             }
-            // Items the player data rejects are skipped but still use up their slot, because the
-            // tag is index + i rather than a running count. With exp and oil present (index 2),
-            // item i = 3 gets tag 5 even if i = 1 was skipped.
+            // Items the player data rejects are skipped and use up no slot, because the tag is a
+            // running count that matches the list position.
             for (int i = 0; i < items.Count; i++) {
                 if (!PlayerModel.PlayerData.CheckActivityItemStatus(items[i])) {
                     continue;
                 }
-                AddItem(items[i], counts[i], index + i);
+                AddItem(items[i], counts[i], index++);
             }
-            // The arrows are hidden only when fewer than 5 config items exist; the currency rows
-            // and skipped items are not counted here, and the arrows are never shown again from
-            // this method.
-            if (items.Count < 5) {
-                LeftBtn.gameObject.SetActive(false);
-                RightBtn.gameObject.SetActive(false);
-            }
+            // The arrows are shown only when at least 5 cells, currency rows included, were built.
+            bool canScroll = _rewardList.Count >= 5;
+            LeftBtn.gameObject.SetActive(canScroll);
+            RightBtn.gameObject.SetActive(canScroll);
 
         }
 
@@ -257,8 +253,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView {
         }
 
         /// <summary>
-        /// The index is a list position, not the tag given in AddItem. Because skipped items shift
-        /// the tags, a tag sent by OnItemClick can name a different cell than its own.
+        /// The index is a list position, which equals the tag given in AddItem, so a tag sent by
+        /// OnItemClick names its own cell.
         /// </summary>
         private void SetGroupSelect(int index) {
             for (int i = 0; i < _rewardList.Count; i++) {
