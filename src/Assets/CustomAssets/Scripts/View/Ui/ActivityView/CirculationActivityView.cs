@@ -447,9 +447,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
             if (_selectedTapType == CirculationActivityTabType.PointTab)
             {
                 long time = Utility.GetServerTime();
-                // EndTime and server time are in milliseconds. The difference is cast to int
-                // before dividing by 1000. Example: 90_500 ms left gives 90 s.
-                int deltaTime = (int)(_activityInfo.EndTime - time) / 1000;
+                // EndTime and server time are in milliseconds. The difference is divided by 1000
+                // before the cast to int. Example: 90_500 ms left gives 90 s.
+                int deltaTime = (int)((_activityInfo.EndTime - time) / 1000);
                 if (deltaTime >= 0)
                 {
                     // The text is not updated below zero, so it stays at its last value.
