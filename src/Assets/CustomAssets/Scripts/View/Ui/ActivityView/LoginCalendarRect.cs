@@ -41,8 +41,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
         
         private void Start()
         {
-            // Subscribed in Start but removed in OnDisable, so a row that is disabled and then
-            // enabled again no longer reacts to clicks.
+            // Subscribed in Start and OnEnable and removed in OnDisable, so a row that is disabled
+            // and then enabled again still reacts to clicks.
+            GetRewardBtn.onValueChanged -= OnGetClick;
+            GetRewardBtn.onValueChanged += OnGetClick;
+        }
+
+        private void OnEnable()
+        {
+            GetRewardBtn.onValueChanged -= OnGetClick;
             GetRewardBtn.onValueChanged += OnGetClick;
         }
 
