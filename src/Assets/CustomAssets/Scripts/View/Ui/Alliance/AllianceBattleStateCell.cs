@@ -159,6 +159,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             // A WorldPointType of 0 or less means no target icon, so both images are hidden.
             if (CurrentData.WorldPointType > 0)
             {
+                LeftResImage.gameObject.SetActive(true);
+                RightResImage.gameObject.SetActive(true);
                 SetResImg(ref LeftResImage);
                 SetResImg(ref RightResImage);
             }
