@@ -284,6 +284,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 Bar2.BarMax = PlayerModel.PlayerData.Steel;
                 Bar3.BarMax = PlayerModel.PlayerData.Oil;
                 Bar4.BarMax = PlayerModel.PlayerData.Tombarthite;
+                Bar1.BarValue = 0;
+                Bar2.BarValue = 0;
+                Bar3.BarValue = 0;
+                Bar4.BarValue = 0;
+                Bar1.interactable = true;
+                Bar2.interactable = true;
+                Bar3.interactable = true;
+                Bar4.interactable = true;
                 Txt1.text = CommonUtils.Num_K(PlayerModel.PlayerData.Can) + string.Empty;
                 Txt2.text = CommonUtils.Num_K(PlayerModel.PlayerData.Steel) + string.Empty;
                 Txt3.text = CommonUtils.Num_K(PlayerModel.PlayerData.Oil) + string.Empty;
