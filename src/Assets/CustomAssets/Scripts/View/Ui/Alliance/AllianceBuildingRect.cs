@@ -70,7 +70,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 content += "Add an Alliance\n";
             }
 
-            if (PlayerModel.PlayerData.GetAllianceInfo().MemberCount < ab.UnlockMember)
+            if (PlayerModel.PlayerData.GetAllianceInfo() != null && PlayerModel.PlayerData.GetAllianceInfo().MemberCount < ab.UnlockMember)
             {
                 lockIt = true;
                 content += LangUtil.GetString("IDS_Desc_Build_Alliance_Building_Need_Member", ab.UnlockMember.ToString()) + "\n";
@@ -83,7 +83,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
 
             // Alliance power is cast to int before it is compared with UnlockPower.
-            if ((int)PlayerModel.PlayerData.GetAllianceInfo().Power < ab.UnlockPower)
+            if (PlayerModel.PlayerData.GetAllianceInfo() != null && (int)PlayerModel.PlayerData.GetAllianceInfo().Power < ab.UnlockPower)
             {
                 lockIt = true;
                 content += LangUtil.GetString("IDS_Desc_Build_Alliance_Building_Need_Power", ab.UnlockPower.ToString()) + "\n";
