@@ -155,6 +155,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         {
             // Builds the leader's chat identity from the exposed player data; the chat window
             // opens only when a room id comes back.
+            if (ModelView.AllianceMaster.PlayerExposeData == null)
+            {
+                return;
+            }
+
             ChatUserInfo info = new ChatUserInfo()
             {
                 Uid = ModelView.AllianceMaster.PlayerId.ToString(),
