@@ -20,15 +20,24 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         [SerializeField] protected CodOriginalButton Btn;
 
         private AllianceCounterattackInfo _data;
+        private void Awake()
+        {
+            // Kept while the list is hidden under the rewards window, which raises it.
+            AllianceCounterattackRewardsView.OnGoldUpdate += OnGoldUpdate;
+        }
+
         private void OnEnable()
         {
             Btn.onValueChanged += OnBtnClick;
-            AllianceCounterattackRewardsView.OnGoldUpdate += OnGoldUpdate;
         }
 
         private void OnDisable()
         {
             Btn.onValueChanged  -= OnBtnClick;
+        }
+
+        private void OnDestroy()
+        {
             AllianceCounterattackRewardsView.OnGoldUpdate -= OnGoldUpdate;
         }
 

@@ -128,6 +128,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             // redraw.
             ModelView.Data = raoc.Info;
             Refresh();
+            if (OnGoldUpdate != null)
+            {
+                OnGoldUpdate(raoc.Info);
+            }
         }
 
         private void OnBackClick()
