@@ -57,11 +57,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
             TitleTxt.text = LangUtil.GetString(title);
             
+            for (int i = ScrollTran.childCount - 1; i >= 0; i--)
+            {
+                var child = ScrollTran.GetChild(i);
+                if (child != Cell.transform && child.GetComponent<AllianceIconCell>() != null)
+                {
+                    GameObject.Destroy(child.gameObject);
+                }
+            }
             var dic = GdsManager.Instance.GetGds<GdsAllianceFlag>().GetAllItem();
             foreach (var item in dic.Values)
             {
-                // Cells are appended on every Refresh with no clearing, so each refresh adds
-                // another full set under ScrollTran.
+                // Previous cells are cleared above, so each refresh leaves one full set under
+                // ScrollTran.
                 var cell = Cell.AddChildAsLastSibling(ScrollTran);
                 cell.SetData(item);
                 // Only the first item in the table's iteration order becomes the default; a choice
