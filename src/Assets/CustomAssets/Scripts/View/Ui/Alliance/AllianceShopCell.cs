@@ -11,6 +11,7 @@ using Assets.CustomAssets.Scripts.ModelView.Ui.Alliance;
 using Assets.CustomAssets.Scripts.View.Ui.BackPackView;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UFramework;
@@ -30,6 +31,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         [SerializeField] protected ItemRect Item;
         private AllianceFlag _allianceFlag;
         private AllianceStoreItemInfo _itemData;
+        private readonly Dictionary<Text, Color> _textColors = new Dictionary<Text, Color>();
         public void SetData(AllianceStoreItemInfo item)
         {   
             _itemData = item;
@@ -57,10 +59,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         private void SetGray(bool value)
         {   
-            // The row is only ever grayed here, never restored. Once grayed, the images stay gray
-            // if later data would make the item buyable.
+            // When the row is not grayed, images are restored and texts get back the colors they
+            // had before graying.
             if(!value)
             {
+                foreach (var image in gameObject.GetComponentsInChildren<Image>())
+                {
+                    image.SetImageGray(false);
+                }
+                foreach (var text in gameObject.GetComponentsInChildren<Text>())
+                {
+                    Color original;
+                    if (_textColors.TryGetValue(text, out original))
+                    {
+                        text.color = original;
+                    }
+                }
                 return;
             }
             Text[] texts = gameObject.GetComponentsInChildren<Text>();
@@ -71,6 +85,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
             foreach (var item in texts)
             {
+                if (!_textColors.ContainsKey(item))
+                {
+                    _textColors[item] = item.color;
+                }
                 item.color = Color.white;
             }
         }
