@@ -1620,7 +1620,7 @@ namespace GameServer
 
         /// <summary>
         /// ReqRecommandAllianceTech: a member of Minister rank or above marks a tech recommended, or
-        /// not, while fewer than settings row 1's RecommendAllianceTechNum are marked (as the donate
+        /// not (marking only while fewer than settings row 1's RecommendAllianceTechNum are marked, as the donate
         /// window checks it); all the techs are answered.
         /// </summary>
         private static IEnumerable<Reply> RecommandAllianceTech(byte[] request, StandInServer.Session session)
@@ -1639,7 +1639,7 @@ namespace GameServer
             {
                 error = ResultCode.AllianceAllianceTitleIsLow;
             }
-            else if (techs.Count(t => t.IsRecommended) >= SettingRow().RecommendAllianceTechNum)
+            else if (!tech.IsRecommended && techs.Count(t => t.IsRecommended) >= SettingRow().RecommendAllianceTechNum)
             {
                 error = ResultCode.AllianceExceededAllianceTechRecommandNum;
             }

@@ -269,10 +269,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                     count++;
                 }
             }
-            // At most two techs can be recommended at once. Because the limit is checked before
-            // looking at CurrentData, removing a recommendation is also blocked while two are
-            // marked.
-            if (count >= 2)
+            // At most two techs can be recommended at once. Removing a recommendation is always
+            // allowed.
+            if (count >= 2 && (ModelView.CurrentData == null || !ModelView.CurrentData.IsRecommended))
             {
                 Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("IDS_Alliance_Technology_Prompt"));
                 return;
@@ -536,9 +535,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 }
             }
             NextTimeTxt.text = Utility.FormatTimeFromSeconds(time);
-            // TimeTxt is given the same text because, while an upgrade is running, CheckDonate
-            // shows the remaining upgrade time in this text.
-            TimeTxt.text = NextTimeTxt.text;
+            // TimeTxt is given the same text only while the upgrade countdown runs, because
+            // CheckDonate then shows the remaining upgrade time in this text.
+            if (ModelView.CurrentData != null && ModelView.CurrentData.Upgrading != null &&
+                ModelView.CurrentData.Upgrading.EndTime == _endtime)
+            {
+                TimeTxt.text = NextTimeTxt.text;
+            }
         }
     }
 }
