@@ -253,7 +253,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 HelpBtn.interactable = false;
             }
 
-            if (GainBtn.interactable)
+            if (GainBtn.gameObject.activeSelf && GainBtn.interactable)
                 OpeningTxt.text = LangUtil.GetString("IDS_Alliance_Chest_Receive");
             else
                 OpeningTxt.text = LangUtil.GetString("IDS_Alliance_Chest_Opening");
