@@ -44,6 +44,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         public void SetData(AllianceApplyInfo info)
         {
             _applyInfo = info;
+            _friendApplyInfo = null;
 
             AgreeButton.gameObject.SetActive(true);
             RefuseButton.gameObject.SetActive(true);
