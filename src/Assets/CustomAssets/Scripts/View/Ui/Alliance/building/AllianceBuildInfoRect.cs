@@ -86,7 +86,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.building
                 Timevalue = _timevalue;
                 // The countdown tween runs for as many seconds as it counts, so it reaches zero
                 // when the build does.
-                _timetw = DOTween.To(() => Timevalue, x => Timevalue = x, 0, _timevalue).SetEase(Ease.OutCirc);
+                _timetw = DOTween.To(() => Timevalue, x => Timevalue = x, 0, _timevalue).SetEase(Ease.Linear);
             }
             else if (_data.BuildSpeed < 0)
             {
@@ -104,7 +104,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.building
                 _tw = DOTween.To(() => Buildvalue, x => Buildvalue = x, 0, t).SetEase(Ease.OutCirc);
                 _timevalue = (int)(-currValue / _data.BuildSpeed);
                 Timevalue = _timevalue;
-                _timetw = DOTween.To(() => Timevalue, x => Timevalue = x, 0, _timevalue).SetEase(Ease.OutCirc);
+                _timetw = DOTween.To(() => Timevalue, x => Timevalue = x, 0, _timevalue).SetEase(Ease.Linear);
             }
             else
             {
