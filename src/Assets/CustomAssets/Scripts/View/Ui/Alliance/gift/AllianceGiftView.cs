@@ -142,13 +142,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance.gift
         }
 
         /// <summary>
-        /// The list is rebuilt only when its count differs from GiftDic. A change of the same size,
-        /// such as one gift replaced by another, keeps the old entries. SingleGiftOpen updates its
-        /// entry in place for this reason.
+        /// The list is rebuilt only when its count differs from GiftDic or it holds a gift id that
+        /// GiftDic no longer has. A change that keeps the same ids keeps the old entries.
+        /// SingleGiftOpen updates its entry in place for this reason.
         /// </summary>
         private void RefreshCommonGiftList()
         {
-            if (_giftList.Count != ModelView.GiftDic.Count)
+            if (_giftList.Count != ModelView.GiftDic.Count ||
+                _giftList.Any(g => ModelView.GiftDic.Values.All(v => v.GiftId != g.GiftId)))
             {
                 _giftList = ModelView.GiftDic.Values.ToList();
             }
