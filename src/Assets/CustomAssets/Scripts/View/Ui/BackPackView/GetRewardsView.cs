@@ -58,11 +58,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
         /// <param name="dropid"></param>
         private void UpdateDropReward(int dropid)
         {
-            // No null check here, unlike the preview panel; an unknown drop id throws on the next
-            // property read.
+            // An unknown drop id lists nothing; the window still closes on schedule.
             var gdsDropShowdata = GdsManager.Instance.GetGds<GdsDropShow>().GetItemById(dropid);
             // The map is cleared so only cells from this refresh fly when the window closes.
             _dict.Clear();
+            if (gdsDropShowdata == null)
+            {
+                return;
+            }
             if (gdsDropShowdata.PlayerExp > 0)
             {
                 var data0 = AddItem(RewardType.Item, Config.ItemId.MasterExp, 1);
