@@ -488,6 +488,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             else
             {
                 _item = item;
+                _count = count;
                 if (Box != null)
                 {
                     Box.SetActive(true);
