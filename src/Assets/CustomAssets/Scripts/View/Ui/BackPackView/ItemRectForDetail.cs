@@ -70,8 +70,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
         }
 
         /// <summary>
-        /// Both SetData and SetItemId route here; SetItemId leaves _ia unchanged, so a panel that
-        /// ran SetData earlier shows that older item in the slot.
+        /// Both SetData and SetItemId route here; SetItemId clears _ia, so the slot keeps the
+        /// item that SetItemId set.
         /// </summary>
         private void OnImageLoadCom(Sprite s)
         {
@@ -96,6 +96,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
         /// </summary>
         public void SetItemId(int id)
         {
+            _ia = null;
             Item.gameObject.SetActive(false);
             Item i = GdsManager.Instance.GetGds<GdsItem>().GetItemById(id);
             CODUtil.GetSpriteByNameAsync(i.Icon,CODUtil.DefaultItemIcon, OnImageLoadCom);
