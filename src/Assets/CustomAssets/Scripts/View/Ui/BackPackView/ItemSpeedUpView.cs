@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using Com.Albetro.Cod.Protocol;
 using DG.Tweening;
 using UFramework;
@@ -287,9 +288,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             // A synthetic item is built so OnUseClick takes the currency branch. Count is set to
             // the player's currency so the Count-based caps elsewhere do not limit the amount.
             _currentSelectData = new ProtoItem { ItemId = CrystalTimeItemId, Count = (int)PlayerModel.PlayerData.CODPoint };
-            // _GoldNum is stored as "n0" text with group separators, so commas are stripped before
-            // parsing. The slider value becomes the price sent as the count.
-            DragBar.value = int.Parse(_GoldNum.Replace(",", string.Empty));
+            // _GoldNum is stored as "n0" text with group separators, so it is parsed with the
+            // current culture. The slider value becomes the price sent as the count.
+            var price = int.Parse(_GoldNum, NumberStyles.Number, CultureInfo.CurrentCulture);
+            DragBar.maxValue = price;
+            DragBar.value = price;
             OnUseClick();
             OnBackClick();
         }
@@ -563,6 +566,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 }
                 else if (_currentlist.Count == 1)
                 {
+                    _index = 0;
                     _currentlist[0].SetSelect(true);
                     FillData(_currentlist[0].GetData());
                 }
@@ -677,7 +681,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 // The countdown rounds up (ceil), while FillData rounds down (floor). The slider
                 // max can therefore allow one more item once time is ticking; for example, 250 s
                 // left with 100 s items gives 3 here but 2 in FillData.
-                _dragMaxCount = (int)Mathf.Ceil(leftTime / (float)gds.Param3);//向上取整
+                _dragMaxCount = gds.Param2 == 2 ? 1 : (int)Mathf.Ceil(leftTime / (float)gds.Param3);//向上取整
             }
 
             // The max is kept at least 1 so the slider always allows one item, even when less than
@@ -707,10 +711,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 {
                     SpeedGoldTxt.text = _GoldNum;
                 }
-                // The price is kept as formatted text, so it is parsed back with commas removed.
+                // The price is kept as formatted text, so it is parsed back with the current culture.
                 // The button is only ever switched off here, never switched back on in this
                 // method.
-                if (int.Parse(_GoldNum.Replace(",", string.Empty)) > PlayerModel.PlayerData.CODPoint)
+                if (int.Parse(_GoldNum, NumberStyles.Number, CultureInfo.CurrentCulture) > PlayerModel.PlayerData.CODPoint)
                 {
                     GoldSpeedBtn.interactable = false;
                 }
