@@ -288,9 +288,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 			{
 				var needValue = MysteryTechnologyManager.Instance.GetMachineComponentMaxLevelNeedValueByConfigId(_currentItem.Param4);
 				var useCount = _currentItem.Param2 * cout;
-				if (useCount >= needValue)
+				var current = MysteryTechnologyManager.Instance.GetCurrentComponentExpByConfigId(_currentItem.Param4);
+				if (useCount >= needValue - current)
 				{
-					var current = MysteryTechnologyManager.Instance.GetCurrentComponentExpByConfigId(_currentItem.Param4);
 					// Integer division rounds down, so leftover experience smaller than one item
 					// is not reached.
 					cout = (needValue - current) / _currentItem.Param2;
