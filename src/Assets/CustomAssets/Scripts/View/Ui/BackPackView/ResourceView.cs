@@ -255,8 +255,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 			// A protected item whose resource matches a plain item gets the plain count added to
 			// it and takes its row; the matched plain items are noted in flag so they are not
 			// listed again.
-			foreach (var item in protoItems2)
+			foreach (var ownedItem in protoItems2)
 			{
+				var item = new ProtoItem { Id = ownedItem.Id, ItemId = ownedItem.ItemId, Count = ownedItem.Count };
 				var resItem = GdsManager.Instance.GetGds<GdsItem>().GetItemById(item.ItemId);
 				var added = false;
 				foreach (var protoItem in protoItems)
@@ -265,12 +266,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 					if (resItem2.Param1 == (int)CODUtil.GetResourceByType((ResourceType)resItem.Param1))
 					{
 						added = true;
-						// This changes the Count on the player's own ProtoItem, so calling this
-						// again adds the plain count once more.
+						// This changes the Count on a copy, so the player's own ProtoItem keeps
+						// its count.
 						item.Count += protoItem.Count;
-						// The protected item is added once for each matching plain item, so more
-						// than one match lists it more than once.
-						protoItems3.Add(item);
+						// The protected item is added once, however many plain items match.
+						if (!protoItems3.Contains(item))
+							protoItems3.Add(item);
 						flag.Add(protoItem.ItemId);
 					}
 				}
