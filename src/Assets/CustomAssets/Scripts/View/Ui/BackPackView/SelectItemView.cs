@@ -611,6 +611,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             {
                 var info = GdsManager.Instance.GetGds<GdsItem>().GetItemById(item1.ItemId);
                 bool isExit = false;
+                var merged = item1.Clone();
                 foreach (var itItem in itemList)
                 {
                     var info1 = GdsManager.Instance.GetGds<GdsItem>().GetItemById(itItem.ItemId);
@@ -619,8 +620,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                     if (info1.Param1==(int)CODUtil.GetResourceByType((ResourceType)info.Param1))
                     {
                         isExit = true;
-                        item1.Count += itItem.Count;
-                        newItemList.Add(item1);
+                        merged.Count += itItem.Count;
                         removeList.Add(itItem.ItemId);
                     }
                 }
@@ -628,6 +628,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                 if (!isExit)
                 {
                     newItemList.Add(item1);
+                }
+                else
+                {
+                    newItemList.Add(merged);
                 }
             }
 
