@@ -86,7 +86,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
        private bool CheckCanBuy()
         {
             // Diamond and gold prices are checked against CODPoint for the whole quantity. Other
-            // resources check one unit's CurrentPrice only.
+            // resources are checked against their own balance for the whole quantity.
             if (_info.CostResType == ResourceType.Diamond ||_info.CostResType == ResourceType.Gold)
             {
                 if ( PlayerModel.PlayerData.CODPoint >= Bar.BarValue*_info.CurrentPrice)
@@ -94,7 +94,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                     return true;
                 }
             }
-            else if(PlayerModel.PlayerData.GetResourceByResourceType(_info.CostResType) >= _info.CurrentPrice)
+            else if(PlayerModel.PlayerData.GetResourceByResourceType(_info.CostResType) >= Bar.BarValue*_info.CurrentPrice)
             {
                 return true;
             }
