@@ -48,6 +48,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BlackMarketView
 
         private BlackMarketItemInfo _blackMarketItemInfo;
 
+        private ItemRect _itemRect;
+
 
         // Use this for initialization
         private void Start()
@@ -103,9 +105,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BlackMarketView
             TipsText.text = LangUtil.GetString("UI_BlackMarket_ExchangeTips");
 
             _blackMarketItemInfo = itemInfo;
-            // Each call adds a new item child without removing the earlier one, so repeated
-            // refreshes stack item rects.
+            // Each call replaces the item child added by the previous call.
+            if (null != _itemRect)
+            {
+                Object.Destroy(_itemRect.gameObject);
+            }
             var itemRect = Utility.AddChildAsLastSibling(ItemRect, ItemRectContent);
+            _itemRect = itemRect;
             var itemAgent = new ItemAgent()
             {
                 Type = RewardType.Item,
