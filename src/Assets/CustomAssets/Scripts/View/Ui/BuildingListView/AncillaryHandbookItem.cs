@@ -158,6 +158,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
             var funcArr = value.Functions.Split('|');
             _funcStrList = new List<string>(funcArr);
+            var descriptionDropped = false;
             for (var i = 0; i < funcArr.Length; i++)
             {
                 var str = funcArr[i].Split(';');
@@ -169,7 +170,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
                 // The description is dropped once any entry has an id, so the result lists only
                 // function lines.
-                funStr = string.Empty;
+                if (!descriptionDropped)
+                {
+                    funStr = string.Empty;
+                    descriptionDropped = true;
+                }
                 string Intro1Value = null;
                 string Intro2Value = null;
 
