@@ -93,11 +93,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
         /// <param name="obj"></param>
         private void OutBuildingUpdateAction(OutBuildingInfo obj)
         {
-            // Without owned info there is no config id to match against, so the event is ignored.
-            if (ModelView.CurrentData.Info == null) return;
+            // Without owned info the catalogue id of the shown add-on is matched instead.
+            var configId = ModelView.CurrentData.Info == null ? ModelView.CurrentData.Data.Id : ModelView.CurrentData.Info.ConfigId;
             // Only events for the add-on shown here replace the cached info and redraw; events for
             // other add-ons are ignored.
-            if (obj.ConfigId == ModelView.CurrentData.Info.ConfigId)
+            if (obj.ConfigId == configId)
             {
                 ModelView.CurrentData.Info = obj;
                 Refresh();
