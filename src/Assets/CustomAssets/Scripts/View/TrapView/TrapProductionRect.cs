@@ -507,6 +507,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
                 {
                     // Added just before the buy window opens and removed in OnBuyResourceSuccess
                     // or OnDisable, so one purchase starts at most one build.
+                    BuyResourceBoxView.BuyResouceSuccessAction -= OnBuyResourceSuccess;
                     BuyResourceBoxView.BuyResouceSuccessAction += OnBuyResourceSuccess;
                     CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, TrapManager.GetNotEnoughResourceDic(PlayerModel.PlayerData, _trapGds.TrapId, (int) Bar.value),
                         WindowLayer.Popup, WindowAni.DefaultOpen);

@@ -215,6 +215,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 			UpgradeBoxResourceRect.OnResourceBtnAddClick -= OnResourceBtnAddClick;
 		}
 
+		protected void OnDestroy()
+		{
+			Ui.MessageBox.BuyResourceBoxView.BuyResouceSuccessAction -= OnUpgradeClick;
+		}
+
 		/// <summary>
 		/// Runs every frame so the countdown, the progress bar and the speed-up cost follow server
 		/// time while an upgrade runs.
@@ -411,6 +416,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 					// OnUpgradeClick is subscribed before the purchase window opens and removes
 					// itself first, so one successful purchase triggers exactly one upgrade
 					// request.
+					Ui.MessageBox.BuyResourceBoxView.BuyResouceSuccessAction -= OnUpgradeClick;
 					Ui.MessageBox.BuyResourceBoxView.BuyResouceSuccessAction += OnUpgradeClick;
 					CODWindowManager.Instance.Open(
 						UiViewEnum.BuyResourcesView,
@@ -526,6 +532,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 			}
 
 			MaxLevelText.gameObject.SetActive(false);
+			ConditionBox.SetActive(true);
 			RefreshQueueFullBuildings();
 			RefreshResourceConditions(buildingLevel);
 			RefreshItemConditions(buildingLevel);

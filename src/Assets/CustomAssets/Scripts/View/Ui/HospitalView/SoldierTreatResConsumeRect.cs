@@ -131,6 +131,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             if (!isEnough)
             {
                 //监听是否购买成功
+                BuyResourceBoxView.BuyResouceSuccessAction -= Treat;
                 BuyResourceBoxView.BuyResouceSuccessAction += Treat;
                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, GetNotEnoughResourceDic());
             }

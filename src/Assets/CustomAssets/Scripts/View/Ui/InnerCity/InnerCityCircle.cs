@@ -378,6 +378,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                             // for the purchase, so the method returns here.
                             if (goldNum > 0)
                             {
+                                BuyResourceBoxView.BuyResouceSuccessAction -= BuildNowClick;
                                 BuyResourceBoxView.BuyResouceSuccessAction += BuildNowClick;
                                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView,
                                     BuildingManager.GetNotEnoughResources(
@@ -482,6 +483,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                 1);
                             if (goldNum > 0)
                             {
+                                BuyResourceBoxView.BuyResouceSuccessAction -= OnBuildClick;
                                 BuyResourceBoxView.BuyResouceSuccessAction += OnBuildClick;
                                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView,
                                     BuildingManager.GetNotEnoughResources(

@@ -160,6 +160,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             // first and Unlock runs once the purchase succeeds.
             if (Manager.AreaManager.GetResourceNeedGold(PlayerModel.PlayerData) > 0)
             {
+                MessageBox.BuyResourceBoxView.BuyResouceSuccessAction -= Unlock;
                 MessageBox.BuyResourceBoxView.BuyResouceSuccessAction += Unlock;
                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, Manager.AreaManager.GetNotEnoughResourcesDic(PlayerModel.PlayerData), WindowLayer.Popup);
             }

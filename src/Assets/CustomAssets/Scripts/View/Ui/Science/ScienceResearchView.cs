@@ -614,6 +614,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             {
                 // The handler subscribes just before opening the purchase popup, and
                 // BuyResourceSucess unsubscribes itself, so one purchase starts research once.
+                BuyResourceBoxView.BuyResouceSuccessAction -= BuyResourceSucess;
                 BuyResourceBoxView.BuyResouceSuccessAction += BuyResourceSucess;
                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView, notEnoughRes, WindowLayer.Popup);
             }

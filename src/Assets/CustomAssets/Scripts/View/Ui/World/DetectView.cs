@@ -160,6 +160,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             {
                 // This handler is static and is removed only when a purchase succeeds, so a
                 // purchase that is cancelled leaves it attached.
+                BuyResourceBoxView.BuyResouceSuccessAction -= OnBuyResourceSuccess;
                 BuyResourceBoxView.BuyResouceSuccessAction += OnBuyResourceSuccess;
                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView,
                         new System.Collections.Generic.Dictionary<ResourceType, long>()
