@@ -426,9 +426,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
         private void RefreshLevelUpRect()
         {
-            // At or above max level, the rows built earlier stay in place rather than being
-            // rebuilt. The scroll area holding them is hidden at max level in Refresh.
-            if (_currentlevel >= _maxlevel) return;
+            // On the upgrade tab at or above max level, the rows built earlier stay in place
+            // rather than being rebuilt. The scroll area holding them is hidden at max level in Refresh.
+            if (UpgradeTog.IsOn && _currentlevel >= _maxlevel) return;
             RefreshBuffRectPrefab();
             RefreshPowerInfoRectPrefab();
             RefreshNormalInfoRectPrefab();
@@ -457,7 +457,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             else
             {
                 var newRect = Utility.AddChildAsLastSibling(BuildingLevelUpBuffRectPrefab, Scroll.content);
-                newRect.SetDetailPower(_curBuildingLevel.Power);
+                newRect.SetDetailPower(GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(this.ModelView.Data.BuildingTypeId, _currentlevel).Power);
                 _buildingPowerRectList.Add(newRect);
             }
         }
@@ -553,9 +553,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             else
             {
                 int index = 0;
-                if (!string.IsNullOrEmpty(_curBuildingLevel.BasicEffect))
+                var previewLevel = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(this.ModelView.Data.BuildingTypeId, _currentlevel);
+                if (!string.IsNullOrEmpty(previewLevel.BasicEffect))
                 {
-                    var dic = BuildingManager.GetBuildingBasicEffectMap(_curBuildingLevel, true);
+                    var dic = BuildingManager.GetBuildingBasicEffectMap(previewLevel, true);
                     foreach (var kvp in dic)
                     {
                         var type = (int)kvp.Key / 100;
@@ -583,9 +584,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                         _buildingBuffRectList.Add(newRect);
                     }
                 }
-                if (_curBuildingLevel.TowerData > 0)
+                if (previewLevel.TowerData > 0)
                 {
-                    var dt = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(_curBuildingLevel.TowerData);
+                    var dt = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(previewLevel.TowerData);
                     if (dt != null)
                     {
                         BuildingLevelUpBuffRectModelView.ArmysDataItem data = new BuildingLevelUpBuffRectModelView.ArmysDataItem();
