@@ -235,7 +235,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             // The extra amount shows only when it is positive and the panel is on the building's
             // real level, not a previewed one.
             BuffAdditionalText.gameObject.SetActive((ModelView.AdditionalBuffValue > 0) && (ModelView.CurBuildingLevel == ModelView.RealBuildingLevel));
-            BuffAdditionalText.text = string.Format("+{0}", ModelView.AdditionalBuffValue);
+            BuffAdditionalText.text = string.Format("+{0}", ModelView.IsPercent ? GetValueNum(ModelView.AdditionalBuffValue) : ModelView.AdditionalBuffValue.ToString());
         }
 
         private void RefreshDetailPowerInfo()
