@@ -280,6 +280,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                         // level is appended to the text.
                         if (curLevelMaxCount < returnList.Value)
                         {
+                            AbleUnlockTxt.text = "";
                             foreach (var toCheck in returnList.Key)
                             {
                                 AbleUnlockTxt.text += "UI_City_Text_Unlockmore".GetString(
