@@ -174,9 +174,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
         }
 
         /// <summary>
-        /// With no material cost, only the item option is offered and preselected. Note that
-        /// _method is still reset to 3 or 1 afterwards, so the method does not follow the item
-        /// toggle unless a change event fires.
+        /// With no material cost, only the item option is offered and preselected. The method is
+        /// then set to follow the preselected option.
         /// </summary>
         public void SetData(Outbuildings obd, bool isChange = false)
         {
@@ -188,6 +187,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             }
             else
             {
+                ResourceTogglePart.gameObject.SetActive(true);
                 ResourceTogglePart.SetData(obd, 0);
                 ItemTogglePart.SetData(obd, 1);
                 MaterielTog.IsOn = true;
@@ -195,7 +195,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             }
 
             _changeBuilding = isChange;
-            _method = _changeBuilding ? 3 : 1;
+            if (obd.MaterialCost == 0)
+            {
+                _method = _changeBuilding ? 4 : 2;
+            }
+            else
+            {
+                _method = _changeBuilding ? 3 : 1;
+            }
         }
     }
 }
