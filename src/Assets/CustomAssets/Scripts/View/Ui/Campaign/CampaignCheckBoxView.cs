@@ -185,6 +185,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// </summary>
         private void ShowList(DropShow s, bool gray,  Transform par)
         {
+            foreach (Transform child in par)
+            {
+                if (child != RewardCell.transform && child.GetComponent<ItemRect>() != null)
+                {
+                    Destroy(child.gameObject);
+                }
+            }
             if (s.PlayerExp > 0)
             {
                 var itemRect = AddItem(1001, 1, par);
@@ -345,7 +352,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
             }
             EDebug.Log("ReqCampaignReceive success res reward Count=" + result.RewardInfos.Count);
 
-            // Refresh runs again on the same view, adding a new set of reward cells under each
+            // Refresh runs again on the same view, replacing the reward cells under each
             // RewardTran.
             Refresh();
             Utility.SafePostEvent(EventHelper.OnCampaginRewardSuccessEvent);
