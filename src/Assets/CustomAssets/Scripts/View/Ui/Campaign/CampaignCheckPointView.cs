@@ -291,7 +291,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         {
             if (this.CrashTxt != null)
             {
-                this.CrashTxt.text = this.SetOriginValue(PlayerModel.PlayerData.CODPoint);
+                this.CrashTxt.text = this.SetOriginValue(PlayerModel.PlayerData.CampaignPoint);
             }
 
             if (this.DiamondTxt != null)
@@ -815,7 +815,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// </summary>
         private void OnSweepClick()
         {
-            if (this._curCheckPoint != null && this.CheckEnoughCamPoint(1))
+            if (this._curCheckPoint != null && this.CheckEnoughCamPoint(this._curCheckPoint.SweepPoint))
             {
                 this.SendSweepToServer(1);
             }
@@ -850,7 +850,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// </summary>
         private void OnSweepFiveClick()
         {
-            if (this._curCheckPoint != null &&  this.CheckEnoughCamPoint(5))
+            if (this._curCheckPoint != null &&  this.CheckEnoughCamPoint(this._curCheckPoint.SweepPoint * 5))
             {
                 MessageBoxInfo messageBoxInfo = new MessageBoxInfo
                 {
@@ -864,11 +864,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
             }
         }
 
-        private bool CheckEnoughCamPoint(int times)
+        private bool CheckEnoughCamPoint(int points)
         {
-            // The required points are the sweep cost times the count, for example 6 * 5 = 30 for a
-            // five sweep. On a shortfall the resource item picker opens and false is returned.
-            if (PlayerModel.PlayerData.CampaignPoint >= this._curCheckPoint.SweepPoint * times)
+            // The required points are the sweep cost times the count (6 * 5 = 30 for a five sweep),
+            // or the challenge cost for a battle. On a shortfall the resource item picker opens and
+            // false is returned.
+            if (PlayerModel.PlayerData.CampaignPoint >= points)
             {
                 return true;
             }
@@ -919,7 +920,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// </summary>
         private void OnBattleClick()
         {
-            if (this._curCheckPoint != null && this.CheckEnoughCamPoint(1) )
+            if (this._curCheckPoint != null && this.CheckEnoughCamPoint(this._curCheckPoint.ChallengePoint))
             {
                 // The challenge id and formation type are set before the scene loads, so the
                 // formation scene reads them for this point.
