@@ -190,23 +190,23 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                 if (heroData.PVESkillId1 == item.SkillId)
                 {
                     HeroSkill1.transform.parent.gameObject.SetActive(true);
-                    HeroSkill1.SetData(heroData.BattleSkill1, item.SkillLevel, item.Open, heroData);
+                    HeroSkill1.SetPveData(heroData.PVESkillId1, item.SkillLevel, item.Open, heroData);
 
                 }
                 else if (heroData.PVESkillId2 == item.SkillId)
                 {
                     HeroSkill2.transform.parent.gameObject.SetActive(true);
-                    HeroSkill2.SetData(heroData.BattleSkill2, item.SkillLevel, item.Open, heroData);
+                    HeroSkill2.SetPveData(heroData.PVESkillId2, item.SkillLevel, item.Open, heroData);
                 }
                 else if (heroData.PVESkillId3 == item.SkillId)
                 {
                     HeroSkill3.transform.parent.gameObject.SetActive(true);
-                    HeroSkill3.SetData(heroData.BattleSkill3, item.SkillLevel, item.Open, heroData);
+                    HeroSkill3.SetPveData(heroData.PVESkillId3, item.SkillLevel, item.Open, heroData);
                 }
                 else if (heroData.PVESkillId4 == item.SkillId)
                 {
                     HeroSkill4.transform.parent.gameObject.SetActive(true);
-                    HeroSkill4.SetData(heroData.BattleSkill3, item.SkillLevel, item.Open, heroData);
+                    HeroSkill4.SetPveData(heroData.PVESkillId4, item.SkillLevel, item.Open, heroData);
                 }
             }
         }
