@@ -187,8 +187,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
             EmojiBigToggle.AddListener(EmojiBigToggleSelected);
             EmojiBtn.onClick.AddListener(OnEmojiBtnClick);
             // Guarded by _emojiPanelInited, so re-enabling the window does not duplicate emoji
-            // children. The dictionary cleared in OnDisable is not refilled on a second enable,
-            // though.
+            // children. The dictionary cleared in OnDisable is refilled on every enable.
             InitEmojiPanel();
             ScrollRectExt.OnDragStart += OnDragStart;
             Scroll.OnDraging.AddListener(OnDraging);
@@ -343,6 +342,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
         {
             if (_emojiPanelInited)
             {
+                foreach (var sprite in EmojiBigImgs)
+                {
+                    _emojiDict[sprite.name] = sprite;
+                }
+
+                foreach (var sprite in ChatExt.Emojis)
+                {
+                    _emojiDict[sprite.name] = sprite;
+                }
+
                 return;
             }
 
