@@ -23,8 +23,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
 
         private bool _judged = false;
         private bool _dragingX = false;
-        protected void OnEnable()
+        protected override void OnEnable()
         {
+            base.OnEnable();
             Transform transform1 = transform.Find("Scrollbar");
             if(transform1 != null)
             {
