@@ -112,9 +112,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChestCls
 
         private void OnDelPlayerChestInfo(long dataId, bool rewardId)
         {
-            // _chest is null until Refresh finds the entry, so this handler assumes a Refresh has
-            // already run.
-            if (dataId == _chest.Id)
+            // _chest is null until Refresh finds the entry, so a null chest is skipped here.
+            if (_chest != null && dataId == _chest.Id)
             {
                 Close(WindowAni.CloseAniNone);
             }
