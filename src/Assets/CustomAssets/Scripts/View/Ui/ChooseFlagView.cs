@@ -80,8 +80,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             var curTime = Utility.GetServerTime();
             var eventData = new ChooseFlagSyncEventData() { UpdateTime = curTime };
             var reqData = new ReqModifyPlayerSimpleData();
-            // _flag stays null until an item is clicked, so confirming without a pick sends
-            // whatever value was last set.
+            // _flag stays null until an item is clicked, so confirming without a pick does
+            // nothing.
+            if (string.IsNullOrEmpty(_flag))
+            {
+                return;
+            }
             reqData.PlayerSimpleData.Add(new PlayerSimpleData() { FieldName = PlayerSimpleData.Types.FieldName.Flag, FieldValue = _flag });
             eventData.Req = reqData;
             if (!eventData.IsEventValid(PlayerModel.PlayerData))
