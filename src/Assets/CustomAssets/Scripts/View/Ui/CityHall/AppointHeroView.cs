@@ -228,14 +228,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
 
             if (_appointBuildingAttr == (int) HeroAttributeType.Strenth)
             {
-                // Strenth buildings are ranked by the y component of the hero data, while
-                // HaveChange compares Strenth on x.
-                if (aData.y > bData.y)
+                // Strenth buildings are ranked by the x component of the hero data, matching
+                // HaveChange.
+                if (aData.x > bData.x)
                 {
                     return 1;
                 }
 
-                if (aData.y < bData.y)
+                if (aData.x < bData.x)
                 {
                     return -1;
                 }
