@@ -190,8 +190,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
         }
 
         /// <summary>
-        /// With no current hero the pick always becomes the replacement; otherwise it is taken
-        /// while no replacement exists or while the replacement differs from the current hero.
+        /// With no current hero the pick always becomes the replacement; otherwise it also becomes
+        /// the replacement, shown beside the current hero.
         /// </summary>
         private void SelectChangeEvent(ProtoHero hero)
         {
@@ -199,8 +199,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
             {
                 _replaceHero = hero;
             }
-            else if (_replaceHero == null ||
-                     (_currentHero != null && _currentHero.KeyId != _replaceHero.KeyId))
+            else
             {
                 _replaceHero = hero;
             }
