@@ -221,7 +221,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityToneUpView
 			if (slider != null && _buffInfo != null)
 			{
 				slider.value = 0;
-				slider.maxValue = _buffInfo.TotalTime;
+				slider.maxValue = 1;
 			}
 		}
 
