@@ -88,7 +88,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CollectionCoord
             CurMarkInfo = ModelView.CollectionCoord;
             // Resource and monster tiles are named from their config entry, using Level as the
             // lookup id. OldName is only kept for empty tiles, so for other tile types confirming
-            // with an empty input sets the name to null.
+            // with an empty input keeps the current name.
             switch ((WorldPointType)CurMarkInfo.Tiletype)
             {
                 case WorldPointType.PointtypeNone:
@@ -155,7 +155,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CollectionCoord
             }
             else
             {
-                this.ModelView.CollectionCoord.Name = OldName;
+                this.ModelView.CollectionCoord.Name = OldName ?? this.ModelView.CollectionCoord.Name;
             }
             ReqTileCoordMark req = new ReqTileCoordMark();
             req.Coord = this.ModelView.CollectionCoord;
