@@ -49,9 +49,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
 
         private Timer _timer;
         /// <summary>
-        /// Holds every reward icon built for the level-ups shown so far, keyed by the reward it
-        /// stands for. UpdateReward clears the icons from the content but does not clear this map,
-        /// so icons from earlier level-ups still fly on close.
+        /// Holds the reward icons built for the level-up shown now, keyed by the reward it
+        /// stands for. UpdateReward clears the icons from the content and also clears this map,
+        /// so only the current icons fly on close.
         /// </summary>
         Dictionary<RewardInfo, Transform> _rewardDic = new Dictionary<RewardInfo, Transform>();
 
@@ -163,6 +163,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             // This removes the previous level's icons from the layout before the new level's
             // rewards are built.
             CODUtil.ClearAllChild(ItemContent.gameObject);
+            _rewardDic.Clear();
 
             DropShow dropShow = GdsManager.Instance.GetGds<GdsDropShow>().GetItemById(rewardDropId);
             // Fixed rewards are added only when their amount is above zero. The amount is shown
