@@ -239,6 +239,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             if (allicance != null)
             {
                 AllianceImage.sprite = CODUtil.GetSpriteByName(allicance.LeagueIcon);
+                AllianceImage.gameObject.SetActive(true);
             }
             else
             {
@@ -256,10 +257,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             {
                 PlayerNetManager.GetMyFriendList();
             }
-            // An empty alliance name leaves the previous text in place.
+            // An empty alliance name clears the previous text.
             if (!string.IsNullOrEmpty(data.AllianceName))
             {
                 AllianceName.text = data.AllianceName;
+            }
+            else
+            {
+                AllianceName.text = string.Empty;
             }
             vipText.text = "" + data.VipLevel;
 
@@ -426,6 +431,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommanderView
             if (_imgNationalFlag.sprite != null && _imgNationalFlag.sprite.name == img)
             {
                 EDebug.Log("[dev] flag is same.name=" + img);
+                SetNationalShow(true);
                 return;
             }
 
