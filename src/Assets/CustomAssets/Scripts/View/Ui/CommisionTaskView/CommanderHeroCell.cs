@@ -52,9 +52,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
 
         private void OnAddButtonClick()
         {
-            // Returns early only when the task has not started and canOpen is true; otherwise the
+            // Returns early unless the task has not started and canOpen is true; otherwise the
             // slot's weapon type is broadcast.
-            if (CurrentTaskInfo.State < 1 && _canOpen)
+            if (!(CurrentTaskInfo.State < 1 && _canOpen))
             {
                 return;
             }
@@ -83,9 +83,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                     // The remove button is only offered while the task state is below 1, i.e. not
                     // yet started.
                     RemoveButton.transform.parent.gameObject.SetActive(CurrentTaskInfo.State<1);
-                    // The warning shows when the slot's weapon type equals the hero's first weapon
+                    // The warning shows when the slot's weapon type differs from the hero's first weapon
                     // type.
-                    Warning.SetActive(gunType == heroList.WeaponType[0]);
+                    Warning.SetActive(gunType != heroList.WeaponType[0]);
                 }
             }
             else
