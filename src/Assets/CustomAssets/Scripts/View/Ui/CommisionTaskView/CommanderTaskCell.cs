@@ -85,6 +85,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
         public void SetData(CommissionTaskInfo ci)
         {
             _ci = ci;
+            if (_countdown != null)
+            {
+                StopCoroutine(_countdown);
+                _countdown = null;
+            }
             // Writes the configured duration into StatusTxt first; the state switch below may
             // overwrite it.
             RefleshGdsData();
