@@ -116,8 +116,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             else
             {
                 _refreshtype = 0;
-                // The used part of the counter is always shown as 1, whatever the free count is.
-                FreeFreshNumText.text = string.Format("{0}/{1}", "1", freetime);
+                // The counter shows the free refreshes left of the free count.
+                FreeFreshNumText.text = string.Format("{0}/{1}", freetime - currentfree, freetime);
                 FreeFreshBtn.transform.parent.gameObject.SetActive(true);
                 FreeIntroGroup.SetActive(true);
             }
