@@ -209,6 +209,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
 
         private void OnAutoClick()
         {
+            // Heroes on started tasks are busy and are not auto filled.
+            var tasks = PlayerModel.PlayerData.GetCommanderTaskList();
+            HashSet<long> busyids = new HashSet<long>();
+            for (int i = 0; i < tasks.Count; i++)
+            {
+                if (tasks[i].State != 0)
+                {
+                    for (int j = 0; j < tasks[i].HeroEntityId.Count; j++)
+                    {
+                        busyids.Add(tasks[i].HeroEntityId[j]);
+                    }
+                }
+            }
             foreach (var item in Heros)
             {
                 // Only empty slots are filled; heroes the player placed stay.
@@ -218,7 +231,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                     ArmyType gunType = item.GetType();
                     foreach (var hero in PlayerModel.PlayerData.HeroData)
                     {
-                        if (_heroids.Contains(hero.KeyId))
+                        if (_heroids.Contains(hero.KeyId) || hero.Commission || busyids.Contains(hero.KeyId))
                         {
                             continue;
                         }
@@ -246,7 +259,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                         current = new List<ProtoHero>();
                         foreach (var hero in PlayerModel.PlayerData.HeroData)
                         {
-                            if (_heroids.Contains(hero.KeyId))
+                            if (_heroids.Contains(hero.KeyId) || hero.Commission || busyids.Contains(hero.KeyId))
                             {
                                 continue;
                             }
