@@ -184,9 +184,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             // Start is worked back from the configured duration for this quality, not read from
             // the task. With a duration of 3600 the start is EndTime - 3600.
             sd.StartTime = (int) (_ci.FinishTime/1000 - td.Times);
-            // TotalTime is filled with the finish time in seconds, the same value as EndTime, not
-            // with the duration.
-            sd.TotalTime = (int) (_ci.FinishTime/1000);
+            // TotalTime is filled with the configured duration for this quality.
+            sd.TotalTime = (int) td.Times;
             sd.ExchangeType=ExchangeType.ExchangeCommission;
             sd.CommisionSendMsg = SendSpeed;
             sd.Sender=SpeedUpSender.Commision;
