@@ -28,10 +28,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Components
             if (ParentScrollRect)
             {
                 var deltaXY = Vector2.zero;
-                // Reads the first touch, so this path needs an active touch. With mouse input and
-                // a ParentScrollRect set, GetTouch(0) throws.
-                var touch = Input.GetTouch(0);
-                deltaXY = touch.deltaPosition;
+                // Reads the first touch when one is active; otherwise uses the pointer's delta
+                // (e.g. mouse input).
+                if (Input.touchCount > 0)
+                {
+                    var touch = Input.GetTouch(0);
+                    deltaXY = touch.deltaPosition;
+                }
+                else
+                {
+                    deltaXY = eventData.delta;
+                }
 
                 if (vertical)
                 {
