@@ -187,9 +187,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EquipmentView
 
         private void RemoveFormCurrentPlan()
         {
-            if (EquipmentManager.TempEquipPlan.ContainsKey(ModelView.CurrentData.GridId))
+            foreach (var gridId in EquipmentManager.TempEquipPlan.Where(p => p.Value == _currentInfo.Id).Select(p => p.Key).ToList())
             {
-                EquipmentManager.TempEquipPlan.Remove(ModelView.CurrentData.GridId);
+                EquipmentManager.TempEquipPlan.Remove(gridId);
             }
 
             Close();
