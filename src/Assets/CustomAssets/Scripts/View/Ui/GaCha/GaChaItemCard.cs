@@ -91,13 +91,21 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         /// <summary>
         /// Fills the card for one reward. numOwn is the count shown on the card. The id is stored
         /// only after the type-specific setup has run. A reward type not listed here leaves every
-        /// field as it was, apart from CurrentInfo and itemId.
+        /// field as it was, apart from CurrentInfo, itemId and the active state of CountTxt and NumTxt.
         /// </summary>
         public void SetData(RewardInfo ri, int numOwn)
         {
             // This must be set before SetItem runs, because SetItem passes CurrentInfo on to
             // CardDetailView.
             CurrentInfo = ri;
+            if (CountTxt != null)
+            {
+                CountTxt.gameObject.SetActive(true);
+            }
+            if (NumTxt != null)
+            {
+                NumTxt.gameObject.SetActive(true);
+            }
             switch (ri.RewardType)
             {
                 case RewardType.PlayerExp:
