@@ -97,14 +97,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         private bool _isPlayingAnimation = true;
         void OnAgainClick()
         {
-            // Set before the lock check, so any press hides the again button on later refreshes
-            // until the next AniShowCom.
-            _isPlayingAnimation = true;
             if (_lock)
                 return;
-            // Taken before the remaining checks, so a press rejected for cost or a pending panel
-            // reply still leaves the button locked.
-            _lock = true;
 
             // False while a lottery or panel request is in flight. BackMsgCommon sets it back, and
             // MsgBack sets it back for ShowType 3.
@@ -213,6 +207,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
                     AgainBtn.interactable = false;
                 if (pInfo.UsedFreeTimes < lData.FreeUpbound && ModelView.ResultData.Rorp.IsHasFreeTime == 1)
                 {
+                    // A free use needs no item, so the button stays usable without one.
+                    AgainBtn.interactable = true;
                     // Cancelled first so repeated refreshes never stack several countdown timers.
                     CancelInvoke("UpdateTimeTxt");
                     InvokeRepeating("UpdateTimeTxt", 0f, 1f);
@@ -273,9 +269,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
                 if(pInfo.UsedFreeTimes < lData.FreeUpbound)
                 {
                     AgainText.text = LangUtil.GetString("UI_Lucky_Button_Free");
-                    // When the free draw becomes available, the button is hidden instead of
-                    // offered.
-                    AgainBtn.transform.parent.gameObject.SetActive(false);
+                    // When the free draw becomes available, the button is offered unless the
+                    // animation is playing.
+                    AgainBtn.transform.parent.gameObject.SetActive(!_isPlayingAnimation);
                 }
                 else
                 {
@@ -324,6 +320,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             Title.SetActive(false);
 
             _canClickAgain = false;
+            // Locked and hidden on later refreshes until the next AniShowCom.
+            _lock = true;
+            _isPlayingAnimation = true;
             // Sends the stored lottery request again, so the repeat draw uses the same pool and
             // settings.
             NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, ModelView.ResultData.Rhl, MsgBack, null, false);
