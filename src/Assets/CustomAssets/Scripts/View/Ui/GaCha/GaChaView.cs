@@ -36,6 +36,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         protected GameObject Obj;
         
         private Coroutine CloseCoroutine;
+        private RenderTexture effectTexture;
         private void Start()
         {
             BackBtn.onValueChanged += OnBackClick;
@@ -44,6 +45,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             // Texture sized to the screen with no depth buffer, shared by the effect camera and
             // the raw image that shows it.
             var tempTexture = new RenderTexture((int)screenSize.x, (int)screenSize.y, 0);
+            effectTexture = tempTexture;
             if (EffectCamera != null)
             {
                 EffectCamera.targetTexture = tempTexture;
@@ -116,6 +118,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         {
             base.OnDestroy();
             CityMain.Instance.ToggleActive(true);
+            if (effectTexture != null)
+            {
+                if (EffectCamera != null)
+                {
+                    EffectCamera.targetTexture = null;
+                }
+                effectTexture.Release();
+                Destroy(effectTexture);
+                effectTexture = null;
+            }
         }
 
         protected override void Refresh(object dataChangedInfos = null)
