@@ -49,8 +49,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         Coroutine _cor;
         private void OnEnable()
         {
-            // The layout is built only on the first enable; later enables just refresh the
-            // counters.
+            // The layout is built on the first enable, or again when a disable cut a build short;
+            // later enables just refresh the counters.
             if (_tbDic.Count == 0)
             {
                 UpdataList();
@@ -65,6 +65,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         private void OnDisable()
         {
             EventHelper.GeneralTalentUpdateAction -= RefreshData;
+            if (_cor != null)
+            {
+                _cor = null;
+                _tbDic.Clear();
+            }
         }
 
         /// <summary>
@@ -108,6 +113,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
                 else
                     yield return new WaitForSeconds(0.5f);
             }
+            _cor = null;
             yield return null;
         }
 
