@@ -60,9 +60,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
             }
             InfoUI.SetData(ModelView.CurrentData.talentId);
             var maxLevel = GeneralTalentManager.GetGdsTalentMaxLevel(ModelView.CurrentData.talentId);
-            var hasPoint = 0;
-            // The numerator is always 0 here, so this shows "0/max" whatever the player's level
-            // is.
+            var hasPoint = GeneralTalentManager.GetTalentLevel(PlayerModel.PlayerData, ModelView.CurrentData.sheet, ModelView.CurrentData.talentId);
+            // The numerator is the player's current level of this talent, shown against its max.
             var str = "<color=#FFD543FF>" + hasPoint + "</color>/" +maxLevel;
             InfoUI.SetConditionNum(str);
             RefreshList();
