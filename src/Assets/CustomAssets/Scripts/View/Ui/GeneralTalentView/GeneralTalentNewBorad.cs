@@ -43,13 +43,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         public void SetData(int sheet)
         {
             _sheet = sheet;
+            _tbDic.Clear();
             UpdataList();
             RefreshData();
         }
 
         void OnEnable()
         {
-            // Builds on enable only if nothing was built yet. This covers SetData having been
+            // Builds on enable only if no finished build exists for the current sheet. This covers SetData having been
             // called while the board was hidden.
             if (_tbDic.Count == 0)
             {
@@ -62,6 +63,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         void OnDisable()
         {
             EventHelper.GeneralTalentUpdateAction -= RefreshData;
+            if (cor != null)
+            {
+                StopCoroutine(cor);
+                cor = null;
+                _tbDic.Clear();
+            }
         }
 
         void UpdataList()
@@ -112,6 +119,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
                     yield return new WaitForSeconds(0.5f);
                 }
             }
+            cor = null;
             yield return null;
         }
 
