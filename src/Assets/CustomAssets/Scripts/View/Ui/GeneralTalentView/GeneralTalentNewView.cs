@@ -228,9 +228,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         }
         void OnUseGoldClick()
         {
-            // The 200 CODPoint threshold is fixed here and is not taken from TalentResertCost,
-            // which is the value shown in the box text.
-            if (PlayerModel.PlayerData.CODPoint < 200)
+            // The CODPoint threshold is taken from TalentResertCost, which is the value shown in
+            // the box text.
+            if (PlayerModel.PlayerData.CODPoint < GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1).TalentResertCost)
             {
                 Utility.SafePostEvent(EventHelper.GeneralUseGoldAction, false);
             }

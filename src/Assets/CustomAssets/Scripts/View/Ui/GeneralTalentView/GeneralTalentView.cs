@@ -273,9 +273,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
 
         private void OnUseGoldClick()
         {
-            // The threshold is a fixed 200, not the configured TalentResertCost shown in the
-            // message.
-            if (PlayerModel.PlayerData.CODPoint < 200)
+            // The threshold is the configured TalentResertCost shown in the message.
+            if (PlayerModel.PlayerData.CODPoint < GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1).TalentResertCost)
             {
                 EventHelper.GeneralUseGoldAction.SafePostEvent(false);
             }

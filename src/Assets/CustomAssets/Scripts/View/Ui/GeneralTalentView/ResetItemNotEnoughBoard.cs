@@ -82,9 +82,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView
         //重置按钮点击事件
         private void OnResetBtnClick()
         {
-            // The fixed 200 threshold matches GeneralTalentView.OnUseGoldClick, not
-            // TalentResertCost. Changing one means changing both.
-            if (PlayerModel.PlayerData.CODPoint < 200)
+            // The threshold is TalentResertCost, the cost this board shows.
+            if (PlayerModel.PlayerData.CODPoint < GdsManager.Instance.GetGds<GdsSetting>().GetItemById(1).TalentResertCost)
             {
                 EventHelper.GeneralUseGoldAction.SafePostEvent(false);
             }
