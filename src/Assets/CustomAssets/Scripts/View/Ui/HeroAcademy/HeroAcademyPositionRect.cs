@@ -182,14 +182,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
                     GdsManager.Instance.GetGds<GdsPositionSetting>().GetItemById(_heroCollegeInfo.Position);
                 if (!string.IsNullOrEmpty(_positionSetting.BuildingCondition))
                 {
-                    // Each inner list is read as building type then required level. Each pass
-                    // overwrites _canUnlock and UnlockText, so only the last listed building
-                    // decides the result.
+                    // Each inner list is read as building type then required level. Every listed
+                    // building must be met; each pass overwrites UnlockText, so the last one is named.
                     List<List<int>> lists = FunUtil.GetIntListFromString(_positionSetting.BuildingCondition);
                     foreach (List<int> list in lists)
                     {
                         BuildingInfo buildingInfo = PlayerModel.PlayerData.GetMaxLevelBuildingInfoByType(list[0]);
-                        _canUnlock = buildingInfo != null && buildingInfo.Level >= list[1];
+                        _canUnlock = _canUnlock && buildingInfo != null && buildingInfo.Level >= list[1];
                         BuildingBasic bb =
                             GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(list[0]);
                         if (bb != null)
@@ -200,21 +199,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
                     }
                 }
 
-                // The VIP check overwrites _canUnlock, so an unmet building condition stops
-                // counting once a VIP condition exists.
+                // The VIP check is combined with the earlier result, so an unmet building
+                // condition still counts once a VIP condition exists.
                 if (_positionSetting.VipCondition > 0)
                 {
-                    _canUnlock =
+                    _canUnlock = _canUnlock &&
                         PlayerModel.PlayerData.VipLevel >= _positionSetting.VipCondition;
                     UnlockText.text += LangUtil.GetString("UI_HeroCollege_TrainingPosition_Lock_VIP",
                         _positionSetting.VipCondition.ToString());
                 }
 
-                // The gold check runs last and overwrites _canUnlock again, so with a cost set,
-                // affordability alone decides whether unlocking is offered.
+                // The gold check runs last and is combined with the earlier result, so with a cost
+                // set, unlocking is offered only when every condition is met.
                 if (_positionSetting.CostCondition > 0)
                 {
-                    _canUnlock = PlayerModel.PlayerData.GetAllResourceByResourceType(ResourceType.Gold) >=
+                    _canUnlock = _canUnlock &&
+                                 PlayerModel.PlayerData.GetAllResourceByResourceType(ResourceType.Gold) >=
                                  _positionSetting.CostCondition;
                     UnlockText.text += LangUtil.GetString("UI_HeroCollege_TrainingPosition_Lock_Spend",
                         _positionSetting.CostCondition.ToString());
@@ -410,6 +410,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
             {
                 HeroLevelData heroLevelData =
                     GdsManager.Instance.GetGds<GdsHeroLevelData>().GetItemById(level + 1);
+                if (heroLevelData == null)
+                {
+                    break;
+                }
+
                 if (level == _protoHero.Level)
                 {
                     nowLevelExp = heroLevelData.HeroExp - _protoHero.Exp;
