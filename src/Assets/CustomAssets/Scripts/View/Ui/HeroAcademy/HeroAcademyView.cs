@@ -122,12 +122,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroAcademy
                     }
                 }
                 
-                // Only filled slots are redrawn here; a slot that became empty keeps its previous
-                // display.
+                // Filled slots are redrawn with their info; a slot that became empty gets a
+                // placeholder info holding only the position, as in Start.
                 var heroCollegeInfo = PlayerModel.PlayerData.GetHeroCollegeInfo(ModelView.BuildingId, it.Key);
                 if (heroCollegeInfo != null)
                 {
                     it.Value.SetData(ModelView.BuildingId, heroCollegeInfo);
+                }
+                else
+                {
+                    it.Value.SetData(ModelView.BuildingId, new HeroCollegeInfo
+                    {
+                        Position = it.Key
+                    });
                 }
             }
             
