@@ -180,7 +180,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             }
             else
             {
-                if (_ai.ArmyId > 0 && _ph.WarPath)
+                if (_ai.ArmyId > 0 && !_ph.WarPath)
                 {
                     PlayerNetManager.SaveSoldier(_ph.KeyId, _ai.ArmyId, (int)SoldierBar.value);
                 }
