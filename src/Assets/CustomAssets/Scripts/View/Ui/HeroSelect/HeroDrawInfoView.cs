@@ -180,6 +180,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 if (this.WeaponImg)
                 {
                     this.WeaponImg.sprite = CODUtil.GetGunTypeSpriteByType((WeaponListType)gunId);
+                    this.WeaponImg.gameObject.SetActive(true);
                 }
             }
             else
