@@ -51,6 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         protected Button UseBtn;
 
         private HeroFilterCondition _filterCondition;
+        private bool _isRefreshing;
 
         public static Action<HeroFilterCondition> HeroFilterPost;
 
@@ -62,7 +63,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         {
             _filterCondition = condition;
 
+            _isRefreshing = true;
+            ClearData();
             RefreshData();
+            _isRefreshing = false;
         }
         /// <summary>
         /// Puts every toggle back to its default: nothing selected, heroes shown, fragments hidden.
@@ -81,8 +85,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             WeaponTog3.IsOn = false;
             WeaponTog4.IsOn = false;
 
-            // FragmentTog2 is set before FragmentTog1. If the toggle callbacks are already wired,
-            // each assignment can write the fragment flags back into the condition.
+            // FragmentTog2 is set before FragmentTog1. Callers suppress the toggle callbacks while
+            // this runs, so the assignments do not write the fragment flags back into the condition.
             FragmentTog2.IsOn = true;
             FragmentTog1.IsOn = false;
         }
@@ -175,12 +179,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             OrderDropdown.options.Add(p2);
             var p3 = new Dropdown.OptionData { text = LangUtil.GetString("UI_Hero_Filt_Text_QualitySequence") };
             OrderDropdown.options.Add(p3);
-            OrderDropdown.onValueChanged.AddListener(OnDropDownValue0Changed);
 
             // Sets index 0 and its caption directly. If the dropdown is already at 0, Unity does
             // not fire onValueChanged.
             OrderDropdown.value = 0;
             OrderDropdown.captionText.text = LangUtil.GetString("UI_Hero_Filt_Text_LvSequence");
+            if (_filterCondition != null && _filterCondition.orderList.Count > 0)
+            {
+                OrderDropdown.value = Math.Abs(_filterCondition.orderList[0]) - 1;
+            }
+            OrderDropdown.onValueChanged.AddListener(OnDropDownValue0Changed);
             UseBtn.onClick.AddListener(OnUseClick);
 
             SelectAllTog.onValueChanged.AddListener(OnSelectAllChanged);
@@ -201,8 +209,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             {
             _filterCondition.RemoveAll();
             }
+            _isRefreshing = true;
             ClearData();
             RefreshData();
+            _isRefreshing = false;
         }
 
         private void OnUseClick()
@@ -244,6 +254,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         /// </summary>
         private void OnStarToogleChange(bool ison)
         {
+            if (_isRefreshing) return;
             AddOrRemoveInStarList(1, starTog1.IsOn);
             AddOrRemoveInStarList(2, starTog2.IsOn);
             AddOrRemoveInStarList(3, starTog3.IsOn);
@@ -277,6 +288,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         /// </summary>
         private void OnWeaponToogleChange(bool ison)
         {
+            if (_isRefreshing) return;
             AddOrRemoveInWeaponList(WeaponListType.Rifle, WeaponTog1.IsOn);
             AddOrRemoveInWeaponList(WeaponListType.Sniper, WeaponTog2.IsOn);
             AddOrRemoveInWeaponList(WeaponListType.MachineGun, WeaponTog3.IsOn);
@@ -305,6 +317,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
         private void OnFragmentToogleChange(bool ison)
         {
+            if (_isRefreshing) return;
             _filterCondition.isShowFragment = FragmentTog1.IsOn;
             _filterCondition.isShowHero = FragmentTog2.IsOn;
 
