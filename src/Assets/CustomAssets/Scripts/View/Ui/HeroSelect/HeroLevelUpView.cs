@@ -126,10 +126,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
             RefreshLevel();
 
-            // Looks up level + 1 for the bar's maximum. At the final level this depends on the
-            // data table having that row.
+            // Looks up level + 1 for the bar's maximum. At the final level, where that row is
+            // missing, the current level's row is used instead.
             _gdsCurLevelData = GdsManager.Instance.GetGds<GdsHeroLevelData>().GetItemById(_currentLevel);
-            _gdsNextLevelData = GdsManager.Instance.GetGds<GdsHeroLevelData>().GetItemById(_currentLevel + 1);
+            _gdsNextLevelData = GdsManager.Instance.GetGds<GdsHeroLevelData>().GetItemById(_currentLevel + 1) ?? _gdsCurLevelData;
 
             LevelTxt.text = LangUtil.GetString("UI_HeroCollege_HeroList_Level", this.ModelView.Data.Level.ToString());
 
@@ -176,12 +176,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
         private void UpdateExpAct()
         {
-            Vector4 oldAbitity = CODUtil.GetHeroDataByTypeIdAndStarAndLevel(this.ModelView.Data);
-            // The stats are compared against a copy set to level + 1. The level has already gone
-            // up when this runs, so the copy is one level above the current level.
-            ProtoHero newHero = this.ModelView.Data.Clone();
-            newHero.Level = _currentLevel + 1;
-            Vector4 newAbitity = CODUtil.GetHeroDataByTypeIdAndStarAndLevel(newHero);
+            Vector4 newAbitity = CODUtil.GetHeroDataByTypeIdAndStarAndLevel(this.ModelView.Data);
+            // The stats are compared against a copy set to the previous level. The level has
+            // already gone up when this runs, so the hero data holds the new level.
+            ProtoHero oldHero = this.ModelView.Data.Clone();
+            oldHero.Level = _oldLevel;
+            Vector4 oldAbitity = CODUtil.GetHeroDataByTypeIdAndStarAndLevel(oldHero);
             List<LevelUpTipsData> tipsDataList = new List<LevelUpTipsData>();
             LevelUpTipsData tipsData;
             // Only stats that actually increase get a tip line. The stats map x to strength, y to
