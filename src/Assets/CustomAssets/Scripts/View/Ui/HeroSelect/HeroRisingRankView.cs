@@ -63,8 +63,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             CloseBtn.tag = "BackBtn";
             SureBtn.onClick.AddListener(OnSureClick);
             CommonViewUtil.SetBgColor(CloseBtn.GetComponent<Image>());
-            // Subscribed in Start but removed in OnDisable, so a window that is disabled and
-            // enabled again stops getting hero updates.
+        }
+
+        void OnEnable()
+        {
+            // Subscribed in OnEnable and removed in OnDisable, so a window that is disabled and
+            // enabled again keeps getting hero updates.
             EventHelper.HeroUpdate += HeroUpdate;
         }
 
