@@ -111,8 +111,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 		{
 			if (null != Tips && arg1 == PointerResponser)
 			{
-                // The rank is looked up on every press, so HeroData must have been set by one of
-                // the SetData overloads first; the id-only overload leaves it unset.
+                // The rank is looked up on every press; the id-only overload leaves HeroData unset,
+                // which gives a blank rank.
                 Tips.UnlockRank = GetUnlockLevelRank(HeroData, Position);
                 // The id-only overload never sets _skillInfo, so its tips go through the generic
                 // path by id and level.
@@ -275,6 +275,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         public void SetData(int id)
 		{
 			_skillId = id;
+            _skillInfo = null;
 
             var pvpSkill = GdsManager.Instance.GetGds<GdsPvpNewSkill>().GetItemById(id);
 			if (null == pvpSkill)
@@ -318,6 +319,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             // The rank order comes from the table's dictionary order; the first rank of this
             // hero's arms type whose threshold reaches the position is taken, so the table must be
             // listed by ascending rank.
+            if (hl == null)
+                return new Rank();
             Dictionary<int, Rank> dic = GdsManager.Instance.GetGds<GdsRank>().GetAllItem().Where(rk => rk.Value.ArmsType == hl.ArmsType)
                 .ToDictionary(rk => rk.Key, rk => rk.Value);
             // When no rank qualifies, or the skill type is neither pvp nor pve, a blank Rank is
