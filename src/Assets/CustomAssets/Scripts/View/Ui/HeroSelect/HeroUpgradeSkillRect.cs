@@ -100,15 +100,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 UseItemAction?.SafePostEvent(_pi, TimesUseCount);
 
 
-                // Nothing is left, so the loop ends itself. The yield lets the stop take effect
-                // before the loop would run again.
+                // Nothing is left, so the loop ends itself. The yield break ends it here, so the
+                // loop does not run again.
                 if (_savecount <= 0)
                 {
                     if (_cor != null)
                     {
                         _cor.UtilityStopCoroutine();
                     }
-                    yield return null;
+                    yield break;
                 }
                 else
                 {
