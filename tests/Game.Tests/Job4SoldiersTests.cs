@@ -38,7 +38,9 @@ namespace Game.Tests
             game.Do($"tap {Detail}MinBtn\ntap {Detail}AddBtn\ntap {Detail}TrainBtnBox/TrainBtn\nframes 5");
             Assert.True(game.Shows("Training 2 Rifleman."));
             Assert.Single(state.City.ArmyQueues);
-            game.Do($"wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\ntap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
+            // Each rifleman joins the troops the resource bar counts as it finishes, before the badge; the finished order adds no more.
+            Assert.Contains("TotalArmyNumValueText  \"103\"", game.Do("wait InnerCitySoldierIcon(Clone)/Root/Btn 3000\nframes 1000\nshow"));
+            game.Do($"tap {Over}InnerCitySoldierIcon(Clone)/Root/Btn\nframes 60");
             Assert.Equal(103, state.Troops.Single(t => t.ArmyId == 1).Count);
             Assert.Contains("TotalArmyNumValueText  \"103\"", game.Do("show"));
 
