@@ -262,6 +262,9 @@ namespace Game.Tests
             game.Do($"tap {revenge}GoldBtnGroup/GoldBtn\nframes 5\ntap {revenge}GoldBtnGroup/GoldBtn\nframes 5");
             Assert.Equal(diamonds - 3, state.Resources[ResourceType.Gold]);
             Assert.True(game.Shows("GoldTxt") && game.Do("show").Contains("GoldTxt  \"3\""));
+            // Back in the list, the row shows the reward gold too; its row opens the rewards again.
+            Assert.Contains("Rect(Clone)/CoinTxt  \"3\"", game.Do($"tap {revenge}BackBtnGroup/BackBtn\nframes 5"));
+            game.Do("tap UIRoot/Window/AllianceCounterattackView/ScrollGroup/Scroll/Content/Rect(Clone)/Btn/OriginalButton\nframes 5");
             game.Do($"tap {revenge}RevengeBtnGroup/RevengeBtn/OriginalButton\nwait WorldChangeCityBtn 1500");
             Assert.True(game.Until(() => game.Do("show").Contains($"CoordX  \"{state.Coord.X + 8}\"")));
 
