@@ -187,6 +187,8 @@ namespace Game.Tests
             {
                 game.Do($"{donate}GoldDonateBtnGroup/GoldDonateBtn\nframes 8");
             }
+            // A second on, the milestones' notice still stands where the upgrade's countdown would show.
+            Assert.DoesNotContain("/TimeTxtGroup/TimeTxt  \"00:", game.Do("frames 45\nshow"));
             game.Do($"{donate}RecommandBtnGroup/RecommandBtn\nframes 10\n{donate}UpdateBtnGroup/UpdateBtn\nframes 10");
             Assert.True(game.Shows("Stop recommending"));
             Assert.True(game.Until(() => game.Do("show").Contains("LevelTxt  \"Lv.1\""), 100, 3, 100));
