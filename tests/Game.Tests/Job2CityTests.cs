@@ -83,8 +83,11 @@ namespace Game.Tests
             const string Make = "UIRoot/Window/AncillaryMakeView/";
             const string Box = "UIRoot/Window/BuildingDetailView/AncillaryBoxGroup/AncillaryBox/";
             var material = state.Resources[ResourceType.Material];
-            game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
-                + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)#2/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
+            var made = game.Do($"tapworld 33 15\nframes 5\ntap {Over}innercircle_2(Clone)/Btn1/Btn\nframes 10\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\nshow");
+            // The made add-on, none held before, shows its count in the window, whose Break down is then on.
+            Assert.Contains($"{Make}ItemGroup/Item/NumText  \"1\"", made);
+            Assert.Contains($"{Make}DecomposeBtnGroup/DecomposeBtn  [button]", made);
+            game.Do($"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}ScrollGroup/Scroll/Content/Rect(Clone)#2/Btn\nframes 10\ntap {Make}ComposeBtnGroup/ComposeBtn\nframes 10\n"
                 + $"tap {Make}BackBtnGroup/BackBtn\nframes 5\ntap {Book}BackBtnGroup/BackBtn\nframes 5");
             Assert.Equal(new[] { 1, 2 }, state.City.OutBuildings.Select(o => o.ConfigId).OrderBy(c => c));
             Assert.Equal(material - 300, state.Resources[ResourceType.Material]);
