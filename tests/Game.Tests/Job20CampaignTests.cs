@@ -28,6 +28,8 @@ namespace Game.Tests
             var battle = game.Server.State.Battle;
             game.Do(Enter);
             Assert.True(game.Shows(LangUtil.GetString("IDS_Checkpoint_Desc_1701")));
+            // The stamina label shows the player's campaign points (the stand-in's 60), not the diamonds.
+            Assert.Equal("\"60\"", Host.Program.Screen.Capture()[Window + "CampaignCheckPointView/CrashTxtGroup/CrashTxt"]);
             // Its start dialogue plays before the battle, its end dialogue after the win (the steps told to the server), then the result.
             const string Dialogue = "UIRoot/DialogueView/Box/";
             game.Do(Battle + "\n" + Hero + "\ntap UIRoot/Window/PvpFormationView/FormationButtonGroup/FormationButton\nwait DialogueView/Box 600\nframes 100");
