@@ -17,7 +17,8 @@ namespace Game.Tests
         /// Job 9 through the recruit windows, opened by the recruit hall's menu in the city: one
         /// draw of the hero pool takes 2 of the 10 tickets, five draws of the common pool take 5;
         /// the result window shows each draw's card (a new hero, or a held hero's 10 shards); with
-        /// one ticket left, "again" after a hero-pool draw shows the game's "not enough" message;
+        /// one ticket left, "again" after a hero-pool draw shows the game's "not enough" message,
+        /// and shows it again when tapped once more;
         /// the client's hero list holds every hero drawn, as the server does.
         /// </summary>
         [Fact]
@@ -42,6 +43,11 @@ namespace Game.Tests
 
             game.Do($"tap {back}\ntap {Gacha}/Pond2/SingleBtn\nwait AgainDiamond 600\nframes 20\ntap {Result}/AgainBtnGroup/AgainBtn");
             Assert.Equal(1, Tickets());
+            Assert.True(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
+            // The refused "again" stays live: tapped once more, it answers with the message again.
+            game.Do("tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\nframes 5");
+            Assert.False(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
+            game.Do($"tap {Result}/AgainBtnGroup/AgainBtn\nframes 5");
             Assert.True(game.Shows(LangUtil.GetString("NetMsgErrorCode_16")));
             Assert.Equal(state.Heroes.Count, PlayerModel.PlayerData.HeroData.Count);
             // A hero drawn again came as its shards, not as a second card.
