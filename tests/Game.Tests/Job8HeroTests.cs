@@ -36,9 +36,12 @@ namespace Game.Tests
             Assert.True(game.Shows("The hero's level is too low for the next rank."));
             Assert.Equal(1, hero.Rank);
 
-            game.Do($"tap {Detail}/DetailBtnGroup/DetailBtn\ntap {Detail}/DetailBoxGroup/DetailBox/LevelUpGradeBtn\nframes 5\n"
+            var levelled = game.Do($"tap {Detail}/DetailBtnGroup/DetailBtn\ntap {Detail}/DetailBoxGroup/DetailBox/LevelUpGradeBtn\nframes 5\n"
                 + "tap UIRoot/Popup/HeroLevelUpView/ItemContentGroup/ItemContent/ItemCell(Clone)/UseBtn\nwait 100/500 100");
             Assert.True(game.Shows("100/500"));
+            // The level-up tips set level 1's strength against level 4's.
+            Assert.Contains("LevelUpTips(Clone)/Trans/Exp(Clone)/ValueOld  \"10\"", levelled);
+            Assert.Contains("LevelUpTips(Clone)/Trans/Exp(Clone)/ValueNew  \"13\"", levelled);
             Assert.False(game.Shows("HeroLevelUpView/ItemCellGroup/") || game.Shows("GuideBtn"));
             Assert.Equal((4, 100), (hero.Level, hero.Exp));
 
