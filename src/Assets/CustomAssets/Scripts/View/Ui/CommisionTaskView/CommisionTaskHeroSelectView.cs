@@ -210,18 +210,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
         private void OnAutoClick()
         {
             // Heroes on started tasks are busy and are not auto filled.
-            var tasks = PlayerModel.PlayerData.GetCommanderTaskList();
-            HashSet<long> busyids = new HashSet<long>();
-            for (int i = 0; i < tasks.Count; i++)
-            {
-                if (tasks[i].State != 0)
-                {
-                    for (int j = 0; j < tasks[i].HeroEntityId.Count; j++)
-                    {
-                        busyids.Add(tasks[i].HeroEntityId[j]);
-                    }
-                }
-            }
+            HashSet<long> busyids = GetBusyHeroIds();
             foreach (var item in Heros)
             {
                 // Only empty slots are filled; heroes the player placed stay.
@@ -537,18 +526,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             _herolist.Clear();
 
             // Heroes listed on tasks with a nonzero state are marked as busy on their cards.
-            var list = PlayerModel.PlayerData.GetCommanderTaskList();
-            HashSet<long> curid = new HashSet<long>();
-            for (int i = 0; i < list.Count; i++)
-            {
-                if (list[i].State != 0)
-                {
-                    for (int j = 0; j < list[i].HeroEntityId.Count; j++)
-                    {
-                        curid.Add(list[i].HeroEntityId[j]);
-                    }
-                }
-            }
+            HashSet<long> curid = GetBusyHeroIds();
 
             foreach (var item in PlayerModel.PlayerData.HeroData)
             {
@@ -571,6 +549,26 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                 heroRect.SetClickAction(OnHeroSelect);
                 _herolist.Add(heroRect);
             }
+        }
+
+        /// <summary>
+        /// The ids of the heroes listed on tasks with a nonzero state, i.e. on started tasks.
+        /// </summary>
+        private static HashSet<long> GetBusyHeroIds()
+        {
+            var list = PlayerModel.PlayerData.GetCommanderTaskList();
+            HashSet<long> curid = new HashSet<long>();
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (list[i].State != 0)
+                {
+                    for (int j = 0; j < list[i].HeroEntityId.Count; j++)
+                    {
+                        curid.Add(list[i].HeroEntityId[j]);
+                    }
+                }
+            }
+            return curid;
         }
 
         private void OnHeroSelect(ProtoHero ph)
