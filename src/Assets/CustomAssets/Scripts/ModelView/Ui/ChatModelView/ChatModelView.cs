@@ -241,19 +241,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView
 			}
 			List<ChatNetwork.ChatMessageWrapper> cashFinding = ChatNetwork.GetHistory (PullHistoryCount, currentFirstOrder, CurrentChatRoom.ChatRoom.RoomId);
 			if (cashFinding != null && cashFinding.Count > 0) {
-				// Sorted newest first, so inserting each item at the front leaves the history in
-				// ascending order.
-				cashFinding.Sort (delegate(ChatNetwork.ChatMessageWrapper a, ChatNetwork.ChatMessageWrapper b) {
-					return b.MessageModel.Message.Order.CompareTo (a.MessageModel.Message.Order);
-				});
-				foreach (ChatNetwork.ChatMessageWrapper msg in cashFinding) {
-					// Each item is inserted at the front, which reverses the order of the sorted
-					// list.
-					History.Insert (0, msg);
-				}
-				if (OnGainHistory != null) {
-					OnGainHistory ();
-				}
+				PrependToHistory (cashFinding);
 			} else if (currentFirstOrder > 1 ) {
 				// When the local cache has nothing older, the server is asked for it; the result
 				// arrives through OnGainChatMessageDown.
@@ -279,16 +267,28 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.ChatModelView
 			// them at the front.
 			List<ChatNetwork.ChatMessageWrapper> cashFinding = ChatNetwork.GetHistory (PullHistoryCount, currentFirstOrder, CurrentChatRoom.ChatRoom.RoomId);
 			if (cashFinding != null && cashFinding.Count > 0) {
-				cashFinding.Sort (delegate(ChatNetwork.ChatMessageWrapper a, ChatNetwork.ChatMessageWrapper b) {
-					return b.MessageModel.Message.Order.CompareTo (a.MessageModel.Message.Order);
-				});
-				foreach (ChatNetwork.ChatMessageWrapper msg in cashFinding) {
-					History.Insert (0, msg);
-				}
-				if (OnGainHistory != null) {
-					OnGainHistory ();
-				}
+				PrependToHistory (cashFinding);
 			} 
+		}
+
+		/// <summary>
+		/// Puts older messages in front of the history and tells the view.
+		/// </summary>
+		private void PrependToHistory (List<ChatNetwork.ChatMessageWrapper> cashFinding)
+		{
+			// Sorted newest first, so inserting each item at the front leaves the history in
+			// ascending order.
+			cashFinding.Sort (delegate(ChatNetwork.ChatMessageWrapper a, ChatNetwork.ChatMessageWrapper b) {
+				return b.MessageModel.Message.Order.CompareTo (a.MessageModel.Message.Order);
+			});
+			foreach (ChatNetwork.ChatMessageWrapper msg in cashFinding) {
+				// Each item is inserted at the front, which reverses the order of the sorted
+				// list.
+				History.Insert (0, msg);
+			}
+			if (OnGainHistory != null) {
+				OnGainHistory ();
+			}
 		}
 
 
