@@ -74,12 +74,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
             {
                 if (!_newMusicLoaded)
                 {
-                    // The old clip asset is destroyed, not just replaced.
-                    Destroy(_compAudio.clip);
-                    _compAudio.clip = TargetAudioClip;
-                    _compAudio.loop = true;
-                    _compAudio.Play();
-                    _newMusicLoaded = true;
+                    PlayTargetClip();
                 }
                 // Volume ramps to TargetVolume and the component is destroyed at the end of the
                 // fade-in; the last frame's volume stays as set.
@@ -91,16 +86,22 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound
                 if (!_newMusicLoaded)
                 {
                     // The whole fade window passed in one frame: switch straight to the new clip.
-                    Destroy(_compAudio.clip);
-                    _compAudio.clip = TargetAudioClip;
-                    _compAudio.loop = true;
-                    _compAudio.Play();
+                    PlayTargetClip();
                     _compAudio.volume = TargetVolume;
-                    _newMusicLoaded = true;
                 }
                 Destroy(this);
                 return;
             }
+        }
+
+        private void PlayTargetClip()
+        {
+            // The old clip asset is destroyed, not just replaced.
+            Destroy(_compAudio.clip);
+            _compAudio.clip = TargetAudioClip;
+            _compAudio.loop = true;
+            _compAudio.Play();
+            _newMusicLoaded = true;
         }
 
         #endregion
