@@ -133,11 +133,6 @@ namespace Assets.CustomAssets.Scripts.Model.PushPopup
                     return false;
                 }
             }
-            else
-            {
-                // Every id has a record by this point, so this branch is not reached.
-                _popupDictionary.Add(popupId, new List<int>());
-            }
 
             // A show counts as soon as it passes these checks, even if ShowPopupView then defers
             // or drops it.
