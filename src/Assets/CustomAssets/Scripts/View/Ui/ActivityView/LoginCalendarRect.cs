@@ -39,17 +39,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
         private int _type;
         private readonly System.Collections.Generic.List<ItemRect> _list = new System.Collections.Generic.List<ItemRect>();
         
-        private void Start()
-        {
-            // Subscribed in Start and OnEnable and removed in OnDisable, so a row that is disabled
-            // and then enabled again still reacts to clicks.
-            GetRewardBtn.onValueChanged -= OnGetClick;
-            GetRewardBtn.onValueChanged += OnGetClick;
-        }
-
         private void OnEnable()
         {
-            GetRewardBtn.onValueChanged -= OnGetClick;
+            // Subscribed in OnEnable and removed in OnDisable, so a row that is disabled and then
+            // enabled again still reacts to clicks.
             GetRewardBtn.onValueChanged += OnGetClick;
         }
 
