@@ -93,9 +93,9 @@ namespace Assets.CustomAssets.Scripts.View.BattleView
 
         private void LoadWeaponManager()
         {
-            // Uses the bare prefab name; a "(Clone)" suffix, which casemate models keep, is
-            // removed first.
-            var weaponPrefab = Resources.Load<GameObject>("Prefabs/Pvp/Weapons/" + gameObject.name.Replace("(Clone)", "") + "_Weapon");
+            // Relies on the name having been set to the bare prefab name, as PlayerTeamView does
+            // for the formation and casemate models it creates.
+            var weaponPrefab = Resources.Load<GameObject>("Prefabs/Pvp/Weapons/" + gameObject.name + "_Weapon");
             var weapon = Instantiate(weaponPrefab, transform);
             WeaponManager = weapon.GetComponent<PlayerViewModule.WeaponSystem.WeaponManager>();
             WeaponManager.InitWeaponManager(this);
