@@ -63,6 +63,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         {
             _filterCondition = condition;
 
+            RedrawToggles();
+        }
+
+        /// <summary>
+        /// Resets the toggles and sets them from the condition, with their callbacks held off so
+        /// they don't write back into it.
+        /// </summary>
+        private void RedrawToggles()
+        {
             _isRefreshing = true;
             ClearData();
             RefreshData();
@@ -209,10 +218,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             {
             _filterCondition.RemoveAll();
             }
-            _isRefreshing = true;
-            ClearData();
-            RefreshData();
-            _isRefreshing = false;
+            RedrawToggles();
         }
 
         private void OnUseClick()
