@@ -374,12 +374,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             }
             // The gap is split into UpdateAniTimes steps of at least 1. A gap of 1000 moves 50 per
             // frame; a gap of 7 moves 1 per frame.
-            _aniAddPerNum = (_currentexp - _oldCurrentexp)/ UpdateAniTimes;
+            var startExp = _currentexp < _oldCurrentexp ? 0 : _oldCurrentexp;
+            _aniAddPerNum = (_currentexp - startExp)/ UpdateAniTimes;
             if (_aniAddPerNum == 0)
             {
                 _aniAddPerNum = 1;
             }
-            _aniTmpExp = _oldCurrentexp;
+            _aniTmpExp = startExp;
+            RefreshExp();
             if (_cor != null)
             {
                 _cor.UtilityStopCoroutine();
