@@ -66,6 +66,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         {
             StopUseItem();
         }
+
+        private void OnDisable()
+        {
+            StopUseItem();
+        }
         private void StopUseItem()
         {
             if (_cor != null)

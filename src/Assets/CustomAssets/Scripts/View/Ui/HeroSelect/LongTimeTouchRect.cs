@@ -61,6 +61,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             if (_cor != null)
             {
                 Utility.UtilityStopCoroutine(_cor);
+                _cor = null;
+            }
+        }
+
+        private void OnDisable()
+        {
+            if (_cor != null)
+            {
+                OnToucheEnd();
             }
         }
 
