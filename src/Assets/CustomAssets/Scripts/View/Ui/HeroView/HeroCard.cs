@@ -192,9 +192,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
             ProtoItem pi = PlayerModel.PlayerData.GetItemByBehavier(ItemBehavior.HeroShardItem, ph.TypeId);
             int count = pi == null ? 0 : pi.Count;
             SuiPianCountTxt.text = count.ToString();
-            // With no shards the parent of the shard icon is hidden, but it is never reactivated
-            // in this method. A recycled card that later shows a hero with shards relies on
-            // another overload or the prefab to turn it back on.
+            // With no shards the parent of the shard icon is hidden; otherwise it is shown again.
             if (count == 0)
             {
                 if (CommonSuiPianImg != null)
@@ -204,6 +202,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
             }
             else
             {
+                if (CommonSuiPianImg != null)
+                {
+                    CommonSuiPianImg.transform.parent.gameObject.SetActive(true);
+                }
                 // A white count means a talent can be studied and red means it cannot. This check
                 // is independent of the count shown.
                 SuiPianCountTxt.color = (HeroManager.GetHeroTalentCanStudy(PlayerModel.PlayerData,ph)) ? Color.white: Color.red;
