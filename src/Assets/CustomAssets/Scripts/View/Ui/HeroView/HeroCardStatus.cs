@@ -60,6 +60,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
             else if (_checkInDefenseStatus)
             {
                 ShowTip(LangUtil.GetString("IDS_DeploymentCenter_HeroBeOccupied"));
+                check = false;
             }
             else if (_checkCollegeStatus)
             {
