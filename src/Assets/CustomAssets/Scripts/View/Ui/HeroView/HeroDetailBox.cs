@@ -94,7 +94,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
                     //满级
                     if (HeroExpBar != null)
                     {
-                        HeroExpBar.value = 1;
+                        HeroExpBar.value = 100;
                     }
 
                     if (ExpText != null)
