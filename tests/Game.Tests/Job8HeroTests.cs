@@ -1,5 +1,7 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Com.Albetro.Cod.Protocol;
 using Xunit;
@@ -26,6 +28,9 @@ namespace Game.Tests
             var hero = game.Server.State.Heroes.First();
             int Count(int itemId) => game.Server.State.Items.Where(i => i.ItemId == itemId).Sum(i => i.Count);
             var insignia = Count(11007);
+            // The next rank needs one material: its unused slots hold one placeholder id.
+            var next = GdsManager.Instance.GetGds<GdsRank>().GetItemByRankLevel(2, GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(hero.TypeId).ArmsType);
+            next.Item4 = next.Item3;
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeroBtnGroup/HeroBtn/OriginalButton\nframes 10");
             Assert.True(game.Shows("Ada Steel"));

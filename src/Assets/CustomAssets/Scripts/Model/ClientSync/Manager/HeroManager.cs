@@ -274,14 +274,13 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             {
                 return false;
             }
-            // The collection initializer throws on a duplicate key, so two cost slots sharing an
-            // item id would fail here rather than be merged.
-            Dictionary<int, int> dic = new Dictionary<int, int>()
+            // The slots are kept as separate pairs, so two cost slots may share an item id.
+            List<KeyValuePair<int, int>> dic = new List<KeyValuePair<int, int>>()
             {
-                   { rd.Item, rd.Num },
-                   { rd.Item2, rd.Num2 },
-                   { rd.Item3, rd.Num3 },
-                   { rd.Item4, rd.Num4 }
+                   new KeyValuePair<int, int>(rd.Item, rd.Num),
+                   new KeyValuePair<int, int>(rd.Item2, rd.Num2),
+                   new KeyValuePair<int, int>(rd.Item3, rd.Num3),
+                   new KeyValuePair<int, int>(rd.Item4, rd.Num4)
             };
 
             using (var enumerator = dic.GetEnumerator())

@@ -55,6 +55,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 
 		private ProtoHero _ph;
 		private Rank _nextLevelRank; 
+		private bool _promoting;
 		
 		/// <summary>
 		/// Entry point for the promotion page. The base stats must be filled before the rank page,
@@ -78,6 +79,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 		public void OnDisable()
 		{
 			RankUpGradeBtn.onValueChanged -= OnRankUpGradeClick;
+			_promoting = false;
 		}
 		
 		private void RefreshBaseData()
@@ -219,14 +221,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 				return false;
 			}
 
-			// The item ids are dictionary keys, so two slots with the same item id would throw on
-			// construction. Each slot's count is checked on its own, not summed.
-			Dictionary<int, int> consume = new Dictionary<int, int>
+			// The slots are kept as separate pairs, so two slots may share an item id. Each
+			// slot's count is checked on its own, not summed.
+			var consume = new[]
 			{
-				{nowRank.Item, nowRank.Num},
-				{nowRank.Item2, nowRank.Num2},
-				{nowRank.Item3, nowRank.Num3},
-				{nowRank.Item4, nowRank.Num4},
+				new KeyValuePair<int, int>(nowRank.Item, nowRank.Num),
+				new KeyValuePair<int, int>(nowRank.Item2, nowRank.Num2),
+				new KeyValuePair<int, int>(nowRank.Item3, nowRank.Num3),
+				new KeyValuePair<int, int>(nowRank.Item4, nowRank.Num4),
 			};
 			foreach (var j in consume)
 			{
@@ -253,6 +255,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 			// The checks run in a set order: in campaign, then hero level, then materials. Only
 			// the first failing check shows its tip, and the request is sent only when all of them
 			// pass.
+			if (_promoting)
+			{
+				return;
+			}
 			if (PlayerModel.PlayerData.IsInCampaign())
 			{
 				Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("UI_Hero_PotentialStudy_InWar"));
@@ -271,17 +277,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 			// The promotion animation starts now, and the request follows one second later so the
 			// animation plays before the server replies.
 			CanPromoteAni.SetTrigger("upgrade");
+			_promoting = true;
 			StartCoroutine(PromoteProcess());
 		}
 		
 		private IEnumerator PromoteProcess()
 		{
-			// The button stays live during this wait, so pressing it again within the second
-			// starts a second coroutine.
+			// Presses during this wait are ignored, so only one coroutine runs at a time.
 			yield return new WaitForSeconds(1f);
 			var nhr = new ReqHeroRankUp();
 			nhr.HeroKeyId = _ph.KeyId;
 			NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqHeroRankUp, nhr, BackMsg);
+			_promoting = false;
 			StopCoroutine(PromoteProcess());
 		}
 	}
