@@ -112,6 +112,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
             }
             // 3D模型
             ArmyRoot.transform.rotation = Quaternion.AngleAxis(0f, Vector3.up);
+            _deltaTotal = 0;
             // Drag events are accepted only from the responder on the image that currently shows
             // the model.
             ArmyPointerResponser = rawImage.GetComponent<PointerResponser>();
