@@ -98,6 +98,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 
             ArmyTypeTxt.text = LangUtil.GetString(DealtArms.Name);
 
+            DisableAllSkill();
+
             // Each skill the server sends goes into the slot whose table id matches. A skill that
             // matches no slot is skipped.
             foreach (var i in _ph.PvpSkills)
