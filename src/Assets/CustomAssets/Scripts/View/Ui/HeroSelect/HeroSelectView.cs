@@ -390,6 +390,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
                 return -1;
             }
+            if (ph2 == null)
+            {
+                return 1;
+            }
 
             // Only the first order entry is used. Positive codes sort ascending and negative codes
             // descending: 1 is level, 2 is star, 3 is rarity.

@@ -396,6 +396,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
                 }
                 return -1;
             }
+            if (ph2 == null)
+            {
+                return 1;
+            }
             var orderType = _selectCondition.orderList[0];
             HeroList hd1 = Assets.CustomAssets.Scripts.Model.ClientSync.Gds.GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsHeroList>().GetItemById(ph1.TypeId);
             HeroList hd2 = Assets.CustomAssets.Scripts.Model.ClientSync.Gds.GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsHeroList>().GetItemById(ph2.TypeId);
