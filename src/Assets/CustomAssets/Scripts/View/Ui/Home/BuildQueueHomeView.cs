@@ -302,8 +302,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Home
             OnBuildQueueChanged();
         }
         /// <summary>
-        /// The list is modified in place, so the player data list itself loses the entries kept in
-        /// slots. Slots keep their current building where it is still upgrading, and leftover jobs
+        /// The getter builds a new list, so taking out the entries kept in slots leaves the player
+        /// data intact. Slots keep their current building where it is still upgrading, and leftover jobs
         /// fill a slot that is empty or already ended, queue 1 first. A later leftover can
         /// overwrite one placed earlier in the same loop if that one has already ended.
         /// </summary>
