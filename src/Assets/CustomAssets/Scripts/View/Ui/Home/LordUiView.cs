@@ -156,8 +156,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Home
         private void OnEnable()
         {
             Refresh();
-            // Handlers are added on every enable but removed only in OnDestroy, so repeated enable
-            // cycles add the handlers more than once.
+            // Handlers are added on every enable and removed on disable, so each enable cycle
+            // registers them once.
             EventHelper.ResourceUpdate += OnRefreshUI;
             EventHelper.OnPlayerDataUpdate += RefreshUI;
             EventHelper.PlayerInfoUpdate += RefreshUI;
@@ -171,17 +171,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Home
             }
         }
         /// <summary>
-        /// The button listener is paired with OnEnable so it is registered only once per enable.
+        /// The handlers and the button listener are paired with OnEnable, so each is registered only
+        /// once per enable; OnDisable also runs before the view is destroyed.
         /// </summary>
         private void OnDisable()
-        {
-            if (VipButton != null)
-            {
-                VipButton.onClick.RemoveListener(OnVipButtonClick);
-            }
-        }
-
-        private void OnDestroy()
         {
             EventHelper.ResourceUpdate -= OnRefreshUI;
             EventHelper.OnPlayerDataUpdate -= RefreshUI;
@@ -189,6 +182,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Home
             EventHelper.VipUpdateAction -= OnVipUpdateAction;
             EventHelper.OnPlayerPowerUpdateEvent -= OnPowerUpdate;
             SceneStateChangeAction.LoadSceneCompleteEvent -= OnRefreshEnergy;
+            if (VipButton != null)
+            {
+                VipButton.onClick.RemoveListener(OnVipButtonClick);
+            }
         }
 
         private void OnVipButtonClick()
