@@ -151,9 +151,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             int sum = 0;
             if (_list != null)
             {
-                // Row count is Count / 5 plus one for a non-empty list, while each row takes six
-                // items, so trailing rows may be empty: 12 items give 3 rows holding 6, 6 and 0.
-                int maxLine = _list.Count / 5;
+                // Row count is (Count - 1) / 6 plus one for a non-empty list, and each row takes six
+                // items, so only the last row may be partly filled: 12 items give 2 rows holding 6 and 6.
+                int maxLine = (_list.Count - 1) / 6;
                 if (_list.Count > 0)
                 {
                     maxLine++;
