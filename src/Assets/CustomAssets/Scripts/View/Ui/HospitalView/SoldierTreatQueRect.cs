@@ -62,10 +62,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             UpList();
         }
 
-        protected void OnEnable()
+        protected void Awake()
         {
-            // Every queue event only refreshes while enabled; events for other buildings are
-            // ignored once a building is set.
+            // Queue events stay subscribed while hidden so the panel can show itself again;
+            // events for other buildings are ignored once a building is set.
             EventHelper.TreatSoldierSingleFinishedAction += ArmyQueueSingleFinishedAction;
             EventHelper.TreatSoldierAddedAction += ArmyQueueAddedAction;
             EventHelper.TreatSoldierStatusChangedAction += ArmyQueueStatusChangedAction;
@@ -82,6 +82,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             {
                 Utility.UtilityStopCoroutine(_cor);
             }
+        }
+
+        protected void OnDestroy()
+        {
             EventHelper.TreatSoldierSingleFinishedAction -= ArmyQueueSingleFinishedAction;
             EventHelper.TreatSoldierAddedAction -= ArmyQueueAddedAction;
             EventHelper.TreatSoldierStatusChangedAction -= ArmyQueueStatusChangedAction;
