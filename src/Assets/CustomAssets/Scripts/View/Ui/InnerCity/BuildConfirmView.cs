@@ -108,8 +108,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
         private void OnEnable()
         {
-            // Listeners are added on every enable but removed only on destroy, so a second enable
-            // of the same instance adds them a second time.
+            // Listeners are removed before being added on every enable, so a second enable of the
+            // same instance does not add them a second time.
+            BuildBtn.onClick.RemoveListener(OnBuildClick);
+            GoldBuildBtn.onClick.RemoveListener(OnBuildNowClick);
             BuildBtn.onClick.AddListener(OnBuildClick);
             GoldBuildBtn.onClick.AddListener(OnBuildNowClick);
         }
