@@ -118,6 +118,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         public void SetData(BuildingBasic building)
         {
             _buildingBasic = building;
+            _building = null;
             SetEmpty();
 
             if (SelectedObj != null)
