@@ -268,7 +268,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         public void SetTime(int timecount, ExchangeType exchangeType)
         {
-            ShowGold(false);
+            ShowGold(true);
             _timeCount = timecount;
             _currentExchangeType = exchangeType;
             if (_timecor != null)
