@@ -70,7 +70,9 @@ namespace Game.Tests
                 game.Do("tap UIRoot/GameGui/PveHomeNewView/ShopBtnGroup/ShopBtn\nframes 10\ntap UIRoot/Window/ShopAndBackView/ShopTogGroup/ShopTog/Btn\nwait PriceTxt 60\n"
                     + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60\nframes 60");
                 Assert.Equal(manuals + 1, Count(11005));
-                var bought = game.Do($"tap {Shop}ToggleRoot/NormalTog/Btn\nframes 5\ntap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)/Btn\nframes 2\ntap {Shop}Panel/Bar/AddBtn\nframes 2\n"
+                // The other tab shows its own first item, not the one bought in the sale tab.
+                Assert.Contains("Panel/Icon/TxtName  \"5-Minute Speed-up\"", game.Do($"tap {Shop}ToggleRoot/NormalTog/Btn\nframes 5"));
+                var bought = game.Do($"tap {Shop}ItemNormalParent/ItemShopCellPrefab(Clone)/Btn\nframes 2\ntap {Shop}Panel/Bar/AddBtn\nframes 2\n"
                     + $"tap {Shop}Panel/Btn/OriginalButton\nwait StoreGetItemView 60");
                 Assert.Contains("+ UIRoot/Popup/StoreGetItemView/ItemPrefabGroup/ItemPrefab", bought);
                 Assert.DoesNotContain("RewardTip/", bought);

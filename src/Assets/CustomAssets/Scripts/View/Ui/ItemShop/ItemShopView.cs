@@ -241,12 +241,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ItemShop
                         _itemShopCellDic.Add(keyValuePair.Key,shopItemRect);
                     }
 
-                    // The panel shows the last clicked item if there is one, or else the first
-                    // matching item. _lastSelectItem is never cleared, so if it is not in this tab
-                    // ShopItemClick ignores it and nothing is highlighted.
+                    // The panel shows the last clicked item if it is in this tab, or else the
+                    // first matching item.
                     if (whellSelect == null)
                     {
-                        if (_lastSelectItem == null)
+                        if (_lastSelectItem == null || _lastSelectItem.StoreType != ModelView.ToggleIndex)
                         {
                             whellSelect = keyValuePair.Value;
                         }
