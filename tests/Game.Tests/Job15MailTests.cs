@@ -23,6 +23,8 @@ namespace Game.Tests
             using var game = HostGame.Start();
             var state = game.Server.State;
             var can = state.Resources[ResourceType.Can];
+            // The reward mails ask for client 0.9 or later: this client (1.0.0) takes their rewards.
+            NoObjSingleton<MailManager>.Instance.GetMailList().ForEach(m => m.GetAttachmentMinVersion = "0.9");
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");
             Assert.True(game.Shows("Server maintenance"));
             Assert.True(game.Shows("Raider scouted your city."));

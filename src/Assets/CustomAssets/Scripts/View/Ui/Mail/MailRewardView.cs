@@ -143,9 +143,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             }
         }
         /// <summary>
-        /// Compares dotted versions part by part, driven by the client's part count; missing mail
-        /// parts count as 0 and unparsable parts as 0. Example: client 1.2.3 against 1.3 fails at 2
-        /// &lt; 3. Returns false only when some client part is lower; an empty minimum always
+        /// Compares dotted versions part by part over the longer part count; missing parts on
+        /// either side count as 0 and unparsable parts as 0. Example: client 1.2.3 against 1.3 fails at 2
+        /// &lt; 3. Returns false only when the first differing client part is lower; an empty minimum always
         /// passes.
         /// </summary>
         private bool CheckVersion(string clientversion, string mailversion)
@@ -153,10 +153,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             if (string.IsNullOrEmpty(mailversion)) return true;
             var cstr = clientversion.Split('.');
             var mstr = mailversion.Split('.');
-            for (int i = 0; i < cstr.Length; i++)
+            for (int i = 0; i < System.Math.Max(cstr.Length, mstr.Length); i++)
             {
-                int c;
-                int.TryParse(cstr[i], out c);
+                int c = 0;
+                if (cstr.Length - 1 >= i)
+                {
+                    int.TryParse(cstr[i], out c);
+                }
                 int m;
                 if (mstr.Length - 1 >= i)
                 {
@@ -166,11 +169,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 {
                     m = 0;
                 }
-                // A higher client part does not end the check, so 2.0 against 1.5 returns false at
-                // 0 < 5.
+                // A higher client part ends the check, so 2.0 against 1.5 returns true at 2 > 1.
                 if (c < m)
                 {
                     return false;
+                }
+                if (c > m)
+                {
+                    return true;
                 }
             }
             return true;
