@@ -211,12 +211,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             ArmyGroup.gameObject.SetActive(false);
             DefendHeroHeadGroup.gameObject.SetActive(false);
             EffectContent.gameObject.SetActive(false);
+            ReinforcementPart.SetActive(true);
 
             // Towers and traps only belong to player cities; other point types never show them.
             if (_currentMail.ScoutContent.PointType != WorldPointType.PointtypeUser)
             {
                 TowerContent.SetActive(false);
                 TrapPart.SetActive(false);
+            }
+            else
+            {
+                TowerContent.SetActive(true);
+                TrapPart.SetActive(true);
             }
 
             // The resource-field check comes first, so resource points never list resource
@@ -227,6 +233,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             }
             else
             {
+                ResourcePart.SetActive(true);
                 var reward = _currentMail.ScoutContent.Resource;
                 // A resource type missing from the map is shown as 0.
                 long can = 0, metal = 0, stell = 0, oil = 0;
@@ -401,11 +408,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 
 
         /// <summary>
-        /// Unlike the tower list, FortTran is not cleared here, so each Refresh that reaches this
-        /// adds trap cells again.
+        /// Like the tower list, FortTran is cleared before the trap cells are added.
         /// </summary>
         private void AddBattleFort()
         {
+            FortTran.DestroyAllChildren();
             List<ArmyInfo> trapList = new List<ArmyInfo>();
 
             trapList.AddRange(_currentMail.ScoutContent.Traps);
@@ -440,10 +447,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
 
 
         /// <summary>
-        /// Hero heads are appended without clearing DefendHeroHeadGroup first.
+        /// Hero heads are added after clearing DefendHeroHeadGroup first.
         /// </summary>
         private void AddHeroHeadCell()
         {
+            DefendHeroHeadGroup.DestroyAllChildren();
             var heroList = ModelView.CurrentMailInfo.ScoutContent.DefendHeroInfo;
             if (heroList != null)
             {
@@ -458,11 +466,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
         }
 
         /// <summary>
-        /// Support cells are appended without clearing SupportPlayerGroup first; each cell gets the
+        /// Support cells are added after clearing SupportPlayerGroup first; each cell gets the
         /// report's radar level so it can hide details itself.
         /// </summary>
         private void AddSupportPlayer()
         {
+            SupportPlayerGroup.DestroyAllChildren();
             var supportPlayerCount = ModelView.CurrentMailInfo.ScoutContent.SupportInfo.Count;
             for (int i = 0; i < supportPlayerCount; i++)
             {
