@@ -40,6 +40,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
 
         private bool _isDefend;
         private MarchInfo _marchInfo;
+        private int _index = 1;
 
         public void OnEnable()
         {
@@ -53,9 +54,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui
 
         public void RefreshCount(MarchInfo info)
         {
-            // Always 1 here, so a refresh relabels the block as troop 1 whatever index SetData was
-            // first given.
-            int index = 1;
+            // The index SetData was last given, so a refresh keeps the block's troop number.
+            int index = _index;
 
             // Ignores the passed info and rebuilds from player data for the stored march id;
             // blocks never filled by SetData are skipped.
@@ -83,6 +83,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
         {
          
             _marchInfo = marchInfo;
+            _index = index;
 
             Title.text = LangUtil.GetString("UI_TroopList_Text_Troop{0}", index.ToString());
 
