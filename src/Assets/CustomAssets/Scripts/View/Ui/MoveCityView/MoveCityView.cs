@@ -108,9 +108,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MoveCityView
             UserCity.SetActive(false);
             // The preview city objects are owned by this window once Start reparents them, so they
             // are destroyed here; reopening needs a fresh UserCityList.
-            foreach (var kv in ModelView.CityParam.UserCityList)
+            if (ModelView.CityParam != null)
             {
-                Destroy(kv.Value);
+                foreach (var kv in ModelView.CityParam.UserCityList)
+                {
+                    Destroy(kv.Value);
+                }
             }
             // Clears the alliance-building mode that Start turned on.
             Utility.SafePostEvent(SelectedTileFxModel.MoveAllianceAction, false);
