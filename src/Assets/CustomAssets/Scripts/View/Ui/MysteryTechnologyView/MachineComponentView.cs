@@ -40,6 +40,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView
         [SerializeField]
         protected Transform bgRoot;
         private GameObject _bgGo;
+        private GameObject _bgPre;
 
         [SerializeField]
         protected MachineComponentRect MachineComponentRect;
@@ -65,6 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView
 
             // The machine update event is removed in OnDestroy, not OnDisable, so the title and
             // effect keep following updates while the window is disabled.
+            EventHelper.OnUpdateMachineInfoAction -= OnUpdateMachineInfoAction;
             EventHelper.OnUpdateMachineInfoAction += OnUpdateMachineInfoAction;
             
         }
@@ -124,11 +126,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView
         private void ShowContent()
         {
             MachineBasic gdsMachineBasic =  GdsManager.Instance.GetGds<GdsMachineBasic>().GetItemById(_machineInfo.ConfigId);
-            // The background prefab is created only once per window instance. Later refreshes
-            // reuse it even if a different machine is shown.
-            if (_bgGo == null)
+            // The background is created once per background prefab. Later refreshes reuse it
+            // unless a machine with a different background is shown.
+            GameObject bgPre = CODAssetManager.Load<GameObject>(gdsMachineBasic.ImageBig);
+            if (_bgGo == null || _bgPre != bgPre)
             {
-                GameObject bgPre = CODAssetManager.Load<GameObject>(gdsMachineBasic.ImageBig);
+                if (_bgGo != null)
+                {
+                    GameObject.Destroy(_bgGo);
+                }
+                _bgPre = bgPre;
                 _bgGo = GameObject.Instantiate(bgPre, bgRoot);
             }
             // This sets the title and effect through the same path used for live updates.
