@@ -129,8 +129,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MysteryTechnologyView
             //sprite
             MachineBasic machineBasic = GdsManager.Instance.GetGds<GdsMachineBasic>().GetItemById(machineInfo.ConfigId);
             // The level table is looked up with the machine's current level. Level 0 has no row,
-            // so machineLevel would be null below.
+            // so the dialog is hidden again for such a machine.
             MachineLevel machineLevel = GdsManager.Instance.GetGds<GdsMachineLevel>().GetMachineLevelByLevel(machineInfo.ConfigId, machineInfo.Level);
+            if (machineLevel == null)
+            {
+                OnHideUseSkillView();
+                return;
+            }
 
             SkillIcon.sprite = CODUtil.GetSpriteByName(machineBasic.SkillIcon);
             SkillIcon.gameObject.SetActive(SkillIcon.sprite != null);
