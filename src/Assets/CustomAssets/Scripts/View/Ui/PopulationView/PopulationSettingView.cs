@@ -51,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PopulationView
         void OnEnable()
         {
             UpdateList();
-            RefreshWorker(_freeWorker);
+            RefreshWorker(WorkerManager.GetFreeWorkerNum(PlayerModel.PlayerData));
             RefreshWorkerAction += RefreshWorker;
         }
         void OnDisable()
