@@ -84,6 +84,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PushPopupView
                         if (playerData.IapDatas.ContainsKey(iapId))
                         {
                             IapInfo playerGiftPackage = playerData.IapDatas[iapId];
+                            EventHelper.PayFinishUpdate -= OnPayFinishCallback;
                             EventHelper.PayFinishUpdate += OnPayFinishCallback;
 
                             var cell = GiftPopupView.AddChildAsLastSibling(ContentView);
