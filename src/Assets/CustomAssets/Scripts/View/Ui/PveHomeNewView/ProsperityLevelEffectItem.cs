@@ -65,9 +65,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                 {
                     NxtTxt.text = LangUtil.GetString("UI_Prosperity_Text_Next_Level", val2);
                 } else {
-                    // next.Desc is used directly as a format string here, while every other branch
-                    // localises it first.
-                    NxtTxt.text = string.Format(next.Desc, val2);
+                    // next.Desc is localised here, as in every other branch.
+                    NxtTxt.text = LangUtil.GetString(next.Desc, val2);
                 }
                 NxtTxt.gameObject.SetActive(true);
                 UnlockTip.gameObject.SetActive(false);
