@@ -154,7 +154,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                 return;
             }
 
-            // Rows are appended on every Refresh without clearing the existing children.
+            // Rows from the previous Refresh are removed before the current rows are appended.
+            foreach (Transform child in BuildingsRoot)
+            {
+                if (child != BuildingProsperityItemPrefab.transform && child.GetComponent<BuildingProsperityItem>() != null)
+                {
+                    Destroy(child.gameObject);
+                }
+            }
+
             foreach (var item in prosperities.BuildingProspetity)
             {
                 BuildingProsperityItem prosperityItem =
