@@ -175,6 +175,10 @@ namespace Game.Tests
             Assert.Equal(0, state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count));
             game.Do($"tap {Home}MarchQueueContentGroup/MarchQueueContent/MarchQueueCell(Clone)/AllianceReturnButton");
             Assert.True(game.Until(() => state.Troops.Where(t => t.ArmyId == 1).Sum(t => t.Count) == riflemen, 300, 10));
+            // Back in the own city after the visit, the home window offers the campaign again.
+            game.Do($"tap {Home}WorldChangeCityBtnGroup/WorldChangeCityBtn\nwait BuildBtnGroup 600\nframes 10");
+            Assert.True(game.Shows($"{Home}PveButtonGroup/PveButton/OriginalButton"));
+            game.Do($"tap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\nframes 20");
 
             // A rally on the raider's city (five minutes), joined by a member: the rally window lists
             // the joined march after the leader's own, the leader sends it home, then calls the rally off (the troops stay home).

@@ -257,6 +257,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
         private void OnDestroy()
         {
             ForceGuideManager.EndModelGuideAction -= EndModelGuideAction;
+            WorldMapData.LoadSceneCompleteEventCommon -= OnCityChangeWorldClick;
             EventHelper.ItemNewGet -= OnItemNewGet;
             EventHelper.BackViewItemClick -= OnItemNewGet;
             EventHelper.CheckBuildPointUpdate -= CheckBuildPoint;
@@ -1681,8 +1682,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                     var name = LangUtil.GetString(basicData.Name);
                     var notification = LangUtil.GetString(notificaitonInfo.LanguageKey, name);
 
-                    var data = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(basicData.TypeId, building.Level + 1);
-                    var buildTime = BuildingManager.GetBuildTime(PlayerModel.PlayerData, data.BuildTime, data.Level);
+                    var buildTime = Mathf.CeilToInt((building.EndTime - Utility.GetServerTime()) / 1000f);
                     Singleton<NotificationController>.Instance.AddLocalNotification(notificaitonInfo.Id, basicData.TypeId, buildTime, notification);
                 }
             }
@@ -2004,6 +2004,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                 }
                 MailBtn.gameObject.SetActive(true);
                 HeroBtn.gameObject.SetActive(true);
+                PveButton.gameObject.SetActive(true);
                 ShowAllianceBtn();
             }
 
