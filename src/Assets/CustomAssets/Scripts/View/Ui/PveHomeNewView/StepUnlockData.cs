@@ -232,7 +232,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                     over = true;
                 }
 
-                if (!Datas[i].IsOver && CheckAble(Datas[i].Type, Datas[i].Value, Datas[i].ValueParam))
+                if (!Datas[i].IsOver && CheckAble(Datas[i].Type, Datas[i].Value, Datas[i].ValueParam)
+                    && CheckGiveHeroCondition(Datas[i].Value))
                 {
                     if (Datas[i].ObjType == StepObjEnum.Obj)
                     {
@@ -257,6 +258,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                 if (!CheckGiveHeroCondition(Datas[i].Value))
                 {
                     Datas[i].Obj.SetActive(false);
+                    Datas[i].IsOver = false;
+                    over = true;
                 }
             }
 
