@@ -128,7 +128,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
             // CreateTime is in milliseconds and the formatter takes seconds, e.g. 1700000000000
             // becomes 1700000000.
             BattleDateText.text = CommonUtils.TimeFormatYYYY_M_D_H_M(pmi.CreateTime / 1000);
-            PositionText.text = CODUtil.CoordinateFormat(report.TileCoordinate);
+            PositionText.text = report.TileCoordinate != null ? CODUtil.CoordinateFormat(report.TileCoordinate) : string.Empty;
             CODUtil.CreateLink(PositionText, OnLinkClick);
 
             // PlayerLoss is read here before its null check further down, so a report without
@@ -187,9 +187,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
         /// </summary>
         private void OnLinkClick()
         {
+            var report = MonsterReport.Parser.ParseFrom(_pmi.Content);
+            if (report.TileCoordinate == null)
+            {
+                return;
+            }
             CODWindowManager.Instance.CloseAllPopup();
             CODWindowManager.Instance.CloseWindow(UiViewEnum.MailListView);
-            var report = MonsterReport.Parser.ParseFrom(_pmi.Content);
             var p = new TileCoordinate(report.TileCoordinate.X, report.TileCoordinate.Z);
             CommonViewUtil.GotoWorldPoint(p);
         }

@@ -251,7 +251,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveResultView
                         return;
 
                     isWin = monInfo.BattleResult;
-                    tileCoord = monInfo.TileCoordinate;
+                    if (monInfo.TileCoordinate != null)
+                    {
+                        tileCoord = monInfo.TileCoordinate;
+                    }
                     foreach (TroopInfoReport player in monInfo.PlayerTroopInfoReport)
                     {
                         attInfos.Add(player);
@@ -426,6 +429,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveResultView
                 tileCoord = monInfo.TileCoordinate;
             }
             else
+            {
+                return;
+            }
+            if (tileCoord == null)
             {
                 return;
             }
