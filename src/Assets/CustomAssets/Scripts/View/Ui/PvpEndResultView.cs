@@ -127,6 +127,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             {
                 return;
             }
+            foreach (Transform child in RewardContent.transform)
+            {
+                if (child.gameObject != RewardItemPrefab)
+                {
+                    Destroy(child.gameObject);
+                }
+            }
             // Stays false when the local player is on neither side, or when the mail type is
             // neither battle kind.
             bool win = false;
@@ -158,8 +165,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
                         _pmi.BattleContent.TileCoordinate.Z.ToString());
                 }
                                                       
-                // Reward cells are only ever appended and never cleared here, so a second refresh
-                // adds duplicates to the earlier ones.
+                // Reward cells are appended here after the earlier ones were removed above.
                 foreach (var item in _pmi.BattleContent.Rewards)    // 显示玩家获得的奖励
                 {
                     var tmp = Utility.AddChildGameObjectAsLastSibling(RewardItemPrefab, RewardContent.transform);
@@ -274,6 +280,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui
                 _tileCoord = monsterMail.TileCoordinate;
             }
             else
+            {
+                return;
+            }
+            if (_tileCoord == null)
             {
                 return;
             }
