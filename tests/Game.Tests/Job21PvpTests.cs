@@ -49,6 +49,14 @@ namespace Game.Tests
             Assert.True(game.Shows("Defeat lower-level enemies first."));
             game.Do("tap UIRoot/Popup/MonsterInfo/OnCloseBtnGroup/OnCloseBtn\nframes 30");
 
+            // The hero picked and cleared again leaves the limit at 100; Auto's hero then raises it to 110 once.
+            game.Do($"tapworld 104 100\nwait MonsterInfo/OnFightBtnGroup 50\nframes 30\ntap UIRoot/Popup/MonsterInfo/OnFightBtnGroup/OnFightBtn\nwait {Final}SelectHeroes/HeroSlot1 50\n"
+                + $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}ClearBtnGroup/ClearBtn\ntap {Final}HeroOkBtnGroup/HeroOkBtn\nframes 2");
+            Assert.Equal("\"/100\"", Program.Screen.Capture()[Final + "MarchDetailGroup/MarchDetail/SoldierMaxNum"]);
+            game.Do($"tap {Final}AutoBtnGroup/AutoBtn\nframes 2");
+            Assert.Equal("\"/110\"", Program.Screen.Capture()[Final + "MarchDetailGroup/MarchDetail/SoldierMaxNum"]);
+            game.Do($"tap {Final}BackBtnGroup/BackBtn/OriginalButton\nframes 10");
+
             var won = Fight(game, new TileCoordinate(104, 100), $"tap {HeroCell}\ntap {HeroCell}\ntap {Final}HeroOkBtnGroup/HeroOkBtn\ntap {Soldier}MaxBtn");
             Assert.True(won.BattleResult);
             Assert.Equal(100, won.PlayerLoss.Involved);

@@ -325,9 +325,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             _currentSelectHero.Clear();
             FreshSelectList();
             MarchDetail.Up(_currentSelectHero);
-            // Unlike OnHeroClick, this adds the hero bonus to BaseMaxSoldier here and does not
-            // call UpdateBaseMaxSoldier.
-            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier + MarchDetail.GetHeroUpSoldier() : System.Math.Min(ModelView.BaseMaxSoldier + MarchDetail.GetHeroUpSoldier(), ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
+            // As in OnHeroClick, the model's base cap is updated with the heroes' troop bonus.
+            ModelView.UpdateBaseMaxSoldier(MarchDetail.GetHeroUpSoldier());
+            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier : System.Math.Min(ModelView.BaseMaxSoldier, ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
             MarchDetail.SetMaxSoldier(max);
             SoldierListList.SetMaxSoldier(max);
             HeroList2Detail.SetMaxSoldier(max);
@@ -367,7 +367,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             }
             FreshSelectList();
             MarchDetail.Up(_currentSelectHero);
-            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier + MarchDetail.GetHeroUpSoldier() : System.Math.Min(ModelView.BaseMaxSoldier + MarchDetail.GetHeroUpSoldier(), ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
+            ModelView.UpdateBaseMaxSoldier(MarchDetail.GetHeroUpSoldier());
+            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier : System.Math.Min(ModelView.BaseMaxSoldier, ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
             MarchDetail.SetMaxSoldier(max);
             SoldierListList.SetMaxSoldier(max);
             HeroList2Detail.SetMaxSoldier(max);
