@@ -29,7 +29,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpHudView
                 if (fromHero == null) {
                     EDebug.LogError(string.Format("获取Hero表ID为{0}的数据时为空", from.Entity.PvpArmyConfig.HeroConfigId));
                 }
-                fromtName = LangUtil.GetString(fromHero.Name);
+                fromtName = fromHero != null ? LangUtil.GetString(fromHero.Name) : string.Empty;
             } else {
                 fromtName = LangUtil.GetString("IDS_Desc_Build_Base_Defense_Tower");
             }
@@ -39,7 +39,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpHudView
                 if (targetHero == null) {
                     EDebug.LogError(string.Format("获取Hero表ID为{0}的数据时为空", target.Entity.PvpArmyConfig.HeroConfigId));
                 }
-                targetName = LangUtil.GetString(targetHero.Name);
+                targetName = targetHero != null ? LangUtil.GetString(targetHero.Name) : string.Empty;
             } else {
                 targetName = LangUtil.GetString("IDS_Desc_Build_Base_Defense_Tower");
             }
