@@ -239,8 +239,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
 
         private void UpdateCell()
         {
-            // Releasing here detaches nothing: the camera and raw image still hold the texture
-            // object created in InitHeroDisplayCamera.
+            // Releasing here detaches and destroys the texture; it is rebuilt when a hero model
+            // is shown again.
             ReleaseHeroDisplayRenderTexture();
             for (int i = 0; i < ScrollContent.transform.childCount; i++)
             {
@@ -374,6 +374,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
 
         private void UpdateHeroModel(string modelName)
         {
+            if (HeroDisplayRenderTexture == null)
+            {
+                InitHeroDisplayCamera();
+            }
             // Old models are cleared inside the callback, so the slot is emptied when the load
             // finishes, not when requested.
             CODAssetManager.LoadAsync<GameObject>(modelName, (t) => {
@@ -417,7 +421,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
             if (HeroDisplayRenderTexture != null)
             {
                 // Release frees the GPU memory; the field is nulled so a second call is a no-op.
+                HeroModelCamera.enabled = false;
+                HeroModelCamera.targetTexture = null;
+                HeroDisplayImg.texture = null;
                 HeroDisplayRenderTexture.Release();
+                Destroy(HeroDisplayRenderTexture);
                 HeroDisplayRenderTexture = null;
             }
 
