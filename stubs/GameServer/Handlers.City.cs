@@ -1830,8 +1830,8 @@ namespace GameServer
 
         /// <summary>
         /// ReqUpgradeTechnologyInstant: the tech's next level at once, under the same conditions, for
-        /// the diamonds the research window shows (ScienceResearchView: the costs' shortfall, and the
-        /// research time's price counted twice); the costs held are spent.
+        /// the diamonds the research window shows (ScienceResearchView: the costs' shortfall and the
+        /// research time's price); the costs held are spent.
         /// </summary>
         private static IEnumerable<Reply> UpgradeTechnologyInstant(byte[] request, StandInServer.Session session)
         {
@@ -1842,7 +1842,7 @@ namespace GameServer
             var row = CityTechLevel(req.TechId, level);
             var cost = CityPairs(row?.ResCost);
             var code = CityResearchCode(state, req.TechId, level, row);
-            if (code == CmdWrapper.Types.ResultCode.Success && !CityPayDiamonds(state, p => 2 * p.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, p.GetResearchTime(row.Time))
+            if (code == CmdWrapper.Types.ResultCode.Success && !CityPayDiamonds(state, p => p.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, p.GetResearchTime(row.Time))
                 + cost.Sum(c => p.ResourceExchangeToGoldByType((ResourceType)c.Key, c.Value - p.GetAllResourceByResourceType((ResourceType)c.Key))))) code = CmdWrapper.Types.ResultCode.RechargeCurrencyNotEnough;
             if (code != CmdWrapper.Types.ResultCode.Success)
             {

@@ -63,8 +63,9 @@ namespace Game.Tests
             Assert.Contains("ScienceName  \"Smelting\"", game.Do("show"));
             Assert.True(game.Shows("Lv.1</size></color>/3"));
             game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\n" + Refining);
+            Assert.Equal("\"1\"", Host.Program.Screen.Capture()["UIRoot/Popup/ScienceResearchView/GoldTextGroup/GoldText"]);
             Assert.Contains(Search + "]", game.Do("show\ntap UIRoot/Popup/ScienceResearchView/UseGoldButtonGroup/UseGoldButton\nframes 5\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 30"));
-            Assert.Equal((1, diamonds - 1 - 2), (state.City.Tech.TechLevelMap[103], state.Resources[ResourceType.Gold]));
+            Assert.Equal((1, diamonds - 1 - 1), (state.City.Tech.TechLevelMap[103], state.Resources[ResourceType.Gold]));
             game.Do("tap UIRoot/Window/ScienceSubView/BackButtonGroup/BackButton\nframes 5\ntap UIRoot/Window/ScienceView/BackButtonGroup/BackButton/OriginalButton\nframes 5");
 
             // The research centre, no longer working once its research ended, offers Details and Upgrade again.

@@ -372,10 +372,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
 
 
                     var time = PlayerModel.PlayerData.GetResearchTime(currentTLGetEntity.Time);
-                    // The time cost is added a second time here, on top of the amount already
-                    // added, so GoldText shows resources plus double the time gold.
-                    // UpdateBtnState(1) has already compared CODPoint against the smaller value.
-                    _goldSearch += PlayerModel.PlayerData.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, time);
+                    // The price is resources plus the time gold once, the same value that
+                    // UpdateBtnState(1) has already compared CODPoint against.
+                    _goldSearch = _resToGold + PlayerModel.PlayerData.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, time);
                 }
                 SearchTime.text = CommonUtils.SecondToString(_searchTime);
 
