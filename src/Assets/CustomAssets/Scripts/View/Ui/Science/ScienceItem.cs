@@ -126,7 +126,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             {
                 // Time left in seconds from millisecond server time; once negative the queue entry
                 // is dropped and the tile goes back to idle.
-                var remind = (int) (_techQueue.EndTime - Assets.CustomAssets.Scripts.Foundation.Common.Utility.GetServerTime()) /1000;
+                var remind = (int) ((_techQueue.EndTime - Assets.CustomAssets.Scripts.Foundation.Common.Utility.GetServerTime()) /1000);
                 if (remind < 0)
                 {
                     _techQueue = null;

@@ -91,7 +91,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             {
                 // EndTime and server time are in milliseconds, so the difference is divided down
                 // to whole seconds. For example, 90500 ms left shows as 90 s.
-                int currentTime = (int) (_techQueue.EndTime - Foundation.Common.Utility.GetServerTime())/1000;
+                int currentTime = (int) ((_techQueue.EndTime - Foundation.Common.Utility.GetServerTime())/1000);
                 // The division is done on the integer milliseconds before it becomes a float, so
                 // maxTime is whole seconds. If StartTime equals EndTime this is 0 and the slider
                 // value below divides by zero.

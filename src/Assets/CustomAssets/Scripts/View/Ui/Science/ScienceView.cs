@@ -107,10 +107,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             //科技研究倒计时
             if (_techQueue != null)
             {
-                // EndTime and server time are in milliseconds; the difference is cast to int
-                // before dividing, so a gap beyond int range wraps. Example: 90500 ms left gives
+                // EndTime and server time are in milliseconds; the difference is divided before
+                // the cast to int. Example: 90500 ms left gives
                 // 90 seconds.
-                int leftCostTime = (int)(_techQueue.EndTime - Utility.GetServerTime()) / 1000;
+                int leftCostTime = (int)((_techQueue.EndTime - Utility.GetServerTime()) / 1000);
                 if (leftCostTime >= 0)
                 {
                     SearchTime.text = CommonUtils.SecondToString(leftCostTime);
@@ -314,7 +314,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             TechLevel techLevel2 = PlayerModel.PlayerData.GetScienceTechLevel(tech2.Id, curTechLv2);
             if (techLevel == null)
             {
-                return -1;
+                return techLevel2 == null ? 0 : -1;
             }
             if (techLevel2 == null)
             {
@@ -337,11 +337,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                 {
                     tech2Value = RecommendFactor[tech2.Id];
                 }
-                // Only the smaller count decides; a larger count falls through to the position
+                // The smaller count comes first; equal counts fall through to the position
                 // check.
                 if (tech1Value < tech2Value)
                 {
                     return -1;
+                }
+                if (tech1Value > tech2Value)
+                {
+                    return 1;
                 }
 
                 string[] posArray = tech1.Position.Split(';');
@@ -361,6 +365,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                 if (pos1 > pos2)
                 {
                     return -1;
+                }
+                if (pos1 < pos2)
+                {
+                    return 1;
                 }
                 return 0;
             }
@@ -382,7 +390,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             TechLevel techLevel2 = PlayerModel.PlayerData.GetScienceTechLevel(tech2.Id, curTechLv2);
             if (techLevel == null)
             {
-                return -1;
+                return techLevel2 == null ? 0 : -1;
             }
             if (techLevel2 == null)
             {
@@ -400,6 +408,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                 if (techType1.Order < techType2.Order)
                 {
                     return -1;
+                }
+                if (techType1.Order > techType2.Order)
+                {
+                    return 1;
                 }
                 return 0;
             }

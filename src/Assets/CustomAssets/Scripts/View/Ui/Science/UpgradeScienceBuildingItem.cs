@@ -65,8 +65,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             {
                 // Same millisecond-to-second conversion as in ScienceView; the total is taken from
                 // EndTime minus StartTime, not from TotalTime.
-                int leftCostTime = (int)(_techQueue.EndTime - Utility.GetServerTime()) / 1000;
-                int totalCostTime = (int)(_techQueue.EndTime - _techQueue.StartTime) / 1000;
+                int leftCostTime = (int)((_techQueue.EndTime - Utility.GetServerTime()) / 1000);
+                int totalCostTime = (int)((_techQueue.EndTime - _techQueue.StartTime) / 1000);
 
                 if (leftCostTime >= 0)
                 {
