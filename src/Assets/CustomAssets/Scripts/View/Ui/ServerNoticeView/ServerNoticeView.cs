@@ -121,11 +121,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ServerNoticeView
                 BtnSure.onClick.AddListener(() =>
                 {
                     // In maintenance, the button opens support with the login player's id and name
-                    // and the last game server id. ResLoginInfo is read here without a null check.
+                    // and the last game server id. Without ResLoginInfo, the id and name are empty.
                     if (ModelView.ServerState == ResGetLoginServerInfo.Types.ServerState.ServerMaintenance)
                     {
-                        var userId = ModelView.ResLoginInfo.PlayerId.ToString();
-                        var userName = ModelView.ResLoginInfo.PlayerName;
+                        var userId = ModelView.ResLoginInfo != null ? ModelView.ResLoginInfo.PlayerId.ToString() : string.Empty;
+                        var userName = ModelView.ResLoginInfo != null ? ModelView.ResLoginInfo.PlayerName : string.Empty;
                         var regionId = PlayerPrefs.GetInt("LastGameServerId");
 
                         Singleton<ElvaUtil>.Instance.ShowElva(userName, userId, regionId.ToString(), "1");
