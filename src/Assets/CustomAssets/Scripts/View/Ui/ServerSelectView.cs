@@ -47,9 +47,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             UrlInputField.text = ModelView.Url;
             PortInputField.text = ModelView.Port.ToString();
 
-            // Refresh adds the options and the listener again each time it runs, so repeated
-            // refreshes produce duplicate entries and calls.
+            // Refresh rebuilds the options and the listener each time it runs, so repeated
+            // refreshes leave a single set of entries and one handler.
+            Options.options.Clear();
             InitOptions();
+            Options.onValueChanged.RemoveListener(ChangeSelect);
             Options.onValueChanged.AddListener(ChangeSelect);
         }
 
