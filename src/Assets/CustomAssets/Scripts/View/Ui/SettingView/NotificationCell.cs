@@ -31,13 +31,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
         private int _settingType;
 
         /// <summary>
-        /// Listeners are added on every enable but never removed here, so each re-enable adds
-        /// another pair.
+        /// Listeners are added on every enable and removed on disable, so only one pair is active.
         /// </summary>
         protected void OnEnable()
         {
             TitleCheckBox.OnValueChanged.AddListener(TitleCheckBoxClick);
             SoundCheckBox.OnValueChanged.AddListener(SoundCheckBoxClick);
+        }
+
+        protected void OnDisable()
+        {
+            TitleCheckBox.OnValueChanged.RemoveListener(TitleCheckBoxClick);
+            SoundCheckBox.OnValueChanged.RemoveListener(SoundCheckBoxClick);
         }
 
         public void SetData(int configId, int settingType)
