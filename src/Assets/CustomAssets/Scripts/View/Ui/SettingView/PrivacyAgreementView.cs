@@ -165,10 +165,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
         }
         void OnEnable()
         {
+            if (_isInitAll)
+            {
+                foreach (HyperlinkText link in _heyperLinkArr)
+                {
+                    link.onHrefClick.AddListener(OnPrivacyAllContentClick);
+                }
+            }
         }
         /// <summary>
-        /// Link listeners are removed here but added only once in InitPrivacyAll, so after the
-        /// window is disabled and enabled again the split copies no longer answer link clicks.
+        /// Link listeners are removed here and added again in OnEnable once the full policy has
+        /// been built.
         /// </summary>
         void OnDisable()
         {
@@ -428,6 +435,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
             if (total <= unit)
             {
                 _groupPrivacyAll_txt.text = strTxt;
+                _groupPrivacyAll_txt.onHrefClick.AddListener(OnPrivacyAllContentClick);
             }
             else
             {
@@ -464,8 +472,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
                     EDebug.Log("_heyperLinkArr" + _heyperLinkArr.Count);
                     link.onHrefClick.AddListener(OnPrivacyAllContentClick);
                 }
-                // Once split, the original is hidden and only the copies show the text; listeners
-                // are added only on this split path.
+                // Once split, the original is hidden and only the copies show the text.
                 _groupPrivacyAll_txt.gameObject.SetActive(false);
             }
             _isInitAll = true;
