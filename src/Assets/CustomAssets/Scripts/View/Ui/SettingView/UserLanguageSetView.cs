@@ -54,14 +54,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
             // This handler is added on every enable and never removed in OnDisable, so reopening
             // the window adds it again.
             LanguageSettingItem.OnLanguageItemSelected += OnLanguageItemSelected;
-            // One item per entry in CODUtil.OpenIsoCode is appended each time the window is
+            // One item per entry in CODUtil.OpenIsoCode is appended the first time the window is
             // enabled; existing children under RootRect are not cleared here.
-            foreach (string tableDescData in CODUtil.OpenIsoCode)
+            if (!_itemsCreated)
             {
-                LanguageSettingItem item = Prefab.AddChildAsLastSibling(RootRect);
-                item.SetData(tableDescData);
+                foreach (string tableDescData in CODUtil.OpenIsoCode)
+                {
+                    LanguageSettingItem item = Prefab.AddChildAsLastSibling(RootRect);
+                    item.SetData(tableDescData);
+                }
+                _itemsCreated = true;
             }
         }
+
+        private bool _itemsCreated;
 
         private void OnLanguageItemSelected(string isoCode)
         {
