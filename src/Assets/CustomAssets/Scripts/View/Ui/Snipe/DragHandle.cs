@@ -129,9 +129,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Snipe
                 }
                 else
                 {
-                    // No key held and no clamp: knob recentres without a callback, so the listener
-                    // keeps the last value it got.
+                    // No key held and no clamp: knob recentres and the listener is given zero
+                    // input.
                     _recttan.localPosition = Vector3.zero;
+                    CurrentStateAct(0f, 0f);
                 }
                 
             }
