@@ -27,7 +27,7 @@ namespace WorldBattleModel
         public float GetAttribute()
         {
             string rawParam = GetAttributeParam();
-            float param = float.Parse(rawParam);
+            float param = float.Parse(rawParam, System.Globalization.CultureInfo.InvariantCulture);
             return param;
         }
 
@@ -58,7 +58,7 @@ namespace WorldBattleModel
                 case ArmySkillCondition.Random:
                 {
                     string randomStr = GetConditionParam();
-                    float randomNumber = float.Parse(randomStr);
+                    float randomNumber = float.Parse(randomStr, System.Globalization.CultureInfo.InvariantCulture);
                     // Params[1] is a probability; 0.25 passes about one draw in four, and values
                     // of 1 or more always pass.
                     return rnd.NextDouble() < randomNumber;

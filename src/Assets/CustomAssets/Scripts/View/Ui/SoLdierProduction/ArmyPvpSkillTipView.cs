@@ -2,6 +2,7 @@ using Assets.CustomAssets.Scripts.Foundation.ModelView;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Foundation.Utils;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Soldier;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,13 +40,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                     var pa = ModelView.CurrentSkill.Params.Split(new[] {';'});
                     if (pa.Length == 1)
                     {
-                        // float.Parse uses the current culture and throws on non-numeric text.
-                        v1 = Mathf.Abs(float.Parse(pa[0])*100);
+                        // float.Parse uses the invariant culture and throws on non-numeric text.
+                        v1 = Mathf.Abs(float.Parse(pa[0], CultureInfo.InvariantCulture)*100);
                     }
                     else if (pa.Length == 2)
                     {
-                        v1 = Mathf.Abs(float.Parse(pa[0])*100);
-                        v2 = Mathf.Abs(float.Parse(pa[1])*100);
+                        v1 = Mathf.Abs(float.Parse(pa[0], CultureInfo.InvariantCulture)*100);
+                        v2 = Mathf.Abs(float.Parse(pa[1], CultureInfo.InvariantCulture)*100);
                     }
                 }
                
