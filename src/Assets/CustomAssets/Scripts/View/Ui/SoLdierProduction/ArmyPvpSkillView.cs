@@ -59,12 +59,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                 if (pa.Length == 1)
                 {
                     // Absolute value, so negative params display as positive percents.
-                    v1 = System.Math.Abs(float.Parse(pa[0])*100);
+                    v1 = System.Math.Abs(float.Parse(pa[0], System.Globalization.CultureInfo.InvariantCulture)*100);
                 }
                 else if (pa.Length == 2)
                 {
-                    v1 = System.Math.Abs(float.Parse(pa[0])*100);
-                    v2 = System.Math.Abs(float.Parse(pa[1])*100);
+                    v1 = System.Math.Abs(float.Parse(pa[0], System.Globalization.CultureInfo.InvariantCulture)*100);
+                    v2 = System.Math.Abs(float.Parse(pa[1], System.Globalization.CultureInfo.InvariantCulture)*100);
                 }
             }
 
