@@ -132,7 +132,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoLdierProduction
         private void OnConfirmButtonClick()
         {
             // Uses _armyInfo from the last refresh; sends the slider value truncated to an int.
-            PlayerNetManager.RequestDismissArmy(_armyInfo.ArmyId, (int)Bar.value);
+            if (_armyInfo != null)
+            {
+                PlayerNetManager.RequestDismissArmy(_armyInfo.ArmyId, (int)Bar.value);
+            }
             Close();
         }
 
