@@ -233,9 +233,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             SoldierName.text = LangUtil.GetString(ad.Name);
             this.SoldierImg.sprite = CODUtil.GetSpriteByName(ad.IconS, CODUtil.DefaultItemIcon);
             LevelTxt.text = ad.TypeId.ToString();
-            // The upgrade check uses _ad, which this method never assigns; it holds whatever an
-            // earlier Set call stored, or null.
-            _canUpgrade = ArmyManager.UpgradeCheck(PlayerModel.PlayerData, _ad);
+            // The upgrade check uses the arms data looked up for this campaign army; _ad is not
+            // assigned here.
+            _canUpgrade = ArmyManager.UpgradeCheck(PlayerModel.PlayerData, ad);
             UpgradeMark.SetActive(_canUpgrade);
 
         }
