@@ -37,13 +37,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                 return;
             }
 
-            // A null queue clears the slot. _currentcard is not reset here, but Unity's overloaded
-            // null check treats a destroyed card as null, so the next queue creates a new one.
+            // A null queue clears the slot. _currentcard is reset here, because Destroy is deferred
+            // to the end of the frame, so the next queue creates a new one.
             if (paq == null)
             {
                 if (_currentcard != null)
                 {
                     Destroy(_currentcard.gameObject);
+                    _currentcard = null;
                 }
             }
             else
