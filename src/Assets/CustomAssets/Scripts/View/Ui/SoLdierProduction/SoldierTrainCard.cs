@@ -43,8 +43,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 
         private void OnCancleClick()
         {
-            // Uses the entry from the last SetQueue; clicking before SetQueue has run would
-            // dereference a null _paq.
+            // Uses the entry from the last SetQueue; without an army entry the click does nothing.
+            if (_paq == null)
+                return;
             PlayerNetManager.CancelTrainArmy(_paq.Id);
         }
 
@@ -98,6 +99,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         public void SetTreatQueue(Com.Albetro.Cod.Protocol.HospitalQueueInfo hospitalQueueInfo)
         {
             _hospitalQueueInfo = hospitalQueueInfo;
+            _paq = null;
 
             if (CancleBtn != null)
                 CancleBtn.gameObject.SetActive(_hospitalQueueInfo.EndTime > Utility.GetServerTime());
