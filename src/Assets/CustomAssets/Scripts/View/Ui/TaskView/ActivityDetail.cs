@@ -295,13 +295,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         }
       }
 
-      // Only items.Count is checked here. The currency rows added above are not counted, so up to
-      // six extra rows can exist while the buttons stay hidden.
-      if (items.Count < 5)
-      {
-        LeftBtn.gameObject.SetActive(false);
-        RightBtn.gameObject.SetActive(false);
-      }
+      // Every row added above is counted, including the currency rows.
+      LeftBtn.gameObject.SetActive(_rewardList.Count >= 5);
+      RightBtn.gameObject.SetActive(_rewardList.Count >= 5);
     }
 
     private ItemRectForDailyItem AddItem(int id, int num, int tag)
@@ -334,11 +330,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         _rewardList.Add(ie1);
       }
 
-      if (crd.List.Count < 5)
-      {
-        LeftBtn.gameObject.SetActive(false);
-        RightBtn.gameObject.SetActive(false);
-      }
+      LeftBtn.gameObject.SetActive(crd.List.Count >= 5);
+      RightBtn.gameObject.SetActive(crd.List.Count >= 5);
     }
     #endregion
 
