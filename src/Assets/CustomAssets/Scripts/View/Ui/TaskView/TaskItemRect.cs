@@ -120,13 +120,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             {
                 ItemRect ir5 = AddItem(4, dsDrop.Powder, true);
             }
-            // When ItemId is longer than Count the mismatch is logged but itemCounts[i] is still
-            // read.
+            // When ItemId is longer than Count the mismatch is logged and the ids without a count
+            // are skipped.
             for (int i = 0; i < itemIDs.Count; ++i)
             {
                 if (i >= itemCounts.Count)
                 {
                     EDebug.LogError("dropId : " + _taskGds.DropShowId + " Id:num dont match ");
+                    continue;
                 }
 
                 // An item is listed only if CheckActivityItemStatus accepts its id for this
