@@ -223,8 +223,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
 
             foreach (KeyValuePair<int, TrapSelectRect> pair in _cardlist)
             {
-                // Every card is rebuilt on each refresh, placeholders included, because their
-                // dictionary keys depend on the list length.
+                // Every card is rebuilt on each refresh, placeholders included.
                 Destroy(pair.Value.gameObject);
             }
             _cardlist.Clear();
@@ -240,9 +239,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
                 _cardlist.Add(id, prefab);
 
             }
-            // Trailing placeholder keys are list.Count+2 down to list.Count; with 5 traps that
-            // gives 7, 6 and 5. Add throws if one of these equals a real trap id.
-            AddEmptyCell(3, list.Count + 3);
+            // Trailing placeholders get keys -4, -5 and -6, which cannot clash with positive trap
+            // ids or the leading placeholders.
+            AddEmptyCell(3, -3);
             //默认值为0时，显示已建造的，否则就第一个
             if (_currSelectedTrapId == 0)
             {
