@@ -179,13 +179,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Weapon
 
         /// <summary>
         /// Shown when the selected grade has no lower grade to combine from, or needs zero parts.
-        /// It moves the selection one grade up. A null from GetItemByTypeAndRare would throw at
-        /// targeParts.Id, so this relies on a higher grade existing.
+        /// It moves the selection one grade up, and does nothing when there is no higher grade.
         /// </summary>
         private void OnExchangeBackButtonClick()
         {
             var targeParts = GdsManager.Instance.GetGds<GdsWeaponParts>()
                 .GetItemByTypeAndRare(_currSelectWeaponPart.Type, _currSelectWeaponPart.Rare + 1);
+            if (targeParts == null)
+                return;
             var targeItemInfo = new ItemAgent
             {
                 Type = Com.Albetro.Cod.Protocol.RewardType.Parts,
