@@ -138,6 +138,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             this.TipsView.SetData(weaponBasic.WeaponSkillId, 1, TipsType.Skill);
 
             // 加属性
+            for (int i = AdditiveAtbList.childCount - 1; i >= 0; i--)
+            {
+                var child = AdditiveAtbList.GetChild(i);
+                if (child != AdditiveAtbCellClone.transform && child.GetComponent<WeaponAdditiveAtbCell>() != null)
+                {
+                    Destroy(child.gameObject);
+                }
+            }
             foreach (var item in _weaponInfo.SecondAttr)
             {
                 // Added as first sibling, so rows appear in reverse order of SecondAttr.
