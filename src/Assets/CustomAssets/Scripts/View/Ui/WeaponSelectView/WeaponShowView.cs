@@ -47,6 +47,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
         private RenderTexture _tmpTexture;
         private int _currentIndex;
         private readonly List<WeaponModel> _list = new List<WeaponModel>();
+        private bool _started;
+
+        private void OnEnable()
+        {
+            if (_started && _tmpTexture == null)
+            {
+                InitCamera();
+            }
+        }
 
         private void OnDisable()
         {
@@ -73,6 +82,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             SmgTog.onValueChanged.AddListener(OnToggleChange);
             InfoRect.CloseAction = OnInfoRectClose;
             InitCamera();
+            _started = true;
             ShowGuns(WeaponListType.All);
         }
 
