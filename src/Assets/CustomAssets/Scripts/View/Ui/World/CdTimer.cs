@@ -40,7 +40,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
         {
             // Server time is in milliseconds. For example, 100 s after StartTs with Duration 400
             // the slider shows 0.25.
-            var rest = Utility.GetServerTime() / 1000f - _t.StartTs;
+            var rest = Utility.GetServerTime() / 1000d - _t.StartTs;
             Progress.value = (float) rest / _t.Duration;
             TextTime.text = CommonUtils.SecondToString((int) rest);
         }
