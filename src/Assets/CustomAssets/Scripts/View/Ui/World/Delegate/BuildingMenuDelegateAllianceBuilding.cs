@@ -150,8 +150,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
 
         public override void OnBtn3Click()
         {
-            // When the radar check passes, scouting is blocked and an upgrade tip is shown.
-            if (RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarDefenceSoldierNum, -1))
+            // When the radar check fails, scouting is blocked and an upgrade tip is shown.
+            if (!RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarDefenceSoldierNum, -1))
             {
                 Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("UI_Radar_Name_Radar_Upgrade_Scout"));
                 return;
