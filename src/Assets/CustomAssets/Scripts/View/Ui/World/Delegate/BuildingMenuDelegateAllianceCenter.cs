@@ -47,8 +47,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
 				this.VarDelegate.SetButtonImg(1, "Final_Icon_common_065");
 				this.VarDelegate.SetButtonText(1, 51801);
 				// A negative BuildSpeed switches a member's menu to the attack, rally and scout
-				// slots 2-4. OnBtn2Click tests this before the alliance check, so the slot 2 label
-				// and its action stay in step.
+				// slots 2-4. OnBtn2Click tests this together with the alliance check, so the slot 2
+				// label and its action stay in step.
 				if (this.VarDelegate.ModelView.Wpoint.AllianceBuilding.BuildSpeed < 0f)
 				{
 					this.VarDelegate.SetButtonImg(2, "icon_attack");
@@ -164,10 +164,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
 
 		public override void OnBtn2Click()
 		{
-			// This negative-BuildSpeed branch is checked before membership, so it applies to
-			// members and outsiders alike. It returns early; NormalAttackSure closes the menu
+			// This negative-BuildSpeed branch applies only to members of the owning alliance,
+			// matching Setup. It returns early; NormalAttackSure closes the menu
 			// itself, and the close only happens after confirmation when the shield box is shown.
-			if (this.VarDelegate.ModelView.Wpoint.AllianceBuilding.BuildSpeed < 0f)
+			if (PlayerModel.PlayerData.IsInAlliance() && this.VarDelegate.ModelView.Wpoint.AllianceBuilding.AllianceId == PlayerModel.PlayerData.GetAllianceInfo().AllianceId && this.VarDelegate.ModelView.Wpoint.AllianceBuilding.BuildSpeed < 0f)
 			{
 				if (PlayerData.SelfWorldPointData != null && PlayerData.SelfWorldPointData.PlayerMsg.IsShield)
 				{
