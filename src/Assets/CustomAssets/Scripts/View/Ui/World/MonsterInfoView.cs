@@ -75,10 +75,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             // DropShow is a ';'-separated list of item ids, for example "1001;1002" gives two
             // cells. int.Parse throws on an empty entry, so a trailing ';' breaks the refresh.
             var dropInfo = enemySet.DropShow.Split(';');
+            for (int i = Scroll.content.childCount - 1; i >= 0; i--)
+            {
+                Destroy(Scroll.content.GetChild(i).gameObject);
+            }
             foreach (var rewardInfo in dropInfo)
             {
-                // Cells are appended and existing children are never removed, so a second Refresh
-                // adds the drop list again.
+                // Cells are appended after the children from an earlier Refresh are removed.
                 var cell = Instantiate(ItemPrefab, Scroll.content, false);
                 cell.GetComponent<RectTransform>().sizeDelta = new Vector2(180, 180);
                 cell.SetItemId(int.Parse(rewardInfo));
