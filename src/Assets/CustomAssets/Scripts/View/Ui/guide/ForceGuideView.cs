@@ -188,7 +188,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.guide
 
         void OnBuildingClick()
         {
-            _tmpbuilding.SetSelect(true);
+            if (_tmpbuilding != null)
+                _tmpbuilding.SetSelect(true);
             _tmpbuilding = null;
             SuperBtnCircle.onClick.RemoveAllListeners();
             SuperBtnRect.onClick.RemoveAllListeners();
