@@ -38,7 +38,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.guide
         void OnBtnClick()
         {
             ContentObj.SetActive(false);
-            Btn.onClick.RemoveListener(OnBtnClick);
+            if (Btn != null)
+            {
+                Btn.onClick.RemoveListener(OnBtnClick);
+            }
             // Subscribe before starting the move, so a move that completes at once still raises
             // the callback and advances the guide.
             CameraHeightChangeController.CameraMoveCompleteAction += CameraMoveCompleteAction;
