@@ -141,10 +141,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.guide
         /// </summary>
         void UpdateFormation(int formationid)
         {
-            // Start and end share this one cache, so only the first formation found is ever used,
-            // even when StartFormation and EndFormation differ.
-            if (_currentformation == null)
+            // Start and end share this one cache, so it is looked up again whenever the requested
+            // Id differs from the cached one.
+            if (_currentformation == null || _currentformation.Id != formationid)
             {
+                _currentformation = null;
                 GameObject obj = GameObject.Find("FormationSceneMain");
                 if (obj == null)
                 {
