@@ -18,6 +18,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.guide
             // Unsubscribed on the first start click, so the animation plays only once.
             Loading.Loading.OnStartClickEvent += OnStartClick;
         }
+
+        private void OnDisable()
+        {
+            Loading.Loading.OnStartClickEvent -= OnStartClick;
+        }
         void OnStartClick()
         {
             Loading.Loading.OnStartClickEvent -= OnStartClick;
