@@ -201,10 +201,22 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
             _curRt = new RenderTexture((int)rawImage.rectTransform.rect.width, (int)rawImage.rectTransform.rect.height, 24);
             if (_curType == UIModelType.Army)
             {
-                // Only army cameras are pointed at the new texture; for the other types the
-                // texture is only shown in the RawImage.
+                // Army previews point the camera picked from the current army type at the new
+                // texture; the other types use their own camera.
                 ArmysCameraList[(int) _curArmsType - 1].targetTexture = _curRt;
                 ArmysCameraList[(int)_curArmsType - 1].enabled = true;
+            }
+            else if (_curType == UIModelType.Hero)
+            {
+                HeroCamera.targetTexture = _curRt;
+            }
+            else if (_curType == UIModelType.Weapon)
+            {
+                WeaponCamera.targetTexture = _curRt;
+            }
+            else if (_curType == UIModelType.Building)
+            {
+                BuildingCamera.targetTexture = _curRt;
             }
             
             rawImage.texture = _curRt;
