@@ -406,7 +406,8 @@ namespace Assets.CustomAssets.Scripts.View.World
             }
 
             // Closes the menu only when it was opened for a march and not from a march line.
-            if (menu.ModelView.MenuParam.marchInfo != null && !menu.ModelView.MenuParam.isMarchLine)
+            if (menu.ModelView.MenuParam.marchInfo != null && !menu.ModelView.MenuParam.isMarchLine
+                && menu.ModelView.MenuParam.marchInfo.MarchId == ModelView.MarchInfo.MarchId)
             {
                 CODWindowManager.Instance.CloseWindow(UiViewEnum.BuildingMenu);
             }
