@@ -97,10 +97,11 @@ namespace Assets.CustomAssets.Scripts.View.World {
 	        }
 
 	        /// <summary>
-	        /// Each call starts another endless loop; nothing stops it, so repeated calls stack
-	        /// their shots.
+	        /// Each call replaces the previous endless loop with a new one, so repeated calls do
+	        /// not stack their shots.
 	        /// </summary>
 	        public void Attack(int randomPose, Vector3 target) {
+                StopAllCoroutines();
                 StartCoroutine(AttackInternal(randomPose, target));
 	        }
 
@@ -210,6 +211,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
             }
 
             public void Attack(int randomPose, Vector3 target) {
+                StopAllCoroutines();
                 StartCoroutine(AttackInternal(randomPose, target));
             }
 
@@ -338,6 +340,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
         protected ITroopAi _truck;
         protected ITroopAi _aircraft;
         protected ITroopAi _worldBoss;
+        private Coroutine _attackWait;
 
         public void AnimationEvent() {
             
@@ -348,6 +351,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
         /// fresh ones.
         /// </summary>
         public void Clearup() {
+            Utility.UtilityStopCoroutine(_attackWait);
             var troopAis = AllTroops();
             for (var i = 0; i < troopAis.Count; i++) {
                 SpawnPoolReference.Current.Despawn(troopAis[i].Trans);
@@ -395,12 +399,9 @@ namespace Assets.CustomAssets.Scripts.View.World {
 
             if (march.MarchAction == MarchAction.AttackAlliance || march.MarchAction == MarchAction.MassAttackAllianceBuilding ||
                 march.MarchAction == MarchAction.Monster || march.MarchAction == MarchAction.Player) {
-                // Infantry that were already spawned mean this march has been set up, so the move
-                // or attack state is not updated again.
-                if (_soldiers != null && _soldiers.Count != 0) {
-                    return;
-                }
-
+                // Infantry that were already spawned are kept; the move or attack state below is
+                // still updated.
+                if (_soldiers == null || _soldiers.Count == 0) {
                 _soldiers = new List<ITroopAi>();
                 for (var i = 0; i < SoliderRoots.Length; i++) {
                     var root = SoliderRoots[i];
@@ -409,6 +410,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
                     ai.transform.localPosition = Vector3.zero;
 
                     _soldiers.Add(ai);
+                }
                 }
 
                 if (_tank == null) {
@@ -463,7 +465,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
                 // they fire.
                 if (Ani.GetCurrentAnimatorStateInfo(0).IsName("TroopMatch")) {
                     Ani.SetTrigger("attack");
-                    Utility.DoWait(() => {
+                    _attackWait = Utility.DoWait(() => {
                         for (var i = 0; i < troopAis.Count; i++) {
                             troopAis[i].Trans.gameObject.SetActive(true);
                             troopAis[i].Attack(pos, target);
