@@ -23,11 +23,18 @@ namespace Assets.CustomAssets.Scripts.View.World {
         private Coroutine _attackCoroutine;
         private Coroutine _deathCoroutine;
         private bool _isLoading;
+        private string _loadingModel;
         private readonly Dictionary<string, GameObject> _models = new Dictionary<string, GameObject>();
 
         protected void Start() {
             MarchArmy.OnMonsterAttack += OnMonsterAttack;
             EventHelper.OnWorldPointDeathChange += OnWorldMonsterDeath;
+        }
+
+        protected override void OnDestroy() {
+            base.OnDestroy();
+            MarchArmy.OnMonsterAttack -= OnMonsterAttack;
+            EventHelper.OnWorldPointDeathChange -= OnWorldMonsterDeath;
         }
 
         /// <summary>
@@ -38,11 +45,13 @@ namespace Assets.CustomAssets.Scripts.View.World {
                 ModelView.PointDataData != null && ModelView.PointDataData.MonsterMsg != null &&
                 march.GetMarchInfo().To.X == ModelView.PointDataData.Coord.X && march.GetMarchInfo().To.Z == ModelView.PointDataData.Coord.Z) {
                 _marchId = march.GetMarchInfo().MarchId;
-                // Throws if the model has not finished loading, because _currentModel is not in
+                // Skipped if the model has not finished loading, because _currentModel is not in
                 // _models yet.
-                var animators = _models[_currentModel].GetComponentsInChildren<Animator>();
-                if (animators.Length > 0) {
-                    animators[0].SetTrigger("fire");
+                if (_currentModel != null && _models.ContainsKey(_currentModel)) {
+                    var animators = _models[_currentModel].GetComponentsInChildren<Animator>();
+                    if (animators.Length > 0) {
+                        animators[0].SetTrigger("fire");
+                    }
                 }
                 if (_attackCoroutine != null) {
                     StopCoroutine(_attackCoroutine);
@@ -62,9 +71,11 @@ namespace Assets.CustomAssets.Scripts.View.World {
                     break;
                 }
             }
-            var animators = _models[_currentModel].GetComponentsInChildren<Animator>();
-            if (animators.Length > 0) {
-                animators[0].SetTrigger("idle");
+            if (_currentModel != null && _models.ContainsKey(_currentModel)) {
+                var animators = _models[_currentModel].GetComponentsInChildren<Animator>();
+                if (animators.Length > 0) {
+                    animators[0].SetTrigger("idle");
+                }
             }
             StopCoroutine(_attackCoroutine);
             _attackCoroutine = null;
@@ -91,16 +102,22 @@ namespace Assets.CustomAssets.Scripts.View.World {
                 _currentModel = enemyField.Model;
                 if (_models.ContainsKey(enemyField.Model)) {
                     _models[enemyField.Model].SetActive(true);
-                } else if (!_isLoading) {
+                } else if (!_isLoading || _loadingModel != enemyField.Model) {
                     _isLoading = true;
+                    _loadingModel = enemyField.Model;
                     CODAssetManager.LoadAsync<GameObject>(enemyField.Model, obj => {
-                        // The loaded model stays active even if Init has since moved on to a
-                        // different monster.
+                        // The loaded model is shown only if it is still the model for the
+                        // current monster.
                         var copy = Instantiate(obj, transform);
                         if (!_models.ContainsKey(enemyField.Model)) {
                             _models.Add(enemyField.Model, copy);
+                            copy.SetActive(enemyField.Model == _currentModel);
+                        } else {
+                            Destroy(copy);
                         }
-                        _isLoading = false;
+                        if (_loadingModel == enemyField.Model) {
+                            _isLoading = false;
+                        }
                     });
                 }
             }
@@ -126,7 +143,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
         /// </summary>
         private void OnWorldMonsterDeath(TileCoordinate coord) {
             if (ModelView.PointDataData != null && ModelView.PointDataData.MonsterMsg != null 
-                && ModelView.PointDataData.Coord.X == coord.X && ModelView.PointDataData.Coord.Z == coord.Z && _models.ContainsKey(_currentModel)) {
+                && ModelView.PointDataData.Coord.X == coord.X && ModelView.PointDataData.Coord.Z == coord.Z && _currentModel != null && _models.ContainsKey(_currentModel)) {
                 if (_deathCoroutine != null) {
                     StopCoroutine(_deathCoroutine);
                 }
