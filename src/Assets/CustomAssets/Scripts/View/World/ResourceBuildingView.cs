@@ -17,6 +17,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
         private MaterialPropertyBlock _prop;
         private SpriteRenderer _hintRenderer;
         private bool _isLoading;
+        private string _pendingModel;
         private readonly Dictionary<string, GameObject> _models = new Dictionary<string, GameObject>();
 
         /// <summary>
@@ -48,6 +49,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
             } else if (wp.HostUUID != 0 && wp.HostUUID != PlayerModel.PlayerData.Id) {
                 EnemyCollect.SetActive(true);
             }
+            _pendingModel = resourceField.Model;
             if (_models.ContainsKey(resourceField.Model)) {
                 _models[resourceField.Model].SetActive(true);
             } else {
@@ -70,6 +72,12 @@ namespace Assets.CustomAssets.Scripts.View.World {
                     _models.Add(obj.name, copy);
                 }
                 _isLoading = false;
+                if (model != _pendingModel) {
+                    copy.SetActive(false);
+                    if (!_models.ContainsKey(_pendingModel)) {
+                        AddResModel(_pendingModel);
+                    }
+                }
             });
         }
 
