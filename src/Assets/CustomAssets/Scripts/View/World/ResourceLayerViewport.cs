@@ -57,6 +57,17 @@ namespace Assets.CustomAssets.Scripts.View.World
         void OnDisable()
         {
             WorldMapModelView.ViewportMoved -= RefreshView;
+
+            // Deactivation stops any running coroutine; drop a partial Init so the next move starts it cleanly.
+            if (!_inited)
+            {
+                foreach (var tile in ViewTiles.Values)
+                {
+                    Destroy(tile.gameObject);
+                }
+                ViewTiles.Clear();
+            }
+            _isRefreshing = false;
         }
 
         void Update()
