@@ -46,6 +46,13 @@ namespace Assets.CustomAssets.Scripts.View.World
             EventHelper.OnWorldPointDeathChange += OnWorldBossDeath;
         }
 
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            MarchArmy.OnMonsterAttack -= OnMonsterAttack;
+            EventHelper.OnWorldPointDeathChange -= OnWorldBossDeath;
+        }
+
         void OnMonsterAttack(MarchArmy march)
         {
             // Only a march that is in Battle and whose target coordinate matches this boss point's
@@ -59,6 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.World
 
                 // _currentModel is only set once GoInit finishes, so this lookup expects loading
                 // to be complete.
+                if (_currentModel == null || !_models.ContainsKey(_currentModel)) return;
                 _models[_currentModel].gameObject.SetActive(true);
 
 
@@ -256,7 +264,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             if (ModelView.PointDataData != null && ModelView.PointDataData.WorldBoss != null && ModelView.PointDataData.Coord.Equals(coord))
             {
                 // This is skipped if the model for this point never loaded.
-                if (_models.ContainsKey(_currentModel))
+                if (_currentModel != null && _models.ContainsKey(_currentModel))
                 {
                     // Stopping the attack loop keeps it from turning the boss or firing during the
                     // death animation.
