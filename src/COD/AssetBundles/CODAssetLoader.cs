@@ -52,8 +52,8 @@ namespace COD.AssetBundles
                 if (assetInfo != null)
                 {
                     // GetAssetInfoFromCache also returns null for an entry whose Asset was
-                    // destroyed. Such a stale key still exists, and Add would throw for it.
-                    _objectCache.Add(assetName, assetInfo);
+                    // destroyed. Such a stale key still exists and is overwritten here.
+                    _objectCache[assetName] = assetInfo;
                 }
                 else
                 {
@@ -126,14 +126,14 @@ namespace COD.AssetBundles
                         // Two async loads of the same name can both miss the cache. The one
                         // finishing second reuses the first entry and discards its own result, so
                         // the count stays on one object.
-                        if (_objectCache.ContainsKey(assetName))
+                        if (GetAssetInfoFromCache(assetName) != null)
                         {
                             assetInfoFromCache = _objectCache[assetName];
                         }
                         else
                         {
                             assetInfoFromCache = infoFromAsyn;
-                            _objectCache.Add(assetName, infoFromAsyn);
+                            _objectCache[assetName] = infoFromAsyn;
                         }
                         // Counted after the load completes, so an Unload issued before the
                         // callback fires finds no entry.
@@ -231,7 +231,7 @@ namespace COD.AssetBundles
             if (typeof(T) == typeof(UnityEngine.Sprite))
             {
                 GameObject go = assetData as GameObject;
-                SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
+                SpriteRenderer sprite = go != null ? go.GetComponent<SpriteRenderer>() : null;
                 if (sprite != null)
                 {
                     assetData = sprite.sprite;
@@ -251,7 +251,7 @@ namespace COD.AssetBundles
                 if (typeof(T) == typeof(UnityEngine.Sprite))
                 {
                     GameObject go = obj as GameObject;
-                    if (go.GetComponent<SpriteRenderer>() != null)
+                    if (go != null && go.GetComponent<SpriteRenderer>() != null)
                     {
                         obj = go.GetComponent<SpriteRenderer>().sprite;
                     }
