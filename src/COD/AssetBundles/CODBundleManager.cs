@@ -173,6 +173,8 @@ namespace COD.AssetBundles
                 {
                     if (!_bundleLoadingCache.ContainsKey(bundleName))
                     {
+                        // The entry was unloaded while waiting, so it is requested again.
+                        LoadBundleAsyn(bundleName);
                         r = false;
                         break;
                     }
@@ -221,7 +223,8 @@ namespace COD.AssetBundles
                 BundleLoader.LoadBundleAsyn(bundleName, (string bundleNameFromLoader, AssetBundle abFromLoader) =>
                 {
                     // The entry may have been removed by an unload in the meantime, or finished by
-                    // the sync path, and in either case this result is dropped.
+                    // the sync path, and in either case this result is unloaded.
+                    bool kept = false;
                     if (_bundleLoadingCache.ContainsKey(bundleNameFromLoader))
                     {
                         CODBundleObject bundleObjectFromLoader = _bundleLoadingCache[bundleNameFromLoader];
@@ -229,7 +232,12 @@ namespace COD.AssetBundles
                         {
                             bundleObjectFromLoader.assetBundle = abFromLoader;
                             bundleObjectFromLoader.IsLoaded = true;
+                            kept = true;
                         }
+                    }
+                    if (!kept && abFromLoader != null)
+                    {
+                        abFromLoader.Unload(false);
                     }
                 });
             }
