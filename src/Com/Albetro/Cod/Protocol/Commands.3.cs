@@ -587,12 +587,12 @@ namespace Com.Albetro.Cod.Protocol {
       defArmyInfo_.Add(other.defArmyInfo_);
       // For maps, a key already present takes the other message's value, so it is overwritten, not
       // summed.
-      defTrap_.Add(other.defTrap_);
+      defTrap_.MergeFrom(other.defTrap_);
       if (other.Win != false) {
         Win = other.Win;
       }
-      defTrapKill_.Add(other.defTrapKill_);
-      defCityTowerKill_.Add(other.defCityTowerKill_);
+      defTrapKill_.MergeFrom(other.defTrapKill_);
+      defCityTowerKill_.MergeFrom(other.defCityTowerKill_);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
