@@ -440,6 +440,9 @@ namespace Com.Albetro.Cod.Protocol {
             ParseContent();
             bool isAttack = false;
             bool isSucceed = false;
+            if (BattleContent == null) {
+              break;
+            }
             // The player counts as the attacker only when their uid appears in AttPlayer; the
             // first matching entry decides the win flag and the search stops there.
             foreach (var item in BattleContent.AttPlayer) {
@@ -505,6 +508,9 @@ namespace Com.Albetro.Cod.Protocol {
             ParseContent();
             bool isAttack = false;
             bool isSucceed = false;
+            if (BattleContent == null) {
+              break;
+            }
             foreach (var item in BattleContent.AttPlayer) {
               if (item.Uid == Assets.CustomAssets.Scripts.Model.Player.PlayerModel.PlayerData.Id) {
                 isAttack = true;
