@@ -55,6 +55,9 @@ namespace Game.Tests
             Assert.True(game.Shows($"{Create}RectGroup/Rect/OkBtn"));
             // A taken name typed there is refused by the server's check: its OK goes off.
             Assert.Contains("Rect/OkBtn  [button, off]", game.Do($"type {Create}RectGroup/Rect/InputTxt Iron Wolves\nframes 10\nshow"));
+            // Reopened for the description, which has no server check, its OK is on again.
+            game.Do($"tap {Create}AllianceDescBtnGroup/AllianceDescBtn\nframes 2");
+            Assert.Equal("[button]", Program.Screen.Capture()[$"{Create}RectGroup/Rect/OkBtn"]);
             game.Do($"tap {Create}RectGroup/Rect/BackBtn\nframes 2\ntap {Create}CreateButtonGroup/CreateButton\nframes 2");
             Assert.True(game.Shows("Enter a name for the alliance."));
             game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\ntype {Create}AllianceNameTxtGroup/AllianceNameTxt Iron Wolves\ntap {Create}CreateButtonGroup/CreateButton\nwait taken 300");

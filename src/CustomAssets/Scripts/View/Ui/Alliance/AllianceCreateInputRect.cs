@@ -121,10 +121,10 @@ namespace CustomAssets.Scripts.View.Ui.Alliance
             string[] limits = limit.AllianceIntroLenth.Split(';');
             int.TryParse(limits[1], out int max);
             InputTxt.characterLimit = max;
-            // Description gets no server check, so OK keeps whatever interactable state the
-            // previous mode left.
+            // Description gets no server check, so OK is always enabled for it.
             InputTxt.onEndEdit.RemoveListener(InputNameChange);
             InputTxt.onEndEdit.RemoveListener(InputNickNameChange);
+            OkBtn.interactable = true;
             RightMark.SetActive(false);
             WrongMark.SetActive(false);
         }
