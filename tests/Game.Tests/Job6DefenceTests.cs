@@ -101,6 +101,9 @@ namespace Game.Tests
             game.Do($"tap {Board}PutOutFireBtnGroup/PutOutFireBtn\nframes 10");
             Assert.Equal((0L, diamonds - 50), (state.CityWall.BurningLeftTime, state.Resources[ResourceType.Gold]));
             Assert.True(game.Shows("The fire is out.") && !game.Shows(Board + "PutOutFireBtnGroup/PutOutFireBtn"));
+            // Closed after the refresh that the fire's end brings, the wall window takes the city camera off its view of the wall.
+            game.Do($"tap {Wall}BackBtnGroup/BackBtn\nframes 5");
+            Assert.NotEqual(new UnityEngine.Vector3(11f, 17f, -21f), UnityEngine.GameObject.Find("CityScene Main Camera").transform.position);
         }
     }
 }

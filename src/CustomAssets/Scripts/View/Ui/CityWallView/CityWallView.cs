@@ -125,6 +125,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
         private bool addDefenseFlag;
         private int maxVal;
         private Vector3 _originCamPos;
+        private bool _camMoved;
 
         protected override void Refresh(object dataChangedInfos = null)
         {
@@ -142,7 +143,11 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
             _info = ModelView.cityWallDefenseInfo;
             CityCamera = GameObject.Find("CityScene Main Camera");
             // Saved so that OnDisable can put the city camera back where it was.
-            _originCamPos = CityCamera.transform.position;
+            if (!_camMoved)
+            {
+                _originCamPos = CityCamera.transform.position;
+                _camMoved = true;
+            }
             CityCamera.transform.position = new Vector3(11f, 17f, -21f);
             // BurningLeftTime is in milliseconds relative to now, so it is converted to an
             // absolute end time. A value of zero or less means the wall is not burning.
@@ -364,6 +369,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
             EventHelper.OnCityWallAddDefense -= OnAddDefense;
             // Restores the camera position captured in InitData.
             CityCamera.transform.position = _originCamPos;
+            _camMoved = false;
         }
 
         protected void OnInfoBtnClick()
