@@ -35,6 +35,7 @@ namespace CustomAssets.Scripts.View.World
         
         public Vector3 LocalPosition = new Vector3(0, 0.03f, 0);
         private bool _isLoading;
+        private int _currentLevel;
 
         protected string ProtectEffect = "Wmp_Huzhao";
         protected string SelfEffect = "MyCityTileFx";
@@ -71,6 +72,7 @@ namespace CustomAssets.Scripts.View.World
                 level = wp.PlayerMsg.CastleLevel/6;
             level = Math.Max(level, 1);
             level = Math.Min(level, 5);
+            _currentLevel = level;
 
             // Effects are refreshed after a short delay instead of at once.
             Utility.DoWait(()=> { UpdateEffect();}, new WaitForSeconds(0.15f));
@@ -102,8 +104,9 @@ namespace CustomAssets.Scripts.View.World
                             _models.Add(level, obj);
                         }
 
-                        // The loaded model stays active, even if a later Init has chosen another
+                        // The loaded model stays active only if no later Init has chosen another
                         // level.
+                        obj.SetActive(level == _currentLevel);
                         _isLoading = false;
                     });
             }
