@@ -64,6 +64,14 @@ namespace Game.Tests
             var blueHero = result.LoserInfo.Single().HeroResult.Single();
             Assert.True(blueHero.Death);
             Assert.Equal(0, blueHero.RemainHp);
+
+            // A hit of exactly the health left kills the hero, and its side counts the death.
+            var dead = PVEModelSettings.BlueDeadCount;
+            var entity = new PVEHeroEntity();
+            entity.InitLogicPlayerEntity(BattleSide.Blue, new PveHeroInfo { ArmyConfigId = 1, Guide = 100, RemainHp = 100 });
+            entity.TakeDamage(100);
+            Assert.True(entity.IsDead);
+            Assert.Equal(dead + 1, PVEModelSettings.BlueDeadCount);
         }
 
         /// <summary>

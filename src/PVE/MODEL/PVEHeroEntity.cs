@@ -175,20 +175,24 @@ namespace PVE.MODEL
             // Every call counts as a hit, even for zero damage.
             HitCount++;
             int realDamage = 0;
+            var oldHp = Hp;
             Hp = Hp - damage;
             realDamage = (int)damage;
             // On overkill, only the health actually lost is returned: Hp 30 taking 50 returns 30.
             // The side's death counter goes up by one. Any side other than Red is counted as Blue.
-            if (Hp < 0)
+            if (Hp <= 0)
             {
                 realDamage = (int)damage + (int)Hp;
                 Hp = 0;
-                if(BattleSide == BattleSide.Red)
+                if(oldHp > 0)
                 {
-                    PVEModelSettings.RedDeadCount ++;
+                    if(BattleSide == BattleSide.Red)
+                    {
+                        PVEModelSettings.RedDeadCount ++;
+                    }
+                    else
+                        PVEModelSettings.BlueDeadCount ++;
                 }
-                else
-                    PVEModelSettings.BlueDeadCount ++;
             }
             return realDamage;
         }
