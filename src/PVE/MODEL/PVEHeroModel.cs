@@ -20,6 +20,7 @@ namespace PVE.MODEL
         public void InitLogicPlayer(BattleSide battleSide, PveHeroInfo pveHeroInfo)
         {
             Entity.InitLogicPlayerEntity(battleSide, pveHeroInfo);
+            _now = Fix32.Zero;
             Skill.Init(pveHeroInfo, this);
             // Each hero gets an interval between 1.5 and 3.0 from its own System.Random, not from
             // the battle's random source, so it varies between runs.
@@ -68,7 +69,7 @@ namespace PVE.MODEL
                 // On equal speed, the higher position index sorts first.
                 compare = other.Entity.PositionIndex.CompareTo(Entity.PositionIndex); // 1  2
                 if (compare == 0)
-                    compare = ((Enum)BattleSide.Red).CompareTo(BattleSide.Blue);
+                    compare = ((Enum)Entity.BattleSide).CompareTo(other.Entity.BattleSide);
             }
             return compare;
         }
