@@ -19,6 +19,7 @@ namespace Game.Tests
             // One plain attack: active, aimed at the front enemy, 100% damage.
             var skills = new PvESkill_ARRAY();
             skills.Items.Add(new PvESkill { Id = 101, Type = 1, TriggerTiming = 1, ActionTarget = 1, Damage = 10000, TriggerSequence = 1 });
+            skills.Items.Add(new PvESkill { Id = 102, Type = 1, ActionTarget = 26, TargetNum = 1 }); // heals the most wounded ally
             var arms = new ArmsData_ARRAY();
             arms.Items.Add(new ArmsData { Id = 1, Type = 1, SecondType = 1, AttackRange = 1, Power = 2, Target = { 1 } });
             arms.Items.Add(new ArmsData { Id = 2, Type = 1, SecondType = 1, AttackRange = 1, Power = 3, Target = { 1 } });
@@ -72,6 +73,17 @@ namespace Game.Tests
             entity.TakeDamage(100);
             Assert.True(entity.IsDead);
             Assert.Equal(dead + 1, PVEModelSettings.BlueDeadCount);
+
+            // The heal of the most wounded ally picks, of three living red heroes, the one with the least health.
+            var team = new PveEntityInfo { Id = 3 };
+            foreach (var (id, hp) in new[] { (31, 100), (32, 40), (33, 90) })
+                team.PveHeroInfo.Add(new PveHeroInfo { Id = id, ArmyConfigId = 1, Guide = 100, RemainHp = hp, Position = 2000 + id % 10 });
+            var data = new PVEModelData();
+            data.Init(new ReqPveBattle { ActiveConfig = { team } });
+            var finder = new PVETargetFinder();
+            finder.init(data);
+            PVEModelSettings.SeedIndex = 1; // as in a battle of seed 1
+            Assert.Equal(32, finder.Get(data.RedHeroList[0], 102).Single().Entity.PveHeroInfo.Id);
         }
 
         /// <summary>

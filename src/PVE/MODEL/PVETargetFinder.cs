@@ -332,8 +332,19 @@ namespace PVE.MODEL
                 return a.Entity.HpPercent - b.Entity.HpPercent;
             });
 
-            //然后等同于随机算法，随机产生生命最小的X个
-            RandomX(targetList, heroList, rCount);
+            //然后按顺序取存活的生命最小的X个
+            foreach (PVEHeroModel hero in heroList)
+            {
+                if (rCount <= 0)
+                {
+                    break;
+                }
+                if (hero != null && !hero.Entity.IsDead)
+                {
+                    targetList.Add(hero);
+                    rCount--;
+                }
+            }
         }
 
         //RCount 随机产生的数量
