@@ -294,6 +294,10 @@ namespace PVE.VIEW
             {
                 player.move.MoveToTarget(player.transform.forward, walkTime, OnPlayerMoveDone);
             }
+            if (_playerViewList.Count == 0)
+            {
+                OnPlayerMoveDone();
+            }
             return;
         }
         private Action _moveForwardCallBack;
@@ -303,13 +307,15 @@ namespace PVE.VIEW
         void OnPlayerMoveDone()
         {
             _moveDoneCount++;
-            // If units die during the walk, the count can pass the list size and the callback
-            // never fires; with no units at all it never fires either.
-            if (_moveDoneCount == _playerViewList.Count)
+            // If units die during the walk, the count can pass the list size; the callback still
+            // fires, and only once per walk.
+            if (_moveDoneCount >= _playerViewList.Count)
             {
                 if (_moveForwardCallBack != null)
                 {
-                    _moveForwardCallBack();
+                    Action callBack = _moveForwardCallBack;
+                    _moveForwardCallBack = null;
+                    callBack();
                 }
             }
         }
