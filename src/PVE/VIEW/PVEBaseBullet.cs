@@ -87,7 +87,7 @@ namespace PVE.VIEW
 
         private void FlyLinear()
         {
-            transform.Translate(_toDir * PveSkill.BulletSpeed * Time.deltaTime);
+            transform.Translate(_toDir * PveSkill.BulletSpeed * Time.deltaTime, Space.World);
         }
 
         /// <summary>
@@ -108,10 +108,8 @@ namespace PVE.VIEW
             }
             _passTime += Time.deltaTime;
             var curVerticalSpeed = verticalSpeed - g * _passTime;
-            // Translate works in local space while the bullet's forward changes every frame, so
-            // the path only roughly follows the planned arc.
-            transform.Translate(Vector3.up * curVerticalSpeed * Time.deltaTime);
-            transform.Translate(_toDir * PveSkill.BulletSpeed * Time.deltaTime);
+            transform.Translate(Vector3.up * curVerticalSpeed * Time.deltaTime, Space.World);
+            transform.Translate(_toDir * PveSkill.BulletSpeed * Time.deltaTime, Space.World);
             transform.forward = transform.position - _lastPosition;
             _lastPosition = transform.position;
         }
