@@ -230,10 +230,9 @@ namespace PVE.VIEW
                     {
                         return;
                     }
-                    // Unlike the caster, the defender is not checked for presence, so an unknown
-                    // defender Id throws.
-                    var defenderView = _heroViewDic[defenderId];
-                    if (defenderView)
+                    // Like the caster, an unknown defender Id is ignored.
+                    PVEHeroView defenderView;
+                    if (_heroViewDic.TryGetValue(defenderId, out defenderView) && defenderView)
                     {
                         attackerView.FireToHero(skillId, defenderView, 0, true);
                     }
