@@ -150,8 +150,11 @@ namespace PVP
 
             // Example: total losses 1000 and 600, attacker loses 200 this turn, so attacker morale
             // drops by 0.2.
-            _attackerMissPowerPer -= attackTurnMissPower / min;
-            _defencerMissPowerPer -= defendTurnMissPower / min;
+            if (min > 0)
+            {
+                _attackerMissPowerPer -= attackTurnMissPower / min;
+                _defencerMissPowerPer -= defendTurnMissPower / min;
+            }
 
             Debug.Log("本轮攻击方战斗力损失, " + attackTurnMissPower + ", 防御方战斗力损失, " + defendTurnMissPower);
             Debug.Log("攻击方总战斗力损失, " + aTotalPower + ", 防御方总战斗力损失, " + dTotalPower);
