@@ -152,7 +152,7 @@ namespace PVP
                     // A single army type fills all five slots.
                     ids = new int[] { aid, aid, aid, aid, aid };
                 }
-                else if (armys.Length == 5)
+                else if (armys.Length >= 5)
                 {
                     Debug.Log("该排, 有五种兵");
                     // With more than five armies only the first five by level are placed.
