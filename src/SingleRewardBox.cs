@@ -98,7 +98,7 @@ using UnityEngine.UI;
         {
             Num.text = value.ToString();
             // Both labels get the value so switching SetShowStar needs no new SetValue call.
-            StarWithNum.GetComponentInChildren<Text>().text = value.ToString();
+            StarWithNum.GetComponentInChildren<Text>(true).text = value.ToString();
         }
 
         /// <summary>
