@@ -325,6 +325,8 @@ public class UnoInputCell : MonoBehaviour
 
     private void DayDropdownValueChanged(int index)
     {
+        UpdateDayDropdown();
+
         CheckContent();
     }
 

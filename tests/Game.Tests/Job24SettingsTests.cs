@@ -74,6 +74,10 @@ namespace Game.Tests
                     {
                         game.Do("type " + Register + cell + "CellGroup/" + cell + "Cell/InputBar " + text);
                     }
+                    // Day 31 picked after February is no day of it: the day goes back to its prompt.
+                    const string Birth = Register + "DateOfBirthCellGroup/DateOfBirthCell/";
+                    game.Do("pick " + Birth + "YearDropdown 1\npick " + Birth + "MonthDropdown 2\npick " + Birth + "DayDropdown 31");
+                    Assert.Equal("\"" + LangUtil.GetString("UI_Account_UnoRegisted_DateOfDay") + "\"", Host.Program.Screen.Capture()[Birth + "DayDropdown/Label"]);
                     game.Do("pick " + Register + "LocationCellGroup/LocationCell/LoactiondDropdown 1\n" +
                             "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/YearDropdown 1\n" +
                             "pick " + Register + "DateOfBirthCellGroup/DateOfBirthCell/MonthDropdown 3\n" +
