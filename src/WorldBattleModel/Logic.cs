@@ -652,8 +652,10 @@ namespace WorldBattleModel
 
         void TurnEnd()
         {
-            // Trap and tower damage lists are not cleared here.
+            // Trap and tower damage lists are cleared here along with the army damage list.
             _damageList.Clear();
+            _trapDamageList.Clear();
+            _cityTowerDamageList.Clear();
             _currentTurn++;
             _firstAttackSkipNormal = false;
             PrintTurnStats();

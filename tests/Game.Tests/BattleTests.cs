@@ -113,6 +113,22 @@ namespace Game.Tests
             var defender = result.DefArmyInfo.Single();
             Assert.Equal(0, defender.Remain);
             Assert.Equal(20, defender.Kill);
+
+            // A city tower (attack 10: one attacker of hp 10 a volley) fires in the opening volley and from turn two once a
+            // turn, its earlier hits not applied again: five attackers (hits of 2, 2, 1.7 and 1.4) kill the defender of hp 7
+            // in turn four with one soldier left.
+            req.BattleId = 4;
+            req.AtkTroopInfo.PvpArmy[1] = 5;
+            req.AtkTroopInfo.ArmyAttribute[0] = new PvpArmyAttributeInfo { ArmyConfigId = 1, Atk = 1, Def = 1, Hp = 10 };
+            req.DefTroopInfo.PvpArmy[2] = 1;
+            req.DefTroopInfo.ArmyAttribute[0] = new PvpArmyAttributeInfo { ArmyConfigId = 2, Atk = 0, Def = 0, Hp = 7 };
+            req.DefTroopInfo.CityTower.Add(new PvpCityTowerInfo { Id = 1, Attack = 10 });
+            logic = new WorldBattleModel.Logic(req, GdsManager.Instance);
+            logic.Start();
+            result = logic.GetResult();
+            logic.EndAndClean();
+            Assert.True(result.Win);
+            Assert.Equal(1, result.AtkArmyInfo.Single().Remain);
         }
     }
 }
