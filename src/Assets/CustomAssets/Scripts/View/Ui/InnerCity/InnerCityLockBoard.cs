@@ -75,6 +75,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         private Coroutine _cor;
 
         private readonly List<ResRect> _list = new List<ResRect>();
+        private readonly List<ItemRect> _rewardList = new List<ItemRect>();
         private int _total;
         private int _current;
         #endregion
@@ -271,12 +272,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
             int time = data.Time;
             List<RewardInfo> allRewardInfo = CODUtil.GetRewardsByDropId(data.ChestPond);
-            // Reward items are appended to the scroll content on each Refresh without clearing it
-            // first.
+            // Reward items of the previous Refresh are destroyed before the current ones are added.
+            foreach (var rewardRect in _rewardList)
+            {
+                Destroy(rewardRect.gameObject);
+            }
+            _rewardList.Clear();
             foreach (RewardInfo item in allRewardInfo)
             {
                 ItemRect rect = Utility.AddChildAsLastSibling(RewardRect, RewardScoll.content);
                 rect.SetData(item);
+                _rewardList.Add(rect);
             }
 
             TimeTxt.text = Utility.FormatTimeFromSeconds(time);
