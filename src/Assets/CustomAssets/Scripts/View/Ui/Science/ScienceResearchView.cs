@@ -369,12 +369,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                         UseGoldButton.interactable = false;
                         FreeButton.interactable = false;
                     }
-
-
-                    var time = PlayerModel.PlayerData.GetResearchTime(currentTLGetEntity.Time);
-                    // The price is resources plus the time gold once, the same value that
-                    // UpdateBtnState(1) has already compared CODPoint against.
-                    _goldSearch = _resToGold + PlayerModel.PlayerData.TimeExchangeToGold(ExchangeType.ExchangeResearchTime, time);
                 }
                 SearchTime.text = CommonUtils.SecondToString(_searchTime);
 
