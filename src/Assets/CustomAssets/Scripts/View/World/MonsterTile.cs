@@ -22,7 +22,6 @@ namespace Assets.CustomAssets.Scripts.View.World {
 
         private Coroutine _attackCoroutine;
         private Coroutine _deathCoroutine;
-        private bool _isLoading;
         private string _loadingModel;
         private readonly Dictionary<string, GameObject> _models = new Dictionary<string, GameObject>();
 
@@ -102,8 +101,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
                 _currentModel = enemyField.Model;
                 if (_models.ContainsKey(enemyField.Model)) {
                     _models[enemyField.Model].SetActive(true);
-                } else if (!_isLoading || _loadingModel != enemyField.Model) {
-                    _isLoading = true;
+                } else if (_loadingModel != enemyField.Model) {
                     _loadingModel = enemyField.Model;
                     CODAssetManager.LoadAsync<GameObject>(enemyField.Model, obj => {
                         // The loaded model is shown only if it is still the model for the
@@ -116,7 +114,7 @@ namespace Assets.CustomAssets.Scripts.View.World {
                             Destroy(copy);
                         }
                         if (_loadingModel == enemyField.Model) {
-                            _isLoading = false;
+                            _loadingModel = null;
                         }
                     });
                 }
