@@ -402,15 +402,15 @@ namespace Assets.CustomAssets.Scripts.View.World {
                 // Infantry that were already spawned are kept; the move or attack state below is
                 // still updated.
                 if (_soldiers == null || _soldiers.Count == 0) {
-                _soldiers = new List<ITroopAi>();
-                for (var i = 0; i < SoliderRoots.Length; i++) {
-                    var root = SoliderRoots[i];
-                    var soliderobj = SpawnPoolReference.Current.Spawn(_soldierPre, root);
-                    var ai = soliderobj.gameObject.AddMissingComponent<SoliderAi>();
-                    ai.transform.localPosition = Vector3.zero;
+                    _soldiers = new List<ITroopAi>();
+                    for (var i = 0; i < SoliderRoots.Length; i++) {
+                        var root = SoliderRoots[i];
+                        var soliderobj = SpawnPoolReference.Current.Spawn(_soldierPre, root);
+                        var ai = soliderobj.gameObject.AddMissingComponent<SoliderAi>();
+                        ai.transform.localPosition = Vector3.zero;
 
-                    _soldiers.Add(ai);
-                }
+                        _soldiers.Add(ai);
+                    }
                 }
 
                 if (_tank == null) {
