@@ -143,8 +143,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             FreshSelectList();
             HeroListList.SetData(hero,able);
             MarchDetail.Up(_currentSelectHero);
-            // The model's base cap is updated with the heroes' troop bonus before the cap is
-            // clamped.
+            UpdateMaxSoldier();
+			HeroList2Detail.SetHeroList(_currentSelectHero);
+        }
+
+        /// <summary>
+        /// The model's base cap is updated with the picked heroes' troop bonus before the cap is
+        /// clamped and shown.
+        /// </summary>
+        private void UpdateMaxSoldier()
+        {
             ModelView.UpdateBaseMaxSoldier(MarchDetail.GetHeroUpSoldier());
             // MaxSoldierCount of -1 means no outside limit; otherwise the cap is also held to the
             // remaining room, e.g. base 5000, max 8000, current 6000 gives 2000.
@@ -152,7 +160,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             MarchDetail.SetMaxSoldier(max);
             SoldierListList.SetMaxSoldier(max);
             HeroList2Detail.SetMaxSoldier(max);
-			HeroList2Detail.SetHeroList(_currentSelectHero);
         }
 
         /// <summary>
@@ -325,12 +332,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             _currentSelectHero.Clear();
             FreshSelectList();
             MarchDetail.Up(_currentSelectHero);
-            // As in OnHeroClick, the model's base cap is updated with the heroes' troop bonus.
-            ModelView.UpdateBaseMaxSoldier(MarchDetail.GetHeroUpSoldier());
-            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier : System.Math.Min(ModelView.BaseMaxSoldier, ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
-            MarchDetail.SetMaxSoldier(max);
-            SoldierListList.SetMaxSoldier(max);
-            HeroList2Detail.SetMaxSoldier(max);
+            UpdateMaxSoldier();
         }
 
         private void OnAutoClick()
@@ -367,11 +369,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFinalSselectView
             }
             FreshSelectList();
             MarchDetail.Up(_currentSelectHero);
-            ModelView.UpdateBaseMaxSoldier(MarchDetail.GetHeroUpSoldier());
-            int max = ModelView.Data.MaxSoldierCount == -1 ? ModelView.BaseMaxSoldier : System.Math.Min(ModelView.BaseMaxSoldier, ModelView.Data.MaxSoldierCount - ModelView.Data.CurrentSoldierCount);
-            MarchDetail.SetMaxSoldier(max);
-            SoldierListList.SetMaxSoldier(max);
-            HeroList2Detail.SetMaxSoldier(max);
+            UpdateMaxSoldier();
             HeroList2Detail.SetHeroList(_currentSelectHero);
         }
 
