@@ -34,7 +34,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             // 12*16 gives 192 cells; their layout is left to the container.
             for (int i = 0; i < 12*16; ++i)
             {
-                GameObject grid = (GameObject)Instantiate(GridPrefab);
+                GameObject grid = Instantiate(GridPrefab);
                 // Reparented without worldPositionStays false, so position and scale are reset
                 // right after.
                 grid.transform.SetParent(GridContainer.transform);

@@ -140,7 +140,7 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
 			// reading, e.g. 1000 then 1250 shows "250".
 			if (_powerOld != 0L && _powerOld < PlayerModel.PlayerData.GetPlayerInfo().Data.Power)
 			{
-				float v = Mathf.Abs((float)(_powerOld - PlayerModel.PlayerData.GetPlayerInfo().Data.Power));
+				float v = Mathf.Abs(_powerOld - PlayerModel.PlayerData.GetPlayerInfo().Data.Power);
                 TipViewEffect.ShowOnePowertTip(v.ToString());
 			}
 			_powerOld = PlayerModel.PlayerData.GetPlayerInfo().Data.Power;

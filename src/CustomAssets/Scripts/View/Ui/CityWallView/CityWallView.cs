@@ -402,7 +402,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
         protected bool CheckVal(float val, float oldVal)
         {
             int _oleVal = (int)oldVal;
-            if (val > (float)_oleVal)
+            if (val > _oleVal)
             {
                 return false;
             }

@@ -73,7 +73,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
             int needCatchNumber = catchNumber - _availableList.Count;
             for (int i = 0; i < needCatchNumber; i++)
             {
-                var go = GameObject.Instantiate(_prefab) as GameObject;
+                var go = GameObject.Instantiate(_prefab);
                 go.name = _prefab.name + "_" + go.GetInstanceID();
                 _availableList.Add(go);
                 _manager.AddId(go.GetInstanceID(), _prefabInstanceId);
@@ -87,7 +87,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
             int needCatchNumber = catchNumber - _availableList.Count;
             for (int i = 0; i < needCatchNumber; i++)
             {
-                var go = GameObject.Instantiate(_prefab) as GameObject;
+                var go = GameObject.Instantiate(_prefab);
                 go.name = _prefab.name + "_" + go.GetInstanceID();
                 _availableList.Add(go);
                 _manager.AddId(go.GetInstanceID(), _prefabInstanceId);
@@ -109,7 +109,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.Tools
             {
                 // An empty pool makes a new instance instead of failing. It is left active, just
                 // as a reused one is switched on.
-                go = GameObject.Instantiate(_prefab) as GameObject;
+                go = GameObject.Instantiate(_prefab);
                 go.name = _prefab.name + "_PoolObject";
                 go.transform.SetParent(_childAnchor);
                 _manager.AddId(go.GetInstanceID(), _prefabInstanceId);

@@ -29,12 +29,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         {
             // CreateTime is an integer timestamp converted to a DateTime and shown in the default
             // culture format.
-            DateTime time = Foundation.Common.Utility.ConvertIntDateTime((long) ali.CreateTime);
+            DateTime time = Foundation.Common.Utility.ConvertIntDateTime(ali.CreateTime);
             TextTime.text = time.ToString();
 
             // A type with no case leaves EventLabel unchanged, so a reused row can still show text
             // from an earlier entry.
-            switch ((LogOperationType) ali.LogType)
+            switch (ali.LogType)
             {
                 case LogOperationType.LogTypeTransfer:
                     EventLabel.text = LangUtil.GetString("UI_Alliance_Transfer_Owner",ali.PlayerName,ali.TargetPlayerName);

@@ -67,11 +67,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             switch (info.HelpType)
             {
                 case HelpType.Building:
-                    BuildingBasic config = (BuildingBasic)Model.ClientSync.Gds.GdsManager.Instance.GetGds<Model.ClientSync.Gds.GdsBuildingBasic>().GetItemById(info.HelpInfo.ConfigId);
+                    BuildingBasic config = Model.ClientSync.Gds.GdsManager.Instance.GetGds<Model.ClientSync.Gds.GdsBuildingBasic>().GetItemById(info.HelpInfo.ConfigId);
                     TitleTxt.text = LangUtil.GetString("UI_Alliance_Help_Detail_Building", LangUtil.GetString(config.Name), info.HelpInfo.Level.ToString());
                     break;
                 case HelpType.Science:
-                    TechBasic technology = (TechBasic)Model.ClientSync.Gds.GdsManager.Instance.GetGds<Model.Gds.GdsTechBasic>().GetItemById(info.HelpInfo.ConfigId);
+                    TechBasic technology = Model.ClientSync.Gds.GdsManager.Instance.GetGds<Model.Gds.GdsTechBasic>().GetItemById(info.HelpInfo.ConfigId);
                     string itemName;
                     // An unknown research id falls back to the raw id so the row still shows text.
                     if (technology == null)

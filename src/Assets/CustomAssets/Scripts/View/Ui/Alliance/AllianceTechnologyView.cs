@@ -197,7 +197,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             int tyid = 0;
             if (ty != null)
             {
-                tyid = (int) ty.Id;
+                tyid = ty.Id;
             }
 
             if (_rects.ContainsKey(tyid))

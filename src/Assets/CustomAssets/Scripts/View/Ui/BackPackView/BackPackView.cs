@@ -625,7 +625,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                     UFramework.Item item = GdsManager.Instance.GetGds<GdsItem>().GetItemById(data.ItemId);
                     // Casts to ProtoItem to read IsNew and GainTime; the check also skips items
                     // that have no config entry.
-                    if(item != null && (data as Com.Albetro.Cod.Protocol.ProtoItem).IsNew == 1)
+                    if(item != null && data.IsNew == 1)
                     {
 
                         if(item.Label == 0 || item.Label == 5)
@@ -651,7 +651,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
     
                         dic[BackPackShowType.All] = true;
                         
-                        if (CheckGainTime((data as Com.Albetro.Cod.Protocol.ProtoItem).GainTime))
+                        if (CheckGainTime(data.GainTime))
                         {
                             dic[BackPackShowType.Recently] = true;
                         }

@@ -926,7 +926,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             }
 
             var gds = GdsManager.Instance.GetGds<GdsRewardShowType>();
-            RewardShowType item = gds.GetItemById((int)id);
+            RewardShowType item = gds.GetItemById(id);
             if (item == null)
             {
                 EDebug.Log("no item id =" + id);
@@ -966,7 +966,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             }
 
             var gds = GdsManager.Instance.GetGds<GdsGeneralEquipment>();
-            GeneralEquipment item = gds.GetItemById((int)id);
+            GeneralEquipment item = gds.GetItemById(id);
             if (item == null)
             {
                 EDebug.Log("no item id =" + id);
@@ -1006,7 +1006,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             }
 
             GdsItem gds = GdsManager.Instance.GetGds<GdsItem>();
-            Item item = gds.GetItemById((int)id);
+            Item item = gds.GetItemById(id);
             if (item == null)
             {
                 EDebug.Log("no item id =" + id);
@@ -1103,7 +1103,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             }
 
             var gds = GdsManager.Instance.GetGds<GdsActivityItem>();
-            ActivityItem item = gds.GetItemById((int)id);
+            ActivityItem item = gds.GetItemById(id);
             if (item == null)
             {
                 EDebug.Log("no item id =" + id);

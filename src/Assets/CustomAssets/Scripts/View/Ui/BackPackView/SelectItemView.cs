@@ -330,7 +330,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
                     break;
                 case SpeedUpSender.CommonQueue:
                     ReqCommonQueueSpeedUp req = new ReqCommonQueueSpeedUp();
-                    req.IsFree = (int) 0;
+                    req.IsFree = 0;
                     req.IsUseCurrency = obj.ItemId == 13 ? 1 : 0;
                     req.ItemId = obj.ItemId;
                     req.Num = num;
@@ -500,7 +500,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             List<ProtoItem> storeList = new List<ProtoItem>();
             foreach (StoreItemInfo node in PlayerModel.PlayerData.StoreItemInfoDic.Values)
             {
-                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById((int) node.ItemId);
+                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById(node.ItemId);
                 if (item != null)
                 {
                     if (item.Behavior == ItemBehavior.ResourceItem.ToString())
@@ -558,7 +558,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             List<ProtoItem> storeSpeedAllList = new List<ProtoItem>();
             foreach (StoreItemInfo node in PlayerModel.PlayerData.StoreItemInfoDic.Values)
             {
-                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById((int) node.ItemId);
+                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById(node.ItemId);
                 if (item != null)
                 {
                     if (item.Behavior == ItemBehavior.SpeedItem.ToString())
@@ -652,7 +652,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             List<ProtoItem> storeList = new List<ProtoItem>();
             foreach (StoreItemInfo node in PlayerModel.PlayerData.StoreItemInfoDic.Values)
             {
-                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById( (int) node.ItemId);
+                var item = GdsManager.Instance.GetGds<GdsItem>().GetItemById( node.ItemId);
                 if (item != null)
                 {
                     if (item.Behavior == ItemBehavior.ResourceItem.ToString())

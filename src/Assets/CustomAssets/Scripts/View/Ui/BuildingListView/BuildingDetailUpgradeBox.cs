@@ -602,7 +602,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			foreach (BuildingUpgradeFrontBuildingItemModelView item in _buildingUpgradeFrontBuildingItemList)
 			{
-				GameObject.Destroy(((MonoBehaviour)item).gameObject);
+				GameObject.Destroy(item.gameObject);
 			}
 
 			_buildingUpgradeFrontBuildingItemList.Clear();

@@ -559,7 +559,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                     var dic = BuildingManager.GetBuildingBasicEffectMap(previewLevel, true);
                     foreach (var kvp in dic)
                     {
-                        var type = (int)kvp.Key / 100;
+                        var type = kvp.Key / 100;
                         var val = kvp.Value;
                         var per = BuildingManager.GetBuildTotalEffectPercent(PlayerModel.PlayerData, ModelView.Data.CurrentBuildingInfo, (EffectType)type); // 万分比
                         // per is in ten-thousandths, so val 200 with per 1500 gives Math.Round(200

@@ -547,7 +547,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                     {
                         exp = new RewardInfo();
                         exp.RewardType = RewardType.Hero;
-                        exp.Id = (int) item.Hero;
+                        exp.Id = item.Hero;
                         exp.Value = 1;
                         dataList.Add(exp);
                     }
@@ -630,7 +630,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                     {
                         exp = new RewardInfo();
                         exp.RewardType = RewardType.Hero;
-                        exp.Id = (int) normalItem.Hero;
+                        exp.Id = normalItem.Hero;
                         exp.Value = 1;
                         dataList.Add(exp);
                     }

@@ -55,9 +55,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
 
             // Level 0 of the building is used only to get its icon.
             var building = GdsManager.Instance.GetGds<GdsBuildingLevel>()
-                                .GetItemById((int)appointBuilding.Buliding, 0);
+                                .GetItemById(appointBuilding.Buliding, 0);
             var buildBasic = GdsManager.Instance.GetGds<GdsBuildingBasic>()
-                                .GetItemById((int)appointBuilding.Buliding);
+                                .GetItemById(appointBuilding.Buliding);
             if (buildBasic != null)
             {
                 BuildingName.text = LangUtil.GetString(buildBasic.Name);

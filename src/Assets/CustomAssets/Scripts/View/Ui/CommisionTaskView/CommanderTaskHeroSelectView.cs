@@ -257,7 +257,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                     qualityCondition++;
                 }
 
-                if ((int) heroData.Star >= gdsStarData.HeroStar)
+                if (heroData.Star >= gdsStarData.HeroStar)
                 {
                     starCondition++;
                 }

@@ -224,7 +224,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                         {
                             continue;
                         }
-                        HeroList herolist = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById((int)hero.TypeId);
+                        HeroList herolist = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(hero.TypeId);
                         // Folds ArmsType pairs onto one army type: 1 and 2 give 1, 3 and 4 give 2,
                         // 5 gives 3.
                         int type = herolist.ArmsType / 2 + herolist.ArmsType % 2;
@@ -534,7 +534,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
                 // matches it.
                 if (_currentSortType != 0)
                 {
-                    HeroList herolist = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById((int)item.TypeId);
+                    HeroList herolist = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(item.TypeId);
                     int type = herolist.ArmsType / 2 + herolist.ArmsType % 2;
                     if (type != _currentSortType)
                     {

@@ -185,7 +185,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             // the task. With a duration of 3600 the start is EndTime - 3600.
             sd.StartTime = (int) (_ci.FinishTime/1000 - td.Times);
             // TotalTime is filled with the configured duration for this quality.
-            sd.TotalTime = (int) td.Times;
+            sd.TotalTime = td.Times;
             sd.ExchangeType=ExchangeType.ExchangeCommission;
             sd.CommisionSendMsg = SendSpeed;
             sd.Sender=SpeedUpSender.Commision;

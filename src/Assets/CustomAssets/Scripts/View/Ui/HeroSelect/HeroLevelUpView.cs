@@ -135,7 +135,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
             ExpBar.minValue = 0;
             ExpBar.maxValue = _gdsNextLevelData.HeroExp;
-            ExpBar.value = (float)this.ModelView.Data.Exp;
+            ExpBar.value = this.ModelView.Data.Exp;
 
             CurrentExpTxt.text = string.Format("{0}/{1}", _currentexp.ToString(), _gdsNextLevelData.HeroExp.ToString());
         }

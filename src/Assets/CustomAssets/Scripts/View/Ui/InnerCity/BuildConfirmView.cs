@@ -172,7 +172,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             {
                 CityView.CreateBuildingByTypeId(typeId, pos, udid, true);
                 //发送防守建筑变更通知
-                PlayerNetManager.NotifyExchangeBuilding(typeId, pos.X, pos.Z, BuildingDirection.Down, false, (ModelView as BuildConfirmModelView).Config.BuildingId, ModelView.Config.SrcBuildingId);
+                PlayerNetManager.NotifyExchangeBuilding(typeId, pos.X, pos.Z, BuildingDirection.Down, false, ModelView.Config.BuildingId, ModelView.Config.SrcBuildingId);
                 Close();
             }
             else
@@ -201,7 +201,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             if (PlayerModel.PlayerData.CODPoint >= ModelView.Gold)
             {
                 //发送消息
-                PlayerNetManager.NotifyExchangeBuilding(typeId, pos.X, pos.Z, BuildingDirection.Down, true, (ModelView as BuildConfirmModelView).Config.BuildingId, ModelView.Config.SrcBuildingId);
+                PlayerNetManager.NotifyExchangeBuilding(typeId, pos.X, pos.Z, BuildingDirection.Down, true, ModelView.Config.BuildingId, ModelView.Config.SrcBuildingId);
             }
             else
             {

@@ -139,7 +139,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             // Elapsed ms over the total gives the fill: total 60000 with 15000 left gives 0.75. A
             // zero total gives NaN.
             long length = _totalTime - (_endtime - Foundation.Common.Utility.GetServerTime());
-            Bar.value = (float)length/(float)_totalTime;
+            Bar.value = length/(float)_totalTime;
         }
 
         private void OnActionBtnClick()

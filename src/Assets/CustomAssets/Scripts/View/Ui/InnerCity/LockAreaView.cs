@@ -115,11 +115,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
     {
       // Clicks are ignored while viewing another city, under build or road limits, or while a
       // building is moving or roads are being edited.
-      if (PlayerModel.PlayerData.IsOtherCityModel || PlayerModel.PlayerData.IsLimitBuild || (PlayerModel.PlayerData.IsLimitRoad || (UnityEngine.Object) BuildingBaseModelView.MovingBuildingBaseModelView != (UnityEngine.Object) null) || RoadRootModelView.IsEditorRoadOrBuilding)
+      if (PlayerModel.PlayerData.IsOtherCityModel || PlayerModel.PlayerData.IsLimitBuild || (PlayerModel.PlayerData.IsLimitRoad || BuildingBaseModelView.MovingBuildingBaseModelView != null) || RoadRootModelView.IsEditorRoadOrBuilding)
         return;
       // A click on any other responder deselects this plot, so at most the clicked plot stays
       // selected.
-      if ((UnityEngine.Object) arg1 != (UnityEngine.Object) this.LockPointResponser)
+      if (arg1 != this.LockPointResponser)
         this.ModelView.Select = false;
       else if (this.ModelView.IsUnlocking || this.ModelView.CanSelect)
       {
@@ -132,10 +132,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
           AudioUtil.PlayEffect(AudioNameEnum.UI_Default_CannotunlockArea.ToString());
         // This is always true in this branch, because the outer condition already matched the
         // sender.
-        if (!((UnityEngine.Object) arg1 == (UnityEngine.Object) this.LockPointResponser))
+        if (!(arg1 == this.LockPointResponser))
           return;
         bool canUnlock = CityMap.CanUnLockArea(PlayerModel.PlayerData, this.ModelView.AreaId);
-        EDebug.Log(string.Format("--OnPointClick AreaId={0} | canUnlock={1}", (object) this.ModelView.AreaId, (object) canUnlock), false);
+        EDebug.Log(string.Format("--OnPointClick AreaId={0} | canUnlock={1}", this.ModelView.AreaId, canUnlock), false);
       }
     }
 
@@ -143,16 +143,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
     {
       // The collider spans the plot from its local origin, for example 10x10 gives centre (5, 0,
       // 5) and size (10, 0.1, 10).
-      this._box.center = new Vector3((float) this.ModelView.Width / 2f, 0.0f, (float) this.ModelView.Height / 2f);
-      this._box.size = new Vector3((float) this.ModelView.Width, 0.1f, (float) this.ModelView.Height);
-      if ((UnityEngine.Object) this._lockTreeGameObject == (UnityEngine.Object) null)
+      this._box.center = new Vector3(this.ModelView.Width / 2f, 0.0f, this.ModelView.Height / 2f);
+      this._box.size = new Vector3(this.ModelView.Width, 0.1f, this.ModelView.Height);
+      if (this._lockTreeGameObject == null)
         this.SetLockTreeGameObject();
-      if ((UnityEngine.Object) this._lockTreeLighterGameObject == (UnityEngine.Object) null)
+      if (this._lockTreeLighterGameObject == null)
         this.SetLighterLockObject();
       // SelectRoot is scaled to the plot and raised half its 3-unit height, so its base sits at y
       // = 0.
-      this.SelectRoot.transform.localScale = new Vector3((float) this.ModelView.Width, 3f, (float) this.ModelView.Height);
-      this.SelectRoot.transform.localPosition = new Vector3((float) this.ModelView.Width / 2f, 1.5f, (float) this.ModelView.Height / 2f);
+      this.SelectRoot.transform.localScale = new Vector3(this.ModelView.Width, 3f, this.ModelView.Height);
+      this.SelectRoot.transform.localPosition = new Vector3(this.ModelView.Width / 2f, 1.5f, this.ModelView.Height / 2f);
     }
 
     private void RefreshPopView()
@@ -203,7 +203,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       SelectItemParam selectItemParam = new SelectItemParam();
       selectItemParam.SelectItemType = SelectItemType.SpeedItem;
       selectItemParam.CurrentSpeedData = itemSpeedOpen;
-      CODWindowManager.Instance.Open(UiViewEnum.SelectItemView, (object) selectItemParam, WindowLayer.Window, WindowAni.DefaultOpen, true);
+      CODWindowManager.Instance.Open(UiViewEnum.SelectItemView, selectItemParam, WindowLayer.Window, WindowAni.DefaultOpen, true);
     }
 
     private void RemoveArea()
@@ -211,12 +211,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       // The plot leaves the shared dictionary before destruction so no lookup returns a destroyed
       // view.
       CityModelView.LockAreaModelViewDic.Remove(this.ModelView.AreaId);
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
     }
 
     private void SetAreaPop()
     {
-      CODWindowManager.Instance.Open(UiViewEnum.InnerCityLockBoard, (object) this.ModelView, WindowLayer.Popup, WindowAni.DefaultOpen, true);
+      CODWindowManager.Instance.Open(UiViewEnum.InnerCityLockBoard, this.ModelView, WindowLayer.Popup, WindowAni.DefaultOpen, true);
     }
 
     private void RemoveAreaPop()
@@ -234,20 +234,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
     private void SetAreaProgressBar()
     {
-      if ((UnityEngine.Object) this._innerCityWorkList != (UnityEngine.Object) null)
+      if (this._innerCityWorkList != null)
       {
         this._innerCityWorkList.SetData(this.ModelView);
-        if ((UnityEngine.Object) BuildingBaseModelView.MovingBuildingBaseModelView == (UnityEngine.Object) null && !RoadRootModelView.IsEditorRoadOrBuilding)
+        if (BuildingBaseModelView.MovingBuildingBaseModelView == null && !RoadRootModelView.IsEditorRoadOrBuilding)
           this._innerCityWorkList.gameObject.SetActive(true);
       }
       else
       {
         // The offset here uses Height for x and Width for z, the reverse of the collider and
         // outline code; for square plots both give the same value.
-        this._innerCityWorkList = this.AddBuildingFollowUi<InnerCityWorkList>("InnerCityWorkList", new Vector3((float) this.ModelView.Height / 2f, 0.0f, (float) this.ModelView.Width / 2f));
+        this._innerCityWorkList = this.AddBuildingFollowUi<InnerCityWorkList>("InnerCityWorkList", new Vector3(this.ModelView.Height / 2f, 0.0f, this.ModelView.Width / 2f));
         this._innerCityWorkList.SetData(this.ModelView);
         // The bar stays hidden while a building is moving or roads are being edited.
-        if (!((UnityEngine.Object) BuildingBaseModelView.MovingBuildingBaseModelView == (UnityEngine.Object) null) || RoadRootModelView.IsEditorRoadOrBuilding)
+        if (!(BuildingBaseModelView.MovingBuildingBaseModelView == null) || RoadRootModelView.IsEditorRoadOrBuilding)
           return;
         this._innerCityWorkList.gameObject.SetActive(true);
       }
@@ -255,10 +255,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
     private void RemoveAreaProgressBar()
     {
-      if (!((UnityEngine.Object) this._innerCityWorkList != (UnityEngine.Object) null))
+      if (!(this._innerCityWorkList != null))
         return;
-      UnityEngine.Object.Destroy((UnityEngine.Object) this._innerCityWorkList.gameObject);
-      this._innerCityWorkList = (InnerCityWorkList) null;
+      UnityEngine.Object.Destroy(this._innerCityWorkList.gameObject);
+      this._innerCityWorkList = null;
     }
 
     private T AddBuildingFollowUi<T>(string uiViewName, Vector3 offset)
@@ -280,12 +280,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       this._isToDestroy = true;
       this.PlayDestroyEffect();
       Transform unlockModel = this.gameObject.transform.Find("unlock_Model");
-      if ((UnityEngine.Object) unlockModel != (UnityEngine.Object) null)
+      if (unlockModel != null)
       {
         // RemoveArea runs 1.5 s after the effect starts; the two tweens take 0.85 s and 0.5 s,
         // which is 1.35 s, so they end before destruction.
         this.Invoke("RemoveArea", 1.5f);
-        unlockModel.DOMoveY(0.0f, 0.85f).OnComplete((DG.Tweening.TweenCallback) (() => unlockModel.DOMoveY(-2f, 0.5f).OnComplete((DG.Tweening.TweenCallback) (() => {}))));
+        unlockModel.DOMoveY(0.0f, 0.85f).OnComplete(() => unlockModel.DOMoveY(-2f, 0.5f).OnComplete(() => {}));
       }
       else
         this.RemoveArea();
@@ -298,7 +298,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       this._destroyParticle = UnityEngine.Object.Instantiate<GameObject>(original, this.gameObject.transform);
       this._destroyParticle.transform.localPosition = new Vector3(4.6f, 0.0f, 5f);
       this._destroyParticle.transform.localScale = new Vector3(1f, 1f, 1f);
-      if (!((UnityEngine.Object) this._destroyParticle != (UnityEngine.Object) null))
+      if (!(this._destroyParticle != null))
         return;
       this._destroyParticle.GetComponentInChildren<ParticleSystem>().Play();
     }
@@ -327,21 +327,21 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
     private void RefreshCanUnlockRoot()
     {
       this.CanUnlockRoot.SetActive(true);
-      this.CanUnlockRoot.transform.localPosition = new Vector3((float) this.ModelView.Width / 2f, 0.0f, (float) this.ModelView.Height / 2f);
+      this.CanUnlockRoot.transform.localPosition = new Vector3(this.ModelView.Width / 2f, 0.0f, this.ModelView.Height / 2f);
       Transform up = this.CanUnlockRoot.transform.Find("Up");
       Transform down = this.CanUnlockRoot.transform.Find("Down");
       Transform left = this.CanUnlockRoot.transform.Find("Left");
       Transform right = this.CanUnlockRoot.transform.Find("Right");
       // Edges sit half a width or height from the centre. For 10x10, Up is at z = +5 and Down at z
       // = -5, each sprite 10 long and 0.1 thick.
-      up.localPosition = new Vector3(0.0f, 0.0f, (float) this.ModelView.Height / 2f);
+      up.localPosition = new Vector3(0.0f, 0.0f, this.ModelView.Height / 2f);
       down.localPosition = new Vector3(0.0f, 0.0f, (float) (-(double) this.ModelView.Height / 2.0));
       left.localPosition = new Vector3((float) (-(double) this.ModelView.Width / 2.0), 0.0f, 0.0f);
-      right.localPosition = new Vector3((float) this.ModelView.Width / 2f, 0.0f, 0.0f);
-      up.GetComponent<SpriteRenderer>().size = new Vector2((float) this.ModelView.Width, 0.1f);
-      down.GetComponent<SpriteRenderer>().size = new Vector2((float) this.ModelView.Width, 0.1f);
-      left.GetComponent<SpriteRenderer>().size = new Vector2((float) this.ModelView.Height, 0.1f);
-      right.GetComponent<SpriteRenderer>().size = new Vector2((float) this.ModelView.Height, 0.1f);
+      right.localPosition = new Vector3(this.ModelView.Width / 2f, 0.0f, 0.0f);
+      up.GetComponent<SpriteRenderer>().size = new Vector2(this.ModelView.Width, 0.1f);
+      down.GetComponent<SpriteRenderer>().size = new Vector2(this.ModelView.Width, 0.1f);
+      left.GetComponent<SpriteRenderer>().size = new Vector2(this.ModelView.Height, 0.1f);
+      right.GetComponent<SpriteRenderer>().size = new Vector2(this.ModelView.Height, 0.1f);
       // The same state is set again on every pass of these loops. With an empty Lines array, the
       // trees and SelectRoot keep their previous state.
       if (this.ModelView.CanUnLock || this.ModelView.IsUnlocking)
@@ -442,7 +442,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
     private void SetLockTreeGameObject()
     {
-      if ((UnityEngine.Object) this._lockTreeGameObject != (UnityEngine.Object) null)
+      if (this._lockTreeGameObject != null)
         return;
       // Odd area ids use tree type 1 and even ids use type 2. The model is centred at (5, 0, 5),
       // which fits the 10x10 prefab.
@@ -469,7 +469,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
     private void SetLighterLockObject()
     {
-      if ((UnityEngine.Object) this._lockTreeLighterGameObject != (UnityEngine.Object) null)
+      if (this._lockTreeLighterGameObject != null)
         return;
       this._lockTreeLighterGameObject = Utility.AddChildAsLastSibling<Transform>(this.LockTreePrefab10X10Lighter.transform, this.transform).gameObject;
       this._lockTreeLighterGameObject.transform.localPosition = new Vector3(5f, 0.0f, 5f);
@@ -495,7 +495,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       if (PlayerModel.PlayerData.IsOtherCityModel)
         return;
       // The info UI is created once and reused, and DisInfo destroys it.
-      if ((UnityEngine.Object) this._lockAreaInfo == (UnityEngine.Object) null)
+      if (this._lockAreaInfo == null)
         this._lockAreaInfo = this.AddBuildingFollowUi<InnerCityLockArea>("InnerCityLockArea", new Vector3(5f, 0.0f, 5f));
       this._lockAreaInfo.SetAnimation(showAnimation);
       this._lockAreaInfo.SetString(message);
@@ -506,10 +506,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       // In another player's city no info UI is ever created, so there is nothing to remove.
       if (PlayerModel.PlayerData.IsOtherCityModel)
         return;
-      if ((UnityEngine.Object) this._lockAreaInfo != (UnityEngine.Object) null)
+      if (this._lockAreaInfo != null)
       {
-        UnityEngine.Object.Destroy((UnityEngine.Object) this._lockAreaInfo.gameObject);
-        this._lockAreaInfo = (InnerCityLockArea) null;
+        UnityEngine.Object.Destroy(this._lockAreaInfo.gameObject);
+        this._lockAreaInfo = null;
       }
     }
   }

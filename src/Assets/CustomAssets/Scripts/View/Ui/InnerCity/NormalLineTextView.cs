@@ -58,7 +58,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
       // continues only after the notice closes.
       Singleton<ForceGuideManager>.Instance.SetClick("AnimationLock");
       Utility.SafePostEvent<bool>(EventHelper.ShowUnlockResTips, false);
-      this.Close(WindowAni.CloseAniNone, (Action) null);
+      this.Close(WindowAni.CloseAniNone, null);
     }
   }
 }

@@ -39,8 +39,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
           if (CityMap.GetTileType(index1, index2) == CityMapDataEnum.Disable)
           {
             GameObject addChildGameObject = Utility.AddChildGameObjectAsLastSibling(this.DisablePrefab, this.ContentRoot.transform);
-            ((UnityEngine.Object) addChildGameObject).name = string.Format("DisableTile({0}_{1})", (object) index1, (object) index2);
-            addChildGameObject.transform.localPosition = new Vector3((float) index1, 0.0f, (float) index2);
+            addChildGameObject.name = string.Format("DisableTile({0}_{1})", index1, index2);
+            addChildGameObject.transform.localPosition = new Vector3(index1, 0.0f, index2);
           }
         }
       }
@@ -59,10 +59,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
           // Tile coordinates count from the top, so the z position is moved down by height - 1 to
           // put the origin at the near corner. For example, a game coord value of 20 with height
           // 10 gives z = 11.
-          addChildGameObject.transform.localPosition = new Vector3((float) gameCoord.Key, 0.0f, (float) (gameCoord.Value - height + 1));
-          ((UnityEngine.Object) addChildGameObject).name = "area_" + (object) lockAreaProperty.Key;
+          addChildGameObject.transform.localPosition = new Vector3(gameCoord.Key, 0.0f, gameCoord.Value - height + 1);
+          addChildGameObject.name = "area_" + lockAreaProperty.Key;
           LockAreaModelView component = addChildGameObject.GetComponent<LockAreaModelView>();
-          if ((UnityEngine.Object) component != (UnityEngine.Object) null)
+          if (component != null)
             component.SetAreaSize(width, height, lockAreaProperty.Key);
         }
       }

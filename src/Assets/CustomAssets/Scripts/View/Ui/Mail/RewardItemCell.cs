@@ -49,7 +49,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
                 NumText.text = num.ToString();
             }
             // The icon is loaded every call from iconPath, with no check on the result.
-            ResIcon.sprite = (Sprite)CODAssetManager.Load<Sprite>(iconPath);
+            ResIcon.sprite = CODAssetManager.Load<Sprite>(iconPath);
         }
 
         #endregion

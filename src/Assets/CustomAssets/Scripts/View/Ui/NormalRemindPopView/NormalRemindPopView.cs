@@ -93,7 +93,7 @@ public class NormalRemindPopView : Window<NormalRemindPopModelView>
 		{
 			// The key is per player. The value is server time stored as a float, so large
 			// timestamps lose precision.
-			PlayerPrefs.SetFloat(Model.Player.PlayerModel.PlayerData.GetPlayerInfo().Data.PlayerId + "_UseGoldTip", (float)Utility.GetServerTime());
+			PlayerPrefs.SetFloat(Model.Player.PlayerModel.PlayerData.GetPlayerInfo().Data.PlayerId + "_UseGoldTip", Utility.GetServerTime());
 		}
 	}
 

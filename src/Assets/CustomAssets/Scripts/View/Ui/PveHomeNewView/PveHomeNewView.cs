@@ -820,7 +820,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PveHomeNewView
                   + PlayerModel.PlayerData.GetAllianceInfo().BattleMovementInfo.Count
                   + NoObjSingleton<RedPointManager>.Instance.GetAllianceGiftCanGainNum();
 
-                if (count != 0) AllianceBtn.SetRedPoint((int)count);
+                if (count != 0) AllianceBtn.SetRedPoint(count);
             }
         }
 

@@ -89,7 +89,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 	        }
 	        // Each new model starts facing the default direction, whatever rotation the last drag
 	        // left.
-	        ArmyRoot.transform.rotation = Quaternion.AngleAxis((float)0, Vector3.up);
+	        ArmyRoot.transform.rotation = Quaternion.AngleAxis(0, Vector3.up);
 	        // Drag events are filtered against the responder on this RawImage. The serialized
 	        // reference is replaced with it.
 	        ArmyPointerResponser = rawImage.GetComponent<PointerResponser>();

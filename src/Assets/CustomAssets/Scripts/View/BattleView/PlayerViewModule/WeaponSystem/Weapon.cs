@@ -42,7 +42,7 @@ namespace Assets.CustomAssets.Scripts.View.BattleView.PlayerViewModule.WeaponSys
             }
 
             // An inactive weapon cannot run coroutines itself, so its owning view runs them instead.
-            MonoBehaviour runner = gameObject.activeInHierarchy ? (MonoBehaviour)this : PlayerView;
+            MonoBehaviour runner = gameObject.activeInHierarchy ? this : PlayerView;
             runner.StartCoroutine(FireCoroutine(targetPlayerView));
         }
 

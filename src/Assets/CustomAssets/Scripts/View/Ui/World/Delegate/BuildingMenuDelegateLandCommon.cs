@@ -87,7 +87,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World.Delegate
             // The move view expects cities keyed by index. Only index 0 is filled here, with a
             // fresh instance of the headquarters prefab.
             Dictionary<int, GameObject> UserCityList = new Dictionary<int, GameObject>();
-            GameObject go = GameObject.Instantiate(VarDelegate.ModelView.MenuParam.HeadquaterPrefab) as GameObject;
+            GameObject go = GameObject.Instantiate(VarDelegate.ModelView.MenuParam.HeadquaterPrefab);
             global::CustomAssets.Scripts.View.World.UserBuildingView uiGo = go.GetComponent<global::CustomAssets.Scripts.View.World.UserBuildingView>();
             uiGo.Init(VarDelegate.ModelView.MenuParam.mp);
             UserCityList[0] = go;
