@@ -7,6 +7,6 @@ namespace UFramework
     public enum SpecialBuildType
     {
         /// <summary>The intelligence building (BuildingType.MilitaryIntelligence).</summary>
-        InformationCenter = (int)Com.Albetro.Cod.Protocol.BuildingType.MilitaryIntelligence,
+        InformationCenter = Com.Albetro.Cod.Protocol.BuildingType.MilitaryIntelligence,
     }
 }

@@ -358,10 +358,10 @@ namespace WorldBattleModel
         /// </summary>
         AttributeMultipler CaculateTempBuff(ArmyUnit from, ArmyUnit target)
         {
-            var friendBuff = GetFriendBuffBySide(from.Side, (int)target.GetArmyType());
-            var enemyBuff = GetFriendBuffBySide(target.Side, (int)from.GetArmyType());
-            var fromBuff = GetTempBuffs(from, (int)target.GetArmyType());
-            var targetBuff = GetTempBuffs(target, (int)from.GetArmyType());
+            var friendBuff = GetFriendBuffBySide(from.Side, target.GetArmyType());
+            var enemyBuff = GetFriendBuffBySide(target.Side, from.GetArmyType());
+            var fromBuff = GetTempBuffs(from, target.GetArmyType());
+            var targetBuff = GetTempBuffs(target, from.GetArmyType());
             var fromSelf = fromBuff.Key.Merge(friendBuff.Key);
             var fromTarget = fromBuff.Value.Merge(friendBuff.Value);
             var targetSelf = targetBuff.Key.Merge(enemyBuff.Key);

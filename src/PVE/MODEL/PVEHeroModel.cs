@@ -69,7 +69,7 @@ namespace PVE.MODEL
                 // On equal speed, the higher position index sorts first.
                 compare = other.Entity.PositionIndex.CompareTo(Entity.PositionIndex); // 1  2
                 if (compare == 0)
-                    compare = ((Enum)Entity.BattleSide).CompareTo(other.Entity.BattleSide);
+                    compare = Entity.BattleSide.CompareTo(other.Entity.BattleSide);
             }
             return compare;
         }

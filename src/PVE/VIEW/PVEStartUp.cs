@@ -105,7 +105,7 @@ namespace PVE.VIEW
         {
             // The ratio is width over height, so portrait screens fall below 1.3 and use the 16:9
             // values.
-            float ratio = (float)Screen.width / (float)Screen.height;
+            float ratio = Screen.width / (float)Screen.height;
 
             // Only ratios strictly between 1.3 and 1.7 are blended; anything wider, including
             // exact 16:9, uses max unchanged.

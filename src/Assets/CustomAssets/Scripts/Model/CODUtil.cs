@@ -212,7 +212,7 @@ namespace Assets.CustomAssets.Scripts.Model
                 }
                 GameObject.DestroyImmediate(underLine.gameObject);
             }
-            Text newUnderText = UnityEngine.Object.Instantiate(text) as Text;
+            Text newUnderText = UnityEngine.Object.Instantiate(text);
             newUnderText.name = "Underline";
             newUnderText.transform.SetParent(text.transform);
             newUnderText.transform.localScale = text.transform.localScale;
@@ -1700,7 +1700,7 @@ namespace Assets.CustomAssets.Scripts.Model
             // The maximum bounds are floats and are truncated to int when clamped.
             if (from.X > NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth)
             {
-                @from.X = (int)NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth;
+                @from.X = NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth;
             }
             if (@from.Z < 0)
             {
@@ -1708,7 +1708,7 @@ namespace Assets.CustomAssets.Scripts.Model
             }
             if (@from.Z > NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight)
             {
-                @from.Z = (int)NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight;
+                @from.Z = NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight;
             }
 
             if (to.X < 0)
@@ -1717,7 +1717,7 @@ namespace Assets.CustomAssets.Scripts.Model
             }
             if (to.X > NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth)
             {
-                to.X = (int)NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth;
+                to.X = NoObjSingleton<WorldMapData>.Instance.WorldMapMaxWidth;
             }
             if (to.Z < 0)
             {
@@ -1725,7 +1725,7 @@ namespace Assets.CustomAssets.Scripts.Model
             }
             if (to.Z > NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight)
             {
-                to.Z = (int)NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight;
+                to.Z = NoObjSingleton<WorldMapData>.Instance.WorldMapMaxHeight;
             }
 
             #endregion

@@ -83,8 +83,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 			{
 				// Both totals are summed regardless of orientation; only one of them is used for
 				// sizeDelta.
-				_rectMaxHeight += (int) list[i].Height;
-				_rectMaxWidth  += (int) list[i].Width;
+				_rectMaxHeight += list[i].Height;
+				_rectMaxWidth  += list[i].Width;
 				_dataDic.Add( i, list[i] );
 			}
 
@@ -151,8 +151,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 			// The new item is spawned even if it lies outside the viewport.
 			ChangeShowDic( rd.Index, obj );
 
-			_rectMaxHeight += (int) rd.Height;
-			_rectMaxWidth  += (int) rd.Width;
+			_rectMaxHeight += rd.Height;
+			_rectMaxWidth  += rd.Width;
 
 			_content.sizeDelta =
 				new Vector2( IsHor ? _rectMaxWidth : 0, IsHor ? 0 : _rectMaxHeight );
@@ -213,8 +213,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 			}
 
 			ScrollBase rd = _dataDic[index];
-			_rectMaxHeight -= (int) rd.Height;
-			_rectMaxWidth  -= (int) rd.Width;
+			_rectMaxHeight -= rd.Height;
+			_rectMaxWidth  -= rd.Width;
 
 			// Shifts the data entries down so the keys stay contiguous after removal.
 			PreDataDic( index );

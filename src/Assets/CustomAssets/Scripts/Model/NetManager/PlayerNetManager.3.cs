@@ -452,7 +452,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// <param name="techid"></param>
         public static void ReqUpgradeAllianceTechMsg(long techid) {
             ReqUpgradeAllianceTech req = new ReqUpgradeAllianceTech();
-            req.AllianceId = (long)(PlayerModel.PlayerData.GetAllianceInfo().AllianceId);
+            req.AllianceId = PlayerModel.PlayerData.GetAllianceInfo().AllianceId;
             req.TechId = techid;
             PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqUpgradeAllianceTech, req, UpgradeBack, null, false);
         }
@@ -479,7 +479,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         public static void ReqDonateAllianceTechMsg(long techid, DonationType donate)
         {
             ReqDonateAllianceTech req = new ReqDonateAllianceTech();
-            req.AllianceId = (long)(PlayerModel.PlayerData.GetAllianceInfo().AllianceId);
+            req.AllianceId = PlayerModel.PlayerData.GetAllianceInfo().AllianceId;
             req.TechId = techid;
             req.Type = donate;
             PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqDonateAllianceTech, req, DonateBackMsg, null, false);

@@ -195,11 +195,11 @@ namespace Assets.CustomAssets.Scripts.Model.RedPoint
                 // equals heroType count, and only when heroType is Tenacity or 0.
                 if (isAllFlag)
                 {
-                    if (buildingType == HeroAttributeType.Tenacity || (int)buildingType == 0)
+                    if (buildingType == HeroAttributeType.Tenacity || buildingType == 0)
                         num++;
                 }else if (heroType == HeroAttributeType.Tenacity && buildingType == heroType)
                     num++;
-                else if ( (int)heroType == 0 && buildingType == heroType )
+                else if ( heroType == 0 && buildingType == heroType )
                     num++;
             }
             return num;

@@ -58,7 +58,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Building
             {
                 if (this.Chest != null)
                 {
-                    return (int)this.Chest.ChestStatus == 1;
+                    return this.Chest.ChestStatus == 1;
                 }
                 return false;
             }

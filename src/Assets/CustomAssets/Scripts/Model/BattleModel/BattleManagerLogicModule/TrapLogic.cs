@@ -97,7 +97,7 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.BattleManagerLogicModule
             // Sorts ascending by level so UpdateTrap spends low-level traps first and TrapList[0]
             // is the lowest level. The difference is cast to int, so the levels must stay close
             // enough that it does not overflow.
-            TrapList.Sort((a, b) => (int) (a.Trap.TrapLevel - b.Trap.TrapLevel));
+            TrapList.Sort((a, b) => a.Trap.TrapLevel - b.Trap.TrapLevel);
         }
 
         public void UpdateTrap()

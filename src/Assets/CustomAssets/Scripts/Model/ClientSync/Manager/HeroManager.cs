@@ -27,13 +27,13 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 return false;
             }
             List<HeroTalent> canLearnTalent = new List<HeroTalent>();
-            HeroList heroData2 = (GdsManager.Instance.GetGds<GdsHeroList>() as GdsHeroList)
+            HeroList heroData2 = GdsManager.Instance.GetGds<GdsHeroList>()
                 .GetItemById(heroData.TypeId);
-            List<HeroTalent> allTalent = (GdsManager.Instance.GetGds<GdsHeroTalent>() as GdsHeroTalent)
+            List<HeroTalent> allTalent = GdsManager.Instance.GetGds<GdsHeroTalent>()
                 .GetItemList(heroData2.HeroTalentType, heroData.Star);
             // A hero at the highest star count that already holds every talent of its star tier
             // has nothing left to learn.
-            if (heroData.Star == (GdsManager.Instance.GetGds<GdsStarAttribute>() as GdsStarAttribute).GetAllItem().Count &&
+            if (heroData.Star == GdsManager.Instance.GetGds<GdsStarAttribute>().GetAllItem().Count &&
                 heroData.TalentPositions.Count == allTalent.Count)
             {
                 return false;
@@ -119,9 +119,9 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// </summary>
         public static HeroTalent GetCurrentTalentCanLearn(ProtoHero hero)
         {
-            HeroList heroListData = (GdsManager.Instance.GetGds<GdsHeroList>() as GdsHeroList)
+            HeroList heroListData = GdsManager.Instance.GetGds<GdsHeroList>()
                 .GetItemById(hero.TypeId);
-            List<HeroTalent> heroTalents = (GdsManager.Instance.GetGds<GdsHeroTalent>() as GdsHeroTalent)
+            List<HeroTalent> heroTalents = GdsManager.Instance.GetGds<GdsHeroTalent>()
                 .GetItemList(heroListData.HeroTalentType, hero.Star);
             HeroTalent result = null;
             foreach (HeroTalent talent in heroTalents)
@@ -140,9 +140,9 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// </summary>
         public static bool IsLastTalentCanLearn(ProtoHero hero)
         {
-            HeroList heroListData = (GdsManager.Instance.GetGds<GdsHeroList>() as GdsHeroList)
+            HeroList heroListData = GdsManager.Instance.GetGds<GdsHeroList>()
                 .GetItemById(hero.TypeId);
-            List<HeroTalent> heroTalents = (GdsManager.Instance.GetGds<GdsHeroTalent>() as GdsHeroTalent)
+            List<HeroTalent> heroTalents = GdsManager.Instance.GetGds<GdsHeroTalent>()
                 .GetItemList(heroListData.HeroTalentType, hero.Star);
             int canLearnNum = 0;
             foreach (HeroTalent talent in heroTalents)
@@ -182,7 +182,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         }
         public static int GetCurrentMaxHeroLevel(PlayerData playerData)
         {
-            PlayerLevelData levelData = (GdsManager.Instance.GetGds<GdsPlayerLevelData>() as GdsPlayerLevelData)
+            PlayerLevelData levelData = GdsManager.Instance.GetGds<GdsPlayerLevelData>()
             .GetItemById(playerData.CurrentLevel);
             int maxLevel = levelData.UnLockHeroLevel;
             return maxLevel;
@@ -194,7 +194,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// </summary>
         public static int GetTotalCanGainExp(ProtoHero hero, int maxLevel)
         {
-            Dictionary<int, HeroLevelData> temp = (GdsManager.Instance.GetGds<GdsHeroLevelData>() as GdsHeroLevelData)
+            Dictionary<int, HeroLevelData> temp = GdsManager.Instance.GetGds<GdsHeroLevelData>()
                 .GetAllItem();
             int totalExp = 0;
             foreach (KeyValuePair<int, HeroLevelData> item in temp)
@@ -213,10 +213,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         /// </summary>
         public static bool CheckHeroCanPromote(PlayerData playerData, ProtoHero heroData)
         {
-            Dictionary<int, Rank> rankDatasFile = (GdsManager.Instance.GetGds<GdsRank>() as GdsRank).GetAllItem();
-            HeroList heroData2 = (GdsManager.Instance.GetGds<GdsHeroList>() as GdsHeroList)
+            Dictionary<int, Rank> rankDatasFile = GdsManager.Instance.GetGds<GdsRank>().GetAllItem();
+            HeroList heroData2 = GdsManager.Instance.GetGds<GdsHeroList>()
                 .GetItemById(heroData.TypeId);
-            Rank currentRankData = (GdsManager.Instance.GetGds<GdsRank>() as GdsRank)
+            Rank currentRankData = GdsManager.Instance.GetGds<GdsRank>()
                 .GetItemByRankLevel(heroData.Rank, heroData2.ArmsType);
             Rank nextRankData = null;
 
@@ -265,11 +265,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
         public static bool CheckPromoteItemCost(PlayerData playerData, ProtoHero ph)
         {
             bool isEnough = true;
-            HeroList hd = (GdsManager.Instance.GetGds<GdsHeroList>() as GdsHeroList)
+            HeroList hd = GdsManager.Instance.GetGds<GdsHeroList>()
                 .GetItemById(ph.TypeId);
             // Costs are read from the rank one above the hero's current rank; a missing rank means
             // no promotion.
-            Rank rd = (GdsManager.Instance.GetGds<GdsRank>() as GdsRank).GetItemByRankLevel(ph.Rank + 1, hd.ArmsType);
+            Rank rd = GdsManager.Instance.GetGds<GdsRank>().GetItemByRankLevel(ph.Rank + 1, hd.ArmsType);
             if (rd == null)
             {
                 return false;
@@ -322,7 +322,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 }
             }
 
-            HeroTalent talentData = (GdsManager.Instance.GetGds<GdsHeroTalent>() as GdsHeroTalent)
+            HeroTalent talentData = GdsManager.Instance.GetGds<GdsHeroTalent>()
                 .GetItemById(reqHeroTalentLearn.TalentConfigId);
             if (talentData != null)
             {
@@ -389,7 +389,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             if (ph == null) {
                 return false;
             }
-            HeroTalent td = (GdsManager.Instance.GetGds<GdsHeroTalent>() as GdsHeroTalent)
+            HeroTalent td = GdsManager.Instance.GetGds<GdsHeroTalent>()
                 .GetItemById(potentialId);
             if (td == null) {
                 return false;

@@ -152,7 +152,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                             passTime += item.Param3 * 1000 * nqueue.Num;
                             hospitalQueue.PassTime = passTime;
                             //修复治愈数量 
-                            int restNum = (int)(item.Param3 * 1000 * nqueue.Num) / hospitalQueue.SingleTime;
+                            int restNum = item.Param3 * 1000 * nqueue.Num / hospitalQueue.SingleTime;
                             if (restNum > hospitalQueue.LeftCount)
                             {
                                 restNum = hospitalQueue.LeftCount;

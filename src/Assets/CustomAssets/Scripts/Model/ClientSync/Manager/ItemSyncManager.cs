@@ -47,7 +47,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 }
                 else
                 {
-                    UFramework.Item uframeworkItem = (GdsManager.Instance.GetGds<GdsItem>() as GdsItem)
+                    UFramework.Item uframeworkItem = GdsManager.Instance.GetGds<GdsItem>()
                         .GetItemById(targetItem.ItemId);
                     // Items missing from the config table are neither applied nor deducted.
                     if (uframeworkItem != null)

@@ -1120,7 +1120,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 _trapQueueDic.Remove(trapQueueId);
 
                 //设置陷阱界面显示
-                FunUtil.SafePostEvent(EventHelper.TrapQueueUpdateAction, (TrapQueueInfo)null);
+                FunUtil.SafePostEvent(EventHelper.TrapQueueUpdateAction, null);
             }
         }
 

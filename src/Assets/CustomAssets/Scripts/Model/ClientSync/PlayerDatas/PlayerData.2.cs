@@ -105,10 +105,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             // A Reward of 1 is remapped to -1 so that entries whose reward is waiting to be
             // claimed sort before those with no progress (0) and those already claimed (2); e.g.
             // rewards 2, 0, 1 order as 1, 0, 2.
-            var tempA = infoA == null ? 0 : (int)infoA.Reward;
+            var tempA = infoA == null ? 0 : infoA.Reward;
             if (tempA == 1)
                 tempA = -1;
-            var tempB = infoB == null ? 0 : (int)infoB.Reward;
+            var tempB = infoB == null ? 0 : infoB.Reward;
             if (tempB == 1)
                 tempB = -1;
             if(tempA == tempB)
@@ -122,10 +122,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         {
             var infoA = GetAchievementInfoByCfgId(a.Id);
             var infoB = GetAchievementInfoByCfgId(b.Id);
-            var tempA = infoA == null ? 0 : (int)infoA.Reward;
+            var tempA = infoA == null ? 0 : infoA.Reward;
             if (tempA == 1)
                 tempA = -1;
-            var tempB = infoB == null ? 0 : (int)infoB.Reward;
+            var tempB = infoB == null ? 0 : infoB.Reward;
             if (tempB == 1)
                 tempB = -1;
             // Sorted by remapped reward state first, the same way as SortAchievementByReward.
@@ -133,8 +133,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             {
                 return tempA.CompareTo(tempB);
             }
-            var timeA = infoA == null ? 0 : (long)infoA.Time;
-            var timeB = infoB == null ? 0 : (long)infoB.Time;
+            var timeA = infoA == null ? 0 : infoA.Time;
+            var timeB = infoB == null ? 0 : infoB.Time;
             // Arguments are swapped so later times come first; an entry with no info counts as
             // time 0 and sinks to the end of its group.
             var compare = timeB.CompareTo(timeA);

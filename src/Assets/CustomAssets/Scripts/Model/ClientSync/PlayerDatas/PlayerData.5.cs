@@ -844,7 +844,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             foreach (var keyValue in checkpointDict)
             {
                 var v = keyValue.Value;
-                if (v.Chapter == chapterId && (int)v.Difficulty == difficulty)
+                if (v.Chapter == chapterId && v.Difficulty == difficulty)
                 {
                     // Stars are looked up per checkpoint id and chapter, and a checkpoint with no
                     // record adds 0.
@@ -861,7 +861,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             foreach (var keyValue in rewardDict)
             {
                 var v = keyValue.Value;
-                if (v.Chapter == chapterId && (int)v.Difficulty == difficulty)
+                if (v.Chapter == chapterId && v.Difficulty == difficulty)
                 {
                     // The first matching reward row gives the maximum, taken from Star3.
                     star = v.Star3;
@@ -877,7 +877,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             foreach (var keyValue in rewardDict)
             {
                 var v = keyValue.Value;
-                if (v.Chapter == chapterId && (int)v.Difficulty == difficulty)
+                if (v.Chapter == chapterId && v.Difficulty == difficulty)
                 {
                     return v;
                 }
