@@ -1,4 +1,4 @@
-// The host example: the hero academy's slot card and hero choice card as their prefab files hold them (job 8).
+// The host example: the hero academy's slot card and hero choice card as their prefab files hold them.
 using Assets.CustomAssets.Scripts.View.Ui.HeroAcademy;
 using Assets.CustomAssets.Scripts.View.Ui.HeroView;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// The host example: the activity centre's cell and the activity windows' contents as their prefab files would hold them (list row templates, the tabs of a window), for job 14.
+// The host example: the activity centre's cell and the activity windows' contents as their prefab files would hold them (list row templates, the tabs of a window).
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.ActivityView;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// The host example: the chapter task windows' contents as their prefab files would hold them (the task row template and its buttons' wiring, the chapter animation's skip button), for the store review of job 24.
+// The host example: the chapter task windows' contents as their prefab files would hold them (the task row template and its buttons' wiring, the chapter animation's skip button), for the store review.
 using Assets.CustomAssets.Scripts.View.Ui.TaskView;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-// The host example: the city's edit parts that the (missing) city scene and prefabs hold (job 2): the ground and the road grid, the road models' pool, the hero appointment windows; and a finger on the city's tiles.
+// The host example: the city's edit parts that the (missing) city scene and prefabs hold: the ground and the road grid, the road models' pool, the hero appointment windows; and a finger on the city's tiles.
 using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.ObjectPool;

@@ -1,4 +1,4 @@
-// The host example: the commission task window's list cell template, as its prefab file would hold it (job 13).
+// The host example: the commission task window's list cell template, as its prefab file would hold it.
 using Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView;
 using UnityEngine;
 using Object = UnityEngine.Object;

@@ -1,4 +1,4 @@
-// The host example: the commander's equipment (job 10) as the prefabs hold it: the feature switch's channel lists, the commander window's slots, the slot window's list cell, the equipment bag's material board and the material window.
+// The host example: the commander's equipment as the prefabs hold it: the feature switch's channel lists, the commander window's slots, the slot window's list cell, the equipment bag's material board and the material window.
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Model.FeatureSwitch;
 using Assets.CustomAssets.Scripts.View.Ui.CommanderView;

@@ -1,4 +1,4 @@
-// The host example: the parts of the hero, recruit, weapon and backpack windows (jobs 8-11) that their prefab files would hold, prepared on the blank prefabs.
+// The host example: the parts of the hero, recruit, weapon and backpack windows that their prefab files would hold, prepared on the blank prefabs.
 using System.Linq;
 using System.Reflection;
 using Assets.CustomAssets.Scripts.View.Ui;

@@ -1,4 +1,4 @@
-// The host example: the contents of the shop, task and activity windows that their prefab files would hold (tabs, list cell templates), for jobs 12-14.
+// The host example: the contents of the shop, task and activity windows that their prefab files would hold (tabs, list cell templates).
 using System.Reflection;
 using Assets.CustomAssets.Scripts.View.Components;
 using UnityEngine;

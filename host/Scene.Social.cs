@@ -39,7 +39,7 @@ namespace Host
         }
 
         /// <summary>
-        /// The list windows of jobs 15-18 and 22, as their prefab files hold them: each scroll
+        /// The list windows of mail, chat, alliance, friends and rankings, as their prefab files hold them: each scroll
         /// list has its content, each cell template field the cell's prefab with its script.
         /// </summary>
         public static void PrepareSocialWindows()

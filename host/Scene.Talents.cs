@@ -1,4 +1,4 @@
-// The host example: the commander talent windows' parts that their prefabs hold (job 8): the talent pages, a page's three boards with their cell template and tabs.
+// The host example: the commander talent windows' parts that their prefabs hold: the talent pages, a page's three boards with their cell template and tabs.
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Components;
 using Assets.CustomAssets.Scripts.View.Ui.GeneralTalentView;

@@ -1,4 +1,4 @@
-// The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), for jobs 4-7, and the workers window's row template (job 3).
+// The host example: what the (missing) prefab files of the soldier, hospital, trap, city wall and research windows hold (their scroll lists' content), and the workers window's row template.
 using System.Collections.Generic;
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.SoldierProduction;
@@ -9,7 +9,7 @@ namespace Host
 {
     public static partial class Scene
     {
-        /// <summary>The windows of jobs 4-7 as their prefab files hold them: each scroll list has its content.</summary>
+        /// <summary>The soldier, hospital, trap, city wall and research windows as their prefab files hold them: each scroll list has its content.</summary>
         public static void PrepareTroops()
         {
             foreach (var window in new[] { "SoldierProductionView", "SoldierListView", "SoldierInfoView", "SoldierPromotionView", "HospitalNewView", "TrapView",

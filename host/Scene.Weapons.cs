@@ -1,4 +1,4 @@
-// The host example: the parts of the weapon detail and part synthesis windows (job 10) that their prefab files would hold, prepared on the blank prefabs.
+// The host example: the parts of the weapon detail and part synthesis windows that their prefab files would hold, prepared on the blank prefabs.
 using System.Linq;
 using Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView;
 using UFramework;

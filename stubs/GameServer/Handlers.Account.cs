@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: settings, platform binds, the guide's progress, the commander's profile, satellites and the harbour (jobs 23-25), answered from the player state.
+// Part of the stand-in for the game server: settings, platform binds, the guide's progress, the commander's profile, satellites and the harbour, answered from the player state.
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -49,7 +49,7 @@ namespace GameServer
             info.Data.FirstBindRewardInfo = new RewardInfo { RewardType = RewardType.Resource, Id = (int)ResourceType.Gold, Value = FirstBindReward };
         }
 
-        #region Settings and account (job 24)
+        #region Settings and account
 
         /// <summary>After the login: the notices in force now.</summary>
         public static Reply AccountLoginPush(PlayerState state)
@@ -126,7 +126,7 @@ namespace GameServer
 
         #endregion
 
-        #region Guide (job 25)
+        #region Guide
 
         /// <summary>The guide's progress: the last finished group of each model.</summary>
         private static IEnumerable<Reply> GuideInfo(byte[] request, StandInServer.Session session)
@@ -150,7 +150,7 @@ namespace GameServer
 
         #endregion
 
-        #region Commander (job 23)
+        #region Commander
 
         private static RenameCheckResult CheckName(PlayerState state, string name)
         {

@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the activity centre's activities (job 14), one of each type the centre opens, answered from the player state and the Gds tables.
+// Part of the stand-in for the game server: the activity centre's activities, one of each type the centre opens, answered from the player state and the Gds tables.
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -12,7 +12,7 @@ namespace GameServer
 {
     public static partial class Handlers
     {
-        #region Activity centre (job 14)
+        #region Activity centre
 
         /// <summary>
         /// The activities of the centre's Current tab, running for a week (ShowType None), each with

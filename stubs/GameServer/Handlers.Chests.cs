@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the chests in the player's city (job 11), opened by workers over the time of their chest row, answered from the player state and the Gds tables.
+// Part of the stand-in for the game server: the chests in the player's city, opened by workers over the time of their chest row, answered from the player state and the Gds tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -114,7 +114,7 @@ namespace GameServer
 
         #endregion
 
-        #region Buildings (job 2)
+        #region Buildings
 
         /// <summary>
         /// Brings the timed work of the buildings up to now: a building whose upgrade time has run
@@ -454,7 +454,7 @@ namespace GameServer
 
         #endregion
 
-        #region Roads and moving buildings (job 2)
+        #region Roads and moving buildings
 
         /// <summary>The tiles that the building covers (its Outside type none), X right and Z down the map from its corner, as the client counts them.</summary>
         private static IEnumerable<(int X, int Z)> CityTiles(BuildingInfo b, int x, int z)
@@ -539,7 +539,7 @@ namespace GameServer
 
         #endregion
 
-        #region Locked areas (job 2)
+        #region Locked areas
 
         /// <summary>An unlocking area whose time has run out is unlocked; the others' pass time is the time since their start.</summary>
         private static void CityAdvanceAreas(PlayerState state)
@@ -646,7 +646,7 @@ namespace GameServer
 
         #endregion
 
-        #region Add-ons (job 2)
+        #region Add-ons
 
         private static Outbuildings CityOutbuilding(int configId)
         {
@@ -797,7 +797,7 @@ namespace GameServer
 
         #endregion
 
-        #region Towers (job 2)
+        #region Towers
 
         /// <summary>
         /// NotifyTowerBuildingReplace (no answer): the player's tower at a slot gives way. A swap
@@ -840,7 +840,7 @@ namespace GameServer
 
         #endregion
 
-        #region Hero appointments (job 2)
+        #region Hero appointments
 
         /// <summary>
         /// ReqOperateAppointHero: the hero appointed to each building type sent (0: none), kept for
@@ -870,7 +870,7 @@ namespace GameServer
 
         #endregion
 
-        #region Resources and workers (job 3)
+        #region Resources and workers
 
         /// <summary>
         /// NotifyBuildingResourceRec (no answer): empties the tapped resource building, and every
@@ -962,7 +962,7 @@ namespace GameServer
 
         #endregion
 
-        #region Troops (job 4)
+        #region Troops
 
         private static ArmsData CityArms(int id)
         {
@@ -1235,7 +1235,7 @@ namespace GameServer
 
         #endregion
 
-        #region Hospital (job 5)
+        #region Hospital
 
         private static int CityWounded(PlayerState state, int armyId)
         {
@@ -1393,7 +1393,7 @@ namespace GameServer
 
         #endregion
 
-        #region Traps and the city wall (job 6)
+        #region Traps and the city wall
 
         private static Trap CityTrap(int id)
         {
@@ -1696,7 +1696,7 @@ namespace GameServer
 
         #endregion
 
-        #region Research (job 7)
+        #region Research
 
         private static TechLevel CityTechLevel(int techId, int level)
         {
@@ -2094,7 +2094,7 @@ namespace GameServer
 
         #endregion
 
-        #region Prosperity (job 3)
+        #region Prosperity
 
         /// <summary>
         /// ReqBuildingProsperity: each built building's prosperity, as the prosperity window reads

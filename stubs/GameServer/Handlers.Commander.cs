@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the harbour (job 23), whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained with items bought for diamonds, shown) and the city boosts that boost items start; the commander's talent pages (job 8).
+// Part of the stand-in for the game server: the harbour, whose ship brings a cargo (a dropshow row) at its reward time, the satellites (activated, trained with items bought for diamonds, shown) and the city boosts that boost items start; the commander's talent pages.
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;

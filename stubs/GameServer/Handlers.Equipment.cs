@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the commander's equipment (job 10), worn in the slots of the equipmentgrid table and taken off again.
+// Part of the stand-in for the game server: the commander's equipment, worn in the slots of the equipmentgrid table and taken off again.
 using System;
 using System.Collections.Generic;
 using System.Linq;

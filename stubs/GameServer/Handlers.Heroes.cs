@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: heroes, recruiting, equipment and weapons, and the backpack's items (jobs 8-11), answered from the player state and the Gds tables.
+// Part of the stand-in for the game server: heroes, recruiting, equipment and weapons, and the backpack's items, answered from the player state and the Gds tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -93,7 +93,7 @@ namespace GameServer
 
         #endregion
 
-        #region Heroes (job 8)
+        #region Heroes
 
         private static ProtoHero HeroByKey(PlayerState state, long keyId)
         {
@@ -314,7 +314,7 @@ namespace GameServer
 
         #endregion
 
-        #region Hero academy (job 8)
+        #region Hero academy
 
         /// <summary>A new player's academy: each positionsetting slot that costs nothing and whose buildings (type;level|...) and VIP level the player has is open.</summary>
         public static void AcademyOpenSlots(PlayerState state, BuildingInfo academy)
@@ -467,7 +467,7 @@ namespace GameServer
 
         #endregion
 
-        #region Recruiting (job 9)
+        #region Recruiting
 
         private static readonly Random RecruitRandom = new Random();
 
@@ -553,7 +553,7 @@ namespace GameServer
 
         #endregion
 
-        #region Weapons (job 10)
+        #region Weapons
 
         private static WeaponBasic WeaponConfig(int configId)
         {

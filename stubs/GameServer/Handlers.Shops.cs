@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the item shop, black market and store offers, tasks, achievements, commission tasks and activities (jobs 12-14), the chapters (job 24), answered from the player state and the Gds tables.
+// Part of the stand-in for the game server: the item shop, black market and store offers, tasks, achievements, commission tasks and activities, the chapters, answered from the player state and the Gds tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,7 @@ namespace GameServer
 {
     public static partial class Handlers
     {
-        #region Player state of jobs 12-14
+        #region Player state of the shops, tasks and activities
 
         /// <summary>A new player: diamonds (Gold), the tasks of the tasklist rows, the item shop's offers and the store's diamond offers.</summary>
         public static void ShopsDefaults(PlayerState s)
@@ -74,12 +74,12 @@ namespace GameServer
             ActivityDefaults(s);
             // Diamond offers bought with real money (IapType 3: the diamond shop's own list; Type 2, sold for the store's price).
             shops.Iaps.Add(new IapInfo { Id = 1201, Item = new IapItemGds { Id = 1201, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.small", Name = "IDS_Iap_Name_1201", Icon = "iap_1201", Diamond = 500, DiamondPlus = 50, IsAvailable = 1, Dollar = 4.99f } });
-            // A compensation held after a maintenance, pushed at login until it is received (job 12).
+            // A compensation held after a maintenance, pushed at login until it is received.
             shops.Compensation = new PlayerCompensation { Can = 5000, Steel = 3000, Oil = 2000, Tombarthite = 100 };
             shops.Iaps.Add(new IapInfo { Id = 1202, Item = new IapItemGds { Id = 1202, Type = 2, IapType = (int)IapType.IapItemBuyDiamond, ProductId = "local.diamonds.large", Name = "IDS_Iap_Name_1202", Icon = "iap_1202", Diamond = 1200, DiamondPlus = 200, IsAvailable = 1, Dollar = 9.99f } });
         }
 
-        /// <summary>The parts of the login answer that jobs 12-14 read.</summary>
+        /// <summary>The parts of the login answer that the shops, tasks and activities read.</summary>
         public static void ShopsLogin(PlayerState state, ResPlayerInfo info)
         {
             info.IapList.AddRange(state.Shops.Iaps.Select(i => i.Clone()));
@@ -215,7 +215,7 @@ namespace GameServer
 
         #endregion
 
-        #region Tasks and task activity (job 13)
+        #region Tasks and task activity
 
         private static TaskList TaskConfig(int id)
         {
@@ -536,7 +536,7 @@ namespace GameServer
 
         #endregion
 
-        #region Item shop (job 12)
+        #region Item shop
 
         /// <summary>An offer's price per piece: the sale price for sale offers (StoreType 1), else the original price.</summary>
         private static int StorePrice(StoreItemInfo offer)
@@ -672,7 +672,7 @@ namespace GameServer
 
         #endregion
 
-        #region Commission tasks (job 13)
+        #region Commission tasks
 
         /// <summary>The commission's conditions (commissioncondition rows) and qualities (commissiontimes rows) drawn from, by turn.</summary>
         private static readonly int[] CommissionConditions = { 13401, 13402, 13403 };
@@ -894,7 +894,7 @@ namespace GameServer
 
         #endregion
 
-        #region Activities and VIP gifts (job 14)
+        #region Activities and VIP gifts
 
         /// <summary>
         /// ReqAwardLoginActivity (a ReqAwardBootCampActivity): a running login reward activity with
@@ -975,7 +975,7 @@ namespace GameServer
 
         #endregion
 
-        #region Compensation (job 12)
+        #region Compensation
 
         /// <summary>
         /// ReqPlayerCompensation: the resources held as compensation are given; the answer names
@@ -996,7 +996,7 @@ namespace GameServer
 
         #endregion
 
-        #region Black market (job 12)
+        #region Black market
 
         /// <summary>The goods the market draws from: item, count, cost resource, cost, discount (percent off), group (blackmarkettype GoodsType).</summary>
         private static readonly (int item, int count, ResourceType cost, int price, int discount, int group)[] BlackMarketGoods =
@@ -1083,7 +1083,7 @@ namespace GameServer
         #endregion
     }
 
-    /// <summary>What the player state keeps for jobs 12-14: tasks, task activity, the item shop's offers and the store's diamond offers.</summary>
+    /// <summary>What the player state keeps for the shops, tasks and activities: tasks, task activity, the item shop's offers and the store's diamond offers.</summary>
     public sealed class ShopsState
     {
         public readonly List<TaskInfo> Tasks = new List<TaskInfo>();

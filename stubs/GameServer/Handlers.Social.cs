@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: mail, alliance, friends, chat and rankings (jobs 15-18, 22), answered from the player state.
+// Part of the stand-in for the game server: mail, alliance, friends, chat and rankings, answered from the player state.
 using System.Collections.Generic;
 using System.Linq;
 using Com.Albetro.Cod.Protocol;
@@ -37,7 +37,7 @@ namespace GameServer
             });
         }
 
-        /// <summary>The parts of the login answer that jobs 15-18 read: the player's alliance.</summary>
+        /// <summary>The parts of the login answer that mail, alliance, friends and chat read: the player's alliance.</summary>
         public static void SocialLogin(PlayerState s, ResPlayerInfo info)
         {
             var alliance = SocialAllianceOf(s);
@@ -47,7 +47,7 @@ namespace GameServer
             }
         }
 
-        #region Mail (job 15)
+        #region Mail
 
         private static ProtoMailInfo MailCommon(PlayerState s, long time, string title, string text, params RewardInfo[] rewards)
         {
@@ -313,7 +313,7 @@ namespace GameServer
 
         #endregion
 
-        #region Alliance (job 17)
+        #region Alliance
 
         /// <summary>ReqRecommendAlliance: the alliances whose name holds the given text; filtered by join condition and by needing no application.</summary>
         private static IEnumerable<Reply> RecommendAlliance(byte[] request, StandInServer.Session session)
@@ -1697,7 +1697,7 @@ namespace GameServer
 
         #endregion
 
-        #region Chat (job 16)
+        #region Chat
 
         private const uint ChatRegion = 5, ChatUnion = 4, ChatSingle = 2;
 
@@ -1893,7 +1893,7 @@ namespace GameServer
 
         #endregion
 
-        #region Rankings (job 22)
+        #region Rankings
 
         /// <summary>ReqRankingInfo: everyone ranked by the score the type names; MyRank is the player's place.</summary>
         private static IEnumerable<Reply> RankingInfo(byte[] request, StandInServer.Session session)
@@ -1962,7 +1962,7 @@ namespace GameServer
 
         #endregion
 
-        #region Friends (job 18)
+        #region Friends
 
         private static FriendInfo2 SocialFriendInfo2(PlayerExposeData p)
         {

@@ -1,4 +1,4 @@
-// Part of the stand-in for the game server: the world map (job 19) — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, the radar and the world boss — and the alliance's war on it (job 17): its members' cities, support, rallies and alliance buildings.
+// Part of the stand-in for the game server: the world map — tiles of the viewport, marks, moving the city, marches with their timers on the server's clock, battles by the project's own world battle logic, reports by mail, the radar and the world boss — and the alliance's war on it: its members' cities, support, rallies and alliance buildings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -1137,7 +1137,7 @@ namespace GameServer
 
         #endregion
 
-        #region An ally's city (jobs 17, 19)
+        #region An ally's city
 
         /// <summary>A member's city: the player as others see them, in their alliance.</summary>
         private static WorldPoint WorldMemberCity(PlayerState state, long id, TileCoordinate c)
@@ -1239,7 +1239,7 @@ namespace GameServer
 
         #endregion
 
-        #region Rallies (job 17)
+        #region Rallies
 
         /// <summary>How many troops a rally of the player's may take: the effect 603 of their buildings (the embassy's, Gds buildinglevel).</summary>
         private static int WorldMassCapacity(PlayerState state)
@@ -1331,7 +1331,7 @@ namespace GameServer
 
         #endregion
 
-        #region Alliance buildings (job 17)
+        #region Alliance buildings
 
         private static UFramework.AllianceBuilding WorldAllianceBuildingRow(int id)
         {
@@ -1466,7 +1466,7 @@ namespace GameServer
 
         #endregion
 
-        #region The world boss (job 19)
+        #region The world boss
 
         /// <summary>The world boss (Gds worldboss row 19301) on a tile, with the hit points of its enemy set's heroes (their herolist Guide, as the client counts them).</summary>
         private static void WorldAddBoss(PlayerState state, WorldState w, TileCoordinate c)
