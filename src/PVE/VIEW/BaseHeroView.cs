@@ -201,9 +201,9 @@ namespace PVE.VIEW
             if (effectValue > 0)
             {
                 var heroBullet = PVEViewPool.Instance.Spawn("PVEHeroBullet");
-                PVEHeroBullet fromHeroView = heroBullet.GetComponent<PVEHeroBullet>();
-                fromHeroView.Init(heroTarget, effectValue, isDamage);
-                fromHeroView.InitBullet(this.transform.position, heroTarget.transform.position, skillId);
+                PVEHeroBullet pveHeroBullet = heroBullet.GetComponent<PVEHeroBullet>();
+                pveHeroBullet.Init(heroTarget, effectValue, isDamage);
+                pveHeroBullet.InitBullet(this.transform.position, heroTarget.transform.position, skillId);
                 PopSkillText(skillId);
             }
         }
@@ -283,8 +283,8 @@ namespace PVE.VIEW
         public void MoveForward(float walkTime, Action finishCallBack = null)
         {
             float offsetX = walkTime * MoveSpeed * 0.6f;
-            Vector3 rotation = _leftSide ? Vector3.right : Vector3.left;
-            transform.position = transform.position + rotation * offsetX;
+            Vector3 direction = _leftSide ? Vector3.right : Vector3.left;
+            transform.position = transform.position + direction * offsetX;
             _moveForwardCallBack = finishCallBack;
 
             // The counter must be reset before any unit can report done; the callback fires once
@@ -343,12 +343,12 @@ namespace PVE.VIEW
                 {
                     // A new Random on every pass may be seeded from the clock, so picks made in
                     // one frame can repeat.
-                    System.Random dm = new System.Random();
-                    int t = dm.Next(0, _playerViewList.Count);
-                    PVEPlayerView pp = _playerViewList[t];
+                    System.Random random = new System.Random();
+                    int t = random.Next(0, _playerViewList.Count);
+                    PVEPlayerView player = _playerViewList[t];
 
-                    pp.OnDead();
-                    _playerViewList.Remove(pp);
+                    player.OnDead();
+                    _playerViewList.Remove(player);
                 }
             }
         }

@@ -167,11 +167,11 @@ namespace PVE.VIEW
                 followParam.Offset = new Vector3(0, 0.5f, 0);
                 followParam.uiViewName = "PVEPopSkillText";
                 var findUi = SceneUIManager.Instance.AddFollowUi(followParam);
-                var fromHeroView = findUi.GetComponentInChildren<PVEPopSkill>();
+                var popSkill = findUi.GetComponentInChildren<PVEPopSkill>();
 
                 string skillName = LangUtil.GetString(pveSkill.Name);
-                fromHeroView.SetText(skillName);
-                fromHeroView.SetHead(HeroModel);
+                popSkill.SetText(skillName);
+                popSkill.SetHead(HeroModel);
             }
         }
 
