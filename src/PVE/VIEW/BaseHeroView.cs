@@ -74,7 +74,7 @@ namespace PVE.VIEW
             PvESkill pveSkill = GdsManager.Instance.GetGds<GdsPvESkill>().GetItemById(skillId);
             yield return new WaitForSeconds(pveSkill.BulletDelayTime);
 
-            var groundBullet = PVEViewPool.Instance.Spawn("PVEGroundBullet");
+            var groundBullet = PVEViewPool.Instance.Spawn(PVEViewPool.PVEGroundBullet);
             PVEGroundBullet pveGroundBullet = groundBullet.GetComponent<PVEGroundBullet>();
             pveGroundBullet.Init(effectPairs);
             pveGroundBullet.InitBullet(this.transform.position, toPosition, skillId);
@@ -149,7 +149,7 @@ namespace PVE.VIEW
                     SingletonUnity<GameObjectPoolMgr>.Instance.Despawn(aircraftEffectGo, 3f);
                 }
 
-                var bullet = PVEViewPool.Instance.Spawn("PVEPlayerBullet");
+                var bullet = PVEViewPool.Instance.Spawn(PVEViewPool.PVEPlayerBullet);
                 var bulletScript = bullet.GetComponent<PVEBullet>();
                 if (bulletScript == null)
                 {
@@ -200,7 +200,7 @@ namespace PVE.VIEW
             // A zero or negative effect value spawns no hero bullet and pops no skill text.
             if (effectValue > 0)
             {
-                var heroBullet = PVEViewPool.Instance.Spawn("PVEHeroBullet");
+                var heroBullet = PVEViewPool.Instance.Spawn(PVEViewPool.PVEHeroBullet);
                 PVEHeroBullet pveHeroBullet = heroBullet.GetComponent<PVEHeroBullet>();
                 pveHeroBullet.Init(heroTarget, effectValue, isDamage);
                 pveHeroBullet.InitBullet(this.transform.position, heroTarget.transform.position, skillId);
