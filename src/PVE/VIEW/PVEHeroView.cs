@@ -80,8 +80,7 @@ namespace PVE.VIEW
 
                 foreach (Transform child in posTrans)
                 {
-                    var ins = child.gameObject;
-                    var player = ins.AddComponent<PVEPlayerView>();
+                    var player = child.gameObject.AddComponent<PVEPlayerView>();
                     player.Init(_heroModel.Entity.PveHeroInfo.ArmyConfigId, MoveSpeed, OnePlayerOnHit);
                     _playerViewList.Add(player);
                 }
