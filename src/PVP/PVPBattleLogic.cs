@@ -144,16 +144,16 @@ namespace PVP
             float aTotalPower = TotalPower(WorldBattleModel.Side.Attack);
             float dTotalPower = TotalPower(WorldBattleModel.Side.Defend);
 
-            // Despite the name this is the larger of the two total losses, so the side that loses
-            // more ends with morale near 0.
-            float min = aTotalPower > dTotalPower ? aTotalPower : dTotalPower;
+            // The larger of the two total losses, so the side that loses more ends with morale
+            // near 0.
+            float largerTotalLoss = aTotalPower > dTotalPower ? aTotalPower : dTotalPower;
 
             // Example: total losses 1000 and 600, attacker loses 200 this turn, so attacker morale
             // drops by 0.2.
-            if (min > 0)
+            if (largerTotalLoss > 0)
             {
-                _attackerMissPowerPer -= attackTurnMissPower / min;
-                _defencerMissPowerPer -= defendTurnMissPower / min;
+                _attackerMissPowerPer -= attackTurnMissPower / largerTotalLoss;
+                _defencerMissPowerPer -= defendTurnMissPower / largerTotalLoss;
             }
 
             Debug.Log("本轮攻击方战斗力损失, " + attackTurnMissPower + ", 防御方战斗力损失, " + defendTurnMissPower);

@@ -98,7 +98,7 @@ namespace PVE.VIEW
             var rowIndex = 0;
             var lineIndex = 0;
             Vector3 targetPos = Vector3.zero;
-            Vector3 attackerPos = Vector3.zero;
+            Vector3 firstTargetPos = Vector3.zero;
             BattleSide side = BattleSide.Blue;
             var viewPairs = new List<ViewEffectPair>();
             if (null != effects && effects.Count > 0)
@@ -111,10 +111,9 @@ namespace PVE.VIEW
                     rowIndex = effectHeroView.HeroModel.Entity.RowInFormation;
                     lineIndex = effectHeroView.HeroModel.Entity.LineInFormation;
                     side = effectHeroView.HeroModel.Entity.BattleSide;
-                    // Despite its name, attackerPos holds the first target's slot position, offset
-                    // by side.
-                    attackerPos = PVEViewData.GetPos(blockIndex, side);
-                    targetPos = attackerPos;
+                    // The first target's slot position, offset by side.
+                    firstTargetPos = PVEViewData.GetPos(blockIndex, side);
+                    targetPos = firstTargetPos;
                 }
                 foreach (var effectPair in effects)
                 {
@@ -132,7 +131,7 @@ namespace PVE.VIEW
             switch (pveSkill.ActionTarget)
             {
                 case 1://己方前排
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 2://己方所有一线位置(中排)
                     // Composite slot keys: line targets use 1000+line (line 2 gives 1002), row
@@ -144,22 +143,22 @@ namespace PVE.VIEW
                     targetPos = PVEViewData.GetPos(rowIndex*1000+1,side);
                     break;
                 case 4://己方当前位置(自身)
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 5://己方所有位置(敌方也是如此)
                     targetPos = PVEViewData.GetPos(1001, side);
                     break;
                 case 6://敌方前排
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 7://敌方所有兄弟位置（本排）
                     targetPos = PVEViewData.GetPos(rowIndex*1000+1, side);
                     break;
                 case 8://敌方当前位置（与目标一致）
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 21://2倍
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 22://2倍
                     targetPos = PVEViewData.GetPos(1000+lineIndex, side);
@@ -168,20 +167,20 @@ namespace PVE.VIEW
                     targetPos = PVEViewData.GetPos(rowIndex*1000+1, side);
                     break;
                 case 24://2倍
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 25://2倍
                     targetPos = PVEViewData.GetPos(1001, side);
                     break;
                 case 26://2倍
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 case 27://2倍
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
                 default:
 
-                    targetPos = attackerPos;
+                    targetPos = firstTargetPos;
                     break;
             }
             attackerView.FireToGround(pveSkill.Id, targetPos, viewPairs);
