@@ -103,12 +103,12 @@ namespace COD.AssetBundles
             bool result = true;
             foreach (string bundleName in allbundles)
             {
-                CODBundleDownLoadInfo tmp = CODAssetData.SplitBundleText.SplitBundles.Find(obj => obj.bundleName == bundleName);
+                CODBundleDownLoadInfo splitBundle = CODAssetData.SplitBundleText.SplitBundles.Find(obj => obj.bundleName == bundleName);
                 // Only bundles in the split download list are checked on disk. Others count as
                 // present.
-                if (tmp != null)
+                if (splitBundle != null)
                 {
-                    string path = Path.Combine(CODBuildConfig.sdcardBundlePath, tmp.bundleName);
+                    string path = Path.Combine(CODBuildConfig.sdcardBundlePath, splitBundle.bundleName);
                     CODAssetDebug.Log("判断bundle是否存在sd card中， 资源名字 " + assetName + "bundle 路径" + path);
                     if (!File.Exists(path))
                     {

@@ -168,24 +168,24 @@ namespace COD.AssetBundles
             // Continues only when every bundle in the list has a cache entry marked loaded.
             yield return new WaitUntil(() =>
             {
-                var r = true;
+                var allLoaded = true;
                 foreach (string bundleName in bundles)
                 {
                     if (!_bundleLoadingCache.ContainsKey(bundleName))
                     {
                         // The entry was unloaded while waiting, so it is requested again.
                         LoadBundleAsyn(bundleName);
-                        r = false;
+                        allLoaded = false;
                         break;
                     }
                     else if (!_bundleLoadingCache[bundleName].IsLoaded)
                     {
                         CODAssetDebug.Log("异步，等待bundle加载, " + bundleName);
-                        r = false;
+                        allLoaded = false;
                         break;
                     }
                 }
-                return r;
+                return allLoaded;
             });
 
             //3 直接进行异步加载

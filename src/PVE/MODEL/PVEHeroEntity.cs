@@ -202,16 +202,16 @@ namespace PVE.MODEL
         /// </summary>
         public int TakeCure(Fix32 cure)
         {
-            var r = cure;
+            var realCure = cure;
             var oldHp = Hp;
             Hp = Hp + cure;
             // Healing past the maximum is clipped: Hp 90, HpMax 100 and cure 30 return 10.
             if (Hp > HpMax)
             {
                 Hp = HpMax;
-                r = HpMax - oldHp;
+                realCure = HpMax - oldHp;
             }
-            return (int)r;
+            return (int)realCure;
         }
 
         public void ClearHitCount()
