@@ -310,7 +310,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
             {
                 // The config value is multiplied by 1000; for example, an OuterRing of 30 is
                 // stored as 30000. If the config id is unknown, the previous time is kept.
-                PlayerModel.PlayerData.WorldBossFreshTime = freshGds.OuterRing * 1000;
+                PlayerModel.PlayerData.WorldBossFreshTime = freshGds.OuterRing * Utility.MlSecondsPerSecond;
             }
         }
 

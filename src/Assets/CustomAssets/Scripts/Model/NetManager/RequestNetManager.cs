@@ -172,8 +172,8 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// </summary>
         public static long SimulateAttackSelfMarch(TileCoordinate startPoint, TileCoordinate topoint, long marchTime, long passTime, MarchState status = MarchState.GoOut, bool selfMarch = true)
         {
-            marchTime = 1000 * marchTime;
-            passTime = 1000 * passTime;
+            marchTime = Utility.MlSecondsPerSecond * marchTime;
+            passTime = Utility.MlSecondsPerSecond * passTime;
             var type = MarchAction.Player;
 			
 			int buildingId = 1;
