@@ -244,12 +244,12 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
             req.Language = lang;
 
             //默认职称名
-            req.TitleName.Add(6, LangUtil.GetString("UI_Alliance_Name_Leader_Name"));
-			req.TitleName.Add(5, LangUtil.GetString("UI_Alliance_Name_Officer"));
-			req.TitleName.Add(4, LangUtil.GetString("UI_Alliance_Name_Member_Level_4"));
-			req.TitleName.Add(3, LangUtil.GetString("UI_Alliance_Name_Member_Level_3"));
-			req.TitleName.Add(2, LangUtil.GetString("UI_Alliance_Name_Member_Level_2"));
-			req.TitleName.Add(1, LangUtil.GetString("UI_Alliance_Name_Member_Level_1"));
+            req.TitleName.Add((int)AllianceTitleType.TitleTypeBoss, LangUtil.GetString("UI_Alliance_Name_Leader_Name"));
+			req.TitleName.Add((int)AllianceTitleType.TitleTypeMinister, LangUtil.GetString("UI_Alliance_Name_Officer"));
+			req.TitleName.Add((int)AllianceTitleType.TitleTypeLevel4, LangUtil.GetString("UI_Alliance_Name_Member_Level_4"));
+			req.TitleName.Add((int)AllianceTitleType.TitleTypeLevel3, LangUtil.GetString("UI_Alliance_Name_Member_Level_3"));
+			req.TitleName.Add((int)AllianceTitleType.TitleTypeLevel2, LangUtil.GetString("UI_Alliance_Name_Member_Level_2"));
+			req.TitleName.Add((int)AllianceTitleType.TitleTypeLevel1, LangUtil.GetString("UI_Alliance_Name_Member_Level_1"));
 
             // The last argument here is false, while the read-only queries such as ReqGainAlliance
             // pass true.
