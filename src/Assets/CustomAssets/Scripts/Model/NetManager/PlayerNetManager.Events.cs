@@ -392,9 +392,9 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         {
             // With the default playerid of 0, the request is sent with a target id of 0. What that
             // selects is up to the server.
-            ReqSendGift2Friend ReqSendGift2FriendLogin = new ReqSendGift2Friend();
-            ReqSendGift2FriendLogin.PlayerId = playerid;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqSendGift2Friend, ReqSendGift2FriendLogin, ok, null, false);
+            ReqSendGift2Friend req = new ReqSendGift2Friend();
+            req.PlayerId = playerid;
+            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqSendGift2Friend, req, ok, null, false);
         }
 
         /// <summary>
@@ -402,9 +402,9 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// </summary>
         public static void AddFriendReq(Action<byte[]> ok, long playerid)
         {
-            ReqAddFriend ReqAddFriendLogin = new ReqAddFriend();
-            ReqAddFriendLogin.PlayerId = playerid;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqAddFriend, ReqAddFriendLogin, ok, null, false);
+            ReqAddFriend req = new ReqAddFriend();
+            req.PlayerId = playerid;
+            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqAddFriend, req, ok, null, false);
         }
 
         /// <summary>
@@ -412,9 +412,9 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// </summary>
         public static void RemoveFriendReq(Action<byte[]> ok, long playerid)
         {
-            ReqDelFriend ReqDelFriendLogin = new ReqDelFriend();
-            ReqDelFriendLogin.PlayerId = playerid;
-            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqDelFriend, ReqDelFriendLogin, ok, null, false);
+            ReqDelFriend req = new ReqDelFriend();
+            req.PlayerId = playerid;
+            PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqDelFriend, req, ok, null, false);
         }
         #endregion
 

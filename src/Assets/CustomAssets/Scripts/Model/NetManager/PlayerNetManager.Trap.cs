@@ -156,12 +156,12 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         }
         private static void ResSpeedUpScience(byte[] data)
         {
-            var req = ResSpeedTechnologyQueue.Parser.ParseFrom(data);
+            var res = ResSpeedTechnologyQueue.Parser.ParseFrom(data);
             // The queue is removed only once the server reports it finished; a partial speed-up
             // keeps it in place.
-            if (req.IsFinish)
+            if (res.IsFinish)
             {
-                PlayerModel.PlayerData.RemoveTechQueue(req.QueueId);
+                PlayerModel.PlayerData.RemoveTechQueue(res.QueueId);
             }
             Utility.SafePostEvent(EventHelper.OnScienceChangeEvent);
         }
@@ -458,11 +458,11 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
 
         private static void OnResTrapDimissed(byte[] data)
         {
-            var req = ResTrapDimissed.Parser.ParseFrom(data);
-            if (req != null)
+            var res = ResTrapDimissed.Parser.ParseFrom(data);
+            if (res != null)
             {
                 // The reply carries the remaining trap stock, which replaces the local values.
-                PlayerModel.PlayerData.UpdateTrapInfo(req.TrapInfos);
+                PlayerModel.PlayerData.UpdateTrapInfo(res.TrapInfos);
             }
         }
         #endregion

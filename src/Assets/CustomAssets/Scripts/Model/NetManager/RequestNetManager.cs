@@ -372,13 +372,13 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// </summary>
         public static void CheckPlatformBindInfo(ReqLogin.Types.PlatformType platform, string id, string name)
         {
-            var unbind = new ReqPlatformBindInfo
+            var reqPlatformBindInfo = new ReqPlatformBindInfo
             {
                 Platform = platform,
                 PlatformUserId = id,
             };
 
-            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqPlatformBindInfo, unbind, CheckPlatformBindCall, PlatformBindErrorCall);
+            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqPlatformBindInfo, reqPlatformBindInfo, CheckPlatformBindCall, PlatformBindErrorCall);
         }
         #endregion
 
