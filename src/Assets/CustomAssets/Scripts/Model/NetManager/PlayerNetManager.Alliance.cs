@@ -24,24 +24,24 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
 			if(PlayerModel.PlayerData.GetAllianceInfo() == null) 
 				return;
 			
-			var dc = PushAllianceHelpAdd.Parser.ParseFrom (obj);
-			var dd = PlayerModel.PlayerData.GetAllianceInfo ();
+			var push = PushAllianceHelpAdd.Parser.ParseFrom (obj);
+			var alliance = PlayerModel.PlayerData.GetAllianceInfo ();
 
 			// Upsert by help id: a repeated push replaces the stored entry instead of adding a
 			// second copy.
 			bool ishave = false;
-			for (int i = 0; i < dd.HelpInfo.Count; i++)
+			for (int i = 0; i < alliance.HelpInfo.Count; i++)
 			{
-				if (dd.HelpInfo[i].Id == dc.HelpInfo.Id)
+				if (alliance.HelpInfo[i].Id == push.HelpInfo.Id)
 				{
-					dd.HelpInfo[i] = dc.HelpInfo;
+					alliance.HelpInfo[i] = push.HelpInfo;
 					ishave = true;
 					break;
 				}
 			}
 			if (ishave == false)
 			{
-				dd.HelpInfo.Add(dc.HelpInfo);
+				alliance.HelpInfo.Add(push.HelpInfo);
 			}
 
 			Utility.SafePostEvent (EventHelper.AllianceHelpUpdata);
@@ -63,23 +63,23 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
 		{
 			if (!PlayerModel.PlayerData.IsInAlliance())
 				return;
-			var dc = PushAllianceMemberAdd.Parser.ParseFrom (obj);
+			var push = PushAllianceMemberAdd.Parser.ParseFrom (obj);
 
 			// Upsert by player id: a duplicate push replaces the existing entry, so the list never
 			// holds the same player twice.
 			bool ishave = false;
 			for (int i = 0; i < PlayerModel.PlayerData.GetAllianceInfo().MemberInfo.Count; i++)
 			{
-				if (PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i].PlayerId == dc.MemberInfo.PlayerId)
+				if (PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i].PlayerId == push.MemberInfo.PlayerId)
 				{
 					ishave = true;
-					PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i] = dc.MemberInfo;
+					PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i] = push.MemberInfo;
 					break;
                 }
             }
 			if (ishave == false)
 			{
-				PlayerModel.PlayerData.GetAllianceInfo().MemberInfo.Add(dc.MemberInfo);
+				PlayerModel.PlayerData.GetAllianceInfo().MemberInfo.Add(push.MemberInfo);
             }
 
 			Utility.SafePostEvent (EventHelper.AllianceMemberUpdate);
@@ -125,12 +125,12 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// <param name="obj"></param>
 		private static void PushAllianceMemberDelMsg(byte[] obj)
 		{
-			var dc = PushAllianceMemberDel.Parser.ParseFrom (obj);
+			var push = PushAllianceMemberDel.Parser.ParseFrom (obj);
 
 			int index = -1;
 			for (int i = 0; i < PlayerModel.PlayerData.GetAllianceInfo().MemberInfo.Count; i++)
 			{
-				if (PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i].PlayerId == dc.PlayerId)
+				if (PlayerModel.PlayerData.GetAllianceInfo().MemberInfo[i].PlayerId == push.PlayerId)
 				{
 					index = i;
 					break;
@@ -166,14 +166,14 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// <param name="obj"></param>
 		private static void UpdateMemberTitle(byte[] obj)
 		{
-			var dc = PushAllianceMemberTitleChange.Parser.ParseFrom (obj);
+			var push = PushAllianceMemberTitleChange.Parser.ParseFrom (obj);
 
 			// Only the local player's own member info is stored here; title changes for other
 			// members just raise the update event, so their entries in the member list keep their
 			// old title.
-			if(dc.MemberInfo.PlayerId == PlayerModel.PlayerData.Id)
+			if(push.MemberInfo.PlayerId == PlayerModel.PlayerData.Id)
 			{
-				PlayerModel.PlayerData.SetSelfAllianceMemberInfo(dc.MemberInfo);
+				PlayerModel.PlayerData.SetSelfAllianceMemberInfo(push.MemberInfo);
 			}
 			Utility.SafePostEvent (EventHelper.AllianceMemberUpdate);
 		}
@@ -183,15 +183,15 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// <param name="obj"></param>
 		private static void UpdatePermission(byte[] obj)
 		{
-			var dc = PushAlliancePermissionChange.Parser.ParseFrom (obj);
+			var push = PushAlliancePermissionChange.Parser.ParseFrom (obj);
 
 			var list = PlayerModel.PlayerData.GetAllianceInfo().Permissions;
 			// The permission list is cleared and refilled in place, so anything holding a
 			// reference to this list sees the new contents.
 			list.Clear();
-			for (int i = 0; i < dc.Permissions.Count; i++)
+			for (int i = 0; i < push.Permissions.Count; i++)
 			{
-				list.Add (dc.Permissions[i]);
+				list.Add (push.Permissions[i]);
 			}
 
             Utility.SafePostEvent(EventHelper.AlliancePermissionsUpdate);
@@ -202,8 +202,8 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         /// <param name="obj"></param>
 		private static void OtherHelpMe(Byte[] obj)
 		{
-			var dc = PushAllianceHelpInfo.Parser.ParseFrom (obj);
-			Utility.SafePostEvent (EventHelper.OtherHelpMeInAlliance, dc);
+			var push = PushAllianceHelpInfo.Parser.ParseFrom (obj);
+			Utility.SafePostEvent (EventHelper.OtherHelpMeInAlliance, push);
         }
         /// <summary>
         /// 获取联盟数据

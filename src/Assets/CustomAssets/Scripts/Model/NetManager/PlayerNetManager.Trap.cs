@@ -21,12 +21,12 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
     public partial class PlayerNetManager : NoObjSingleton<PlayerNetManager>
     {
         #region 卫星
-        public static void ReqSatelliteTrain(long satelliteId, int type, bool flag = false)
+        public static void ReqSatelliteTrain(long satelliteId, int type, bool oneKey = false)
         {
             ReqSatelliteTrain requireMessage = new ReqSatelliteTrain();
             requireMessage.Id = satelliteId;
             requireMessage.Type = type;
-            requireMessage.Onekey = flag;
+            requireMessage.Onekey = oneKey;
 
             PomeloClient.Instance.Request(CmdWrapper.Types.CmdType.ReqSatelliteTrain, requireMessage, ReqSatelliteTrainCallBack);
         }
