@@ -174,7 +174,6 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
         {
             marchTime = Utility.MlSecondsPerSecond * marchTime;
             passTime = Utility.MlSecondsPerSecond * passTime;
-            var type = MarchAction.Player;
 			
 			int buildingId = 1;
 			if (SimulateMarchId == 100) {
@@ -190,7 +189,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
                 To = topoint,
                 PassiveId = buildingId,
                 MarchState = status,
-                MarchAction = type,
+                MarchAction = MarchAction.Player,
                 TotalTime = marchTime,
                 PassTime = passTime,
                 StartTime = serverTime - passTime,
@@ -219,7 +218,6 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
 		public static long SimulateMarch(TileCoordinate startPoint, TileCoordinate topoint, UnityEngine.Vector2 curPos, float speed ,float blackSpeed, MarchState status = MarchState.GoOut, bool selfMarch = true)
 		{
 			long serverTime = Utility.GetServerTime();
-			var type = MarchAction.Player;
 			int buildingId = 1;
 			if (SimulateMarchId == 100) {
 				SimulateMarchId = SimulateMarchId + PlayerModel.PlayerData.Id;
@@ -237,7 +235,7 @@ namespace Assets.CustomAssets.Scripts.Model.NetManager
 				CurrentPointY = curPos.y,
 				PassiveId = buildingId,
 				MarchState = status,
-				MarchAction = type,
+				MarchAction = MarchAction.Player,
 				ActiveId = selfMarch?PlayerModel.PlayerData.Id : SimulateMarchId,
 				ActiveName = "Enemy"
 			};
