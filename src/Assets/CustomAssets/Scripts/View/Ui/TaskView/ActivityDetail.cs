@@ -54,10 +54,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
     private bool _able;
     private TaskActivityType _currentType;
-    private DailyActivity _cd;
-    private WeeklyActivity _cw;
+    private DailyActivity _daily;
+    private WeeklyActivity _weekly;
     private TaskInfo _ti;
-    private CommonRewardData _crd;
+    private CommonRewardData _rewardData;
     private readonly List<ItemRectForDailyItem> _rewardList =
         new List<ItemRectForDailyItem>();
 
@@ -94,10 +94,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
     private void OnGetClick()
     {
-      // _cd or _cw must have been set by the matching SetData. The TaskInfo and CommonRewardData
-      // overloads also set the type to Daily but leave _cd unchanged, so _cd may be null or stale
+      // _daily or _weekly must have been set by the matching SetData. The TaskInfo and CommonRewardData
+      // overloads also set the type to Daily but leave _daily unchanged, so _daily may be null or stale
       // here.
-      int id = _currentType == TaskActivityType.Daily ? _cd.Id : _cw.Id;
+      int id = _currentType == TaskActivityType.Daily ? _daily.Id : _weekly.Id;
 
       PlayerNetManager.GetTaskActiveRewardAndShow(PlayerModel.PlayerData, _currentType, id);
       OnCloseClick();
@@ -138,21 +138,21 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
     }
 
 
-    public void SetData(DailyActivity da, bool able)
+    public void SetData(DailyActivity daily, bool able)
     {
       _able = able;
       _currentType = TaskActivityType.Daily;
 
-      _cd = da;
+      _daily = daily;
 
       // The counter text is optional in the layout, so the count is shown only when both labels
       // are assigned.
       if (ActTxt != null && CountTxt != null)
       {
-        UpdateTxt(_cd.ActivityNeed);
+        UpdateTxt(_daily.ActivityNeed);
       }
 
-      UpdateReward(_cd.DropShowId);
+      UpdateReward(_daily.DropShowId);
       ChestOpen.SetActive(false);
       ChestNotOpen.SetActive(false);
 
@@ -162,19 +162,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       SetBtnStatus(able);
     }
 
-    public void SetData(WeeklyActivity wa, bool able)
+    public void SetData(WeeklyActivity weekly, bool able)
     {
       _able = able;
       _currentType = TaskActivityType.Weekly;
 
-      _cw = wa;
+      _weekly = weekly;
 
       if (ActTxt != null && CountTxt != null)
       {
-        UpdateTxt(_cw.ActivityNeed);
+        UpdateTxt(_weekly.ActivityNeed);
       }
 
-      UpdateReward(_cw.DropShowId);
+      UpdateReward(_weekly.DropShowId);
       ChestOpen.SetActive(false);
       ChestNotOpen.SetActive(false);
 
@@ -182,12 +182,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       SetBtnStatus(able);
     }
 
-    public void SetData(TaskInfo da, bool able = false)
+    public void SetData(TaskInfo taskInfo, bool able = false)
     {
       _able = able;
       _currentType = TaskActivityType.Daily;
 
-      _ti = da;
+      _ti = taskInfo;
 
       TaskList t = GdsManager.Instance.GetGds<GdsTaskList>().GetItemById(_ti.TaskConfigId);
       UpdateReward(t.DropShowId);
@@ -199,14 +199,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
     }
    
 
-    public void SetData(CommonRewardData da, bool able = false)
+    public void SetData(CommonRewardData rewardData, bool able = false)
     {
       _able = able;
       _currentType = TaskActivityType.Daily;
 
-      _crd = da;
+      _rewardData = rewardData;
 
-      UpdateReward(_crd);
+      UpdateReward(_rewardData);
       ChestOpen.SetActive(false);
       ChestNotOpen.SetActive(false);
 
@@ -310,7 +310,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       return rect;
     }
 
-    private void UpdateReward(CommonRewardData crd)
+    private void UpdateReward(CommonRewardData rewardData)
     {
       foreach (ItemRectForDailyItem rect in _rewardList)
       {
@@ -318,9 +318,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       }
       _rewardList.Clear();
 
-      for (int i = 0; i < crd.List.Count; i++)
+      for (int i = 0; i < rewardData.List.Count; i++)
       {
-        RewardInfo ri = crd.List[i];
+        RewardInfo ri = rewardData.List[i];
         ItemRectForDailyItem ie1 = Utility.AddChildAsLastSibling(Item, RewardBox);
         ie1.SetNew(false);
         int rid = ri.Id;
@@ -330,8 +330,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         _rewardList.Add(ie1);
       }
 
-      LeftBtn.gameObject.SetActive(crd.List.Count >= 5);
-      RightBtn.gameObject.SetActive(crd.List.Count >= 5);
+      LeftBtn.gameObject.SetActive(rewardData.List.Count >= 5);
+      RightBtn.gameObject.SetActive(rewardData.List.Count >= 5);
     }
     #endregion
 

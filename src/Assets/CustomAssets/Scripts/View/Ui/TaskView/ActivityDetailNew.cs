@@ -75,13 +75,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
         private TaskActivityType _currentType;
 
-        private DailyActivity _cd;
+        private DailyActivity _daily;
 
-        private WeeklyActivity _cw;
+        private WeeklyActivity _weekly;
 
         private TaskInfo _ti;
 
-        private CommonRewardData _crd;
+        private CommonRewardData _rewardData;
 
         private readonly List<ItemRectForDailyItem> _rewardList = new List<ItemRectForDailyItem>();
 
@@ -125,7 +125,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         /// </summary>
         private void OnGetClick()
         {
-            int id = _currentType == TaskActivityType.Daily ? _cd.Id : _cw.Id;
+            int id = _currentType == TaskActivityType.Daily ? _daily.Id : _weekly.Id;
             PlayerNetManager.GetTaskActiveRewardAndShow(PlayerModel.PlayerData, _currentType, id);
             OnCloseClick();
         }
@@ -159,32 +159,32 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         /// Each SetData overload rebuilds the reward row and selects the first item; the text
         /// labels are optional in the prefab, so they are filled only when both exist.
         /// </summary>
-        public void SetData(DailyActivity da, bool able)
+        public void SetData(DailyActivity daily, bool able)
         {
             _able = able;
             _currentType = TaskActivityType.Daily;
-            _cd = da;
+            _daily = daily;
             if (ActTxt != null && CountTxt != null)
             {
-                UpdateTxt(_cd.ActivityNeed);
+                UpdateTxt(_daily.ActivityNeed);
             }
-            UpdateReward(_cd.DropShowId);
+            UpdateReward(_daily.DropShowId);
             ChestOpen.SetActive(false);
             ChestNotOpen.SetActive(false);
             SetGroupSelect(0);
             SetBtnStatus(able);
         }
         
-        public void SetData(WeeklyActivity wa, bool able)
+        public void SetData(WeeklyActivity weekly, bool able)
         {
             _able = able;
             _currentType = TaskActivityType.Weekly;
-            _cw = wa;
+            _weekly = weekly;
             if (ActTxt != null && CountTxt != null)
             {
-                UpdateTxt(_cw.ActivityNeed);
+                UpdateTxt(_weekly.ActivityNeed);
             }
-            UpdateReward(_cw.DropShowId);
+            UpdateReward(_weekly.DropShowId);
             ChestOpen.SetActive(false);
             ChestNotOpen.SetActive(false);
             SetGroupSelect(0);
@@ -193,13 +193,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
         /// <summary>
         /// Task and generic-reward data are recorded as Daily, so a Get click from these views
-        /// would read _cd, not _ti or _crd.
+        /// would read _daily, not _ti or _rewardData.
         /// </summary>
-        public void SetData(TaskInfo da, bool able = false)
+        public void SetData(TaskInfo taskInfo, bool able = false)
         {
             _able = able;
             _currentType = TaskActivityType.Daily;
-            _ti = da;
+            _ti = taskInfo;
             var data = GdsManager.Instance.GetGds<GdsTaskList>().GetItemById(_ti.TaskConfigId);
             UpdateReward(data.DropShowId);
             ChestOpen.SetActive(false);
@@ -208,12 +208,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             SetBtnStatus(able);
         }
         
-        public void SetData(CommonRewardData da, bool able = false)
+        public void SetData(CommonRewardData rewardData, bool able = false)
         {
             _able = able;
             _currentType = TaskActivityType.Daily;
-            _crd = da;
-            UpdateReward(_crd);
+            _rewardData = rewardData;
+            UpdateReward(_rewardData);
             ChestOpen.SetActive(false);
             ChestNotOpen.SetActive(false);
             SetGroupSelect(0);
@@ -316,16 +316,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             return item;
         }
         
-        private void UpdateReward(CommonRewardData crd)
+        private void UpdateReward(CommonRewardData rewardData)
         {
             foreach (var _item in _rewardList)
             {
                 Destroy(_item.gameObject);
             }
             _rewardList.Clear();
-            for (var i = 0; i < crd.List.Count; i++)
+            for (var i = 0; i < rewardData.List.Count; i++)
             {
-                var data = crd.List[i];
+                var data = rewardData.List[i];
                 var item = Item.AddChildAsLastSibling(RewardBox);
                 item.SetNew(false);
                 var id = data.Id;
@@ -335,7 +335,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
                 _rewardList.Add(item);
             }
 
-            if (crd.List.Count < 5)
+            if (rewardData.List.Count < 5)
             {
                 LeftBtn.gameObject.SetActive(false);
                 RightBtn.gameObject.SetActive(false);

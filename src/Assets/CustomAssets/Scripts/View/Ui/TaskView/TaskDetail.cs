@@ -52,32 +52,32 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         public void SetData(TaskInfo ti)
         {
             _ti = ti;
-            TaskList tlgds = GdsManager.Instance.GetGds<GdsTaskList>().GetItemById(ti.TaskConfigId);
+            TaskList taskConfig = GdsManager.Instance.GetGds<GdsTaskList>().GetItemById(ti.TaskConfigId);
 
             // The current progress is drawn large, so 3 of 10 shows as a big 3 followed by /10.
-            CountTxt.text = "<size=70>" + ti.CurrentProgress + "</size>/" + tlgds.AimCount;
+            CountTxt.text = "<size=70>" + ti.CurrentProgress + "</size>/" + taskConfig.AimCount;
             // The slider uses the raw aim count as its max, so progress past the aim fills it
             // fully.
-            CountBar.maxValue = tlgds.AimCount;
+            CountBar.maxValue = taskConfig.AimCount;
             CountBar.value = ti.CurrentProgress;
 
-            TitleTxt.text = LangUtil.GetString(tlgds.Name);
+            TitleTxt.text = LangUtil.GetString(taskConfig.Name);
 
-            switch (tlgds.DecsType)
+            switch (taskConfig.DecsType)
             {
                 case (int)TaskDescType.PhraseAndValue:
-                    DesTxt.text = LangUtil.GetString(tlgds.Description, tlgds.DescValue);
+                    DesTxt.text = LangUtil.GetString(taskConfig.Description, taskConfig.DescValue);
                     break;
                 case (int)TaskDescType.Value:
-                    DesTxt.text = LangUtil.GetString(tlgds.Description, LangUtil.GetString(tlgds.DescValue));
+                    DesTxt.text = LangUtil.GetString(taskConfig.Description, LangUtil.GetString(taskConfig.DescValue));
                     break;
                 case (int)TaskDescType.Phrase:
-                    DesTxt.text = LangUtil.GetString(tlgds.Description);
+                    DesTxt.text = LangUtil.GetString(taskConfig.Description);
                     break;
                 // DescValue2 is parsed as a long and divided by 3600 with integer division, so
                 // 7200 shows as 2 and 5400 as 1; text that is not a number throws.
                 case (int)TaskDescType.IsFormateDescValue2:
-                    long Desc = long.Parse(tlgds.DescValue2) / 3600;
+                    long Desc = long.Parse(taskConfig.DescValue2) / 3600;
 
                     DesTxt.text = Desc.ToString();
 
