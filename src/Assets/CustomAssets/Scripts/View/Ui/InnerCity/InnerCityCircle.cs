@@ -56,7 +56,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         private BuildingDetailData _curBuildingDetailData = new BuildingDetailData();
 
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
 
         /// <summary>
         /// Event ids in display order. Position i here matches Btns[i], and ClickBtnIndex relies on
@@ -107,16 +107,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
         /// <summary>
         /// SetData(BuildingBaseModelView) must be called before this overload, because ShowBtn
-        /// reads _bbmv for every button.
+        /// reads _building for every button.
         /// </summary>
         public void SetData(RepeatedField<int> ids)
         {
             ShowBtn(ids);
         }
 
-        public void SetData(BuildingBaseModelView bbmv)
+        public void SetData(BuildingBaseModelView building)
         {
-            _bbmv = bbmv;
+            _building = building;
         }
 
         public int GetBtnCount()
@@ -141,7 +141,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             {
                 InnerCityCircleBtn btn = Btns[i];
 
-                btn.SetData(_bbmv.BuildingInfo);
+                btn.SetData(_building.BuildingInfo);
 
                 btn.SetName("Circle_" + ids[i]);
                 btn.CircleBtnClick = ClickBtnIndex;
@@ -160,10 +160,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                         // time 1,150,000 ms give cur 150 and total 600.
                         case 7:
                             {
-                                if (_bbmv.IsUpgrading)
+                                if (_building.IsUpgrading)
                                 {
-                                    int start =(int)(_bbmv.StartTime / 1000);
-                                    int end =(int)(_bbmv.EndTime / 1000);
+                                    int start =(int)(_building.StartTime / 1000);
+                                    int end =(int)(_building.EndTime / 1000);
                                     int cur = (int)(Utility.GetServerTime() / 1000) - start;
                                     int total = end - start;
 
@@ -193,14 +193,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                             {
                                 // Placement buttons stay disabled while the building cannot be
                                 // placed at its current spot.
-                                btn.SetBtnInteractable(_bbmv.CanPlace);
+                                btn.SetBtnInteractable(_building.CanPlace);
                             }
 
                             break;
 
                         case 4:// NewBuilding
                             {
-                                btn.SetBtnInteractable(_bbmv.CanPlace);
+                                btn.SetBtnInteractable(_building.CanPlace);
                             }
 
                             break;
@@ -335,7 +335,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         private void BtnClick(int btnid)
         {
-            _bbmv.Select = false;
+            _building.Select = false;
             Destroy(gameObject);
 
             // Unknown ids and unhandled event numbers are only logged, and no action runs.
@@ -347,7 +347,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                 {
                     case 5:// 移动建筑
                         {
-                            PlayerNetManager.NotifyDecorationBuildingPickup(_bbmv.Id);
+                            PlayerNetManager.NotifyDecorationBuildingPickup(_building.Id);
                             AudioUtil.PlayEffect(AudioNameEnum.City_Default_PickUpBuilding.ToString());
                         }
 
@@ -355,7 +355,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 1:// 详情
                         {
-                            _curBuildingDetailData.Bbmv = _bbmv;
+                            _curBuildingDetailData.Bbmv = _building;
                             _curBuildingDetailData.Type = BuildingDetailType.Detail;
                             CityView.CurUiModelType = UIModelType.Building;
                             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, _curBuildingDetailData, WindowLayer.Window);
@@ -372,7 +372,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                             var goldNum = BuildingManager.GetResourceNeedCodPoint(
                                 PlayerModel.PlayerData,
-                                _bbmv.BuildingTypeId,
+                                _building.BuildingTypeId,
                                 1);
                             // goldNum above zero means resources are missing. The build must wait
                             // for the purchase, so the method returns here.
@@ -383,9 +383,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView,
                                     BuildingManager.GetNotEnoughResources(
                                         PlayerModel.PlayerData,
-                                        _bbmv.BuildingTypeId, 1),
+                                        _building.BuildingTypeId, 1),
                                     WindowLayer.Popup);
-                                _bbmv.SetSelect(false);
+                                _building.SetSelect(false);
                                 return;
                             }
 
@@ -398,9 +398,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     // on-screen countdown.
                     case 7:// 建造时间 直接加速
                         {
-                            if (_bbmv.IsUpgrading)
+                            if (_building.IsUpgrading)
                             {
-                                int time = (int)(_bbmv.EndTime / 1000) - (int)(Utility.GetServerTime() / 1000);
+                                int time = (int)(_building.EndTime / 1000) - (int)(Utility.GetServerTime() / 1000);
 
                                 // Inside the free window the request goes straight to the server
                                 // as a free speed-up with zero counts. Otherwise the item picker
@@ -409,7 +409,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                 {
                                     var speedupCostType = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
                                      PlayerNetManager.NotifyBuildingSpeedUp(
-                                        _bbmv.Id,
+                                        _building.Id,
                                         speedupCostType,
                                         0,
                                         0);
@@ -417,13 +417,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                 else
                                 {
                                     ItemSpeedOpen iso = new ItemSpeedOpen();
-                                    iso.Id = _bbmv.Id;
+                                    iso.Id = _building.Id;
                                     iso.Sender = SpeedUpSender.Building;
                                     iso.SpeedItemType = SpeedItemType.Building;
                                     iso.ExchangeType = ExchangeType.ExchangeBuildTime;
-                                    iso.EndTime = (int)(_bbmv.EndTime / 1000);
-                                    iso.StartTime = (int)(_bbmv.StartTime / 1000);
-                                    iso.TotalTime = (int)(_bbmv.TotalTime / 1000);
+                                    iso.EndTime = (int)(_building.EndTime / 1000);
+                                    iso.StartTime = (int)(_building.StartTime / 1000);
+                                    iso.TotalTime = (int)(_building.TotalTime / 1000);
                                     SelectItemParam p = new SelectItemParam
                                     {
                                         SelectItemType = SelectItemType.SpeedItem, CurrentSpeedData = iso
@@ -440,7 +440,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     case 104:// 生产时间 直接加速
                     case 105:// 训练完成时间 直接加速
                         {
-                            if (_bbmv.Working)
+                            if (_building.Working)
                             {
                                 var iso = GetWorkIso();
                                 var p = new SelectItemParam
@@ -456,7 +456,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 6:// 升级
                         {
-                            _curBuildingDetailData.Bbmv = _bbmv;
+                            _curBuildingDetailData.Bbmv = _building;
                             _curBuildingDetailData.Type = BuildingDetailType.Upgrade;
                             CityView.CurUiModelType = UIModelType.Building;
                             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, _curBuildingDetailData, WindowLayer.Window);
@@ -479,7 +479,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                             var goldNum = BuildingManager.GetResourceNeedCodPoint(
                                 PlayerModel.PlayerData,
-                                _bbmv.BuildingTypeId,
+                                _building.BuildingTypeId,
                                 1);
                             if (goldNum > 0)
                             {
@@ -488,11 +488,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                 CODWindowManager.Instance.Open(UiViewEnum.BuyResourcesView,
                                     BuildingManager.GetNotEnoughResources(
                                         PlayerModel.PlayerData,
-                                        _bbmv.BuildingTypeId, 1),
+                                        _building.BuildingTypeId, 1),
                                     WindowLayer.Popup);
                                 // Unlike the instant-build branch, selection is kept here while
                                 // the buy window is open.
-                                _bbmv.SetSelect(true);
+                                _building.SetSelect(true);
                                 return;
                             }
 
@@ -503,7 +503,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 301: // 收获
                         {
-                            PlayerNetManager.NotifyBuildingRec(_bbmv.Id); // 正确的公共建筑还是这个接口
+                            PlayerNetManager.NotifyBuildingRec(_building.Id); // 正确的公共建筑还是这个接口
                         }
 
                         break;
@@ -511,7 +511,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     case 101://征兵
                         {
                             CityView.CurUiModelType = UIModelType.Army;
-                            CityView.CurArmsType = CODUtil.GetArmyTypeByBuildingType(_bbmv.BuildingTypeId);
+                            CityView.CurArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId);
                             // Opens training directly. The string argument is unused by the
                             // callee.
                             LoadSceneCompletFromTraining(string.Empty);
@@ -522,13 +522,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     case 107:// 生成陷阱
                         {
                             TrapData data = new TrapData();
-                            data.BBmv = _bbmv;
+                            data.BBmv = _building;
                             CODWindowManager.Instance.Open(UiViewEnum.TrapView, data);
                         }
 
                         break;
 
-                    // Unlike 104 and 105, this opens the picker without checking _bbmv.Working.
+                    // Unlike 104 and 105, this opens the picker without checking _building.Working.
                     case 106:// 加速
                         {
                          var iso = GetWorkIso();
@@ -615,7 +615,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 10:// 放置家具
                         {
-                            PlayerNetManager.NotifyDecorationBuildingPlace(_bbmv.Id, _bbmv.XCoord, _bbmv.YCoord, _bbmv.BuildingDirection);
+                            PlayerNetManager.NotifyDecorationBuildingPlace(_building.Id, _building.XCoord, _building.YCoord, _building.BuildingDirection);
                             AudioUtil.PlayEffect(AudioNameEnum.City_Default_PlacingBuilding.ToString());
                         }
 
@@ -625,11 +625,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                         {
                             var p = new CityDefenseModelView.Params
                             {
-                                SrcBuildingId = _bbmv.BuildingInfo.BuildingId,
-                                Pos = _bbmv.BuildingInfo.Position
+                                SrcBuildingId = _building.BuildingInfo.BuildingId,
+                                Pos = _building.BuildingInfo.Position
                             };
                             CODWindowManager.Instance.Open(UiViewEnum.CityDefenseView, p);
-                            EDebug.Log("On Exchange Click: " + _bbmv.Id);
+                            EDebug.Log("On Exchange Click: " + _building.Id);
                         }
 
                         break;
@@ -711,7 +711,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                         break;
                     case 421:
                         {
-                            CODWindowManager.Instance.Open(UiViewEnum.HeroAcademyView, _bbmv.BuildingInfo.BuildingId);
+                            CODWindowManager.Instance.Open(UiViewEnum.HeroAcademyView, _building.BuildingInfo.BuildingId);
                         }
                         break;
                     case 423:
@@ -866,7 +866,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         private void UseBuffItemTip(ProtoItem item)
         {
-            if (PlayerModel.PlayerData.CheckUsingItemBuff(item.ItemId, _bbmv.Id))
+            if (PlayerModel.PlayerData.CheckUsingItemBuff(item.ItemId, _building.Id))
             {
                 MessageBoxInfo messageBoxInfo = new MessageBoxInfo();
                 messageBoxInfo.Title = string.Empty;
@@ -880,7 +880,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     // id used for the name lookup and the active-buff check.
                     notify.Id = item.Id;
                     notify.Count = 1;
-                    notify.BuildingId = _bbmv.Id;
+                    notify.BuildingId = _building.Id;
                     NoObjSingleton<PomeloClient>.Instance.Notify(CmdWrapper.Types.CmdType.NotifyUseItem, notify);
 
                     string str = LangUtil.GetString("IDS_UseItem_Popup_Successful", LangUtil.GetString(GdsManager.Instance.GetGds<GdsItem>().GetItemById(item.ItemId).Name));
@@ -897,7 +897,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                 NotifyUseItem notify = new NotifyUseItem();
                 notify.Id = item.Id;
                 notify.Count = 1;
-                notify.BuildingId = _bbmv.Id;
+                notify.BuildingId = _building.Id;
                 NoObjSingleton<PomeloClient>.Instance.Notify(CmdWrapper.Types.CmdType.NotifyUseItem, notify);
 
 
@@ -918,17 +918,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             if (BuildingManager.CheckBuildingQueueCountVaild(PlayerModel.PlayerData))
             {
                 PlayerNetManager.NotifyBuildingBuild(
-  _bbmv.BuildingTypeId,
-   _bbmv.XCoord,
-  _bbmv.YCoord,
-   _bbmv.BuildingDirection,
+  _building.BuildingTypeId,
+   _building.XCoord,
+  _building.YCoord,
+   _building.BuildingDirection,
    false);
             }
             else
             {
                 MessageBoxInfo messageBoxInfo = new MessageBoxInfo();
                 messageBoxInfo.Title = LangUtil.GetString("UI_Message_Title_Attention");
-                messageBoxInfo.Contents = LangUtil.GetString("UI_Message_Text_Building_Queue_Full_Build_Now", _bbmv.BuildingName);
+                messageBoxInfo.Contents = LangUtil.GetString("UI_Message_Text_Building_Queue_Full_Build_Now", _building.BuildingName);
                 messageBoxInfo.ConfirmText = LangUtil.GetString("UI_Common_Confirm");
                 messageBoxInfo.CancelText = LangUtil.GetString("UI_Common_Cancel");
                 messageBoxInfo.ConfirnAction = BuildNowClick;
@@ -945,17 +945,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         {
             BuyResourceBoxView.BuyResouceSuccessAction -= BuildNowClick;
             PlayerNetManager.NotifyBuildingBuild(
-                _bbmv.BuildingTypeId,
-                _bbmv.XCoord,
-                _bbmv.YCoord,
-                _bbmv.BuildingDirection,
+                _building.BuildingTypeId,
+                _building.XCoord,
+                _building.YCoord,
+                _building.BuildingDirection,
                         true);
         }
 
         private void LoadSceneCompletFromTraining(string obj)
         {
             var p = new SoldierOpenData {
-                BBmv = _bbmv, CurrentArmsType = CODUtil.GetArmyTypeByBuildingType(_bbmv.BuildingTypeId) };
+                BBmv = _building, CurrentArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId) };
             CODWindowManager.Instance.Open(UiViewEnum.SoldierProductionView, p);
         }
 
@@ -970,14 +970,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         private ItemSpeedOpen GetWorkIso()
         {
-            switch(_bbmv.GdsBuildingBasic.TypeId)
+            switch(_building.GdsBuildingBasic.TypeId)
             {
                 case 201:
                 case 202:
                 case 203:
                 case 204:
                     {
-                        var to = PlayerModel.PlayerData.GetArmyQueueListFromBuildingUid(_bbmv.Id);
+                        var to = PlayerModel.PlayerData.GetArmyQueueListFromBuildingUid(_building.Id);
 
                         // No training queue entry for this building means nothing to speed up.
                         if (to == null || to.Count <= 0)
@@ -1033,7 +1033,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                 case 211:
                 {
                         ItemSpeedOpen iso = new ItemSpeedOpen();
-                        var trapQueue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_bbmv.Id);
+                        var trapQueue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_building.Id);
 
                         if (trapQueue != null)
                         {

@@ -16,11 +16,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
     {
         [SerializeField] protected Button Btn;
 
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
 
         public void SetData(BuildingBaseModelView buildingBaseModelView)
         {
-            _bbmv = buildingBaseModelView;
+            _building = buildingBaseModelView;
         }
 
         private void OnEnable()
@@ -39,7 +39,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         private void OnBtnClick()
         {
-            switch ((BuildingType) _bbmv.BuildingTypeId)
+            switch ((BuildingType) _building.BuildingTypeId)
             {
                 case BuildingType.Barracks:
                 case BuildingType.TankFactory:
@@ -48,10 +48,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     // CityView's static army mode and arms type are set before the window opens,
                     // and the same arms type is passed in the open data.
                     CityView.CurUiModelType = UIModelType.Army;
-                    CityView.CurArmsType = CODUtil.GetArmyTypeByBuildingType(_bbmv.BuildingTypeId);
+                    CityView.CurArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId);
 
                     SoldierOpenData data = new SoldierOpenData();
-                    data.BBmv = _bbmv;
+                    data.BBmv = _building;
                     data.CurrentArmsType = CityView.CurArmsType;
                     CODWindowManager.Instance.Open(UiViewEnum.SoldierProductionView, data);
                     break;

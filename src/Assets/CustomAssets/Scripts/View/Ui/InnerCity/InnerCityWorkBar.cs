@@ -34,7 +34,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         private long _endtime;
         private long _totalTime;
         private WorkBarType _type;
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
         /// <summary>
         /// Defaults to true, so the building name title is used unless SetIsUpgrade(false) is
         /// called first.
@@ -110,8 +110,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             Img.color = cor;
         }
 
-        public void SetBuildingData(BuildingBaseModelView bbmv) {
-            _bbmv = bbmv;
+        public void SetBuildingData(BuildingBaseModelView building) {
+            _building = building;
         }
 
         void Update() {
@@ -149,26 +149,26 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                 case WorkBarType.Building:
                     // Each time is cut to whole seconds before subtracting, so the gap can differ
                     // by one second from exact ms math.
-                    int timeLeft = (int)(_bbmv.EndTime /1000) -
+                    int timeLeft = (int)(_building.EndTime /1000) -
                                    (int)(Foundation.Common.Utility.GetServerTime() / 1000);
                     // Under the free threshold the speed-up is requested free with no item window.
                     if (timeLeft < PlayerModel.PlayerData.BuildBaseFreeTime)
                     {
                         var type= NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
-                        PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, type, 0, 0);
+                        PlayerNetManager.NotifyBuildingSpeedUp(_building.Id, type, 0, 0);
                     }
                     else
                     {
                         var param = new ItemSpeedOpen();
-                        param.Id = _bbmv.Id;
+                        param.Id = _building.Id;
                         param.Sender = SpeedUpSender.Building;
                         param.SpeedItemType = SpeedItemType.Building;
                         param.ExchangeType = ExchangeType.ExchangeBuildTime;
                         // The speed item window takes times in seconds, so each ms value is
                         // divided by 1000.
-                        param.EndTime = (int)(_bbmv.EndTime / 1000);
-                        param.StartTime = (int)(_bbmv.StartTime / 1000);
-                        param.TotalTime = (int)(_bbmv.TotalTime / 1000);
+                        param.EndTime = (int)(_building.EndTime / 1000);
+                        param.StartTime = (int)(_building.StartTime / 1000);
+                        param.TotalTime = (int)(_building.TotalTime / 1000);
                         var selectData = new SelectItemParam();
                         selectData.SelectItemType = SelectItemType.SpeedItem;
                         selectData.CurrentSpeedData = param;
@@ -179,10 +179,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                 case WorkBarType.Technology:
                     break;
                 case WorkBarType.Train:
-                    var armyQueues = PlayerModel.PlayerData.GetArmyQueueListFromBuildingUid(_bbmv.Id);
+                    var armyQueues = PlayerModel.PlayerData.GetArmyQueueListFromBuildingUid(_building.Id);
                     // Only the first queue entry is sped up, and only while the building is
                     // working.
-                    if (_bbmv.Working && armyQueues != null && armyQueues.Count > 0)
+                    if (_building.Working && armyQueues != null && armyQueues.Count > 0)
                     {
                         ArmyQueueInfo armyQueue = armyQueues[0];
                         var param = new ItemSpeedOpen();

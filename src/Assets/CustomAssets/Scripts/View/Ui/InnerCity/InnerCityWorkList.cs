@@ -22,7 +22,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
         private Coroutine _timeCoroutine;
         private readonly List<InnerCityWorkBar> _list = new List<InnerCityWorkBar>();
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
         private InnerCityIdleBar _innerCityIdleBar;
         /// <summary>
         /// Bars are children created at run time, so they are torn down together with this view.
@@ -37,12 +37,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// initialising or upgrading. The work bar exists only while the building is working and
         /// its queue has an entry. Calling it again reuses the bars that are already there.
         /// </summary>
-        public void SetData(BuildingBaseModelView bbmv)
+        public void SetData(BuildingBaseModelView building)
         {
-            _bbmv = bbmv;
+            _building = building;
             // Bars are created lazily and kept between calls, and only their data is rewritten.
             // Each new bar goes into _list so that Clean can destroy it.
-            if (bbmv.Init || bbmv.IsUpgrading)
+            if (building.Init || building.IsUpgrading)
             {
                 if (_upBar == null)
                 {
@@ -50,8 +50,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     _list.Add(_upBar);
                 }
                 _upBar.BarType = WorkBarType.Building;
-                _upBar.SetBuildingData(bbmv);
-                _upBar.SetData(bbmv.StartTime,bbmv.EndTime,bbmv.BuildingName,bbmv.Level);
+                _upBar.SetBuildingData(building);
+                _upBar.SetData(building.StartTime,building.EndTime,building.BuildingName,building.Level);
             }
             else
             {
@@ -61,13 +61,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                    Destroy(_upBar.gameObject);
                }
             }
-            if (bbmv.Working)
+            if (building.Working)
             {
                 
                 // The building type id picks which queue drives the work bar. 201 to 204 use troop
                 // training, 211 trap building, 206 healing and 403 research. Any other type drops
                 // the work bar.
-                switch (bbmv.GdsBuildingBasic.TypeId)
+                switch (building.GdsBuildingBasic.TypeId)
                 {
                     case 201:
                     case 202:
@@ -76,11 +76,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                         // The own city's queue is read first and replaced when another player's
                         // city is shown, so the bar follows the queue of whoever owns the viewed
                         // city.
-                        _armyQueueInfo = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(bbmv.Id);
+                        _armyQueueInfo = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(building.Id);
                         if (PlayerModel.PlayerData.IsOtherCityModel)
                         {
                             _armyQueueInfo = PlayerModel.PlayerData.OtherCityPlayerData.
-                                GetTrainingArmyQueueByBuildingUid(bbmv.Id);
+                                GetTrainingArmyQueueByBuildingUid(building.Id);
                         }
                         if (_armyQueueInfo != null)
                         {
@@ -95,9 +95,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                             }
 
                             _workBar.BarType = WorkBarType.Train;
-                            _workBar.SetBuildingData(bbmv);
-                            _workBar.SetData(_armyQueueInfo.StartTime, _armyQueueInfo.EndTime, bbmv.BuildingName,
-                                bbmv.Level);
+                            _workBar.SetBuildingData(building);
+                            _workBar.SetData(_armyQueueInfo.StartTime, _armyQueueInfo.EndTime, building.BuildingName,
+                                building.Level);
                         }
                         else
                         {
@@ -109,11 +109,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                         }
                         break;
                     case 211:
-                        var trap = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(bbmv.Id);
+                        var trap = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(building.Id);
                         if (PlayerModel.PlayerData.IsOtherCityModel)
                         {
                             trap =
-                                PlayerModel.PlayerData.OtherCityPlayerData.GetTrapQueueFromBuildingUid(bbmv.Id);
+                                PlayerModel.PlayerData.OtherCityPlayerData.GetTrapQueueFromBuildingUid(building.Id);
                         }
                         
                         if (trap != null)
@@ -127,9 +127,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                             }
 
                             _workBar.BarType = WorkBarType.Train;
-                            _workBar.SetBuildingData(bbmv);
-                            _workBar.SetData(trap.StartTime, trap.EndTime, bbmv.BuildingName,
-                                bbmv.Level);
+                            _workBar.SetBuildingData(building);
+                            _workBar.SetData(trap.StartTime, trap.EndTime, building.BuildingName,
+                                building.Level);
                         }
                         else
                         {
@@ -180,9 +180,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                                     }
                                     _workBar.BarType = WorkBarType.Heal;
                                     _workBar.SetSprite("innercircle_sprite_10301");
-                                    _workBar.SetBuildingData(bbmv);
-                                    _workBar.SetData(treatQueue.StartTime, treatQueue.EndTime + del, bbmv.BuildingName,
-                                        bbmv.Level);
+                                    _workBar.SetBuildingData(building);
+                                    _workBar.SetData(treatQueue.StartTime, treatQueue.EndTime + del, building.BuildingName,
+                                        building.Level);
                                 }
                             }
                             else
@@ -215,10 +215,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                             }
 
                             _workBar.BarType = WorkBarType.Technology;
-                            _workBar.SetBuildingData(bbmv);
+                            _workBar.SetBuildingData(building);
                             // Only the first research entry is shown, and its times are used
                             // unchanged.
-                            _workBar.SetData(s[0].StartTime, s[0].EndTime, bbmv.BuildingName, bbmv.Level);
+                            _workBar.SetData(s[0].StartTime, s[0].EndTime, building.BuildingName, building.Level);
                         }
                         else
                         {
@@ -253,16 +253,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// Shows the unlock progress of a locked area in the upgrade bar. Level 0 is passed because
         /// an area has no level. A bar created here is not added to _list.
         /// </summary>
-        public void SetData(LockAreaModelView lamv)
+        public void SetData(LockAreaModelView lockArea)
         {
-            if (lamv.IsUnlocking)
+            if (lockArea.IsUnlocking)
             {
                 if (_upBar == null)
                 {
                     _upBar = AddBuildBarForType();
                 }
 
-                _upBar.SetData(lamv.StartTime, lamv.EndTime,LangUtil.GetString("IDS_Name_Mission_Main_7"),0);
+                _upBar.SetData(lockArea.StartTime, lockArea.EndTime,LangUtil.GetString("IDS_Name_Mission_Main_7"),0);
             }
         }
 
@@ -277,7 +277,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             {
                 _upBar = AddBuildBarForType();
             }
-            _upBar.SetData(startTime, endTime, _bbmv?.BuildingName ?? "", _bbmv?.Level ?? 0);
+            _upBar.SetData(startTime, endTime, _building?.BuildingName ?? "", _building?.Level ?? 0);
         }
 
     
