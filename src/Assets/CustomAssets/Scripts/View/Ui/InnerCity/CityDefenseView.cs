@@ -208,11 +208,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         /// </summary>
         public static void ExchangeWithCreate(long buildingId, TileCoordinate pos)
         {
-            var bbmv = CityModelView.GetBuildingBaseModelViewByUId(buildingId);
-            if (bbmv != null)
+            var building = CityModelView.GetBuildingBaseModelViewByUId(buildingId);
+            if (building != null)
             {
-                bbmv.BuildingInfo.IsPickup = true;
-                CityModelView.PackageDecorationBuilding(bbmv);
+                building.BuildingInfo.IsPickup = true;
+                CityModelView.PackageDecorationBuilding(building);
             }
             CityView.CreateBuildingByTypeId(214, pos, Utility.GetServerTime(), true);
             PlayerNetManager.NotifyExchangeBuilding(214, pos.X, pos.Z, BuildingDirection.Down, false, 0, buildingId);

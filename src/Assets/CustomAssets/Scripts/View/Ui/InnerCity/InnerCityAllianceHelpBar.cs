@@ -90,9 +90,9 @@ public class InnerCityAllianceHelpBar : MonoBehaviour
     /// Must be called before the button is clicked; the single-building branch reads _data without
     /// a null check.
     /// </summary>
-    public void SetData(BuildingBaseModelView bbmv, bool ishelpall)
+    public void SetData(BuildingBaseModelView building, bool ishelpall)
     {
-        _data = bbmv;
+        _data = building;
         _ishelpallbtn = ishelpall;
     }
 }

@@ -32,9 +32,9 @@ public class InnerCityCampaignBar : MonoBehaviour {
         CODWindowManager.Instance.Open(UiViewEnum.CampaignView);
     }
 
-    public void SetData(BuildingBaseModelView bbmv)
+    public void SetData(BuildingBaseModelView building)
     {
-        _data = bbmv;
+        _data = building;
     }
 }
 }

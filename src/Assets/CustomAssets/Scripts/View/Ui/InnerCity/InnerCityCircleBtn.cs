@@ -302,9 +302,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
             CheckRedPoint(btnIds);
         }
 
-        public void SetName(string nsa)
+        public void SetName(string btnName)
         {
-            GuideBtn.SetName(nsa);
+            GuideBtn.SetName(btnName);
         }
 
         public int GetId()

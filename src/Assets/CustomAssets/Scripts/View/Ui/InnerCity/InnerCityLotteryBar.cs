@@ -49,9 +49,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         }
         #endregion
 
-        public void SetData(BuildingBaseModelView bbmv)
+        public void SetData(BuildingBaseModelView building)
         {
-            _data = bbmv;
+            _data = building;
         }
     }
 }
