@@ -221,8 +221,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                 foreach (RoadTile item in neighors)
                 {
-                    int itemdx = item.Idx;
-                    RoadInfo roadInfo = PlayerModel.PlayerData.GetRoadData(itemdx);
+                    RoadInfo roadInfo = PlayerModel.PlayerData.GetRoadData(item.Idx);
                     if (roadInfo != null && roadInfo.Power)
                     {
                         return item;
