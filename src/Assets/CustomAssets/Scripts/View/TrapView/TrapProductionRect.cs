@@ -166,7 +166,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         [SerializeField] protected Text _currentTrapNum;
 
         private readonly List<ResRect> _res = new List<ResRect>();
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
 
         private Trap _trapGds;
 
@@ -204,14 +204,14 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
 
         public void SetData(BuildingBaseModelView bb)
         {
-            _bbmv = bb;
+            _building = bb;
         }
 
         public void SetData(int id)
         {
             // The building must be set with SetData(BuildingBaseModelView) before a trap id is
             // shown; otherwise nothing is refreshed.
-            if (_bbmv == null)
+            if (_building == null)
             {
                 return;
             }
@@ -222,8 +222,8 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
                 Destroy(res.gameObject);
             }
             _res.Clear();
-            int maxNumBuilding = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, _bbmv.Id);
-            var can = TrapManager.GetCanCreateTrapMaxNum(PlayerModel.PlayerData, _bbmv.Id);
+            int maxNumBuilding = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, _building.Id);
+            var can = TrapManager.GetCanCreateTrapMaxNum(PlayerModel.PlayerData, _building.Id);
             _canProductionNum = can;
             _trapGds = GdsManager.Instance.GetGds<GdsTrap>().GetItemById(id);
             if (_trapGds == null)
@@ -261,7 +261,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
             OpenCreattingGroup.SetActive(false);
             OpenNormalGroup.SetActive(false);
             bool trapQueueState = false;
-            var queue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_bbmv.Id);
+            var queue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_building.Id);
             // A queue with items left takes priority: the progress group is shown, and further
             // down the build group and resource rows stay hidden even if the trap is unlocked.
             if (queue != null && queue.LeftCount > 0)
@@ -393,7 +393,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         private void UpdateBtns(TrapQueueInfo obj = null)
         {
             var num = PlayerModel.PlayerData.GetCurrTrapCount(0);
-            var maxNumBuilding = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, _bbmv.Id);
+            var maxNumBuilding = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, _building.Id);
             var open = maxNumBuilding > num;
             CreateBtn.interactable = open;
             CreateNowBtn.interactable = open;
@@ -409,7 +409,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         private void OnProductionNowClick()
         {
             // When the queue lacks room, the population message is shown and no request is sent.
-            bool isEnough = TrapManager.CheckTrapQueueCapcityBuilding(PlayerModel.PlayerData, _bbmv.Id, (int) Bar.value);
+            bool isEnough = TrapManager.CheckTrapQueueCapcityBuilding(PlayerModel.PlayerData, _building.Id, (int) Bar.value);
             if (!isEnough)
             {
                 ShowPopulationMsg();
@@ -435,7 +435,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
             int level, open;
             TrapManager.CheckUnlock(PlayerModel.PlayerData, _trapGds.TrapId, out level, out open);
             BuildingDetailData data = new BuildingDetailData();
-            data.Bbmv = _bbmv;
+            data.Bbmv = _building;
             data.Type = BuildingDetailType.Upgrade;
             CityView.CurUiModelType = UIModelType.Building;
             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, data, WindowLayer.Window, WindowAni.DefaultOpen);
@@ -448,7 +448,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         private void OnSpeedUpBtnClick()
         {
             ItemSpeedOpen itemSpeedOpen = new ItemSpeedOpen();
-            TrapQueueInfo trainInfo = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_bbmv.Id);
+            TrapQueueInfo trainInfo = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_building.Id);
             if (trainInfo != null)
             {
                 // For example an EndTime of 1,700,000,123,456 ms becomes 1,700,000,123 seconds;
@@ -485,7 +485,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         /// </summary>
         private void OnConfirmClick()
         {
-            TrapQueueInfo trainInfo = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_bbmv.Id);
+            TrapQueueInfo trainInfo = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_building.Id);
             if (trainInfo == null)
             {
                 return;
@@ -555,7 +555,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         {
             // Checks that the building's trap queue can take the chosen quantity before anything
             // is sent.
-            bool isEnough = TrapManager.CheckTrapQueueCapcityBuilding(PlayerModel.PlayerData, _bbmv.Id, (int)Bar.value);
+            bool isEnough = TrapManager.CheckTrapQueueCapcityBuilding(PlayerModel.PlayerData, _building.Id, (int)Bar.value);
             if (isEnough)
             {
                 ProduceSureNow(isfast);
@@ -586,7 +586,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
 
         private void ProduceSureNow(bool isfast)
         {
-            PlayerNetManager.ReqCreateTrap(_trapGds.TrapId,(int) Bar.value, _bbmv.Id, isfast);
+            PlayerNetManager.ReqCreateTrap(_trapGds.TrapId,(int) Bar.value, _building.Id, isfast);
         }
 
         private void ShowPopulationMsg()
@@ -638,14 +638,14 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
         // Update is called once per frame
         void Update()
         {
-            if (this._bbmv == null)
+            if (this._building == null)
             {
                 return;
             }
             // Only a panel showing progress polls the queue each frame.
             if (OpenCreattingGroup.activeSelf)
             {
-                TrapQueueInfo trapQueue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_bbmv.Id);
+                TrapQueueInfo trapQueue = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(_building.Id);
                 if (trapQueue != null)
                 {
                     long time = Utility.GetServerTime();

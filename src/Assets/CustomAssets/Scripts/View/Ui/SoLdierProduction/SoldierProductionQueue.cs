@@ -69,7 +69,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         protected virtual void ArmyQueueSingleFinishedAction(ArmyQueueInfo aq)
         {
             // With no building set yet, events from any building are accepted.
-            if(null!=_bbmv && aq.HostBuildingUid!=_bbmv.Id)
+            if(null!=_building && aq.HostBuildingUid!=_building.Id)
             {
                 return;
             }
@@ -78,7 +78,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         }
         protected void ArmyQueueAddedAction(ArmyQueueInfo aq)
         {
-            if (null!=_bbmv && aq.HostBuildingUid != _bbmv.Id)
+            if (null!=_building && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         }
         protected void ArmyQueueStatusChangedAction(ArmyQueueInfo aq)
         {
-            if (null != _bbmv && aq.HostBuildingUid != _bbmv.Id)
+            if (null != _building && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -94,7 +94,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         }
         protected void ArmyQueueFinishedAction(ArmyQueueInfo aq)
         {
-            if (null != _bbmv && aq.HostBuildingUid != _bbmv.Id)
+            if (null != _building && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -232,24 +232,24 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             }
         }
 
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
 
         /// <summary>
         /// Binding a building triggers an immediate refresh; before this, UpList does nothing.
         /// </summary>
         public void SetData(BuildingBaseModelView bb)
         {
-            _bbmv = bb;
+            _building = bb;
             UpList();
 
         }
         protected virtual void UpList()
         {
-            if (null==_bbmv)
+            if (null==_building)
             {
                 return;
             }
-            var arms = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_bbmv.Id);
+            var arms = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_building.Id);
             if (null == arms)
             {
                 SetQueue(null);
@@ -266,11 +266,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         /// </summary>
         private void OnCancleClick()
         {
-            if (null == _bbmv)
+            if (null == _building)
             {
                 return;
             }
-            var arms = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_bbmv.Id);
+            var arms = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_building.Id);
             if (null != arms)
             {
                 PlayerNetManager.CancelTrainArmy(arms.Id);

@@ -76,7 +76,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         protected Text MinArmyTxt;
         [SerializeField]
         protected Text MaxArmyTxt;
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
 
         private ArmsData _ad;
         private int _maxCount;
@@ -151,13 +151,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         /// </summary>
         private void UpdateBtns(ArmyQueueInfo obj = null)
         {
-            if (_bbmv == null)
+            if (_building == null)
             {
                 return;
             }
-            // The building id comes from _bbmv, so SetData(BuildingBaseModelView) has to be called
+            // The building id comes from _building, so SetData(BuildingBaseModelView) has to be called
             // before queue events can change the button.
-            var queue = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_bbmv.Id);
+            var queue = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(_building.Id);
             TrainBtn.interactable = queue == null;
         }
 
@@ -313,8 +313,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                 item.TotalCount = (int)Bar.value;
                 item.LeftCount = item.TotalCount;
                 item.QueueType = 0;
-                item.HostBuildingUid = _bbmv.Id;
-                _bbmv.Working = true;
+                item.HostBuildingUid = _building.Id;
+                _building.Working = true;
 
                 PlayerModel.PlayerData.UpdateArmyQueueInfo(item);
 
@@ -324,7 +324,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             // arrives and UpdateBtns re-evaluates it.
             TrainBtn.interactable = false;
             var count = (int)Bar.value;
-            PlayerNetManager.RequestTrainArmy(_ad.Id, count, _bbmv.Id, isfast);
+            PlayerNetManager.RequestTrainArmy(_ad.Id, count, _building.Id, isfast);
             // Rebuilds the panel after the request: cost rows are recreated and the slider is
             // reset to its maximum.
             SetData(_ad.Id, (int)Bar.maxValue);
@@ -348,7 +348,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 
         public void SetData(BuildingBaseModelView bb)
         {
-            _bbmv = bb;
+            _building = bb;
         }
         /// <summary>
         /// Clears the cost rows before anything can return early, so a locked or unknown unit never
