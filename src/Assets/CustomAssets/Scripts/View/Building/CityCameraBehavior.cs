@@ -85,20 +85,20 @@ namespace Assets.CustomAssets.Scripts.View.Building
 		private void OnPinchStop() {
 		}
 
-		private void OnBuildingSelected(Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView _bbmv) 
+		private void OnBuildingSelected(Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView building) 
         {
             // A null selection gives no camera move.
-            if (null != _focusCameraOnItem && null != _bbmv)
+            if (null != _focusCameraOnItem && null != building)
             {
                 // Buildings still flagged Init do not pull the camera.
-                if(_bbmv.Init)
+                if(building.Init)
                 {
                     return;
                 }
-                Vector3 pos = _bbmv.transform.position;
+                Vector3 pos = building.transform.position;
                 // This building type gets a fixed focus point instead of one worked out from its
                 // footprint.
-                if (_bbmv.BuildingTypeId == 208)
+                if (building.BuildingTypeId == 208)
                 {
                     pos.x = 18;
                     pos.z = -5f;
@@ -107,8 +107,8 @@ namespace Assets.CustomAssets.Scripts.View.Building
                 {
                     // Width is used for both axes, so the offset centres a square footprint: Width
                     // 4 moves x by +2 and z by -2.
-                    pos.x = pos.x + _bbmv.Width * 0.5f;
-                    pos.z = pos.z - _bbmv.Width * 0.5f;
+                    pos.x = pos.x + building.Width * 0.5f;
+                    pos.z = pos.z - building.Width * 0.5f;
                 }
                 _focusCameraOnItem.FocusCameraOnTarget(pos);
             }

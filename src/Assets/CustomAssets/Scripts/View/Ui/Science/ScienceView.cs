@@ -433,8 +433,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                 {
                     int lockId = int.Parse(lockArray[0]);
                     int lockLevel = int.Parse(lockArray[1]);
-                    BuildingBaseModelView bbmv = CityModelView.GetMaxLevelBuildingBaseModelViewByTypeId(lockId);
-                    if (bbmv == null || (bbmv != null && bbmv.Level < lockLevel))
+                    BuildingBaseModelView building = CityModelView.GetMaxLevelBuildingBaseModelViewByTypeId(lockId);
+                    if (building == null || (building != null && building.Level < lockLevel))
                     {
                         isLock = true;
                         break;

@@ -132,18 +132,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
             BuildingBasic bBasic = GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(buildingCfgId);
             string bName = string.Empty;
 
-            BuildingBaseModelView bbmv = CityModelView.GetMaxLevelBuildingBaseModelViewByTypeId(buildingCfgId);
+            BuildingBaseModelView building = CityModelView.GetMaxLevelBuildingBaseModelViewByTypeId(buildingCfgId);
             bool islv = false;
             // With no building owned, curLv stays 1 and the requirement counts as unmet, which
             // shows the go-to button.
             int curLv = 1;
             GotoButton.gameObject.SetActive(false);
-            if (bbmv != null)
+            if (building != null)
             {
-                curLv = bbmv.Level;
+                curLv = building.Level;
                 islv = curLv >= needLv;
                 _curBuildingDetailData = new BuildingDetailData();
-                _curBuildingDetailData.Bbmv = bbmv;
+                _curBuildingDetailData.Bbmv = building;
             }
             if (bBasic != null)
             {
