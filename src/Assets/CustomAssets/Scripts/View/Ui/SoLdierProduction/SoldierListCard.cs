@@ -30,7 +30,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             Lock.SetActive(!_isOpen);
         }
 
-        public void SetArmsQueue(ArmyQueueInfo paq)
+        public void SetArmsQueue(ArmyQueueInfo armyQueue)
         {
             if (!_isOpen)
             {
@@ -39,7 +39,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 
             // A null queue clears the slot. _currentcard is reset here, because Destroy is deferred
             // to the end of the frame, so the next queue creates a new one.
-            if (paq == null)
+            if (armyQueue == null)
             {
                 if (_currentcard != null)
                 {
@@ -55,7 +55,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
                     // later queue update.
                     _currentcard = Card.AddChildAsLastSibling<SoldierTrainCard>(CardBox);
                 }
-                _currentcard.SetQueue(paq);
+                _currentcard.SetQueue(armyQueue);
             }
 
         }

@@ -30,7 +30,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
 
         [SerializeField] protected Text Level;
 
-        private Com.Albetro.Cod.Protocol.ArmyQueueInfo _paq;
+        private Com.Albetro.Cod.Protocol.ArmyQueueInfo _armyQueueInfo;
 
         private Com.Albetro.Cod.Protocol.HospitalQueueInfo _hospitalQueueInfo;
         private TrapQueueInfo _trapQueueInfo;
@@ -44,18 +44,18 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         private void OnCancleClick()
         {
             // Uses the entry from the last SetQueue; without an army entry the click does nothing.
-            if (_paq == null)
+            if (_armyQueueInfo == null)
                 return;
-            PlayerNetManager.CancelTrainArmy(_paq.Id);
+            PlayerNetManager.CancelTrainArmy(_armyQueueInfo.Id);
         }
 
         public void SetQueue(Com.Albetro.Cod.Protocol.ArmyQueueInfo que)
         {
-            _paq = que;
+            _armyQueueInfo = que;
             // The cancel button shows only while the entry's end time is still ahead of server
             // time, so an entry already due cannot be cancelled.
             if (CancleBtn != null)
-                CancleBtn.gameObject.SetActive(_paq.EndTime > Utility.GetServerTime());
+                CancleBtn.gameObject.SetActive(_armyQueueInfo.EndTime > Utility.GetServerTime());
 
             // "n0" adds group separators and no decimals, so 12345 shows as "12,345" in the
             // current culture.
@@ -99,7 +99,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         public void SetTreatQueue(Com.Albetro.Cod.Protocol.HospitalQueueInfo hospitalQueueInfo)
         {
             _hospitalQueueInfo = hospitalQueueInfo;
-            _paq = null;
+            _armyQueueInfo = null;
 
             if (CancleBtn != null)
                 CancleBtn.gameObject.SetActive(_hospitalQueueInfo.EndTime > Utility.GetServerTime());
