@@ -213,7 +213,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             {
                 _isCheckBan = true;
 
-                var tempb = true;
+                var allAllowed = true;
                 var mappoint = NoObjSingleton<WorldMapData>.Instance.MapCenterPoint;
                 // Hex grid with offset rows: the X of the diagonal neighbours shifts by one
                 // depending on whether Z is even. For example, at (5,4) tile 1 is (5,3), and at
@@ -257,15 +257,15 @@ namespace Assets.CustomAssets.Scripts.View.World
                             break;
                     }
 
-                    var a = SetDisplay(temppoint, indexpao.Value, indexpao.Key);
+                    var tileAllowed = SetDisplay(temppoint, indexpao.Value, indexpao.Key);
                     // One blocked tile disables the whole move, but every tile is still tinted.
-                    if (tempb && !a)
+                    if (allAllowed && !tileAllowed)
                     {
-                        tempb = false;
+                        allAllowed = false;
                     }
                 }
 
-                Utility.SafePostEvent(MoveButtonIsEnableAction, tempb);
+                Utility.SafePostEvent(MoveButtonIsEnableAction, allAllowed);
             }
         }
 
@@ -316,13 +316,13 @@ namespace Assets.CustomAssets.Scripts.View.World
             var wp = NoObjSingleton<ViewportData>.Instance.GetPoint(point);
             // Allowed on an empty point or on the player's own city, and only on plain terrain
             // that does not cross a border.
-            var tempb1 = (wp == null || wp.Type == WorldPointType.PointtypeNone || (wp.Type == WorldPointType.PointtypeUser && wp.HostUUID == PlayerModel.PlayerData.Id)) && Singleton<WorldMapOrgData>.Instance.IsPlain(point.X, point.Z);
-            if (tempb1)
+            var allowed = (wp == null || wp.Type == WorldPointType.PointtypeNone || (wp.Type == WorldPointType.PointtypeUser && wp.HostUUID == PlayerModel.PlayerData.Id)) && Singleton<WorldMapOrgData>.Instance.IsPlain(point.X, point.Z);
+            if (allowed)
             {
-                tempb1 = !WorldMapHelper.IsCrossBorder(point);
+                allowed = !WorldMapHelper.IsCrossBorder(point);
             }
 
-            return tempb1;
+            return allowed;
         }
 
         private bool CheckAlliance(TileCoordinate point)
