@@ -226,13 +226,13 @@ namespace Assets.CustomAssets.Scripts.View.World
             TypeIcon.sprite = CODAssetManager.Load<Sprite>(iconName);
         }
 
-        private void SetAllianceText(MarchInfo.Types.MarchStateShow mss)
+        private void SetAllianceText(MarchInfo.Types.MarchStateShow stateShow)
         {
             string tempKey = string.Empty;
             // Battle, GoOut and MassGoOut return early because their text needs the target
             // coordinates. Every other listed state uses a key with no arguments. An unlisted
             // state falls through with an empty key.
-            switch (mss)
+            switch (stateShow)
             {
                 case MarchInfo.Types.MarchStateShow.Battle:
                     PosText.text = LangUtil.GetString("UI_World_Info_Attacking", CurrentMarch.To.X.ToString(), CurrentMarch.To.Z.ToString());

@@ -118,11 +118,11 @@ namespace Assets.CustomAssets.Scripts.View.World
             {
                 if (!ViewTiles.ContainsKey(cur))
                 {
-                    WorldPoint dwp = WorldMapHelper.CreateDefaultWp(cur);
+                    WorldPoint defaultPoint = WorldMapHelper.CreateDefaultWp(cur);
 
                     if (temp.Count == 0)
                     {
-                        var cell = CreateCell(dwp);
+                        var cell = CreateCell(defaultPoint);
                         ViewTiles.Add(cur, cell);
                     }
                     else
@@ -174,9 +174,9 @@ namespace Assets.CustomAssets.Scripts.View.World
             for (int i = 0; i < 3120; i++)
             {
 
-                WorldPoint dwp = WorldMapHelper.CreateDefaultWp(cur);
+                WorldPoint defaultPoint = WorldMapHelper.CreateDefaultWp(cur);
 
-                var sr = CreateCell(dwp);
+                var sr = CreateCell(defaultPoint);
 
                 ViewTiles.Add(cur, sr);
 

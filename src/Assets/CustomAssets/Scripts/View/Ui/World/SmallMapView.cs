@@ -100,7 +100,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
         private Vector3 ScreenCenterPointInCanvas;
 
         private Vector3 LocalPos;
-        HomeFollow _hf;
+        HomeFollow _homeFollow;
 
         Vector3 HomePos;
 
@@ -236,14 +236,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
 
             // HomeFollow is hidden by scaling it to zero while the overview is open; OnDisable
             // sets it back to scale 1.
-            if(_hf == null)
+            if(_homeFollow == null)
             {
                 var temp = Singleton<CanvasInfo>.Instance.transform.GetComponentsInChildren<HomeFollow>(true);
                 if(temp.Length > 0)
                 {
-                    _hf = temp[0];
+                    _homeFollow = temp[0];
                 }
-                _hf.transform.localScale = new Vector3(0, 0, 0);
+                _homeFollow.transform.localScale = new Vector3(0, 0, 0);
             }
             
         }
@@ -260,7 +260,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             PositionMark.GetComponent<Button>().onClick.RemoveListener(OnMyCityBtnClick);
             SpecialPointForSmallMap.SpecialPointClick -= OnSpecialPointClick;
             OnPostGotoTileAction -= OnPostGotoTile;
-            _hf.transform.localScale = MapScale;
+            _homeFollow.transform.localScale = MapScale;
 
             AudioUtil.PlayBGM(AudioNameEnum.World_Default_Backgroundmusic.ToString());
         }
