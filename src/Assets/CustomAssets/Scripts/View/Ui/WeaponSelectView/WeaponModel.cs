@@ -28,7 +28,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
         private WeaponInfo _wi;
         private Camera _cam;
         private RectTransform _par;
-        private Vector3 _delv3;
+        private Vector3 _halfParentSize;
         private bool _showUi;
         private int _currentSelectIndex;
         private readonly Dictionary<Transform, WeaponModelMarkBtn> _btndic = new Dictionary<Transform, WeaponModelMarkBtn>();
@@ -55,19 +55,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
         /// </summary>
         public void AddMark(bool showui = true)
         {
-            var wms = new Dictionary<int, List<WeaponModelMark>>();
+            var marksByIndex = new Dictionary<int, List<WeaponModelMark>>();
 
-            foreach (var wim in Marks)
+            foreach (var mark in Marks)
             {
-                if (wms.ContainsKey(wim.Index))
+                if (marksByIndex.ContainsKey(mark.Index))
                 {
-                    wms[wim.Index].Add(wim);
+                    marksByIndex[mark.Index].Add(mark);
                 }
                 else
                 {
                     var t = new List<WeaponModelMark>();
-                    t.Add(wim);
-                    wms.Add(wim.Index, t);
+                    t.Add(mark);
+                    marksByIndex.Add(mark.Index, t);
                 }
             }
 
@@ -94,7 +94,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             _par = rt;
             // Half of the parent's size; screen points minus this offset give local positions
             // relative to the parent's centre, e.g. a 1000x600 parent gives (500,300).
-            _delv3 = new Vector3(rt.rect.width, rt.rect.height) * 0.5f;
+            _halfParentSize = new Vector3(rt.rect.width, rt.rect.height) * 0.5f;
         }
 
         /// <summary>
@@ -130,10 +130,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             {
                 foreach (var kvp in _btndic)
                 {
-                    // Needs SetCamera and SetUiParent before _showUi is set, or _cam and _delv3
+                    // Needs SetCamera and SetUiParent before _showUi is set, or _cam and _halfParentSize
                     // are unset.
                     var v3 = _cam.WorldToScreenPoint(kvp.Key.position);
-                    kvp.Value.transform.localPosition = v3 - _delv3;
+                    kvp.Value.transform.localPosition = v3 - _halfParentSize;
                 }
             }
         }

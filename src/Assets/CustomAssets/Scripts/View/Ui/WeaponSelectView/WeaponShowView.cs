@@ -155,11 +155,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
             }
         }
 
-        private void ShowGuns(WeaponListType wlt)
+        private void ShowGuns(WeaponListType listType)
         {
             var infos = new List<WeaponInfo>();
 
-            if (wlt == WeaponListType.All)
+            if (listType == WeaponListType.All)
             {
                 if (PlayerModel.PlayerData.WeaponInfos != null)
                 {
@@ -175,7 +175,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
                         var wpBasic = GdsManager.Instance.GetGds<GdsWeaponBasic>().GetItemById(info.WeaponConfigId);
                         // The category filter compares the config's Id against the enum value, so
                         // WeaponListType values must match those Ids.
-                        if (wpBasic.Id == (int)wlt)
+                        if (wpBasic.Id == (int)listType)
                         {
                             infos.Add(info);
                         }
