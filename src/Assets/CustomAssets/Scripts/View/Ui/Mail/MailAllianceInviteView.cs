@@ -186,12 +186,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Mail
             MemberTxt.text = _air.Data.MemberCount + "/" + _air.Data.MemberMaxCount;
             // The "0" format shows power rounded to a whole number.
             PowerTxt.text = _air.Data.Power.ToString("0");
-            var lftemp = GdsManager.Instance.GetGds<GdsAllianceFlag>().GetItemById(_air.Data.FlagId);
+            var flagConfig = GdsManager.Instance.GetGds<GdsAllianceFlag>().GetItemById(_air.Data.FlagId);
             // The icon keeps its current sprite when either the flag config or its sprite is
             // missing.
-            if (lftemp != null)
+            if (flagConfig != null)
             {
-                var lfSprite = CODUtil.GetSpriteByName(lftemp.LeagueIcon);
+                var lfSprite = CODUtil.GetSpriteByName(flagConfig.LeagueIcon);
                 if (lfSprite != null)
                 {
                     Icon.sprite = lfSprite;

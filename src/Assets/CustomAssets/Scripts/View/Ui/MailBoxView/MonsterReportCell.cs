@@ -52,7 +52,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
 
         [SerializeField] protected Animator FirstKillAni;
 
-        private ProtoMailInfo _pmi;
+        private ProtoMailInfo _mail;
 
         private readonly List<ItemRect> _rewardList = new List<ItemRect>();
 
@@ -81,7 +81,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
 
         private void OnRePlayClick()
         {
-            if (_pmi!=null)
+            if (_mail!=null)
             {
                
             }
@@ -99,7 +99,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
         private void RequestCallback(byte[] obj)
         {
             CODWindowManager.Instance.CloseAll();
-            NoObjSingleton<WorldMapData>.Instance.CurrentMailData = _pmi;
+            NoObjSingleton<WorldMapData>.Instance.CurrentMailData = _mail;
             NoObjSingleton<WorldMapData>.Instance.CurrentPveData =  ReqPveBattle.Parser.ParseFrom(obj);
    
         }
@@ -117,17 +117,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
         /// Cells are reused, so every field that depends on the mail is reset or rewritten here;
         /// the new marker shows only while the mail is unread.
         /// </summary>
-        public void SetData(ProtoMailInfo pmi)
+        public void SetData(ProtoMailInfo mail)
         {
-            _pmi = pmi;
+            _mail = mail;
             LooText.text = string.Empty;
-            NewImg.gameObject.SetActive(!_pmi.IsRead);
+            NewImg.gameObject.SetActive(!_mail.IsRead);
             NoRewardTipText.gameObject.SetActive(false);
-            var report = MonsterReport.Parser.ParseFrom(pmi.Content);
+            var report = MonsterReport.Parser.ParseFrom(mail.Content);
             BattleResultText.color = new Color(0x30/255.0f, 0xad/255.0f, 0x51/255.0f);
             // CreateTime is in milliseconds and the formatter takes seconds, e.g. 1700000000000
             // becomes 1700000000.
-            BattleDateText.text = CommonUtils.TimeFormatYYYY_M_D_H_M(pmi.CreateTime / 1000);
+            BattleDateText.text = CommonUtils.TimeFormatYYYY_M_D_H_M(mail.CreateTime / 1000);
             PositionText.text = report.TileCoordinate != null ? CODUtil.CoordinateFormat(report.TileCoordinate) : string.Empty;
             CODUtil.CreateLink(PositionText, OnLinkClick);
 
@@ -187,7 +187,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
         /// </summary>
         private void OnLinkClick()
         {
-            var report = MonsterReport.Parser.ParseFrom(_pmi.Content);
+            var report = MonsterReport.Parser.ParseFrom(_mail.Content);
             if (report.TileCoordinate == null)
             {
                 return;
@@ -200,7 +200,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.MailBoxView
 
         public ProtoMailInfo GetData()
         {
-            return _pmi;
+            return _mail;
         }
 
         /// <summary>
