@@ -392,8 +392,7 @@ namespace Assets.CustomAssets.Scripts.View.World
         /// </summary>
         private void WorldMapInitComplete()
         {
-            bool flag = SpawnPoolReference.Current.HasInitPrefabPool();
-            if(!flag && PlayerModel.PlayerData.IsInitWorld)
+            if(!SpawnPoolReference.Current.HasInitPrefabPool() && PlayerModel.PlayerData.IsInitWorld)
             {
                 SpawnPoolReference.Current.InitPrefabPool();
                 Refresh();
@@ -764,8 +763,7 @@ namespace Assets.CustomAssets.Scripts.View.World
             ViewportData viewportData = NoObjSingleton<ViewportData>.Instance;
             foreach (TileCoordinate Coord in _generatedBuildingCache.Keys)
             {
-                bool flag = CheckPointInViewport(Coord, leftTopAndRightBottom);
-                if (!flag)
+                if (!CheckPointInViewport(Coord, leftTopAndRightBottom))
                 {
                     toRemoveList.Add(Coord);                    
                 }
@@ -1016,8 +1014,7 @@ namespace Assets.CustomAssets.Scripts.View.World
                 toRemoveList.Clear();
                 foreach (TileCoordinate Coord in layerItem.Value.Keys)
                 {
-                    bool flag = CheckPointInViewport(Coord, leftTopAndRightBottom);
-                    if (!flag)
+                    if (!CheckPointInViewport(Coord, leftTopAndRightBottom))
                     {
                         toRemoveList.Add(Coord);                        
                     }
@@ -1302,8 +1299,7 @@ namespace Assets.CustomAssets.Scripts.View.World
                 else
                 {
                     // the point is not in viewport                    
-                    bool flag = CheckPointInViewport(wp.Coord, leftTopAndRightBottom);
-                    if (!flag)
+                    if (!CheckPointInViewport(wp.Coord, leftTopAndRightBottom))
                     {                        
                         continue;
                     }

@@ -90,8 +90,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.RadarView
             // Only show types 1 and 2 are gated. Any other value leaves every detail as it was.
             if (_showType == 1)
             {
-                bool flag = RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarPlayerHeroSoldierInfo, _radarLevel);
-                if (!flag)
+                if (!RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarPlayerHeroSoldierInfo, _radarLevel))
                 {
                     // No method of this class reactivates the star, hero level or name objects. A
                     // reused cell keeps them hidden once it has been hidden here.
@@ -105,8 +104,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.RadarView
             }
             else if (_showType == 2)
             {
-                bool flag = RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarDefenceSoldierInfo, _radarLevel);
-                if (!flag)
+                if (!RadarManager.Instance.IsCanShowByType(RadarManager.RadarShowContentType.RadarDefenceSoldierInfo, _radarLevel))
                 {
                     HeroStarConent.gameObject.SetActive(false);
                     HeroLevelConent.gameObject.SetActive(false);
