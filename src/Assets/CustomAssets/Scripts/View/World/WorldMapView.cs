@@ -110,7 +110,7 @@ namespace Assets.CustomAssets.Scripts.View.World
 
         private StackList<WorldPoint> _generatedWorldPointList;
 
-        private HomeFollow _hf;
+        private HomeFollow _homeFollow;
 
         public static bool IsWorldOnenabled;
         public static bool InitMarchFlag;
@@ -169,16 +169,16 @@ namespace Assets.CustomAssets.Scripts.View.World
 
             // Only the first HomeFollow under the canvas, including inactive ones, is wired to
             // MoveToPos.
-            if (_hf == null)
+            if (_homeFollow == null)
             {
                 HomeFollow[] t = CanvasInfo.Instance.transform.GetComponentsInChildren<HomeFollow>(true);
                 if (t.Length > 0)
                 {
-                    _hf = t[0];
+                    _homeFollow = t[0];
                 }
-                if (_hf != null)
+                if (_homeFollow != null)
                 {
-                    _hf.BtnAction = MoveToPos;
+                    _homeFollow.BtnAction = MoveToPos;
                 }
             }
 
@@ -217,9 +217,9 @@ namespace Assets.CustomAssets.Scripts.View.World
 
         private void RefreshHomeFollow(bool flag)
         {
-            if (_hf != null)
+            if (_homeFollow != null)
             {
-                _hf.gameObject.SetActive(flag);
+                _homeFollow.gameObject.SetActive(flag);
             }
         }
 
@@ -227,10 +227,10 @@ namespace Assets.CustomAssets.Scripts.View.World
         {
             TileCoordinate serverCoord = coord;
             Vector3 pos = WorldMapHelper.GetPositionByCoord(serverCoord);
-            if (_hf != null)
+            if (_homeFollow != null)
             {
-                _hf.TargetPos = pos;
-                _hf.TargetTile = serverCoord;
+                _homeFollow.TargetPos = pos;
+                _homeFollow.TargetTile = serverCoord;
             }
         }
 
@@ -312,9 +312,9 @@ namespace Assets.CustomAssets.Scripts.View.World
 
             CODWindowManager.Instance.Open(UiViewEnum.PveHomeNewView, null, WindowLayer.GameGui, WindowAni.DefaultOpen);
 
-            if (_hf != null)
+            if (_homeFollow != null)
             {
-                _hf.gameObject.SetActive(true);
+                _homeFollow.gameObject.SetActive(true);
             }
 
 
@@ -375,9 +375,9 @@ namespace Assets.CustomAssets.Scripts.View.World
             ClearAllMarch();
             ClearAllWorldBuilding();
 
-            if (_hf != null)
+            if (_homeFollow != null)
             {
-                _hf.gameObject.SetActive(false);
+                _homeFollow.gameObject.SetActive(false);
             }
             if (_locationCoroutine != null)
             {
