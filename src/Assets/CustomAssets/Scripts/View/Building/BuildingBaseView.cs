@@ -1277,12 +1277,12 @@ namespace Assets.CustomAssets.Scripts.View.Building
             }
             // Lights are on only at night, and only when the building does not need power or
             // currently has it.
-            bool flag = !SwitchOffLight.CheckIsDay()
+            bool lightOn = !SwitchOffLight.CheckIsDay()
                               && (ModelView.GdsBuildingBasic.PowerOff == 0
                                   || ModelView.Electric);
             if (lightObj != null)
             {
-                lightObj.gameObject.SetActive(flag);
+                lightObj.gameObject.SetActive(lightOn);
             }
         }
         #endregion

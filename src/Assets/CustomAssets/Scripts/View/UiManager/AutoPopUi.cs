@@ -148,10 +148,10 @@ namespace Assets.CustomAssets.Scripts.View.UiManager
 
 		private bool AutoUiFree()
 		{
-            bool flag = CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.GetRewardsView);
-			bool flag2 = CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.CommanderUpgradeView);
-			bool flag3 = !TipViewEffect.UiTipFree();
-			return !flag && !flag2 && !flag3;
+            bool rewardsOpen = CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.GetRewardsView);
+			bool commanderUpgradeOpen = CODWindowManager.Instance.CheckOpenWindow(UiViewEnum.CommanderUpgradeView);
+			bool tipShowing = !TipViewEffect.UiTipFree();
+			return !rewardsOpen && !commanderUpgradeOpen && !tipShowing;
 		}
 
 		/// <summary>

@@ -1346,15 +1346,15 @@ namespace Assets.CustomAssets.Scripts.View.World
         /// </summary>
         private bool CheckPointInViewport(TileCoordinate Coord, KeyValuePair<TileCoordinate, TileCoordinate> leftTopAndRightBottom)
         {
-            bool flag = true;
+            bool inViewport = true;
             if (Coord.X < leftTopAndRightBottom.Key.X ||
                 Coord.Z < leftTopAndRightBottom.Key.Z ||
                 Coord.X > leftTopAndRightBottom.Value.X ||
                 Coord.Z > leftTopAndRightBottom.Value.Z)
             {
-                flag = false;
+                inViewport = false;
             }
-            return flag;
+            return inViewport;
         }
 
         void ClearAllMarch()

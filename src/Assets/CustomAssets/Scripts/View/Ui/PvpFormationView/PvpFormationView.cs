@@ -940,7 +940,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFormationView
                 // throw.
                 var abscissaStrArr = modelData.Abscissa.Split(';');
                 var ordinateStrArr = modelData.Ordinate.Split(';');
-                bool flag = false;
+                bool placed = false;
                 foreach (var x in abscissaStrArr)
                 {
                     foreach (var y in ordinateStrArr)
@@ -948,12 +948,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFormationView
                         var pos = BattleLogicHelper.VectorToPosition(int.Parse(x), int.Parse(y));
                         if (Singleton<FormationSceneMain>.Instance.AddHeroInRect(ph, pos, pos, arms, false))
                         {
-                            flag = true;
+                            placed = true;
                             break;
                         }
                     }
 
-                    if (flag)
+                    if (placed)
                     {
                         break;
                     }
@@ -1079,7 +1079,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFormationView
             // Uses the same row-by-column cell search as auto fill.
             var abscissaStrArr = modelData.Abscissa.Split(';');
             var ordinateStrArr = modelData.Ordinate.Split(';');
-            bool flag = false;
+            bool placed = false;
             foreach (var x in abscissaStrArr)
             {
                 foreach (var y in ordinateStrArr)
@@ -1087,12 +1087,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.PvpFormationView
                     var pos = BattleLogicHelper.VectorToPosition(int.Parse(x), int.Parse(y));
                     if (Singleton<FormationSceneMain>.Instance.AddHeroInRect(hero, pos, pos, arms, false))
                     {
-                        flag = true;
+                        placed = true;
                         break;
                     }
                 }
 
-                if (flag)
+                if (placed)
                 {
                     break;
                 }

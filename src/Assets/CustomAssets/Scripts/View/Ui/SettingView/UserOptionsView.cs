@@ -127,10 +127,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SettingView
                     _curCor = null;
                 }
                 // The binding state only picks which warning text is shown.
-                var flag = PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.Count > 0;
+                var isBound = PlayerModel.PlayerData.bindInfos != null && PlayerModel.PlayerData.bindInfos.Count > 0;
                 var messageBoxInfo = new MessageBoxInfo
                 {
-                    Contents = LangUtil.GetString(flag?Constants.UI_Account_Text_StartNewGame_Binding:Constants.UI_Account_Text_StartNewGame_Unbind),
+                    Contents = LangUtil.GetString(isBound?Constants.UI_Account_Text_StartNewGame_Binding:Constants.UI_Account_Text_StartNewGame_Unbind),
                     ConfirmText = LangUtil.GetString(Constants.UI_Common_Confirm),
                     ConfirnAction = ClearAccount,
                     CancelText = LangUtil.GetString(Constants.UI_Common_Cancel),
