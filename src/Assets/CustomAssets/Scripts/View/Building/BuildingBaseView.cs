@@ -297,7 +297,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
         /// </summary>
         private bool RefreshAllianceBuilding()
         {
-            if (PlayerData.IsOtherCityModel || ModelView.BuildingTypeId != 106
+            if (PlayerData.IsOtherCityModel || ModelView.BuildingTypeId != (int)BuildingType.Embassy
           || ModelView.IsPretend)
             {
                 return false;
@@ -488,7 +488,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
         /// </summary>
         private void RefreshHealState()
         {
-            if (ModelView.BuildingTypeId != 206)
+            if (ModelView.BuildingTypeId != (int)BuildingType.Heal)
             {
                 return;
             }
@@ -937,7 +937,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
         {
             bool targetValue = true;
             //煤资站在损毁的时候要燃烧着火
-            if (ModelView.BuildingTypeId != 208)
+            if (ModelView.BuildingTypeId != (int)BuildingType.Wall)
             {
                 return;
             }
@@ -1071,7 +1071,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
         #endregion
         public void DisFire()
         {
-            if (ModelView.BuildingTypeId != 208)
+            if (ModelView.BuildingTypeId != (int)BuildingType.Wall)
             {
                 return;
             }
