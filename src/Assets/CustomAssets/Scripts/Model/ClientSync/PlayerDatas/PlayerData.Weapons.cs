@@ -227,11 +227,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         /// </summary>
         public TrapQueueInfo GetTrapQueueFromBuildingUid(long buildingUid)
         {
-            foreach (var VARIABLE in _trapQueueDic.Values)
+            foreach (var trapQueueInfo in _trapQueueDic.Values)
             {
-                if (VARIABLE.HostBuildingUid == buildingUid)
+                if (trapQueueInfo.HostBuildingUid == buildingUid)
                 {
-                    return VARIABLE;
+                    return trapQueueInfo;
                 }
             }
             return null;
@@ -744,12 +744,12 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 // decorations land here, while placed ones go to the view below.
                 Dictionary<long, BuildingInfo> otherPackageDecorationBuildingDic = new Dictionary<long, BuildingInfo>();
 
-                foreach (var VARIABLE in _otherBuildingInfo)
+                foreach (var item in _otherBuildingInfo)
                 {
-                    var basic = GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(VARIABLE.Value.TypeId);
-                    if (basic != null && basic.Decoration != 0 && VARIABLE.Value.IsPickup)
+                    var basic = GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(item.Value.TypeId);
+                    if (basic != null && basic.Decoration != 0 && item.Value.IsPickup)
                     {
-                        otherPackageDecorationBuildingDic[VARIABLE.Key] = VARIABLE.Value;
+                        otherPackageDecorationBuildingDic[item.Key] = item.Value;
                     }
                 }
 
@@ -763,12 +763,12 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             {
                 Dictionary<long, BuildingInfo> otherOnShowDecorationBuildingDic = new Dictionary<long, BuildingInfo>();
 
-                foreach (var VARIABLE in _otherBuildingInfo)
+                foreach (var item in _otherBuildingInfo)
                 {
-                    var basic = GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(VARIABLE.Value.TypeId);
-                    if (basic != null && basic.Decoration != 0 && !VARIABLE.Value.IsPickup)
+                    var basic = GdsManager.Instance.GetGds<GdsBuildingBasic>().GetItemById(item.Value.TypeId);
+                    if (basic != null && basic.Decoration != 0 && !item.Value.IsPickup)
                     {
-                        otherOnShowDecorationBuildingDic[VARIABLE.Key] = VARIABLE.Value;
+                        otherOnShowDecorationBuildingDic[item.Key] = item.Value;
                     }
                 }
 
