@@ -271,7 +271,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 // PassTime 100 give EndTime 1200 and StartTime 900.
                 t.EndTime = UpdateTime + t.TotalTime - t.PassTime;
                 t.StartTime = t.EndTime - t.TotalTime;
-                bool death = true;
+                bool add = true;
                 // The loop does not break, so if BuffIds are already duplicated in the list, every
                 // matching entry is replaced.
                 for (int i = 0; i < _playerinfo.PlayerBuff.Count; i++)
@@ -279,10 +279,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                     if (_playerinfo.PlayerBuff[i].BuffId == t.BuffId)
                     {
                         _playerinfo.PlayerBuff[i] = t;
-                        death = false;
+                        add = false;
                     }
                 }
-                if (death)
+                if (add)
                 {
                     _playerinfo.PlayerBuff.Add(t);
                 }
@@ -361,16 +361,16 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             {
                 t.EndTime = UpdateTime + t.TotalTime - t.PassTime;
                 t.StartTime = t.EndTime - t.TotalTime;
-                bool death = true;
+                bool add = true;
                 for (int i = 0; i < _playerinfo.BuildingBuffs.Count; i++)
                 {
                     if (_playerinfo.BuildingBuffs[i].BuffId == t.BuffId)
                     {
                         _playerinfo.BuildingBuffs[i] = t;
-                        death = false;
+                        add = false;
                     }
                 }
-                if (death)
+                if (add)
                 {
                     _playerinfo.BuildingBuffs.Add(t);
                 }
@@ -446,16 +446,16 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             {
                 t.EndTime = UpdateTime + t.TotalTime - t.PassTime;
                 t.StartTime = t.EndTime - t.TotalTime;
-                bool death = true;
+                bool add = true;
                 for (int i = 0; i < _playerinfo.MachineBuff.Count; i++)
                 {
                     if (_playerinfo.MachineBuff[i].BuffId == t.BuffId)
                     {
                         _playerinfo.MachineBuff[i] = t;
-                        death = false;
+                        add = false;
                     }
                 }
-                if (death)
+                if (add)
                 {
                     _playerinfo.MachineBuff.Add(t);
                 }
