@@ -268,7 +268,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 
             foreach (var info in _buildingDic.Values)
             {
-                if (info.TypeId == 305)
+                if (info.TypeId == (int)BuildingType.Depot)
                 {
                     var res = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(info.TypeId, info.Level);
                     if (res == null)
@@ -415,7 +415,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 
             foreach (var info in _buildingDic.Values)
             {
-                if (info.TypeId == 206)
+                if (info.TypeId == (int)BuildingType.Heal)
                 {
                     var res = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(info.TypeId, info.Level);
                     if (res == null)

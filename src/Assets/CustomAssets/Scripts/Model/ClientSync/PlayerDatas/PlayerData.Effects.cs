@@ -858,7 +858,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             {                
                 foreach(var pair in dict)
                 {
-                    if(pair.Value.BuildingTypeId == 110 && pair.Value.WorkerCount == buildingInfo.WorkerNum)
+                    if(pair.Value.BuildingTypeId == (int)BuildingType.Residence && pair.Value.WorkerCount == buildingInfo.WorkerNum)
                     {
                         var list = pair.Value.WorkerEffect_;
                         // Two entries mean type followed by value.

@@ -405,7 +405,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             foreach (var info in _buildingDic.Values)
             {
                 // 206 is the building type this code treats as a hospital.
-                if (info.TypeId == 206)
+                if (info.TypeId == (int)BuildingType.Heal)
                 {
                     buildingInfos.Add(info);
                 }
