@@ -426,7 +426,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                     foreach (var mapValue in map)
                     {
                         // Effect keys are integer-divided by 100 before they are compared.
-                        if (mapValue.Key / 100 == 104)
+                        if (mapValue.Key / 100 == (int)EffectType.EtWoundedCapacity)
                         {
                             value += mapValue.Value;
                         }
@@ -434,8 +434,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 }
             }
 
-            long per = GetEffectPercentByCalculation(104);
-            long basicValue = GetEffectValueByCalculation(104);
+            long per = GetEffectPercentByCalculation((int)EffectType.EtWoundedCapacity);
+            long basicValue = GetEffectValueByCalculation((int)EffectType.EtWoundedCapacity);
 
             // This uses the same ten-thousandths formula as the warehouse cap: the base times one
             // plus the percent, plus the flat value.
@@ -487,7 +487,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
 
         public bool CheckHasSecondBuildQueue()
         {
-            bool battleshipOpened = GetEffectBoolByCalculation(602);
+            bool battleshipOpened = GetEffectBoolByCalculation((int)EffectType.EtSecondBuilding);
             // A second queue is available through either the effect or the recharge flag pushed by
             // the server.
             return battleshipOpened || HadSecondBuildQueue;
@@ -502,7 +502,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                 {
                     return 0;
                 }
-                int value = (int)GetEffectValueByCalculation(600);
+                int value = (int)GetEffectValueByCalculation((int)EffectType.EtFreeBuildingTime);
                 return value;
             }
         }

@@ -95,8 +95,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         // 获取英雄负载兵力上限
         public int GetHeroLoadSoldiorLimit(int baseValue)
         {
-            long percent = GetEffectPercentByCalculation(604);
-            long value = GetEffectValueByCalculation(604);
+            long percent = GetEffectPercentByCalculation((int)EffectType.EtTroopsMarchLimit);
+            long value = GetEffectValueByCalculation((int)EffectType.EtTroopsMarchLimit);
             // Percent is in ten-thousandths: with base 1000, percent 500 and value 20 the result
             // is 1000 × 1.05 + 20 = 1070.
             return (int)Math.Round((double)(baseValue * (1f + percent / 10000f) + value));

@@ -879,7 +879,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         /// </summary>
         public int GetResearchTime(int baseTime)
         {
-            long timeRate = GetEffectPercentByCalculation(501);
+            long timeRate = GetEffectPercentByCalculation((int)EffectType.EtTechnologyResearchTime);
             return (int)(baseTime / (1.0f + timeRate / 10000.0f));
         }
 
@@ -887,7 +887,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         {
             get
             {
-                return (int)GetEffectValueByCalculation(601);
+                return (int)GetEffectValueByCalculation((int)EffectType.EtFreeTechTime);
             }
         }
 
