@@ -439,8 +439,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
             List<TechBasic> list = GetTechBasicListByTypeAndRow(type, row);
             foreach (TechBasic item in list)
             {
-                bool techResult = CheckTechUnLock(item);
-                if (!techResult)
+                if (!CheckTechUnLock(item))
                 {
                     result = false;
                     break;
