@@ -100,8 +100,8 @@ namespace Assets.CustomAssets.Scripts.Model.World
             Com.Albetro.Cod.Protocol.ReqViewport data = new Com.Albetro.Cod.Protocol.ReqViewport()
             {
                 Coord = coord,
-                Width = 60,
-                High = 52
+                Width = ViewportArea.XRange,
+                High = ViewportArea.ZRange
             };
             EDebug.Log(string.Format("--------NotifyViewPort coord = ({0},{1})---------------------", coord.X, coord.Z));
             NoObjSingleton<PomeloClient>.Instance.Notify(CmdWrapper.Types.CmdType.NotifyViewport, data);

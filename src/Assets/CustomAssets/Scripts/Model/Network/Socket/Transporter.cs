@@ -25,7 +25,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
         private TransportState _transportState;
         private IAsyncResult _asyncReceive;
         private IAsyncResult _asyncSend;
-        private byte[] _headBuffer = new byte[4];
+        private byte[] _headBuffer = new byte[HeadLength];
         private byte[] _buffer;
         private int _bufferOffset;
         private int _pkgLength;
