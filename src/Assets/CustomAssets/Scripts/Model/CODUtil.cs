@@ -1776,10 +1776,10 @@ namespace Assets.CustomAssets.Scripts.Model
                     else
                     {
                         TileCoordinate pointToBlackStartDis = to - blackPoints[0];
-                        var pbsd = new Vector2(pointToBlackStartDis.X, pointToBlackStartDis.Z).magnitude;
-                        TileCoordinate fbsd = blackPoints[0] - from;
-                        var fbsds = new Vector2(fbsd.X, fbsd.Z).magnitude;
-                        time = (long)(fbsds / speed * 1000f + pbsd / blackSpeed * 1000f);
+                        var pointToBlackStartLength = new Vector2(pointToBlackStartDis.X, pointToBlackStartDis.Z).magnitude;
+                        TileCoordinate fromToBlackStartDis = blackPoints[0] - from;
+                        var fromToBlackStartLength = new Vector2(fromToBlackStartDis.X, fromToBlackStartDis.Z).magnitude;
+                        time = (long)(fromToBlackStartLength / speed * 1000f + pointToBlackStartLength / blackSpeed * 1000f);
                     }
                 }
             }

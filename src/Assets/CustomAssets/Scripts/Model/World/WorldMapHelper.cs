@@ -208,28 +208,28 @@ namespace  Assets.CustomAssets.Scripts.Model.World
             var screenWidth = Screen.width ;
             var screenHeight = Screen.height ;
             var rayLeftForward = cam.ScreenPointToRay(new Vector2(0, screenHeight));
-            RaycastHit rightGroundHit;
+            RaycastHit leftForwardHit;
             var rayRightTop = cam.ScreenPointToRay(new Vector2(screenWidth, screenHeight));
-            RaycastHit leftGround;
+            RaycastHit rightTopHit;
             var rayRightBottom = cam.ScreenPointToRay(new Vector2(0, 0));
             RaycastHit rightBottomGround;
             var pairs = new List<TileCoordinate>();
-            if (Physics.Raycast(rayLeftForward, out rightGroundHit)
-                && Physics.Raycast(rayRightTop, out leftGround)
+            if (Physics.Raycast(rayLeftForward, out leftForwardHit)
+                && Physics.Raycast(rayRightTop, out rightTopHit)
                 && Physics.Raycast(rayRightBottom, out rightBottomGround))
             {
-                TileCoordinate leftForward = GetCoordByPosition(rightGroundHit.point);
-                TileCoordinate rightForward = GetCoordByPosition(leftGround.point);
+                TileCoordinate leftForward = GetCoordByPosition(leftForwardHit.point);
+                TileCoordinate rightForward = GetCoordByPosition(rightTopHit.point);
 
                 TileCoordinate rightBottom = GetCoordByPosition(rightBottomGround.point);
-                int mmx = leftForward.X;
-                int mmy = rightForward.X;
+                int minX = leftForward.X;
+                int maxX = rightForward.X;
 
-                int mxy = leftForward.Z;
-                int mxx = rightBottom.Z;
-                for (int i = mmx; i <= mmy; i++)
+                int minZ = leftForward.Z;
+                int maxZ = rightBottom.Z;
+                for (int i = minX; i <= maxX; i++)
                 {
-                    for (int j = mxy; j <= mxx; j++)
+                    for (int j = minZ; j <= maxZ; j++)
                     {
                         pairs.Add(new TileCoordinate(i, j));
                     }
