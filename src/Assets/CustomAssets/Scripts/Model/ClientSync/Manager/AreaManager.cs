@@ -298,8 +298,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 var resourceType = (ResourceType)int.Parse(resourceStr[0]);
                 int num = int.Parse(resourceStr[1]);
                 // For example, a cost of 500 with 800 held gives -300.
-                int prViceNum = (int)(num - player.GetAllResourceByResourceType(resourceType));
-                res += player.ResourceExchangeToGoldByType(resourceType, prViceNum);
+                int shortfall = (int)(num - player.GetAllResourceByResourceType(resourceType));
+                res += player.ResourceExchangeToGoldByType(resourceType, shortfall);
             }
             return res;
         }
@@ -327,10 +327,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 string[] resourceStr = resourceStrs[i].Split(';');
                 var resourceType = (ResourceType)int.Parse(resourceStr[0]);
                 int num = int.Parse(resourceStr[1]);
-                int prViceNum = (int)(num - player.GetAllResourceByResourceType(resourceType));
-                if (prViceNum>0)
+                int shortfall = (int)(num - player.GetAllResourceByResourceType(resourceType));
+                if (shortfall>0)
                 {
-                    dic.Add(resourceType,prViceNum);
+                    dic.Add(resourceType,shortfall);
                 }
                
             }
@@ -409,7 +409,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             }
             // Collects each resource's shortfall so it can be paid in gold when the unlock is
             // instant.
-            Dictionary<ResourceType, int> npye = new Dictionary<ResourceType, int>();
+            Dictionary<ResourceType, int> shortfalls = new Dictionary<ResourceType, int>();
             string[] resourceStrs = areaCount.CostResources.Split('|');
             for (int i = 0; i < resourceStrs.Length; i++)
             {
@@ -417,13 +417,13 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 var resourceType = (ResourceType)int.Parse(resourceStr[0]);
                 int num = int.Parse(resourceStr[1]);
                 long curNum = player.GetAllResourceByResourceType(resourceType);
-                long prViceNum = num - curNum;
+                long shortfall = num - curNum;
                 // When the player is short, everything held of that resource is spent and the rest
                 // is recorded. For example, a cost of 500 with 300 held spends 300 and records
                 // 200.
-                if (prViceNum>0)
+                if (shortfall>0)
                 {
-                    npye.Add(resourceType, (int)prViceNum);
+                    shortfalls.Add(resourceType, (int)shortfall);
                     player.CostResource(resourceType, (int)curNum);
                 }
                 else
@@ -436,7 +436,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             if (isInstant)
             {
                 long total = 0;
-                foreach (var item in npye)
+                foreach (var item in shortfalls)
                 {
                     total+= player.ResourceExchangeToGoldByType(item.Key, item.Value);
                 }

@@ -277,11 +277,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             {
                 return false;
             }
-            var dd = limitDic[cValue];
+            var limitRow = limitDic[cValue];
 
-            // dd.Count caps the total number of this type that may be built. nextNum includes the
+            // limitRow.Count caps the total number of this type that may be built. nextNum includes the
             // building being added now.
-            if (dd.Count < nextNum)
+            if (limitRow.Count < nextNum)
             {
                 //数量条件不通过
                 return false;
@@ -290,11 +290,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
             // FrontBuildingIds has the form "typeId;level|typeId;level". Any pair whose level is
             // above the player's highest level of that type blocks the build. A malformed pair
             // throws in int.Parse; an empty string means there are no prerequisites.
-            if (string.IsNullOrEmpty(dd.FrontBuildingIds))
+            if (string.IsNullOrEmpty(limitRow.FrontBuildingIds))
             {
                 return true;
             }
-            var hasUnmetReq = dd.FrontBuildingIds.Split('|')
+            var hasUnmetReq = limitRow.FrontBuildingIds.Split('|')
                 .Select(t => t.Split(';'))
                 .Select(req => new { req, reqTypeId = int.Parse(req[0]) })
                 .Select(a => new { a, reqLevel = int.Parse(a.req[1]) })
