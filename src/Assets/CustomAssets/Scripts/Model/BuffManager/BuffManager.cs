@@ -18,7 +18,7 @@ namespace Assets.CustomAssets.Scripts.Model.BuffManager
             //遍历Buff对象
             var buffList = playerData.GetPlayerInfo().PlayerBuff;
             long EndTime = 0;
-            PlayerBuffInfo tempb = null;
+            PlayerBuffInfo latestBuff = null;
             foreach (var b in buffList)
             {
                 // The comparison is strict, so a buff whose end time equals serverTime counts as
@@ -35,14 +35,14 @@ namespace Assets.CustomAssets.Scripts.Model.BuffManager
                             if (b.EndTime > EndTime)
                             {
                                 EndTime = b.EndTime;
-                                tempb = b;
+                                latestBuff = b;
                             }
                         }
                     }
                 }
             }
             // Null when no active buff matches an item of this type.
-            return tempb;
+            return latestBuff;
         }
     }
 }

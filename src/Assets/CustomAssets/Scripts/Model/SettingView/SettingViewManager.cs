@@ -159,12 +159,12 @@ namespace Assets.CustomAssets.Scripts.Model.SettingView
                 notifications.Add(configId, noti);
             }
 
-            string tar = string.Empty;
+            string record = string.Empty;
             foreach (var item in _notificationSetting)
             {
-                tar += item.Key + ";" + item.Value + "|";
+                record += item.Key + ";" + item.Value + "|";
             }
-            PlayerPrefs.SetString(key, tar);
+            PlayerPrefs.SetString(key, record);
             PlayerPrefs.Save();
         }
 
