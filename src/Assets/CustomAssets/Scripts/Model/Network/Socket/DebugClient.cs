@@ -56,8 +56,8 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
 
                     // Switches on the short CLR type name, so nested and generic types show up as
                     // "RepeatedField`1" or as the bare enum name.
-                    var pit = pt.PropertyType.Name;
-                    switch (pit)
+                    var propertyTypeName = pt.PropertyType.Name;
+                    switch (propertyTypeName)
                     {
                         case "String":
                             pt.SetValue(requestObj, parameter.Value, null);
@@ -98,17 +98,17 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                             // Nested enums are looked up first as Request+Types+Name, the protobuf
                             // layout for types declared inside a message; file-level enums are
                             // tried after that.
-                            var plt = Type.GetType(TYPE_PREFIX + request + "+Types+" + pit);
-                            if (plt != null)
+                            var nestedEnumType = Type.GetType(TYPE_PREFIX + request + "+Types+" + propertyTypeName);
+                            if (nestedEnumType != null)
                             {
                                 // Enum.Parse throws on an unknown value name rather than returning
                                 // ParametersError.
-                                var obj = Enum.Parse(plt, parameter.Value);
+                                var obj = Enum.Parse(nestedEnumType, parameter.Value);
                                 pt.SetValue(requestObj, obj, null);
                             }
                             else
                             {
-                                var publicType = Type.GetType(TYPE_PREFIX + pit);
+                                var publicType = Type.GetType(TYPE_PREFIX + propertyTypeName);
                                 if (publicType != null)
                                 {
                                     var obj = Enum.Parse(publicType, parameter.Value);
@@ -116,7 +116,7 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                                 }
                                 else
                                 {
-                                    EDebug.LogFormat("Parameter : {0} , Type : {1} unknown", parameter.Key, pit);
+                                    EDebug.LogFormat("Parameter : {0} , Type : {1} unknown", parameter.Key, propertyTypeName);
                                     return RequestState.ParametersError;
                                 }
                             }
