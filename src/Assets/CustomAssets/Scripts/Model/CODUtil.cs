@@ -1036,8 +1036,7 @@ namespace Assets.CustomAssets.Scripts.Model
             int totalTrip = GdsManager.Instance.GetGds<GdsRank>().GetItemById(ranklevel).Troops;
             // Integer division truncates: 1000 troops at cost 30 gives 33. A cost of 0 throws
             // DivideByZeroException.
-            int num = totalTrip/cost;
-            return num;
+            return totalTrip/cost;
         }
 
         /// <summary>
@@ -1052,8 +1051,7 @@ namespace Assets.CustomAssets.Scripts.Model
 			等级：玩家此对象等级
 			星级加成：突破时加成比率
 			*/            
-            var num = basedata + Mathf.FloorToInt(level * growdata * staradd);
-            return num;
+            return basedata + Mathf.FloorToInt(level * growdata * staradd);
         }
 
         /// <summary>
@@ -1063,8 +1061,7 @@ namespace Assets.CustomAssets.Scripts.Model
         {
             // Same as the PVP formula with an extra rate factor; for example, 100 + floor(10 × 2.5
             // × 1.2 × 0.5) = 115.
-            var num = basedata + Mathf.FloorToInt(level * growdata * staradd * rate);
-            return num;
+            return basedata + Mathf.FloorToInt(level * growdata * staradd * rate);
         }
 
         /// <summary>

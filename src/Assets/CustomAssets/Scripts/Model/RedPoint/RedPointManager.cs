@@ -26,8 +26,7 @@ namespace Assets.CustomAssets.Scripts.Model.RedPoint
         /// </summary>
         public int GetDiamondShopCanGainNum()
         {
-            int num = GetMonthCardCanGainNum();
-            return num;
+            return GetMonthCardCanGainNum();
         }
         public int GetMonthCardCanGainNum()
         {
