@@ -55,8 +55,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.City
             string areaStr = tilePropertyDict["Require"];
             string[] areaArr = areaStr.Split(new char[] {';'});
 
-            var res = areaArr.Select(int.Parse).Any(areaId => playerData.UnlockAreaHashSet.Contains(areaId));
-            return res;
+            return areaArr.Select(int.Parse).Any(areaId => playerData.UnlockAreaHashSet.Contains(areaId));
         }
 
         /// <summary>

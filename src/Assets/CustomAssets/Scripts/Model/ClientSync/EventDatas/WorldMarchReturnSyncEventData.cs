@@ -17,9 +17,7 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas {
 			if (!base.IsEventValid(playerData))
 				return false;
 		
-			var check=MarchSyncManager.CheckReturnMarch(playerData,MarchId);
-
-			return check;
+			return MarchSyncManager.CheckReturnMarch(playerData,MarchId);
 		}
 
 		protected override void DirectUpdate(PlayerData playerData) {
