@@ -388,7 +388,7 @@ namespace Assets.CustomAssets.Scripts.Model.World
 
         public bool GetNearestMonster(int monsterLevel, out TileCoordinate coord)
         {
-            bool flag = false;
+            bool found = false;
             float min = float.MaxValue;
             var cityPos = WorldMapHelper.GetPositionByCoord(PlayerModel.PlayerData.Coord);
             // If nothing matches, coord stays (0,0) and false is returned.
@@ -407,10 +407,10 @@ namespace Assets.CustomAssets.Scripts.Model.World
                 {
                     coord = data.Coord;
                     min = d;
-                    flag = true;
+                    found = true;
                 }
             }
-            return flag;
+            return found;
         }
 
         public void ClearAllPoint()
