@@ -220,19 +220,19 @@ namespace Assets.CustomAssets.Scripts.Model
             // and sit the same way.
             text.alignByGeometry = newUnderText.alignByGeometry = false;
 
-            RectTransform _rt = newUnderText.rectTransform;
-            _rt.anchoredPosition3D = Vector3.zero;
-            _rt.offsetMax = Vector2.zero;
-            _rt.offsetMin = Vector2.zero;
-            _rt.anchorMax = Vector2.one;
-            _rt.anchorMin = Vector2.zero;
+            RectTransform underTextRect = newUnderText.rectTransform;
+            underTextRect.anchoredPosition3D = Vector3.zero;
+            underTextRect.offsetMax = Vector2.zero;
+            underTextRect.offsetMin = Vector2.zero;
+            underTextRect.anchorMax = Vector2.one;
+            underTextRect.anchorMin = Vector2.zero;
 
             newUnderText.text = "_";
-            float _w1 = newUnderText.preferredWidth;
-            float _w2 = text.preferredWidth;
+            float underscoreWidth = newUnderText.preferredWidth;
+            float textWidth = text.preferredWidth;
             // The underline is built from repeated "_" characters sized to the text width. For
             // example, a text 120 wide and an underscore 8 wide give round(15) = 15 underscores.
-            int lineNum = (int)Mathf.Round(_w2 / _w1);
+            int lineNum = (int)Mathf.Round(textWidth / underscoreWidth);
             for (int i = 1; i < lineNum; i++)
             {
                 newUnderText.text += "_";
