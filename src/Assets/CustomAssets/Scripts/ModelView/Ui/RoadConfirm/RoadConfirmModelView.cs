@@ -23,12 +23,12 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.RoadConfirm
         }
 
         
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _buildingBaseModelView;
         public BuildingBaseModelView BuildingBaseModel
         {
             get
             {
-                return _bbmv;
+                return _buildingBaseModelView;
             }
         }
 
@@ -43,7 +43,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.RoadConfirm
 
         public void SetData(BuildingBaseModelView buildingBaseModelView)
         {
-            _bbmv = buildingBaseModelView;
+            _buildingBaseModelView = buildingBaseModelView;
             Type = ConfirmType.Building;
             SafePostDataChangeEvent();
         }
