@@ -368,7 +368,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             string extJsonStr = extJObject.ToString();
             form.AddField("ext", extJsonStr);
             EDebug.Log("devSendLogToBI logType:" + logType + "=>" + extJsonStr);
-            DownloadPost dowp = new DownloadPost(BILogUrl, form,
+            DownloadPost post = new DownloadPost(BILogUrl, form,
                 (status) =>
                 {
                     if (status.State == DownloadState.Success)
@@ -381,7 +381,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
                     }
                 });
 
-            Singleton<NetworkManager>.Instance.Download(dowp);
+            Singleton<NetworkManager>.Instance.Download(post);
             // The cache key is removed once the request is queued, before the result is known, so
             // a failed send loses the cached entries.
             UnityEngine.PlayerPrefs.DeleteKey(key);
