@@ -43,8 +43,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.World
             ResMaxLevel[ResourceType.Steel] = 1;
             ResMaxLevel[ResourceType.Oil] = 1;
             ResMaxLevel[ResourceType.Tombarthite] = 1;
-            var rfs = GdsManager.Instance.GetGds<GdsResourceField>().GetAllItem().Values;
-            foreach (var v in rfs)
+            var resourceFields = GdsManager.Instance.GetGds<GdsResourceField>().GetAllItem().Values;
+            foreach (var v in resourceFields)
             {
                 var key = (ResourceType)v.ResourceType;
                 // Keeps the highest level per type; types outside the four seeded ones are added
@@ -56,8 +56,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.World
             }
 
             // MaxMonsterLevel starts at 0 and stays 0 if the enemy table is empty.
-            var ems = GdsManager.Instance.GetGds<GdsEnemyField>().GetAllItem().Values;
-            foreach (var v in ems)
+            var enemyFields = GdsManager.Instance.GetGds<GdsEnemyField>().GetAllItem().Values;
+            foreach (var v in enemyFields)
             {
                 if (v.Level > MaxMonsterLevel)
                 {
