@@ -6,7 +6,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
     public class ChangeColor: MonoBehaviour
     {
         public Color MColor;
-        private Color cll;
+        private Color _currentColor;
 
         void Start()
         {
@@ -25,8 +25,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
 
         void ChangeColors(Color cl)
         {
-            if (cll != cl)
-                cll = cl;
+            if (_currentColor != cl)
+                _currentColor = cl;
             change<Image>(cl);
             change<Text>(cl);
             change<RawImage>(cl);
@@ -35,10 +35,10 @@ namespace Assets.CustomAssets.Scripts.Foundation.Common
         void change<T>(Color cl) where T : Graphic
         {
             // GetComponentsInChildren includes this object but skips inactive children.
-            T[] im = GetComponentsInChildren<T>();
-            for (int i = 0; i < im.Length; i++)
+            T[] graphics = GetComponentsInChildren<T>();
+            for (int i = 0; i < graphics.Length; i++)
             {
-                im[i].color = cl;
+                graphics[i].color = cl;
             }
         }
 
