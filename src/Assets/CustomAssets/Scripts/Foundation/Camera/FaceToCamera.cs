@@ -8,15 +8,15 @@ namespace Assets.CustomAssets.Scripts.Foundation.Camera
     public class FaceToCamera : MonoBehaviour
     {
         public UnityEngine.Camera Cam;
-        private Transform _prev;
+        private Transform _camTransform;
         private Vector3 _prevPosition;
 
         public void Awake()
         {
             // Keeps the camera's Transform reference at wake-up, and Cam must be assigned before
             // Awake.
-            _prev = Cam.transform;
-            _prevPosition = _prev.position;
+            _camTransform = Cam.transform;
+            _prevPosition = _camTransform.position;
         }
 
         public void Update()
