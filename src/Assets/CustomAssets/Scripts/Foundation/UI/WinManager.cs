@@ -1124,17 +1124,17 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
 
         public bool CheckOpenWindow(string viewName)
         {
-            bool flag = false;
+            bool isOpen = false;
             GameObject window = GetWindowByName(viewName);
 
             // Uses activeSelf, so a window that is active itself but under an inactive parent
             // still counts as open.
             if (window != null && window.activeSelf)
             {
-                flag = true;
+                isOpen = true;
             }
 
-            return flag;
+            return isOpen;
         }
 
         public void HideAllWindow()
@@ -1148,18 +1148,18 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
         public bool IsAllClose(WindowLayer winLayer)
         {
             // Any layer other than Window and Popup always returns false.
-            bool flag = false;
+            bool allClosed = false;
             switch (winLayer)
             {
                 case WindowLayer.Window:
-                    flag = WindowStacks.Count == 0;
+                    allClosed = WindowStacks.Count == 0;
                     break;
                 case WindowLayer.Popup:
-                    flag = PopupStacks.Count == 0;
+                    allClosed = PopupStacks.Count == 0;
                     break;
             }
 
-            return flag;
+            return allClosed;
         }
     }
 }

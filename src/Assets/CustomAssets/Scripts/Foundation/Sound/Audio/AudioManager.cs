@@ -138,20 +138,20 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
 
             // Only the first entry with a matching layer type is changed; duplicates in the list
             // are ignored.
-            var flag = false;
+            var layerFound = false;
             for (var i = 0; i < AudioLayerInfoList.Count; i++)
             {
                 var audioLayerInfo = AudioLayerInfoList[i];
                 if (audioLayerType == audioLayerInfo.AudioLayerType)
                 {
-                    flag = true;
+                    layerFound = true;
                     audioLayerInfo.LayerVolume = layerVolume;
                     RefreshAllAudioVolume();
                     break;
                 }
             }
 
-            if (flag == false)
+            if (layerFound == false)
             {
                 EDebug.LogError("要修改音频层级音量，请先添加AudioLayerInfo，当前层级为" + audioLayerType);
             }
