@@ -50,11 +50,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.DebugMenu
             var num = 0;
             foreach (var kv in timeDic)
             {
-                var c1 = Utility.AddChildAsLastSibling(BILogCellPrefab, Content);
-                c1.SetData(kv.Key, kv.Value, c);
+                var cell = Utility.AddChildAsLastSibling(BILogCellPrefab, Content);
+                cell.SetData(kv.Key, kv.Value, c);
                 // Rows stack 50 units downward in dictionary order. Every entry needs an "S" value
                 // here.
-                c1.GetComponent<RectTransform>().localPosition = new Vector3(c * (kv.Value["S"] - min), -num * 50, 1);
+                cell.GetComponent<RectTransform>().localPosition = new Vector3(c * (kv.Value["S"] - min), -num * 50, 1);
                 num++;
             }
             // The extra count adds one spare row of height. The width of 3000 leaves room past the
