@@ -615,13 +615,13 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
         {
             // Input is milliseconds; the fraction is not zero-padded, so 61,005 ms gives
             // "01:01.5".
-            long second = time/1000;
+            long second = time/Utility.MlSecondsPerSecond;
             long tHour = second/3600;
             long tminute = second%3600/60;
             long tsecond = second%60;
 
 
-            long tmS = time%1000;
+            long tmS = time%Utility.MlSecondsPerSecond;
 
             string ret = string.Empty;
 
@@ -880,7 +880,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             var t = Utility.GetDateTime(time);
             // GetServerTime is in milliseconds and GetDateTime is given seconds here; entries
             // older than one day also show the date.
-            var now = Utility.GetDateTime(Utility.GetServerTime() / 1000);
+            var now = Utility.GetDateTime(Utility.GetServerTime() / Utility.MlSecondsPerSecond);
             TimeSpan span = now - t;
             if (span.TotalDays > 1)
             {
@@ -1004,7 +1004,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             // Server time and registerTime are in milliseconds. The strict ">" checks mean a day
             // counts only after more than 24 whole hours, e.g. exactly 48 h gives 1.
             long nowTime = Utility.GetServerTime();
-            long second = (nowTime - registerTime) / 1000;
+            long second = (nowTime - registerTime) / Utility.MlSecondsPerSecond;
 
             int day = 0;
 
@@ -1051,15 +1051,15 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
 
             // Input is milliseconds. Within 24 hours, the two days of the month are compared; over
             // 24 hours it is never the same day.
-            long cha = (now - second)/1000;
+            long cha = (now - second)/Utility.MlSecondsPerSecond;
             if (cha > 86400)
             {
                 isSame = false;
             }
             else
             {
-                int oldDay = GetDay((int) (second/1000));
-                int newDay = GetDay((int) (now/1000));
+                int oldDay = GetDay((int) (second/Utility.MlSecondsPerSecond));
+                int newDay = GetDay((int) (now/Utility.MlSecondsPerSecond));
                 if (oldDay != newDay)
                 {
                     isSame = false;

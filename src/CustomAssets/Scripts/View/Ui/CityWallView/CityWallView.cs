@@ -269,7 +269,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
                 UsedStateForAddDefenseBtn.SetActive(true);
                 // Remaining cooldown as minutes and seconds, with no zero padding. For example,
                 // 125000 ms shows as "2:5". Whole hours are dropped by the % 60.
-                long restTime = (_info.ResetTime - time) / 1000;
+                long restTime = (_info.ResetTime - time) / Utility.MlSecondsPerSecond;
                 int secondI = (int)(restTime % 60);
                 int minuteI = (int)(restTime / 60 % 60);
                 ResetTimeText.text = LangUtil.GetString("Button_AddDefenceValueCD", string.Format("{0}:{1}", minuteI, secondI));
@@ -301,7 +301,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
                     
                     FireOnForPutOutFireText.gameObject.SetActive(true);
                     FireOffForPutOutFireText.gameObject.SetActive(false);
-                    long restTime = (_endTime - time) / 1000;
+                    long restTime = (_endTime - time) / Utility.MlSecondsPerSecond;
                     int secondI = (int)(restTime % 60);
                     int minuteI = (int)(restTime / 60 % 60);
                     // The hour value wraps at 60, not 24. The minute and second values are not
@@ -310,7 +310,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
                     FireOnForPutOutFireText.text = LangUtil.GetString("Des_BurningTime", string.Format("{0}:{1}:{2}", hourI, minuteI, secondI));
                     // Only the local copy is decremented. Both the timer and the defense value
                     // come from server time, not from this field.
-                    _info.BurningLeftTime -= (long)(Time.deltaTime * 1000f);
+                    _info.BurningLeftTime -= (long)(Time.deltaTime * Utility.MlSecondsPerSecond);
                     // Defense is extrapolated linearly. For example, 1000 - 4000 ms * 0.01 = 960.
                     // It is not clamped at zero.
                     float val = _info.DefenseVal - (time - _startTime) * _info.BurningSpeed;
@@ -323,7 +323,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
                         _lastUpdateTime = 0;
                     }
 
-                    _lastUpdateTime += (long)(Time.deltaTime * 1000f);
+                    _lastUpdateTime += (long)(Time.deltaTime * Utility.MlSecondsPerSecond);
                 }
                 else
                 {
