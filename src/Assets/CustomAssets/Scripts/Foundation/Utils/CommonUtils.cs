@@ -680,7 +680,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
         public static string Num_K(double num)
         {
             string numStr;
-            if (num < 1000) //小于1K，显示完整数值
+            if (num < Consts.Kilo) //小于1K，显示完整数值
             {
                 numStr = num.ToString(CultureInfo.InvariantCulture);
             }
@@ -688,9 +688,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             {
                 //大于1K，
                 int count = 0; //用来记录进行了多少次单位缩减
-                while (num/1000.0 >= 1)
+                while (num/Consts.Kilo >= 1)
                 {
-                    num /= 1000.0;
+                    num /= Consts.Kilo;
                     count++;
                 }
 
@@ -718,7 +718,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
         public static string Num_K0(double num)
         {
             string numStr;
-            if (num < 1000) //小于1K，显示完整数值
+            if (num < Consts.Kilo) //小于1K，显示完整数值
             {
                 numStr = num.ToString(CultureInfo.InvariantCulture);
             }
@@ -726,9 +726,9 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             {
                 //大于1K，
                 int count = 0; //用来记录进行了多少次单位缩减
-                while (num/1000.0 >= 1)
+                while (num/Consts.Kilo >= 1)
                 {
-                    num /= 1000.0;
+                    num /= Consts.Kilo;
                     count++;
                 }
 
