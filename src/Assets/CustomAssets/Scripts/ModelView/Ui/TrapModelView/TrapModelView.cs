@@ -8,7 +8,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.TrapModelView
     /// </summary>
     public class TrapData
     {
-        public BuildingBaseModelView BBmv;
+        public BuildingBaseModelView BuildingBaseModelView;
     }
 
     public class TrapModelView:WindowModelViewBase

@@ -522,7 +522,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     case 107:// 生成陷阱
                         {
                             TrapData data = new TrapData();
-                            data.BBmv = _building;
+                            data.BuildingBaseModelView = _building;
                             CODWindowManager.Instance.Open(UiViewEnum.TrapView, data);
                         }
 

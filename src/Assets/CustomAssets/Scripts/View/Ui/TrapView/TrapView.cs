@@ -132,7 +132,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
             {
                 return;
             }
-            DetailBox.SetData(ModelView.CurrentTrapData.BBmv);
+            DetailBox.SetData(ModelView.CurrentTrapData.BuildingBaseModelView);
             InitCardByType();
 
             // Any pending delayed scroll is cancelled so an older target cannot overwrite the new
@@ -169,7 +169,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
         {
             // The list order here must match the order the cards were created in InitCardByType,
             // since indices are shared between the two.
-            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BBmv.BuildingTypeId);
+            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BuildingBaseModelView.BuildingTypeId);
             int newId = _currSelectedTrapId;
             for (int i = 0; i < list.Count; i++)
             {
@@ -219,7 +219,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
         /// </summary>
         private void InitCardByType()
         {
-            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BBmv.BuildingTypeId);
+            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BuildingBaseModelView.BuildingTypeId);
 
             foreach (KeyValuePair<int, TrapSelectRect> pair in _cardlist)
             {
@@ -246,7 +246,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
             if (_currSelectedTrapId == 0)
             {
                 // This lookup is passed a building type id, not a building uid.
-                TrapQueueInfo info = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(ModelView.CurrentTrapData.BBmv.BuildingTypeId);
+                TrapQueueInfo info = PlayerModel.PlayerData.GetTrapQueueFromBuildingUid(ModelView.CurrentTrapData.BuildingBaseModelView.BuildingTypeId);
                 if (null != info)
                 {
                     _currSelectedTrapId = info.TrapId;
@@ -378,7 +378,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
             // read.
             yield return new WaitForSeconds(0.15f);
             _targetPos = Scroll.horizontalNormalizedPosition;
-            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BBmv.BuildingTypeId);
+            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BuildingBaseModelView.BuildingTypeId);
             float totalLen = _soldierCellWidth * _cardlist.Count - _scrollWidth; //总长度
 
             // This inverts UpdateMovePos, but the half-cell term is added where UpdateMovePos
@@ -419,7 +419,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TrapView
             // itself is still selected.
             int index = 0;
             _currSelectedTrapId = selectid;
-            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BBmv.BuildingTypeId);
+            List<int> list = TrapManager.GetCanCreateTrapListFromBuildingTypeId(ModelView.CurrentTrapData.BuildingBaseModelView.BuildingTypeId);
             for (int i = 0; i < list.Count; i++)
             {
                 if (selectid == list[i])
