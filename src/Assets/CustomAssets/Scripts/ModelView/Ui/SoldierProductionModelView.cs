@@ -10,7 +10,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
     public class SoldierOpenData
     {
         public Com.Albetro.Cod.Protocol.ArmyType CurrentArmsType;
-        public Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView BBmv;
+        public Assets.CustomAssets.Scripts.ModelView.Building.BuildingBaseModelView BuildingBaseModelView;
     }
     
     public class SoldierProductionModelView : WindowModelViewBase
@@ -22,8 +22,8 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui
             base.SetData(param);
             CurrentOpenData = (SoldierOpenData) param;
             // Capacity is computed once when the window opens, from the building type, its level
-            // and the army type. BBmv must not be null.
-            CanTrainNum = ArmyManager.GetArmyQueueCapcityFromBuildingTypeId(PlayerModel.PlayerData,CurrentOpenData.BBmv.BuildingTypeId,CurrentOpenData.BBmv.Level,(int)CurrentOpenData.CurrentArmsType);
+            // and the army type. BuildingBaseModelView must not be null.
+            CanTrainNum = ArmyManager.GetArmyQueueCapcityFromBuildingTypeId(PlayerModel.PlayerData,CurrentOpenData.BuildingBaseModelView.BuildingTypeId,CurrentOpenData.BuildingBaseModelView.Level,(int)CurrentOpenData.CurrentArmsType);
             SafePostDataChangeEvent();
         }
     }

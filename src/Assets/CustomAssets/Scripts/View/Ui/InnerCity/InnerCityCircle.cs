@@ -955,7 +955,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         private void LoadSceneCompletFromTraining(string obj)
         {
             var p = new SoldierOpenData {
-                BBmv = _building, CurrentArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId) };
+                BuildingBaseModelView = _building, CurrentArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId) };
             CODWindowManager.Instance.Open(UiViewEnum.SoldierProductionView, p);
         }
 

@@ -51,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
                     CityView.CurArmsType = CODUtil.GetArmyTypeByBuildingType(_building.BuildingTypeId);
 
                     SoldierOpenData data = new SoldierOpenData();
-                    data.BBmv = _building;
+                    data.BuildingBaseModelView = _building;
                     data.CurrentArmsType = CityView.CurArmsType;
                     CODWindowManager.Instance.Open(UiViewEnum.SoldierProductionView, data);
                     break;

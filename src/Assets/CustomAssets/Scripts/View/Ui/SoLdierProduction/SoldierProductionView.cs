@@ -139,7 +139,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         /// </summary>
         private void QueueUpdate()
         {
-            var firstQueue = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(ModelView.CurrentOpenData.BBmv.Id);
+            var firstQueue = PlayerModel.PlayerData.GetTrainingArmyQueueByBuildingUid(ModelView.CurrentOpenData.BuildingBaseModelView.Id);
             bool hasQueue = false;
             if (firstQueue != null)
             {
@@ -248,8 +248,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         private void RefreshData()
         {
             FillCardByType();
-            DetailBox.SetData(ModelView.CurrentOpenData.BBmv);
-            TrainListBox.SetData(ModelView.CurrentOpenData.BBmv);
+            DetailBox.SetData(ModelView.CurrentOpenData.BuildingBaseModelView);
+            TrainListBox.SetData(ModelView.CurrentOpenData.BuildingBaseModelView);
             QueueUpdate();
             ArmyDataUpdate();
 
@@ -277,7 +277,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         /// </summary>
         private void FillCardByType()
         {
-            var ids = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BBmv.BuildingTypeId);
+            var ids = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BuildingBaseModelView.BuildingTypeId);
 
             foreach (var kv in _cardlist)
             {
@@ -358,7 +358,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         /// </summary>
         private void GotoNextArmy(bool next)
         {
-            var ids = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BBmv.BuildingTypeId);
+            var ids = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BuildingBaseModelView.BuildingTypeId);
             var toSelect = _selectid;
             for (var i = 0; i < ids.Count; i++)
             {
@@ -556,7 +556,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         {
             yield return new WaitForSeconds(0.1f);
             _targetPos =Scroll.horizontalNormalizedPosition;
-            var list = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BBmv.BuildingTypeId);
+            var list = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BuildingBaseModelView.BuildingTypeId);
             var totalLen = _soldierCellWidth * _cardlist.Count;
             float distanceLen = totalLen - _scrollWidth;
             // The result is a 1-based cell position plus a half-cell offset. Using the example in
@@ -597,7 +597,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             _scrollWidth = Scroll.GetComponent<RectTransform>().rect.width;
             var index = 0;
             _selectid = selectid;
-            var list = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BBmv.BuildingTypeId);
+            var list = ArmyManager.GetCanTrainArmyListFromBuildingTypeId(ModelView.CurrentOpenData.BuildingBaseModelView.BuildingTypeId);
             for (var i = 0; i < list.Count; i++)
             {
                 if (selectid == list[i])
