@@ -435,7 +435,7 @@ namespace Assets.CustomAssets.Scripts.View.TrapView
             int level, open;
             TrapManager.CheckUnlock(PlayerModel.PlayerData, _trapGds.TrapId, out level, out open);
             BuildingDetailData data = new BuildingDetailData();
-            data.Bbmv = _building;
+            data.BuildingBaseModelView = _building;
             data.Type = BuildingDetailType.Upgrade;
             CityView.CurUiModelType = UIModelType.Building;
             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, data, WindowLayer.Window, WindowAni.DefaultOpen);

@@ -8,7 +8,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView
     /// </summary>
     public class BuildingDetailData
     {
-        public BuildingBaseModelView Bbmv;
+        public BuildingBaseModelView BuildingBaseModelView;
         public BuildingDetailType Type;
     }
 
@@ -22,7 +22,7 @@ namespace Assets.CustomAssets.Scripts.ModelView.Ui.BuildingListView
             base.SetData(param);
             var data = (BuildingDetailData)param;
             // Unpacks the wrapper; a null parameter throws here.
-            Data = data.Bbmv;
+            Data = data.BuildingBaseModelView;
             CurrentType = data.Type;
 
             SafePostDataChangeEvent();

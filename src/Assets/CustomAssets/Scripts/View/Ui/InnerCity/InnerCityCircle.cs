@@ -51,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
         public InnerCityCircleBtn[] Btns;
 
         /// <summary>
-        /// Reused for both the Detail and Upgrade entries. Each open overwrites Bbmv and Type
+        /// Reused for both the Detail and Upgrade entries. Each open overwrites BuildingBaseModelView and Type
         /// before passing the same instance to the window.
         /// </summary>
         private BuildingDetailData _curBuildingDetailData = new BuildingDetailData();
@@ -355,7 +355,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 1:// 详情
                         {
-                            _curBuildingDetailData.Bbmv = _building;
+                            _curBuildingDetailData.BuildingBaseModelView = _building;
                             _curBuildingDetailData.Type = BuildingDetailType.Detail;
                             CityView.CurUiModelType = UIModelType.Building;
                             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, _curBuildingDetailData, WindowLayer.Window);
@@ -456,7 +456,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.InnerCity
 
                     case 6:// 升级
                         {
-                            _curBuildingDetailData.Bbmv = _building;
+                            _curBuildingDetailData.BuildingBaseModelView = _building;
                             _curBuildingDetailData.Type = BuildingDetailType.Upgrade;
                             CityView.CurUiModelType = UIModelType.Building;
                             CODWindowManager.Instance.Open(UiViewEnum.BuildingDetailView, _curBuildingDetailData, WindowLayer.Window);

@@ -143,7 +143,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Science
                 curLv = building.Level;
                 islv = curLv >= needLv;
                 _curBuildingDetailData = new BuildingDetailData();
-                _curBuildingDetailData.Bbmv = building;
+                _curBuildingDetailData.BuildingBaseModelView = building;
             }
             if (bBasic != null)
             {
