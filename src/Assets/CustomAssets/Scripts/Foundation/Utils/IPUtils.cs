@@ -13,8 +13,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
 
         public static bool GenerateSocket(ref string _host)
         {
-            bool check = false;
-            return check;
+            return false;
         }
     }
 }
