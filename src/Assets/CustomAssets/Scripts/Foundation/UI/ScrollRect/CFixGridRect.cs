@@ -63,14 +63,14 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI.ScrollRect
 
       // Rounds to the nearest card, with ties going down. With ItemWidth 200, x -450 snaps to -400
       // and x -520 snaps to -600.
-      var temp = (int)(Mathf.Abs(_currentPosX) / ItemWidth);
-      var temp2 = -(temp * ItemWidth);
-      if ((temp * ItemWidth + _halfItemLength) < Mathf.Abs(_currentPosX))
+      var cardIndex = (int)(Mathf.Abs(_currentPosX) / ItemWidth);
+      var targetX = -(cardIndex * ItemWidth);
+      if ((cardIndex * ItemWidth + _halfItemLength) < Mathf.Abs(_currentPosX))
       {
-        temp2 = -((temp + 1) * ItemWidth);
+        targetX = -((cardIndex + 1) * ItemWidth);
       }
 
-      _contentRectTf.DOLocalMoveX(temp2, 0.2f);
+      _contentRectTf.DOLocalMoveX(targetX, 0.2f);
     }
   }
 }
