@@ -63,9 +63,9 @@ namespace CustomAssets.Scripts.View.World
         {
             base.Init(wp);
             // The view can be reused for another point, so the previous model is hidden first.
-            foreach (var vkp in _models)
+            foreach (var pair in _models)
             {
-                vkp.Value.SetActive(false);
+                pair.Value.SetActive(false);
             }
             var level = 0;
             if (wp.PlayerMsg != null)
@@ -83,7 +83,7 @@ namespace CustomAssets.Scripts.View.World
             }
             else
             {
-                var n = string.Format(CastlePrefabName, level);
+                var prefabName = string.Format(CastlePrefabName, level);
 
 
                 // Only one load runs at a time; an Init that asks for another level during a load
@@ -93,7 +93,7 @@ namespace CustomAssets.Scripts.View.World
 
                 _isLoading = true;
 
-                CODAssetManager.LoadAsync<GameObject>(n, (preObj) =>
+                CODAssetManager.LoadAsync<GameObject>(prefabName, (preObj) =>
                     {
                         var obj = GameObject.Instantiate(preObj, ModelTran, false);
                         obj.transform.localPosition = LocalPosition;
