@@ -159,8 +159,8 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
             NormalStateForAddDefenseBtn.text = LangUtil.GetString("Button_AddDefenceValue");
             // Shown as the inverse of BurningSpeed times 1000. For example, a speed of 0.0005 per
             // ms gives 1 / 0.5 = 2. A speed of zero gives infinity.
-            var _burnSpeedPercent = 1f/ (_info.BurningSpeed * 1000f) ;
-            FireOnForAddDefenseText.text = LangUtil.GetString("Des_BurningStatus",_burnSpeedPercent.ToString());
+            var burnSpeedPercent = 1f/ (_info.BurningSpeed * 1000f) ;
+            FireOnForAddDefenseText.text = LangUtil.GetString("Des_BurningStatus",burnSpeedPercent.ToString());
             // RepairCDTime is in milliseconds and is shown in whole minutes. For example, 1800000
             // shows as 30.
             FireOffForAddDefenseText.text = LangUtil.GetString("Des_AddDefenceValue",(_gdsData.RepairCDTime / 60000).ToString());
@@ -198,7 +198,7 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
                 FireOffForAddDefenseText.gameObject.SetActive(false);
                 FireOffForPutOutFireText.gameObject.SetActive(false);
                 PutOutFireBtn.gameObject.SetActive(true);
-                FireOnForAddDefenseText.text = LangUtil.GetString("Des_BurningStatus", _burnSpeedPercent.ToString());
+                FireOnForAddDefenseText.text = LangUtil.GetString("Des_BurningStatus", burnSpeedPercent.ToString());
                 DefenseValText.text = string.Format("<size='50'><color=#ffffff>{0}</color></size>/{1}", ShowDefenseVal(_info.DefenseVal), maxVal);
                
                 DefenseSlider.fillRect.transform.GetComponent<Image>().color = Color.red;
@@ -401,8 +401,8 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
         /// </summary>
         protected bool CheckVal(float val, float oldVal)
         {
-            int _oleVal = (int)oldVal;
-            if (val > _oleVal)
+            int truncatedOldVal = (int)oldVal;
+            if (val > truncatedOldVal)
             {
                 return false;
             }
@@ -416,9 +416,9 @@ namespace CustomAssets.Scripts.View.Ui.CityWallView
         /// </summary>
         protected int ShowDefenseVal(float val)
         {
-            string _temp = val.ToString();
+            string valText = val.ToString();
         
-            if (_temp.Contains("."))
+            if (valText.Contains("."))
             {
                 return (int)(val + 1.0f);
             }
