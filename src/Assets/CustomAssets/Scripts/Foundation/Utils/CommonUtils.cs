@@ -1342,25 +1342,25 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
             p.UseShellExecute = false;
             p.WindowStyle = ProcessWindowStyle.Hidden;
 
-            Process exep = new Process();
-            exep.StartInfo = p;
-            exep.OutputDataReceived += new DataReceivedEventHandler(SortOutputHandler);
-            exep.ErrorDataReceived += new DataReceivedEventHandler(SortOutputHandler);
+            Process process = new Process();
+            process.StartInfo = p;
+            process.OutputDataReceived += new DataReceivedEventHandler(SortOutputHandler);
+            process.ErrorDataReceived += new DataReceivedEventHandler(SortOutputHandler);
 
             // The output buffer and line count are static, so only one command can be run at a
             // time; a second one running at once would mix its output in.
             sortOutput = new StringBuilder(string.Empty);
             numOutputLines = 0;
 
-            exep.Start();
+            process.Start();
 
             // Asynchronously read the standard output of the spawned process. 
             // This raises OutputDataReceived events for each line of output.
-            exep.BeginOutputReadLine();
+            process.BeginOutputReadLine();
             // Both streams have to be read before WaitForExit, or a child that fills its pipe
             // would block forever.
-            exep.BeginErrorReadLine();
-            exep.WaitForExit();
+            process.BeginErrorReadLine();
+            process.WaitForExit();
 
             if (numOutputLines > 0)
             {
@@ -1382,8 +1382,8 @@ namespace Assets.CustomAssets.Scripts.Foundation.Utils
                 }
             }
 
-            int exitcode = exep.ExitCode;
-            exep.Close();
+            int exitcode = process.ExitCode;
+            process.Close();
 
             return exitcode;
         }       
