@@ -47,7 +47,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
         /// </summary>
         private readonly Dictionary<int, BuildIngSubBuildRect> _list = new Dictionary<int, BuildIngSubBuildRect>();
         private readonly List<SubBuildRect> _selectlist = new List<SubBuildRect>();
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
         /// <summary>
         /// Slot picked for removal; kept apart from _currentindex so opening the fit list does not
         /// change which slot a pending removal targets.
@@ -119,11 +119,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
         private void OutBuildingChangeEvent(BuildingBaseModelView obj)
         {
-            // Only updates for the building this panel shows are taken; _bbmv must already be set
+            // Only updates for the building this panel shows are taken; _building must already be set
             // through SetData before such an event arrives.
-            if (_bbmv.Id == obj.Id)
+            if (_building.Id == obj.Id)
             {
-                _bbmv = obj;
+                _building = obj;
                 UpdateInfo();
             }
         }
@@ -134,7 +134,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             // dialog, since the old add-on is removed.
             if (_currentid == 0)
             {//如果是添加界面
-                PlayerNetManager.NotifyOutBuildingInset(_bbmv.Id, _currentindex, id);
+                PlayerNetManager.NotifyOutBuildingInset(_building.Id, _currentindex, id);
                 OnListCloseBtnClick();
             }
             else
@@ -174,17 +174,17 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
         private void Change(long itemid)
         {
-            PlayerNetManager.ChangeOutBuilding(_bbmv.Id, _currentindex, itemid, _currentselectid);
+            PlayerNetManager.ChangeOutBuilding(_building.Id, _currentindex, itemid, _currentselectid);
             OnListCloseBtnClick();
         }
 
         /// <summary>
         /// @brief 设置数据
         /// </summary>
-        /// <param name="bbmv"></param>
-        public void SetData(BuildingBaseModelView bbmv)
+        /// <param name="building"></param>
+        public void SetData(BuildingBaseModelView building)
         {
-            _bbmv = bbmv;
+            _building = building;
             UpdateInfo();
             // Closes the pick list and clears row highlights, so a list left open from another
             // building is not reused.
@@ -201,24 +201,24 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
             // One slot per entry in UnlockLevel; slot i+1 stays locked while the building level is
             // below UnlockLevel[i], e.g. levels [1,5] at level 3 lock slot 2.
-            for (int i = 0; i < _bbmv.GdsBuildingBasic.UnlockLevel.Count; i++)
+            for (int i = 0; i < _building.GdsBuildingBasic.UnlockLevel.Count; i++)
             {
                 var subBuilding = Foundation.Common.Utility.AddChildAsLastSibling(SubRect, SubBuildingScroll.content);
                 subBuilding.SetIndex(i + 1);
-                subBuilding.SetType(_bbmv.Level < _bbmv.GdsBuildingBasic.UnlockLevel[i], _bbmv.GdsBuildingBasic.TypeId, _bbmv.GdsBuildingBasic.UnlockLevel[i]);
+                subBuilding.SetType(_building.Level < _building.GdsBuildingBasic.UnlockLevel[i], _building.GdsBuildingBasic.TypeId, _building.GdsBuildingBasic.UnlockLevel[i]);
                 subBuilding.SetShowBtn(true);
                 _list.Add(i + 1, subBuilding);
             }
-            foreach (var item in _bbmv.OutBuildingDic)
+            foreach (var item in _building.OutBuildingDic)
             {
                 // A fitted add-on whose slot number has no row is only logged, not shown.
                 if (_list.ContainsKey(item.Key))
                 {
-                    _list[item.Key].SetData(item.Value, _bbmv.BuildingTypeId);
+                    _list[item.Key].SetData(item.Value, _building.BuildingTypeId);
                 }
                 else
                 {
-                    EDebug.LogError("不存在这个位置的附属建筑:" + _bbmv.GdsBuildingBasic.TypeId + ":" + item.Key);
+                    EDebug.LogError("不存在这个位置的附属建筑:" + _building.GdsBuildingBasic.TypeId + ":" + item.Key);
                 }
             }
         }
@@ -250,7 +250,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             HashSet<int> selectHashSet = new HashSet<int>();
             // The set holds the add-on config ids this building type allows, used to filter the
             // player's owned add-ons.
-            foreach (var item in _bbmv.GdsBuildingBasic.Outbuildings)
+            foreach (var item in _building.GdsBuildingBasic.Outbuildings)
             {
                 selectHashSet.Add(item);
             }
@@ -276,7 +276,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                     continue;
                 }
                 var outbuilding = Foundation.Common.Utility.AddChildAsLastSibling(ListRect, SelectBuildingScroll.content);
-                outbuilding.SetData(item, _bbmv.BuildingTypeId);
+                outbuilding.SetData(item, _building.BuildingTypeId);
                 _selectlist.Add(outbuilding);
             }
 
@@ -334,7 +334,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
         {
             // The pick list is not closed here, unlike Change, because removal starts from the
             // slot row, not from the list.
-            PlayerNetManager.RemoveOutBuilding(_bbmv.Id, _tmpindex, itemid);
+            PlayerNetManager.RemoveOutBuilding(_building.Id, _tmpindex, itemid);
         }
 
         /// <summary>

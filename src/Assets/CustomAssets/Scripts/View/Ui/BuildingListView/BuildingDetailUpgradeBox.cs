@@ -32,7 +32,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 {
 	/// <summary>
 	/// Upgrade section of the building detail panel. SetData must run before Update can draw
-	/// anything; until then _bbmv is null and the per-frame refresh does nothing.
+	/// anything; until then _building is null and the per-frame refresh does nothing.
 	/// </summary>
 	public class BuildingDetailUpgradeBox : MonoBehaviour
 	{
@@ -136,7 +136,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
 		#endregion
 
-		private BuildingBaseModelView                               _bbmv;
+		private BuildingBaseModelView                               _building;
 		private readonly List<UpgradeBoxResourceRect>               _conditionlist                        = new List<UpgradeBoxResourceRect>();
 		private readonly List<UpgradeBoxItemRect>                   _itemConditionlist                    = new List<UpgradeBoxItemRect>();
 		private readonly List<UpgradeBoxRewardRect>                 _rewardlist                           = new List<UpgradeBoxRewardRect>();
@@ -150,22 +150,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		/// Entry point for each building shown. Buttons are refreshed first, and then the condition
 		/// view or the progress view is chosen from IsUpgrading.
 		/// </summary>
-		public void SetData(BuildingBaseModelView bbmv)
+		public void SetData(BuildingBaseModelView building)
 		{
-			_bbmv = bbmv;
+			_building = building;
 			UpBtns();
 
-			BuildingContiditionRoot.SetActive(!_bbmv.IsUpgrading);
-			BuildingLevelUpRoot.SetActive(_bbmv.IsUpgrading);
-			BuildingSpeedUpRoot.SetActive(_bbmv.IsUpgrading);
-			BuildingUpgradeGoldRoot.SetActive(_bbmv.IsUpgrading);
+			BuildingContiditionRoot.SetActive(!_building.IsUpgrading);
+			BuildingLevelUpRoot.SetActive(_building.IsUpgrading);
+			BuildingSpeedUpRoot.SetActive(_building.IsUpgrading);
+			BuildingUpgradeGoldRoot.SetActive(_building.IsUpgrading);
 
-			BuildBtn.gameObject.SetActive(!_bbmv.IsUpgrading);
-			BuildNowBtn.gameObject.SetActive(!_bbmv.IsUpgrading);
+			BuildBtn.gameObject.SetActive(!_building.IsUpgrading);
+			BuildNowBtn.gameObject.SetActive(!_building.IsUpgrading);
 
 			// At max level there is no next-level row, so null is passed down to show MaxLevelText
 			// and hide the condition and speed-up blocks.
-			if (_bbmv.Level >= _bbmv.GdsBuildingBasic.MaxLevel)
+			if (_building.Level >= _building.GdsBuildingBasic.MaxLevel)
 			{
 				UpdateConditions(null);
 				BuildTimeTxt.text = "00:00";
@@ -175,7 +175,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
 			// Row for the target level (Level + 1), not the current one. Every cost check in this
 			// class uses the same Level + 1.
-			BuildingLevel curLevel = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(_bbmv.GdsBuildingBasic.TypeId, _bbmv.Level + 1);
+			BuildingLevel curLevel = GdsManager.Instance.GetGds<GdsBuildingLevel>().GetItemById(_building.GdsBuildingBasic.TypeId, _building.Level + 1);
 			UpdateConditions(curLevel);
 
 			// Raw config time goes through BuildingManager so player-specific changes apply to the
@@ -264,9 +264,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// The instant-finish price is the sum of resource shortfall, time and item shortfall
 			// for the next level. A total of zero or less is shown as free.
-			long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
-			needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
-			needCod += BuildingManager.GetItemNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
+			long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
+			needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
+			needCod += BuildingManager.GetItemNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
 
 			if (needCod <= 0)
 			{
@@ -283,9 +283,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		/// </summary>
 		private void OnBuildNowClick()
 		{
-			long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
-			needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
-			needCod += BuildingManager.GetItemNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
+			long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
+			needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
+			needCod += BuildingManager.GetItemNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
 			// Free upgrades skip the gold confirmation entirely.
 			if (needCod <= 0)
 			{
@@ -324,9 +324,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// The gold check is repeated at confirm time because the balance may have changed
 			// while the popup was open.
-			if (BuildingManager.CheckGoldEnough(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1))
+			if (BuildingManager.CheckGoldEnough(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1))
 			{
-				if (PlayerNetManager.NotifyBuildingUpgrade(_bbmv.Id, true))
+				if (PlayerNetManager.NotifyBuildingUpgrade(_building.Id, true))
 				{
 					// The panel closes only when the request was sent. Otherwise it stays open and
 					// nothing else happens.
@@ -360,7 +360,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// For building type 101 at level 5 the IDS_Novice_Protect confirmation is shown first.
 			// The build only continues if it is confirmed.
-			if (_bbmv.BuildingTypeId == 101 && _bbmv.Level == 5)
+			if (_building.BuildingTypeId == 101 && _building.Level == 5)
 			{
 				MessageBoxInfo info = new MessageBoxInfo();
 				info.Contents = LangUtil.GetString("IDS_Novice_Protect");
@@ -381,7 +381,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		/// </summary>
 		private void TestingBaseLevelBeforeBuildNow()
 		{
-			if (_bbmv.BuildingTypeId == 101 && _bbmv.Level == 5)
+			if (_building.BuildingTypeId == 101 && _building.Level == 5)
 			{
 				MessageBoxInfo info = new MessageBoxInfo();
 				info.Contents = LangUtil.GetString("IDS_Novice_Protect");
@@ -410,7 +410,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 				queueEnough = true;
 			if (queueEnough)
 			{
-				long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
+				long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
 				if (needCod > 0)
 				{
 					// OnUpgradeClick is subscribed before the purchase window opens and removes
@@ -420,7 +420,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 					Ui.MessageBox.BuyResourceBoxView.BuyResouceSuccessAction += OnUpgradeClick;
 					CODWindowManager.Instance.Open(
 						UiViewEnum.BuyResourcesView,
-						BuildingManager.GetNotEnoughResources(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1),
+						BuildingManager.GetNotEnoughResources(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1),
 						UI.WindowLayer.Popup, UI.WindowAni.DefaultOpen, true
 					);
 				}
@@ -437,13 +437,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 				{
 					MessageBoxInfo info = new MessageBoxInfo();
 					info.Title = LangUtil.GetString("UI_Message_Title_Attention");
-					info.Contents = LangUtil.GetString("UI_Message_Text_Building_Queue_Full_Upgrade_Now", _bbmv.BuildingName, (_bbmv.Level + 1).ToString());
+					info.Contents = LangUtil.GetString("UI_Message_Text_Building_Queue_Full_Upgrade_Now", _building.BuildingName, (_building.Level + 1).ToString());
 					info.CostBtnText = LangUtil.GetString("UI_Common_Confirm");
 					info.CancelText = LangUtil.GetString("UI_Common_Cancel");
 
 					// This cost covers resources and time only. Item cost is not added here.
-					long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
-					needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1);
+					long needCod = BuildingManager.GetResourceNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
+					needCod += BuildingManager.GetTimeNeedCodPoint(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1);
 
 					info.CostValue = needCod;
 					info.CostAciton = BuildNowSure;
@@ -466,12 +466,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 			// Unsubscribing even on the direct path is harmless and keeps the static action from
 			// holding this panel.
 			Ui.MessageBox.BuyResourceBoxView.BuyResouceSuccessAction -= OnUpgradeClick;
-			if (PlayerNetManager.NotifyBuildingUpgrade(_bbmv.Id, false))
+			if (PlayerNetManager.NotifyBuildingUpgrade(_building.Id, false))
 			{
 				CODWindowManager.Instance.CloseWindow(UiViewEnum.BuildingDetailView);
 				// The camera focuses the building only after the request succeeded and the panel
 				// closed.
-				CityView.FocusBuilding(_bbmv);
+				CityView.FocusBuilding(_building);
 			}
 		}
 
@@ -481,15 +481,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		private void UpBtns()
 		{
 			bool canUpgrad = true;
-			if (_bbmv.IsUpgrading)
+			if (_building.IsUpgrading)
 			{
 				canUpgrad = false;
 			}
-			else if (_bbmv.Level >= _bbmv.GdsBuildingBasic.MaxLevel)
+			else if (_building.Level >= _building.GdsBuildingBasic.MaxLevel)
 			{
 				canUpgrad = false;
 			}
-			else if (!BuildingManager.CheckFrontBuilding(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1))
+			else if (!BuildingManager.CheckFrontBuilding(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1))
 			{
 				canUpgrad = false;
 			}
@@ -501,7 +501,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
 			// Normal build also needs every item. Instant build does not, because missing items
 			// are priced into its gold cost.
-			BuildBtn.interactable = BuildingManager.CheckItemEnough(PlayerModel.PlayerData, _bbmv.BuildingTypeId, _bbmv.Level + 1) ? canUpgrad : false;
+			BuildBtn.interactable = BuildingManager.CheckItemEnough(PlayerModel.PlayerData, _building.BuildingTypeId, _building.Level + 1) ? canUpgrad : false;
 			BuildNowBtn.interactable = canUpgrad;
 
 			if (UnableTipsObj)
@@ -511,7 +511,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
 			// Max level hides the tip again, overriding the line above, since "cannot upgrade"
 			// there is not a shortage.
-			if (_bbmv.Level >= _bbmv.GdsBuildingBasic.MaxLevel && UnableTipsObj)
+			if (_building.Level >= _building.GdsBuildingBasic.MaxLevel && UnableTipsObj)
 			{
 				UnableTipsObj.SetActive(false);
 			}
@@ -622,7 +622,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 				var level = int.Parse(arr[1]);
 
 				BuildingUpgradeFrontBuildingItemModelView item = Utility.AddChildAsLastSibling(BuildingUpgradeFrontBuildingItemPrefab, FrontBuildingParent);
-				item.SetData(_bbmv, typeId, level);
+				item.SetData(_building, typeId, level);
 				_buildingUpgradeFrontBuildingItemList.Add(item);
 			}
 		}
@@ -735,9 +735,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		
 		private void SetBuildingLevelUpRoot()
 		{
-			if (_bbmv == null)
+			if (_building == null)
 				return;
-			if (!_bbmv.IsUpgrading)
+			if (!_building.IsUpgrading)
 			{
 				BuildingContiditionRoot.SetActive(true);
 				BuildingLevelUpRoot.SetActive(false);
@@ -746,12 +746,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 			
 			BuildingContiditionRoot.SetActive(false);
 			BuildingLevelUpRoot.SetActive(true);
-			CurrentLevelText.text = "Lv." + _bbmv.Level;
-			NextLevelText.text = "Lv." + (_bbmv.Level + 1);
+			CurrentLevelText.text = "Lv." + _building.Level;
+			NextLevelText.text = "Lv." + (_building.Level + 1);
 
 			// Times are in ms and the ceiling shows whole seconds. Example: 90 500 ms left becomes
 			// 91 s, so the display never reads 0 while time remains.
-			var leftTime = Mathf.CeilToInt((_bbmv.EndTime - Utility.GetServerTime()) / 1000f);
+			var leftTime = Mathf.CeilToInt((_building.EndTime - Utility.GetServerTime()) / 1000f);
 			int freeTime = PlayerModel.PlayerData.BuildBaseFreeTime;
 			// At zero or less the view falls back to conditions even though IsUpgrading may not
 			// have flipped yet.
@@ -765,7 +765,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 				LevelUpNumText.text = Utility.FormatTimeFromSeconds(leftTime);
 				// Total time is in whole seconds from integer division. Example: 600 000 ms total
 				// with 150 s left gives 1 - 150/600 = 0.75.
-				BuildingLevelUpTimeSlider.value = 1 - (float)leftTime / ((_bbmv.EndTime - _bbmv.StartTime) / 1000);
+				BuildingLevelUpTimeSlider.value = 1 - (float)leftTime / ((_building.EndTime - _building.StartTime) / 1000);
 			}
 		}
 
@@ -776,12 +776,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// The cast comes before the division, so seconds are truncated. Example: 90 500 ms
 			// gives 90.
-			int leftTime = (int)(_bbmv.EndTime - Utility.GetServerTime()) / 1000;
+			int leftTime = (int)(_building.EndTime - Utility.GetServerTime()) / 1000;
 			// Within BuildBaseFreeTime (including equal) the finish is free. Beyond it only the
 			// excess is charged. Example: 400 s left with 300 free charges for 100 s.
 			if (leftTime <= PlayerModel.PlayerData.BuildBaseFreeTime)
 			{
-				PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree, 0, 0);
+				PlayerNetManager.NotifyBuildingSpeedUp(_building.Id, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree, 0, 0);
 			}
 			else
 			{
@@ -797,7 +797,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 				}
 				else
 				{
-					PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeRechargecurrency, 0, 0);
+					PlayerNetManager.NotifyBuildingSpeedUp(_building.Id, NotifyBuildingSpeedup.Types.SpeedupCostType.TypeRechargecurrency, 0, 0);
 				}
 			}
 		}
@@ -809,22 +809,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// Here both times are cut to whole seconds first and the test is a strict <, so
 			// exactly the free time opens the item selector.
-			if ((int)(_bbmv.EndTime / 1000) - (int)(Utility.GetServerTime() / 1000) < PlayerModel.PlayerData.BuildBaseFreeTime)
+			if ((int)(_building.EndTime / 1000) - (int)(Utility.GetServerTime() / 1000) < PlayerModel.PlayerData.BuildBaseFreeTime)
 			{
 				NotifyBuildingSpeedup.Types.SpeedupCostType type = NotifyBuildingSpeedup.Types.SpeedupCostType.TypeFree;
-				PlayerNetManager.NotifyBuildingSpeedUp(_bbmv.Id, type, 0, 0);
+				PlayerNetManager.NotifyBuildingSpeedUp(_building.Id, type, 0, 0);
 			}
 			else
 			{
 				ItemSpeedOpen open = new ItemSpeedOpen();
-				open.Id = _bbmv.Id;
+				open.Id = _building.Id;
 				open.Sender = SpeedUpSender.Building;
 				open.SpeedItemType = SpeedItemType.Building;
 				open.ExchangeType = ExchangeType.ExchangeBuildTime;
 				// The selector receives seconds, while the model view stores milliseconds.
-				open.EndTime = (int)(_bbmv.EndTime / 1000);
-				open.StartTime = (int)(_bbmv.StartTime / 1000);
-				open.TotalTime = (int)(_bbmv.TotalTime / 1000);
+				open.EndTime = (int)(_building.EndTime / 1000);
+				open.StartTime = (int)(_building.StartTime / 1000);
+				open.TotalTime = (int)(_building.TotalTime / 1000);
 				SelectItemParam param = new SelectItemParam
 				{
 					SelectItemType = SelectItemType.SpeedItem,
@@ -840,14 +840,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		/// </summary>
 		private void RefreshBuildingUpgradeGoldNumText()
 		{
-			if (_bbmv == null)
+			if (_building == null)
 				return;
-			if (!_bbmv.IsUpgrading)
+			if (!_building.IsUpgrading)
 				return;
 			// Two values on purpose: the truncated one drives the price and the free test to match
 			// OnBuildingUpgradeGoldButton, and the ceiling one drives the display.
-			int leftTime = (int)(_bbmv.EndTime - Utility.GetServerTime()) / 1000;
-			var timeLeft = Mathf.CeilToInt((_bbmv.EndTime - Utility.GetServerTime()) / 1000f);
+			int leftTime = (int)(_building.EndTime - Utility.GetServerTime()) / 1000;
+			var timeLeft = Mathf.CeilToInt((_building.EndTime - Utility.GetServerTime()) / 1000f);
 			BuildTimeTxt.text = Utility.FormatTimeFromSeconds(timeLeft);
 
 			if (leftTime <= PlayerModel.PlayerData.BuildBaseFreeTime)

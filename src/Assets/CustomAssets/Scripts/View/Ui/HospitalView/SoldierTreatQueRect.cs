@@ -53,12 +53,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         protected HospitalQueueInfo _aq;
         protected Coroutine _cor;
-        private BuildingBaseModelView _bbmv;
+        private BuildingBaseModelView _building;
         private long _lastQid;
 
-        public void SetData(BuildingBaseModelView bb)
+        public void SetData(BuildingBaseModelView building)
         {
-            _bbmv = bb;
+            _building = building;
             UpList();
         }
 
@@ -101,7 +101,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         protected void ArmyQueueSingleFinishedAction(HospitalQueueInfo aq)
         {
             // With no building set, events from any building are accepted.
-            if (_bbmv != null && aq.HostBuildingUid != _bbmv.Id)
+            if (_building != null && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -116,7 +116,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         protected void ArmyQueueAddedAction(HospitalQueueInfo aq)
         {
-            if (_bbmv != null && aq.HostBuildingUid != _bbmv.Id)
+            if (_building != null && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -126,7 +126,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         protected void ArmyQueueStatusChangedAction(HospitalQueueInfo aq)
         {
-            if (_bbmv != null && aq.HostBuildingUid != _bbmv.Id)
+            if (_building != null && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
@@ -136,7 +136,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         protected void ArmyQueueFinishedAction(HospitalQueueInfo aq)
         {
-            if (_bbmv != null && aq.HostBuildingUid != _bbmv.Id)
+            if (_building != null && aq.HostBuildingUid != _building.Id)
             {
                 return;
             }
