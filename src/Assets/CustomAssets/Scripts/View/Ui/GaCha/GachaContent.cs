@@ -66,7 +66,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         protected int PondId;
         private int _waitTime;
         private LuckyCost _currentData;
-        private RecruitPanelInfo _rrp;
+        private RecruitPanelInfo _panelInfo;
         private Dictionary<int, LuckyCost> _alldata;
         private int _itemNum;
         /// <summary>
@@ -124,13 +124,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
 
         private void OnInfoClick()
         {
-            if (_rrp == null)
+            if (_panelInfo == null)
             {
                 return;
             }
             GaChaShowResultData temp = new GaChaShowResultData();
             temp.ShowType = (int)GaChaShowResultType.ShowInfo;
-            temp.LotterList = _rrp.Rewards;
+            temp.LotterList = _panelInfo.Rewards;
             temp.RecruitType = (GachaRecruitType)PondId;
             CODWindowManager.Instance.Open(UiViewEnum.GaChaShowInfoView, temp, WindowLayer.Window, WindowAni.DefaultOpen);
 
@@ -141,9 +141,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         {
 
             // A single draw is free only if today's free count is not used up and the cooldown has
-            // passed. Otherwise it costs CostNum items. This line reads _rrp without a null check,
+            // passed. Otherwise it costs CostNum items. This line reads _panelInfo without a null check,
             // so it expects the panel reply or cached info to have arrived.
-            if (_currentData.FreeUpbound > _rrp.UsedFreeTimes && CheckFreeCondition()) // Free
+            if (_currentData.FreeUpbound > _panelInfo.UsedFreeTimes && CheckFreeCondition()) // Free
             {
                 SingleClickSure();
             }
@@ -172,10 +172,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             // request from being sent while the first one is in flight.
             SingleBtn.interactable = false;
             Utility.SafePostEvent(GaChaClick);
-            ReqItemLottery rrr = new ReqItemLottery();
-            rrr.LotteryPoolId =_currentData.Id;
-            rrr.Times = ReqItemLottery.Types.LotteryTimes.LotteryOne;
-            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, rrr, MsgBack);   
+            ReqItemLottery request = new ReqItemLottery();
+            request.LotteryPoolId =_currentData.Id;
+            request.Times = ReqItemLottery.Types.LotteryTimes.LotteryOne;
+            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, request, MsgBack);   
         }
 
         void OnTenClick()
@@ -206,10 +206,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         {
             TenBtn.interactable = false;
             Utility.SafePostEvent(GaChaClick);
-            ReqItemLottery rrr = new ReqItemLottery();
-            rrr.LotteryPoolId = _currentData.Id;
-            rrr.Times = ReqItemLottery.Types.LotteryTimes.LotteryFive;
-            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, rrr, MsgBack);
+            ReqItemLottery request = new ReqItemLottery();
+            request.LotteryPoolId = _currentData.Id;
+            request.Times = ReqItemLottery.Types.LotteryTimes.LotteryFive;
+            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqItemLottery, request, MsgBack);
         }
 
         private ResItemLottery _data;
@@ -232,20 +232,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             SceneManager.SetActiveScene(loadedGameScene);
             GaChaShowResultData temp = new GaChaShowResultData();
             temp.CostData = _currentData;
-            temp.Rorp = _rrp;
+            temp.Rorp = _panelInfo;
             // Exactly one entry is shown as a single draw, and any other count is shown as a five
             // draw. The request stored in Rhl rebuilds the same kind of draw for a repeat.
             if (_data.LotteryInfo.Count == 1)
             {
                 temp.ShowType = (int)GaChaShowResultType.ShowOne;
-                ReqItemLottery rhl = new ReqItemLottery() { LotteryPoolId = _currentData.Id, Times = ReqItemLottery.Types.LotteryTimes.LotteryOne };
-                temp.Rhl = rhl;
+                ReqItemLottery request = new ReqItemLottery() { LotteryPoolId = _currentData.Id, Times = ReqItemLottery.Types.LotteryTimes.LotteryOne };
+                temp.Rhl = request;
             }
             else
             {
                 temp.ShowType = (int)GaChaShowResultType.ShowFive;
-                ReqItemLottery rhl = new ReqItemLottery() { LotteryPoolId = _currentData.Id, Times = ReqItemLottery.Types.LotteryTimes.LotteryFive };
-                temp.Rhl = rhl;
+                ReqItemLottery request = new ReqItemLottery() { LotteryPoolId = _currentData.Id, Times = ReqItemLottery.Types.LotteryTimes.LotteryFive };
+                temp.Rhl = request;
             }
             temp.LotterList = _data.LotteryInfo;
             temp.RecruitType = (GachaRecruitType)PondId;
@@ -263,7 +263,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         {
             double servertime = Utility.GetServerTime() / 1000;// 服务器时间s;
             Int32 nowtime = (Int32)servertime;
-            if (_rrp.NextFreeTime > nowtime)
+            if (_panelInfo.NextFreeTime > nowtime)
             {
                 return false;
             }
@@ -277,7 +277,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         {
             double servertime = Utility.GetServerTime() / 1000;// 服务器时间s;
             Int32 nowtime = (Int32)servertime;
-            if (_rrp.NextFreeTime > nowtime)
+            if (_panelInfo.NextFreeTime > nowtime)
             {
                 if (FreeTimeTrans != null)
                 {
@@ -294,7 +294,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
 
                 // The remaining seconds are shown as formatted time, for example NextFreeTime 1000
                 // with now 940 gives 60.
-                _waitTime = _rrp.NextFreeTime - nowtime;
+                _waitTime = _panelInfo.NextFreeTime - nowtime;
                 if (TimeTxt != null)
                 {
                     TimeTxt.text = LangUtil.GetString("IDS_Recruit_Text_FreeTimes_Time", Utility.FormatTimeFromSeconds(_waitTime));
@@ -341,13 +341,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         }
 
         /// <summary>
-        /// This sets up the cost display for the pool. _rrp is cleared first, then RefreshUpdata
+        /// This sets up the cost display for the pool. _panelInfo is cleared first, then RefreshUpdata
         /// fills it from the cached player data.
         /// </summary>
         private void SetData(LuckyCost value)
         {
             _currentData = value;
-            _rrp = null;
+            _panelInfo = null;
             int itemNum = PlayerModel.PlayerData.GetItemNumByCgfId(_currentData.CostItem);
             // A count below the cost is shown in red. For example, with 3 items and a cost of 5,
             // the text reads "3/5" with the 3 colored.
@@ -387,9 +387,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         /// This applies the panel info to the buttons and texts. It is called from both the local
         /// refresh and the server reply.
         /// </summary>
-        private void SetLoadData(RecruitPanelInfo rrp)
+        private void SetLoadData(RecruitPanelInfo panelInfo)
         {
-            _rrp = rrp;
+            _panelInfo = panelInfo;
             _itemNum = PlayerModel.PlayerData.GetItemNumByCgfId(_currentData.CostItem);
             if (ItemNumTxt != null)
             {
@@ -404,7 +404,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             {
                 TenBtn.interactable = true;
             }
-            int temp = _currentData.FreeUpbound - _rrp.UsedFreeTimes;
+            int temp = _currentData.FreeUpbound - _panelInfo.UsedFreeTimes;
 
             // The remaining count is clamped so that using more draws than the upper bound never
             // shows a negative number.
@@ -428,7 +428,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
             // The countdown timer only runs when free draws still remain. It is cancelled before
             // it is restarted so that two timers never stack. A delay of 0 makes the first tick
             // run right away.
-            if (_rrp.IsHasFreeTime == 1 && _currentData.FreeUpbound > _rrp.UsedFreeTimes)
+            if (_panelInfo.IsHasFreeTime == 1 && _currentData.FreeUpbound > _panelInfo.UsedFreeTimes)
             {
                 CancelInvoke("UpdateTimeTxt");
                 InvokeRepeating("UpdateTimeTxt", 0.0f, 1);
