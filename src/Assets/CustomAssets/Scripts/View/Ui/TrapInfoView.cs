@@ -79,8 +79,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             // traps.
             int num = PlayerModel.PlayerData.GetCurrTrapCount(0);
             // 拿到建造陷阱的建筑Id 获取能够建造的数量
-            var tcc = PlayerModel.PlayerData.GetBuildingInfoByTypeId(211);
-            var tnum = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, tcc.BuildingId);
+            var trapBuilding = PlayerModel.PlayerData.GetBuildingInfoByTypeId(211);
+            var maxNum = TrapManager.GetCanCreateTrapMaxNumBuilding(PlayerModel.PlayerData, trapBuilding.BuildingId);
 
             if (CurrentNum != null)
             {
@@ -91,7 +91,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
 
             if (Count != null)
             {
-                Count.text = $"{num}/{tnum}";
+                Count.text = $"{num}/{maxNum}";
             }
         }
 
