@@ -178,12 +178,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
 
             var chapters = gdsChapter.GetAllItem();
 
-            foreach (var aasd in chapters.Values)
+            foreach (var chapter in chapters.Values)
             {
-                var unlock = PlayerModel.PlayerData.CheckChapterUnLock(aasd.Id, _currentDifficulty);
-                if (unlock&& aasd.Id> lastChapter)
+                var unlock = PlayerModel.PlayerData.CheckChapterUnLock(chapter.Id, _currentDifficulty);
+                if (unlock&& chapter.Id> lastChapter)
                 {
-                    lastChapter = aasd.Id;
+                    lastChapter = chapter.Id;
                 }
             }
             return lastChapter;

@@ -469,11 +469,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         public void ForDebug()
         {
             _heroList = new List<RewardInfo>();
-            List<int> ttt = new List<int>{206,204,205};
-            for (int i = 0; i < ttt.Count; i++)
+            List<int> heroIds = new List<int>{206,204,205};
+            for (int i = 0; i < heroIds.Count; i++)
             {
                 RewardInfo inf = new RewardInfo();
-                inf.Id = ttt[i];
+                inf.Id = heroIds[i];
                 inf.RewardType = RewardType.Hero;
                 _heroList.Add(inf);
             }

@@ -152,8 +152,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             td.OldNum = oldRank.Troops.ToString();
             td.NewNum = currentRank.Troops.ToString();
             datas.Add(td);
-            var ttt = this.RankUpTips.AddChildAsLastSibling<TipsGroup>(this.transform);
-            ttt.SetDatas(datas);
+            var tipsGroup = this.RankUpTips.AddChildAsLastSibling<TipsGroup>(this.transform);
+            tipsGroup.SetDatas(datas);
         }
 
         void HeroUpdate()
