@@ -451,10 +451,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
 
         }
 
-        private void OnCheckPointEvent(Checkpoint cha)
+        private void OnCheckPointEvent(Checkpoint checkpoint)
         {
-            _curCheckPoint = cha;
-            int index = this.GetIndexByCheckpoint(cha);
+            _curCheckPoint = checkpoint;
+            int index = this.GetIndexByCheckpoint(checkpoint);
             this._selectIndex = index;
             // The battle button is turned off first. UpdatePointView then turns it back on through
             // UpdateAttackStatus if the new point allows it.

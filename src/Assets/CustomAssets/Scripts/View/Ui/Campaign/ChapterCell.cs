@@ -28,13 +28,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// Difficulty is 1, 2 or 3; any other value hides all three backgrounds and leaves the text
         /// color unchanged from its previous value.
         /// </summary>
-        public void SetData(Chapter cha,int difficulty)
+        public void SetData(Chapter chapter,int difficulty)
         {
-            _curChapter = cha;
-            ChapterText.text = cha.Id.ToString();
+            _curChapter = chapter;
+            ChapterText.text = chapter.Id.ToString();
             // The lock depends on both chapter and difficulty, so the same chapter can be locked
             // on one difficulty and open on another.
-            bool unLock = PlayerModel.PlayerData.CheckChapterUnLock(cha.Id,difficulty);
+            bool unLock = PlayerModel.PlayerData.CheckChapterUnLock(chapter.Id,difficulty);
             ChapterLock.SetActive(!unLock);
             ChapterEasyBg.SetActive(difficulty == 1 ? true : false);
             ChapterNormalBg.SetActive(difficulty == 2 ? true : false);

@@ -37,33 +37,33 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         [SerializeField] protected Image CellBg;
         [SerializeField] protected Animator Ani;
 
-        private Checkpoint _curChapter;
+        private Checkpoint _checkpoint;
         public static Action<Checkpoint> OnCheckPointEvent;
         private Coroutine _delayShowUnlockCoroutine;
 
-        public void SetData(Checkpoint cha)
+        public void SetData(Checkpoint checkpoint)
         {
-            _curChapter = cha;
+            _checkpoint = checkpoint;
             UpdateView();
         }
 
         public void UpdateView()
         {
             // SetData may not have run yet; without a checkpoint there is nothing to show.
-            if (_curChapter == null)
+            if (_checkpoint == null)
             {
                 return;
             }
 			    
             // Animator state is reset to 0 on every refresh; ShowCurrentUnlock sets it afterwards.
             Ani.SetInteger("state",0);
-            var name = LangUtil.GetString(_curChapter.Name);
+            var name = LangUtil.GetString(_checkpoint.Name);
             // Title reads as chapter-level followed by the localized name, for example 3-5 and
             // then the name.
-            string title = string.Format("{0}-{1} {2}", _curChapter.Chapter,_curChapter.Level, name);
+            string title = string.Format("{0}-{1} {2}", _checkpoint.Chapter,_checkpoint.Level, name);
             CheckPointText.text = title;
             
-            int star = PlayerModel.PlayerData.GetStarByIdAndChapter(_curChapter.Id, _curChapter.Chapter);
+            int star = PlayerModel.PlayerData.GetStarByIdAndChapter(_checkpoint.Id, _checkpoint.Chapter);
             // Stars fill from the left: with 2 stars earned and 3 slots, slots 0 and 1 show and
             // slot 2 is hidden.
             for (int i = 0; i < this.Stars.Length; i++)
@@ -71,12 +71,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                 this.Stars[i].gameObject.SetActive(star > i);
             }
 
-            bool pass = PlayerModel.PlayerData.CheckCampaignPass(_curChapter);
+            bool pass = PlayerModel.PlayerData.CheckCampaignPass(_checkpoint);
             Lock.SetActive(!pass);
-            var info = PlayerModel.PlayerData.GetCampaignInfoById(_curChapter.Id);
+            var info = PlayerModel.PlayerData.GetCampaignInfoById(_checkpoint.Id);
             // First-clear flag shows only when the checkpoint has a first-clear reward and the
             // player has no campaign record for it yet.
-            FirstKillFlag.SetActive(_curChapter.FirstCheckPointReward != 0 && info == null);
+            FirstKillFlag.SetActive(_checkpoint.FirstCheckPointReward != 0 && info == null);
             StarContent.SetActive(pass);
 
             UiEffectTool.SetImageGray(PassBg,!pass);
@@ -85,7 +85,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
 
         public Checkpoint GetData()
         {
-            return _curChapter;
+            return _checkpoint;
         }
 
         public void Select(bool flag)
@@ -99,7 +99,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         /// </summary>
         public void ShowCurrentUnlock(int state)
         {
-            var key = $"Ani_{_curChapter.Chapter}-{_curChapter.Id}_{_curChapter.Level}_{PlayerModel.PlayerData.Id}";
+            var key = $"Ani_{_checkpoint.Chapter}-{_checkpoint.Id}_{_checkpoint.Level}_{PlayerModel.PlayerData.Id}";
             var hasPlayAni = PlayerPrefs.GetInt(key,0);
             if (state == 1 && hasPlayAni == 0)
             {        
@@ -154,13 +154,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
         private void OnClickCell(Checkpoint cp)
         {
             // Highlight only the cell whose checkpoint id matches the clicked one.
-            Select(cp.Id == _curChapter.Id);
+            Select(cp.Id == _checkpoint.Id);
         }
         
         private void OnTouchClick()
         {
             AudioUtil.PlayEffect(AudioNameEnum.UI_Default_SwitchCheckpoint.ToString());
-            Utility.SafePostEvent(OnCheckPointEvent, _curChapter);
+            Utility.SafePostEvent(OnCheckPointEvent, _checkpoint);
         }
 
         #endregion
