@@ -39,7 +39,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
             {
                 return;
             }
-            bool atker = false;
+            bool underAttack = false;
             TileCoordinate selfWorldPoint = PlayerModel.PlayerData.GetSelfWorldPoint();
             foreach (KeyValuePair<long, MarchInfo> pair in PlayerModel.PlayerData.MarchInfoData)
             {
@@ -55,7 +55,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
                         // Scouts count while heading to the player, not while returning.
                         if (pair.Value.MarchState != MarchState.GoBack && pair.Value.PassiveId == PlayerModel.PlayerData.Id)
                         {
-                            atker = true;
+                            underAttack = true;
                             break;
                         }
                     }
@@ -65,7 +65,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
                         // while collecting or returning.
                         if (pair.Value.MarchState != MarchState.GoBack && pair.Value.MarchState != MarchState.Collect && pair.Value.PassiveId == PlayerModel.PlayerData.Id)
                         {
-                            atker = true;
+                            underAttack = true;
                             break;
                         }
                     }
@@ -76,7 +76,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
                         {
                             if (pair.Value.MarchState == MarchState.Battle || pair.Value.MarchState == MarchState.GoOut)
                             {
-                                atker = true;
+                                underAttack = true;
                                 break;
                             }
                         }
@@ -86,7 +86,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
                         {
                             if (PlayerModel.PlayerData.GetAllianceInfo() != null && pair.Value.PassiveIdAlliance == PlayerModel.PlayerData.GetAllianceInfo().AllianceId && pair.Value.MarchState != MarchState.GoBack)
                             {
-                                atker = true;
+                                underAttack = true;
                                 break;
                             }
                         }
@@ -95,7 +95,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.EnemyAttackView {
             }
             // Recomputed from scratch each frame, so the warning clears as soon as no matching
             // march remains.
-            EmenyAttackWarning.gameObject.SetActive(atker);
+            EmenyAttackWarning.gameObject.SetActive(underAttack);
         }
 
 
