@@ -382,15 +382,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.AchievementUI
                 }                
             }
 
-            // xx counts only active sub tabs. Active ones come first because hidden ones are moved
-            // to the end, which keeps xx aligned with _leftSubTogIds.
-            int xx = 0;
+            // subTogIndex counts only active sub tabs. Active ones come first because hidden ones are moved
+            // to the end, which keeps subTogIndex aligned with _leftSubTogIds.
+            int subTogIndex = 0;
             foreach (var subTog in _leftSubTogsList)
             {
                 if (!subTog.gameObject.activeSelf) continue;
-                if (xx >= _leftSubTogsList.Count) break;
+                if (subTogIndex >= _leftSubTogsList.Count) break;
 
-                int key = _leftSubTogIds[xx++];
+                int key = _leftSubTogIds[subTogIndex++];
                 var n = PlayerModel.PlayerData.GetAchievementCompleteNumByClassify(key, false);
                 subTog.SetRedLabel(n);
             }

@@ -294,10 +294,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 case WorldPointType.PointtypeAlliancebuildingResource:
                     // For a resource building, the function bytes are parsed as
                     // AllianceBuildingFunctionResourceInfo to get the march details.
-                    AllianceBuildingFunctionResourceInfo jieXiOnlyField = AllianceBuildingFunctionResourceInfo.Parser.ParseFrom(ModelView.Data.Point.AllianceBuilding.AllianceBuildingFunction);
+                    AllianceBuildingFunctionResourceInfo resourceInfo = AllianceBuildingFunctionResourceInfo.Parser.ParseFrom(ModelView.Data.Point.AllianceBuilding.AllianceBuildingFunction);
                     BuildObj.gameObject.SetActive(true);
                     BuildObj.SetPoint(ModelView.Data.Point);
-                    BuildObj.SetMarchInfo(jieXiOnlyField.MarchSimpleInfo);
+                    BuildObj.SetMarchInfo(resourceInfo.MarchSimpleInfo);
 
                     BuildObj.SetAllianceBuildingId(ModelView.Data.Point.AllianceBuilding.Id);
                     DepotObj.gameObject.SetActive(false);

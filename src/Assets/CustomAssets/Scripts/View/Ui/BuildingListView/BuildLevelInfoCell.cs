@@ -48,12 +48,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             _curLevel = data.Level;
             /* **************** 数据 **************** */
             LevelTxt.text = data.Level.ToString();
-            // jj is the running column index. Each optional column takes a slot only when its flag
+            // nextColumn is the running column index. Each optional column takes a slot only when its flag
             // is set, so with power on and three effects the unlock column lands at index 4.
-            int jj = 0;
+            int nextColumn = 0;
             if (hasPowerData)
             {
-                int j = jj++;
+                int j = nextColumn++;
                 if (j < TextList.Count)
                 {
                     if (!TextList[j].gameObject.activeSelf)
@@ -75,7 +75,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
             // Effect columns start after the power slot. Columns beyond posList.Count are hidden,
             // which also hides any surplus texts meant for the unlock column; the unlock step
             // below re-enables its own slot.
-            for (int i = jj; i < TextList.Count; i++)
+            for (int i = nextColumn; i < TextList.Count; i++)
             {
                 if (ii < posList.Count)
                 {
@@ -108,11 +108,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 
             // Advances past the effect columns by posList.Count even if TextList had fewer slots;
             // the bounds check below then skips the unlock column.
-            jj += posList.Count;
+            nextColumn += posList.Count;
 
             if (hasUnlockData)
             {
-                int j = jj++;
+                int j = nextColumn++;
                 if (j < TextList.Count)
                 {
                     string consumeStr = string.Empty;
