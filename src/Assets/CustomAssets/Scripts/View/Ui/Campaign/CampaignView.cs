@@ -513,8 +513,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
 
                 int starTotal = PlayerModel.PlayerData.GetStarTotalByIdAndChapter(_currentChapterId, _currentDifficulty);
                 int starTotalMax = PlayerModel.PlayerData.GetMaxStarByIdAndDifficulty(_currentChapterId, _currentDifficulty);
-                string text7 = "{0}/{1}";
-                ChapterStarText.text = string.Format(text7, starTotal, starTotalMax);
+                ChapterStarText.text = string.Format("{0}/{1}", starTotal, starTotalMax);
 
                 var ui2 = chapterCell.transform.localPosition;
                 var ui0 = CenterTransform.localPosition;
