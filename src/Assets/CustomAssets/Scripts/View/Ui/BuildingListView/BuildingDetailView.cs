@@ -519,14 +519,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                         }
                         var per = BuildingManager.GetBuildTotalEffectPercent(PlayerModel.PlayerData, ModelView.Data.CurrentBuildingInfo, (EffectType)type); // 万分比
                         var dt = GdsManager.Instance.GetGds<GdsEffectFunction>().GetItemById(int.Parse(list_1[0]));
-                        bool bolran = false;
+                        bool isPercent = false;
                         if (dt != null)
                         {
                             // Function type 2 is passed through as a flag to the row.
-                            bolran = dt.Type == 2;
+                            isPercent = dt.Type == 2;
                         }
                         var newRect = Utility.AddChildAsLastSibling(BuildingLevelUpBuffRectPrefab, Scroll.content);
-                        newRect.SetUpgradeBuffData(i, type, val, nextval, bolran);
+                        newRect.SetUpgradeBuffData(i, type, val, nextval, isPercent);
                         _buildingBuffRectList.Add(newRect);
                     }
                 }
@@ -571,16 +571,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
                             continue;
                         }
                         var dt = GdsManager.Instance.GetGds<GdsEffectFunction>().GetItemById(kvp.Key);
-                        bool bolran=false;
+                        bool isPercent=false;
                         if (dt != null)
                         {
-                            bolran = dt.Type == 2;
+                            isPercent = dt.Type == 2;
                         }
                         var newRect = Utility.AddChildAsLastSibling(BuildingLevelUpBuffRectPrefab, Scroll.content);
                         // Rows are told both the preview level and the real level, so they can
                         // tell which levels the building has already reached.
                         newRect.SetBuildingLevel(this._currentlevel, this.ModelView.Data.Level);
-                        newRect.SetDetailBuffData(index++, type, val, num, bolran);
+                        newRect.SetDetailBuffData(index++, type, val, num, isPercent);
                         _buildingBuffRectList.Add(newRect);
                     }
                 }
