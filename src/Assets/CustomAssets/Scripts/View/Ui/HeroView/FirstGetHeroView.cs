@@ -29,7 +29,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
         [SerializeField] protected Image BlinkImg;
         private GachaShowResultSceneHeroDisplay _scene;
 
-        private UnityEngine.SceneManagement.Scene _s;
+        private UnityEngine.SceneManagement.Scene _lastActiveScene;
 
         private HashSet<String> _currentHasAnimation = new HashSet<string>()
         {
@@ -43,9 +43,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 
         private void OnDestroy()
         {
-            // _s holds the scene that was active when this view was enabled; it becomes active
+            // _lastActiveScene holds the scene that was active when this view was enabled; it becomes active
             // again before the display scene is unloaded.
-            SceneManager.SetActiveScene(_s);
+            SceneManager.SetActiveScene(_lastActiveScene);
 
             SceneManager.UnloadSceneAsync("FirstGetHeroScene");
             SceneUIManager.Instance.SetUIRootVisible(true);
@@ -59,7 +59,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 
         private void OnEnable()
         {
-            _s = SceneManager.GetActiveScene();
+            _lastActiveScene = SceneManager.GetActiveScene();
             
             var sceneByName = SceneManager.GetSceneByName("FirstGetHeroScene");
             
