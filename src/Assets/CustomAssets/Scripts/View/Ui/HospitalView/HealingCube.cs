@@ -38,7 +38,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         /// <summary>
         /// The queue shown by this cell, kept so the list can read it back through GetQueue.
         /// </summary>
-        private HospitalQueueInfo _paq;
+        private HospitalQueueInfo _queue;
 
         private Coroutine _cor;
 
@@ -67,13 +67,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         /// <summary>
         /// 设置治疗列队
         /// </summary>
-        public void SetQueue(HospitalQueueInfo paq)
+        public void SetQueue(HospitalQueueInfo queue)
         {
-            _paq = paq;
+            _queue = queue;
             // The count is shown before the icon lookup, so it still appears when the army id has
             // no table row.
-            NumTxt.text = paq.LeftCount.ToString("n0");
-            var gdsInfo = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(paq.ArmyId);
+            NumTxt.text = queue.LeftCount.ToString("n0");
+            var gdsInfo = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(queue.ArmyId);
             if (gdsInfo == null)
             {
                 return;
@@ -87,7 +87,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         /// </summary>
         public HospitalQueueInfo GetQueue()
         {
-            return _paq;
+            return _queue;
         }
 
         /// <summary>
@@ -98,8 +98,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             Bar.gameObject.SetActive(true);
             // The bar only displays progress and must not take drags.
             Bar.interactable = false;
-            _total = _paq.TotalTime - _paq.PassTime;
-            _all =  _paq.TotalTime;
+            _total = _queue.TotalTime - _queue.PassTime;
+            _all =  _queue.TotalTime;
             // Stopping any earlier countdown keeps a second call from running two loops that each
             // take a second off per tick.
             if (_cor != null)

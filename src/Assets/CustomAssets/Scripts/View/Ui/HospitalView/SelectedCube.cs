@@ -37,7 +37,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         [SerializeField]
         protected Button CloseBtn;
 
-        private ArmyInfo _pai;
+        private ArmyInfo _armyInfo;
 
         private void Start()
         {
@@ -48,19 +48,19 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         {
             // Reports this cell's unit so the owner can drop it from the selection; SafePostEvent
             // is used for the call.
-            Utility.SafePostEvent(CancleSelect, _pai);
+            Utility.SafePostEvent(CancleSelect, _armyInfo);
         }
 
         /// <summary>
         /// 设置对象数据
         /// </summary>
-        public void SetData(ArmyInfo pai)
+        public void SetData(ArmyInfo armyInfo)
         {
-            _pai = pai;
+            _armyInfo = armyInfo;
             // The count is shown before the icon lookup, so an unknown army still shows its
             // number.
-            NumTxt.text = _pai.Count.ToString("n0");
-            var gdsInfo = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(pai.ArmyId);
+            NumTxt.text = _armyInfo.Count.ToString("n0");
+            var gdsInfo = GdsManager.Instance.GetGds<GdsArmsData>().GetItemById(armyInfo.ArmyId);
             if (gdsInfo == null)
             {
                 return;

@@ -28,7 +28,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         private int _line;
         private int _index;
-        private ArmyInfo _pai;
+        private ArmyInfo _armyInfo;
 
 
         void Start()
@@ -38,9 +38,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
 
         private void OnBtnClick()
         {
-            if (_pai != null)
+            if (_armyInfo != null)
             {
-                Utility.SafePostEvent(WaitHealClick, _line, _index, _pai);
+                Utility.SafePostEvent(WaitHealClick, _line, _index, _armyInfo);
             }
 
         }
@@ -52,7 +52,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
         }
         public void SetData(ArmyInfo info)
         {
-            _pai = info;
+            _armyInfo = info;
             if (info == null)
             {
                 Box.SetActive(false);
