@@ -51,7 +51,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
 
         [SerializeField] protected Animator Anim;
 
-        private ProtoMailInfo _pmi = null;    // 邮件信息
+        private ProtoMailInfo _mail = null;    // 邮件信息
         /// <summary>
         /// Only the first result shown by this window plays the intro animation; later refreshes
         /// skip it.
@@ -88,7 +88,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
 
         private void OnReportClick()  // 举报按钮的回调，打开PvpEndReportView界面
         {
-            CODWindowManager.Instance.Open(UiViewEnum.PvpEndReportView, _pmi, WindowLayer.Window,
+            CODWindowManager.Instance.Open(UiViewEnum.PvpEndReportView, _mail, WindowLayer.Window,
                 WindowAni.DefaultOpen, true);
         }
 
@@ -122,8 +122,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui
         {
             // The mail is cached so that report and jump clicks act on the same mail this screen
             // showed.
-            _pmi = NoObjSingleton<WorldMapData>.Instance.CurrentMailData;
-            if (_pmi == null)
+            _mail = NoObjSingleton<WorldMapData>.Instance.CurrentMailData;
+            if (_mail == null)
             {
                 return;
             }
@@ -137,11 +137,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui
             // Stays false when the local player is on neither side, or when the mail type is
             // neither battle kind.
             bool win = false;
-            if (_pmi.MailType == MailType.BattlePlayer)
+            if (_mail.MailType == MailType.BattlePlayer)
             {
                 // Every attacker is passed to the same slot, so with several attackers the last
                 // one listed is shown.
-                foreach (var player in _pmi.BattleContent.AttPlayer)
+                foreach (var player in _mail.BattleContent.AttPlayer)
                 {
                     // The result is taken from whichever side holds the local player's id; a match
                     // among defenders overrides one among attackers.
@@ -151,7 +151,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
                     }
                     BattleMailPlayer1.SetData(player);
                 }
-                foreach (var player in _pmi.BattleContent.DefPlayer)
+                foreach (var player in _mail.BattleContent.DefPlayer)
                 {
                     if (PlayerModel.PlayerData.Id == player.Uid)
                     {
@@ -159,14 +159,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui
                     }
                     BattleMailPlayer2.SetData(player);
                 }
-                if (_pmi.BattleContent.TileCoordinate!= null)
+                if (_mail.BattleContent.TileCoordinate!= null)
                 {
-                    PlaceTxt.text = LangUtil.GetString("UI_Mail_Detail_Position", _pmi.BattleContent.TileCoordinate.X.ToString(),
-                        _pmi.BattleContent.TileCoordinate.Z.ToString());
+                    PlaceTxt.text = LangUtil.GetString("UI_Mail_Detail_Position", _mail.BattleContent.TileCoordinate.X.ToString(),
+                        _mail.BattleContent.TileCoordinate.Z.ToString());
                 }
                                                       
                 // Reward cells are appended here after the earlier ones were removed above.
-                foreach (var item in _pmi.BattleContent.Rewards)    // 显示玩家获得的奖励
+                foreach (var item in _mail.BattleContent.Rewards)    // 显示玩家获得的奖励
                 {
                     var tmp = Utility.AddChildGameObjectAsLastSibling(RewardItemPrefab, RewardContent.transform);
                     var data = tmp.GetComponent<RewardItemCell>();
@@ -179,11 +179,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui
                 }
                 
             }
-            else if (_pmi.MailType == MailType.BattleMonster)
+            else if (_mail.MailType == MailType.BattleMonster)
             {
                 // Monster mails keep their report as protobuf bytes in Content, and it is parsed
                 // again on every refresh.
-                var data = MonsterReport.Parser.ParseFrom(_pmi.Content);
+                var data = MonsterReport.Parser.ParseFrom(_mail.Content);
                 BattleMailPlayer1.SetMonsterReportData(data);
                 // The same report fills both slots; the true flag marks the second slot as the
                 // monster side.
@@ -250,7 +250,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui
     
             // CreateTime is in milliseconds and is divided down to seconds for formatting, for
             // example 1700000000123 becomes 1700000000.
-            TimeTxt.text = CommonUtils.TimeFormatYYYY_M_D_H_M(_pmi.CreateTime / 1000);  // 过滤时间格式
+            TimeTxt.text = CommonUtils.TimeFormatYYYY_M_D_H_M(_mail.CreateTime / 1000);  // 过滤时间格式
 
             ResultText.text = LangUtil.GetString(win ? "UI_Mail_Detail_Title_Assault_Win" : "UI_Mail_Detail_Title_Assault_Defeated");
             AudioUtil.PlayNonLoopBGM(win ? AudioNameEnum.PVP_Default_BattleVictory.ToString() : AudioNameEnum.PVP_Default_BattleDefeat.ToString());
@@ -259,20 +259,20 @@ namespace Assets.CustomAssets.Scripts.View.Ui
         // 不管是玩家邮件信息还是怪物邮件信息，都关闭PVE界面、打开PveHomeNewView，并跳转到战斗发生的地块
         private void OnClickWarPosButton()
         {
-            if (_pmi == null)
+            if (_mail == null)
             {
                 return;
             }
             // A mail type other than the two battle kinds returns before this placeholder
             // coordinate is used.
             var _tileCoord = new TileCoordinate();
-            if (_pmi.MailType == MailType.BattlePlayer)
+            if (_mail.MailType == MailType.BattlePlayer)
             {
-                _tileCoord = _pmi.BattleContent.TileCoordinate;
+                _tileCoord = _mail.BattleContent.TileCoordinate;
             }
-            else if (_pmi.MailType == MailType.BattleMonster)
+            else if (_mail.MailType == MailType.BattleMonster)
             {
-                var monsterMail = MonsterReport.Parser.ParseFrom(_pmi.Content);
+                var monsterMail = MonsterReport.Parser.ParseFrom(_mail.Content);
                 if (monsterMail == null)
                 {
                     return;
