@@ -70,10 +70,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         /// </summary>
         private void ClickBackMsg(byte[] obj)
         {
-            ResAllianceAvenge raa = ResAllianceAvenge.Parser.ParseFrom(obj);
-            if (raa.Loacte)
+            ResAllianceAvenge response = ResAllianceAvenge.Parser.ParseFrom(obj);
+            if (response.Loacte)
             {
-                if (raa.AtkPlayerPosition == null)
+                if (response.AtkPlayerPosition == null)
                 {
                     Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("IDS_Alliance_Revenge_Cant_Find"));
                 }
@@ -81,14 +81,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 {
                     JumpManager.GotoWorldMapSceneTODO(() =>
                     {
-                        GotoTile(raa.AtkPlayerPosition);
+                        GotoTile(response.AtkPlayerPosition);
                     });
                     CODWindowManager.Instance.CloseAllWindowAndPopup();
                 }
             }
             else
             {
-                if (raa.AtkPlayerPosition == null)
+                if (response.AtkPlayerPosition == null)
                 {
                     Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("IDS_Alliance_Revenge_Cant_Find"));
                 }
@@ -97,7 +97,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                     Singleton<MessageBoxManager>.Instance.ShowFloatTip(LangUtil.GetString("IDS_Alliance_Revenge_Cant_Find_Fortress"));
                     JumpManager.GotoWorldMapSceneTODO(() =>
                     {
-                        GotoTile(raa.AtkPlayerPosition);
+                        GotoTile(response.AtkPlayerPosition);
                     });
                     CODWindowManager.Instance.CloseAllWindowAndPopup();
                 }
@@ -123,14 +123,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
 
         private void AddGoldBack(byte[] obj)
         {
-            ResOfferGold2AllianceCounterattack raoc = ResOfferGold2AllianceCounterattack.Parser.ParseFrom(obj);
+            ResOfferGold2AllianceCounterattack response = ResOfferGold2AllianceCounterattack.Parser.ParseFrom(obj);
             // The server returns the whole updated entry, which replaces the local data before the
             // redraw.
-            ModelView.Data = raoc.Info;
+            ModelView.Data = response.Info;
             Refresh();
             if (OnGoldUpdate != null)
             {
-                OnGoldUpdate(raoc.Info);
+                OnGoldUpdate(response.Info);
             }
         }
 

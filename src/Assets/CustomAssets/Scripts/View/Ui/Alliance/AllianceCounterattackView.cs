@@ -71,11 +71,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 Destroy(_list[i].gameObject);
             }
             _list.Clear();
-            ResAllianceCounterattackList raa = ResAllianceCounterattackList.Parser.ParseFrom(obj);
-            for (int i = 0; i < raa.Info.Count; i++)
+            ResAllianceCounterattackList response = ResAllianceCounterattackList.Parser.ParseFrom(obj);
+            for (int i = 0; i < response.Info.Count; i++)
             {
                 AllianceCounterattackCell cell = Rect.AddChildAsLastSibling(Scroll.content);
-                cell.SetData(raa.Info[i]);
+                cell.SetData(response.Info[i]);
                 _list.Add(cell);
             }
 

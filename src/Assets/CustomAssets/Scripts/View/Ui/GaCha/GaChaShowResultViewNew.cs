@@ -220,8 +220,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         /// </summary>
         private void MsgBack(byte[] data)
         {
-            ResItemLottery rr = ResItemLottery.Parser.ParseFrom(data);
-            ModelView.ResultData.LotterList = rr.LotteryInfo;
+            ResItemLottery response = ResItemLottery.Parser.ParseFrom(data);
+            ModelView.ResultData.LotterList = response.LotteryInfo;
             Ani.SetInteger("state", (int)(GachaAniState.Again));
             RefreshEnterAni();
             if (ModelView.ResultData.ShowType == 3)
@@ -235,9 +235,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         }
         private void RequestPanelData()
         {
-            ReqOpenRecruitPanel rr = new ReqOpenRecruitPanel();
-            rr.PondId = ModelView.ResultData.Rhl.LotteryPoolId;
-            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqOpenRecruitPanel, rr, BackMsgCommon);
+            ReqOpenRecruitPanel request = new ReqOpenRecruitPanel();
+            request.PondId = ModelView.ResultData.Rhl.LotteryPoolId;
+            NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqOpenRecruitPanel, request, BackMsgCommon);
         }
         /// <summary>
         /// Stores the fresh panel both in player data and on this result, then redraws the cost
@@ -245,9 +245,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
         /// </summary>
         private void BackMsgCommon(byte[] data)
         {
-            ResOpenRecruitPanel rr = ResOpenRecruitPanel.Parser.ParseFrom(data);
-            PlayerModel.PlayerData.UpdateLotteryData(rr.PanelInfo);
-            ModelView.ResultData.Rorp = rr.PanelInfo;
+            ResOpenRecruitPanel response = ResOpenRecruitPanel.Parser.ParseFrom(data);
+            PlayerModel.PlayerData.UpdateLotteryData(response.PanelInfo);
+            ModelView.ResultData.Rorp = response.PanelInfo;
             RefreshAgainUi();
 
             canClickAgain = true;

@@ -285,9 +285,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 		{
 			// Presses during this wait are ignored, so only one coroutine runs at a time.
 			yield return new WaitForSeconds(1f);
-			var nhr = new ReqHeroRankUp();
-			nhr.HeroKeyId = _ph.KeyId;
-			NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqHeroRankUp, nhr, BackMsg);
+			var request = new ReqHeroRankUp();
+			request.HeroKeyId = _ph.KeyId;
+			NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqHeroRankUp, request, BackMsg);
 			_promoting = false;
 			StopCoroutine(PromoteProcess());
 		}
