@@ -519,8 +519,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
             foreach (var rt in list)
             {
                 var r = Utility.AddChildAsLastSibling(Rec, Scroll.content);
-                var iii = new ItemAgent { ItemData = rt, Type = RewardType.Item };
-                r.SetData(iii);
+                var agent = new ItemAgent { ItemData = rt, Type = RewardType.Item };
+                r.SetData(agent);
                 r.SetIndex(1, i);
                 i++;
                 _currentlist.Add(r);

@@ -158,15 +158,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CollectionCoord
             RepeatedField<CollectionMarkInfo> list = new RepeatedField<CollectionMarkInfo>();
             for (int i = 0; i < 6; i++)
             {
-                CollectionMarkInfo is1 = new CollectionMarkInfo();
-                is1.Coord = new TileCoordinate();
-                is1.Name = "wahah";
-                is1.Coord.X = 23;
-                is1.Coord.Z = 100;
-                is1.Tiletype = 1;
-                is1.Level = 4;
-                is1.Tiletype = 1;
-                list.Add(is1);
+                CollectionMarkInfo markInfo = new CollectionMarkInfo();
+                markInfo.Coord = new TileCoordinate();
+                markInfo.Name = "wahah";
+                markInfo.Coord.X = 23;
+                markInfo.Coord.Z = 100;
+                markInfo.Tiletype = 1;
+                markInfo.Level = 4;
+                markInfo.Tiletype = 1;
+                list.Add(markInfo);
             }
             return list;
         }

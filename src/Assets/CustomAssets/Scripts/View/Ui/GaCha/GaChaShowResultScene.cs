@@ -185,10 +185,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
                             if (_data.LotterList[i].RewardType == Com.Albetro.Cod.Protocol.RewardType.Hero)
                             {
                                 var go2 = _heroCell.AddChildAsLastSibling(HeroTranses[i]);
-                                var giq = HeroTranses[i].gameObject.GetComponent<GachaCardInfo>();
-                                if (giq != null)
+                                var cardInfo = HeroTranses[i].gameObject.GetComponent<GachaCardInfo>();
+                                if (cardInfo != null)
                                 {
-                                    giq.SetData(_data.LotterList[i]);
+                                    cardInfo.SetData(_data.LotterList[i]);
                                 }
                                 HeroTranses[i].gameObject.SetActive(true);
                                 ChipTranses[i].gameObject.SetActive(false);
@@ -198,10 +198,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
                             else
                             {
                                 var go1 = _heroChipCell.AddChildAsLastSibling(ChipTranses[i]);
-                                var giq = ChipTranses[i].gameObject.GetComponent<GachaCardInfo>();
-                                if (giq != null)
+                                var cardInfo = ChipTranses[i].gameObject.GetComponent<GachaCardInfo>();
+                                if (cardInfo != null)
                                 {
-                                    giq.SetData(_data.LotterList[i]);
+                                    cardInfo.SetData(_data.LotterList[i]);
                                 }
                                 ChipTranses[i].gameObject.SetActive(true);
                                 HeroTranses[i].gameObject.SetActive(false);
@@ -213,10 +213,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.GaCha
                     case GachaRecruitType.RecruitType_Item:
                         {
                             var go2 = _itemCell.AddChildAsLastSibling(ChipTranses[i]);
-                            var giq = ChipTranses[i].gameObject.GetComponent<GachaCardInfo>();
-                            if (giq != null)
+                            var cardInfo = ChipTranses[i].gameObject.GetComponent<GachaCardInfo>();
+                            if (cardInfo != null)
                             {
-                                giq.SetData(_data.LotterList[i]);
+                                cardInfo.SetData(_data.LotterList[i]);
                             }
                             ChipTranses[i].gameObject.SetActive(true);
                             HeroTranses[i].gameObject.SetActive(false);

@@ -172,8 +172,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
         private void CanNotTouchEvent()
         {
-            List<ProtoItem> pis = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
-            if (pis.Count == 0)
+            List<ProtoItem> expItems = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
+            if (expItems.Count == 0)
             {
                 MessageBoxManager.Instance.ShowFloatTip(LangUtil.GetString("UI_MysteryTechnology_NeedItem"));
             }
@@ -356,8 +356,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                     LevelUpAni.SetTrigger("upgrade");
                     _oldCurrentLevel = _currentlevel;
                 }
-                List<ProtoItem> pis = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
-                if (pis.Count == 0)
+                List<ProtoItem> expItems = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
+                if (expItems.Count == 0)
                 {
                     Touc.SetTouchAble(false);
                     SureBtn.interactable = false;
@@ -452,13 +452,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         /// </summary>
         private void ItemUpdate()
         {
-            List<ProtoItem> pis = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
+            List<ProtoItem> expItems = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
             List<HeroExpRect> removeRects = new List<HeroExpRect>();
             foreach (var heroExpRect in _list)
             {
                 bool isExist = false;
                 // Items that are new to the inventory get no row here. Only CheclItem adds rows.
-                foreach (var protoItem in pis)
+                foreach (var protoItem in expItems)
                 {
                     if (heroExpRect.GetData().Id == protoItem.Id)
                     {
@@ -505,14 +505,14 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 Destroy(heroExpRect.gameObject);
             }
             _list.Clear();
-            var pis = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
+            var expItems = PlayerModel.PlayerData.GetExpItem(ExpItemType.HeroExpItem);
             // Higher Sort values come first.
-            pis.Sort(ProtoItemSort);
-            if (pis.Count == 0)
+            expItems.Sort(ProtoItemSort);
+            if (expItems.Count == 0)
             {
                 Touc.SetTouchAble(false);
             }
-            foreach (var protoItem in pis)
+            foreach (var protoItem in expItems)
             {
                 var rr = Rectr.AddChildAsLastSibling<HeroExpRect>(Scroll.content);
                 rr.SetData(protoItem);
@@ -534,7 +534,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             }
             else if (_list.Count > 0)
             {
-                ItemSelect(pis[0]);
+                ItemSelect(expItems[0]);
             }
         }
 

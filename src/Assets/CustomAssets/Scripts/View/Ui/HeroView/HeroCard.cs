@@ -379,13 +379,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
 
         /// <summary>
         /// This is a reward preview at the hero's minimum star with no level. The detail button is
-        /// disabled, so taps do nothing. The sai lookup is unused.
+        /// disabled, so taps do nothing. The starAttribute lookup is unused.
         /// </summary>
         public void SetData(RewardInfo rewardInfo)
         {
             DetailBtn.interactable = false;
             HeroList hl = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(rewardInfo.Id);
-            StarAttribute sai = GdsManager.Instance.GetGds<GdsStarAttribute>().GetItemById(hl.StarMin);
+            StarAttribute starAttribute = GdsManager.Instance.GetGds<GdsStarAttribute>().GetItemById(hl.StarMin);
 
             if (InWar != null)
             {
@@ -472,7 +472,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
             _pi = pi;
             Item item = GdsManager.Instance.GetGds<GdsItem>().GetItemById(pi.ItemId);
             HeroList hl = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(item.Param1);
-            StarAttribute sai = GdsManager.Instance.GetGds<GdsStarAttribute>().GetItemById(hl.StarMin);
+            StarAttribute starAttribute = GdsManager.Instance.GetGds<GdsStarAttribute>().GetItemById(hl.StarMin);
             if (InWar)
             {
                 InWar.SetActive(false);
@@ -507,7 +507,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
                 // Recruit is offered only when the shard count reaches the star-min requirement.
                 // Example: 30 shards against a GetNeed of 30 shows the button, while 29 shows
                 // "29/30" and the hero name instead.
-                if (pi.Count >= sai.GetNeed)
+                if (pi.Count >= starAttribute.GetNeed)
                 {
                     RecruitBtn.gameObject.SetActive(true);
                     NameTxt.text = string.Empty;
@@ -531,7 +531,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroView
                     NameTxt.text = LangUtil.GetString(hl.Name);
                     if (HilightImg != null)
                         HilightImg.gameObject.SetActive(false);
-                    SuiPianCountTxt.text = pi.Count + "/" + sai.GetNeed;
+                    SuiPianCountTxt.text = pi.Count + "/" + starAttribute.GetNeed;
                 }
             }
         }
