@@ -355,7 +355,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ActivityView
                 case "CampLevel":
                     // The camp condition compares the level of building type 101 with the
                     // configured level.
-                    return PlayerModel.PlayerData.GetBuildingLevelByTypeId(101) >= _xmlInfo.ConditionLevel;
+                    return PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.CommandCenter) >= _xmlInfo.ConditionLevel;
                 case "VIPLevel":
                     return PlayerModel.PlayerData.VipLevel >= _xmlInfo.ConditionLevel;
                 // Unknown condition types impose no requirement beyond the limit and the token

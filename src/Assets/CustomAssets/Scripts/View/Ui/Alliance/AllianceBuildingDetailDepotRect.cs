@@ -251,7 +251,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             {
                 // Example: daily save 5000, boost 1000, building level 3 gives 8000. If setting 1
                 // is missing, the ceiling stays 0 and no deposit is possible.
-                max = gobal.WarehouseDailySave + PlayerModel.PlayerData.GetBuildingLevelByTypeId(101) * gobal.WarehouseDailyBoost;
+                max = gobal.WarehouseDailySave + PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.CommandCenter) * gobal.WarehouseDailyBoost;
             }
 
             // The ceiling is the smaller of the free space (total minus stored) and the daily

@@ -283,7 +283,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                     {
                         // Capacity is the base plus a per-level boost for building type 101, or 0
                         // when setting 1 is missing.
-                        sum = gobal.WarehouseCapacity + PlayerModel.PlayerData.GetBuildingLevelByTypeId(101) * gobal.WarehouseCapacityBoost;
+                        sum = gobal.WarehouseCapacity + PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.CommandCenter) * gobal.WarehouseCapacityBoost;
                     }
                     // The order matters: SetTotal works out the daily limit that the deposit
                     // sliders clamp to, and the window type then chooses deposit or withdrawal.

@@ -75,7 +75,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                 // before the request goes out. Open alliances send the request directly.
                 if (_alliance.IsNeedApply)
                 {
-                    int myCityLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId(101);
+                    int myCityLevel = PlayerModel.PlayerData.GetBuildingLevelByTypeId((int)BuildingType.CommandCenter);
 
                     // Power is a fixed large constant here, so this comparison does not read the
                     // player's real power.

@@ -360,7 +360,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		{
 			// For building type 101 at level 5 the IDS_Novice_Protect confirmation is shown first.
 			// The build only continues if it is confirmed.
-			if (_building.BuildingTypeId == 101 && _building.Level == 5)
+			if (_building.BuildingTypeId == (int)BuildingType.CommandCenter && _building.Level == 5)
 			{
 				MessageBoxInfo info = new MessageBoxInfo();
 				info.Contents = LangUtil.GetString("IDS_Novice_Protect");
@@ -381,7 +381,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BuildingListView
 		/// </summary>
 		private void TestingBaseLevelBeforeBuildNow()
 		{
-			if (_building.BuildingTypeId == 101 && _building.Level == 5)
+			if (_building.BuildingTypeId == (int)BuildingType.CommandCenter && _building.Level == 5)
 			{
 				MessageBoxInfo info = new MessageBoxInfo();
 				info.Contents = LangUtil.GetString("IDS_Novice_Protect");

@@ -175,7 +175,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
 
             // The title shows the level of building type 101. If that building is absent, the
             // title text is left unchanged.
-            BuildingInfo buildcityhallInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId(101);
+            BuildingInfo buildcityhallInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId((int)BuildingType.CommandCenter);
             if (buildcityhallInfo != null)
             {
                 TitleText.text = LangUtil.GetString("UI_CityHall_Title", buildcityhallInfo.Level.ToString());

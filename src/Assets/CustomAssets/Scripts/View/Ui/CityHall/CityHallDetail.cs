@@ -79,7 +79,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CityHall
                 cell.SetData(ModelView.ShowList[i]);
             }
 
-            BuildingInfo buildcityhallInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId(101);
+            BuildingInfo buildcityhallInfo = PlayerModel.PlayerData.GetBuildingInfoByTypeId((int)BuildingType.CommandCenter);
             if (buildcityhallInfo != null)
             {
                 TitleText.text = LangUtil.GetString("UI_CityHall_Title", buildcityhallInfo.Level.ToString());
