@@ -88,7 +88,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
         /// </summary>
         private void SendTime(int second)
         {
-            var painfo = PlayerModel.PlayerData.GetBuildingBaseEffectByType(BuildingType.Embassy, EffectType.EtTroopsMassLimit);
+            var massLimit = PlayerModel.PlayerData.GetBuildingBaseEffectByType(BuildingType.Embassy, EffectType.EtTroopsMassLimit);
             var info = new PvpFinalSselectModelView.PvpFinalSelectData();
             info.Type = PvpFinalSselectModelView.AttackType.MassAttack;
             info.Point = ModelView.Point.Coord;
@@ -97,7 +97,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             // is treated as a player attack.
             info.ThisMarchaction=ModelView.Point.Type==WorldPointType.PointtypeAlliancebuildingCenter?MarchAction.MassAttackAllianceBuilding: MarchAction.MassAttackPlayer;
             info.CurrentSoldierCount = 0;
-            info.MaxSoldierCount = painfo;
+            info.MaxSoldierCount = massLimit;
             // This window closes before the next one opens, so going back from there does not
             // return here.
             Close();

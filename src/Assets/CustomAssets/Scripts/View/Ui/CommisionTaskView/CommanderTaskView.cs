@@ -526,22 +526,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.CommisionTaskView
             // Success chance is the base rate for this quality plus up to three bonuses: rate row
             // 1 for the army types, row 2 for hero quality, row 3 for hero star. For example, base
             // 40 plus bonuses 20, 20 and 30 gives 110, which is capped to 100.
-            int ratea = times.Rate;
+            int successRate = times.Rate;
             bool hasArmy = CheckNeedArmyType();
             if (hasArmy)
             {
-                ratea += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(1).Rate;
+                successRate += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(1).Rate;
             }
             if (hqCount >= heroQulity.HeroCount)
             {
-                ratea += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(2).Rate;
+                successRate += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(2).Rate;
             }
             if (hsCount >= heroStar.HeroCount)
             {
-                ratea += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(3).Rate;
+                successRate += GdsManager.Instance.GetGds<GdsCommissionRate>().GetItemById(3).Rate;
             }
-            ratea = Math.Min(100, ratea);
-            SuccessRateTxt.text = string.Format("{0}%",ratea);
+            successRate = Math.Min(100, successRate);
+            SuccessRateTxt.text = string.Format("{0}%",successRate);
 
 
             UpdateSelectTaskTime();

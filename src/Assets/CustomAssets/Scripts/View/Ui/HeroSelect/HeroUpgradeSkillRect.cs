@@ -38,7 +38,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
         private float _tmptime;
         private int TimesUseCount = 1;
         private int TimesCount = 1;
-        private float _timea = 0.2f;
+        private float _timeStep = 0.2f;
         private int _savecount=0;
         private Coroutine _cor;
         private ItemRect _it;
@@ -123,9 +123,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
 
                     // The gap drops by 0.2 s after each tick: 1.0, 0.8, 0.6, 0.4, 0.2. It then
                     // stays at 0.2 s.
-                    if (_tmptime <= _timea)
+                    if (_tmptime <= _timeStep)
                     {
-                        _tmptime = _timea;
+                        _tmptime = _timeStep;
                         TimesCount++;
                         // At the 0.2 s floor, every 10 ticks the batch goes up. It jumps from 1 to
                         // 10 and then grows by 10 each time: 10, 20, 30.
@@ -144,7 +144,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                     }
                     else
                     {
-                        _tmptime = _tmptime - _timea;
+                        _tmptime = _tmptime - _timeStep;
                     }
                 }
             }
