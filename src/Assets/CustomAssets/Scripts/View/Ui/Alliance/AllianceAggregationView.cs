@@ -106,16 +106,16 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
             else
             {
-                var flag = false;
+                var hasJoined = false;
                 for (int i = 0; i < ModelView.Data.MarchInfo.MassJoinMarchInfo.Count; i++)
                 {
                     if (ModelView.Data.MarchInfo.MassJoinMarchInfo[i].ActiveId == PlayerModel.PlayerData.Id)
                     {
-                        flag = true;
+                        hasJoined = true;
                         break;
                     }
                 }
-                if (flag)
+                if (hasJoined)
                 {
                     ActionBtn.interactable = false;
                     ActBtnTxt.text = "already";

@@ -251,9 +251,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 			// lists are merged below.
 			var protoItems2 = PlayerModel.PlayerData.GetItemByResourceType(_currenttype + 5);
 			var protoItems3 = new List<ProtoItem>();
-			var flag = new List<int>();
+			var matchedItemIds = new List<int>();
 			// A protected item whose resource matches a plain item gets the plain count added to
-			// it and takes its row; the matched plain items are noted in flag so they are not
+			// it and takes its row; the matched plain items are noted in matchedItemIds so they are not
 			// listed again.
 			foreach (var ownedItem in protoItems2)
 			{
@@ -272,7 +272,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 						// The protected item is added once, however many plain items match.
 						if (!protoItems3.Contains(item))
 							protoItems3.Add(item);
-						flag.Add(protoItem.ItemId);
+						matchedItemIds.Add(protoItem.ItemId);
 					}
 				}
 				if (!added)
@@ -282,7 +282,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.BackPackView
 			}
 			foreach (var protoItem in protoItems)
 			{
-				if (!flag.Contains(protoItem.ItemId))
+				if (!matchedItemIds.Contains(protoItem.ItemId))
 				{
 					protoItems3.Add(protoItem);
 				}

@@ -289,12 +289,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                     {
                         _rewardList.Add(item);
                     }
-                    bool flag = false;
+                    bool hasHeroReward = false;
                     foreach (RewardInfo item in res.FirstChallengeRewardInfos)
                     {
                         if (item.RewardType == RewardType.Hero)
                         {
-                            flag = true;
+                            hasHeroReward = true;
                             _clicklock = true;
                         }
                         _rewardList.Add(item);
@@ -311,7 +311,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Campaign
                             RewardCells[i].transform.gameObject.SetActive(true);
                             // With a hero in first-clear rewards and no stored flag, every filled
                             // cell is hidden and queued for the reveal instead of shown at once.
-                            if (flagValue == 0 && flag)
+                            if (flagValue == 0 && hasHeroReward)
                             {
                                 RewardCells[i].transform.gameObject.SetActive(false);
                                 _showList.Add(RewardCells[i]);
