@@ -134,7 +134,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             res.Add(3, (long)Bar3.BarValue);
             res.Add(4, (long)Bar4.BarValue);
 
-            // The march goes to the tile set through SetTarget111, so that must be called before
+            // The march goes to the tile set through SetTarget, so that must be called before
             // either button is usable.
             RequestNetManager.StartMarch(_target, mach, new List<long>() { }, new Dictionary<int, int>() { }, 0, 0, res);
             // The whole detail window closes through the static CloseAct once the request has been
@@ -232,7 +232,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             }
         }
 
-        public void SetTarget111(TileCoordinate value)
+        public void SetTarget(TileCoordinate value)
         {
             _target = value;
         }

@@ -288,7 +288,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
                     // The order matters: SetTotal works out the daily limit that the deposit
                     // sliders clamp to, and the window type then chooses deposit or withdrawal.
                     DepotObj.SetTotal(sum);
-                    DepotObj.SetTarget111(ModelView.Data.Point.Coord);
+                    DepotObj.SetTarget(ModelView.Data.Point.Coord);
                     DepotObj.SetAddOrMinue(ModelView.Data.Type == AllianceBuildingDetailEnum.WareHousePutIn);
                     break;
                 case WorldPointType.PointtypeAlliancebuildingResource:
