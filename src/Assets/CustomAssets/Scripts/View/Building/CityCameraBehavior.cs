@@ -98,7 +98,7 @@ namespace Assets.CustomAssets.Scripts.View.Building
                 Vector3 pos = building.transform.position;
                 // This building type gets a fixed focus point instead of one worked out from its
                 // footprint.
-                if (building.BuildingTypeId == 208)
+                if (building.BuildingTypeId == (int)Com.Albetro.Cod.Protocol.BuildingType.Wall)
                 {
                     pos.x = 18;
                     pos.z = -5f;
