@@ -8,9 +8,16 @@ namespace Assets.CustomAssets.Scripts.Foundation.Network
 {
     internal class DownloadCertificateHandler : CertificateHandler
     {
+        private readonly string _host;
+
+        public DownloadCertificateHandler(string host)
+        {
+            _host = host;
+        }
+
         /// <summary>
-        /// Returns true only when a chain can be built. Malformed certificate data gives false
-        /// instead of throwing.
+        /// Returns true only when a chain can be built and the certificate is for the request's
+        /// host. Malformed certificate data gives false instead of throwing.
         /// </summary>
         protected override bool ValidateCertificate(byte[] certificateData)
         {
@@ -19,7 +26,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Network
                 var certificate = new X509Certificate2(certificateData);
                 var chain = new X509Chain();
                 chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-                return chain.Build(certificate);
+                return chain.Build(certificate) && certificate.MatchesHostname(_host);
             }
             catch (CryptographicException)
             {
