@@ -158,16 +158,18 @@ namespace COD.AssetBundles
                     {
                         try
                         {
-                            // isLoaded is set before the write, so a failed write still marks the
-                            // bundle loaded and it is not retried this round.
-                            spitBundle.isLoaded = true;
+                            // isLoaded is set only after the write, so a failed write leaves the
+                            // bundle to the next round.
                             File.WriteAllBytes(savePath, www.bytes);
+                            spitBundle.isLoaded = true;
                             CODAssetDebug.Log("保存 Split bundle 到 sdcard 成功！ " + savePath);
                         }
                         catch (System.Exception ex)
                         {
                             CODAssetDebug.LogError("保存 Split bundle 失败， " + savePath);
                             CODAssetDebug.LogError("Error: " + ex.Message);
+                            // A partly written file would count as present in the next round.
+                            if (File.Exists(savePath)) File.Delete(savePath);
                             // 有可能是硬盘空间不足导致的保存失败, 这个情况暂时不处理了
                         }
                     }
