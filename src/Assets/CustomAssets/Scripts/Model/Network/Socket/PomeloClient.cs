@@ -542,14 +542,16 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                 try
                 {
                     socket.Shutdown(SocketShutdown.Both);
-                    // Disconnect(true) can throw on some states; the catch keeps disposal from
-                    // propagating errors.
+                    // Shutdown throws on a socket whose connect is still pending, and Disconnect(true)
+                    // can throw on some states; the catch keeps disposal from propagating errors and
+                    // still closes the socket.
                     socket.Disconnect(true);
                     socket.Close(1);
                 }
                 catch (Exception e)
                 {
                     EDebug.LogError("DisposeSocket error : " + e.Message);
+                    socket.Close();
                 }
             }
         }
