@@ -40,6 +40,9 @@ namespace Game.Tests
             game.Do($"tap {Detail}/RankBtnGroup/RankBtn\ntap {Detail}/RankBoxGroup/RankBox/RankUpGradeBtn/OriginalButton");
             Assert.True(game.Shows("The hero's level is too low for the next rank."));
             Assert.Equal(1, hero.Rank);
+            // The released tab button shows its up image, not its pressed one.
+            var rankTab = game.Do($"tree {Detail}/RankBtnGroup");
+            Assert.True(rankTab.Contains("BtnUpObj") && !rankTab.Contains("BtnDownObj"));
 
             var levelled = game.Do($"tap {Detail}/DetailBtnGroup/DetailBtn\ntap {Detail}/DetailBoxGroup/DetailBox/LevelUpGradeBtn\nframes 5\n"
                 + "tap UIRoot/Popup/HeroLevelUpView/ItemContentGroup/ItemContent/ItemCell(Clone)/UseBtn\nwait 100/500 100");

@@ -211,11 +211,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Components
                         }
                         if (BtnUpObj != null)
                         {
-                            BtnUpObj.SetActive(true);
+                            BtnUpObj.SetActive(false);
                         }
                         if (BtnDownObj != null)
                         {
-                            BtnDownObj.SetActive(false);
+                            BtnDownObj.SetActive(true);
                         }
                     }
                     else
@@ -226,11 +226,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.Components
                         }
                         if (BtnUpObj != null)
                         {
-                            BtnUpObj.SetActive(false);
+                            BtnUpObj.SetActive(true);
                         }
                         if (BtnDownObj != null)
                         {
-                            BtnDownObj.SetActive(true);
+                            BtnDownObj.SetActive(false);
                         }
                     }
                     // The disabled overlay is hidden in both press states whenever the button is
