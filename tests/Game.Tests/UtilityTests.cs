@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
+using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -31,6 +34,23 @@ namespace Game.Tests
             var text = Utility.FormatTimeFromSeconds((endTime - Utility.GetServerTime()) / 1000);
 
             Assert.Equal("01:01:01", text);
+        }
+
+        /// <summary>
+        /// A template whose layer has no entry in the layer info list still plays, at the
+        /// template's own volume (a layer info of its own is not needed to play).
+        /// </summary>
+        [Fact]
+        public void SoundOfALayerWithoutLayerInfoPlaysAtTheTemplateVolume()
+        {
+            var manager = new GameObject("AudioManager").AddComponent<AudioManager>();
+            manager.AudioLayerInfoList = new List<AudioManager.AudioLayerInfo>();
+            var template = new GameObject(AudioTemplateType.Ui.ToString());
+            template.AddComponent<AudioSource>().volume = 0.5f;
+            manager.AudioTemplateList = new List<Audio> { template.AddComponent<Audio>() };
+
+            Assert.NotEqual(0, manager.PlayAudio2D(AudioTemplateType.Ui, "Ui_Default_NormalSound"));
+            Assert.Equal(0.5f, manager.transform.Find("Background").GetChild(0).GetComponent<AudioSource>().volume);
         }
     }
 }

@@ -124,7 +124,7 @@ namespace Assets.CustomAssets.Scripts.Foundation.Sound.Audio
 
         public void RefreshAudioVolume()
         {
-            this.AudioSource.volume = this._selfVolume * this.TemplateVolume * this.AudioLayerInfo.LayerVolume * this.AudioManager.AllVolume;
+            this.AudioSource.volume = this._selfVolume * this.TemplateVolume * (this.AudioLayerInfo != null ? this.AudioLayerInfo.LayerVolume : 1f) * this.AudioManager.AllVolume;
         }
     }
 }
