@@ -1,5 +1,6 @@
 using System.Linq;
 using Assets.CustomAssets.Scripts.Model.BattleModel;
+using Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.TriggerLogic;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
@@ -129,6 +130,16 @@ namespace Game.Tests
             logic.EndAndClean();
             Assert.True(result.Win);
             Assert.Equal(1, result.AtkArmyInfo.Single().Remain);
+        }
+
+        /// <summary>
+        /// A passive skill set off by a chance on its hero's death gets a chance trigger, as the
+        /// other chance kinds do.
+        /// </summary>
+        [Fact]
+        public void OnDeathChanceTriggerIsAChanceTrigger()
+        {
+            Assert.IsType<ChanceTriggerLogic>(TriggerLogicFactory.CreateTriggerLogic(TriggerLogicType.DeadChance));
         }
     }
 }

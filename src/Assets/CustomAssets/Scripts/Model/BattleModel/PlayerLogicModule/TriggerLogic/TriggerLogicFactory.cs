@@ -26,6 +26,7 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.Trigge
             {
                 case TriggerLogicType.HitChance:
                 case TriggerLogicType.BeHitChance:
+                case TriggerLogicType.DeadChance:
                 case TriggerLogicType.KillChance:
                 case TriggerLogicType.FightBeginChance:
                     return ChanceTriggerLogicPool.New();
@@ -56,6 +57,7 @@ namespace Assets.CustomAssets.Scripts.Model.BattleModel.PlayerLogicModule.Trigge
             {
                 case TriggerLogicType.HitChance:
                 case TriggerLogicType.BeHitChance:
+                case TriggerLogicType.DeadChance:
                 case TriggerLogicType.KillChance:
                 case TriggerLogicType.FightBeginChance:
                     ChanceTriggerLogicPool.Store(poolObject);
