@@ -15,11 +15,11 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
 
         /// <summary>
         /// Returns at most one request, for the first pool key in the lucky cost table, and only
-        /// when the guard holds. Otherwise it returns null.
+        /// while no recruit panel info is held. Otherwise it returns null.
         /// </summary>
         public override CmdWrapper GetUserAction(PlayerData playerData)
         {
-            if (playerData.OutBuildingDic.Count < 0 && playerData.OpenRecruitPanelInfo==null)
+            if (playerData.OpenRecruitPanelInfo==null)
             {
                 var setting = GdsManager.Instance.GetGds<Assets.CustomAssets.Scripts.Model.Gds.GdsLuckyCost>().GetAllItem();
                 foreach (var item in setting)
