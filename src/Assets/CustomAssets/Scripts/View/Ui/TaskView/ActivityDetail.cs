@@ -94,9 +94,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
 
     private void OnGetClick()
     {
-      // _daily or _weekly must have been set by the matching SetData. The TaskInfo and CommonRewardData
-      // overloads also set the type to Daily but leave _daily unchanged, so _daily may be null or stale
-      // here.
+      // _daily or _weekly was set by the matching SetData. The TaskInfo and CommonRewardData
+      // overloads hold no activity to claim, so they never show this button.
       int id = _currentType == TaskActivityType.Daily ? _daily.Id : _weekly.Id;
 
       PlayerNetManager.GetTaskActiveRewardAndShow(PlayerModel.PlayerData, _currentType, id);
@@ -195,7 +194,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       ChestNotOpen.SetActive(false);
 
       SetGroupSelect(0);
-      SetBtnStatus(able);
+      SetBtnStatus(false);
     }
    
 
@@ -211,7 +210,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
       ChestNotOpen.SetActive(false);
 
       SetGroupSelect(0);
-      SetBtnStatus(able);
+      SetBtnStatus(false);
     }
 
     private void UpdateTxt(int count)
