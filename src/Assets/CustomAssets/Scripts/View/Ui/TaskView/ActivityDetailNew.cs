@@ -192,8 +192,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
         }
 
         /// <summary>
-        /// Task and generic-reward data are recorded as Daily, so a Get click from these views
-        /// would read _daily, not _ti or _rewardData.
+        /// Task and generic-reward data hold no activity id that Get could claim, so these views
+        /// show only OK.
         /// </summary>
         public void SetData(TaskInfo taskInfo, bool able = false)
         {
@@ -205,7 +205,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             ChestOpen.SetActive(false);
             ChestNotOpen.SetActive(false);
             SetGroupSelect(0);
-            SetBtnStatus(able);
+            SetBtnStatus(false);
         }
         
         public void SetData(CommonRewardData rewardData, bool able = false)
@@ -217,7 +217,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.TaskView
             ChestOpen.SetActive(false);
             ChestNotOpen.SetActive(false);
             SetGroupSelect(0);
-            SetBtnStatus(able);
+            SetBtnStatus(false);
         }
 
         private void UpdateTxt(int count)
