@@ -111,6 +111,17 @@ namespace Game.Tests
                 }
                 // The monthly card's count of 0 is hidden with its tab's badge.
                 Assert.False(game.Shows("RedLabel"));
+                // A card held (set as the server's card push sets it): taken today, its claim row counts down to the next day; a day on, it offers Claim.
+                var now = Assets.CustomAssets.Scripts.Foundation.Common.Utility.GetServerTime();
+                var card = new Com.Albetro.Cod.Protocol.MonthCardInfo { Id = 1, ConfigId = 1601, ExpiredTime = now + 10 * 86400000L, LastRewardTime = now };
+                Assets.CustomAssets.Scripts.Model.Player.PlayerModel.PlayerData.SetMonthCardInfo(new Google.Protobuf.Collections.RepeatedField<Com.Albetro.Cod.Protocol.MonthCardInfo> { card });
+                game.Do($"tap UIRoot/MessageBoxViewContent/BoxView/BackGroundButton\nframes 5\ntap {Diamonds}TogGetMonthCardGroup/TogGetMonthCard/Btn\nframes 30");
+                var taken = game.Do("show");
+                Assert.True(taken.Contains("ReceiveObj/ReceiveBtnTimeText") && !taken.Contains("ReceiveObj/ReceiveBtnText"));
+                card.LastRewardTime -= 2 * 86400000L;
+                game.Do("frames 2");
+                var due = game.Do("show");
+                Assert.True(due.Contains("ReceiveObj/ReceiveBtnText  \"Claim\"") && !due.Contains("ReceiveBtnTimeText"));
             }
             finally
             {

@@ -209,7 +209,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
             BuyObj.SetActive(false);
             ReceiveObj.SetActive(false);
             ReceiveBtn.interactable = true;
-            UpdateReceiveBtn();
 
             if (_monthCardInfo != null)
             {
@@ -226,6 +225,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.DiamonShop
             {
                 BuyObj.SetActive(true);
             }
+            // After the rows are set, so an active claim row shows the enabled button.
+            UpdateReceiveBtn();
         }
 
         /// <summary>
