@@ -130,10 +130,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Alliance
             if (selfAttack)
             {
                 BattleTypeText.text = LangUtil.GetString("IDS_Name_Alliance_War_Attack");
-                // Index 0 is read from both lists with no count check, so an empty list throws
-                // here, even though CheckSelfAttack allows an empty attacker list.
-                LeftData = CurrentData.AtkPlayerExposeData[0];
-                RightData = CurrentData.DefPlayerExposeData[0];
+                // An empty list (CheckSelfAttack allows an empty attacker list) shows that side
+                // with no player, so a reused cell keeps no earlier row's player.
+                LeftData = CurrentData.AtkPlayerExposeData.Count > 0 ? CurrentData.AtkPlayerExposeData[0] : new PlayerExposeData();
+                RightData = CurrentData.DefPlayerExposeData.Count > 0 ? CurrentData.DefPlayerExposeData[0] : new PlayerExposeData();
                 LeftPos = CurrentData.AtkPosition;
                 RightPos = CurrentData.DefPosition;
 
