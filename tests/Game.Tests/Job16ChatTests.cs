@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Com.Albetro.Cod.Protocol;
+using GameServer;
 using Xunit;
 
 namespace Game.Tests
@@ -42,6 +46,13 @@ namespace Game.Tests
             Assert.True(game.Shows("Translated from English"));
             game.Do($"hold {other}/Other/LongClickItem 0.8\ntap {other}/Other/OptFoucs/OptPrefab(Clone)/ReportBtn\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait reported 300");
             Assert.True(game.Shows("The message was reported."));
+            // A line with no server extension data (no sender, no event) shows like any other.
+            var world = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Good morning")));
+            var line = new ChatMessageInfo { RoomId = world.ChatRoom.RoomId, Order = world.LastOrder + 1, Uid = "29001", Content = "{\"msg\":\"Convoy at dawn.\"}" };
+            ((List<StandInServer.Session>)typeof(StandInServer).GetField("_sessions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Server)).Last().Push(CmdWrapper.Types.CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = line });
+            var shown = game.Do("wait Convoy 300\nframes 5");
+            Assert.DoesNotContain("Exception:", shown);
+            Assert.Contains("Other/Content  \"Convoy at dawn.\"", game.Do("show"));
 
             // The private tab lists Falcon's room, where nothing was sent.
             var rooms = game.Do($"tap {Chat}PrivateToggleGroup/PrivateToggle/Btn\nframes 5");

@@ -211,9 +211,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
 
             if (TextBtn != null)
             {
-                // ServerExt is read here without a null check, even though the Title block below
-                // checks it.
-                TextBtn.enabled = messageModel.ServerExt.chatEventType > 0;
+                // A message with no ServerExt has no event to open, so its text is not clickable.
+                TextBtn.enabled = messageModel.ServerExt != null && messageModel.ServerExt.chatEventType > 0;
             }
 
             if (Title != null)
