@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.UI;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
+using Assets.CustomAssets.Scripts.Model.ClientSync.Utils;
 using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.View.UiManager;
 using Com.Albetro.Cod.Protocol;
@@ -103,6 +104,13 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
                 // Healing time is per soldier, so it is multiplied by the count; ids with no arms
                 // data add nothing.
                 heal += info.HealTime * armyInfo.Count;
+                // Heal costs are "type;amount" per soldier, e.g. "3;5" for 10 soldiers needs 50 oil.
+                foreach (var res in FunUtil.GetIntListFromString(info.HealResourcesCost))
+                {
+                    if (res[0] == (int)ResourceType.Oil) food += res[1] * armyInfo.Count;
+                    else if (res[0] == (int)ResourceType.Can) wood += res[1] * armyInfo.Count;
+                    else if (res[0] == (int)ResourceType.Steel) steel += res[1] * armyInfo.Count;
+                }
             }
 
             // A box is shown only when its amount is above zero, so at zero input every box stays
