@@ -57,7 +57,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HospitalView
             var info = new ArmyInfo();
             info.ArmyId = _current.ArmyId;
             info.Count = (int)DragBar.value;
-            var dis = new ReqWoundedSoldierDimissed();
+            var dis = new ReqWoundedSoldierDimissed { ArmyInfo = info };
             NoObjSingleton<PomeloClient>.Instance.Request(CmdWrapper.Types.CmdType.ReqWoundedSoldierDimissed, dis, BackMsg);
         }
 
