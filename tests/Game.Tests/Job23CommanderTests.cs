@@ -76,6 +76,9 @@ namespace Game.Tests
             Assert.Contains(Train + "RareOneTrainButton  [button]", game.Do("show"));
             Assert.Equal(diamonds - 1, state.Resources[ResourceType.Gold]);
             Assert.Equal(2, state.Account.Satellites.Single().TotalTrainNum);
+            // Ten special trainings leave nine: the ten-train label then shows this refresh's trainings to the next breach.
+            game.Do("tap " + Train + "RareTenTrainButton\nframes 5\ntap UIRoot/MessageBoxViewContent/BoxView/ConfirmButtonBox/ConfirmButton\nwait x3 60");
+            Assert.Contains(Train + "RareTenTrainText  \"Special x8\"", game.Do("show"));
             game.Do("tap " + Satellites + "BackButtonGroup/BackButton\nframes 5\ntap " + Satellites + "BackButtonGroup/BackButton\nframes 10");
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/HeaderBtnGroup/HeaderBtn/OriginalButton\nframes 10\n" +
@@ -132,7 +135,7 @@ namespace Game.Tests
             Assert.Equal(diamonds - 200, state.Resources[ResourceType.Gold]);
             // The commander window shows the new name too.
             var renamed = game.Do("show");
-            Assert.Contains("DiamondTxt  \"1,799\"", renamed);
+            Assert.Contains("DiamondTxt  \"1,734\"", renamed);
             Assert.Contains("CommanderView/NameTextGroup/NameText  \"Marshal8\"", renamed);
 
             game.Do("tap UIRoot/GameGui/PveHomeNewView/CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\ntapworld 100 100\nwait Xcoord 30\n" +

@@ -595,6 +595,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Satellite
             }
 
             int leftRareTimes = NoObjSingleton<SatelliteManager>.Instance.GetrareTrainNum(dataInfo.ConfigId);//剩余稀有次数
+            // _leftBreachTimes is written before the ten-train label below reads it.
+            int leftBreachRate = NoObjSingleton<SatelliteManager>.Instance.GetNextBreachRate(out _leftBreachTimes, dataInfo.ConfigId);
             if (leftRareTimes <= 0)//不拥有稀有，特殊合金合金变暗
             {
                 RareOneTrainButton.interactable = false;
@@ -645,7 +647,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Satellite
                 if (RareTenTrainText != null)
                 {
                     // With fewer than 10 rare trains left, the ten-train label shows the remaining
-                    // breach count instead of 10, using the value stored by the last refresh.
+                    // breach count instead of 10.
                     RareTenTrainText.text = LangUtil.GetString("UI_Satellite_Train_10",
                         (leftRareTimes < 10 ? _leftBreachTimes : 10).ToString());
                 }
@@ -669,10 +671,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Satellite
                 TxtLeftSpecialTimes.text = leftRareTimes.ToString();
             }
 
-            // _leftBreachTimes is written here, after the ten-train label above has already read
-            // it. That label therefore shows the count from the previous refresh, or 0 on the
-            // first call.
-            int leftBreachRate = NoObjSingleton<SatelliteManager>.Instance.GetNextBreachRate(out _leftBreachTimes, dataInfo.ConfigId);
             if (TxtLeftMutilUp != null)
             {
                 // When exactly one train is left before a breakthrough, a separate single-step
