@@ -173,9 +173,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
                     foreach (var info in PlayerModel.PlayerData.WeaponInfos)
                     {
                         var wpBasic = GdsManager.Instance.GetGds<GdsWeaponBasic>().GetItemById(info.WeaponConfigId);
-                        // The category filter compares the config's Id against the enum value, so
-                        // WeaponListType values must match those Ids.
-                        if (wpBasic.Id == (int)listType)
+                        // The category filter compares the config's weapon type against the enum
+                        // value, so WeaponListType values must match those type ids.
+                        if (wpBasic.WeaponTypeId == (int)listType)
                         {
                             infos.Add(info);
                         }
