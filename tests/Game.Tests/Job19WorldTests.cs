@@ -30,7 +30,7 @@ namespace Game.Tests
         /// commander and all riflemen), the march is sped up with an item, the world battle is won
         /// and reported by mail (the report opens from its row, its loot named), and the survivors
         /// come home; one rifleman gathers cans and brings them home with a report (opened from its
-        /// row); a scout on the neighbouring city is reported by mail (its window shows what was
+        /// row), the barracks' troop list showing its march only while it is out; a scout on the neighbouring city is reported by mail (its window shows what was
         /// scouted) and its answer, a march on the base, shows on the radar; a search for a field
         /// kind that is nowhere around shows the game's message; the base moves to a free tile for 500 gold;
         /// in an alliance, a member's city is visited and supported (the troops called home), a rally on
@@ -118,7 +118,13 @@ namespace Game.Tests
             game.Do(gather);
             // A second march while it is out: no queue is free, and the game's tip says so.
             Assert.Contains("\"No free march queue.\"", game.Do(gather + $"\ntap {Select}BackBtnGroup/BackBtn/OriginalButton\nframes 5"));
+            // The barracks' troop list shows the march while it is out, and no longer once it is home.
+            game.Do($"tap {Home}WorldChangeCityBtnGroup/WorldChangeCityBtn\nwait BuildBtnGroup 600\nframes 10");
+            game.Do($"tap {Job2CityTests.Building(BuildingType.Barracks)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_4(Clone)/Btn1/Btn\nframes 10");
+            Assert.True(game.Shows("TroopScroll/Content/MarchRect(Clone)/Title"));
             game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
+            Assert.DoesNotContain("MarchRect(Clone)", game.Do("frames 30\nshow"));
+            game.Do($"tap UIRoot/Window/SoldierListView/BackBtnGroup/BackBtn\nframes 5\ntap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\nframes 20");
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
             Assert.True(state.Resources[ResourceType.Can] > cans);
             game.Do($"tap {Home}MailBtnGroup/MailBtn\nframes 10");

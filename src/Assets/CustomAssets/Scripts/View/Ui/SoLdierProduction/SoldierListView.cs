@@ -345,8 +345,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
         }
 
         /// <summary>
-        /// With no marches it returns before destroying old entries, so stale march boxes stay
-        /// under the (now shown) reminder text.
+        /// With no marches the reminder text is shown and the old march boxes are still destroyed.
         /// </summary>
         private void InitTroopBoard()
         {
@@ -355,7 +354,6 @@ namespace Assets.CustomAssets.Scripts.View.Ui.SoldierProduction
             {
                 EDebug.Log("NoMarchNow!");
                 RemindText.gameObject.SetActive(true);
-                return;
             }
             else
             {
