@@ -162,7 +162,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
         private long maxTime;
         protected override void Refresh(object dataChangedInfos = null)
         {
-            CheckNull();
+            if (!CheckNull()) return;
             RefreshInfo();
             RefreshAttackDesTxt();
             RefreshAttackContent();
@@ -211,12 +211,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
         /// <summary>
         /// 空数据判断
         /// </summary>
-        private void CheckNull()
+        private bool CheckNull()
         {
             if (ModelView.Wp == null || ModelView.Wp.WorldBoss == null)
             {
                 Close(WindowAni.CloseAniNone);
-                return;
+                return false;
             }
             bossMsg = ModelView.Wp.WorldBoss;
 
@@ -226,7 +226,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             {
                 Foundation.Common.EDebug.LogError("boss信息为空", false);
                 Close(WindowAni.CloseAniNone);
-                return;
+                return false;
             }
             //获取boss的Gds表中信息
             _gdsBossInfo = GdsManager.Instance.GetGds<GdsWorldBoss>().GetItemById(bossMsg.ConfigId);
@@ -235,7 +235,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             {
                 Foundation.Common.EDebug.LogError("表中不存在Id为" + ModelView.Wp.WorldBoss.ConfigId.ToString() + "的boss", false);
                 Close(WindowAni.CloseAniNone);
-                return;
+                return false;
             }
             //检查科技解锁
             TechLevel techLevelInfo = GdsManager.Instance.GetGds<GdsTechLevel>().GetItemById(_gdsBossInfo.LeverRequired);
@@ -243,8 +243,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.World
             {
                 Foundation.Common.EDebug.LogError(string.Format("科技表中不存在id为{0}的科技", _gdsBossInfo.LeverRequired.ToString()), false);
                 Close(WindowAni.CloseAniNone);
-                return;
+                return false;
             }
+            return true;
         }
 
         /// <summary>
