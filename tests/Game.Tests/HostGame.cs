@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using Com.Albetro.Cod.Protocol;
 using GameServer;
+using Google.Protobuf;
 using Program = Host.Program;
 
 namespace Game.Tests
@@ -31,6 +36,13 @@ namespace Game.Tests
                 }
             }
             return game;
+        }
+
+        /// <summary>Sends the game a push, as the server stand-in does, on its latest connection.</summary>
+        public void Push(CmdWrapper.Types.CmdType type, IMessage message)
+        {
+            var sessions = (List<StandInServer.Session>)typeof(StandInServer).GetField("_sessions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Server);
+            sessions.Last().Push(type, message);
         }
 
         /// <summary>Runs the host's commands, one a line; returns what the host printed.</summary>

@@ -1,8 +1,5 @@
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Com.Albetro.Cod.Protocol;
-using GameServer;
 using Xunit;
 
 namespace Game.Tests
@@ -49,7 +46,7 @@ namespace Game.Tests
             // A line with no server extension data (no sender, no event) shows like any other.
             var world = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Good morning")));
             var line = new ChatMessageInfo { RoomId = world.ChatRoom.RoomId, Order = world.LastOrder + 1, Uid = "29001", Content = "{\"msg\":\"Convoy at dawn.\"}" };
-            ((List<StandInServer.Session>)typeof(StandInServer).GetField("_sessions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Server)).Last().Push(CmdWrapper.Types.CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = line });
+            game.Push(CmdWrapper.Types.CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = line });
             var shown = game.Do("wait Convoy 300\nframes 5");
             Assert.DoesNotContain("Exception:", shown);
             Assert.Contains("Other/Content  \"Convoy at dawn.\"", game.Do("show"));

@@ -259,8 +259,7 @@ namespace Game.Tests
             const string revenge = "UIRoot/Window/AllianceCounterattackRewardsView/";
             Assert.True(game.Until(() => game.Shows(chest + "CloseBtnGroup/CloseBtn")));
             // A war row whose attacker list is empty (counted as the alliance's own attack) still lists its target.
-            var sessions = (System.Collections.Generic.List<StandInServer.Session>)typeof(StandInServer).GetField("_sessions", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Server);
-            sessions.Last().Push(CmdWrapper.Types.CmdType.PushAllianceBattleMovementAdd, new PushAllianceBattleMovementAdd { BattleMovement = { new AllianceBattleMovementInfo { QueueId = 7, State = MarchState.GoOut, RemainTime = 60000,
+            game.Push(CmdWrapper.Types.CmdType.PushAllianceBattleMovementAdd, new PushAllianceBattleMovementAdd { BattleMovement = { new AllianceBattleMovementInfo { QueueId = 7, State = MarchState.GoOut, RemainTime = 60000,
                 AtkPosition = new TileCoordinate { X = 101, Z = 99 }, DefPosition = new TileCoordinate { X = 108, Z = 106 }, DefPlayerExposeData = { new PlayerExposeData { NickName = "Vireo" } } } } });
             game.Do($"tap {chest}CloseBtnGroup/CloseBtn\nframes 10\ntap {Info}WarBtn/OriginalButton\nframes 2");
             Assert.True(game.Shows("(108,106)") && game.Shows("Vireo"));
