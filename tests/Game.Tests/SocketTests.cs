@@ -53,6 +53,22 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// A connect that fails with a socket error other than refused or timed out (the broadcast
+        /// address, which TCP cannot reach) is counted as Error once the connect timeout passes.
+        /// </summary>
+        [Fact]
+        public void UnreachableHostEndsInError()
+        {
+            var client = PomeloClient.Instance;
+            client.CurrentServer = PomeloClient.Server.Ticket;
+            client.InitClient(IPAddress.Broadcast.ToString(), new[] { 9 });
+            client.Connect();
+
+            Assert.True(SpinWait.SpinUntil(() => client.NetWorkState == NetWorkState.Error, 10000));
+            client.CurrentServer = PomeloClient.Server.None;
+        }
+
         private static byte[] ReadExactly(Socket socket, int count)
         {
             var buffer = new byte[count];

@@ -162,14 +162,20 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                         var code = e.SocketErrorCode;
                         EDebug.Log("PomeloClient SocketError : " + code + " " + e.ErrorCode);
                         // Refused and timed-out connects are counted as SocketError; other socket
-                        // errors are rethrown on the I/O callback thread.
+                        // errors, e.g. an unreachable host, are counted as Error.
                         if (code == SocketError.ConnectionRefused || code == SocketError.TimedOut)
                         {
                             info.State = NetWorkState.SocketError;
                             info.Socket = null;
                             return;
                         }
-                        throw;
+                        if (_netWorkState != NetWorkState.Timeout)
+                        {
+                            info.State = NetWorkState.Error;
+                        }
+                        DisposeSocket(socket);
+                        info.Socket = null;
+                        return;
                     }
                     catch (Exception e)
                     {
