@@ -26,13 +26,15 @@ namespace Game.Tests
                 var client = PomeloClient.Instance;
                 client.CurrentServer = PomeloClient.Server.Ticket;
                 client.InitClient(IPAddress.Loopback.ToString(), new[] { port });
+                var request = new ReqGetLoginServerInfo { DeviceId = "device-1", OsLang = "en", AppVersion = "1.0" };
+                // Not connected yet, so the send throws; the request once connected still goes out.
+                Assert.ThrowsAny<Exception>(() => client.Login(CmdWrapper.Types.CmdType.ReqGetLoginServerInfo, request, null));
                 client.Connect();
 
                 using var server = listener.AcceptSocket();
                 server.ReceiveTimeout = 5000;
                 Assert.True(SpinWait.SpinUntil(() => client.NetWorkState == NetWorkState.Connected, 5000));
 
-                var request = new ReqGetLoginServerInfo { DeviceId = "device-1", OsLang = "en", AppVersion = "1.0" };
                 client.Login(CmdWrapper.Types.CmdType.ReqGetLoginServerInfo, request, null);
 
                 var head = ReadExactly(server, Transporter.HeadLength);

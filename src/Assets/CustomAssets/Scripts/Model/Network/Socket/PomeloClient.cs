@@ -361,8 +361,9 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
             // its handler exists.
             _eventManager.AddOkCallBack(_reqId, okAction, forbidInput);
             _eventManager.AddErrorCallBack(_reqId, errorAction, forbidInput);
-            // Dictionary.Add throws if the id is reused; ids only grow.
-            RequestTimeDic.Add(_reqId, DateTime.Now);
+            // The indexer overwrites the entry of a request whose send threw, as its id is used
+            // again.
+            RequestTimeDic[_reqId] = DateTime.Now;
             FunUtil.SafePostEvent(WinManager.OnNetRequest, forbidInput);
             // Throws if no connection has set _protocol, unlike Notify, which checks for null.
             _protocol.Send(msgTypeId, _reqId, msg);
