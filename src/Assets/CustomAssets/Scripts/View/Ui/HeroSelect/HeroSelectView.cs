@@ -130,6 +130,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             MachineTog.onValueChanged += OnValueChange;
             PlaneTog.onValueChanged += OnValueChange;
             HeroDisplayBtn.onClick.AddListener(OnHeroDisplay);
+            PointerResponser.BeginDragEvent += OnBeginDragEvent;
+            PointerResponser.EndDragEvent += OnEndDragEvent;
             RefreshList();
         }
 
@@ -143,6 +145,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             MachineTog.onValueChanged -= OnValueChange;
             PlaneTog.onValueChanged -= OnValueChange;
             HeroDisplayBtn.onClick.RemoveListener(OnHeroDisplay);
+            PointerResponser.BeginDragEvent -= OnBeginDragEvent;
+            PointerResponser.EndDragEvent -= OnEndDragEvent;
         }
 
         private void OnHeroDisplay()
