@@ -324,12 +324,12 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 //筛选条件界面没改变，并且初始话的时候是全选的状态，走这段特殊的逻辑，因为initSelectCondition没法得到ALL值，不得不加入这个特殊的判断
                 if (_selectCondition.selectAll && !_selectCondition.IsDirtySelectAll)
                 {
-                    // Select-all with unchanged conditions: every hero that has a config entry is
-                    // listed, ignoring star and weapon filters.
+                    // Select-all with unchanged conditions: every hero of the tab's army type that
+                    // has a config entry is listed, ignoring star and weapon filters.
                     foreach (var ph in phlist)
                     {
                         var heroData = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(ph.TypeId);
-                        if (heroData == null)
+                        if (heroData == null || !IsCurrentType(heroData))
                         {
                             continue;
                         }
@@ -352,7 +352,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 foreach (var ph in list)
                 {
                     var heroData = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(ph.TypeId);
-                    if (heroData == null)
+                    if (heroData == null || !IsCurrentType(heroData))
                     {
                         continue;
                     }
@@ -368,6 +368,15 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Whether the hero is of the chosen tab's army type; the All tab takes every hero. ArmsType
+        /// pairs fold onto one army type: 1 and 2 give 1, 3 and 4 give 2, and so on.
+        /// </summary>
+        private bool IsCurrentType(HeroList heroData)
+        {
+            return _currentType == ArmyType.Nouse || heroData.ArmsType / 2 + heroData.ArmsType % 2 == (int)_currentType;
         }
 
         /// <summary>
@@ -558,6 +567,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
             {
                 var data = GdsManager.Instance.GetGds<GdsItem>().GetItemById(item.ItemId);
                 var hd = GdsManager.Instance.GetGds<GdsHeroList>().GetItemById(data.Param1);
+                if (!IsCurrentType(hd))
+                {
+                    continue;
+                }
                 var sa = GdsManager.Instance.GetGds<GdsStarAttribute>().GetItemById(hd.StarMin);
                 // Unlockable when the count reaches the piece need at the hero's minimum star. For
                 // example, 10 pieces against a need of 10 count as unlockable.
