@@ -407,6 +407,10 @@ namespace Assets.CustomAssets.Scripts.View.Ui.HeroSelect
                 // Integer division, so leftover capacity below one unit's population cost is
                 // dropped; e.g. 1000 capacity at cost 3 gives 333. A cost of 0 would throw.
                 _maxSoldier = capacity / sInfo.PopulationCost;
+                ArmyInfo stock = PlayerModel.PlayerData.GetArmyInfoByArmsId(typeId);
+                _haveSoldier = stock == null ? 0 : stock.Count;
+                SoldierMaxTxt.text = "/" + _maxSoldier.ToString("n0");
+                OnBarDrag(_takeSoldier, false);
                 _needSaveSoldier = false;
             }
             else
