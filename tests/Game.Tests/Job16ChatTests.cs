@@ -50,6 +50,10 @@ namespace Game.Tests
             var shown = game.Do("wait Convoy 300\nframes 5");
             Assert.DoesNotContain("Exception:", shown);
             Assert.Contains("Other/Content  \"Convoy at dawn.\"", game.Do("show"));
+            // A line whose content JSON is null shows empty, and its Translate asks for it without a fault.
+            line = new ChatMessageInfo { RoomId = world.ChatRoom.RoomId, Order = line.Order + 1, Uid = "29001", Content = "null" };
+            game.Push(CmdWrapper.Types.CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = line });
+            Assert.DoesNotContain("Exception:", game.Do($"frames 10\ntap {Chat}ChatScrollGroup/ChatScroll/Content/ChatItem(Clone)#6/Other/Translate\nframes 20"));
 
             // The private tab lists Falcon's room, where nothing was sent.
             var rooms = game.Do($"tap {Chat}PrivateToggleGroup/PrivateToggle/Btn\nframes 5");

@@ -114,7 +114,7 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
                     TranslateAnimal.gameObject.SetActive(true);
                 }
 
-                TranslateHelper.Translate("auto", _messageModel.ContentJson.msg, CODUtil.GetOsLanguage(), TranslationRefresh);
+                TranslateHelper.Translate("auto", _messageModel.ContentJson.msg ?? string.Empty, CODUtil.GetOsLanguage(), TranslationRefresh);
             }
             else
             {
@@ -442,7 +442,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
 
             if (messageModel.Message.ContentType == 0)
             {
-                var content = messageModel.ContentJson.msg.ToDBC();
+                // A text message whose content JSON has no msg shows as an empty line.
+                var content = (messageModel.ContentJson.msg ?? string.Empty).ToDBC();
                 if (messageModel.ShowTranslated && !string.IsNullOrEmpty(messageModel.Message.TranslationLang))
                 {
                     if (messageModel.Message.Uid != PlayerModel.PlayerData.Id.ToString())
