@@ -63,6 +63,18 @@ namespace Game.Tests
             Assert.DoesNotContain("Exception:", game.Do($"type {Bar}InputGroup/Input Hi-Falcon\ntap {Bar}SendBtnGroup/SendBtn\nframes 2"));
             game.Do($"tap {Chat}ChatScrollGroup/ChatScroll/Content/ChatItem(Clone)\nframes 10\ntap {Bar}SendBtnGroup/SendBtn\nwait Hi-Falcon 300");
             Assert.Contains("Self/Content  \"Hi-Falcon\"", game.Do("show"));
+
+            // Falcon answers; his line is sent for translation and, in the same frame, the world tab
+            // takes the same items: the world line in his line's item keeps its own text when the
+            // reply comes, and the reply goes to his line.
+            var single = game.Server.State.Social.ChatRooms.Single(r => r.ChatMessage.Any(m => m.Content.Contains("Hi-Falcon")));
+            var falcon = single.Users.Single(u => u.NickName == "Falcon").Uid;
+            game.Push(CmdWrapper.Types.CmdType.SendChatMessageDown, new SendChatMessageDown { ChatMessage = new ChatMessageInfo { RoomId = single.ChatRoom.RoomId, Order = single.LastOrder + 1, Uid = falcon, Content = "{\"msg\":\"Hold the bridge.\"}" } });
+            game.Do("wait Hold 300");
+            Host.UnityInput.Tap(Host.ScreenPrinter.Find($"{Chat}ChatScrollGroup/ChatScroll/Content/ChatItem(Clone)#2/Other/Translate"));
+            Host.UnityInput.Tap(Host.ScreenPrinter.Find($"{Chat}WorldToggleGroup/WorldToggle/Btn"));
+            Assert.Contains("#2/Other/Content  \"Iron Wolves is recruiting.\"", game.Do("frames 30\nshow"));
+            Assert.Equal("Hold the bridge.", Assets.CustomAssets.Scripts.Model.Chat.ChatNetwork.GetChatRoom(single.ChatRoom.RoomId).ChatMessage.Last().TranslationLang);
         }
     }
 }

@@ -114,7 +114,22 @@ namespace Assets.CustomAssets.Scripts.View.Ui.ChatView
                     TranslateAnimal.gameObject.SetActive(true);
                 }
 
-                TranslateHelper.Translate("auto", _messageModel.ContentJson.msg ?? string.Empty, CODUtil.GetOsLanguage(), TranslationRefresh);
+                // The pooled item can be bound to another message before the reply comes: the reply
+                // then goes to the message it was asked for, and the list lays that one out again.
+                var messageModel = _messageModel;
+                TranslateHelper.Translate("auto", _messageModel.ContentJson.msg ?? string.Empty, CODUtil.GetOsLanguage(), (sourceLang, translateLang) =>
+                {
+                    if (_messageModel == messageModel)
+                    {
+                        TranslationRefresh(sourceLang, translateLang);
+                        return;
+                    }
+
+                    messageModel.Message.OriginalLang = sourceLang;
+                    messageModel.Message.TranslationLang = translateLang;
+                    messageModel.ShowTranslated = !messageModel.ShowTranslated;
+                    Utility.SafePostEvent(ChatMsgAdapter.ContentChanged, new ChatMessageWrapper(messageModel));
+                });
             }
             else
             {
