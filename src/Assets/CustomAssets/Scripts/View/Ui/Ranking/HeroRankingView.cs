@@ -7,6 +7,7 @@ using Assets.CustomAssets.Scripts.Model.ClientSync;
 using Assets.CustomAssets.Scripts.Model.ClientSync.Gds;
 using Assets.CustomAssets.Scripts.Model.Gds;
 using Assets.CustomAssets.Scripts.Model.Network.Socket;
+using Assets.CustomAssets.Scripts.Model.Player;
 using Assets.CustomAssets.Scripts.ModelView.Ui.Ranking;
 using Assets.CustomAssets.Scripts.View.Ui.HeroSelect;
 using Com.Albetro.Cod.Protocol;
@@ -214,8 +215,9 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
         }
 
         /// <summary>
-        /// Each tab type has its own cache; a reply of an unhandled type leaves the lists unchanged
-        /// but still redraws the current tab.
+        /// Each tab type has its own cache and own rank line (the reply's rank and score under the
+        /// player's name); a reply of an unhandled type leaves them unchanged but still redraws the
+        /// current tab.
         /// </summary>
         private void RankCall(byte[] data)
         {
@@ -225,16 +227,26 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
                 case RankingType.RankingTotalForce:
                     ModelView.ForceList.Clear();
                     ModelView.ForceList.AddRange(msg.RankingInfos);
+                    ModelView.MyForceRankInfo = new RankingProtoInfo { Rank = msg.MyRank, Score = msg.MyScore, PlayerExposeData = new PlayerExposeData { NickName = PlayerModel.PlayerData.Name } };
                     break;
                 case RankingType.RankingTopThreeHeroForce:
                     ModelView.TopList.Clear();
                     ModelView.TopList.AddRange(msg.RankingInfos);
+                    ModelView.MyThreeTopRankInfo = new RankingProtoInfo { Rank = msg.MyRank, Score = msg.MyScore, PlayerExposeData = new PlayerExposeData { NickName = PlayerModel.PlayerData.Name } };
                     break;
                
             }
             // Redraws for the tab that is current now, which may differ from the type this reply
-            // carries.
+            // carries, with that tab's rank line as the cached redraw fills it.
             UpdateCell();
+            RankingProtoInfo myRankInfo = _currentType == RankingType.RankingTopThreeHeroForce ? ModelView.MyThreeTopRankInfo : ModelView.MyForceRankInfo;
+            if (myRankInfo != null)
+            {
+                string rank = (myRankInfo.Rank <= 200 && myRankInfo.Rank != 0) ? myRankInfo.Rank.ToString() : LangUtil.GetString("UI_Rank_OOR");
+                MyRankText.text = LangUtil.GetString("UI_Rank_MyRank", rank);
+                MyForceText.text = myRankInfo.Score.ToString();
+                MyNameText.text = myRankInfo.PlayerExposeData.NickName;
+            }
         }
 
         private void UpdateCell()
@@ -287,8 +299,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
             {
                 RankContentText.text = LangUtil.GetString("UI_Rank_Power");
                 _currentType = RankingType.RankingTotalForce;
-                // An empty cache triggers a fetch; the player's own rank line is updated only when
-                // cached data is redrawn.
+                // An empty cache triggers a fetch, whose reply fills the rows and the player's own
+                // rank line; cached data is redrawn here.
                 if (ModelView.ForceList.Count <= 0)
                 {
                     GetServerData(RankingType.RankingTotalForce);
