@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Assets.CustomAssets.Scripts.Foundation.Common;
 using Assets.CustomAssets.Scripts.Foundation.Sound.Audio;
+using Assets.CustomAssets.Scripts.Foundation.UI;
 using Com.Albetro.Cod.Protocol;
 using Google.Protobuf;
 using UnityEngine;
@@ -51,6 +52,45 @@ namespace Game.Tests
 
             Assert.NotEqual(0, manager.PlayAudio2D(AudioTemplateType.Ui, "Ui_Default_NormalSound"));
             Assert.Equal(0.5f, manager.transform.Find("Background").GetChild(0).GetComponent<AudioSource>().volume);
+        }
+
+        /// <summary>
+        /// A vertical list of 100-point items, three to a row: item 2 ends the first row, item 4
+        /// stands in the second row's middle column.
+        /// </summary>
+        [Fact]
+        public void ListWithThreeItemsPerRowPlacesEachInItsRowAndColumn()
+        {
+            var list = new GameObject("List").AddComponent<GridList>();
+            var range = list.Lay();
+            list.TotalNumber = 6;
+            list.ItemNumberPerRowOrColumn = 3;
+            list.Run();
+
+            Assert.Equal(new Vector2(200, 0), range.GetChild(2).GetComponent<RectTransform>().anchoredPosition);
+            Assert.Equal(new Vector2(100, 100), range.GetChild(4).GetComponent<RectTransform>().anchoredPosition);
+        }
+
+        private class GridList : OptimizedList
+        {
+            public RectTransform Lay()
+            {
+                RangeRectTransform = new GameObject("Range").AddComponent<RectTransform>();
+                VisibleRectTransform = new GameObject("Visible").AddComponent<RectTransform>();
+                VisibleRectTransform.sizeDelta = new Vector2(300, 300);
+                ItemSize = 100;
+                ItemPrefab = new GameObject("Item", typeof(RectTransform), typeof(Cell));
+                UpdateMessage = "SetIndex";
+                SpawnMethod = t => Instantiate(t);
+                return RangeRectTransform;
+            }
+
+            public void Run() => LateUpdate();
+        }
+
+        private class Cell : MonoBehaviour
+        {
+            private void SetIndex(int index) { }
         }
     }
 }

@@ -83,10 +83,11 @@ namespace Assets.CustomAssets.Scripts.Foundation.UI
 
                 var newItem = ItemPrefab.transform.AddChildAsLastSibling(RangeRectTransform, SpawnMethod);
                 _itemList[i] = newItem.gameObject;
-                // Position is ItemSize times i divided by ItemNumberPerRowOrColumn in floats, not
-                // by whole row. With 3 per row, item 4 sits at 1.33 rows.
-                var pos = ItemSize * i / ItemNumberPerRowOrColumn;
-                newItem.GetComponent<RectTransform>().anchoredPosition = Horizontal ? new Vector2(pos, 0) : new Vector2(0, pos);
+                // Each item sits in a whole row and, across it, in its column: with 3 per row, item 4
+                // sits in row 1, column 1.
+                var pos = ItemSize * (i / ItemNumberPerRowOrColumn);
+                var across = ItemSize * (i % ItemNumberPerRowOrColumn);
+                newItem.GetComponent<RectTransform>().anchoredPosition = Horizontal ? new Vector2(pos, across) : new Vector2(across, pos);
                 // The item receives its data index through SendMessage, so UpdateMessage must name
                 // a method on the prefab that takes an int.
                 newItem.gameObject.SendMessage(UpdateMessage, i);
