@@ -98,8 +98,8 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
         }
 
         /// <summary>
-        /// The loop stops at the first match, so when deselecting the old index it does not reach
-        /// the new one in the same pass.
+        /// One pass over every button deselects the old index and selects the new one, in
+        /// whichever order they come.
         /// </summary>
         public void SetSelectIndex(int index)
         {
@@ -108,13 +108,11 @@ namespace Assets.CustomAssets.Scripts.View.Ui.WeaponSelectView
                 if (kvp.Value.Index == _currentSelectIndex)
                 {
                     kvp.Value.SetSelect(false);
-                    break;
                 }
 
                 if (kvp.Value.Index == index)
                 {
                     kvp.Value.SetSelect(true);
-                    break;
                 }
             }
 
