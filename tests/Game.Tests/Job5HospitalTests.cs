@@ -62,6 +62,13 @@ namespace Game.Tests
             // Healing at once for diamonds (treat now, confirmed): the healed veterans join the troops shown.
             game.Do($"tap {Rows}ObjSoldierTreatRect(Clone)/BtnAddNum\ntap {Hospital}RectSoldierTreatResConsumeGroup/RectSoldierTreatResConsume/BtnTreatNow\nframes 5\ntap UIRoot/Popup/NormalRemindPopView/ConfirmButtonGroup/ConfirmButton\nframes 10");
             Assert.Contains("TotalArmyNumValueText  \"145\"", game.Do("show"));
+            // Two healings at once, the second's soldier due first (in a second, the first's in an hour): he is healed on time.
+            game.Push(CmdWrapper.Types.CmdType.PushHospital, new PushHospital { HospitalQueueInfo = {
+                new HospitalQueueInfo { Id = 901, ArmyId = 1, TotalCount = 1, LeftCount = 1, SingleTime = 3600000, TotalTime = 3600000 },
+                new HospitalQueueInfo { Id = 902, ArmyId = 2, TotalCount = 2, LeftCount = 2, SingleTime = 1000, TotalTime = 2000 } } });
+            game.Do("frames 5");
+            var second = PlayerModel.PlayerData.MapHospitalTreatQue[902];
+            Assert.True(game.Until(() => second.LeftCount < 2, 30, 3, 100));
         }
     }
 }

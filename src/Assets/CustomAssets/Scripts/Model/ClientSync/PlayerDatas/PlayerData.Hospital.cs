@@ -551,8 +551,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
         //获取下一个内部同步事件
         private InternalSyncEventData GetNextTreatSoldierInternalEvent(long updateTime)
         {
-            // Only the first queue still running in dictionary order is looked at, because the
-            // loop breaks after it; the next event is when that queue's single unit finishes.
+            // Of the queues still running, the one whose single unit finishes first gives the
+            // next event.
             long minTime = long.MaxValue;
             HospitalQueueInfo queueInfo = null;
             foreach (HospitalQueueInfo info in MapHospitalTreatQue.Values)
@@ -564,7 +564,6 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.PlayerDatas
                         minTime = info.UpdateTime + info.SingleTime;
                         queueInfo = info;
                     }
-                    break;
                 }
             }
             // No event is returned when that unit finishes later than the given time, or when
