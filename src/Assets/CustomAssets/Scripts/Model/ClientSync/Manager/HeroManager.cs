@@ -69,8 +69,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                 }
             }
 
-            // With no learnable talent the threshold stays 0, so the method returns true even when
-            // the player holds no shards.
+            // With no learnable talent (every talent of the star tier learned) there is nothing to
+            // study, whatever shards the player holds.
             int minShardNeed = 0;
             if (canLearnTalent.Count > 0)
             {
@@ -85,6 +85,10 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.Manager
                     }
                 }
 
+            }
+            else
+            {
+                return false;
             }
 
             ProtoItem heroShardItem =
