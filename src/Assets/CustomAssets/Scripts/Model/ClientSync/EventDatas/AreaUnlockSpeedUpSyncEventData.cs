@@ -83,7 +83,8 @@ namespace Assets.CustomAssets.Scripts.Model.ClientSync.EventDatas
                         }
                     }
                     // Reached when there is no item or the item request fails validation; the same
-                    // message is reused with Num set to the gold price.
+                    // message is reused as a gold payment with Num set to the gold price.
+                    upgradeBuildingSpeedUpC2S.CostType = NotifyUnlockAreaSpeedup.Types.CostType.TypeGold;
                     int surplusRequiredGold = playerData.TimeExchangeToGold(ExchangeType.ExchangeBuildTime, (int)surplusTime);
                     // Gold is used only when CODPoint covers the full price; otherwise the next
                     // unlock is tried.
