@@ -157,23 +157,12 @@ namespace Assets.CustomAssets.Scripts.Model.Network.Socket
                     {
                         socket.EndConnect(result);
                     }
-                    catch (SocketException e)
+                    // Refused and timed-out connects are counted as SocketError; other socket
+                    // errors, e.g. an unreachable host, are counted as Error below.
+                    catch (SocketException e) when (e.SocketErrorCode == SocketError.ConnectionRefused || e.SocketErrorCode == SocketError.TimedOut)
                     {
-                        var code = e.SocketErrorCode;
-                        EDebug.Log("PomeloClient SocketError : " + code + " " + e.ErrorCode);
-                        // Refused and timed-out connects are counted as SocketError; other socket
-                        // errors, e.g. an unreachable host, are counted as Error.
-                        if (code == SocketError.ConnectionRefused || code == SocketError.TimedOut)
-                        {
-                            info.State = NetWorkState.SocketError;
-                            info.Socket = null;
-                            return;
-                        }
-                        if (_netWorkState != NetWorkState.Timeout)
-                        {
-                            info.State = NetWorkState.Error;
-                        }
-                        DisposeSocket(socket);
+                        EDebug.Log("PomeloClient SocketError : " + e.SocketErrorCode + " " + e.ErrorCode);
+                        info.State = NetWorkState.SocketError;
                         info.Socket = null;
                         return;
                     }

@@ -215,24 +215,25 @@ namespace Assets.CustomAssets.Scripts.View.Ui.Ranking
         }
 
         /// <summary>
-        /// Each tab type has its own cache and own rank line (the reply's rank and score under the
-        /// player's name); a reply of an unhandled type leaves them unchanged but still redraws the
-        /// current tab.
+        /// Each tab type has its own cache and own rank line; a reply of an unhandled type leaves
+        /// them unchanged but still redraws the current tab.
         /// </summary>
         private void RankCall(byte[] data)
         {
             ResRankingInfo msg = ResRankingInfo.Parser.ParseFrom(data);
+            // The player's own entry: the reply's rank and score under the player's name.
+            var myRank = new RankingProtoInfo { Rank = msg.MyRank, Score = msg.MyScore, PlayerExposeData = new PlayerExposeData { NickName = PlayerModel.PlayerData.Name } };
             switch (msg.RankingType)
             {
                 case RankingType.RankingTotalForce:
                     ModelView.ForceList.Clear();
                     ModelView.ForceList.AddRange(msg.RankingInfos);
-                    ModelView.MyForceRankInfo = new RankingProtoInfo { Rank = msg.MyRank, Score = msg.MyScore, PlayerExposeData = new PlayerExposeData { NickName = PlayerModel.PlayerData.Name } };
+                    ModelView.MyForceRankInfo = myRank;
                     break;
                 case RankingType.RankingTopThreeHeroForce:
                     ModelView.TopList.Clear();
                     ModelView.TopList.AddRange(msg.RankingInfos);
-                    ModelView.MyThreeTopRankInfo = new RankingProtoInfo { Rank = msg.MyRank, Score = msg.MyScore, PlayerExposeData = new PlayerExposeData { NickName = PlayerModel.PlayerData.Name } };
+                    ModelView.MyThreeTopRankInfo = myRank;
                     break;
                
             }
