@@ -122,7 +122,7 @@ namespace Game.Tests
             game.Do($"tap {Home}WorldChangeCityBtnGroup/WorldChangeCityBtn\nwait BuildBtnGroup 600\nframes 10");
             game.Do($"tap {Job2CityTests.Building(BuildingType.Barracks)}\nframes 5\ntap UIRoot/SceneUI/SceneUIContent/innercircle_4(Clone)/Btn1/Btn\nframes 10");
             Assert.True(game.Shows("TroopScroll/Content/MarchRect(Clone)/Title"));
-            game.Until(() => state.Resources[ResourceType.Can] != cans, 300, 10);
+            game.Until(() => state.Resources[ResourceType.Can] != cans && !game.Shows("MarchRect(Clone)"), 300, 10);
             Assert.DoesNotContain("MarchRect(Clone)", game.Do("frames 30\nshow"));
             game.Do($"tap UIRoot/Window/SoldierListView/BackBtnGroup/BackBtn\nframes 5\ntap {Home}CityChangeWorldBtnGroup/CityChangeWorldBtn\nwait Raider 600\nframes 20");
             Assert.Equal(MailType.CollectResource, state.Mails.Last().MailType);
